@@ -1,0 +1,13 @@
+namespace BelteFen
+{
+    /// <summary>
+    /// Product type lookup, keyed by a string code.
+    /// </summary>
+    public class Libros_tipo_productoDto
+    {
+
+        public string Codigo { get; set; }
+
+        public string Descripcion { get; set; }
+    }
+}

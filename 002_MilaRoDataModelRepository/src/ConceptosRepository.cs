@@ -1,0 +1,14 @@
+using BelteFen;
+using MilaRo.RepositoryV2;
+using RestSharp;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Concepts repository; everything is inherited on route "Conceptos".
+    /// </summary>
+    public class ConceptosRepository : RepositoryV2<ConceptosDto>, IConceptosRepository
+    {
+        public ConceptosRepository(RestClient proxy) : base(proxy, "Conceptos") { }
+    }
+}

@@ -1,0 +1,16 @@
+using BelteFen;
+using MilaRo.RepositoryV2;
+using System.Collections.Generic;
+
+namespace MilaRo.DataModel.Repository
+{
+    public interface ICuentasBancoEmpresaRepository : IRepositoryV2<Cuentas_banco_empresaDto>
+    {
+        /// <summary>
+        /// Company and payment method are nullable, so either may be passed as null.
+        /// </summary>
+        GetCuentaBancoDocVentaResponseDto GetCuentaBancoDocVenta(string codigo_persona, int? codigo_empresa, int? codigo_forma_pago);
+        List<Cuentas_banco_empresaDto> GetEnUso();
+        bool Exist(string codigo);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Infragistics.Documents
+{
+	internal enum TextChangeType
+	{
+		Insert = 0,
+		Delete,
+		Replace
+	}
+}

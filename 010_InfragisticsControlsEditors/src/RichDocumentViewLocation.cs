@@ -1,0 +1,14 @@
+namespace Infragistics.Controls.Editors
+{
+	/// <summary>
+	/// Vertical placement options for a view.
+	/// </summary>
+	public enum RichDocumentViewLocation
+	{
+		Center,
+
+		Upper,
+
+		Lower,
+	}
+}

@@ -1,0 +1,11 @@
+namespace Globales
+{
+    /// <summary>
+    /// Field used to search for a Payway customer.
+    /// </summary>
+    public enum BusquedaClientePaywayEnum
+    {
+        Nif,
+        CodigoSecundario
+    }
+}

@@ -1,0 +1,10 @@
+namespace Globales
+{
+    public enum ConsultaEstadoEnum
+    {
+        Todos,
+        Activos,
+        Inactivos
+    }
+
+}

@@ -1,0 +1,11 @@
+namespace Globales
+{
+    /// <summary>
+    /// Tells real data apart from calculated forecast data.
+    /// </summary>
+    public enum DatoRealPrevisionEnum
+    {
+        Real,
+        CalculadoPrevision
+    }
+}

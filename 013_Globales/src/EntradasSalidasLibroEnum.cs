@@ -1,0 +1,12 @@
+namespace Globales
+{
+    /// <summary>
+    /// Chooses which movements the book lists.
+    /// </summary>
+    public enum EntradasSalidasLibroEnum
+    {
+        EntradaYSalidas,
+        SoloSalidas,
+        SoloEntrada
+    }
+}

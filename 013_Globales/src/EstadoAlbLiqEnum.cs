@@ -1,0 +1,12 @@
+namespace Globales
+{
+    /// <summary>
+    /// Status of a note or settlement.
+    /// </summary>
+    public enum EstadoAlbLiqEnum
+    {
+        Activo,
+        Anulado
+    }
+
+}

@@ -1,0 +1,13 @@
+namespace Globales
+{
+    /// <summary>
+    /// Status of an EMCS document.
+    /// </summary>
+    public enum EstadoEmcsEnum
+    {
+        Creado,
+        Aceptado,
+        Confirmado,
+        Cancelado
+    }
+}

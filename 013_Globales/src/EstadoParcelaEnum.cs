@@ -1,0 +1,12 @@
+namespace Globales
+{
+    /// <summary>
+    /// Status of a plot. Arrancada is distinct from Inactiva.
+    /// </summary>
+    public enum EstadoParcelaEnum
+    {
+        Activa,
+        Inactiva,
+        Arrancada
+    }
+}

@@ -1,0 +1,13 @@
+namespace Globales
+{
+    /// <summary>
+    /// Lifecycle of a transfer.
+    /// </summary>
+    public enum EstadoTraspasoEnum
+    {
+        Propuesto,
+        Enviado,
+        Recibido,
+        Anulado
+    }
+}

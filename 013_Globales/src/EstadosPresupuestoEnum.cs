@@ -1,0 +1,12 @@
+namespace Globales
+{
+    /// <summary>
+    /// Status of a budget.
+    /// </summary>
+    public enum EstadosPresupuestoEnum
+    {
+        Pendiente,
+        Aceptado,
+        Rechazado
+    }
+}

@@ -1,0 +1,13 @@
+namespace Globales
+{
+    /// <summary>
+    /// Status of a menu option.
+    /// </summary>
+    public enum EstatusOpcionMenu
+    {
+        Activado,
+        Desactivado,
+        Invisible
+    }
+
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Globales
+{
+    public class FiltroVisitas
+    {
+        public int? Centro { get; set; }
+        public DateTime Fecha { get; set; }
+    }
+}

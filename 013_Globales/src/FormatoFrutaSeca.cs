@@ -1,0 +1,15 @@
+namespace Globales
+{
+    /// <summary>
+    /// Format of dried fruit.
+    /// </summary>
+    public enum FormatoFrutaSeca
+    {
+        Cascara,
+        Grano,
+        Repelada,
+        Tostada,
+        Frita,
+        Pasta
+    }
+}

@@ -1,0 +1,9 @@
+namespace Globales
+{
+    [System.Serializable]
+    public class PersonaRefArticuloDTO
+    {
+        public string Persona { get; set; }
+        public string RefArticulo { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Globales
+{
+    [System.Serializable]
+    public class PersonaSerieImporteDTO : PersonaImporteDTO
+    {
+        public string Serie { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace Globales
+{
+    /// <summary>
+    /// Tipo Registro Oficial Aceite.
+    /// </summary>
+    public enum TipoRegistroAceite { 
+        /// <summary>
+        /// Numbering starts at 1, so AnexoX_Excel is 10 and 0 names no register.
+        /// </summary>
+        AnexoII=1,
+        AnexoIa,
+        AnexoIb,
+        AnexoIc,
+        AnexoId,
+        AnexoIIDetalle,
+        AnexoIe,
+        AnexoIf,
+        AnexoX,
+        AnexoX_Excel
+    }
+}

@@ -1,0 +1,7 @@
+namespace Globales
+{
+    /// <summary>
+    /// Tipo de socio.
+    /// </summary>
+    public enum TipoSocioEnum { SocioProductor = 1, SocioColaborador, FamiliarDeSocioProductor, Otros }
+}

@@ -1,0 +1,7 @@
+namespace Globales
+{
+    /// <summary>
+    /// Indican o Venta o Compras
+    /// </summary>
+    public enum VentaCompraEnum { VENTA, COMPRA }
+}

@@ -1,0 +1,24 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media.Animation;
+using Infragistics;
+using Infragistics.Controls.Charts.Util;
+using Infragistics.Collections;
+using Infragistics.Controls.Charts.Extended;
+using System.Windows.Automation.Peers;
+using Infragistics.Controls.Charts;
+using System.Windows.Automation;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+namespace Infragistics.Controls.Charts
+{
+	/// <summary>
+	/// Represents the method that handles a callout label click.
+	/// </summary>
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    [XamWidget]
+    [UwpWidget]
+    [WFWidget]
+    public delegate void LabelClickEventHandler(object sender, LabelClickEventArgs e);
+}

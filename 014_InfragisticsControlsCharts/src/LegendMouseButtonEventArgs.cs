@@ -1,0 +1,25 @@
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media.Animation;
+using Infragistics;
+using Infragistics.Controls.Charts.Util;
+using Infragistics.Collections;
+using Infragistics.Controls.Charts.Extended;
+using System.Windows.Automation.Peers;
+using Infragistics.Controls.Charts;
+using System.Windows.Automation;
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Charts
+{
+	/// <summary>
+	/// Represents the method that handles a series legend mouse button event.
+	/// </summary>
+    [XamWidget]
+    [UwpWidget]
+    [WFWidget("DataChartLegendMouseButtonEventHandler")]
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    public delegate void LegendMouseButtonEventHandler(object sender, LegendMouseButtonEventArgs e);
+}

@@ -1,0 +1,33 @@
+namespace MelvoTro.EMCS_Exp_PresentacionBorrador {
+    using System.Xml.Serialization;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ImportSadType", Namespace="https://www3.agenciatributaria.gob.es/static_files/common/internet/dep/aduanas/es/" +
+        "aeat/dit/adu/adi1/emcssw/Ie801V32Sal.xsd")]
+    public partial class ImportSadType1 : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string importSadNumberField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+        public string ImportSadNumber {
+            get {
+                return this.importSadNumberField;
+            }
+            set {
+                this.importSadNumberField = value;
+                this.RaisePropertyChanged("ImportSadNumber");
+            }
+        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+namespace MelvoTro.EMCS_Int_I115V2 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://www3.agenciatributaria.gob.es/static_files/common/internet/dep/aduanas/es/aeat/d" +
+        "it/adu/adi0/emcs/sw/Ie115V2Ent.xsd")]
+    public class AutoridadAgroalimentariaTipo : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string codigoAutoridadExpedicionField;
+        
+        private string codigoAutoridadDestinoField;
+        
+        private string cesionInformacionField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string CodigoAutoridadExpedicion {
+            get {
+                return this.codigoAutoridadExpedicionField;
+            }
+            set {
+                this.codigoAutoridadExpedicionField = value;
+                this.RaisePropertyChanged("CodigoAutoridadExpedicion");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string CodigoAutoridadDestino {
+            get {
+                return this.codigoAutoridadDestinoField;
+            }
+            set {
+                this.codigoAutoridadDestinoField = value;
+                this.RaisePropertyChanged("CodigoAutoridadDestino");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string CesionInformacion {
+            get {
+                return this.cesionInformacionField;
+            }
+            set {
+                this.cesionInformacionField = value;
+                this.RaisePropertyChanged("CesionInformacion");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace MelvoTro.EMCS_Int_PresentacionBorrador {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="EmpaquetadoIntTipo", Namespace="https://www3.agenciatributaria.gob.es/static_files/common/internet/dep/" +
+        "aduanas/es/aeat/dit/adu/adi0/emcs/sw/Ie101V2Sal.xsd")]
+    public class EmpaquetadoIntTipo1 : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string tipoEnvaseField;
+        
+        private decimal numeroEnvasesField;
+        
+        private bool numeroEnvasesFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string TipoEnvase {
+            get {
+                return this.tipoEnvaseField;
+            }
+            set {
+                this.tipoEnvaseField = value;
+                this.RaisePropertyChanged("TipoEnvase");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public decimal NumeroEnvases {
+            get {
+                return this.numeroEnvasesField;
+            }
+            set {
+                this.numeroEnvasesField = value;
+                this.RaisePropertyChanged("NumeroEnvases");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NumeroEnvasesSpecified {
+            get {
+                return this.numeroEnvasesFieldSpecified;
+            }
+            set {
+                this.numeroEnvasesFieldSpecified = value;
+                this.RaisePropertyChanged("NumeroEnvasesSpecified");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

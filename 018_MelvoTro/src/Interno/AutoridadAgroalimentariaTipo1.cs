@@ -1,0 +1,62 @@
+namespace MelvoTro.Interno {
+    using System.Xml.Serialization;
+    
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AutoridadAgroalimentariaTipo", Namespace="https://www3.agenciatributaria.gob.es/static_files/common/internet/dep/aduanas/es/aeat/d" +
+        "it/adu/adi0/emcs/sw/Ie101V2Sal.xsd")]
+    public class AutoridadAgroalimentariaTipo1 : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string codigoAutoridadExpedicionField;
+        
+        private string codigoAutoridadDestinoField;
+        
+        private string cesionInformacionField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string CodigoAutoridadExpedicion {
+            get {
+                return this.codigoAutoridadExpedicionField;
+            }
+            set {
+                this.codigoAutoridadExpedicionField = value;
+                this.RaisePropertyChanged("CodigoAutoridadExpedicion");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string CodigoAutoridadDestino {
+            get {
+                return this.codigoAutoridadDestinoField;
+            }
+            set {
+                this.codigoAutoridadDestinoField = value;
+                this.RaisePropertyChanged("CodigoAutoridadDestino");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string CesionInformacion {
+            get {
+                return this.cesionInformacionField;
+            }
+            set {
+                this.cesionInformacionField = value;
+                this.RaisePropertyChanged("CesionInformacion");
+            }
+        }
+        
+        [field: System.NonSerializedAttribute()]
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,55 @@
+namespace MelvoTro.Interno
+{
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Mensaje de Rechazo (API proyecto EMCS - IE104)
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "https://www3.agenciatributaria.gob.es/static_files/common/internet/dep/aduanas/es" +
+        "/aeat/dit/adu/adi0/emcs/sw/Ie104V2Sal.xsd")]
+    public class MensajeRechazoTipo : System.ComponentModel.INotifyPropertyChanged
+    {
+        
+        private AtributosTipo atributosField;
+        
+        private ErrorFuncionalTipo[] errorFuncionalField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public AtributosTipo Atributos {
+            get {
+                return this.atributosField;
+            }
+            set {
+                this.atributosField = value;
+                this.RaisePropertyChanged("Atributos");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ErrorFuncional", Order=1)]
+        public ErrorFuncionalTipo[] ErrorFuncional {
+            get {
+                return this.errorFuncionalField;
+            }
+            set {
+                this.errorFuncionalField = value;
+                this.RaisePropertyChanged("ErrorFuncional");
+            }
+        }
+        
+        [field: System.NonSerialized()]
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

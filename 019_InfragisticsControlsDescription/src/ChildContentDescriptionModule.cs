@@ -1,0 +1,13 @@
+namespace Infragistics.Controls.Description
+{
+    [System.Runtime.CompilerServices.DontObfuscateAttribute]
+public class ChildContentDescriptionModule
+    {
+        /// <summary>
+        /// Registers nothing; the context is left unchanged.
+        /// </summary>
+        public static void Register(TypeDescriptionContext context)
+        {
+    }
+    }
+}

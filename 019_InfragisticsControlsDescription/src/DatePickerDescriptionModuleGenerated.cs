@@ -1,0 +1,5 @@
+using Infragistics.Controls.Description;
+
+namespace Infragistics.Controls.Description
+{
+}

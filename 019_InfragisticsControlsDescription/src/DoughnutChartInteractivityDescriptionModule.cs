@@ -1,0 +1,24 @@
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows;
+
+namespace Infragistics.Controls.Description
+{
+    [DontObfuscate]
+	public class DoughnutChartInteractivityDescriptionModule
+	{
+		/// <summary>
+		/// Registers component metadata into the specified context.
+		/// </summary>
+		/// <param name="context">The context into which to register component metadata.</param>
+
+		public static void Register(TypeDescriptionContext context)
+		{
+            // Tooltip metadata goes in first, then the shared interactivity module.
+            DoughnutChartDefaultTooltipsDescriptionMetadata.Register(context);
+           
+
+			DVInteractivityDescriptionModule.Register(context);
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows;
+namespace Infragistics.Controls.Description
+{
+    /// <summary>
+    /// Describes a description of a client widget.
+    /// </summary>
+    [DontHide]
+    [DontObfuscate]
+    public class GridColumnAnimationSettingsDescription : Description
+    {
+        #region Type
+
+        /// <summary>
+        /// Returns the type of object described by this instance.
+        /// </summary>
+        public virtual string Type
+        {
+            // Type is the only member, so the description carries no properties beyond its type
+            // name.
+            get { return "GridColumnAnimationSettings"; }
+        }
+
+        #endregion //Type
+
+        #region Constructor
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public GridColumnAnimationSettingsDescription() : base()
+        {
+        }
+
+        #endregion //Constructor
+    }
+}

@@ -1,0 +1,53 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media.Animation;
+using Infragistics.Collections;
+using Infragistics.Controls.Charts;
+using System.Collections.Generic;
+using Infragistics.Controls.Interactions;
+
+namespace Infragistics.Controls.Description
+{
+	/// <summary>
+	/// Class that provides some of the implementation for the data metadata collection.
+	/// </summary>
+	public class GridGroupDescriptionsChangedEventArgsDescriptionMetadata
+	{
+		#region Fields
+
+		private static Dictionary<string, string> _metadata;
+
+		#endregion //Fields
+
+		#region Internals and Static methods
+
+		private static void EnsureMetadata(TypeDescriptionContext  context)
+		{
+			if (_metadata == null)
+			{
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(context, _metadata);
+			}
+		}
+
+		internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
+		{
+            // The collection target is ColumnGroupDescriptionCollection, holding
+            // ColumnGroupDescription elements.
+            metadata["GroupDescriptions"] = "Collection:ColumnGroupDescription:ColumnGroupDescriptionCollection:ColumnGroupDescription";
+		}
+
+		/// <summary>
+		/// Registers metadata in context.
+		/// </summary>
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("GridGroupDescriptionsChangedEventArgs",	() => { return new GridGroupDescriptionsChangedEventArgsDescription();} );
+			context.Register("GridGroupDescriptionsChangedEventArgs", _metadata);
+		}
+
+		#endregion //Internals and Static methods
+	}
+}

@@ -1,0 +1,41 @@
+using Infragistics.Controls.Editors;
+using Infragistics;
+using Infragistics.Controls.Editors.Primitives;
+using Infragistics.Controls;
+using Infragistics.Controls.Menus;
+using Infragistics.Controls.Charts;
+using Infragistics.Controls.Interactions;
+using Infragistics.Virtualization;
+using Infragistics.Controls.Charts.Routing;
+using Infragistics.Themes;
+using Infragistics.Controls.Maps;
+using Infragistics.Themes.Office2013;
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Description
+{
+    
+    
+    /// <summary>
+    /// Description of the combo box text-changed event arguments. It declares no properties of its
+    /// own.
+    /// </summary>
+    [DontHide]
+    [DontObfuscate]
+    public  class MultiColumnComboBoxTextChangedEventArgsDescription : Description
+    {
+        
+
+        /// <summary>
+        /// The returned string must equal the key used in
+        /// MultiColumnComboBoxTextChangedEventArgsDescriptionMetadata.Register.
+        /// </summary>
+        public virtual string Type
+        {
+            get
+            {
+                return "MultiColumnComboBoxTextChangedEventArgs";
+            }
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using Infragistics.Controls.Menus;
+using Infragistics;
+using Infragistics.Controls.Maps;
+using Infragistics.Controls;
+using Infragistics.Controls.Editors;
+using Infragistics.Controls.Interactions;
+using Infragistics.Controls.Editors.Primitives;
+using Infragistics.Controls.Charts.Routing;
+using Infragistics.Controls.Charts;
+using Infragistics.Themes;
+using Infragistics.Themes.Office2013;
+using Infragistics.Virtualization;
+namespace Infragistics.Controls.Description
+{
+    
+    /// <summary>
+    /// The property map copies the definition base entries and adds none.
+    /// </summary>
+    public  class PinnedAreaSeparatorDescriptionMetadata
+    {
+        private static System.Collections.Generic.Dictionary<string, string> _metadata = null;
+        
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new System.Collections.Generic.Dictionary<string, string>();
+                FillMetadata(context, _metadata);
+            }
+        }
+        
+        internal static void FillMetadata(TypeDescriptionContext context, System.Collections.Generic.Dictionary<string, string> metadata)
+        {
+            
+            DefinitionBaseDescriptionMetadata.FillMetadata(context, metadata);
+        }
+        
+        
+        #region Register
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("PinnedAreaSeparator", () =>
+            {
+                return new Infragistics.Controls.Description.PinnedAreaSeparatorDescription();
+            });
+            context.Register("PinnedAreaSeparator", _metadata);
+        }
+        
+        #endregion
+    }
+}

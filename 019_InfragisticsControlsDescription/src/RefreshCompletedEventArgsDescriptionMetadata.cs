@@ -1,0 +1,50 @@
+#pragma warning disable 1591 // Disable warning that summary is missing
+using System.Collections.Generic;
+using Infragistics.Collections ;
+
+namespace Infragistics.Controls.Description
+{
+	/// <summary>
+	/// Class describing how to serialize a RefreshCompletedEventArgsDescription.
+	/// </summary>
+	public class RefreshCompletedEventArgsDescriptionMetadata
+	{
+		/// <summary>
+		/// This cache is built lazily; for this type it stays an empty dictionary.
+		/// </summary>
+		private static Dictionary<string, string> _metadata;
+
+		#region EnsureMetadata
+		private static void EnsureMetadata( TypeDescriptionContext context )
+		{
+			if (_metadata == null)
+			{
+                _metadata = new Dictionary<string, string>();
+                FillMetadata( context, _metadata );
+			}
+		}
+		#endregion // EnsureMetadata
+
+		#region FillMetadata
+		/// <summary>
+		/// This is empty because the description has no properties.
+		/// </summary>
+		internal static void FillMetadata( TypeDescriptionContext context, Dictionary<string, string> metadata )
+		{
+		}
+		#endregion // FillMetadata
+
+		#region Register
+		/// <summary>
+		/// Registers and fills the abbreviation dictionary for the RefreshCompletedEventArgsDescription.
+		/// </summary>
+		public static void Register( TypeDescriptionContext context )
+		{
+            EnsureMetadata( context );
+			// The name must match RefreshCompletedEventArgsDescription.Type.
+			context.RegisterDescriptionConstructor( "RefreshCompletedEventArgs", () => { return new RefreshCompletedEventArgsDescription(); } );
+			context.Register( "RefreshCompletedEventArgs", _metadata );
+		}
+		#endregion // Register
+	}
+}

@@ -1,0 +1,27 @@
+namespace Infragistics.Controls.Description
+{
+    using System.Runtime.CompilerServices;
+
+    [DontHide]
+    [DontObfuscate]
+    public class ResponsiveStateExitedEventArgsDescription : 
+        Infragistics.Controls.Description.Description
+    {
+        
+        /// <summary>
+        /// Carries no data; the type exists so the event can be described by name.
+        /// </summary>
+        public virtual System.String Type
+        {
+            get
+            {
+                return @"ResponsiveStateExitedEventArgs";
+            }
+        }
+
+        public ResponsiveStateExitedEventArgsDescription() : 
+                base()
+        {
+        }
+    }
+}

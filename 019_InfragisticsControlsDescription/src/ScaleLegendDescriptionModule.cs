@@ -1,0 +1,20 @@
+#pragma warning disable 1591 // disable warning that summary is missing
+
+namespace Infragistics.Controls.Description
+{
+	/// <summary>
+	///  Class describing how to serialize a ScaleLegendDescription.
+	/// </summary>
+	[System.Runtime.CompilerServices.DontObfuscate]
+	public class ScaleLegendDescriptionModule
+	{		
+		/// <summary>
+		/// Registers types in a context.
+		/// </summary>
+		public static void Register(TypeDescriptionContext context)
+		{
+            // This only registers the scale legend metadata and factory.
+            ScaleLegendDescriptionMetadata.Register( context );
+		}
+	}
+}

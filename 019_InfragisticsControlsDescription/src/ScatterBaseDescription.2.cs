@@ -1,0 +1,11 @@
+namespace Infragistics.Controls.Description
+{
+    using System.Runtime.CompilerServices;
+    
+    
+    [DontObfuscate()]
+    [DontHide()]
+    public partial class ScatterBaseDescription
+    {
+    }
+}

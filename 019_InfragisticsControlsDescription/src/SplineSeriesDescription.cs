@@ -1,0 +1,19 @@
+using System;
+using Infragistics.Framework;
+
+namespace Infragistics.Controls.Description
+{
+	/// <summary>
+	/// Spline series; all properties come from the spline base.
+	/// </summary>
+	[System.Runtime.CompilerServices.DontHide]
+	[System.Runtime.CompilerServices.DontObfuscate]
+	public class SplineSeriesDescription : SplineSeriesBaseDescription
+	{
+		#region Type
+
+		public override string Type { get { return "SplineSeries"; } }
+
+		#endregion // "Type"
+	}
+}

@@ -1,0 +1,18 @@
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Description
+{
+    [DontObfuscate]
+    public class Stacked100BarSeriesDescriptionModule
+    {
+        /// <summary>
+        /// Registers module code with the context.
+        /// </summary>
+        /// <param name="context"></param>
+        public static void Register(TypeDescriptionContext context)
+        {
+            // Registers the Stacked100BarSeries constructor and metadata with the context.
+            Stacked100BarSeriesDescriptionMetadata.Register(context);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Windows;
+using Infragistics.Controls;
+using Infragistics.Collections;
+using Infragistics.Shared;
+using Infragistics.Controls.Description;
+using System.ComponentModel;
+using System.Windows.Markup;
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Description
+{
+    [DontHide]
+	[DontObfuscate]
+	public class StackedAreaSeriesDescription : HorizontalStackedSeriesBaseDescription
+	{ 
+		public override string Type
+		{ 
+			get
+			{
+				// Must match the "StackedAreaSeries" key used in
+				// StackedAreaSeriesDescriptionMetadata.Register.
+				return "StackedAreaSeries";
+			}
+		}
+    }
+
+}

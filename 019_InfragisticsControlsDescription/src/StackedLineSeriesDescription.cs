@@ -1,0 +1,27 @@
+using System;
+using System.Windows;
+using Infragistics.Controls;
+using Infragistics.Collections;
+using Infragistics.Shared;
+using Infragistics.Controls.Description;
+using System.ComponentModel;
+using System.Windows.Markup;
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Description
+{
+    [DontHide]
+	[DontObfuscate]
+	public class StackedLineSeriesDescription : HorizontalStackedSeriesBaseDescription
+	{ 
+		public override string Type
+		{ 
+			get
+			{
+				// Must match the "StackedLineSeries" key in StackedLineSeriesDescriptionMetadata.
+				return "StackedLineSeries";
+			}
+		}
+    }
+
+}

@@ -1,0 +1,16 @@
+using Infragistics.Framework;
+
+namespace Infragistics.Controls.Description
+{
+	[System.Runtime.CompilerServices.DontObfuscate]
+	public class StepLineSeriesDescriptionModule
+	{
+		/// <summary>
+		/// Module entry point; forwards to the metadata registration.
+		/// </summary>
+		public static void Register ( TypeDescriptionContext context )
+		{
+			StepLineSeriesDescriptionMetadata.Register( context );
+		}
+	}
+}

@@ -1,0 +1,98 @@
+using BelteFen;
+using Aplicacion.Views.Impresion;
+using Globales;
+using FENREVEL;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Runtime.CompilerServices;
+
+namespace Aplicacion.Clases
+{
+    /// <summary>
+    /// Generador de certificados de expedientes
+    /// </summary>
+    public class GeneradorExpCertificados : Aplicacion.Interfaces.IGeneradorDocumentos
+    {
+        /// <summary>
+        /// Código del tipo de documento
+        /// </summary>
+        public string CodigoTipo
+        {
+            get { return "XCE"; }
+        }
+
+
+        /// <summary>
+        /// Descripción del tipo de documento
+        /// </summary>
+        public string DescripcionTipo
+        {
+            get
+            {
+                return "Expedientes - Certificados";
+            }
+        }
+
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public GeneradorExpCertificados()
+        {
+        }
+
+        public void AsignaParametrosInforme(object aux)
+        {
+        }
+
+        /// <summary>
+        /// Generar fichero a partir de un documento
+        /// </summary>
+        public string GenerarFicherodoc(string cliente, DateTime fecha_inicio, DateTime fecha_fin)
+        {
+            // Dossier papers are built per document only; this overload always throws.
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Generar fichero a partir de un documento
+        /// </summary>
+        public string GenerarFicherodoc(SerieNumeroRespDto documento)
+        {
+            // Fecha must hold a value; casting a null nullable date throws. Format "D" with ca-ES
+            // gives the long date in Catalan.
+            var fecha = ((DateTime)documento.Fecha).ToString("D", new CultureInfo("ca-ES"));
+            // Each call prints exactly one dossier.
+            var idsExpedientes = new List<Guid>() { documento.Id.ToGuid() };
+            ImpresorDocumentos expedientesPrinter = new ImpresorDocumentos(TipoImpresionBehaviorEnum.InformesExpedientes,
+                ExpedientesBehavior.GenerarDiccionario(
+                    idsExpedientes, TipoDocExpediente.Certificat1, fecha, documento.Auxiliar));
+
+            string carpetaTemporal = Path.GetTempPath();
+            // The file name has one-second resolution, so calls within the same second share a
+            // name.
+            return expedientesPrinter.Extract(carpetaTemporal, DateTime.Now.ToString("yyyyMMddHHmmss"));
+        }
+
+        /// <summary>
+        /// Actualizar la generación de fichero de un documento
+        /// </summary>
+        public string ActualizarFicheroDoc(SerieNumeroRespDto documento, int id_buzon)
+        {
+            // Nothing is linked to the mailbox entry for this type; this always reports success.
+            return "";
+        }
+
+        /// <summary>
+        /// Obtener listado de documentos a enviar
+        /// </summary>
+        public List<SerieNumeroRespDto> ObtenerDocumentos(int TipoProcesoGeneracion, string[] Series, DateTime? FechaDesde = null, DateTime? FechaHasta = null,
+            int? NumDesde = null, int? NumHasta = null, List<string> personas = null, bool Sobreescribir = false, bool IncluirBasesConIrpfCero = false)
+        {
+            // Always empty, so this type lists no documents for sending by itself.
+            return new List<SerieNumeroRespDto>();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using AplicacionWPF;
+using MiCliente.Compartido;
+using MiCliente.Compartido.Texto;
+using MiCliente.Conexion;
+
+namespace Aplicacion.Integraciones_contables.Odoo.Maestros
+{
+	/// <summary>
+	/// Outcome of synchronising one master record with the accounting system.
+	/// </summary>
+	public enum AccionOdoo
+	{
+		Existente,
+		Creado,
+		Actualizado,
+		Omitido,
+		Error,
+	}
+}

@@ -1,0 +1,11 @@
+namespace Aplicacion.Model
+{
+	/// <summary>
+	/// Format of the yield file being imported.
+	/// </summary>
+	public enum TipoArchivoImportacionRendimientos
+	{
+		XmlSafata,
+		CsvValteria
+	}
+}

@@ -1,0 +1,10 @@
+namespace Aplicacion.Model
+{
+	/// <summary>
+	/// Kind of process information being reported.
+	/// </summary>
+	public enum TipoInfoProceso
+	{
+		ValidarDocumentosIntegracion
+	}
+}

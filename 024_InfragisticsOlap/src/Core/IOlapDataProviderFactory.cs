@@ -1,0 +1,10 @@
+namespace Infragistics.Olap.Core
+{
+	/// <summary>
+	/// Creates discover providers.
+	/// </summary>
+	internal interface IOlapDataProviderFactory
+	{
+		IOlapDiscoverDataProvider CreateDataProvider();
+	}
+}

@@ -1,0 +1,18 @@
+using System.Data.Entity;
+using BeldeDex;
+using BeldeDex.Implementation;
+using GlobalesServicios;
+
+namespace CalreNix
+{
+    public partial class BBDD
+    {
+        /// <summary>
+        /// This step executes no SQL.
+        /// </summary>
+        [DateTimeAttribute("25/08/2019")]
+        public void Actualizacion25_08_2019()
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Data.Entity;
+using BeldeDex;
+using BeldeDex.Implementation;
+using GlobalesServicios;
+
+namespace CalreNix
+{
+    public partial class BBDD
+    {
+        /// <summary>
+        /// This step executes no SQL.
+        /// </summary>
+        [DateTimeAttribute("17/09/2019")]
+        public void Actualizacion17_09_2019()
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Data.Entity;
+using BeldeDex;
+using BeldeDex.Implementation;
+using GlobalesServicios;
+
+namespace CalreNix
+{
+    public partial class BBDD
+    {
+        /// <summary>
+        /// This step executes no SQL.
+        /// </summary>
+        [DateTimeAttribute("27/09/2019")]
+        public void Actualizacion27_09_2019()
+        {
+                        
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Data.Objects;
+using System.Data.Objects.DataClasses;
+using System.Linq.Expressions;
+using System.Data.Objects.SqlClient;
+using Globales;
+using System.ComponentModel.DataAnnotations;
+
+namespace CalreNix
+{
+    public class Contratos_venta_impuestosRepository : Repository<Contratos_venta_impuestos>
+    {
+        public DataManager _dataManager;
+
+        private Entities _db;
+        public VariablesServicio variablesConexion = new VariablesServicio();
+
+        public Contratos_venta_impuestosRepository(ObjectContext context,
+                                 Globales.VariablesServicio aux)
+            : base(context)
+        {
+            variablesConexion = aux;
+        }
+
+        public Entities db
+        {
+            get
+            {
+                if (_db != null)
+                    return _db;
+                return _db = new Entities(variablesConexion.CadenaConexio);
+            }
+            set { _db = value; }
+        }
+
+        public DataManager dataManager
+        {
+            get
+            {
+                return _dataManager = new DataManager(variablesConexion);
+            }
+            set { _dataManager = value; }
+        }
+
+        public Contratos_venta_impuestos GetById(Guid Id)
+        {
+            return ObjectSet.SingleOrDefault(e =>  e.Id == Id   );
+        }
+
+        public bool Existe(Guid Id)
+        {
+            return db.Contratos_venta_impuestos.SingleOrDefault(e =>  e.Id == Id   ) != null;
+        }
+               
+        public override bool ExisteByIdGlobal(ObjGlobal aux)
+        {
+            Contratos_venta_impuestos oContratos_venta_impuestos = aux.DeSerializa<Contratos_venta_impuestos>();
+            return this.Existe( oContratos_venta_impuestos.Id );
+        }
+        public override ObjGlobal GetByIdGlobal(ObjGlobal obj)
+        {
+            ObjGlobal oObjGlobal = new ObjGlobal();
+
+            try
+            {
+                Contratos_venta_impuestos oContratos_venta_impuestos = obj.DeSerializa<Contratos_venta_impuestos>();
+                Contratos_venta_impuestos oContratos_venta_impuestosAux = db.Contratos_venta_impuestos.FirstOrDefault(e => e.Id == oContratos_venta_impuestos.Id);
+                if (oContratos_venta_impuestosAux != null)
+                {
+                    oObjGlobal.Estado = true;
+                    oObjGlobal.Serializa(oContratos_venta_impuestosAux);
+                    return oObjGlobal;
+                }
+            }
+            catch (Exception e)
+            {
+                oObjGlobal.Estado = false;
+                oObjGlobal.Mensaje = e.Message;
+                oObjGlobal.Mensaje += e.InnerException == null || e.InnerException.Message == null ? "" : "\r" + e.InnerException.Message;
+                oObjGlobal.AddException(e);
+                return oObjGlobal;
+            }
+
+            return oObjGlobal;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using BelteFen;
+using Globales;
+
+namespace CalreNix
+{
+    public partial class DataManager
+    {
+    }
+
+}

@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Data.Entity;
+using Globales;
+using System.Linq.Expressions;
+using System.Data;
+using System.Data.Objects;
+
+namespace CalreNix
+{
+    public class EnvasRepository : Repository<Envas>
+    {
+
+        public DataManager _dataManager;
+        private Entities _db;
+
+        #region CREA NUMERO LIBRE
+
+        public bool ExistsCodigo(int codigo)
+        {
+            return db.Envases.Where(x => x.Codigo == codigo).Count() > 0;
+        }
+
+        public override object GetNumeroLibre()
+        {
+            var mayorCodigo = db.Envases.OrderByDescending(x => x.Codigo).Select(z => z.Codigo).FirstOrDefault();
+            return mayorCodigo == 0 ? 1 : mayorCodigo + 1;
+        }
+        #endregion
+
+
+
+
+            public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+
+        public EnvasRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        {
+
+            variablesConexion = aux;
+
+        }
+
+        public Entities db
+        {
+            get
+            {
+
+                return _db ?? (_db = new Entities(variablesConexion.CadenaConexio));
+            }
+            set
+            {
+                _db = value;
+
+
+            }
+        }
+
+        public DataManager dataManager
+        {
+            get
+            {
+                return _dataManager = new DataManager(variablesConexion);
+            }
+            set
+            {
+                _dataManager = value;
+
+            }
+        }
+        public Envas GetById(int Codigo)
+        {
+            return ObjectSet.SingleOrDefault(e => e.Codigo == Codigo);
+        }
+        public bool Existe(int Codigo)
+        {
+            return db.Envases.SingleOrDefault(e => e.Codigo == Codigo) != null;
+        }
+        public override int GetWPages(string sqlWhere, string sqlAnd)
+        {
+            var sqlW = "";
+            var parametros = new List<ObjectParameter>();
+            try
+            {
+
+
+                if (!string.IsNullOrWhiteSpace(sqlWhere))
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlW += "(it." + sqlAnd + " AND (";
+                    }
+
+                    parametros.Add(new ObjectParameter("filtro", "%" + sqlWhere + "%"));
+                    sqlW += "  CAST( it.Codigo AS System.String) LIKE @filtro";
+                    sqlW += "  ||  it.Descripcion LIKE @filtro";
+                    sqlW += "  ||  it.Tipo_seccion LIKE @filtro";
+                    sqlW += "  ||  it.Fk_articulo_asociado LIKE @filtro";
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlW += "))";
+                    }
+
+                }
+                else
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlW += "(it." + sqlAnd + ")";
+                    }
+                    else
+                    {
+                        sqlW = "1=1";
+                    }
+                }
+
+                var contador = db.Envases.Where(sqlW, parametros.ToArray()).Count();
+                return (contador % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0) ? contador / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : contador / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public override Globales.ObjGlobal GetWPag(ushort nPag, string sqlWhere, string sqlAnd)
+        {
+            var sqlW = "";
+            var parametros = new List<ObjectParameter>();
+            try
+            {
+
+
+                if (!string.IsNullOrWhiteSpace(sqlWhere))
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlW += "(it." + sqlAnd + " AND (";
+                    }
+
+                    parametros.Add(new ObjectParameter("filtro", "%" + sqlWhere + "%"));
+                    sqlW += "  CAST( it.Codigo AS System.String) LIKE @filtro";
+                    sqlW += "  ||  it.Descripcion LIKE @filtro";
+                    sqlW += "  ||  it.Tipo_seccion LIKE @filtro";
+                    sqlW += "  ||  it.Fk_articulo_asociado LIKE @filtro";
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlW += "))";
+                    }
+
+                }
+                else
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlW += "(it." + sqlAnd + ")";
+                    }
+                    else
+                    {
+                        sqlW = "1=1";
+                    }
+                }
+                var auxFabricante = db.Envases.Where(sqlW, parametros.ToArray()).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                Globales.ObjGlobal obj = new Globales.ObjGlobal();
+                obj.Serializa(auxFabricante.ToList());
+                return obj;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+      
+  
+        public override bool ExisteByIdGlobal( Globales.ObjGlobal aux )
+        {
+            Envas av = aux.DeSerializa<Envas>();
+            return Existe(av.Codigo);
+        }
+
+        public override Globales.ObjGlobal GetByIdGlobal(Globales.ObjGlobal obj)
+        {
+            Globales.ObjGlobal auxObj = new Globales.ObjGlobal();
+            try
+            {
+                Envas auxell = obj.DeSerializa<Envas>();
+                Envas par = db.Envases.FirstOrDefault(e => e.Codigo == auxell.Codigo );
+                if (par != null)
+                {
+                    auxObj.Estado = true;
+                    auxObj.Serializa(par);
+                    return auxObj;
+                }
+            }
+            catch (Exception ex)
+            {
+                auxObj.Estado = false;
+                auxObj.Mensaje = ex.Message;
+                auxObj.Mensaje += (ex.InnerException != null && ex.InnerException.Message != null) ? "\r" + ex.InnerException.Message : string.Empty;
+                auxObj.AddException(ex);
+                return auxObj;
+            }
+
+
+            return auxObj;
+        }
+        public override Globales.ObjGlobal Update(Globales.ObjGlobal aux)
+        {
+            Envas av = aux.DeSerializa<Envas>();
+            return Update(av);
+        }
+        public Globales.ObjGlobal Update(Envas obj)
+        {
+            Globales.ObjGlobal objAux = new Globales.ObjGlobal();
+            try
+            {
+                db.Envases.ApplyChanges(obj);
+                db.SaveChanges();
+                objAux.Estado = true;
+                objAux.Mensaje = "Actualizado correctamente";
+                objAux.Serializa(obj);
+                return objAux;
+            }
+            catch (Exception ex)
+            {
+                objAux.Estado = false;
+                objAux.Mensaje = ex.Message;
+                objAux.Mensaje += (ex.InnerException != null) ? "\r" + ex.InnerException.Message : string.Empty;
+                objAux.AddException(ex);
+                objAux.Serializa(obj);
+                return objAux;
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CalreNix
+{
+    public partial class Expedientes_direcciones
+    {
+    }
+}

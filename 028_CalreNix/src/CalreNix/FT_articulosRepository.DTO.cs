@@ -1,0 +1,8 @@
+namespace CalreNix
+{
+
+    public partial class FT_articulosRepository : Repository<FT_articulos>
+
+    {
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Data.SqlClient;
+using System.Data.Objects;
+using System.Data.Objects.DataClasses;
+using System.Linq.Expressions;
+using Globales;
+
+namespace CalreNix
+{
+    public class Facturas_venta_lineas_impuestosRepository : Repository<Facturas_venta_lineas_impuestos>
+    {
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public Facturas_venta_lineas_impuestosRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
+        {
+            variablesConexion = aux;
+        }
+        public DataManager _dataManager;
+        private Entities _db;
+        // Propiedad de acceso al dbcontext
+        public Entities db
+        {
+            get
+            {
+                if (_db != null)
+                    return _db;
+                return _db = new Entities(variablesConexion.CadenaConexio);
+            }
+            set { _db = value; }
+        }
+        public DataManager dataManager
+        {
+            get { return _dataManager = new DataManager(variablesConexion); }
+            set { _dataManager = value; }
+        }
+        // MÉTODOS particulares para Facturas_venta_lineas_impuestos
+
+        /********************************************************************************************
+        * En la clase "Repository.cs" están implementados los métodos y funciones existentes para
+        * el acceso a base de datos de tablas genéricas y con las operaciones comunes como Insert,
+        * Delete,Update, SelectAll, GetById, etc.
+        * **************************************************************************************/
+
+        /// <summary>
+        /// A partir del ID de una tabla nos devuelve un registor
+        /// </summary>
+        public Facturas_venta_lineas_impuestos GetById(System.Guid Id)
+        {
+            return ObjectSet.SingleOrDefault(e => e.Id == Id);
+        }
+
+        /// <summary>
+        /// Comprueba si ya existe en la base de datos
+        /// </summary>
+        public bool Existe(System.Guid Id)
+        {
+            return db.Facturas_venta_lineas_impuestos.SingleOrDefault(e => e.Id == Id) != null;
+        }
+
+        public override bool ExisteByIdGlobal(ObjGlobal aux)
+        {
+            var obj = aux.DeSerializa<Facturas_venta_lineas_impuestos>();
+            return Existe(obj.Id);
+        }
+
+        public override ObjGlobal GetByIdGlobal(ObjGlobal obj)
+        {
+            ObjGlobal oAux = new ObjGlobal();
+            try
+            {
+                //Sacamos los datos
+                var objDecode = obj.DeSerializa<Facturas_venta_lineas_impuestos>();
+                var data = db.Facturas_venta_lineas_impuestos.FirstOrDefault(e => e.Id == objDecode.Id);
+                if (data != null)
+                {
+                    oAux.Estado = true;
+                    oAux.Serializa(data);
+                    return oAux;
+                }
+            }
+            catch (Exception e)
+            {
+                oAux.Estado = false;
+                oAux.Mensaje = e.Message;
+                oAux.Mensaje += e.InnerException != null && e.InnerException.Message != null ? "\r" + e.InnerException.Message : string.Empty;
+                oAux.AddException(e);
+                return oAux;
+            }
+            return oAux;
+        }
+    }
+}

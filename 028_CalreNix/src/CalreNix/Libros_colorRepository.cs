@@ -1,0 +1,229 @@
+using System;
+using System.Data.Objects;
+using System.Linq;
+using GlobalesServicios;
+using Globales;
+
+namespace CalreNix
+{
+    public class Libros_colorRepository : Repository<Libros_color>
+    {
+        public DataManager _dataManager;
+        private Entities _db;
+        public VariablesServicio variablesConexion = new VariablesServicio();
+
+        public Libros_colorRepository(System.Data.Objects.ObjectContext context, VariablesServicio aux) : base(context)
+        {
+            variablesConexion = aux;
+        }
+
+        public Entities db
+        {
+            get
+            {
+                return _db ?? (_db = new Entities( variablesConexion.CadenaConexio ));
+            }
+            set
+            {
+                _db = value;
+            }
+        }
+
+        public DataManager dataManager
+        {
+            get
+            {
+                return _dataManager = new DataManager(variablesConexion);
+            }
+
+            set
+            {
+                _dataManager = value;
+            }
+        }
+
+
+        /// <summary>
+        /// Obtiene un Libros_color por su clave primaria
+        /// </summary>
+        public Libros_color GetById(string Codigo)
+        {
+            return ObjectSet.SingleOrDefault(e => e.Codigo == Codigo);
+        }
+
+        /// <summary>
+        /// Comprueba que existe un Libros_color por su clave primaria
+        /// </summary>
+        public bool Existe(string Codigo)
+        {
+            return db.Libros_color.SingleOrDefault(e => e.Codigo == Codigo) != null;
+        }
+
+        public override int GetWPages(String sqlWhere, string sqlAnd)
+        {
+            string strWhere = "";
+            ObjectParameter[] parametros = string.IsNullOrWhiteSpace(sqlWhere) ? new ObjectParameter[0] : new ObjectParameter[] { new ObjectParameter("filtro", sqlWhere) };
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(sqlWhere))
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        strWhere= strWhere+ "(it." + sqlAnd + " AND (";
+                    }
+                    strWhere = strWhere + "  it.Codigo LIKE \'%\' + @filtro + \'%\'";
+                    strWhere = strWhere + "  ||  it.Descripcion LIKE \'%\' + @filtro + \'%\'";
+                    strWhere = strWhere + "  ||  it.Inactivo_expedientes LIKE \'%\' + @filtro + \'%\'";
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        strWhere += "))";
+                    }
+
+                }
+                else
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        strWhere = strWhere + "(it." + sqlAnd + ")";
+                    }
+                    else
+                    {
+                        strWhere = "1=1";
+                    }
+                }
+
+                int PaginasTotales = db.Libros_color.Where(strWhere, parametros).Count();
+                return PaginasTotales % VariablesGlobales.TAMAÑO_PAG == 0 ? PaginasTotales / VariablesGlobales.TAMAÑO_PAG : PaginasTotales / VariablesGlobales.TAMAÑO_PAG + 1;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public override ObjGlobal GetWPag(ushort nPag, String sqlWhere, string sqlAnd)
+        {
+            string strWhere = "";
+            ObjectParameter[] parametros = string.IsNullOrWhiteSpace(sqlWhere) ? new ObjectParameter[0] : new ObjectParameter[] { new ObjectParameter("filtro", sqlWhere) };
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(sqlWhere))
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        strWhere= strWhere+ "(it." + sqlAnd + " AND (";
+                    }
+                    strWhere = strWhere + "  it.Codigo LIKE \'%\' + @filtro + \'%\'";
+                    strWhere = strWhere + "  ||  it.Descripcion LIKE \'%\' + @filtro + \'%\'";
+                    strWhere = strWhere + "  ||  it.Inactivo_expedientes LIKE \'%\' + @filtro + \'%\'";
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        strWhere += "))";
+                    }
+
+                }
+                else
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        strWhere = strWhere + "(it." + sqlAnd + ")";
+                    }
+                    else
+                    {
+                        strWhere = "1=1";
+                    }
+                }
+
+                var l= db.Libros_color.Where(strWhere, parametros).OrderBy("it.Codigo")
+                .Skip(VariablesGlobales.TAMAÑO_PAG * nPag).Take(VariablesGlobales.TAMAÑO_PAG);
+
+                ObjGlobal o = new ObjGlobal();
+                o.Serializa(l.ToList());
+
+                return o;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            
+        }
+
+        /// <summary>
+        /// Comprueba que existe un Libros_color por su clave primaria
+        /// </summary>
+        public override bool ExisteByIdGlobal(ObjGlobal aux)
+        {
+            Libros_color auxObj = aux.DeSerializa<Libros_color>();
+
+            return Existe(auxObj.Codigo);
+        }
+
+        /// <summary>
+        /// Obtiene un ObjGlobal con  un Libros_color por su clave primaria
+        /// </summary>
+        public override ObjGlobal GetByIdGlobal(ObjGlobal obj)
+        {
+            ObjGlobal o = new ObjGlobal();
+            try
+            {
+                Libros_color Libros_color = obj.DeSerializa<Libros_color>();
+                var d = db.Libros_color.FirstOrDefault(e => e.Codigo == Libros_color.Codigo);
+                if (d != null)
+                {
+                    o.Estado = true;
+                    o.Serializa(d);
+                    return o;
+                }
+            }
+            catch (Exception ex)
+            {
+                o.Estado = false;
+                o.Mensaje = ex.Message;
+                o.Mensaje += ((ex.InnerException != null && ex.InnerException.Message != null) ? "\r" + ex.InnerException.Message : string.Empty);
+                o.AddException(ex);
+                return o;
+            }
+            return o;
+        }
+
+
+        /// <summary>
+        /// Actializa un Libros_color pasado en un ObjGlobal a la base de datos, guarda la excepción en caso de producise
+        /// </summary>
+        public override ObjGlobal Update(ObjGlobal aux)
+        {
+            Libros_color auxObj = aux.DeSerializa<Libros_color>();
+
+            return Update(auxObj);
+        }
+
+        /// <summary>
+        /// Guarda o Actualiza los cambios en un Libros_color a la base de datos, guarda la excepción en caso de producise
+        /// </summary>
+        public ObjGlobal Update(Libros_color obj)
+        {
+            ObjGlobal o = new ObjGlobal();
+            try
+            {
+                db.Libros_color.ApplyChanges(obj);
+                db.SaveChanges();
+
+         
+                o.Estado = true;
+                o.Mensaje = "Actualizado correctamente";
+                o.Serializa(obj);
+                return o;
+            }
+            catch (Exception ex)
+            {
+                o.Estado = false;
+                o.Mensaje = ex.Message;
+                o.Mensaje += ex.InnerException != null ? ex.Message+"\r" + ex.InnerException.Message : ex.Message;
+                o.AddException(ex);
+                o.Serializa(obj);
+                return o;
+            }
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Linq;
+using System.Data.Objects;
+using GlobalesServicios;
+using Globales;
+using System.Data.Entity;
+using Mapster;
+using System.Data.SqlClient;
+
+namespace CalreNix
+{
+    public class Objetos_temporalesRepository : Repository<Objetos_temporales>
+    {
+        public DataManager _dataManager;
+            private Entities _db;
+            public VariablesServicio variablesConexion = new VariablesServicio();
+            public Objetos_temporalesRepository(System.Data.Objects.ObjectContext context, VariablesServicio aux)
+                : base(context)
+            {
+                this.variablesConexion = aux;
+            }
+
+            public Entities db
+            {
+                get
+                {
+                    return _db ?? (_db =
+                        new Entities(variablesConexion.CadenaConexio));
+                }
+                set { _db = value; }
+            }
+            public DataManager dataManager
+            {
+                get { return _dataManager = new DataManager(variablesConexion); }
+                set { _dataManager = value; }
+            }
+        public Objetos_temporales GetById(System.Guid Id)
+        {
+            return ObjectSet.SingleOrDefault(e => e.Id == Id);
+        }
+        public bool Existe(System.Guid Id)
+        {
+            return db.Objetos_temporales.SingleOrDefault(e => e.Id == Id) != null;
+        }
+        public override bool ExisteByIdGlobal(ObjGlobal aux)
+        {
+            var ob = aux.DeSerializa<Objetos_temporales>();
+            return Existe(ob.Id);
+        }
+
+        public override ObjGlobal GetByIdGlobal(ObjGlobal obj)
+        {
+            ObjGlobal auxobj = new ObjGlobal();
+            try
+            {
+                var nuevoObj = obj.DeSerializa<Objetos_temporales>();
+                var objetos_temporalesReg = db.Objetos_temporales.FirstOrDefault(e => e.Id == nuevoObj.Id);
+                if (objetos_temporalesReg != null)
+                {
+                    auxobj.Estado = true;
+                    auxobj.Serializa(objetos_temporalesReg);
+                    return auxobj;
+                }
+            }
+            catch (Exception ex)
+            {
+                auxobj.Estado = false;
+                auxobj.Mensaje = ex.Message; auxobj.Mensaje += (ex.InnerException != null && ex.InnerException.Message != null) ? "\r" + ex.InnerException.Message : string.Empty;
+                auxobj.AddException(ex);
+                return auxobj;
+            }
+            return auxobj;
+        }
+
+        public override ObjGlobal Update(ObjGlobal aux)
+        {
+            var obj = aux.DeSerializa<Objetos_temporales>();
+            return Update(obj);
+        }
+
+        public ObjGlobal Update(Objetos_temporales obj)
+        {
+            ObjGlobal auxobj = new ObjGlobal();
+            try
+            {
+
+                db.Objetos_temporales.ApplyChanges(obj);
+                db.SaveChanges();
+                auxobj.Estado = true;
+                auxobj.Mensaje = "Actualizado correctamente";
+                auxobj.Serializa(obj);
+                return auxobj;
+            }
+            catch (Exception ex)
+            {
+                auxobj.Estado = false;
+                auxobj.Mensaje = ex.Message; auxobj.Mensaje += (ex.InnerException != null) ? ex.Message + "\r" + ex.InnerException.Message : ex.Message;
+                auxobj.AddException(ex);
+                auxobj.Serializa(obj);
+                return auxobj;
+            }
+
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Data.Entity;
+using Globales;
+using System.Linq.Expressions;
+using System.Data.Objects;
+using GlobalesServicios;
+using DateTimeExtensions;
+
+namespace CalreNix
+{
+    [Serializable]
+    public class PersonaHectareasDTO
+    {
+
+        public Persona Persona { get; set; }
+        public decimal Hectareas { get; set; }
+    }
+
+    [Serializable]
+    public class PersonasQuilosDTO
+    {
+
+
+        public Persona Persona { get; set; }
+
+        public decimal Quilos { get; set; }
+    }
+
+
+}

@@ -1,0 +1,212 @@
+using CalreNix;
+using DateTimeExtensions;
+using Globales;
+using GlobalesServicios;
+using System;
+using System.Data.Objects;
+using System.Linq;
+
+
+
+namespace CalreNix
+{
+    public class Personas_tiposRepository : Repository<Personas_tipos>
+    {
+        public DataManager _dataManager;
+        Entities _db;
+    public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+
+        public Personas_tiposRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        {
+            variablesConexion = aux;
+        }
+        public Entities db
+        {
+            get
+            {
+                return _db ?? (_db = new Entities(variablesConexion.CadenaConexio));
+            }
+            set
+            {
+                _db = value;
+            }
+        }
+        public  DataManager dataManager
+        {
+            get
+            {
+                
+                return _dataManager = new DataManager(variablesConexion);
+            }
+            set
+            {
+                _dataManager = value;
+            }
+        }
+
+        // Override Functions
+
+        public Personas_tipos GetById(System.Int32 Codigo)
+        {
+            return ObjectSet.SingleOrDefault(e => e.Codigo == Codigo);
+        }
+
+        public bool Existe(System.Int32 Codigo)
+        {
+            return db.Personas_tipos.SingleOrDefault(e => e.Codigo == Codigo) != null;
+        }
+
+
+        public override int GetWPages(string sqlWhere, String sqlAnd)
+        {
+            string w = "";
+            ObjectParameter[] parametros = new ObjectParameter[0];
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(sqlWhere))
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        w += "(it." + sqlAnd + " AND (";
+                    }
+
+				    w += "  CAST( it.Codigo AS System.String) LIKE @busqueda";
+				    w += "  ||  it.Descripcion LIKE @busqueda";
+				    parametros = new ObjectParameter[] { new ObjectParameter("busqueda", "%" + sqlWhere + "%") };
+
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        w += "))";
+                    }
+                }
+                else
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        w += "(it." + sqlAnd + ")";
+                    }
+                    else
+                    {
+                        w = "1=1";
+                    }
+                }
+
+                int con = db.Personas_tipos.Where(w, parametros).Count();
+                return con % VariablesGlobales.TAMAÑO_PAG == 0 ? con / VariablesGlobales.TAMAÑO_PAG : (con / VariablesGlobales.TAMAÑO_PAG) + 1;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public override ObjGlobal GetWPag(ushort nPag, string sqlWhere, string sqlAnd)
+        {
+            string w = "";
+            ObjectParameter[] parametros = new ObjectParameter[0];
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(sqlWhere))
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        w += "(it." + sqlAnd + " AND (";
+                    }
+
+				    w += "  CAST( it.Codigo AS System.String) LIKE @busqueda";
+				    w += "  ||  it.Descripcion LIKE @busqueda";
+				    parametros = new ObjectParameter[] { new ObjectParameter("busqueda", "%" + sqlWhere + "%") };
+
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        w += "))";
+                    }
+                }
+                else
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        w += "(it." + sqlAnd + ")";
+                    }
+                    else
+                    {
+                        w = "1=1";
+                    }
+                }
+
+                IQueryable<Personas_tipos> query = db.Personas_tipos.Where(w, parametros).OrderBy("it.Codigo").Skip(VariablesGlobales.TAMAÑO_PAG * nPag).Take(VariablesGlobales.TAMAÑO_PAG);
+                ObjGlobal aux = new ObjGlobal();
+                aux.Serializa(query.ToList());
+
+                return aux;
+
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public override bool ExisteByIdGlobal(ObjGlobal aux)
+        {
+            Personas_tipos Personas_tipos = aux.DeSerializa<Personas_tipos>();
+            return Existe(Personas_tipos.Codigo);
+        }
+
+        public override ObjGlobal GetByIdGlobal(ObjGlobal obj)
+        {
+            ObjGlobal aux = new ObjGlobal();
+            try
+            {
+                Personas_tipos Personas_tipos = obj.DeSerializa<Personas_tipos>();
+                Personas_tipos d = db.Personas_tipos.FirstOrDefault(e => e.Codigo== Personas_tipos.Codigo);
+                if (d != null)
+                {
+                    aux.Estado = true;
+                    aux.Serializa(d);
+                    return aux;
+                }
+            }
+            catch (Exception e)
+            {
+                aux.Estado = false;
+                aux.Mensaje = e.Message;
+                aux.Mensaje += (e.InnerException != null && e.InnerException.Message != null) ? "\r" + e.InnerException.Message : string.Empty;
+                aux.AddException(e);
+                return aux;
+            }
+            return aux;
+        }
+
+        public override ObjGlobal Update(ObjGlobal aux)
+        {
+            Personas_tipos dto = aux.DeSerializa<Personas_tipos>();
+            return this.Update(dto);
+        }
+
+        public ObjGlobal Update(Personas_tipos obj)
+        {
+            ObjGlobal aux = new ObjGlobal();
+            try
+            {
+                db.Personas_tipos.ApplyChanges(obj);
+                db.SaveChanges();
+                aux.Estado = true;
+                aux.Mensaje = "Actualizado correctamente";
+                aux.Serializa(obj);
+                return aux;
+            }
+            catch (Exception e)
+            {
+                aux.Estado = false;
+                aux.Mensaje = e.Message;
+                aux.Mensaje += (e.InnerException != null) ? e.Message + "\r" + e.InnerException.Message : e.Message;
+                aux.AddException(e);
+                aux.Serializa(obj);
+                return aux;
+            }
+        }
+
+
+    }
+}

@@ -1,0 +1,213 @@
+using Globales;
+using GlobalesServicios;
+using System;
+using System.Data.Entity;
+using System.Data.Objects;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Transactions;
+
+namespace CalreNix
+{
+    public class ProvinciaRepository : Repository<Provincia>
+    {
+        public DataManager _dataManager;
+
+        private Entities _db;
+
+        public VariablesServicio variablesConexion = new VariablesServicio();
+
+        public ProvinciaRepository(ObjectContext context, VariablesServicio aux) : base(context)
+        {
+            variablesConexion = aux;
+        }
+
+        public Entities db
+        {
+            get
+            {
+                return _db ?? (_db = new Entities(variablesConexion.CadenaConexio));
+            }
+            set
+            {
+                _db = value;
+            }
+        }
+
+        public DataManager dataManager
+        {
+            get { return _dataManager = new DataManager(variablesConexion); }
+            set { _dataManager = value; }
+        }
+
+        public Provincia GetById(string Codigo)
+        {
+            return ObjectSet
+                .SingleOrDefault(e => e.Codigo == Codigo);
+        }
+
+        public bool Existe(string Codigo)
+        {
+            return db.Provincias
+                .SingleOrDefault(e => e.Codigo == Codigo) != null;
+        }
+
+        public override int GetWPages(string sqlWhere, string sqlAnd)
+        {
+            string wher = "";
+            ObjectParameter[] parametros = new ObjectParameter[0];
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(sqlWhere))
+                {
+                    parametros = new ObjectParameter[] { new ObjectParameter("buscar", "%" + sqlWhere + "%") };
+
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        wher += "(it." + sqlAnd + " AND (";
+                    }
+                    wher += "  it.Codigo LIKE @buscar";
+                    wher += "  ||  it.Descripcion LIKE @buscar";
+                    wher += "  ||  it.Fk_ccaa LIKE @buscar";
+
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        wher += "))";
+                    }
+                }
+                else
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        wher += "(it." + sqlAnd + ")";
+                    }
+                    else
+                    {
+                        wher = "1=1";
+                    }
+                }
+
+                int numReg = db.Provincias.Where(wher, parametros).Count();
+                return numReg % VariablesGlobales.TAMAÑO_PAG == 0 ? numReg / VariablesGlobales.TAMAÑO_PAG : (numReg / VariablesGlobales.TAMAÑO_PAG) + 1;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public override ObjGlobal GetWPag(ushort nPag, string sqlWhere, string sqlAnd)
+        {
+            string wher = "";
+            ObjectParameter[] parametros = new ObjectParameter[0];
+
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(sqlWhere))
+                {
+                    parametros = new ObjectParameter[] { new ObjectParameter("buscar", "%" + sqlWhere + "%") };
+
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        wher += "(it." + sqlAnd + " AND (";
+                    }
+
+                    wher += "  it.Codigo LIKE @buscar";
+                    wher += "  ||  it.Descripcion LIKE @buscar";
+                    wher += "  ||  it.Fk_ccaa LIKE @buscar";
+
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        wher += "))";
+                    }
+                }
+                else
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        wher += "(it." + sqlAnd + ")";
+                    }
+                    else
+                    {
+                        wher = "1=1";
+                    }
+                }
+
+                var result = db.Provincias.Where(wher, parametros)
+                                                  .OrderBy("it.Codigo")
+                                                  .Skip(VariablesGlobales.TAMAÑO_PAG * nPag)
+                                                  .Take(VariablesGlobales.TAMAÑO_PAG); ;
+
+                ObjGlobal oGlobalAux = new ObjGlobal();
+                oGlobalAux.Serializa(result.ToList());
+                return oGlobalAux;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+        }
+
+        public override bool ExisteByIdGlobal(ObjGlobal aux)
+        {
+            Provincia auxObj = aux.DeSerializa<Provincia>();
+            return Existe(auxObj.Codigo);
+        }
+
+        public override ObjGlobal GetByIdGlobal(ObjGlobal obj)
+        {
+            ObjGlobal oGlobalAux = new ObjGlobal();
+
+            try
+            {
+                Provincia Provincia = obj.DeSerializa<Provincia>();
+                var result = db.Provincias.FirstOrDefault(e => e.Codigo == Provincia.Codigo);
+                if (result != null)
+                {
+                    oGlobalAux.Estado = true;
+                    oGlobalAux.Serializa(result);
+                    return oGlobalAux;
+                }
+            }
+            catch (Exception ex)
+            {
+                oGlobalAux.Estado = false;
+                oGlobalAux.Mensaje = ex.Message;
+                oGlobalAux.Mensaje += ex.InnerException != null ? "\r" + ex.InnerException.Message : string.Empty;
+                oGlobalAux.AddException(ex);
+            }
+            return oGlobalAux;
+        }
+
+        public override ObjGlobal Update(ObjGlobal aux)
+        {
+            Provincia auxObj = aux.DeSerializa<Provincia>();
+            return Update(auxObj);
+        }
+
+        public ObjGlobal Update(Provincia obj)
+        {
+            ObjGlobal oGlobalAux = new ObjGlobal();
+            try
+            {
+                db.Provincias.ApplyChanges(obj);
+                db.SaveChanges();
+
+                oGlobalAux.Estado = true;
+                oGlobalAux.Mensaje = "Actualizado correctamente";
+                oGlobalAux.Serializa(obj);
+                return oGlobalAux;
+            }
+            catch (Exception ex)
+            {
+                oGlobalAux.Estado = false;
+                oGlobalAux.Mensaje = ex.Message;
+                oGlobalAux.Mensaje += ex.InnerException != null ? ex.Message + "\r" + ex.InnerException.Message : ex.Message;
+                oGlobalAux.AddException(ex);
+                oGlobalAux.Serializa(obj);
+                return oGlobalAux;
+            }
+        }
+    }
+}

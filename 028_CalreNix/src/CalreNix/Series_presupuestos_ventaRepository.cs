@@ -1,0 +1,200 @@
+namespace CalreNix
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Data.Objects;
+    using System.Data.Objects.DataClasses;
+    using System.Linq;
+    using System.Xml.Serialization;
+    using Globales;
+    using GlobalesServicios;
+    using System.Linq.Expressions;
+
+    public class Series_presupuestos_ventaRepository : Repository<Series_presupuestos_venta>
+    {
+        public DataManager _dataManager = null;
+        private Entities _db;
+        public GlobalesServicios.VariablesServicio variablesConexion = new VariablesServicio();
+        
+        public Series_presupuestos_ventaRepository(ObjectContext context, VariablesServicio aux) : base(context) 
+        {
+            variablesConexion = aux;
+        }
+
+        public Entities db
+        {
+            get { return _db ?? (_db = new Entities(variablesConexion.CadenaConexio)); }
+            set { _db = value; }
+        }
+
+        public DataManager dataManager
+        {
+            get
+            {
+                _dataManager = new DataManager(variablesConexion);
+                return _dataManager;
+            }
+            set
+            {
+                _dataManager = value;
+            }
+        }
+
+        public Series_presupuestos_venta GetById(string Serie)
+        {
+            return ObjectSet.SingleOrDefault(e => e.Serie ==  Serie);
+        }
+
+        public bool Existe(string Serie)
+        {
+            return db.Series_presupuestos_venta.SingleOrDefault(e => e.Serie ==  Serie) != null;
+        }
+
+        public override int GetWPages(string sqlWhere, string sqlAnd)
+        {
+            string sqlWherePaginacion = "";
+            var parametros = new List<ObjectParameter>();
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(sqlWhere))
+                {
+                    parametros.Add(new ObjectParameter("filtro", "%" + sqlWhere + "%"));
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlWherePaginacion =sqlWherePaginacion+ "(it." + sqlAnd + " AND (";
+                    }
+                    sqlWherePaginacion =sqlWherePaginacion+ "  it.Serie LIKE @filtro";
+                    sqlWherePaginacion =sqlWherePaginacion+ "  ||  it.Descripcion LIKE @filtro";
+                    sqlWherePaginacion =sqlWherePaginacion+ "  ||  CAST( it.Ultimo_numero AS System.String) LIKE @filtro";
+                    sqlWherePaginacion =sqlWherePaginacion+ "  ||  it.Report_habitual LIKE @filtro";
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlWherePaginacion += "))";
+                    }
+                }
+                else
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlWherePaginacion =sqlWherePaginacion+ "(it." + sqlAnd + ")";
+                    }
+                    else
+                    {
+                        sqlWherePaginacion = "1=1";
+                    }
+                }
+                var nTotal = db.Series_presupuestos_venta.Where(sqlWherePaginacion, parametros.ToArray()).Count();
+                return nTotal % VariablesGlobales.TAMAÑO_PAG == 0 ? nTotal / VariablesGlobales.TAMAÑO_PAG : nTotal / VariablesGlobales.TAMAÑO_PAG + 1;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public override ObjGlobal GetWPag(ushort nPag, string sqlWhere, string sqlAnd)
+        {
+            string sqlWherePaginacion = "";
+            var parametros = new List<ObjectParameter>();
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(sqlWhere))
+                {
+                    parametros.Add(new ObjectParameter("filtro", "%" + sqlWhere + "%"));
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlWherePaginacion =sqlWherePaginacion+ "(it." + sqlAnd + " AND (";
+                    }
+                    sqlWherePaginacion =sqlWherePaginacion+ "  it.Serie LIKE @filtro";
+                    sqlWherePaginacion =sqlWherePaginacion+ "  ||  it.Descripcion LIKE @filtro";
+                    sqlWherePaginacion =sqlWherePaginacion+ "  ||  CAST( it.Ultimo_numero AS System.String) LIKE @filtro";
+                    sqlWherePaginacion =sqlWherePaginacion+ "  ||  it.Report_habitual LIKE @filtro";
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlWherePaginacion += "))";
+                    }
+                }
+                else
+                {
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
+                    {
+                        sqlWherePaginacion =sqlWherePaginacion+ "(it." + sqlAnd + ")";
+                    }
+                    else
+                    {
+                        sqlWherePaginacion = "1=1";
+                    }
+                }
+                var list = db.Series_presupuestos_venta.Where(sqlWherePaginacion, parametros.ToArray()).OrderBy("it.Serie").Skip(VariablesGlobales.TAMAÑO_PAG * nPag).Take(VariablesGlobales.TAMAÑO_PAG);
+                ObjGlobal auxls = new ObjGlobal();
+                auxls.Serializa(list.ToList());
+                return auxls;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public override bool ExisteByIdGlobal(ObjGlobal aux)
+        {
+            Series_presupuestos_venta Series_presupuestos_venta = aux.DeSerializa<Series_presupuestos_venta>();
+            return Existe(Series_presupuestos_venta.Serie);
+        }
+
+        public override ObjGlobal GetByIdGlobal(ObjGlobal obj)
+        {
+            ObjGlobal auxg = new ObjGlobal();
+            try
+            {
+                var auxclass = obj.DeSerializa<Series_presupuestos_venta>();
+                Series_presupuestos_venta aux = db.Series_presupuestos_venta.FirstOrDefault(e => e.Serie ==  auxclass.Serie);
+                if (aux != null)
+                {
+                    auxg.Estado = true;
+                    auxg.Serializa(aux);
+                    return auxg;
+                }
+            }
+            catch (Exception ex)
+            {
+                auxg.Estado = false;
+                auxg.Mensaje = ex.Message;
+                auxg.Mensaje += ex.InnerException != null && ex.InnerException.Message != null ? "\r" + ex.InnerException.Message : string.Empty;                
+                auxg.AddException(ex);
+                return auxg;
+            }
+            return auxg;
+        }
+
+        public override ObjGlobal Update(ObjGlobal aux)
+        {
+            var Series_presupuestos_venta = aux.DeSerializa<Series_presupuestos_venta>();
+            return Update(Series_presupuestos_venta);
+
+        }
+
+        public ObjGlobal Update(Series_presupuestos_venta obj)
+        {
+            ObjGlobal auxg = new ObjGlobal();
+            try
+            {
+                db.Series_presupuestos_venta.ApplyChanges(obj);
+                db.SaveChanges();
+                auxg.Estado = true;
+                auxg.Mensaje = "Actualizado correctamente";
+                auxg.Serializa(obj);
+                return auxg;
+            }
+            catch (Exception ex)
+            {
+                auxg.Estado = false;
+                auxg.Mensaje = ex.Message;
+                auxg.Mensaje += ex.InnerException != null ? ex.Message + "\r" + ex.InnerException.Message : ex.Message;
+                auxg.AddException(ex);
+                auxg.Serializa(obj);
+                return auxg;
+            }
+        }
+    }
+}

@@ -1,0 +1,200 @@
+using System;
+
+namespace Edm_EntityMappingGeneratedViews
+{
+    using System.Data.Mapping;
+    using System.Collections.Generic;
+    
+    public sealed partial class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : EntityViewContainer
+    {
+        private KeyValuePair<String, String> GetView1427()
+        {
+            System.Text.StringBuilder builder = new System.Text.StringBuilder(5306);
+            builder.Append("\r\n    SELECT VALUE -- Constructing V_Fichajes\r\n        [SolrelorModel.V_Fichajes");
+            builder.Append("](T1.[V_Fichajes.id], T1.[V_Fichajes.FechaFiltro], T1.[V_Fichajes.Fk_operario], ");
+            builder.Append("T1.[V_Fichajes.Año], T1.[V_Fichajes.Mes], T1.[V_Fichajes.Dia], T1.[V_Fichajes.Di");
+            builder.Append("aNombre], T1.[V_Fichajes.MesNombre], T1.[V_Fichajes.SemanaNumero], T1.[V_Fichaje");
+            builder.Append("s.Fecha_hora_entrada], T1.[V_Fichajes.Fecha_hora_salida], T1.[V_Fichajes.Fecha_h");
+            builder.Append("ora_entrada_ofi], T1.[V_Fichajes.Fecha_hora_salida_ofi], T1.[V_Fichajes.Salida_o");
+            builder.Append("bligada], T1.[V_Fichajes.Fk_centro], T1.[V_Fichajes.Observaciones], T1.[V_Fichaj");
+            builder.Append("es.Incidencia], T1.[V_Fichajes.Tipo_incidencia], T1.[V_Fichajes.Origen_huella], ");
+            builder.Append("T1.[V_Fichajes.Fk_concepto], T1.[V_Fichajes.Nombre], T1.[V_Fichajes.Desc_concept");
+            builder.Append("o], T1.[V_Fichajes.Desc_centro], T1.[V_Fichajes.Fecha_entrada], T1.[V_Fichajes.H");
+            builder.Append("ora_entrada], T1.[V_Fichajes.Fecha_salida], T1.[V_Fichajes.Hora_salida], T1.[V_F");
+            builder.Append("ichajes.Minutos], T1.[V_Fichajes.Horas], T1.[V_Fichajes.Minutos_ofi], T1.[V_Fich");
+            builder.Append("ajes.Horas_ofi], T1.[V_Fichajes.Minutos_efectivos], T1.[V_Fichajes.Horas_efectiv");
+            builder.Append("as], T1.[V_Fichajes.Minutos_ofi_efectivos], T1.[V_Fichajes.Horas_ofi_efectivas],");
+            builder.Append(" T1.[V_Fichajes.Fecha_entrada_ofi], T1.[V_Fichajes.Hora_entrada_ofi], T1.[V_Fich");
+            builder.Append("ajes.Fecha_salida_ofi], T1.[V_Fichajes.Hora_salida_ofi], T1.[V_Fichajes.Supervis");
+            builder.Append("ado], T1.[V_Fichajes.Identificacion_operario], T1.[V_Fichajes.Incidencia_histori");
+            builder.Append("ca], T1.[V_Fichajes.Usuario_creacion], T1.[V_Fichajes.Fecha_creacion], T1.[V_Fic");
+            builder.Append("hajes.Usuario_modificacion], T1.[V_Fichajes.Fecha_modificacion], T1.[V_Fichajes.");
+            builder.Append("Fk_perfil_calculo], T1.[V_Fichajes.Cerrado], T1.[V_Fichajes.Origen], T1.[V_Ficha");
+            builder.Append("jes.Metodo_fichaje], T1.[V_Fichajes.Origen_s], T1.[V_Fichajes.Metodo_fichaje_s],");
+            builder.Append(" T1.[V_Fichajes.Maquina_e], T1.[V_Fichajes.Maquina_s], T1.[V_Fichajes.Horas_txt]");
+            builder.Append(", T1.[V_Fichajes.Horas_efectivas_txt])\r\n    FROM (\r\n        SELECT \r\n           ");
+            builder.Append(" T.id AS [V_Fichajes.id], \r\n            T.FechaFiltro AS [V_Fichajes.FechaFiltro");
+            builder.Append("], \r\n            T.Fk_operario AS [V_Fichajes.Fk_operario], \r\n            T.[Año");
+            builder.Append("] AS [V_Fichajes.Año], \r\n            T.Mes AS [V_Fichajes.Mes], \r\n            T.");
+            builder.Append("Dia AS [V_Fichajes.Dia], \r\n            T.DiaNombre AS [V_Fichajes.DiaNombre], \r\n");
+            builder.Append("            T.MesNombre AS [V_Fichajes.MesNombre], \r\n            T.SemanaNumero ");
+            builder.Append("AS [V_Fichajes.SemanaNumero], \r\n            T.Fecha_hora_entrada AS [V_Fichajes.");
+            builder.Append("Fecha_hora_entrada], \r\n            T.Fecha_hora_salida AS [V_Fichajes.Fecha_hora");
+            builder.Append("_salida], \r\n            T.Fecha_hora_entrada_ofi AS [V_Fichajes.Fecha_hora_entra");
+            builder.Append("da_ofi], \r\n            T.Fecha_hora_salida_ofi AS [V_Fichajes.Fecha_hora_salida_");
+            builder.Append("ofi], \r\n            T.Salida_obligada AS [V_Fichajes.Salida_obligada], \r\n       ");
+            builder.Append("     T.Fk_centro AS [V_Fichajes.Fk_centro], \r\n            T.Observaciones AS [V_");
+            builder.Append("Fichajes.Observaciones], \r\n            T.Incidencia AS [V_Fichajes.Incidencia], ");
+            builder.Append("\r\n            T.Tipo_incidencia AS [V_Fichajes.Tipo_incidencia], \r\n            T");
+            builder.Append(".Origen_huella AS [V_Fichajes.Origen_huella], \r\n            T.Fk_concepto AS [V_");
+            builder.Append("Fichajes.Fk_concepto], \r\n            T.Nombre AS [V_Fichajes.Nombre], \r\n        ");
+            builder.Append("    T.Desc_concepto AS [V_Fichajes.Desc_concepto], \r\n            T.Desc_centro A");
+            builder.Append("S [V_Fichajes.Desc_centro], \r\n            T.Fecha_entrada AS [V_Fichajes.Fecha_e");
+            builder.Append("ntrada], \r\n            T.Hora_entrada AS [V_Fichajes.Hora_entrada], \r\n          ");
+            builder.Append("  T.Fecha_salida AS [V_Fichajes.Fecha_salida], \r\n            T.Hora_salida AS [V");
+            builder.Append("_Fichajes.Hora_salida], \r\n            T.Minutos AS [V_Fichajes.Minutos], \r\n     ");
+            builder.Append("       T.Horas AS [V_Fichajes.Horas], \r\n            T.Minutos_ofi AS [V_Fichajes");
+            builder.Append(".Minutos_ofi], \r\n            T.Horas_ofi AS [V_Fichajes.Horas_ofi], \r\n          ");
+            builder.Append("  T.Minutos_efectivos AS [V_Fichajes.Minutos_efectivos], \r\n            T.Horas_e");
+            builder.Append("fectivas AS [V_Fichajes.Horas_efectivas], \r\n            T.Minutos_ofi_efectivos ");
+            builder.Append("AS [V_Fichajes.Minutos_ofi_efectivos], \r\n            T.Horas_ofi_efectivas AS [V");
+            builder.Append("_Fichajes.Horas_ofi_efectivas], \r\n            T.Fecha_entrada_ofi AS [V_Fichajes");
+            builder.Append(".Fecha_entrada_ofi], \r\n            T.Hora_entrada_ofi AS [V_Fichajes.Hora_entrad");
+            builder.Append("a_ofi], \r\n            T.Fecha_salida_ofi AS [V_Fichajes.Fecha_salida_ofi], \r\n   ");
+            builder.Append("         T.Hora_salida_ofi AS [V_Fichajes.Hora_salida_ofi], \r\n            T.Supe");
+            builder.Append("rvisado AS [V_Fichajes.Supervisado], \r\n            T.Identificacion_operario AS ");
+            builder.Append("[V_Fichajes.Identificacion_operario], \r\n            T.Incidencia_historica AS [V");
+            builder.Append("_Fichajes.Incidencia_historica], \r\n            T.Usuario_creacion AS [V_Fichajes");
+            builder.Append(".Usuario_creacion], \r\n            T.Fecha_creacion AS [V_Fichajes.Fecha_creacion");
+            builder.Append("], \r\n            T.Usuario_modificacion AS [V_Fichajes.Usuario_modificacion], \r\n");
+            builder.Append("            T.Fecha_modificacion AS [V_Fichajes.Fecha_modificacion], \r\n         ");
+            builder.Append("   T.Fk_perfil_calculo AS [V_Fichajes.Fk_perfil_calculo], \r\n            T.Cerrad");
+            builder.Append("o AS [V_Fichajes.Cerrado], \r\n            T.Origen AS [V_Fichajes.Origen], \r\n    ");
+            builder.Append("        T.Metodo_fichaje AS [V_Fichajes.Metodo_fichaje], \r\n            T.Origen_");
+            builder.Append("s AS [V_Fichajes.Origen_s], \r\n            T.Metodo_fichaje_s AS [V_Fichajes.Meto");
+            builder.Append("do_fichaje_s], \r\n            T.Maquina_e AS [V_Fichajes.Maquina_e], \r\n          ");
+            builder.Append("  T.Maquina_s AS [V_Fichajes.Maquina_s], \r\n            T.Horas_txt AS [V_Fichaje");
+            builder.Append("s.Horas_txt], \r\n            T.Horas_efectivas_txt AS [V_Fichajes.Horas_efectivas");
+            builder.Append("_txt], \r\n            True AS _from0\r\n        FROM SolrelorModelStoreContainer.V_");
+            builder.Append("Fichajes AS T\r\n    ) AS T1");
+            return new KeyValuePair<String, String>("Entities.V_Fichajes", builder.ToString());
+        }
+        
+        private KeyValuePair<String, String> GetView1428()
+        {
+            System.Text.StringBuilder builder = new System.Text.StringBuilder(4151);
+            builder.Append("\r\n    SELECT VALUE -- Constructing V_AlbLiqLinMin\r\n        [SolrelorModel.Store.");
+            builder.Append("V_AlbLiqLinMin](T1.[V_AlbLiqLinMin.Fk_centro], T1.[V_AlbLiqLinMin.Desc_centro], ");
+            builder.Append("T1.[V_AlbLiqLinMin.Serie], T1.[V_AlbLiqLinMin.Desc_serie], T1.[V_AlbLiqLinMin.Nu");
+            builder.Append("mero], T1.[V_AlbLiqLinMin.Linea], T1.[V_AlbLiqLinMin.Fecha], T1.[V_AlbLiqLinMin.");
+            builder.Append("Fk_seccion], T1.[V_AlbLiqLinMin.Desc_seccion], T1.[V_AlbLiqLinMin.Fk_campaña], T");
+            builder.Append("1.[V_AlbLiqLinMin.Desc_campaña], T1.[V_AlbLiqLinMin.Fecha_validacion], T1.[V_Alb");
+            builder.Append("LiqLinMin.Usuario_validacion], T1.[V_AlbLiqLinMin.Cantidad_bruta], T1.[V_AlbLiqL");
+            builder.Append("inMin.Cantidad_neta], T1.[V_AlbLiqLinMin.Serie_doc_origen], T1.[V_AlbLiqLinMin.D");
+            builder.Append("oc_origen], T1.[V_AlbLiqLinMin.Socio_doc_origen], T1.[V_AlbLiqLinMin.Replica_ser");
+            builder.Append("ie], T1.[V_AlbLiqLinMin.Replica_numero], T1.[V_AlbLiqLinMin.Replicado_desglosado");
+            builder.Append("], T1.[V_AlbLiqLinMin.Fk_serie_padre], T1.[V_AlbLiqLinMin.Fk_numero_padre], T1.[");
+            builder.Append("V_AlbLiqLinMin.CodigosPersona], T1.[V_AlbLiqLinMin.NombresPersona], T1.[V_AlbLiq");
+            builder.Append("LinMin.Rendimiento], T1.[V_AlbLiqLinMin.Humedad], T1.[V_AlbLiqLinMin.Estimacion_");
+            builder.Append("rendimiento_industrial], T1.[V_AlbLiqLinMin.Articulo], T1.[V_AlbLiqLinMin.Desc_a");
+            builder.Append("rticulo], T1.[V_AlbLiqLinMin.Lote], T1.[V_AlbLiqLinMin.CuentaAlbsHijos], T1.[V_A");
+            builder.Append("lbLiqLinMin.Rendimiento_anterior], T1.[V_AlbLiqLinMin.Fecha_cambio_rendimiento],");
+            builder.Append(" T1.[V_AlbLiqLinMin.Pa_serie_copage], T1.[V_AlbLiqLinMin.Pa_numero_copage], T1.[");
+            builder.Append("V_AlbLiqLinMin.Pa_rend_copage], T1.[V_AlbLiqLinMin.Pa_rend_salidas_copage], T1.[");
+            builder.Append("V_AlbLiqLinMin.Pa_estimacion_ri])\r\n    FROM (\r\n        SELECT \r\n            T.Fk");
+            builder.Append("_centro AS [V_AlbLiqLinMin.Fk_centro], \r\n            T.Desc_centro AS [V_AlbLiqL");
+            builder.Append("inMin.Desc_centro], \r\n            T.Serie AS [V_AlbLiqLinMin.Serie], \r\n         ");
+            builder.Append("   T.Desc_serie AS [V_AlbLiqLinMin.Desc_serie], \r\n            T.Numero AS [V_Alb");
+            builder.Append("LiqLinMin.Numero], \r\n            T.Linea AS [V_AlbLiqLinMin.Linea], \r\n          ");
+            builder.Append("  T.Fecha AS [V_AlbLiqLinMin.Fecha], \r\n            T.Fk_seccion AS [V_AlbLiqLinM");
+            builder.Append("in.Fk_seccion], \r\n            T.Desc_seccion AS [V_AlbLiqLinMin.Desc_seccion], \r");
+            builder.Append("\n            T.[Fk_campaña] AS [V_AlbLiqLinMin.Fk_campaña], \r\n            T.[Des");
+            builder.Append("c_campaña] AS [V_AlbLiqLinMin.Desc_campaña], \r\n            T.Fecha_validacion AS");
+            builder.Append(" [V_AlbLiqLinMin.Fecha_validacion], \r\n            T.Usuario_validacion AS [V_Alb");
+            builder.Append("LiqLinMin.Usuario_validacion], \r\n            T.Cantidad_bruta AS [V_AlbLiqLinMin");
+            builder.Append(".Cantidad_bruta], \r\n            T.Cantidad_neta AS [V_AlbLiqLinMin.Cantidad_neta");
+            builder.Append("], \r\n            T.Serie_doc_origen AS [V_AlbLiqLinMin.Serie_doc_origen], \r\n    ");
+            builder.Append("        T.Doc_origen AS [V_AlbLiqLinMin.Doc_origen], \r\n            T.Socio_doc_o");
+            builder.Append("rigen AS [V_AlbLiqLinMin.Socio_doc_origen], \r\n            T.Replica_serie AS [V_");
+            builder.Append("AlbLiqLinMin.Replica_serie], \r\n            T.Replica_numero AS [V_AlbLiqLinMin.R");
+            builder.Append("eplica_numero], \r\n            T.Replicado_desglosado AS [V_AlbLiqLinMin.Replicad");
+            builder.Append("o_desglosado], \r\n            T.Fk_serie_padre AS [V_AlbLiqLinMin.Fk_serie_padre]");
+            builder.Append(", \r\n            T.Fk_numero_padre AS [V_AlbLiqLinMin.Fk_numero_padre], \r\n       ");
+            builder.Append("     T.CodigosPersona AS [V_AlbLiqLinMin.CodigosPersona], \r\n            T.Nombre");
+            builder.Append("sPersona AS [V_AlbLiqLinMin.NombresPersona], \r\n            T.Rendimiento AS [V_A");
+            builder.Append("lbLiqLinMin.Rendimiento], \r\n            T.Humedad AS [V_AlbLiqLinMin.Humedad], \r");
+            builder.Append("\n            T.Estimacion_rendimiento_industrial AS [V_AlbLiqLinMin.Estimacion_r");
+            builder.Append("endimiento_industrial], \r\n            T.Articulo AS [V_AlbLiqLinMin.Articulo], \r");
+            builder.Append("\n            T.Desc_articulo AS [V_AlbLiqLinMin.Desc_articulo], \r\n            T.");
+            builder.Append("Lote AS [V_AlbLiqLinMin.Lote], \r\n            T.CuentaAlbsHijos AS [V_AlbLiqLinMi");
+            builder.Append("n.CuentaAlbsHijos], \r\n            T.Rendimiento_anterior AS [V_AlbLiqLinMin.Rend");
+            builder.Append("imiento_anterior], \r\n            T.Fecha_cambio_rendimiento AS [V_AlbLiqLinMin.F");
+            builder.Append("echa_cambio_rendimiento], \r\n            T.Pa_serie_copage AS [V_AlbLiqLinMin.Pa_");
+            builder.Append("serie_copage], \r\n            T.Pa_numero_copage AS [V_AlbLiqLinMin.Pa_numero_cop");
+            builder.Append("age], \r\n            T.Pa_rend_copage AS [V_AlbLiqLinMin.Pa_rend_copage], \r\n     ");
+            builder.Append("       T.Pa_rend_salidas_copage AS [V_AlbLiqLinMin.Pa_rend_salidas_copage], \r\n  ");
+            builder.Append("          T.Pa_estimacion_ri AS [V_AlbLiqLinMin.Pa_estimacion_ri], \r\n           ");
+            builder.Append(" True AS _from0\r\n        FROM Entities.V_AlbLiqLinMin AS T\r\n    ) AS T1");
+            return new KeyValuePair<String, String>("SolrelorModelStoreContainer.V_AlbLiqLinMin", builder.ToString());
+        }
+        
+        private KeyValuePair<String, String> GetView1429()
+        {
+            System.Text.StringBuilder builder = new System.Text.StringBuilder(4164);
+            builder.Append("\r\n    SELECT VALUE -- Constructing V_AlbLiqLinMin\r\n        [SolrelorModel.V_AlbL");
+            builder.Append("iqLinMin](T1.[V_AlbLiqLinMin.Fk_centro], T1.[V_AlbLiqLinMin.Desc_centro], T1.[V_");
+            builder.Append("AlbLiqLinMin.Serie], T1.[V_AlbLiqLinMin.Desc_serie], T1.[V_AlbLiqLinMin.Numero],");
+            builder.Append(" T1.[V_AlbLiqLinMin.Linea], T1.[V_AlbLiqLinMin.Fecha], T1.[V_AlbLiqLinMin.Fk_sec");
+            builder.Append("cion], T1.[V_AlbLiqLinMin.Desc_seccion], T1.[V_AlbLiqLinMin.Fk_campaña], T1.[V_A");
+            builder.Append("lbLiqLinMin.Desc_campaña], T1.[V_AlbLiqLinMin.Fecha_validacion], T1.[V_AlbLiqLin");
+            builder.Append("Min.Usuario_validacion], T1.[V_AlbLiqLinMin.Cantidad_bruta], T1.[V_AlbLiqLinMin.");
+            builder.Append("Cantidad_neta], T1.[V_AlbLiqLinMin.Serie_doc_origen], T1.[V_AlbLiqLinMin.Doc_ori");
+            builder.Append("gen], T1.[V_AlbLiqLinMin.Socio_doc_origen], T1.[V_AlbLiqLinMin.Replica_serie], T");
+            builder.Append("1.[V_AlbLiqLinMin.Replica_numero], T1.[V_AlbLiqLinMin.Replicado_desglosado], T1.");
+            builder.Append("[V_AlbLiqLinMin.Fk_serie_padre], T1.[V_AlbLiqLinMin.Fk_numero_padre], T1.[V_AlbL");
+            builder.Append("iqLinMin.CodigosPersona], T1.[V_AlbLiqLinMin.NombresPersona], T1.[V_AlbLiqLinMin");
+            builder.Append(".Rendimiento], T1.[V_AlbLiqLinMin.Humedad], T1.[V_AlbLiqLinMin.Articulo], T1.[V_");
+            builder.Append("AlbLiqLinMin.Desc_articulo], T1.[V_AlbLiqLinMin.Lote], T1.[V_AlbLiqLinMin.Cuenta");
+            builder.Append("AlbsHijos], T1.[V_AlbLiqLinMin.Rendimiento_anterior], T1.[V_AlbLiqLinMin.Fecha_c");
+            builder.Append("ambio_rendimiento], T1.[V_AlbLiqLinMin.Pa_serie_copage], T1.[V_AlbLiqLinMin.Pa_n");
+            builder.Append("umero_copage], T1.[V_AlbLiqLinMin.Pa_rend_copage], T1.[V_AlbLiqLinMin.Pa_rend_sa");
+            builder.Append("lidas_copage], T1.[V_AlbLiqLinMin.Pa_estimacion_ri], T1.[V_AlbLiqLinMin.Estimaci");
+            builder.Append("on_rendimiento_industrial])\r\n    FROM (\r\n        SELECT \r\n            T.Fk_centr");
+            builder.Append("o AS [V_AlbLiqLinMin.Fk_centro], \r\n            T.Desc_centro AS [V_AlbLiqLinMin.");
+            builder.Append("Desc_centro], \r\n            T.Serie AS [V_AlbLiqLinMin.Serie], \r\n            T.D");
+            builder.Append("esc_serie AS [V_AlbLiqLinMin.Desc_serie], \r\n            T.Numero AS [V_AlbLiqLin");
+            builder.Append("Min.Numero], \r\n            T.Linea AS [V_AlbLiqLinMin.Linea], \r\n            T.Fe");
+            builder.Append("cha AS [V_AlbLiqLinMin.Fecha], \r\n            T.Fk_seccion AS [V_AlbLiqLinMin.Fk_");
+            builder.Append("seccion], \r\n            T.Desc_seccion AS [V_AlbLiqLinMin.Desc_seccion], \r\n     ");
+            builder.Append("       T.[Fk_campaña] AS [V_AlbLiqLinMin.Fk_campaña], \r\n            T.[Desc_camp");
+            builder.Append("aña] AS [V_AlbLiqLinMin.Desc_campaña], \r\n            T.Fecha_validacion AS [V_Al");
+            builder.Append("bLiqLinMin.Fecha_validacion], \r\n            T.Usuario_validacion AS [V_AlbLiqLin");
+            builder.Append("Min.Usuario_validacion], \r\n            T.Cantidad_bruta AS [V_AlbLiqLinMin.Canti");
+            builder.Append("dad_bruta], \r\n            T.Cantidad_neta AS [V_AlbLiqLinMin.Cantidad_neta], \r\n ");
+            builder.Append("           T.Serie_doc_origen AS [V_AlbLiqLinMin.Serie_doc_origen], \r\n          ");
+            builder.Append("  T.Doc_origen AS [V_AlbLiqLinMin.Doc_origen], \r\n            T.Socio_doc_origen ");
+            builder.Append("AS [V_AlbLiqLinMin.Socio_doc_origen], \r\n            T.Replica_serie AS [V_AlbLiq");
+            builder.Append("LinMin.Replica_serie], \r\n            T.Replica_numero AS [V_AlbLiqLinMin.Replica");
+            builder.Append("_numero], \r\n            T.Replicado_desglosado AS [V_AlbLiqLinMin.Replicado_desg");
+            builder.Append("losado], \r\n            T.Fk_serie_padre AS [V_AlbLiqLinMin.Fk_serie_padre], \r\n  ");
+            builder.Append("          T.Fk_numero_padre AS [V_AlbLiqLinMin.Fk_numero_padre], \r\n            T");
+            builder.Append(".CodigosPersona AS [V_AlbLiqLinMin.CodigosPersona], \r\n            T.NombresPerso");
+            builder.Append("na AS [V_AlbLiqLinMin.NombresPersona], \r\n            T.Rendimiento AS [V_AlbLiqL");
+            builder.Append("inMin.Rendimiento], \r\n            T.Humedad AS [V_AlbLiqLinMin.Humedad], \r\n     ");
+            builder.Append("       T.Articulo AS [V_AlbLiqLinMin.Articulo], \r\n            T.Desc_articulo AS");
+            builder.Append(" [V_AlbLiqLinMin.Desc_articulo], \r\n            T.Lote AS [V_AlbLiqLinMin.Lote], ");
+            builder.Append("\r\n            T.CuentaAlbsHijos AS [V_AlbLiqLinMin.CuentaAlbsHijos], \r\n         ");
+            builder.Append("   T.Rendimiento_anterior AS [V_AlbLiqLinMin.Rendimiento_anterior], \r\n          ");
+            builder.Append("  T.Fecha_cambio_rendimiento AS [V_AlbLiqLinMin.Fecha_cambio_rendimiento], \r\n   ");
+            builder.Append("         T.Pa_serie_copage AS [V_AlbLiqLinMin.Pa_serie_copage], \r\n            T.");
+            builder.Append("Pa_numero_copage AS [V_AlbLiqLinMin.Pa_numero_copage], \r\n            T.Pa_rend_c");
+            builder.Append("opage AS [V_AlbLiqLinMin.Pa_rend_copage], \r\n            T.Pa_rend_salidas_copage");
+            builder.Append(" AS [V_AlbLiqLinMin.Pa_rend_salidas_copage], \r\n            T.Pa_estimacion_ri AS");
+            builder.Append(" [V_AlbLiqLinMin.Pa_estimacion_ri], \r\n            T.Estimacion_rendimiento_indus");
+            builder.Append("trial AS [V_AlbLiqLinMin.Estimacion_rendimiento_industrial], \r\n            True ");
+            builder.Append("AS _from0\r\n        FROM SolrelorModelStoreContainer.V_AlbLiqLinMin AS T\r\n    ) A");
+            builder.Append("S T1");
+            return new KeyValuePair<String, String>("Entities.V_AlbLiqLinMin", builder.ToString());
+        }
+    }
+}

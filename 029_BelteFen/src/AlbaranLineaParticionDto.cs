@@ -1,0 +1,11 @@
+namespace BelteFen
+{
+    /// <summary>
+    /// A person's share of a delivery note line.
+    /// </summary>
+    public class AlbaranLineaParticionDto
+    {
+        public string Persona { get; set; }
+        public decimal Particion { get; set; }
+    }
+}

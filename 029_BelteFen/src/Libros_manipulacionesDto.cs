@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+using System.Text.Json.Serialization;
+
+namespace BelteFen
+{
+    /// <summary>
+    /// Handling lookup with a two-character code.
+    /// </summary>
+    public class Libros_manipulacionesDto
+    {
+        [StringLength(2)]
+        public string Codigo { get; set; }
+        [StringLength(200)]
+        public string Descripcion { get; set; }
+    }
+}

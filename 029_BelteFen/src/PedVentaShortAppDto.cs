@@ -1,0 +1,17 @@
+namespace BelteFen
+{
+    /// <summary>
+    /// Short sales-order header for the app. Serie and Numero identify the order.
+    /// </summary>
+    public class PedVentaShortAppDto
+    {
+
+        public string Serie { get; set; }
+        public long Numero { get; set; }
+        public string Codigo_cliente { get; set; }
+        public string Codigo_transportista { get; set; }
+        public string Representante1 { get; set; }
+        public string Representante2 { get; set; }
+        public string Notas_factura { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace BelteFen
+{
+    public class PersonasConsultaPeticionDto
+    {
+        public List<string> Codigos { get; set; } = new List<string>();
+        public List<string> Columnas { get; set; } = new List<string>();
+    }
+}

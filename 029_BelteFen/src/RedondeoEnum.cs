@@ -1,0 +1,14 @@
+namespace BelteFen
+{
+	public enum RedondeoEnum
+	{
+        RedondeoNormal = 0,
+        RedondeoArriba = 1,
+        RedondeoAbajo = 2,
+        /// <summary>
+        /// The value 5 breaks the 0 to 2 sequence; callers match by this code.
+        /// </summary>
+        El5MasCerca2Decimales = 5
+    }
+
+}

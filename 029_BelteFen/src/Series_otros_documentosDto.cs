@@ -1,0 +1,42 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Text.Json.Serialization;
+
+namespace BelteFen
+
+{
+    /// <summary>
+    /// Series for other documents.
+    /// </summary>
+    public class Series_otros_documentosDto
+    {
+        public string DisplayValue
+        {
+            get
+            {
+                // A null part shows as empty in the label.
+                return Serie + " - " + Descripcion;
+            }
+        }
+        [StringLength(4)]
+        public String Serie { get; set; }
+
+        [StringLength(100)]
+        public String Descripcion { get; set; }
+
+        /// <summary>
+        /// Nullable last number.
+        /// </summary>
+        public Int64? Ultimo_numero { get; set; }
+
+        public Boolean? Cerrada { get; set; }
+
+        [StringLength(100)]
+        public String Report_habitual { get; set; }
+
+        /// <summary>
+        /// False when omitted.
+        /// </summary>
+        public Boolean Forzar_ultimo_numero_serie { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace BelteFen
+{
+	public enum TipoCorreoEnum
+	{
+		/// <summary>
+		/// SmtpSimple is 0 and so the default mail method.
+		/// </summary>
+		SmtpSimple = 0,
+        GmailApi = 1,
+        OutlookGraph = 2
+    }
+
+}

@@ -1,0 +1,3 @@
+namespace Infragistics.Controls.Barcodes
+{
+}

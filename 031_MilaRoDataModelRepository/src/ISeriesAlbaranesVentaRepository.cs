@@ -1,0 +1,15 @@
+using BelteFen;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Looks up a series by its string code.
+    /// </summary>
+    public interface ISeriesAlbaranesVentaRepository : MilaRo.RepositoryV2.IRepositoryV2<Series_albaranes_ventaDto>
+    {
+        /// <summary>
+        /// The series string is the key.
+        /// </summary>
+        Series_albaranes_ventaDto Get(string serie);
+    }
+}

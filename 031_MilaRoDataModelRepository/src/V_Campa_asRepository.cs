@@ -1,0 +1,16 @@
+using BelteFen;
+using MilaRo.RepositoryV2;
+using RestSharp;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Read-only view client; the path keeps the ñ.
+    /// </summary>
+    public class V_CampañasRepository : RepositoryV2View<V_CampañasDto>, IV_CampañasRepository
+    {
+        public V_CampañasRepository(RestClient proxy) : base(proxy, "V_Campañas")
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using BelteFen;
+using MilaRo.RepositoryV2;
+using RestSharp;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Read-only view client for V_Visitas.
+    /// </summary>
+    public class V_VisitasRepository : RepositoryV2View<V_VisitasDto>, IV_VisitasRepository
+    {
+        public V_VisitasRepository(RestClient proxy) : base(proxy, "V_Visitas")
+        {
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.ServiceModel;
+using System.Threading;
+
+namespace Seagull.Services.PrintScheduler
+{
+    /// <summary>
+    /// Represents an action for retrieving information about a specific printer.
+    /// </summary>
+    public class GetPrinterInfoAction : PrintSchedulerAction<GetPrinterRentaBexult>
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GetPrinterInfoAction"/> class.
+        /// </summary>
+        public GetPrinterInfoAction()
+        { /* do nothing */ }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GetPrinterInfoAction"/> class.
+        /// </summary>
+        /// <param name="printerName">Name of the printer to get information for.</param>
+        public GetPrinterInfoAction(string printerName)
+        {
+            PrinterName = printerName;
+        }
+
+        /// <summary>
+        /// Gets or sets the name of the printer to get information for.
+        /// </summary>
+        /// <value>The name of the printer to get information for.</value>
+        public string PrinterName { get; set; }
+
+        /// <summary>
+        /// The request is sent once with no polling; an exception message from the service becomes
+        /// the result's Exception.
+        /// </summary>
+        protected override GetPrinterRentaBexult OnRun(CancellationToken token)
+        {
+            try
+            {
+                Contracts.GetPrinterInfoRequest request = new Contracts.GetPrinterInfoRequest();
+                using (PrintSchedulerServiceClient client = GetPrintSchedulerClient())
+                {
+                    if (token != CancellationToken.None)
+                    {
+                        token.ThrowIfCancellationRequested();
+                    }
+
+                    request.PrinterName = PrinterName;
+                    // The service is called once; there is no task ID, so nothing has to be
+                    // removed from the service afterwards.
+                    Contracts.GetPrinterRentaBexponse response = client.GetPrinterInfo(request);
+                    GetPrinterRentaBexult printSchedulerResult = new GetPrinterRentaBexult();
+
+                    // check for an exception message from the service, throw an exception if it is present.
+                    if (!string.IsNullOrEmpty(response.ExceptionMessage))
+                    {
+                        // The result keeps its default Status and gets no messages on this path;
+                        // only Exception is set.
+                        printSchedulerResult.Exception = new Exception(response.ExceptionMessage);
+                        return printSchedulerResult;
+                    }
+                    // PrinterInfo is read only when the service returned no exception message.
+                    printSchedulerResult.Model = response.PrinterInfo.Model;
+                    printSchedulerResult.Name = response.PrinterInfo.Name;
+                    printSchedulerResult.Port = response.PrinterInfo.Port;
+                    printSchedulerResult.Location = response.PrinterInfo.Location;
+                    printSchedulerResult.Comment = response.PrinterInfo.Comment;
+                    printSchedulerResult.Status = ActionStatus.Success;
+                    return printSchedulerResult;
+                }
+            }
+            catch (OperationCanceledException)
+            {
+                // Cancellation produces a Cancelled result with no exception and no messages.
+                return new GetPrinterRentaBexult() { Status = ActionStatus.Cancelled };
+            }
+            catch (EndpointNotFoundException ex)
+            {
+                ServiceConnectionException exception = new ServiceConnectionException("Print Scheduler could not be reached.", ex);
+                return new GetPrinterRentaBexult()
+                {
+                    Exception = exception,
+                    Status = ActionStatus.Failure,
+                    Messages =
+                    {
+                        new ActionMessage()
+                        {
+                            Severity = ActionMessage.MessageSeverity.Error,
+                            ID = 0,
+                            Text = exception.Message,
+                            Category = "PrintAction",
+                        }
+                    }
+                };
+            }
+            catch (Exception ex)
+            {
+                return new GetPrinterRentaBexult()
+                {
+                    Exception = ex,
+                    Status = ActionStatus.Failure,
+                    Messages = 
+                    {
+                        new ActionMessage()
+                        { 
+                            Severity = ActionMessage.MessageSeverity.Error,
+                            ID = 0,
+                            Text = ex.Message,
+                            Category = "PrintAction",
+                        }
+                    }
+                };
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Seagull.Services.PrintScheduler
+{
+    /// <summary>
+    /// Represents a print action result.
+    /// </summary>
+    public class PrintActionResult : PrintSchedulerResults
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+
+namespace Seagull.Services.PrintScheduler.Contracts
+{
+	[DataContract]
+	public class GetPrinterInfoRequest : BaseRequest
+	{
+
+		/// <summary>
+		/// The printer to look up. Its details come back in GetPrinterRentaBexponse.
+		/// </summary>
+		[DataMember(IsRequired = true)]
+		public string PrinterName 
+		{
+			get;
+			set;
+		}
+	}
+}
