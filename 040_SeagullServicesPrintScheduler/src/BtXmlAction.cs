@@ -265,7 +265,7 @@ namespace Seagull.Services.PrintScheduler
                     // becomes the failure message and nothing needs removing.
                     if (xmlResponse.ID != Guid.Empty)
                     {
-                        PrintSchedulerContractsDS.PrintSchedulerTaskStatus status = PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Pending;
+                        PrintSchedulerContractsDS.PrintSchedulerTaskStatus status = PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Created;
                         try
                         {
                             if (token != CancellationToken.None)
@@ -281,11 +281,11 @@ namespace Seagull.Services.PrintScheduler
                                 while (WaitHandle.WaitAny(waiter, _pollingSleepTime) == WaitHandle.WaitTimeout) // Not signaled, we'll check
                                 {
                                     status = client.GetTaskStatus(xmlResponse.ID);
-                                    // Ready, PartialSuccess and Failure are the only terminal
+                                    // Success, Timeout and Failure are the only terminal
                                     // states; any other status keeps polling with no overall time
                                     // limit.
-                                    if (status == PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Ready
-                                        || status == PrintSchedulerContractsDS.PrintSchedulerTaskStatus.PartialSuccess
+                                    if (status == PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Success
+                                        || status == PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Timeout
                                         || status == PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Failure)
                                     {
                                         waitFinished = true;
@@ -307,8 +307,8 @@ namespace Seagull.Services.PrintScheduler
                                 // Without a token the loop has no exit other than a terminal
                                 // status or a thrown call, and may poll indefinitely.
                                 status = client.GetTaskStatus(xmlResponse.ID);
-                                while (status != PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Ready &&
-                                    status != PrintSchedulerContractsDS.PrintSchedulerTaskStatus.PartialSuccess && status != PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Failure)
+                                while (status != PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Success &&
+                                    status != PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Timeout && status != PrintSchedulerContractsDS.PrintSchedulerTaskStatus.Failure)
                                 {
                                     status = client.GetTaskStatus(xmlResponse.ID);
 
@@ -334,7 +334,7 @@ namespace Seagull.Services.PrintScheduler
                             if (!string.IsNullOrEmpty(xmlResponse.ExceptionMessage))
                             {
                                 ActionException exception = new ActionException(xmlResponse.ExceptionMessage);
-                                exception.ErrorCode = xmlResponse.PrintEngineExceptionErrorCode;
+                                exception.ErrorCode = (ActionException.PrintEngineExceptionErrorCode)xmlResponse.PrintEngineExceptionErrorCode;
                                 result.Exception = exception;
                             }
 

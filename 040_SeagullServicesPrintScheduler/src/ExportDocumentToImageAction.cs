@@ -157,10 +157,10 @@ namespace Seagull.Services.PrintScheduler
                 // Built when run, so the Document's state at that moment is what is sent.
                 exportTask.DocumentProperties = this.Document.GetLabelFormatProperties();
                 exportTask.FileName = this.Image.FileName;
-                exportTask.ImageType = this.Image.ImageType;
+                exportTask.ImageType = (ImageType)this.Image.ImageType;
                 exportTask.LabelFormatFileName = this.DocumentFileName;
                 exportTask.DocumentPassword = this.DocumentPassword;
-                exportTask.OverwriteOptions = this.OverwriteOption;
+                exportTask.OverwriteOptions = (Contracts.OverwriteOptions)this.OverwriteOption;
                 exportTask.Resolution = this.Image.ImageResolution.ConvertToResolutionProperties();
                 exportTask.ID = this.ID;
                 exportTask.Name = this.Name;
@@ -187,7 +187,7 @@ namespace Seagull.Services.PrintScheduler
                     // as a failure and there is no task to remove.
                     if (response.ID != Guid.Empty)
                     {
-                        PrintSchedulerTaskStatus status = PrintSchedulerTaskStatus.Pending;
+                        PrintSchedulerTaskStatus status = PrintSchedulerTaskStatus.Created;
                         try
                         {
                             if (token != System.Threading.CancellationToken.None)
@@ -204,8 +204,8 @@ namespace Seagull.Services.PrintScheduler
                                     status = client.GetTaskStatus(response.ID);
                                     // Only these three states end polling; there is no overall
                                     // timeout.
-                                    if (status == PrintSchedulerTaskStatus.Ready
-                                        || status == PrintSchedulerTaskStatus.PartialSuccess
+                                    if (status == PrintSchedulerTaskStatus.Success
+                                        || status == PrintSchedulerTaskStatus.Timeout
                                         || status == PrintSchedulerTaskStatus.Failure)
                                     {
                                         waitFinished = true;
@@ -226,8 +226,8 @@ namespace Seagull.Services.PrintScheduler
                                 // Sleeps before each re-poll; without a token only a terminal
                                 // status or a failing call ends this loop.
                                 status = client.GetTaskStatus(response.ID);
-                                while(status != PrintSchedulerTaskStatus.Ready
-                                    && status != PrintSchedulerTaskStatus.PartialSuccess
+                                while(status != PrintSchedulerTaskStatus.Success
+                                    && status != PrintSchedulerTaskStatus.Timeout
                                     && status != PrintSchedulerTaskStatus.Failure)
                                 {
                                     System.Threading.Thread.Sleep(_pollingSleepTime);
@@ -252,7 +252,7 @@ namespace Seagull.Services.PrintScheduler
                             if(!string.IsNullOrEmpty(response.ExceptionMessage))
                             {
                                 ActionException exception = new ActionException(response.ExceptionMessage);
-                                exception.ErrorCode = response.PrintEngineExceptionErrorCode;
+                                exception.ErrorCode = (ActionException.PrintEngineExceptionErrorCode)response.PrintEngineExceptionErrorCode;
                                 result.Exception = exception;
                             }
                             return result;

@@ -209,8 +209,8 @@ namespace Seagull.Services.PrintScheduler
                 task.fileNameTemplate = ImageTemplate.FileNameTemplate;
                 task.ColorDepth = ConvertExportColorDepthToServiceColorDepth(ImageTemplate.ColorDepth);
                 task.DocumentProperties = Document.GetLabelFormatProperties();
-                task.ImageType = ImageTemplate.ImageType;
-                task.OverwriteOptions = OverwriteOption;
+                task.ImageType = (Contracts.ImageType)ImageTemplate.ImageType;
+                task.OverwriteOptions = (Contracts.OverwriteOptions)OverwriteOption;
                 task.Resolution = ImageTemplate.ImageResolution.ConvertToResolutionProperties();
                 task.BackgroundColor = ImageTemplate.BackgroundColor;
                 task.PageRange = PageRange;            
@@ -310,7 +310,7 @@ namespace Seagull.Services.PrintScheduler
                             if (!string.IsNullOrEmpty(response.ExceptionMessage))
                             {
                                 ActionException exception = new ActionException(response.ExceptionMessage);
-                                exception.ErrorCode = response.PrintEngineExceptionErrorCode;
+                                exception.ErrorCode = (ActionException.PrintEngineExceptionErrorCode)response.PrintEngineExceptionErrorCode;
                                 result.Exception = exception;
                             }
                                 

@@ -237,8 +237,8 @@ namespace Seagull.Services.PrintScheduler
                 task.CloseDocumentAfterPrint = CloseDocumentAfterPrint;
                 task.DocumentProperties = Document.GetLabelFormatProperties();
                 task.SaveAfterPrint = SaveAfterPrint;
-                task.SaveAfterPrintOptions = SaveAfterPrintOptions;
-                task.SaveChangesPrintOptions = SaveChangesPrintOptions;
+                task.SaveAfterPrintOptions = (Contracts.SaveWhenPrintOption)SaveAfterPrintOptions;
+                task.SaveChangesPrintOptions = (Contracts.SaveChangesPrintOption)SaveChangesPrintOptions;
                 task.ID = ID;
                 task.TreatErrorMessagesAsFailure = TreatErrorMessagesAsFailure;
                 // The Timeout property has no setter, so 0 is always sent here.
@@ -324,7 +324,7 @@ namespace Seagull.Services.PrintScheduler
                             if (!string.IsNullOrEmpty(_response.ExceptionMessage))
                             {
                                 ActionException exception = new ActionException(_response.ExceptionMessage);
-                                exception.ErrorCode = _response.PrintEngineExceptionErrorCode;
+                                exception.ErrorCode = (ActionException.PrintEngineExceptionErrorCode)_response.PrintEngineExceptionErrorCode;
                                 result.Exception = exception;
                             }
                             

@@ -147,9 +147,9 @@ namespace Seagull.Services.PrintScheduler
                                 while (WaitHandle.WaitAny(waitHandles, _pollingSleepTime) == WaitHandle.WaitTimeout)
                                 {
                                     printSchedulerTaskStatus = printSchedulerSericeClient.GetTaskStatus(response.ID);
-                                    // Completed, Failed and Unknown are all treated as terminal
+                                    // Success, Failure and Timeout are all treated as terminal
                                     // states; any other status keeps polling.
-                                    if (printSchedulerTaskStatus == PrintSchedulerTaskStatus.Completed || printSchedulerTaskStatus == PrintSchedulerTaskStatus.Failed || printSchedulerTaskStatus == PrintSchedulerTaskStatus.Unknown)
+                                    if (printSchedulerTaskStatus == PrintSchedulerTaskStatus.Success || printSchedulerTaskStatus == PrintSchedulerTaskStatus.Failure || printSchedulerTaskStatus == PrintSchedulerTaskStatus.Timeout)
                                     {
                                         exited = true;
                                         break;
@@ -169,9 +169,9 @@ namespace Seagull.Services.PrintScheduler
                                 // Without a token, this loop has no timeout and runs until the
                                 // service reports a terminal status.
                                 printSchedulerTaskStatus = printSchedulerSericeClient.GetTaskStatus(response.ID);
-                                while (printSchedulerTaskStatus != PrintSchedulerTaskStatus.Completed &&
-                                    printSchedulerTaskStatus != PrintSchedulerTaskStatus.Failed &&
-                                    printSchedulerTaskStatus != PrintSchedulerTaskStatus.Unknown)
+                                while (printSchedulerTaskStatus != PrintSchedulerTaskStatus.Success &&
+                                    printSchedulerTaskStatus != PrintSchedulerTaskStatus.Failure &&
+                                    printSchedulerTaskStatus != PrintSchedulerTaskStatus.Timeout)
                                 {
                                     Thread.Sleep(_pollingSleepTime);
                                     printSchedulerTaskStatus = printSchedulerSericeClient.GetTaskStatus(response.ID);
