@@ -1,4 +1,3 @@
-using Globales.Excepciones;
 using System;
 using System.Data;
 using System.Data.SqlClient;

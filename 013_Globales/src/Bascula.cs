@@ -1,4 +1,3 @@
-using Globales.Secure;
 using System;
 using System.Windows.Media;
 using System.Windows;
@@ -6,9 +5,7 @@ using System.ComponentModel;
 using System.IO.Ports;
 using System.Text.RegularExpressions;
 using System.Windows.Threading;
-using Globales.AuxiliaresGlobales;
 using System.Threading;
-using Util;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Globales

@@ -1,8 +1,4 @@
-using SolrelorNetCoreDataDTOs;
-using Globales.Excepciones;
 using System;
-using Globales.AuxiliaresGlobales;
-using Globales.Secure;
 using System.Windows;
 using System.Windows.Controls;
 using System.Resources;

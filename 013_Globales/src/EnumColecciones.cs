@@ -446,6 +446,7 @@ public static ObservableCollection<ColCombo> ColTipoMovDocLibros;
         public static ObservableCollection<ColCombo> ColTipoFacturaCompra;
         public static ObservableCollection<ColCombo> ColTipoVentaCompra;
         public static ObservableCollection<ColCombo> ColOrigenAceite;
+        public static ObservableCollection<ColCombo> colDestinoSalidaAceite;
         public static ObservableCollection<ColCombo> ColAuditoriaTipoProceso;
         public static ObservableCollection<ColCombo> ColAuditoriaTipoAccion;
         public static ObservableCollection<ColCombo> ColTipoObjeto;

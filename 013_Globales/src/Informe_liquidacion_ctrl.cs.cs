@@ -1,6 +1,3 @@
-using Globales.Herramientas;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -335,5 +332,31 @@ namespace Globales
             get => _ListaObservaciones;
             set { _ListaObservaciones = value; OnPropertyChanged("ListaObservaciones"); }
         }
+    }
+    /// <summary>
+    /// Observación de la cabecera de un mensaje EDI, unida a ella por Id_cabecera.
+    /// </summary>
+    public class EDI_dto_obs_cabecera
+    {
+        public string Id_cabecera { get; set; }
+        public string Trama { get; set; }
+    }
+
+    /// <summary>
+    /// Localización de una línea de un mensaje EDI, unida a ella por Id_linea.
+    /// </summary>
+    public class EDI_dto_linea_localizacion
+    {
+        public string Id_linea { get; set; }
+        public string Trama { get; set; }
+    }
+
+    /// <summary>
+    /// Observación de una línea de un mensaje EDI, unida a ella por Id_linea.
+    /// </summary>
+    public class EDI_dto_obs_linea
+    {
+        public string Id_linea { get; set; }
+        public string Trama { get; set; }
     }
 }

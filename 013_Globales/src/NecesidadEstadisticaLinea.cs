@@ -77,22 +77,22 @@ namespace Globales
         /// The previous-year total divided by 12 and rounded to 2 decimals. For example, 1000 / 12
         /// = 83.33.
         /// </summary>
-        public decimal? Promedio12MesesPorMes { get { return new decimal?(CoopFunciones.Redondear(BelteFen.RedondeoEnum.Redondeo, AñoAnteriorTotal.ToDecimal() / 12.0M, 2)); } }
+        public decimal? Promedio12MesesPorMes { get { return new decimal?(CoopFunciones.Redondear(BelteFen.RedondeoEnum.RedondeoNormal, AñoAnteriorTotal.ToDecimal() / 12.0M, 2)); } }
         /// <summary>
         /// For example, months 10 to 12 of 30, 45 and 25 give 100 / 3 = 33.33.
         /// </summary>
-        public decimal Promedio3UltimosMesesPorMes { get { return CoopFunciones.Redondear(BelteFen.RedondeoEnum.Redondeo, AñoAnteriorUltimos3Meses.ToDecimal() / 3.0M, 2); } }
+        public decimal Promedio3UltimosMesesPorMes { get { return CoopFunciones.Redondear(BelteFen.RedondeoEnum.RedondeoNormal, AñoAnteriorUltimos3Meses.ToDecimal() / 3.0M, 2); } }
         public decimal Meses3SiguientesAñoAnterior { get; set; }
         /// <summary>
         /// Months of stock at the three-month pace, divided by the already rounded average. An
         /// average of zero or below returns 0 rather than dividing. For example, 100 / 33.33 =
         /// 3.00.
         /// </summary>
-        public decimal? EstocMesesSegun3Meses { get { return new decimal?(Promedio3UltimosMesesPorMes.ToDecimal() <= 0.0M ? 0.0M : CoopFunciones.Redondear(BelteFen.RedondeoEnum.Redondeo, (Estoc / Promedio3UltimosMesesPorMes).ToDecimal(), 2)); } }
+        public decimal? EstocMesesSegun3Meses { get { return new decimal?(Promedio3UltimosMesesPorMes.ToDecimal() <= 0.0M ? 0.0M : CoopFunciones.Redondear(BelteFen.RedondeoEnum.RedondeoNormal, (Estoc / Promedio3UltimosMesesPorMes).ToDecimal(), 2)); } }
         /// <summary>
         /// Same rule as above, but using the twelve-month average.
         /// </summary>
-        public decimal? EstocMesesSegun12Meses { get { return new decimal?(Promedio12MesesPorMes.ToDecimal() <= 0.0M ? 0.0M : CoopFunciones.Redondear(BelteFen.RedondeoEnum.Redondeo, (Estoc / Promedio12MesesPorMes).ToDecimal(), 2)); } }
+        public decimal? EstocMesesSegun12Meses { get { return new decimal?(Promedio12MesesPorMes.ToDecimal() <= 0.0M ? 0.0M : CoopFunciones.Redondear(BelteFen.RedondeoEnum.RedondeoNormal, (Estoc / Promedio12MesesPorMes).ToDecimal(), 2)); } }
 
         public event PropertyChangedEventHandler PropertyChanged;
 

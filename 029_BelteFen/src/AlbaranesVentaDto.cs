@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using static BelteFen.Mensaje;
 
 namespace BelteFen {
     /// <summary>

@@ -1,4 +1,3 @@
-using BelteFen.Base;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -68,7 +68,7 @@ namespace BelteFen
 
         [JsonIgnore]
         private ObservableCollection<Doc_lineasDto> _Docs_lineas;
-        [DtoChildRelation(nameof(Id), nameof(fk_Doc_id))]
+        [DtoChildRelation(nameof(Id), "fk_Doc_id")]
         [DataAlias("Docs_lineas")]
         public ICollection<Doc_lineasDto> Docs_lineas
         {
@@ -80,7 +80,7 @@ namespace BelteFen
         }
         [JsonIgnore]
         private ObservableCollection<Doc_ivasDto> _Docs_ivas;
-        [DtoChildRelation(nameof(Serie), nameof(fk_Doc_Serie))]
+        [DtoChildRelation(nameof(Serie), "fk_Doc_Serie")]
         [DataAlias("Docs_ivas")]
         public ICollection<Doc_ivasDto> Docs_ivas
         {
@@ -89,7 +89,7 @@ namespace BelteFen
         }
         [JsonIgnore]
         private ObservableCollection<Doc_impuestosDto> _Docs_impuestos;
-        [DtoChildRelation(nameof(Id), nameof(fk_Doc_id))]
+        [DtoChildRelation(nameof(Id), "fk_Doc_id")]
         [DataAlias("Docs_impuestos")]
         public ICollection<Doc_impuestosDto> Docs_impuestos
         {
@@ -98,7 +98,7 @@ namespace BelteFen
         }
         [JsonIgnore]
         private ObservableCollection<Doc_vencimientosDto> _Docs_vencimientos;
-        [DtoChildRelation(nameof(Serie), nameof(fk_Doc_Serie))]
+        [DtoChildRelation(nameof(Serie), "fk_Doc_Serie")]
         [DataAlias("Docs_vencimientos")]
         public ICollection<Doc_vencimientosDto> Docs_vencimientos
         {
@@ -107,7 +107,7 @@ namespace BelteFen
         }
         [JsonIgnore]
         private ObservableCollection<Doc_FormasPagoDto> _Docs_formaspago;
-        [DtoChildRelation(nameof(Serie), nameof(fk_Doc_Serie))]
+        [DtoChildRelation(nameof(Serie), "fk_Doc_Serie")]
         [DataAlias("Docs_formaspago")]
         public ICollection<Doc_FormasPagoDto> Docs_formaspago
         {
@@ -116,7 +116,7 @@ namespace BelteFen
         }
         [JsonIgnore]
         private ObservableCollection<FacturaMinificadaDTO> _Docs_ListFacturasAvanzadas;
-        [DtoChildRelation(nameof(Serie), nameof(fk_Doc_Serie))]
+        [DtoChildRelation(nameof(Serie), "fk_Doc_Serie")]
         [DataAlias("Docs_ListFacturasAvanzadas")]
         public ICollection<FacturaMinificadaDTO> Docs_ListFacturasAvanzadas
         {
@@ -125,7 +125,7 @@ namespace BelteFen
         }
         [JsonIgnore]
         private ObservableCollection<SerieNumeroDTO> _Docs_ListFactSimplCab;
-        [DtoChildRelation(nameof(Serie), nameof(fk_Doc_Serie))]
+        [DtoChildRelation(nameof(Serie), "fk_Doc_Serie")]
         [DataAlias("Docs_ListFactSimplCab")]
         public ICollection<SerieNumeroDTO> Docs_ListFactSimplCab
         {
@@ -332,14 +332,14 @@ namespace BelteFen
             set => SetField(ref _Total_cobrar_pagar, value);
         }
         private Guid? _Codigo_direccion_fiscal;
-        [DataRelation(nameof(PersonaDireccionesDto.Id), nameof(Codigo_direccion_fiscal))]
+        [DataRelation(nameof(Personas_direccionesDto.Codigo), nameof(Codigo_direccion_fiscal))]
         public Guid? Codigo_direccion_fiscal
         {
             get => _Codigo_direccion_fiscal;
             set => SetField(ref _Codigo_direccion_fiscal, value);
         }
         private Guid? _Codigo_direccion_envio;
-        [DataRelation(nameof(PersonaDireccionesDto.Id), nameof(Codigo_direccion_envio))]
+        [DataRelation(nameof(Personas_direccionesDto.Codigo), nameof(Codigo_direccion_envio))]
         public Guid? Codigo_direccion_envio
         {
             get => _Codigo_direccion_envio;
@@ -582,7 +582,7 @@ namespace BelteFen
                 // discounts instead.
                 if (MotivoLineaSinImportesManuales(linea) != null)
                 {
-                    linea.ActualizaImportes(Tarifa_iva_incluido, divisa, Dto_pp, Dto_esp, allowOverride: false);
+                    linea.ActualizaImportes(Tarifa_iva_incluido, divisa, Dto_pp, Dto_esp, No_tocar_importe_final: false);
                     continue;
                 }
                 // The prompt-payment discount is a percentage of the net amount, truncated rather
@@ -628,7 +628,7 @@ namespace BelteFen
             if (Importes_linea_manuales)
                 return;
             foreach (var linea in Docs_lineas)
-                linea.ActualizaImportes(Tarifa_iva_incluido, DivisaPrecios, Dto_pp, Dto_esp, allowOverride: false);
+                linea.ActualizaImportes(Tarifa_iva_incluido, DivisaPrecios, Dto_pp, Dto_esp, No_tocar_importe_final: false);
         }
 
         public void ActualizaTotalesOtrosImpuestos(bool noCalcular = false)

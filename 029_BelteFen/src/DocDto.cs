@@ -18,65 +18,6 @@ namespace BelteFen
         private DivisasDto _divisaPreciosOrigen;
         private DivisasDto _divisaPreciosCompra;
 
-        private ICollection<Doc_lineasDto> _Docs_lineas;
-        private ICollection<Doc_ivasDto> _Docs_ivas;
-        private ICollection<Doc_impuestosDto> _Docs_impuestos;
-        private ICollection<Doc_vencimientosDto> _Docs_vencimientos;
-        private ICollection<Doc_FormasPagoDto> _Docs_formaspago;
-        private ICollection<FacturaMinificadaDTO> _Docs_ListFacturasAvanzadas;
-        private ICollection<SerieNumeroDTO> _Docs_ListFactSimplCab;
-
-        private bool _MODIFICACION;
-
-        private TipoDoc _Tipo;
-
-        /// <summary>Serie del documento</summary>
-        private string _Serie;
-
-        /// <summary>Número del documento</summary>
-        private long _Numero;
-
-        /// <summary>Fecha y hora del documento</summary>
-        private DateTime _Fecha_hora;
-
-        /// <summary>Fecha y hora reales del documento</summary>
-        private DateTime? _Fecha_hora_real;
-
-        private string _Codigo_persona;
-        private short? _Divisa;
-        private int? _Forma_pago;
-        private int? _Forma_envio;
-        private byte? _Dia_pago1;
-        private byte? _Dia_pago2;
-        private byte? _Dia_pago3;
-        private string _Codigo_transportista;
-        private string _Matricula;
-        private string _Representante1;
-        private string _Representante2;
-        private string _Representante3;
-        private string _Representante4;
-        private string _Representante5;
-        private decimal? _Dto_pp;
-        private decimal? _Dto_esp;
-        private string _Su_referencia;
-        private string _Notas_internas;
-        private string _Notas_factura;
-        private byte[] _Bloqueo;
-        private string _Porte;
-        private bool _Ivas_modificados;
-        private bool _Impuestos_modificados;
-        private bool _Importes_linea_manuales;
-        private decimal? _Total_factura;
-        private decimal? _Total_cobrar_pagar;
-        private Guid? _Codigo_direccion_fiscal;
-        private Guid? _Codigo_direccion_envio;
-        private DateTime? _Ultima_fecha_impresion;
-        private int _Fk_centro;
-        private string _Dev_serie;
-        private string _Dev_numero;
-        private string _Dev_descripcion;
-        private short? _Fk_mot_devolucion;
-        private DateTime? _Fecha_cierre_inv;
         private Guid? _Fk_hoja_carga_cabecera;
         private Guid _Id;
         private string _Usuario_creacion;
@@ -480,7 +421,7 @@ namespace BelteFen
             // the lookup returns null, DivisaPorDefecto is used.
             if ((this.DivisaEty == null) || (this.DivisaEty.Codigo != this.Divisa))
             {
-                this.DivisaEty = datos.GetDivisa(this.Divisa) ?? this.DivisaPorDefecto();
+                this.DivisaEty = datos.GetDivisa(this.Divisa) ?? DivisaPorDefecto();
             }
             // This must run after the articles and line taxes are hydrated, because it walks their
             // ImpuestoEty objects. HidrataIvas then collects the VAT codes.

@@ -7,15 +7,15 @@ namespace BelteFen
         /// nameof ties each key to the Doc_opDto property, so renaming a property updates the key
         /// and cannot leave it stale.
         /// </summary>
-        public const string Prioridad              = nameof(Doc_opDto.Prioridad);
-        public const string Maquina                = nameof(Doc_opDto.Fk_maquina);
-        public const string FechaInicio            = nameof(Doc_opDto.Fecha_inicio);
-        public const string FechaFin               = nameof(Doc_opDto.Fecha_fin);
-        public const string Operario               = nameof(Doc_opDto.Fk_operario);
-        public const string NotasPlanificacion     = nameof(Doc_opDto.Notas_planificacion);
-        public const string ObservacionesAnadir    = nameof(Doc_opDto.ObservacionesAnadir);
-        public const string PdteSupervision        = nameof(Doc_opDto.Pdte_supervision);
-        public const string VisibleEtiquetas       = nameof(Doc_opDto.Visible_etiquetas);
+        public const string Prioridad              = nameof(OpDto.Prioridad);
+        public const string Maquina                = nameof(OpDto.Fk_maquina);
+        public const string FechaInicio            = nameof(OpDto.Fecha_inicio);
+        public const string FechaFin               = nameof(OpDto.Fecha_fin);
+        public const string Operario               = nameof(OpDto.Fk_operario);
+        public const string NotasPlanificacion     = nameof(OpDto.Notas_planificacion);
+        public const string ObservacionesAnadir    = "ObservacionesAnadir";
+        public const string PdteSupervision        = nameof(OpDto.Pdte_supervision);
+        public const string VisibleEtiquetas       = nameof(OpDto.Visible_etiquetas);
 
         /// <summary>
         /// Upper bound on the number of ids sent in one bulk edit.

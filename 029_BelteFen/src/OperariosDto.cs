@@ -1,5 +1,4 @@
-using BelteFen.Base;
-using Literal = BelteFen.Base.Literal;
+using Literal = BelteFen.Literal;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

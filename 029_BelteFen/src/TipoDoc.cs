@@ -16,6 +16,8 @@ namespace BelteFen
         Albaranes_venta = 8,
         Facturas_venta = 9,
         Factura_simplificada = 10,
+        Recibos_compra = 11,
+        Recibos_venta = 12,
     }
 
 }

@@ -1,5 +1,4 @@
 using System.Drawing.Printing;
-using AgrocoopNetCoreDataDTOs.Enums;
 
 namespace Globales.Impresion
 {

@@ -4,6 +4,7 @@
 
 using System;
 using System.Linq;
+using ExtensoresDto;
 
 namespace MelvoTro.Interno
 {
@@ -15,7 +16,7 @@ namespace MelvoTro.Interno
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     [global::System.Xml.Serialization.XmlTypeAttribute(Namespace = "https://www3.agenciatributaria.gob.es/static_files/common/internet/dep/aduanas/es/aeat/dit/adu/adi0/emcs/sw/Ie115V2Ent.xsd")]
     [global::System.Xml.Serialization.XmlRootAttribute("IE115")]
-    public class IE115TipoUG : object, System.ComponentModel.INotifyPropertyChanged
+    public partial class IE115TipoUG : object, System.ComponentModel.INotifyPropertyChanged
     {
 
         private CabeceraTipo cabeceraField;

@@ -1,4 +1,3 @@
-using Globales.Utilidades;
 using System;
 
 namespace Globales.ClasesGlobales.Expedientes

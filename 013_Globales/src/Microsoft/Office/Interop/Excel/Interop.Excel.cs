@@ -31,7 +31,7 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         [IndexerName("_Default")]
         [DispId(0)]
-        object this[[Optional, MarshalAs(UnmanagedType.Struct)] [In] object RowIndex, [Optional, MarshalAs(UnmanagedType.Struct)] [In] object ColumnIndex]
+        dynamic this[[Optional, MarshalAs(UnmanagedType.Struct)] [In] object RowIndex, [Optional, MarshalAs(UnmanagedType.Struct)] [In] object ColumnIndex]
         {
             // PreserveSig and InternalCall leave the call signature exactly as declared for COM.
             // Changing these attributes alters how the call is marshalled.
@@ -65,7 +65,7 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         [IndexerName("_Default")]
         [DispId(0)]
-        object this[[MarshalAs(UnmanagedType.Struct)] [In] object Index]
+        dynamic this[[MarshalAs(UnmanagedType.Struct)] [In] object Index]
         {
             // There is no setter, so sheets cannot be replaced through this indexer.
             [MethodImpl(MethodImplOptions.InternalCall)]
