@@ -2,6 +2,7 @@
 
 namespace MelvoTro.EMCS_Exp_PresentacionBorrador {
     using System.Xml.Serialization;
+    using MelvoTro.IntraComunitario;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]

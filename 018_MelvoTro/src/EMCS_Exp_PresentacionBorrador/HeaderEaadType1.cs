@@ -1,5 +1,6 @@
 namespace MelvoTro.EMCS_Exp_PresentacionBorrador {
     using System.Xml.Serialization;
+    using MelvoTro.IntraComunitario;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]

@@ -1,0 +1,38 @@
+using System;
+using System.Security.Cryptography;
+using System.Security.Cryptography.Xml;
+using System.Xml;
+
+namespace MelvoTro
+{
+    /// <summary>
+    /// Mensajes EMCS intracomunitarios (IE815 V3.2).
+    /// </summary>
+    public static class EmcsIntra
+    {
+        /// <summary>
+        /// Firma el documento con una firma XML envuelta (enveloped): referencia a todo el documento
+        /// (URI "") y el elemento Signature se añade al final del elemento raíz.
+        /// </summary>
+        public static void SignXml(XmlDocument xmlDoc, RSA rsaKey)
+        {
+            if (xmlDoc == null)
+                throw new ArgumentException(nameof(xmlDoc));
+            if (rsaKey == null)
+                throw new ArgumentException(nameof(rsaKey));
+
+            SignedXml signedXml = new SignedXml(xmlDoc);
+            signedXml.SigningKey = rsaKey;
+
+            Reference reference = new Reference();
+            reference.Uri = "";
+            reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+            signedXml.AddReference(reference);
+
+            signedXml.ComputeSignature();
+
+            XmlElement xmlDigitalSignature = signedXml.GetXml();
+            xmlDoc.DocumentElement.AppendChild(xmlDoc.ImportNode(xmlDigitalSignature, true));
+        }
+    }
+}
