@@ -1,5 +1,5 @@
 using Globales;
-using GlobalesServicios;
+using Globales;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

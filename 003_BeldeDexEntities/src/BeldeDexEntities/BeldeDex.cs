@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Data.EntityClient;
 using System.IO;
 using System.Linq;
-using GlobalesServicios;
+using Globales;
 using System.Data;
 using System.Data.SqlClient;
 using Globales;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using Globales.Helpers;
+using CalreNix;
 
 
 namespace BeldeDexEntities

@@ -2,6 +2,7 @@
 
 using System.Data.EntityClient;
 using System.Data.Objects;
+using CalreNix;
 
 namespace BeldeDexEntities
 {
