@@ -309,7 +309,11 @@ namespace Globales
         Cereales,
         Huerta,
         Suministros,
-        ProductosPropios
+        ProductosPropios,
+        /// <summary>
+        /// Sin sección: el mantenimiento no filtra los artículos por sección.
+        /// </summary>
+        Ninguno
     }
     public enum TipoCalculoActivoEnum
     {

@@ -7,7 +7,7 @@ namespace Globales
     /// Métodos de extensión de uso general. Las conversiones básicas son las de
     /// ExtensoresDto.Extensores (BelteFen), que aquí se exponen en el espacio de nombres Globales.
     /// </summary>
-    public static class Extensores
+    public static partial class Extensores
     {
         public static bool IsNullOrEmptyOrWhiteSpace(this string value)
         {

@@ -13,7 +13,7 @@ namespace Globales
     /// <summary>
     /// Funciones generales de la aplicación.
     /// </summary>
-    public static class Funciones
+    public static partial class Funciones
     {
         /// <summary>
         /// Lee una clave del registro de la aplicación (HKCU\Software\VB and VBA Program Settings\aplicación\sección).

@@ -5,6 +5,7 @@ namespace Globales
     /// </summary>
     public class MesDescripcion
     {
+        public int Año { get; set; }
         public int Mes { get; set; }
         public string Descripcion { get; set; }
     }

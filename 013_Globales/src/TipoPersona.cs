@@ -23,6 +23,7 @@ namespace Globales
         ClienteTPV,
         Contacto,
         ClienteGenerico,
-        ClientePuntual
+        ClientePuntual,
+        Trabajador
     }
 }

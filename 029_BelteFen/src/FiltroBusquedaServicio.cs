@@ -107,5 +107,11 @@ namespace BelteFen
         public bool Autoconsumos { get; set; }
         public string su_referencia { get; set; }
         public string Busqueda { get; set; }
+        public int CantidadRangoFechas { get; set; }
+        public byte TipoRangoFechas { get; set; }
+        public string NombreFormal { get; set; }
+        public int NumRegistrosCargados { get; set; }
+        public int NumRegistros { get; set; }
+        public bool Cargado { get; set; }
     }
 }

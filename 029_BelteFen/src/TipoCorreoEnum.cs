@@ -7,7 +7,11 @@ namespace BelteFen
 		/// </summary>
 		SmtpSimple = 0,
         GmailApi = 1,
-        OutlookGraph = 2
+        OutlookGraph = 2,
+        /// <summary>
+        /// Sin proveedor fijo: el envío no se encamina por ninguno de los tres anteriores.
+        /// </summary>
+        Auto = 3
     }
 
 }

@@ -100,7 +100,7 @@ namespace GlobalesClientes
         Visualizar_pend_recibir,
         VerCalendarioOperario,
         VerInformePresencia,
-        Excel_campa,
+        Excel_campaña_paises,
         CrearAlbaran,
         ExtractoActivo,
         VerSafata,
@@ -111,8 +111,9 @@ namespace GlobalesClientes
         Estadistica_Ult_Mes,
         Estadistica_ProdActivosMesxAnyoSerie,
         Devueltos_Clientes,
-        EstadisticaCliente_ComparativaCampa,
+        EstadisticaCliente_ComparativaCampañas_ProductosLiq,
         VerCalidadLineas,
+        AñadirConfiguracionMaquina,
     }
 
     /// <summary>

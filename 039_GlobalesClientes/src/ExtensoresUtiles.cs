@@ -589,7 +589,7 @@ namespace GlobalesClientes
             System.Diagnostics.Process.Start(File);
         }
 
-        public static T DeserializeFromXml<T>(string xml)
+        public static T DeserializeFromXml<T>(this string xml)
         {
             T result;
             System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(T));

@@ -482,5 +482,63 @@ namespace ExtensoresDto
         {
             return value.GetValueOrDefault();
         }
+
+        /// <summary>
+        /// Los primeros caracteres; la cadena entera si es más corta. Null da null.
+        /// </summary>
+        public static string Left(this string valor, int longitud)
+        {
+            if (valor == null) return null;
+            return valor.Length <= longitud ? valor : valor.Substring(0, longitud);
+        }
+
+        /// <summary>
+        /// Los últimos caracteres; la cadena entera si es más corta. Null da null.
+        /// </summary>
+        public static string Right(this string valor, int longitud)
+        {
+            if (valor == null) return null;
+            return valor.Length <= longitud ? valor : valor.Substring(valor.Length - longitud);
+        }
+
+        /// <summary>
+        /// El byte que contiene el valor, o null si no es un byte válido (0 a 255).
+        /// </summary>
+        public static byte? ToByteNullable(this object str)
+        {
+            byte aux;
+            if (str != null && byte.TryParse(str.ToString(), out aux)) return aux;
+            return null;
+        }
+
+        /// <summary>
+        /// El short que contiene el valor, o null si no es un short válido.
+        /// </summary>
+        public static short? ToShortNullable(this object str)
+        {
+            short aux;
+            if (str != null && short.TryParse(str.ToString(), out aux)) return aux;
+            return null;
+        }
+
+        /// <summary>
+        /// El entero que contiene el valor, o null si no es un entero válido.
+        /// </summary>
+        public static int? ToIntNullable(this object str)
+        {
+            int aux;
+            if (str != null && int.TryParse(str.ToString(), out aux)) return aux;
+            return null;
+        }
+
+        /// <summary>
+        /// El long que contiene el valor, o null si no es un long válido.
+        /// </summary>
+        public static long? ToLongNullable(this object str)
+        {
+            long aux;
+            if (str != null && long.TryParse(str.ToString(), out aux)) return aux;
+            return null;
+        }
     }
 }
