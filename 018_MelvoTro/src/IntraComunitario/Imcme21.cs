@@ -1,5 +1,6 @@
 namespace MelvoTro.IntraComunitario {
     using System.Xml.Serialization;
+    using ExtensoresDto;
 
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "https://www3.agenciatributaria.gob.es/static_files/common/internet/dep/aduanas/es/aeat/dit/adu/adi1/emcssw/Ie815V32Ent.xsd")]
