@@ -10,7 +10,6 @@ using System.Windows.Input;
 using Aplicacion.Controls;
 using Aplicacion.Interfaces;
 using Aplicacion.Servicios;
-using Aplicacion.Views.Impresion;
 using Globales;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
@@ -18,7 +17,6 @@ using Infragistics.Windows.DataPresenter.Events;
 using Application = System.Windows.Application;
 using BelteFen;
 using Aplicacion.Model;
-using BelteFen.Cuentas;
 
 namespace Aplicacion
 {

@@ -1,6 +1,4 @@
 using Aplicacion.Properties;
-using Aplicacion.Servicios;
-using Aplicacion.ViewModel;
 using Aplicacion.Views;
 using BelteFen;
 using MilaRo.DataModel.Repository;
@@ -107,7 +105,7 @@ namespace Aplicacion
                     Assembly.LoadFrom(
                             @"C:\Windows\assembly\GAC_64\CrystalDecisions.CrystalReports.TemplateEngine\13.0.3500.0__692fbea5521e1304\CrystalDecisions.CrystalReports.TemplateEngine.dll")
                         .GetName().Version;
-                if (String.Compare("13.0.3500.0", version.ToString(), StringComparison.Ordinal) > 0)
+                if (Versiones.Compara("13.0.3500.0", version.ToString()) > 0)
                 {
                     comprobarInstallCrystal = true;
                 }
@@ -380,7 +378,7 @@ namespace Aplicacion
                                     {
                                         SetEstado("Esperando a que el servicio se reinicie...");
                                         string nuevaVersion = EsperarServicioYObtenerVersion(webVersion);
-                                        if (!string.IsNullOrEmpty(nuevaVersion) && nuevaVersion != webVersion && string.Compare(nuevaVersion, appVersion) > 0)
+                                        if (!string.IsNullOrEmpty(nuevaVersion) && nuevaVersion != webVersion && Versiones.Compara(nuevaVersion, appVersion) > 0)
                                         {
                                             CerrarLogActualizacionServicio(logActualizacionId, true, null, nuevaVersion);
                                             DownloadAndInstallVersion();
@@ -401,7 +399,7 @@ namespace Aplicacion
                     }
                 }
 
-                if (string.Compare(webVersion, appVersion) > 0)
+                if (Versiones.Compara(webVersion, appVersion) > 0)
                 {
                     var question = System.Windows.MessageBox.Show("Debe actualizar la aplicación para continuar. ¿Quiere actualizar ahora?", "Actualización", System.Windows.MessageBoxButton.YesNo);
                     if (question == System.Windows.MessageBoxResult.Yes)
@@ -414,12 +412,12 @@ namespace Aplicacion
                         return false;
                     }
                 }
-                else if (string.Compare(webVersion, appVersion) < 0 && OAS.Usuari.Id_usuario != "superusr")
+                else if (Versiones.Compara(webVersion, appVersion) < 0 && OAS.Usuari.Id_usuario != "superusr")
                 {
                     System.Windows.MessageBox.Show("Usted tiene una versión(" + appVersion + ") superior a la del servidor(" + webVersion + "). Actualicé primero la versión del servidor.", "ERROR", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
                     return false;
                 }
-                else if (string.Compare(webVersion, appVersion) < 0 && OAS.Usuari.Id_usuario == "superusr")
+                else if (Versiones.Compara(webVersion, appVersion) < 0 && OAS.Usuari.Id_usuario == "superusr")
                 {
                     var respModalAvs = System.Windows.MessageBox.Show("Usted tiene una versión(" + appVersion + ") superior a la del servidor(" + webVersion + ")\n\nComo usuario MASTER se le permite continuar pero puede experimentar problemas en la aplicación.\n\n¿Quiere continuar?", "AVISO", System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Exclamation);
                     if (respModalAvs == System.Windows.MessageBoxResult.No)

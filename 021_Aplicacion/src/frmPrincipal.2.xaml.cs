@@ -1,17 +1,8 @@
-using Aplicacion.Constants;
 using Aplicacion.Controls;
-using Aplicacion.Controls.Buscador;
-using Aplicacion.Controls.ValteriaManual;
-using Aplicacion.UserControls.PantallaEnvioEDI;
-using Aplicacion.UserControls.PantallaGenerarEMCS;
-using Aplicacion.UserControls.PantallaGenerarfacturacion;
-using Aplicacion.Utilidades;
-using Facturas;
 using Globales;
 using Infragistics.Windows.DockManager;
 using Infragistics.Windows.DockManager.Events;
 using Infragistics.Windows.Ribbon;
-using Presentacion;
 using System;
 using System.Linq;
 using System.Windows;

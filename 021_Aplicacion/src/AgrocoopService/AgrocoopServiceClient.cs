@@ -1,7 +1,8 @@
-namespace Aplicacion.AgrocoopService {
+namespace Aplicacion.SolrelorService {
     using System;
+    using IAgrocoopService = Aplicacion.SolrelorService.ISolrelorService;
 
-    public partial class AgrocoopServiceClient : System.ServiceModel.ClientBase<IAgrocoopService>, IAgrocoopService {
+    public partial class SolrelorServiceClient : System.ServiceModel.ClientBase<IAgrocoopService>, IAgrocoopService {
 
         public void Escandallo_ValidaLineaParaAñadirAsync(byte tipoEscandallo, string articuloPrincipal, string articulo, object userState) {
             if ((this.onBeginEscandallo_ValidaLineaParaAñadirDelegate == null)) {

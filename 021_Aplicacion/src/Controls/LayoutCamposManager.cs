@@ -704,7 +704,7 @@ namespace Aplicacion.Controls
 
         private string RutaFichero(string sufijo)
         {
-            string carpeta = Path.Combine(OAS.RutaDatosAplicacionSolrelor, "Layouts");
+            string carpeta = Path.Combine(OAS.RutaDatosAplicacionAgrocoop, "Layouts");
             string usuario = OAS.Usuario ?? "";
             // Characters not allowed in file names become '_', and a null user becomes an empty
             // name. The file is "<pantalla>_<usuario><sufijo>", for example

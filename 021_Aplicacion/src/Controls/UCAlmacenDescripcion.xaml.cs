@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Data;
-using Equ;
 using Infragistics.Windows.DataPresenter;
 using Entities;
 using System.Windows.Threading;

@@ -383,9 +383,9 @@ namespace Aplicacion.Controls
                 {
                     // Accents are removed only from the descriptions shown in the lookup grid.
                     // Codes are passed unchanged.
-                    var q = ListaDirecta.Select(x => new ae<string, string>(
-                        x.Codigo,
-                        x.Descripcion.RemoveDiacritics())).ToList();
+                    var q = ListaDirecta.Select(x => new {
+                        Codigo = x.Codigo,
+                        Descripcion = x.Descripcion.RemoveDiacritics() }).ToList();
                     var campos = new[] { "Codigo", "Descripcion" };
                     valor = frmConsulta.consulta(campos, campos, q.ToDataSet());
                 }

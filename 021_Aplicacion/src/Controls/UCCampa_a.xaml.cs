@@ -12,20 +12,14 @@ using Microsoft.Win32;
 using Globales;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Controls;
-using Infragistics.Windows.Input;
 using Infragistics.Windows;
 using System.Windows.Threading;
-using Excel = ExcelUG;
-using Reporting = Infragistics.Documents.Reporting;
 using Infragistics.Controls.Editors;
-using Aplicacion.Validations;
-using Aplicacion.Converters;
 using System.Runtime;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
 using Aplicacion.Controls;
 using System.Net.Mail;
-using SolrelorPresentationBaseDTOs;
 using System.Runtime.Serialization.Json;
 
 namespace Aplicacion.Controls

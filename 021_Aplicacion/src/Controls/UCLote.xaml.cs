@@ -122,7 +122,7 @@ namespace Aplicacion.Controls
         public void btnConsultaLote_Click(object sender, RoutedEventArgs e)
         {
             string whereClausula = "";
-            Globales.frmConsulta consulta = new Globales.frmConsulta();
+            frmConsulta consulta = new frmConsulta();
             var seleccion = consulta.consulta(new string[] { "Fk_articulo", "Desc_articulo", "Lote", "Lote_etiqueta", "Anada", "Fecha_lote", "PMP", "Pmp_lote" }, new string[] { "Cod.Articulo", "Artículo", "Lote", "Lote etiqueta", "Añada", "Fecha lote", "PMP", "PMP Lote" }, "V_Lotes", whereClausula);
             if (seleccion != null)
             {

@@ -1,10 +1,6 @@
-using Aplicacion.DatosComunes.Consultas;
 using Aplicacion.EventsArgs;
-using Aplicacion.Repositorios;
-using Aplicacion.ViewModels;
 using BelteFen;
 using CalreNix;
-using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;

@@ -10,15 +10,12 @@ using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows;
 using Infragistics.Controls.Editors;
-using Aplicacion.Validations;
-using Aplicacion.Converters;
 using System.Runtime;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Runtime.CompilerServices;
 using Aplicacion.Controls;
-using SolrelorPresentationBaseDTOs;
 
 namespace Aplicacion.Controls
 {

@@ -1,11 +1,3 @@
-using CalreNix.DTOsCache;
-using AplicacionWPF;
-using MiCliente.Compartido;
-using MiCliente.Compartido.Texto;
-using MiCliente.Conexion;
-using MiCliente.Imagenes;
-using MiCliente.Logger;
-using MiCliente.ModeloDatos;
 using System;
 
 namespace Aplicacion.FichaArbol

@@ -1,5 +1,3 @@
-using Aplicacion.Comun;
-using Aplicacion.Controles;
 using System;
 using System.Collections;
 using System.Collections.Generic;

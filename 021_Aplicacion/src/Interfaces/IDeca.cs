@@ -1,4 +1,3 @@
-using CalreNix.Modelo;
 
 namespace Aplicacion.Interfaces
 {

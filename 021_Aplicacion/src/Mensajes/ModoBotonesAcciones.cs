@@ -1,5 +1,3 @@
-using AccesoFicheros;
-using MiCliente.Compartido;
 using System.IO.Compression;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,8 +1,5 @@
 namespace Aplicacion.Mensajes
 {
-    /// <summary>Cores dos botóns do diálogo de pregunta.</summary>
-    public enum ColorOpcion { Azul, Verde, Rojo, Naranja, Gris }
-
     /// <summary>
     /// Unha resposta que se lle pode dar á pregunta: un botón do diálogo con texto de
     /// acción, cor e axuda opcional.

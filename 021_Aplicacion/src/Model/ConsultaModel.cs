@@ -4,22 +4,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Solrelor.Model;
 using BelteFen;
 using CalreNix;
-using CalreNix.Gestion;
-using CalreNix.GestioTarifas;
-using CalreNix.Maquinaria;
-using CalreNix.Packing;
-using CalreNix.Valorado;
 using MilaRo;
 using Aplicacion;
-using AutoMapper;
-using FacturaElectronica;
 using Globales;
 using Infragistics.Controls.Menus;
 using Infragistics.Windows.Reporting;
-using QueryF12.Helpers;
 
 #endregion
 
@@ -562,6 +553,7 @@ namespace Aplicacion.Model
             // result can be reclaimed before the new one is loaded.
             _Entitat = null;
             GC.Collect();
+            var gnu = new ServicioClase();
             _Entitat = gnu.Proxi.GetDatasetConsultaValidaEstoc(tipoSerie, true, usuario, almacen, articulo, "", centro, true,AFecha);
             gnu.Close();
 

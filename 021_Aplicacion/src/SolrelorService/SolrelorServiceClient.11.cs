@@ -1,8 +1,6 @@
 namespace Aplicacion.SolrelorService {
     
     
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SolrelorServiceClient : System.ServiceModel.ClientBase<ISolrelorService>, ISolrelorService {
         
         public void Articulos_GetByAuxCodigoAsync(string auxCodigo, object userState) {

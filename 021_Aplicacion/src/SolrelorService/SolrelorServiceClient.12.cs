@@ -1,8 +1,6 @@
 namespace Aplicacion.SolrelorService {
     using System;
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SolrelorServiceClient : System.ServiceModel.ClientBase<Aplicacion.SolrelorService.ISolrelorService>, Aplicacion.SolrelorService.ISolrelorService {
         
         public void Campos_usuario_GetAllIncludesByTipoAsync(byte cliente_articulo, object userState) {

@@ -1,8 +1,6 @@
 namespace Aplicacion.SolrelorService {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class SolrelorServiceClient : System.ServiceModel.ClientBase<Aplicacion.SolrelorService.ISolrelorService>,
          Aplicacion.SolrelorService.ISolrelorService {
         private System.IAsyncResult OnBeginLiquidaciones_ExistsBySeccionCampañaTipoRegimenNumLiqImportacio(object[] inValues, System.AsyncCallback callback, object asyncState) {

@@ -1,8 +1,5 @@
 using Infragistics.Windows.Reporting;
 using System;
-using CalreNix.View;
-using Aplicacion.DTL;
-using Aplicacion.Utilidades.Informes;
 using Aplicacion.ViewModel;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.DataPresenter;

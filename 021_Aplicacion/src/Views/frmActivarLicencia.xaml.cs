@@ -112,11 +112,11 @@ namespace Aplicacion.Views
             Cursor = Cursors.Wait;
             try
             {
-                var resultado = FENREVEL.Uow.Licencia.Activar(codigo);
+                var resultado = OAS.Uow.Licencia.Activar(codigo);
                 if (resultado != null && resultado.Exito)
                 {
                     // Recarga los flags para que reflejen la licencia nueva sin reiniciar.
-                    FENREVEL.CargarFlagsLicencia();
+                    OAS.CargarFlagsLicencia();
                     // The message is shown before the dialog closes so that this window can own
                     // it.
                     MessageBox.Show(this, resultado.Mensaje, "Licencia", MessageBoxButton.OK, MessageBoxImage.Asterisk);

@@ -13,7 +13,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Helpers;
 
 namespace Aplicacion.Controls.FiltrosPerfil
 {

@@ -1,0 +1,13 @@
+using Globales;
+
+namespace Aplicacion.Extensions
+{
+    /// <summary>
+    /// La lista global de mensajes de la aplicación: las pantallas y los servicios dejan en ella
+    /// sus avisos y errores, y MyAppCommands.ShowAllMessages los muestra y la vacía.
+    /// </summary>
+    public static class LiteralManager
+    {
+        public static LiteralList LiteralList { get; } = new LiteralList();
+    }
+}

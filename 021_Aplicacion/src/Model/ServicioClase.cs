@@ -1,0 +1,82 @@
+using Aplicacion.SolrelorService;
+using Globales;
+
+namespace Aplicacion.Model
+{
+    /// <summary>
+    /// El servicio WCF del dominio: un cliente creado al primer uso con el binding y la dirección
+    /// del dominio elegido en frmInicio (OAS.BindingProxi y OAS.CadenaConexionProxi).
+    /// </summary>
+    public class ServicioClase
+    {
+        private SolrelorServiceClient _proxi;
+
+        public SolrelorServiceClient Proxi
+        {
+            get { return _proxi ?? (_proxi = new SolrelorServiceClient(OAS.BindingProxi, OAS.CadenaConexionProxi)); }
+        }
+
+        /// <summary>Lanza una operación especial del servicio con su objeto de entrada.</summary>
+        public ObjGlobal ProxiOperacionesEspeciales(OperacionEspecial operacion, ObjGlobal obj)
+        {
+            return Proxi.OperacionesEspeciales(operacion, obj);
+        }
+
+        /// <summary>Guarda (alta o modificación) el objeto del tipo dado.</summary>
+        public ObjGlobal ProxiUpdateObjetoGlobal(TipoObjeto tipo, ObjGlobal obj)
+        {
+            return Proxi.UpdateObjetoGlobal(tipo, obj);
+        }
+
+        /// <summary>Borra el objeto del tipo dado.</summary>
+        public ObjGlobal ProxiDeleteObjetoGlobal(TipoObjeto tipo, ObjGlobal obj)
+        {
+            return Proxi.DeleteObjetoGlobal(tipo, obj);
+        }
+
+        /// <summary>Comprueba si el objeto del tipo dado se puede borrar.</summary>
+        public ObjGlobal ProxiValidaObjetoBorrarGlobal(TipoObjeto tipo, ObjGlobal obj)
+        {
+            return Proxi.ValidaObjetoBorrarGlobal(tipo, obj);
+        }
+
+        /// <summary>Cierto si ya existe un objeto del tipo dado con la clave de obj.</summary>
+        public bool ProxiExisteByIdGlobal(TipoObjeto tipo, ObjGlobal obj)
+        {
+            return Proxi.ExisteByIdGlobal(tipo, obj);
+        }
+
+        /// <summary>Todos los objetos del tipo dado.</summary>
+        public ObjGlobal ProxiGetAllGlobal(TipoObjeto tipo)
+        {
+            return Proxi.GetAllGlobal(tipo);
+        }
+
+        /// <summary>El primer código libre del tipo dado.</summary>
+        public object ProxiGetNumeroLibre(TipoObjeto tipo)
+        {
+            return Proxi.GetNumeroLibre(tipo);
+        }
+
+        /// <summary>Los datos de un listado con las condiciones de obj.</summary>
+        public System.Data.DataSet ProxiGetDatasetByCondiciones(ListadosEnum tipo, ObjGlobal obj)
+        {
+            return Proxi.GetDatasetByCondiciones(tipo, obj);
+        }
+
+        /// <summary>Cierra el cliente; el siguiente uso de Proxi abre uno nuevo.</summary>
+        public void Close()
+        {
+            if (_proxi == null) return;
+            try
+            {
+                _proxi.Close();
+            }
+            catch (System.Exception)
+            {
+                _proxi.Abort();
+            }
+            _proxi = null;
+        }
+    }
+}

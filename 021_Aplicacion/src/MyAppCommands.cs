@@ -1,0 +1,28 @@
+using Aplicacion.Extensions;
+using Aplicacion.Mensajes;
+
+namespace Aplicacion
+{
+    /// <summary>
+    /// Acciones comunes de las pantallas sobre la ventana principal.
+    /// </summary>
+    public static class MyAppCommands
+    {
+        /// <summary>
+        /// Muestra los mensajes pendientes de la lista global (LiteralManager) y la vacía. Si solo
+        /// hay mensajes de información, se muestran cuando mostrarInformacion es cierto; si no,
+        /// se descartan.
+        /// </summary>
+        public static void ShowAllMessages(bool mostrarInformacion = false)
+        {
+            var lista = LiteralManager.LiteralList;
+            if (lista.Count == 0) return;
+            if (!mostrarInformacion && !lista.HasErrors() && !lista.HasWarnings())
+            {
+                lista.Clear();
+                return;
+            }
+            Dialogos.MostrarLegado();
+        }
+    }
+}

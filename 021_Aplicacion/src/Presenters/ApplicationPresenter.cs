@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using Infragistics.Windows.DockManager;
+
+namespace Aplicacion.Presenters
+{
+    /// <summary>
+    /// Presenter de frmPrincipal: abre la pantalla de cada entrada del menú y pone las pantallas
+    /// en pestañas del área de documentos.
+    /// </summary>
+    public class ApplicationPresenter
+    {
+        private readonly frmPrincipal _principal;
+
+        /// <summary>
+        /// Las pantallas que abren las entradas del menú, por el nombre de la entrada (el Name del
+        /// botón). Una pantalla que es un UserControl se abre en una pestaña con el título dado; una
+        /// ventana se abre como diálogo de frmPrincipal.
+        /// </summary>
+        private static readonly Dictionary<string, Pantalla> Pantallas = new Dictionary<string, Pantalla>
+        {
+            { "menu_acerca_de", new Pantalla("Acerca de", () => new Aplicacion.Views.frmAbout()) },
+        };
+
+        public ApplicationPresenter(frmPrincipal principal)
+        {
+            _principal = principal;
+        }
+
+        /// <summary>Cierto si la entrada del menú abre una pantalla de la aplicación.</summary>
+        public static bool TienePantalla(string menuName)
+        {
+            return menuName != null && Pantallas.ContainsKey(menuName);
+        }
+
+        /// <summary>
+        /// Abre la pantalla de la entrada del menú. Devuelve falso si la entrada no tiene pantalla
+        /// en esta versión.
+        /// </summary>
+        public bool MenuClick(string menuName)
+        {
+            if (!TienePantalla(menuName))
+            {
+                return false;
+            }
+
+            var pantalla = Pantallas[menuName];
+            var objeto = pantalla.Crear();
+            if (objeto is Window ventana)
+            {
+                ventana.Owner = _principal;
+                ventana.ShowDialog();
+            }
+            else
+            {
+                AgregaControlATabYEnfoca(menuName, (UserControl)objeto, pantalla.Titulo);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Pone la pantalla en una pestaña nueva del área de documentos y la activa. La pantalla
+        /// recibe su entrada del menú (AplicaSeguridad); al cerrar la pestaña se le pregunta si se
+        /// puede cerrar (IPuedeCerrarFormulario) y se le avisa (OnClose).
+        /// </summary>
+        public ContentPane AgregaControlATabYEnfoca(string menuName, UserControl control, string titulo)
+        {
+            var panel = new ContentPane
+            {
+                Header = titulo,
+                Content = control,
+                Tag = menuName,
+                CloseAction = PaneCloseAction.RemovePane
+            };
+            panel.Closing += (s, e) =>
+            {
+                if (control is IPuedeCerrarFormulario puede && !puede.PuedeCerrarFormulario())
+                {
+                    e.Cancel = true;
+                }
+            };
+            panel.Closed += (s, e) => (control as IFormControl)?.OnClose();
+
+            (control as IFormControl)?.AplicaSeguridad(menuName);
+            _principal.HostPanel.Items.Add(panel);
+            panel.Activate();
+            return panel;
+        }
+
+        /// <summary>Las pantallas abiertas en el área de documentos.</summary>
+        public IEnumerable<UserControl> PantallasAbiertas()
+        {
+            return _principal.HostPanel.Items.OfType<ContentPane>().Select(p => p.Content).OfType<UserControl>();
+        }
+
+        private sealed class Pantalla
+        {
+            public Pantalla(string titulo, Func<FrameworkElement> crear)
+            {
+                Titulo = titulo;
+                Crear = crear;
+            }
+
+            public string Titulo { get; }
+
+            public Func<FrameworkElement> Crear { get; }
+        }
+    }
+}

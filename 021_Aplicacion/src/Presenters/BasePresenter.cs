@@ -1,0 +1,16 @@
+namespace Aplicacion.Presenters
+{
+    /// <summary>
+    /// Base de los presenters: guarda la vista a la que sirve.
+    /// </summary>
+    public abstract class BasePresenter<T>
+    {
+        protected BasePresenter(T view)
+        {
+            View = view;
+        }
+
+        /// <summary>La vista del presenter.</summary>
+        protected T View { get; private set; }
+    }
+}
