@@ -14,7 +14,7 @@ namespace CalreNix
     [KnownType(typeof(Accion_opciones))]
     [KnownType(typeof(Tipo_expediente_accion))]
     [KnownType(typeof(Expediente_accion))]
-    public class Accion: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Accion: IObjectWithChangeTracker, INotifyPropertyChanged
     {
     
     	/// <summary>

@@ -83,7 +83,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _acta_m_observaciones;
     
         [DataMember]
         public string Acta_m_rep_vendedor
@@ -98,7 +97,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _acta_m_rep_vendedor;
     
         [DataMember]
         public string Acta_m_rep_comprador
@@ -113,7 +111,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _acta_m_rep_comprador;
     
         [DataMember]
         public System.Nullable<System.DateTime> Acta_m_fecha
@@ -143,7 +140,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _conductor_nombre;
     
         [DataMember]
         public string Conductor_dni
@@ -158,7 +154,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _conductor_dni;
     
         [DataMember]
         public System.Nullable<System.DateTime> Fecha_modificacion
@@ -262,7 +257,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _persona_contacto;
     
         [DataMember]
         public string Numero_EMCS
@@ -277,7 +271,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _numero_EMCS;
     
         [DataMember]
         public string Precintos
@@ -292,7 +285,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _precintos;
     
         [DataMember]
         public string Contenedores
@@ -307,7 +299,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _contenedores;
     
         /// <summary>
         /// Tri-state flag: null is stored and notified as distinct from false.
@@ -418,7 +409,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _codigo_persona_destino;
     
         /// <summary>
         /// The destination address key is a Guid matched against Personas_direcciones.Codigo, not
@@ -463,7 +453,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _id_filtro;
     
         [DataMember]
         public string Asociacion_cosecha
@@ -478,7 +467,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _asociacion_cosecha;
     
         [DataMember]
         public System.Nullable<System.DateTime> Fecha_integracion
@@ -538,7 +526,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _representante3;
     
         [DataMember]
         public string Representante4
@@ -563,7 +550,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _representante4;
     
         [DataMember]
         public string Representante5
@@ -587,7 +573,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _representante5;
     
         [DataMember]
         public System.Nullable<System.DateTime> Fito_fecha_reto
@@ -617,7 +602,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_razon_social;
     
         [DataMember]
         public string Fiscal_identificacion
@@ -632,7 +616,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_identificacion;
     
         [DataMember]
         public string Fiscal_tipo_identificacion
@@ -647,7 +630,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_tipo_identificacion;
     
         [DataMember]
         public string Fiscal_vat
@@ -662,7 +644,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_vat;
     
         [DataMember]
         public string Fiscal_dir_descripcion
@@ -677,7 +658,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_dir_descripcion;
     
         [DataMember]
         public string Fiscal_via_publica
@@ -692,7 +672,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_via_publica;
     
         [DataMember]
         public string Fiscal_direccion
@@ -707,7 +686,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_direccion;
     
         [DataMember]
         public string Fiscal_numero
@@ -722,7 +700,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_numero;
     
         [DataMember]
         public string Fiscal_piso
@@ -737,7 +714,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_piso;
     
         [DataMember]
         public string Fiscal_puerta
@@ -752,7 +728,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_puerta;
     
         [DataMember]
         public string Fiscal_bloque
@@ -767,7 +742,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_bloque;
     
         [DataMember]
         public string Fiscal_escalera
@@ -782,7 +756,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_escalera;
     
         [DataMember]
         public string Fiscal_direccion2
@@ -797,7 +770,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_direccion2;
     
         [DataMember]
         public string Fiscal_codigo_postal
@@ -812,7 +784,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_codigo_postal;
     
         [DataMember]
         public string Fiscal_municipio
@@ -827,7 +798,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_municipio;
     
         /// <summary>
         /// Fiscal_fk_municipio is stored without RecordOriginalValue and without any navigation
@@ -862,7 +832,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_provincia;
     
         /// <summary>
         /// The province key here is a string while the municipality key is a Guid and the country
@@ -881,7 +850,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_fk_provincia;
     
         [DataMember]
         public string Fiscal_pais
@@ -896,7 +864,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_pais;
     
         /// <summary>
         /// Country key is a nullable short; a null value means no country is linked, independently
@@ -930,7 +897,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_telefono;
     
         [DataMember]
         public string Fiscal_email
@@ -945,7 +911,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_email;
     
         [DataMember]
         public string Fiscal_cae
@@ -960,7 +925,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_cae;
     
         [DataMember]
         public string Fiscal_rc
@@ -975,7 +939,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_rc;
     
         [DataMember]
         public string Fiscal_warehouse
@@ -990,7 +953,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_warehouse;
     
         /// <summary>
         /// Fiscal_direccion_completa is stored as given and is not rebuilt from the individual
@@ -1009,7 +971,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _fiscal_direccion_completa;
     
         /// <summary>
         /// The Envio_ fields mirror the Fiscal_ set for the shipping address; they are independent
@@ -1028,7 +989,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_dir_descripcion;
     
         [DataMember]
         public string Envio_via_publica
@@ -1043,7 +1003,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_via_publica;
     
         [DataMember]
         public string Envio_direccion
@@ -1058,7 +1017,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_direccion;
     
         [DataMember]
         public string Envio_numero
@@ -1073,7 +1031,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_numero;
     
         [DataMember]
         public string Envio_piso
@@ -1088,7 +1045,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_piso;
     
         [DataMember]
         public string Envio_puerta
@@ -1103,7 +1059,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_puerta;
     
         [DataMember]
         public string Envio_bloque
@@ -1118,7 +1073,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_bloque;
     
         [DataMember]
         public string Envio_escalera
@@ -1133,7 +1087,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_escalera;
     
         [DataMember]
         public string Envio_direccion2
@@ -1148,7 +1101,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_direccion2;
     
         [DataMember]
         public string Envio_codigo_postal
@@ -1163,7 +1115,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_codigo_postal;
     
         [DataMember]
         public string Envio_municipio
@@ -1178,7 +1129,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_municipio;
     
         /// <summary>
         /// Like its fiscal counterpart, this key is not tracked as an original value and is not
@@ -1212,7 +1162,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_provincia;
     
         [DataMember]
         public string Envio_fk_provincia
@@ -1227,7 +1176,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_fk_provincia;
     
         [DataMember]
         public string Envio_pais
@@ -1242,7 +1190,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_pais;
     
         /// <summary>
         /// Nullable short country key for the shipping address, separate from the Envio_pais text.
@@ -1275,6 +1222,5 @@ namespace CalreNix
                 }
             }
         }
-        private string _envio_telefono;
     }
 }

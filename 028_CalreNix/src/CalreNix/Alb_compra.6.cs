@@ -1,5 +1,4 @@
 using BelteFen;
-using SolrelorNetCoreDataDTOs.PlantillaBase;
 using Globales;
 using log4net;
 using Mapster;
@@ -7,13 +6,9 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using static CalreNix.Recepcion_albaran;
-using SolrelorNetCoreDataDTOs;
 
 namespace CalreNix
 {
-    [System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
-    [System.Serializable]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Alb_compra_previo))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Cargas_descargas))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Divisa))]

@@ -5,7 +5,6 @@ namespace CalreNix
     using System.ComponentModel;
     using System.Runtime.Serialization;
 
-    [DataContract(IsReference=true)]
     [KnownType(typeof(Alb_compra_previo))]
     [KnownType(typeof(Cargas_descargas))]
     [KnownType(typeof(Divisa))]
@@ -21,7 +20,6 @@ namespace CalreNix
     [KnownType(typeof(Personas_direcciones))]
     [KnownType(typeof(Persona))]    
     [KnownType(typeof(Calidad))]
-    [Serializable()]
     public partial class Alb_compra : IObjectWithChangeTracker, INotifyPropertyChanged, BelteFen.IDocumentoConDirecciones
     {
         /// <summary>
@@ -880,44 +878,24 @@ namespace CalreNix
                 }
             }
         }
-        private bool _tarifa_iva_incluido;        
-
+        private bool _tarifa_iva_incluido;
         #endregion
 
-        /// <summary>
-        /// These backing fields have no DataMember attribute of their own. For the DataContract
-        /// serializer, only members that carry DataMember are transferred.
-        /// </summary>
-        private Nullable<System.DateTime> _fecha_consolidacion_inventario;
-        private Nullable<System.Guid> _fk_calidad;
         private string _acta_m_observaciones;
         private string _acta_m_rep_vendedor;
         private string _acta_m_rep_comprador;
-        private Nullable<System.DateTime> _acta_m_fecha;
         private string _conductor_nombre;
         private string _conductor_dni;
-        private Nullable<System.DateTime> _fecha_modificacion;
-        private Nullable<byte> _tipo_precio;
-        private Nullable<System.Guid> _fk_alb_compra_previo;
-        private Nullable<System.Guid> _fk_carga_descarga;
         private string _persona_contacto;
         private string _numero_EMCS;
         private string _precintos;
         private string _contenedores;
-        private Nullable<bool> _bascula;
-        private Nullable<System.DateTime> _fecha_alb_proveedor;
-        private Nullable<bool> _provisional;
-        private Nullable<int> _fk_empresa;
         private string _codigo_persona_destino;
-        private Nullable<System.Guid> _codigo_direccion_destino;
         private string _id_filtro;
         private string _asociacion_cosecha;
-        private Nullable<System.DateTime> _fecha_integracion;
-        private Nullable<System.DateTime> _fecha_validar_integracion;
         private string _representante3;
         private string _representante4;
         private string _representante5;
-        private Nullable<System.DateTime> _fito_fecha_reto;
         private string _fiscal_razon_social;
         private string _fiscal_identificacion;
         private string _fiscal_tipo_identificacion;
@@ -933,11 +911,9 @@ namespace CalreNix
         private string _fiscal_direccion2;
         private string _fiscal_codigo_postal;
         private string _fiscal_municipio;
-        private Nullable<System.Guid> _fiscal_fk_municipio;
         private string _fiscal_provincia;
         private string _fiscal_fk_provincia;
         private string _fiscal_pais;
-        private Nullable<short> _fiscal_fk_pais;
         private string _fiscal_telefono;
         private string _fiscal_email;
         private string _fiscal_cae;
@@ -955,11 +931,9 @@ namespace CalreNix
         private string _envio_direccion2;
         private string _envio_codigo_postal;
         private string _envio_municipio;
-        private Nullable<System.Guid> _envio_fk_municipio;
         private string _envio_provincia;
         private string _envio_fk_provincia;
         private string _envio_pais;
-        private Nullable<short> _envio_fk_pais;
         private string _envio_telefono;
         private string _envio_email;
         private string _envio_cae;

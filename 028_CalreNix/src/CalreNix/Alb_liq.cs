@@ -6,9 +6,7 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Transactions;
 using System.Xml.Serialization;
-using CalreNix.DTO;
 using Globales;
-using Globales.Utilidades;
 
 namespace CalreNix
 {
@@ -30,7 +28,7 @@ namespace CalreNix
     [KnownType(typeof(Centro))]
     [KnownType(typeof(Persona))]
     [KnownType(typeof(Marca))]
-    public class Alb_liq : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Alb_liq : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
 

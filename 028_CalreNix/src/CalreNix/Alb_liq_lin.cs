@@ -25,7 +25,7 @@ namespace CalreNix
     [KnownType(typeof(Asientos_codigos_reparto))]
     [KnownType(typeof(Alb_liq))]
     [KnownType(typeof(Articulo))]
-    public class Alb_liq_lin: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Alb_liq_lin: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Unique para despues de validar no llamara al update en caso de ser true
         /// <summary>

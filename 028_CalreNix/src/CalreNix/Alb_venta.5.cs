@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using BelteFen.Modelo;
 
 namespace CalreNix
 {
@@ -42,7 +41,7 @@ namespace CalreNix
             // The lines are grouped by codigo_iva. For each group the rates come from Max over the
             // group, and Iva comes from its first line. Groups where every amount sums to zero are
             // dropped, so they get no row.
-            var query = this.Alb_venta_lineas.GroupBy(col => col.codigo_iva).Select(x => new
+            var query = this.Alb_venta_lineas.GroupBy(col => col.Codigo_iva).Select(x => new
             {
                 x.FirstOrDefault().codigo_iva,
                 Importe_base = x.Sum(y => y.Importe_base),
@@ -199,7 +198,7 @@ namespace CalreNix
 
                         // When withholding applies SobreBase it is taken on the base alone. In
                         // every other case, including null, it is taken on base plus VAT.
-                        if (item.Aplicacion_irpf != null && item.Aplicacion_irpf == (byte)EnumTipoAplicacionIrpf.SobreBase)
+                        if (item.Aplicacion_irpf != null && item.Aplicacion_irpf == (byte)IrpfTipoAplicacionEnum.AplicarSolo)
                         {
                             ivabase.Importe_irpf = (ivabase.Importe_base * ivabase.Valor_irpf / ivg).Round(divisa.Decimales_importes.ToInt());
                             ivabase.Importe_base_irpf = ivabase.Importe_base;
@@ -218,7 +217,7 @@ namespace CalreNix
                         ivabase.Importe_total = (item.Importe_iva_incluido - item.Importe_dto1 - item.Importe_dto2 - ivabase.Imp_dto_esp - ivabase.Imp_dto_pp + importecalculo + iva + ivabase.Importe_recargo - ivabase.Importe_irpf).Round(divisa.Decimales_importes.ToInt());
 
                         //colocar diferencias en la última linea con el iva.
-                        Alb_venta_lineas linea = Alb_venta_lineas.Where(cond => cond.codigo_iva == ivabase.Codigo_iva).OrderByDescending(cond => cond.Cantidad).FirstOrDefault();
+                        Alb_venta_lineas linea = Alb_venta_lineas.Where(cond => cond.Codigo_iva == ivabase.Codigo_iva).OrderByDescending(cond => cond.Cantidad).FirstOrDefault();
                         // Rounding drift for the group is measured against the line sums: the base
                         // and VAT recomputed from the VAT-inclusive amount, minus what the lines
                         // already hold. For example, 121.00 gross at 21% gives a base of 100.00;
@@ -287,7 +286,7 @@ namespace CalreNix
 
                             ivabase.Importe_iva = (ivabase.Importe_base * ivabase.Valor_iva / ivg).Round(divisa.Decimales_importes.ToInt());
 
-                            if (item.Aplicacion_irpf != null && item.Aplicacion_irpf == (byte)EnumTipoAplicacionIrpf.SobreBase)
+                            if (item.Aplicacion_irpf != null && item.Aplicacion_irpf == (byte)IrpfTipoAplicacionEnum.AplicarSolo)
                                 ivabase.Importe_irpf = (ivabase.Importe_base * ivabase.Valor_irpf / ivg).Round(divisa.Decimales_importes.ToInt());
                             else
                                 ivabase.Importe_irpf = ((ivabase.Importe_base + ivabase.Importe_iva) * ivabase.Valor_irpf / ivg).Round(divisa.Decimales_importes.ToInt());
@@ -338,7 +337,7 @@ namespace CalreNix
                     ivabaseaux.Importe_iva = (it.Base * it.Valor_iva / 100).Round(decimales);
                     ivabaseaux.Importe_recargo = (it.Base * it.Valor_recargo / 100).Round(decimales);
 
-                    if (item.Value.Aplicacion_irpf != null && item.Value.Aplicacion_irpf == (byte)EnumTipoAplicacionIrpf.SobreBase)
+                    if (item.Value.Aplicacion_irpf != null && item.Value.Aplicacion_irpf == (byte)IrpfTipoAplicacionEnum.AplicarSolo)
                     {
                         ivabaseaux.Importe_irpf = (it.Base * it.Valor_irpf / 100).Round(decimales);
                         ivabaseaux.Importe_base_irpf = it.Base;
@@ -353,7 +352,7 @@ namespace CalreNix
                 }
 
                 //LISTA DE CODIGOS ANTES DE LA FiLTRACION
-                List<short> anterior = this.Alb_venta_lineas.Where(cond => cond.codigo_iva != null).Select(cond => cond.codigo_iva.Value).Concat(impuestosAgrupados.Keys).Distinct().ToList();
+                List<short> anterior = this.Alb_venta_lineas.Where(cond => cond.Codigo_iva != null).Select(cond => cond.codigo_iva.Value).Concat(impuestosAgrupados.Keys).Distinct().ToList();
 
                 //SE BORRAN LOS QUE NO TENGAN LINEAS, SOLO SE BORRAN AQUELLOS QUE EXISTEN EN ALBIVA
                 foreach (var codigo in this.Alb_venta_ivas.Select(key => key.Codigo_iva).Distinct().ToList().Where(cond => !anterior.Contains(cond)).ToList())

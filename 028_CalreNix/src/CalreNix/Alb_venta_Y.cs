@@ -2,7 +2,6 @@ namespace CalreNix
 {
     #region Referencias namespaces
 
-    using BelteFen.enums;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -11,7 +10,7 @@ namespace CalreNix
 
     #endregion
 
-    [DataContractAttribute(IsReference = true), 
+    [
     KnownType(typeof(Cargas_descargas)), 
     KnownType(typeof(Cuentas_banco_empresa)), 
     KnownType(typeof(Divisa)), 
@@ -34,7 +33,6 @@ namespace CalreNix
         KnownType(typeof(Articulo)),
         KnownType(typeof(Escandallo_cabecera)),
         KnownType(typeof(Finca))]
-    [Serializable()]
     public partial class Alb_venta : IObjectWithChangeTracker, INotifyPropertyChanged, BelteFen.IDocumentoConDirecciones, BelteFen.IDocumentoConFito, BelteFen.IDocumentoConFechasFito
     {
         #region Primitive Properties
@@ -775,27 +773,6 @@ namespace CalreNix
             }
         }
         private System.Nullable<System.DateTime> _fecha_cierre_inv;
-    
-        /// <summary>
-        /// Existen pedidos asociados a una hoja de carga se copian los datos pero retenemos la referencia a la hoja
-        /// </summary>
-        [DataMemberAttribute()]
-        public System.Nullable<System.Guid> Fk_hoja_carga_cabecera
-        {
-            get
-            { return _fk_hoja_carga_cabecera; }
-            set
-            {
-                // This key is not linked to the Hoja_carga_cabecera navigation property in this
-                // setter. Changing it leaves the loaded sheet in place, and setting the sheet does
-                // not update this key here.
-                if (_fk_hoja_carga_cabecera != value)
-                {
-                    _fk_hoja_carga_cabecera = value;
-                    OnPropertyChanged("Fk_hoja_carga_cabecera");
-                }
-            }
-        }
         private System.Nullable<System.Guid> _fk_hoja_carga_cabecera;
     
         /// <summary>
@@ -882,26 +859,6 @@ namespace CalreNix
             }
         }
         private System.Nullable<System.DateTime> _fecha_creacion;
-    
-        /// <summary>
-        /// Condiciones espeiales en la entrega
-        /// </summary>
-        [DataMemberAttribute()]
-        public string Fk_incoterm
-        {
-            get
-            { return _fk_incoterm; }
-            set
-            {
-                // This key does not record an original value or detach the Incoterm navigation
-                // property.
-                if (_fk_incoterm != value)
-                {
-                    _fk_incoterm = value;
-                    OnPropertyChanged("Fk_incoterm");
-                }
-            }
-        }
         private string _fk_incoterm;
     
         /// <summary>
@@ -962,42 +919,7 @@ namespace CalreNix
             }
         }
         private bool _validado;
-    
-        [DataMemberAttribute()]
-        public string Fk_destinatario
-        {
-            get
-            { return _fk_destinatario; }
-            set
-            {
-                // This recipient code has no linked navigation property here and is stored without
-                // further effect.
-                if (_fk_destinatario != value)
-                {
-                    _fk_destinatario = value;
-                    OnPropertyChanged("Fk_destinatario");
-                }
-            }
-        }
         private string _fk_destinatario;
-    
-        /// <summary>
-        /// Hereda la de envio salvo que esta opcion estuviese inactiva
-        /// </summary>
-        [DataMemberAttribute()]
-        public System.Nullable<System.Guid> Fk_direccion_destinatario
-        {
-            get
-            { return _fk_direccion_destinatario; }
-            set
-            {
-                if (_fk_direccion_destinatario != value)
-                {
-                    _fk_direccion_destinatario = value;
-                    OnPropertyChanged("Fk_direccion_destinatario");
-                }
-            }
-        }
         private System.Nullable<System.Guid> _fk_direccion_destinatario;
     
         [DataMemberAttribute()]
@@ -1034,24 +956,6 @@ namespace CalreNix
             }
         }
         private System.Nullable<byte> _tarifa;
-    
-        /// <summary>
-        /// Opcional la hereda del cliente o de la forma de pago
-        /// </summary>
-        [DataMemberAttribute()]
-        public string Fk_cuenta_banco_empresa
-        {
-            get
-            { return _fk_cuenta_banco_empresa; }
-            set
-            {
-                if (_fk_cuenta_banco_empresa != value)
-                {
-                    _fk_cuenta_banco_empresa = value;
-                    OnPropertyChanged("Fk_cuenta_banco_empresa");
-                }
-            }
-        }
         private string _fk_cuenta_banco_empresa;
     
         /// <summary>
@@ -1267,23 +1171,6 @@ namespace CalreNix
             }
         }
         private System.Nullable<System.DateTime> _fecha_entrega_concreta;
-    
-        /// <summary>
-        /// Numero de dias de plazo para la entrega de la mercancia desde que fue ordenada la carga
-        /// </summary>
-        [DataMemberAttribute()]
-        public System.Nullable<int> Dias_entrega
-        {
-            get
-            { return _dias_entrega; }
-            // Unlike every other setter in this class, there is no equality check. Assigning the
-            // same value still raises a change notification.
-            set
-            {
-                _dias_entrega = value;
-                OnPropertyChanged("Dias_entrega");
-            }
-        }
         private System.Nullable<int> _dias_entrega;
     
         /// <summary>
@@ -1481,26 +1368,6 @@ namespace CalreNix
             }
         }
         private System.Nullable<System.DateTime> _fecha_modificacion;
-    
-        /// <summary>
-        /// Guardamos el ultimo concepto de calidad para la expedicion
-        /// </summary>
-        [DataMemberAttribute()]
-        public System.Nullable<System.Guid> Fk_calidad
-        {
-            get
-            { return _fk_calidad; }
-            set
-            {
-                // This key is not linked to the Calidad navigation property in the setter. The two
-                // can be set independently.
-                if (_fk_calidad != value)
-                {
-                    _fk_calidad = value;
-                    OnPropertyChanged("Fk_calidad");
-                }
-            }
-        }
         private System.Nullable<System.Guid> _fk_calidad;
     
         /// <summary>
@@ -1664,26 +1531,6 @@ namespace CalreNix
             }
         }
         private System.Nullable<bool> _tpv;
-    
-        /// <summary>
-        /// Campo en desuso, usar lista fija
-        /// </summary>
-        [DataMemberAttribute()]
-        public System.Nullable<System.Guid> Fk_carga_descarga
-        {
-            get
-            { return _fk_carga_descarga; }
-            set
-            {
-                // This key is not linked to the Cargas_descargas navigation property in the
-                // setter.
-                if (_fk_carga_descarga != value)
-                {
-                    _fk_carga_descarga = value;
-                    OnPropertyChanged("Fk_carga_descarga");
-                }
-            }
-        }
         private System.Nullable<System.Guid> _fk_carga_descarga;
     
         /// <summary>
@@ -1818,40 +1665,7 @@ namespace CalreNix
             }
         }
         private System.Nullable<bool> _provisional;
-    
-        [DataMemberAttribute()]
-        public System.Nullable<System.Guid> Fk_cierre_caja
-        {
-            get
-            { return _fk_cierre_caja; }
-            set
-            {
-                // This key is not linked to Cierres_caja here. Assigning the navigation property
-                // goes through FixupCierres_caja instead.
-                if (_fk_cierre_caja != value)
-                {
-                    _fk_cierre_caja = value;
-                    OnPropertyChanged("Fk_cierre_caja");
-                }
-            }
-        }
         private System.Nullable<System.Guid> _fk_cierre_caja;
-    
-        [DataMemberAttribute()]
-        public Nullable<long> Fk_doc_transporte
-        {
-            get
-            { return _fk_doc_transporte; }
-            set
-            {
-                // This key is not linked to Doc_transporte in the setter.
-                if (_fk_doc_transporte != value)
-                {
-                    _fk_doc_transporte = value;
-                    OnPropertyChanged("Fk_doc_transporte");
-                }
-            }
-        }
         private Nullable<long> _fk_doc_transporte;
     
         /// <summary>
@@ -2009,110 +1823,11 @@ namespace CalreNix
             }
         }
         private Nullable<System.DateTime> _fecha_firma_web;
-    
-        /// <summary>
-        /// Maximo cinco representanted por  cuestiones de facilidad
-        /// </summary>
-        [DataMemberAttribute()]
-        public string Representante3
-        {
-            get
-            { return _representante3; }
-            set
-            {
-                // Representatives 3 to 5 have no tracked navigation link, unlike representatives 1
-                // and 2. Changing them records no original value and detaches nothing.
-                if (_representante3 != value)
-                {
-                    _representante3 = value;
-                    OnPropertyChanged("Representante3");
-                }
-            }
-        }
         private string _representante3;
-    
-        [DataMemberAttribute()]
-        public string Representante4
-        {
-            get
-            { return _representante4; }
-            set
-            {
-                if (_representante4 != value)
-                {
-                    _representante4 = value;
-                    OnPropertyChanged("Representante4");
-                }
-            }
-        }
         private string _representante4;
-    
-        [DataMemberAttribute()]
-        public string Representante5
-        {
-            get
-            { return _representante5; }
-            set
-            {
-                if (_representante5 != value)
-                {
-                    _representante5 = value;
-                    OnPropertyChanged("Representante5");
-                }
-            }
-        }
         private string _representante5;
-    
-        [DataMemberAttribute()]
-        public System.Nullable<int> Fk_finca
-        {
-            get
-            { return _fk_finca; }
-            set
-            {
-                // This key is not linked to the Finca navigation property in the setter.
-                if (_fk_finca != value)
-                {
-                    _fk_finca = value;
-                    OnPropertyChanged("Fk_finca");
-                }
-            }
-        }
         private System.Nullable<int> _fk_finca;
-    
-        [DataMemberAttribute()]
-        public string Fk_articulo_actuacion
-        {
-            get
-            { return _fk_articulo_actuacion; }
-            set
-            {
-                // This key is not linked to the Articulo navigation property in the setter.
-                if (_fk_articulo_actuacion != value)
-                {
-                    _fk_articulo_actuacion = value;
-                    OnPropertyChanged("Fk_articulo_actuacion");
-                }
-            }
-        }
         private string _fk_articulo_actuacion;
-    
-        [DataMemberAttribute()]
-        public System.Nullable<System.Guid> Fk_escandallo
-        {
-            get
-            { return _fk_escandallo; }
-            set
-            {
-                // This key is not linked to the Escandallo_cabecera navigation property in the
-                // setter.
-                if (_fk_escandallo != value)
-                {
-                    _fk_escandallo = value;
-                    OnPropertyChanged("Fk_escandallo");
-                }
-            }
-        }
         private System.Nullable<System.Guid> _fk_escandallo;
     
         [DataMemberAttribute()]
@@ -3447,46 +3162,10 @@ namespace CalreNix
             }
         }
         private string _fito_direccion_completa;
-
         #endregion
         #region Navigation Properties
-    
-        [DataMemberAttribute()]
-        public Cargas_descargas Cargas_descargas
-        {
-            get { return _cargas_descargas; }
-            set
-            {
-                // Navigation setters compare by reference. Assigning a different instance with the
-                // same key still counts as a change and runs the fixup.
-                if (!ReferenceEquals(_cargas_descargas, value))
-                {
-                    // The previous value is captured before the field is overwritten, so the fixup
-                    // can detach this document from the old related object.
-                    var previousValue = _cargas_descargas;
-                    _cargas_descargas = value;
-                    FixupCargas_descargas(previousValue);
-                    OnNavigationPropertyChanged("Cargas_descargas");
-                }
-            }
-        }
+
         private Cargas_descargas _cargas_descargas;
-    
-        [DataMemberAttribute()]
-        public Cuentas_banco_empresa Cuentas_banco_empresa
-        {
-            get { return _cuentas_banco_empresa; }
-            set
-            {
-                if (!ReferenceEquals(_cuentas_banco_empresa, value))
-                {
-                    var previousValue = _cuentas_banco_empresa;
-                    _cuentas_banco_empresa = value;
-                    FixupCuentas_banco_empresa(previousValue);
-                    OnNavigationPropertyChanged("Cuentas_banco_empresa");
-                }
-            }
-        }
         private Cuentas_banco_empresa _cuentas_banco_empresa;
     
         /// <summary>
@@ -3494,139 +3173,14 @@ namespace CalreNix
         /// the key setters still go through the Divisa1 property.
         /// </summary>
         private Divisa _divisa1;
-    
-        [DataMemberAttribute()]
-        public Empresa Empresa
-        {
-            get { return _empresa; }
-            set
-            {
-                if (!ReferenceEquals(_empresa, value))
-                {
-                    var previousValue = _empresa;
-                    _empresa = value;
-                    FixupEmpresa(previousValue);
-                    OnNavigationPropertyChanged("Empresa");
-                }
-            }
-        }
         private Empresa _empresa;
     
         private Formas_de_pago _formas_de_pago;
     
         private Formas_envio _formas_envio;
-    
-        [DataMemberAttribute()]
-        public Hoja_carga_cabecera Hoja_carga_cabecera
-        {
-            get { return _hoja_carga_cabecera; }
-            set
-            {
-                if (!ReferenceEquals(_hoja_carga_cabecera, value))
-                {
-                    var previousValue = _hoja_carga_cabecera;
-                    _hoja_carga_cabecera = value;
-                    FixupHoja_carga_cabecera(previousValue);
-                    OnNavigationPropertyChanged("Hoja_carga_cabecera");
-                }
-            }
-        }
         private Hoja_carga_cabecera _hoja_carga_cabecera;
-    
-        [DataMemberAttribute()]
-        public TrackableCollection<Alb_venta_impuestos> Alb_venta_impuestos
-        {
-            get
-            {
-                // The collection is created lazily on first read, so this getter never returns
-                // null. The fixup handler is attached at creation, so items added later are wired
-                // to this document.
-                if (_alb_venta_impuestos == null)
-                {
-                    _alb_venta_impuestos = new TrackableCollection<Alb_venta_impuestos>();
-                    _alb_venta_impuestos.CollectionChanged += FixupAlb_venta_impuestos;
-                }
-                return _alb_venta_impuestos;
-            }
-            set
-            {
-                if (!ReferenceEquals(_alb_venta_impuestos, value))
-                {
-                    // The whole collection may be swapped only while tracking is off. With
-                    // tracking on, edit its contents instead.
-                    if (ChangeTracker.ChangeTrackingEnabled)
-                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
-    
-                    // The handler is detached from the old collection first. Otherwise later edits
-                    // to that collection would still fix up this document.
-                    if (_alb_venta_impuestos != null)
-                    {
-                        _alb_venta_impuestos.CollectionChanged -= FixupAlb_venta_impuestos;
-                    }
-                    _alb_venta_impuestos = value;
-                    // A null value is accepted. The next read of the getter will then create a
-                    // fresh empty collection.
-                    if (_alb_venta_impuestos != null)
-                    {
-                        _alb_venta_impuestos.CollectionChanged += FixupAlb_venta_impuestos;
-                    }
-                    OnNavigationPropertyChanged("Alb_venta_impuestos");
-                }
-            }
-        }
         private TrackableCollection<Alb_venta_impuestos> _alb_venta_impuestos;
-    
-        [DataMemberAttribute()]
-        public Incoterm Incoterm
-        {
-            get { return _incoterm; }
-            set
-            {
-                if (!ReferenceEquals(_incoterm, value))
-                {
-                    var previousValue = _incoterm;
-                    _incoterm = value;
-                    FixupIncoterm(previousValue);
-                    OnNavigationPropertyChanged("Incoterm");
-                }
-            }
-        }
         private Incoterm _incoterm;
-    
-        [DataMemberAttribute()]
-        public TrackableCollection<Alb_venta_ivas> Alb_venta_ivas
-        {
-            get
-            {
-                if (_alb_venta_ivas == null)
-                {
-                    _alb_venta_ivas = new TrackableCollection<Alb_venta_ivas>();
-                    _alb_venta_ivas.CollectionChanged += FixupAlb_venta_ivas;
-                }
-                return _alb_venta_ivas;
-            }
-            set
-            {
-                if (!ReferenceEquals(_alb_venta_ivas, value))
-                {
-                    // The VAT rows follow the same rule. Replacing the collection is forbidden
-                    // while tracking is enabled.
-                    if (ChangeTracker.ChangeTrackingEnabled)
-                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
-    
-                    if (_alb_venta_ivas != null)
-                    {
-                        _alb_venta_ivas.CollectionChanged -= FixupAlb_venta_ivas;
-                    }
-                    _alb_venta_ivas = value;
-                    if (_alb_venta_ivas != null)
-                    {
-                        _alb_venta_ivas.CollectionChanged += FixupAlb_venta_ivas;
-                    }
-                    OnNavigationPropertyChanged("Alb_venta_ivas");
-                }
-            }
-        }
         private TrackableCollection<Alb_venta_ivas> _alb_venta_ivas;
 
         /// <summary>
@@ -3637,41 +3191,6 @@ namespace CalreNix
         {
             get { return Alb_venta_lineas; }
 
-        }
-
-        [DataMemberAttribute()]
-        public TrackableCollection<Alb_venta_lineas> Alb_venta_lineas
-        {
-            get
-            {
-                if (_alb_venta_lineas == null)
-                {
-                    _alb_venta_lineas = new TrackableCollection<Alb_venta_lineas>();
-                    _alb_venta_lineas.CollectionChanged += FixupAlb_venta_lineas;
-                }
-                return _alb_venta_lineas;
-            }
-            set
-            {
-                if (!ReferenceEquals(_alb_venta_lineas, value))
-                {
-                    // The lines follow the same rule. Replace the collection only with tracking
-                    // off, and add or remove lines otherwise.
-                    if (ChangeTracker.ChangeTrackingEnabled)
-                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
-    
-                    if (_alb_venta_lineas != null)
-                    {
-                        _alb_venta_lineas.CollectionChanged -= FixupAlb_venta_lineas;
-                    }
-                    _alb_venta_lineas = value;
-                    if (_alb_venta_lineas != null)
-                    {
-                        _alb_venta_lineas.CollectionChanged += FixupAlb_venta_lineas;
-                    }
-                    OnNavigationPropertyChanged("Alb_venta_lineas");
-                }
-            }
         }
         private TrackableCollection<Alb_venta_lineas> _alb_venta_lineas;
     
@@ -3688,77 +3207,13 @@ namespace CalreNix
             get { return Cierres_caja; }
 
         }
-
-        [DataMemberAttribute()]
-        public Cierres_caja Cierres_caja
-        {
-            get { return _cierres_caja; }
-            set
-            {
-                if (!ReferenceEquals(_cierres_caja, value))
-                {
-                    var previousValue = _cierres_caja;
-                    _cierres_caja = value;
-                    FixupCierres_caja(previousValue);
-                    OnNavigationPropertyChanged("Cierres_caja");
-                }
-            }
-        }
         private Cierres_caja _cierres_caja;
-    
-        [DataMemberAttribute()]
-        public Doc_transporte Doc_transporte
-        {
-            get { return _doc_transporte; }
-            set
-            {
-                if (!ReferenceEquals(_doc_transporte, value))
-                {
-                    var previousValue = _doc_transporte;
-                    _doc_transporte = value;
-                    FixupDoc_transporte(previousValue);
-                    OnNavigationPropertyChanged("Doc_transporte");
-                }
-            }
-        }
         private Doc_transporte _doc_transporte;
     
         private Centro _centro;
-    
-        [DataMemberAttribute()]
-        public Personas_direcciones Personas_direcciones
-        {
-            get { return _personas_direcciones; }
-            set
-            {
-                if (!ReferenceEquals(_personas_direcciones, value))
-                {
-                    var previousValue = _personas_direcciones;
-                    _personas_direcciones = value;
-                    FixupPersonas_direcciones(previousValue);
-                    OnNavigationPropertyChanged("Personas_direcciones");
-                }
-            }
-        }
         private Personas_direcciones _personas_direcciones;
     
         private Persona _persona;
-    
-        [DataMemberAttribute()]
-        public Persona Persona1
-        {
-            get { return _persona1; }
-            set
-            {
-                if (!ReferenceEquals(_persona1, value))
-                {
-                    var previousValue = _persona1;
-                    _persona1 = value;
-                    FixupPersona1(previousValue);
-                    OnNavigationPropertyChanged("Persona1");
-                }
-            }
-        }
         private Persona _persona1;
     
         private Persona _persona2;
@@ -3766,171 +3221,18 @@ namespace CalreNix
         private Persona _persona3;
     
         private Persona _persona4;
-    
-        [DataMemberAttribute()]
-        public Calidad Calidad
-        {
-            get { return _calidad; }
-            set
-            {
-                if (!ReferenceEquals(_calidad, value))
-                {
-                    var previousValue = _calidad;
-                    _calidad = value;
-                    FixupCalidad(previousValue);
-                    OnNavigationPropertyChanged("Calidad");
-                }
-            }
-        }
         private Calidad _calidad;
-    
-        [DataMemberAttribute()]
-        public Persona Persona41
-        {
-            get { return _persona41; }
-            set
-            {
-                if (!ReferenceEquals(_persona41, value))
-                {
-                    var previousValue = _persona41;
-                    _persona41 = value;
-                    FixupPersona41(previousValue);
-                    OnNavigationPropertyChanged("Persona41");
-                }
-            }
-        }
         private Persona _persona41;
-    
-        [DataMemberAttribute()]
-        public Persona Persona5
-        {
-            get { return _persona5; }
-            set
-            {
-                if (!ReferenceEquals(_persona5, value))
-                {
-                    var previousValue = _persona5;
-                    _persona5 = value;
-                    FixupPersona5(previousValue);
-                    OnNavigationPropertyChanged("Persona5");
-                }
-            }
-        }
         private Persona _persona5;
-    
-        [DataMemberAttribute()]
-        public Persona Persona6
-        {
-            get { return _persona6; }
-            set
-            {
-                if (!ReferenceEquals(_persona6, value))
-                {
-                    var previousValue = _persona6;
-                    _persona6 = value;
-                    FixupPersona6(previousValue);
-                    OnNavigationPropertyChanged("Persona6");
-                }
-            }
-        }
         private Persona _persona6;
-    
-        [DataMemberAttribute()]
-        public Articulo Articulo
-        {
-            get { return _articulo; }
-            set
-            {
-                if (!ReferenceEquals(_articulo, value))
-                {
-                    var previousValue = _articulo;
-                    _articulo = value;
-                    FixupArticulo(previousValue);
-                    OnNavigationPropertyChanged("Articulo");
-                }
-            }
-        }
         private Articulo _articulo;
-    
-        [DataMemberAttribute()]
-        public Escandallo_cabecera Escandallo_cabecera
-        {
-            get { return _escandallo_cabecera; }
-            set
-            {
-                if (!ReferenceEquals(_escandallo_cabecera, value))
-                {
-                    var previousValue = _escandallo_cabecera;
-                    _escandallo_cabecera = value;
-                    FixupEscandallo_cabecera(previousValue);
-                    OnNavigationPropertyChanged("Escandallo_cabecera");
-                }
-            }
-        }
         private Escandallo_cabecera _escandallo_cabecera;
-    
-        [DataMemberAttribute()]
-        public Finca Finca
-        {
-            get { return _finca; }
-            set
-            {
-                if (!ReferenceEquals(_finca, value))
-                {
-                    var previousValue = _finca;
-                    _finca = value;
-                    FixupFinca(previousValue);
-                    OnNavigationPropertyChanged("Finca");
-                }
-            }
-        }
         private Finca _finca;
 
         #endregion
         #region ChangeTracking
 
         private ObjectChangeTracker _changeTracker;
-    
-        /// <summary>
-        /// Each reference is set to null through its property so that its fixup runs and the
-        /// back-references are detached. The collections are cleared, not replaced, because
-        /// replacing them throws while tracking is on. Clear() also makes the lazy getters create
-        /// any collection that does not exist yet.
-        /// </summary>
-        protected virtual void ClearNavigationProperties()
-        {
-            // The foreign-key scalar fields are left untouched. Only the loaded objects are
-            // released.
-            Cargas_descargas = null;
-            Cuentas_banco_empresa = null;
-            Divisa1 = null;
-            Empresa = null;
-            Formas_de_pago = null;
-            Formas_envio = null;
-            Hoja_carga_cabecera = null;
-            Alb_venta_impuestos.Clear();
-            Incoterm = null;
-            Alb_venta_ivas.Clear();
-            Alb_venta_lineas.Clear();
-            Motivos_devolucion = null;
-            Porte1 = null;
-            Cierres_caja = null;
-            Doc_transporte = null;
-            Centro = null;
-            Personas_direcciones = null;
-            Persona = null;
-            Persona1 = null;
-            Persona2 = null;
-            Persona3 = null;
-            Persona4 = null;
-            Calidad = null;
-            Persona41 = null;
-            Persona5 = null;
-            Persona6 = null;
-            Articulo = null;
-            Escandallo_cabecera = null;
-            Finca = null;
-        }
 
         #endregion
 
@@ -3987,15 +3289,6 @@ namespace CalreNix
         /// </summary>
         public decimal? Freimporte_factura { get; set; }
 
-        /// <summary>
-        /// Se envian solo la primera vez cuando estan a cero las cantidades enviadas
-        /// </summary>
-        public List<AlbaranEsVectorialFormalEntidad> _DatosAlbaranEsVectorialRequest { set; get; }
-
-        /// <summary>
-        /// Rellenamos en caso de que queramos solo regularizar
-        /// </summary>
-        public List<CantidadesParaListaAlbaranEsVectorialFormalEntidad> _Albaranviejo_n_detect { set; get; }
 
         /// <summary>
         /// campos para descripcion de la actuacion

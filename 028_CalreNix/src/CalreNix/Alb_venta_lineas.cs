@@ -2460,7 +2460,7 @@ namespace CalreNix
         /// <summary>
         /// Comprueba si el registro es un texto
         /// </summary>
-        public bool EsTexto => Tipo_linea == (byte)TipoLineaDocumento.Texto;
+        public bool EsTexto => Tipo_linea == (byte)BelteFen.TipoLineaDocumentoEnum.Texto;
 
         #region Aux_Campos
         /// <summary>
@@ -2668,14 +2668,14 @@ namespace CalreNix
                     // VAT on the tax itself is resolved only when the tax is passed on to the
                     // document total. Otherwise iva stays null, every rate below falls back to 0,
                     // and the total equals the base.
-                    var iva = Imp.Impuesto?.Repercutir_total_documento == true ? OtrosImpuestosResolver.ResolverIva(Imp.Impuesto, codigoPersona) : null;
+                    var iva = Imp.Impuesto?.Repercutir_total_documento == true ? OtrosImpuestosResolver.ResolverIva(Imp.Impuesto, codigoPersona, false) : null;
                     nvo.Tipo_valor = Imp.Impuesto?.Tipo_valor ?? 0; 
                     nvo.Valor_impuesto = Imp.Impuesto?.Valor_impuesto.ValidaDecimal();
                     // A percentage tax is taken from the line's Importe_base (5 on 200 gives 10).
                     // Any other kind is an amount per unit applied to the quantity above (0.50 on
                     // 6 gives 3).
-                    nvo.Importe_base = nvo.Tipo_valor == (byte)TipoValorLineaImpuesto.porcentaje ? (Importe_base * nvo.Valor_impuesto / est) : (nvo.Cantidad * nvo.Valor_impuesto);
-                    nvo.Fk_cuenta_contable = OtrosImpuestosResolver.ResolverCuenta(Imp.Impuesto);
+                    nvo.Importe_base = nvo.Tipo_valor == 1 ? (Importe_base * nvo.Valor_impuesto / est) : (nvo.Cantidad * nvo.Valor_impuesto);
+                    nvo.Fk_cuenta_contable = OtrosImpuestosResolver.ResolverCuenta(Imp.Impuesto, false);
                     nvo.Codigo_iva = iva?.Codigo;
                     nvo.Valor_iva = iva?.Pc_iva ?? (decimal)0;
                     nvo.Valor_recargo = iva?.Pc_re ?? (decimal)0;

@@ -47,7 +47,7 @@ namespace CalreNix
     [KnownType(typeof(Seccione))]
     [DataContract(IsReference=true)]
     [Serializable()]
-    public class Almacene: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Almacene: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
 

@@ -808,19 +808,11 @@ namespace CalreNix
             }
         }
         private TrackableCollection<FT_articulos> _fT_articulos4;
-
         #endregion
-    
         #endregion
         #region ChangeTracking
-    
         #region ObjectChangeTracker
-    
-        // Every collection setter reads ChangeTracker.ChangeTrackingEnabled when the assigned
-        // value differs. This property must therefore be set before such an assignment, or the
-        // setter throws a NullReferenceException instead of the intended
-        // InvalidOperationException.
-        public ObjectChangeTracker ChangeTracker { get; set; }
+
 
         #endregion
     

@@ -4,7 +4,6 @@ namespace CalreNix
     using System.ComponentModel;
     using System.Runtime.Serialization;
     using Globales;
-    using SolrelorNetCoreDataDTOs;
 
 
     #region Entities

@@ -10,8 +10,6 @@ namespace CalreNix
     // IsReference lets shared and circular references, such as an article pointing back to itself
     // or another article, survive serialization. The KnownType list lets the serializer rebuild
     // each related entity type it finds in the graph.
-    [Serializable]
-    [DataContract(IsReference=true)]
     [KnownType(typeof(Actualizacion_tarifas_articulo))]
     [KnownType(typeof(Alb_compra_lineas))]
     [KnownType(typeof(Alb_compra_previo_lineas))]

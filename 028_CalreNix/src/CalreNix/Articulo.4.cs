@@ -8,8 +8,6 @@ namespace CalreNix {
     // contract, so cyclic graphs such as an article pointing to itself through Articulo1 or
     // Articulo4 serialize without endless recursion. Every type reachable through navigation must
     // appear as a KnownType, or the data contract serializer rejects it at run time.
-    [Serializable()]
-    [DataContractAttribute(IsReference = true)]
     [KnownType(typeof(Actualizacion_tarifas_articulo))]
     [KnownType(typeof(Alb_compra_lineas))]
     [KnownType(typeof(Alb_compra_previo_lineas))]

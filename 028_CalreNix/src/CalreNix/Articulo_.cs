@@ -119,8 +119,6 @@ namespace CalreNix
     [KnownType(typeof(Personas_articulos))]
     [KnownType(typeof(Alb_venta))]
     [KnownType(typeof(Facturas_venta))]
-    [DataContract(IsReference = true)]
-    [Serializable()]
     public partial class Articulo : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties

@@ -1,11 +1,8 @@
 namespace CalreNix
 {
-    using SolrelorNetCoreDataDTOs;
     using System;
     using System.Runtime.Serialization;
 
-    [Serializable]
-    [DataContract(IsReference = true)]
     [KnownType(typeof(Actualizacion_tarifas_articulo))]
     [KnownType(typeof(Alb_compra_lineas))]
     [KnownType(typeof(Alb_compra_previo_lineas))]

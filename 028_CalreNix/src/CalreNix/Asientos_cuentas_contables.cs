@@ -8,8 +8,6 @@ namespace CalreNix
         // Entity taking part in self-tracking change tracking. IsReference keeps shared objects
         // and cycles in the graph as single instances when serialized, and each KnownType lets the
         // serializer accept that related entity type in the object graph.
-        [Serializable()]
-        [DataContract(IsReference = true)]
         [KnownType(typeof(Plantilla_repartos))]
         [KnownType(typeof(Facturas_simpl_lineas))]
         [KnownType(typeof(Formas_de_pago))]

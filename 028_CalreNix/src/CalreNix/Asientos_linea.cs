@@ -18,7 +18,7 @@ namespace CalreNix
         [KnownType(typeof(Asientos_cabecera))]
         [KnownType(typeof(cartera_vencimientos))]
         [Serializable]
-        public class Asientos_linea: IObjectWithChangeTracker, INotifyPropertyChanged
+        public partial class Asientos_linea: IObjectWithChangeTracker, INotifyPropertyChanged
         {
         private Guid _id;
         private decimal _importe;

@@ -29,7 +29,7 @@ namespace CalreNix
     [KnownType(typeof(Op))]
     [KnownType(typeof(Ped_compra))]
     [KnownType(typeof(Ped_venta))]
-    public class Calidad: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Calidad: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         /// <summary>
         /// Starts true and is set to false by every primitive property change, including the key

@@ -4,7 +4,6 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using CalreNix;
-using SolrelorNetCoreDataDTOs;
 
 namespace CalreNix
 {

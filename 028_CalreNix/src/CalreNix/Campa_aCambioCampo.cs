@@ -36,7 +36,7 @@ namespace CalreNix
     [KnownType(typeof(Pagos_cuenta))]
     [KnownType(typeof(Docs_firmar))]
     [KnownType(typeof(Calidad))]
-    public class Campañas : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Campañas : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         /// <summary>
         /// Not a DataMember, so it never travels with the entity. DataContractSerializer builds

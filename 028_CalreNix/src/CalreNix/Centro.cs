@@ -78,7 +78,7 @@ namespace CalreNix
     [KnownType(typeof(Dav))]
     [KnownType(typeof(Persona))]
     [KnownType(typeof(Calidad))]
-    public class Centro : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Centro : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         // Starts true, and any scalar change raised through OnPropertyChanged sets it to false.
         // Navigation changes leave it alone, and nothing here sets it back to true. It is not a

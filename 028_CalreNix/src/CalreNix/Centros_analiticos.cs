@@ -27,7 +27,7 @@ namespace CalreNix
     [KnownType(typeof(Alb_venta_lineas))]
     [KnownType(typeof(Alb_compra_lineas))]
     [KnownType(typeof(Facturas_venta_lineas))]
-    public class Centros_analiticos: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Centros_analiticos: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         private int _codigo;
         private string _descripcion;

@@ -122,9 +122,10 @@ public partial class Contratos_compra_lineas
 
                 //Update tax line values
                 Imp_linFactVta.Cantidad = Imp.Unidades * this.Cantidad;
-                Imp_linFactVta.Codigo_iva = Imp.Impuesto.Codigo_iva;
+                var iva = Imp.Impuesto?.Repercutir_total_documento == true ? OtrosImpuestosResolver.ResolverIva(Imp.Impuesto, Contratos_compra?.Codigo_persona, true) : null;
+                Imp_linFactVta.Codigo_iva = iva?.Codigo;
                 // A tax with no VAT record gets a VAT rate of 0.
-                Imp_linFactVta.Valor_iva = Imp.Impuesto.Iva != null ? Imp.Impuesto.Iva.Pc_iva.ValidaDecimal() : 0;
+                Imp_linFactVta.Valor_iva = iva != null ? iva.Pc_iva.ValidaDecimal() : 0;
                 Imp_linFactVta.Tipo_valor = Imp.Impuesto.Tipo_valor;
                 Imp_linFactVta.Valor_impuesto = Imp.Impuesto.Valor_impuesto.ValidaDecimal();
                 Imp_linFactVta.Cantidad = Imp.Unidades.Valida() * this.Cantidad;

@@ -31,7 +31,7 @@ namespace CalreNix
 	[KnownType(typeof(Empresa))]
 	[KnownType(typeof(Persona))]
 	[Serializable]
-	public class Cuentas_banco_empresa : IObjectWithChangeTracker, INotifyPropertyChanged
+	public partial class Cuentas_banco_empresa : IObjectWithChangeTracker, INotifyPropertyChanged
 	{
 		#region Primitive Properties
 		/// <summary>

@@ -17,7 +17,7 @@ namespace CalreNix
 	[KnownType(typeof(Empresa))]
 	[KnownType(typeof(Persona))]
 	[Serializable()]
-	public class Dav: IObjectWithChangeTracker, INotifyPropertyChanged
+	public partial class Dav: IObjectWithChangeTracker, INotifyPropertyChanged
 		{
 
 		#region Primitive Properties

@@ -35,7 +35,7 @@ namespace CalreNix
     [KnownType(typeof(Do_cualificacion))]
     [KnownType(typeof(Marca))]
     [KnownType(typeof(Expedientes_direcciones_DOs))]
-    public class Denom_origen: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Denom_origen: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         /// <summary>
         /// Not a data member. DataContractSerializer does not run field initializers, so a

@@ -33,7 +33,7 @@ namespace CalreNix {
     [KnownType(typeof(Liquidacione))]
     [KnownType(typeof(Pagos_cuenta))]
     [KnownType(typeof(Persona))]
-    public class Divisa : IObjectWithChangeTracker
+    public partial class Divisa : IObjectWithChangeTracker
         , INotifyPropertyChanged 
     {
         #region Primitive Properties

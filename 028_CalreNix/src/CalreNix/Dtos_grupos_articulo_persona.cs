@@ -7,7 +7,6 @@ using System.Data.Objects.DataClasses;
 using System.Data.Objects;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using SolrelorNetCoreDataDTOs;
 namespace CalreNix
 {
 		/// <summary>

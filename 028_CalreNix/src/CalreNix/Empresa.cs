@@ -58,7 +58,7 @@ namespace CalreNix
     [KnownType(typeof(cartera_vencimientos))]
     [KnownType(typeof(Parametro))]
     [KnownType(typeof(Traspaso))]
-    public class Empresa : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Empresa : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Miembros
         // Starts true and is set false by any scalar change. It is not a DataMember. DataContract

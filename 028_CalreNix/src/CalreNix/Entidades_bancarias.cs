@@ -14,7 +14,7 @@ namespace CalreNix
     [Serializable]
     [DataContract(IsReference=true)]
     [KnownType(typeof(Personas_cuentas))]
-    public class Entidades_bancarias: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Entidades_bancarias: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         public bool PuedeCerrar
         {

@@ -283,173 +283,32 @@ namespace CalreNix
             get { return _Alb_liq_lin  ?? (_Alb_liq_lin = CreateObjectSet<Alb_liq_lin>("Alb_liq_lin")); }
         }
         private ObjectSet<Alb_liq_lin> _Alb_liq_lin;
-
-        public ObjectSet<Movs_inmovilizado> Movs_inmovilizado
-        {
-            get { return _Movs_inmovilizado  ?? (_Movs_inmovilizado = CreateObjectSet<Movs_inmovilizado>("Movs_inmovilizado")); }
-        }
         private ObjectSet<Movs_inmovilizado> _Movs_inmovilizado;
-
-        public ObjectSet<Activo> Activos
-        {
-            get { return _Activos  ?? (_Activos = CreateObjectSet<Activo>("Activos")); }
-        }
         private ObjectSet<Activo> _Activos;
-
-        public ObjectSet<Contratos_venta_lineas> Contratos_venta_lineas
-        {
-            get { return _Contratos_venta_lineas  ?? (_Contratos_venta_lineas = CreateObjectSet<Contratos_venta_lineas>("Contratos_venta_lineas")); }
-        }
         private ObjectSet<Contratos_venta_lineas> _Contratos_venta_lineas;
-
-        public ObjectSet<Palet> Palets
-        {
-            get { return _Palets  ?? (_Palets = CreateObjectSet<Palet>("Palets")); }
-        }
         private ObjectSet<Palet> _Palets;
-
-        public ObjectSet<Alb_compra_previo> Alb_compra_previo
-        {
-            get { return _Alb_compra_previo  ?? (_Alb_compra_previo = CreateObjectSet<Alb_compra_previo>("Alb_compra_previo")); }
-        }
         private ObjectSet<Alb_compra_previo> _Alb_compra_previo;
-
-        public ObjectSet<Alb_venta_lineas> Alb_venta_lineas
-        {
-            get { return _Alb_venta_lineas  ?? (_Alb_venta_lineas = CreateObjectSet<Alb_venta_lineas>("Alb_venta_lineas")); }
-        }
         private ObjectSet<Alb_venta_lineas> _Alb_venta_lineas;
-
-        public ObjectSet<Alb_compra_lineas> Alb_compra_lineas
-        {
-            get { return _Alb_compra_lineas  ?? (_Alb_compra_lineas = CreateObjectSet<Alb_compra_lineas>("Alb_compra_lineas")); }
-        }
         private ObjectSet<Alb_compra_lineas> _Alb_compra_lineas;
-
-        public ObjectSet<Ped_compra_previo> Ped_compra_previo
-        {
-            get { return _Ped_compra_previo  ?? (_Ped_compra_previo = CreateObjectSet<Ped_compra_previo>("Ped_compra_previo")); }
-        }
         private ObjectSet<Ped_compra_previo> _Ped_compra_previo;
-
-        public ObjectSet<Emcs> Emcss
-        {
-            get { return _Emcss  ?? (_Emcss = CreateObjectSet<Emcs>("Emcss")); }
-        }
         private ObjectSet<Emcs> _Emcss;
-
-        public ObjectSet<Facturas_venta_lineas> Facturas_venta_lineas
-        {
-            get { return _Facturas_venta_lineas  ?? (_Facturas_venta_lineas = CreateObjectSet<Facturas_venta_lineas>("Facturas_venta_lineas")); }
-        }
         private ObjectSet<Facturas_venta_lineas> _Facturas_venta_lineas;
-
-        public ObjectSet<Movimiento> Movimientos
-        {
-            get { return _Movimientos  ?? (_Movimientos = CreateObjectSet<Movimiento>("Movimientos")); }
-        }
         private ObjectSet<Movimiento> _Movimientos;
-
-        public ObjectSet<Alb_compra> Alb_compra
-        {
-            get { return _Alb_compra  ?? (_Alb_compra = CreateObjectSet<Alb_compra>("Alb_compra")); }
-        }
         private ObjectSet<Alb_compra> _Alb_compra;
-
-        public ObjectSet<Alb_venta> Alb_venta
-        {
-            get { return _Alb_venta  ?? (_Alb_venta = CreateObjectSet<Alb_venta>("Alb_venta")); }
-        }
         private ObjectSet<Alb_venta> _Alb_venta;
-
-        public ObjectSet<cartera_vencimientos> cartera_vencimientos
-        {
-            get { return _cartera_vencimientos  ?? (_cartera_vencimientos = CreateObjectSet<cartera_vencimientos>("cartera_vencimientos")); }
-        }
-        private ObjectSet<cartera_vencimientos> _cartera_vencimientos;
-
-        public ObjectSet<Contratos_venta> Contratos_venta
-        {
-            get { return _Contratos_venta  ?? (_Contratos_venta = CreateObjectSet<Contratos_venta>("Contratos_venta")); }
-        }
         private ObjectSet<Contratos_venta> _Contratos_venta;
-
-        public ObjectSet<Facturas_simpl_cabecera> Facturas_simpl_cabecera
-        {
-            get { return _Facturas_simpl_cabecera  ?? (_Facturas_simpl_cabecera = CreateObjectSet<Facturas_simpl_cabecera>("Facturas_simpl_cabecera")); }
-        }
         private ObjectSet<Facturas_simpl_cabecera> _Facturas_simpl_cabecera;
-
-        public ObjectSet<Facturas_venta> Facturas_venta
-        {
-            get { return _Facturas_venta  ?? (_Facturas_venta = CreateObjectSet<Facturas_venta>("Facturas_venta")); }
-        }
         private ObjectSet<Facturas_venta> _Facturas_venta;
-
-        public ObjectSet<Ped_compra> Ped_compra
-        {
-            get { return _Ped_compra  ?? (_Ped_compra = CreateObjectSet<Ped_compra>("Ped_compra")); }
-        }
         private ObjectSet<Ped_compra> _Ped_compra;
-
-        public ObjectSet<Ped_venta> Ped_venta
-        {
-            get { return _Ped_venta  ?? (_Ped_venta = CreateObjectSet<Ped_venta>("Ped_venta")); }
-        }
         private ObjectSet<Ped_venta> _Ped_venta;
-
-        public ObjectSet<Pres_venta> Pres_venta
-        {
-            get { return _Pres_venta  ?? (_Pres_venta = CreateObjectSet<Pres_venta>("Pres_venta")); }
-        }
         private ObjectSet<Pres_venta> _Pres_venta;
-
-        public ObjectSet<Fac_compra> Fac_compra
-        {
-            get { return _Fac_compra  ?? (_Fac_compra = CreateObjectSet<Fac_compra>("Fac_compra")); }
-        }
         private ObjectSet<Fac_compra> _Fac_compra;
-
-        public ObjectSet<Alb_liq> Alb_liq
-        {
-            get { return _Alb_liq  ?? (_Alb_liq = CreateObjectSet<Alb_liq>("Alb_liq")); }
-        }
         private ObjectSet<Alb_liq> _Alb_liq;
-
-        public ObjectSet<Articulo> Articulos
-        {
-            get { return _Articulos  ?? (_Articulos = CreateObjectSet<Articulo>("Articulos")); }
-        }
         private ObjectSet<Articulo> _Articulos;
-
-        public ObjectSet<Liquidacione> Liquidaciones
-        {
-            get { return _Liquidaciones  ?? (_Liquidaciones = CreateObjectSet<Liquidacione>("Liquidaciones")); }
-        }
         private ObjectSet<Liquidacione> _Liquidaciones;
-
-        public ObjectSet<Doc_transporte> Doc_transporte
-        {
-            get { return _Doc_transporte  ?? (_Doc_transporte = CreateObjectSet<Doc_transporte>("Doc_transporte")); }
-        }
         private ObjectSet<Doc_transporte> _Doc_transporte;
-
-        public ObjectSet<Oferta> Ofertas
-        {
-            get { return _Ofertas  ?? (_Ofertas = CreateObjectSet<Oferta>("Ofertas")); }
-        }
         private ObjectSet<Oferta> _Ofertas;
-
-        public ObjectSet<Dav> Davs
-        {
-            get { return _Davs  ?? (_Davs = CreateObjectSet<Dav>("Davs")); }
-        }
         private ObjectSet<Dav> _Davs;
-
-        public ObjectSet<Ps_calidad> Ps_calidad
-        {
-            get { return _Ps_calidad  ?? (_Ps_calidad = CreateObjectSet<Ps_calidad>("Ps_calidad")); }
-        }
         private ObjectSet<Ps_calidad> _Ps_calidad;
 
     }

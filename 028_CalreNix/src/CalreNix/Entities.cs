@@ -46,19 +46,6 @@ namespace CalreNix
         /// <summary>
         /// No Metadata documentation available.
         /// </summary>
-        public ObjectSet<Movimientos_temporales> Movimientos_temporales
-        {
-            get
-            {
-                // Reading the property does not query the database. Rows are fetched only when a
-                // query built on the set is enumerated.
-                return _movimientos_temporales  ?? (_movimientos_temporales = CreateObjectSet<Movimientos_temporales>("Movimientos_temporales"));
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata documentation available.
-        /// </summary>
         public ObjectSet<V_estoc_lote> V_estoc_lote
         {
             get
@@ -658,50 +645,6 @@ namespace CalreNix
         /// <summary>
         /// No Metadata documentation available.
         /// </summary>
-        public ObjectSet<Fac_compra_lineas> Fac_compra_lineas
-        {
-            get
-            {
-                return _fac_compra_lineas  ?? (_fac_compra_lineas = CreateObjectSet<Fac_compra_lineas>("Fac_compra_lineas"));
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata documentation available.
-        /// </summary>
-        public ObjectSet<Ped_compra_lineas> Ped_compra_lineas
-        {
-            get
-            {
-                return _ped_compra_lineas  ?? (_ped_compra_lineas = CreateObjectSet<Ped_compra_lineas>("Ped_compra_lineas"));
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata documentation available.
-        /// </summary>
-        public ObjectSet<Ped_venta_lineas> Ped_venta_lineas
-        {
-            get
-            {
-                return _ped_venta_lineas  ?? (_ped_venta_lineas = CreateObjectSet<Ped_venta_lineas>("Ped_venta_lineas"));
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata documentation available.
-        /// </summary>
-        public ObjectSet<Pres_venta_lineas> Pres_venta_lineas
-        {
-            get
-            {
-                return _pres_venta_lineas  ?? (_pres_venta_lineas = CreateObjectSet<Pres_venta_lineas>("Pres_venta_lineas"));
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata documentation available.
-        /// </summary>
         public ObjectSet<Liquidaciones_lineas_repartos> Liquidaciones_lineas_repartos
         {
             get
@@ -841,18 +784,6 @@ namespace CalreNix
             get
             {
                 return _expediente_no_conformidad  ?? (_expediente_no_conformidad = CreateObjectSet<Expediente_no_conformidad>("Expediente_no_conformidad"));
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata documentation available.
-        /// </summary>
-        public ObjectSet<Empresa> Empresas
-        {
-            get
-            {
-                // The type Empresa is exposed through a set named Empresas.
-                return _empresas  ?? (_empresas = CreateObjectSet<Empresa>("Empresas"));
             }
         }
     
@@ -1146,17 +1077,6 @@ namespace CalreNix
         /// <summary>
         /// No Metadata documentation available.
         /// </summary>
-        public ObjectSet<Cuentas_banco_empresa> Cuentas_banco_empresa
-        {
-            get
-            {
-                return _cuentas_banco_empresa  ?? (_cuentas_banco_empresa = CreateObjectSet<Cuentas_banco_empresa>("Cuentas_banco_empresa"));
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata documentation available.
-        /// </summary>
         public ObjectSet<V_Gastos> V_Gastos
         {
             get
@@ -1317,17 +1237,6 @@ namespace CalreNix
             get
             {
                 return _lotes_variedades  ?? (_lotes_variedades = CreateObjectSet<Lotes_variedades>("Lotes_variedades"));
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata documentation available.
-        /// </summary>
-        public ObjectSet<Alb_liq_lin> Alb_liq_lin
-        {
-            get
-            {
-                return _alb_liq_lin  ?? (_alb_liq_lin = CreateObjectSet<Alb_liq_lin>("Alb_liq_lin"));
             }
         }
     

@@ -617,14 +617,6 @@ namespace CalreNix
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<Ped_venta_previo> Ped_venta_previo
-        {
-            get  { return  _ped_venta_previo  ?? (_ped_venta_previo  = CreateObjectSet<Ped_venta_previo>("Ped_venta_previo")); }
-        }
-       
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<Personas_campos_usuario> Personas_campos_usuario
         {
             get  { return  _personas_campos_usuario  ?? (_personas_campos_usuario  = CreateObjectSet<Personas_campos_usuario>("Personas_campos_usuario")); }
@@ -739,41 +731,9 @@ namespace CalreNix
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<Series_facturas_compra> Series_facturas_compra
-        {
-            get  { return  _series_facturas_compra  ?? (_series_facturas_compra  = CreateObjectSet<Series_facturas_compra>("Series_facturas_compra")); }
-        }
-       
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<Series_facturas_venta> Series_facturas_venta
-        {
-            get  { return  _series_facturas_venta  ?? (_series_facturas_venta  = CreateObjectSet<Series_facturas_venta>("Series_facturas_venta")); }
-        }
-       
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<Series_op> Series_op
         {
             get  { return  _series_op  ?? (_series_op  = CreateObjectSet<Series_op>("Series_op")); }
-        }
-       
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<Series_pedidos_compra> Series_pedidos_compra
-        {
-            get  { return  _series_pedidos_compra  ?? (_series_pedidos_compra  = CreateObjectSet<Series_pedidos_compra>("Series_pedidos_compra")); }
-        }
-       
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<Series_pedidos_venta> Series_pedidos_venta
-        {
-            get  { return  _series_pedidos_venta  ?? (_series_pedidos_venta  = CreateObjectSet<Series_pedidos_venta>("Series_pedidos_venta")); }
         }
        
         /// <summary>
@@ -1019,25 +979,9 @@ namespace CalreNix
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<Facturas_simpl_lineas> Facturas_simpl_lineas
-        {
-            get  { return  _facturas_simpl_lineas  ?? (_facturas_simpl_lineas  = CreateObjectSet<Facturas_simpl_lineas>("Facturas_simpl_lineas")); }
-        }
-       
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<Liquidaciones_retenciones> Liquidaciones_retenciones
         {
             get  { return  _liquidaciones_retenciones  ?? (_liquidaciones_retenciones  = CreateObjectSet<Liquidaciones_retenciones>("Liquidaciones_retenciones")); }
-        }
-       
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<Hoja_carga_linea> Hoja_carga_linea
-        {
-            get  { return  _hoja_carga_linea  ?? (_hoja_carga_linea  = CreateObjectSet<Hoja_carga_linea>("Hoja_carga_linea")); }
         }
        
         /// <summary>

@@ -15,7 +15,7 @@ namespace CalreNix
     [KnownType(typeof(Perfiles_jornadas))]
     [KnownType(typeof(Centro))]
     [KnownType(typeof(Persona))]
-    public class Fichaje : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Fichaje : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         private System.Guid _id;
         private string _fk_operario;

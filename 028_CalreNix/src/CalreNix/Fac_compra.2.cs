@@ -1,8 +1,6 @@
 using BelteFen;
 using Globales;
 using log4net;
-using SolrelorNetCoreDataDTOs.Comun;
-using SolrelorNetCoreDataDTOs.Entidades;
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects.DataClasses;
@@ -41,7 +39,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _usuario_modificacion;
 
         [DataMember()]
         public global::System.Nullable<global::System.DateTime> Fecha_creacion
@@ -140,7 +137,6 @@ namespace CalreNix
                 }
             }
         }
-        private byte _tipo_factura;
 
         #region Propiedades que no van en el entity framework
         [DataMember()]
@@ -159,7 +155,6 @@ namespace CalreNix
                 }
             }
         }
-        string _serie_fac_proveedor;
         #endregion
 
         #region Propiedades que no van en el entity framework
@@ -199,7 +194,6 @@ namespace CalreNix
                 }
             }
         }
-        private bool _tarifa_iva_incluido;
 
         [DataMember()]
         public global::System.Nullable<global::System.DateTime> Fecha_consolidacion_inventario
@@ -235,7 +229,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _observaciones;
 
         [DataMember()]
         public string Observaciones_internas
@@ -253,7 +246,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _observaciones_internas;
 
         #region Propiedades que no van en el entity framework
         [DataMember()]
@@ -374,7 +366,6 @@ namespace CalreNix
                 }
             }
         }
-        string _persona_contacto;
         #endregion
 
         #region Propiedades que no van en el entity framework
@@ -452,7 +443,6 @@ namespace CalreNix
                 }
             }
         }
-        string _numero_EMCS;
         #endregion
 
         #region Propiedades que no van en el entity framework
@@ -607,7 +597,6 @@ namespace CalreNix
                 }
             }
         }
-        string _id_filtro;
         #endregion
 
         #region Propiedades que no van en el entity framework
@@ -627,7 +616,6 @@ namespace CalreNix
                 }
             }
         }
-        string _serie_numero_factura_sii;
         #endregion
 
         #region Propiedades que no van en el entity framework
@@ -686,7 +674,6 @@ namespace CalreNix
                 }
             }
         }
-        string _sII_CSV;
         #endregion
         #region Propiedades que no van en el entity framework
         [DataMember()]
@@ -739,7 +726,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _representante3;
         #endregion
         #region Propiedades que no van en el entity framework
         [DataMember]
@@ -771,7 +757,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _representante4;
         #endregion
         #region Propiedades que no van en el entity framework
         [DataMember]
@@ -802,7 +787,6 @@ namespace CalreNix
                 }
             }
         }
-        private string _representante5;
         #endregion
         #region Propiedades que no van en el entity framework
         [DataMember()]
@@ -821,7 +805,6 @@ namespace CalreNix
                 }
             }
         }
-        string _nombre_fichero;
         #endregion
 
         #region Campos Denormalizados
@@ -845,7 +828,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_razon_social;
         #endregion
         #region Campos Denormalizados
         [DataMember()]
@@ -864,7 +846,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_identificacion;
         #endregion
         #region Campos Denormalizados
         [DataMember()]
@@ -883,7 +864,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_tipo_identificacion;
         #endregion
         #region Campos Denormalizados
         [DataMember()]
@@ -902,7 +882,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_vat;
         #endregion
 
         #region Campos Denormalizados
@@ -922,7 +901,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_dir_descripcion;
         #endregion
 
         #region Campos Denormalizados
@@ -942,7 +920,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_via_publica;
         #endregion
 
         #region Campos Denormalizados
@@ -962,7 +939,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_direccion;
         #endregion
 
         #region Campos Denormalizados
@@ -982,7 +958,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_numero;
         #endregion
 
         #region Campos Denormalizados
@@ -1002,7 +977,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_piso;
         #endregion
 
         #region Campos Denormalizados
@@ -1022,7 +996,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_puerta;
         #endregion
 
         #region Campos Denormalizados
@@ -1042,7 +1015,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_bloque;
         #endregion
 
         #region Campos Denormalizados
@@ -1062,7 +1034,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_escalera;
         #endregion
 
         #region Campos Denormalizados
@@ -1082,7 +1053,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_direccion2;
         #endregion
 
         #region Campos Denormalizados
@@ -1102,7 +1072,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_codigo_postal;
         #endregion
 
         #region Campos Denormalizados
@@ -1122,7 +1091,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_municipio;
         #endregion
 
         #region Campos Denormalizados
@@ -1166,7 +1134,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_provincia;
         #endregion
 
         #region Campos Denormalizados
@@ -1186,7 +1153,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_fk_provincia;
         #endregion
 
         #region Campos Denormalizados
@@ -1206,7 +1172,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_pais;
         #endregion
 
         #region Campos Denormalizados
@@ -1246,7 +1211,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_telefono;
         #endregion
 
         #region Campos Denormalizados
@@ -1266,7 +1230,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_email;
         #endregion
 
         #region Campos Denormalizados
@@ -1286,7 +1249,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_cae;
         #endregion
 
         #region Campos Denormalizados
@@ -1306,7 +1268,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_rc;
         #endregion
 
         #region Campos Denormalizados
@@ -1326,7 +1287,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_warehouse;
         #endregion
 
         #region Campos Denormalizados
@@ -1346,7 +1306,6 @@ namespace CalreNix
                 }
             }
         }
-        string _fiscal_direccion_completa;
         #endregion
 
         #region Campos Denormalizados
@@ -1370,7 +1329,6 @@ namespace CalreNix
                 }
             }
         }
-        string _envio_dir_descripcion;
         #endregion
 
         #region Campos Denormalizados
@@ -1390,7 +1348,6 @@ namespace CalreNix
                 }
             }
         }
-        string _envio_via_publica;
         #endregion
 
         #region Campos Denormalizados
@@ -1410,7 +1367,6 @@ namespace CalreNix
                 }
             }
         }
-        string _envio_direccion;
         #endregion
 
         #region Campos Denormalizados
@@ -1430,7 +1386,6 @@ namespace CalreNix
                 }
             }
         }
-        string _envio_numero;
         #endregion
 
         #region Campos Denormalizados
@@ -1450,7 +1405,6 @@ namespace CalreNix
                 }
             }
         }
-        string _envio_piso;
         #endregion
 
         #region Campos Denormalizados
@@ -1470,7 +1424,6 @@ namespace CalreNix
                 }
             }
         }
-        string _envio_puerta;
         #endregion
 
         #region Campos Denormalizados
@@ -1490,7 +1443,6 @@ namespace CalreNix
                 }
             }
         }
-        string _envio_bloque;
         #endregion
 
         #region Campos Denormalizados
@@ -1510,7 +1462,6 @@ namespace CalreNix
                 }
             }
         }
-        string _envio_escalera;
         #endregion
 
         #region Campos Denormalizados
@@ -1530,7 +1481,6 @@ namespace CalreNix
                 }
             }
         }
-        string _envio_direccion2;
         #endregion
     }
     #endregion

@@ -268,52 +268,6 @@ namespace CalreNix
     			}
     		}
     	}
-    	/// <summary>
-    	/// With XmlIgnore, XML serialization leaves this collection out. Only the DataContract
-    	/// serializer carries it.
-    	/// </summary>
-    	[DataMember]
-    	[XmlIgnore]
-    	public TrackableCollection<Activo> Activos
-    	{
-    		// The collection is created on first read with its fixup handler attached, so callers
-    		// never see null. Items added to it are linked back through FixupActivos.
-    		get
-    		{
-    			if (_activos == null)
-    			{
-    				_activos = new TrackableCollection<Activo>();
-    				_activos.CollectionChanged += FixupActivos;
-    			}
-    			return _activos;
-    		}
-    		set
-    		{
-                if (!ReferenceEquals(_activos, value))
-                {
-                    // Replacing the whole collection is allowed only while tracking is off, for
-                    // example before OnDeserializedMethod turns it on. Once tracking is on, change
-                    // the contents instead.
-                    if (ChangeTracker.ChangeTrackingEnabled)
-                    {
-                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
-                    }
-    
-                    // Activos items are only re-subscribed to FixupActivos here. Unlike taxes, VAT
-                    // rows and lines, they get no cascade-delete hook.
-                    if (_activos != null)
-                    {
-                        _activos.CollectionChanged -= FixupActivos;
-                    }
-                    _activos = value;
-                    if (_activos != null)
-                    {
-                        _activos.CollectionChanged += FixupActivos;
-                    }
-                    OnNavigationPropertyChanged("Activos");
-                }
-    		}
-    	}
     	
     	[DataMember]
     	[XmlIgnore]

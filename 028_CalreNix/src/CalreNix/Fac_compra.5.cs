@@ -33,8 +33,6 @@ namespace CalreNix
         [KnownType(typeof(Empresa))]
         [KnownType(typeof(Centro))]
         [KnownType(typeof(Persona))]
-        [Serializable()]
-        [DataContract(IsReference = true)]
         public partial class Fac_compra : IObjectWithChangeTracker, INotifyPropertyChanged, IDocumentoConDirecciones
     {
         
@@ -75,7 +73,7 @@ namespace CalreNix
 			// Rate, surcharge, withholding and Iva are taken from the first line of each group, so
 			// all lines sharing a code are assumed to share them. Lines with no VAT code are
 			// dropped after grouping.
-			var query = Fac_compra_lineas.GroupBy(it => it.codigo_iva).
+			var query = Fac_compra_lineas.GroupBy(it => it.Codigo_iva).
 					Select(gr =>
 							new
 							{
@@ -318,7 +316,7 @@ namespace CalreNix
 
 				 // Codes still in use are those on lines plus those on levies. Rows for any other
 				 // code are dropped below.
-				 var listCodigosLineas = Fac_compra_lineas.Where(a=>a.codigo_iva!=null).Select(a => a.codigo_iva.Value).Concat(listicos.Keys).Distinct().ToList();
+				 var listCodigosLineas = Fac_compra_lineas.Where(a=>a.Codigo_iva!=null).Select(a => a.codigo_iva.Value).Concat(listicos.Keys).Distinct().ToList();
 
 				  
 				foreach (var codigo in this.Fac_compra_ivas.Select(a => a.Codigo_iva).Distinct().ToList().Where(f => !listCodigosLineas.Contains(f)).ToList())

@@ -96,7 +96,7 @@ namespace CalreNix
                     codigo: g.Key,
                     descripcion: g.First().Impuesto?.Descripcion,
                     codigoPersona: Codigo_persona,
-                    incluyeIndicacionConfig: true))
+                    compra: true))
                 .ToList();
         }
 
@@ -202,7 +202,7 @@ namespace CalreNix
             dto.Total_cobrar_pagar = Total_cobrar_pagar;
             dto.Fk_divisa = Divisa;
             dto.Fk_forma_pago = Forma_pago;
-            dto.TipoVencimiento = TipoVencimientoCobroPagoEnum.FactCompra;
+            dto.TipoVencimiento = TipoVencimientoCobroPagoEnum.Pago;
             // Marks this as a supplier-side document, so the due dates are payments rather than
             // collections.
             dto.IsCliente = false;

@@ -9,8 +9,6 @@ namespace CalreNix
     using BelteFen;
     
     
-    [Serializable]
-    [DataContract(IsReference=true)]
     [KnownType(typeof(Activo))]
     [KnownType(typeof(Asientos_cuentas_contables))]
     [KnownType(typeof(buzon_documento))]
@@ -39,53 +37,14 @@ namespace CalreNix
         /// </summary>
         [DataMember]
         private ObservableCollection<cartera_vencimientos> _vencimientos;
-    
-        /// <summary>
-        /// The navigation fields below carry no [DataMember]. The DataContract serializer only
-        /// picks up members that carry the attribute.
-        /// </summary>
-        private TrackableCollection<Activo> _activos;
         private Asientos_cuentas_contables _asientos_cuentas_contables;
         private buzon_documento _buzon_documento;
         private Campañas _campañas;
         private Cuentas_banco_empresa _cuentas_banco_empresa;
         private Divisa _divisa1;
-        private Seccione _seccione;
-        private Formas_de_pago _formas_de_pago;
-        private Formas_envio _formas_envio;
-        private TrackableCollection<Fac_compra_impuestos> _fac_compra_impuestos;
-        private TrackableCollection<Fac_compra_ivas> _fac_compra_ivas;
-        private TrackableCollection<Fac_compra_lineas> _fac_compra_lineas;
-        private Motivos_devolucion _motivos_devolucion;
         private Porte _porte1;
-        private Series_facturas_compra _series_facturas_compra;
-        private Empresa _empresa;
-        private Centro _centro;
-        private Persona _persona;
-        private Persona _persona1;
-        private Persona _persona2;
-        private Persona _persona3;
-        private Persona _persona31;
-        private Persona _persona4;
-        private Persona _persona5;
-    
         #endregion
-        /// <summary>
-        /// Public fields without [DataMember]. They are left out of DataContract serialization and
-        /// raise no change notification, so a value set on one side is not seen after a round trip.
-        /// </summary>
-        public string _SerieAIntegrar;
-        public string _SerieDevAIntegrar;
-    
-        /// <summary>
-        /// These totals sit beside Total_factura but are plain fields. A change here triggers
-        /// neither change tracking nor property-changed listeners.
-        /// </summary>
-        public decimal? _Total_impuestos;
-        public decimal? _Total_irpf;
-        public decimal? _Total_recargo;
-        public decimal? _Total_iva;
-        public decimal? _Total_base;
+
         #region ChangeTracking
     
         #pragma warning disable 169
@@ -909,41 +868,20 @@ namespace CalreNix
         /// serializes members that carry the attribute.
         /// </summary>
         private string _usuario_modificacion;
-        private Nullable<System.DateTime> _fecha_creacion;
-        private Nullable<byte> _tarifa;
-        private Nullable<System.DateTime> _dev_fecha;
-        private Nullable<System.DateTime> _fecha_recepcion;
         /// <summary>
         /// A byte field defaults to zero on a new instance, and a bool to false, until a value is
         /// assigned.
         /// </summary>
         private byte _tipo_factura;
         private string _serie_fac_proveedor;
-        private Nullable<long> _numero_fac_proveedor;
         private bool _tarifa_iva_incluido;
-        private Nullable<System.DateTime> _fecha_consolidacion_inventario;
         private string _observaciones;
         private string _observaciones_internas;
-        private Nullable<System.DateTime> _fecha_operacion;
-        private Nullable<System.DateTime> _fecha_ultimo_envio;
-        private Nullable<bool> _iva_criterio_caja;
-        private Nullable<long> _numero_autofactura_persona;
-        private Nullable<byte> _regimen_ss;
         private string _persona_contacto;
-        private Nullable<System.DateTime> _fecha_modificacion;
-        private Nullable<int> _fk_buzon_documentos;
         private string _numero_EMCS;
-        private Nullable<long> _numero_remesa;
-        private Nullable<int> _fk_seccion;
-        private Nullable<int> _fk_campanya;
-        private Nullable<int> _fk_empresa;
-        private Nullable<System.DateTime> _fecha_validar_integracion;
         private string _id_filtro;
         private string _serie_numero_factura_sii;
-        private Nullable<System.DateTime> _fecha_registro;
-        private Nullable<System.DateTime> _sII_Fecha;
         private string _sII_CSV;
-        private Nullable<byte> _sII_Estado;
         private string _representante3;
         private string _representante4;
         private string _representante5;
@@ -963,16 +901,9 @@ namespace CalreNix
         private string _fiscal_direccion2;
         private string _fiscal_codigo_postal;
         private string _fiscal_municipio;
-        /// <summary>
-        /// Fiscal and shipping addresses each hold both the free-text municipality, province and
-        /// country and their coded keys. The two may disagree, because nothing here keeps them in
-        /// step.
-        /// </summary>
-        private Nullable<System.Guid> _fiscal_fk_municipio;
         private string _fiscal_provincia;
         private string _fiscal_fk_provincia;
         private string _fiscal_pais;
-        private Nullable<short> _fiscal_fk_pais;
         private string _fiscal_telefono;
         private string _fiscal_email;
         private string _fiscal_cae;

@@ -1969,7 +1969,7 @@ using System.Collections.Specialized;
             {
                 DTO = this.Adapt<LineaPreciosImportesViewModel>(MapsterConfigClass.MC_Olds)
             };
-            vm.ActualizaPreciosImportes(dto_pp, dto_esp, divisa, esCompra: false);
+            vm.ActualizaPreciosImportes(dto_pp, dto_esp, divisa);
             // The copy back goes through this entity's setters. Each changed value therefore
             // raises OnPropertyChanged, marks the line Modified unless it is Added or Deleted, and
             // clears PuedeCerrar.

@@ -1,4 +1,3 @@
-using DataContractFacturaElectronica;
 using Globales;
 using GlobalesServicios;
 using System;

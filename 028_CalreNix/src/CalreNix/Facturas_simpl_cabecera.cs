@@ -34,7 +34,7 @@ namespace CalreNix
     [KnownType(typeof(Facturas_simpl_lineas))]
     [KnownType(typeof(Centro))]
     [KnownType(typeof(Persona))]
-    public class Facturas_simpl_cabecera : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Facturas_simpl_cabecera : IObjectWithChangeTracker, INotifyPropertyChanged
         , IDocumentoConDirecciones
         , IDocumentoConFito
         , IDocumentoConFechasFito

@@ -2206,7 +2206,7 @@ namespace CalreNix
         /// For example, 10 divided by 3 gives 3.333333. When Cantidad converts to zero the result
         /// is null, so there is no division by zero.
         /// </summary>
-        public decimal? PrecioNeto => (this.Cantidad.ToDecimal() != 0) ? DraveFen.CoopFunciones.Redondear(BelteFen.RedondeoEnum.Decimales, this.Importe_base.ToDecimal() / this.Cantidad.ToDecimal(), 6) : (decimal?)null;
+        public decimal? PrecioNeto => (this.Cantidad.ToDecimal() != 0) ? DraveFen.CoopFunciones.Redondear(BelteFen.RedondeoEnum.RedondeoNormal, this.Importe_base.ToDecimal() / this.Cantidad.ToDecimal(), 6) : (decimal?)null;
         /// <summary>
         /// This uses lifted arithmetic. A null Importe_impuestos_incluidos gives null, while the
         /// discounts go through ToDecimal. For example, 121 − (10 + 5) = 106.

@@ -62,7 +62,7 @@ namespace CalreNix
 
             // Lineas
             var query = this.Facturas_venta_lineas
-                            .GroupBy(t => t.codigo_iva)
+                            .GroupBy(t => t.Codigo_iva)
                             .Select(g => new
                             {
                                 codigo_iva = g.Key,
@@ -94,7 +94,7 @@ namespace CalreNix
             // row of their own when no plain line has that code.
             var query_lin_imp = this.Facturas_venta_lineas
                                 .SelectMany(x => x.Facturas_venta_lineas_impuestos)
-                                .Where(ii => ii.codigo_iva.HasValue)
+                                .Where(ii => ii.Codigo_iva.HasValue)
                                 .GroupBy(t => t.codigo_iva.Value)
                                 .Select(t => new
                                 {
@@ -162,7 +162,7 @@ namespace CalreNix
 
                         // Withholding is taken either on the base alone or on the base plus VAT,
                         // depending on Aplicacion_irpf.
-                        if (item.Aplicacion_irpf == (int)(Irpf.SobreBase))
+                        if (item.Aplicacion_irpf == (int)(IrpfTipoAplicacionEnum.AplicarSolo))
 
                             ivabase.Importe_base_irpf = ivabase.Importe_base;
 
@@ -251,7 +251,7 @@ namespace CalreNix
                             ivabase.Importe_iva = ivabase.Importe_iva + pp;
                         }
 
-                        if (item.Aplicacion_irpf == (int)(Irpf.SobreBase))
+                        if (item.Aplicacion_irpf == (int)(IrpfTipoAplicacionEnum.AplicarSolo))
                         {
                             ivabase.Importe_irpf = ((ivabase.Importe_base * ivabase.Valor_irpf) / cMULTIPLICADOR).Round(divisa.Decimales_importes.ToInt());
 
@@ -279,7 +279,7 @@ namespace CalreNix
 
                         // CORRIXIR NOS ARTIGOS //                        
                         var linea = this.Facturas_venta_lineas
-                                        .Where(l => l.codigo_iva == ivabase.Codigo_iva)
+                                        .Where(l => l.Codigo_iva == ivabase.Codigo_iva)
                                         .OrderByDescending(i => i.Importe_base)
                                         .FirstOrDefault();
 
@@ -366,7 +366,7 @@ namespace CalreNix
                             // of each line is what causes the gap handled below.
                             ivabase.Importe_iva = ((ivabase.Importe_base * ivabase.Valor_iva) / cMULTIPLICADOR).Round(divisa.Decimales_importes.ToInt());
 
-                            if (item.Aplicacion_irpf == (int)(Irpf.SobreBase))
+                            if (item.Aplicacion_irpf == (int)(IrpfTipoAplicacionEnum.AplicarSolo))
                             {
                                 ivabase.Importe_irpf = ((ivabase.Importe_base * ivabase.Valor_irpf) / cMULTIPLICADOR).Round(divisa.Decimales_importes.ToInt());
 
@@ -383,7 +383,7 @@ namespace CalreNix
 
                             ivabase.Importe_total = ivabase.Importe_base.ToDecimal() + ivabase.Importe_iva.ToDecimal() + ivabase.Importe_recargo.ToDecimal() - ivabase.Importe_irpf.ToDecimal();
                             // AGRADRESAR EL IVA DESREDONDEADO A LA LÍNEA MÁS GRANDE
-                            var linea = this.Facturas_venta_lineas.Where(l => l.codigo_iva == ivabase.Codigo_iva)
+                            var linea = this.Facturas_venta_lineas.Where(l => l.Codigo_iva == ivabase.Codigo_iva)
                                                                     .OrderByDescending(i => i.Importe_base)
                                                                     .FirstOrDefault();
 
@@ -442,7 +442,7 @@ namespace CalreNix
 
                     ivabase.Importe_iva = Extensores.Round(aux.Base * ivabase.Valor_iva / cMULTIPLICADOR, len);
                     ivabase.Importe_recargo = Extensores.Round(aux.Base * ivabase.Valor_recargo / cMULTIPLICADOR, len);
-                    if (aux.Aplicacion_irpf == (int)(Irpf.SobreBase))
+                    if (aux.Aplicacion_irpf == (int)(IrpfTipoAplicacionEnum.AplicarSolo))
                     {
                         ivabase.Importe_irpf = Extensores.Round(aux.Base * ivabase.Valor_irpf / cMULTIPLICADOR, len);
                         ivabase.Importe_base_irpf = aux.Base;
@@ -455,7 +455,7 @@ namespace CalreNix
                     ivabase.Importe_total = ivabase.Importe_base.ToDecimal() + ivabase.Importe_iva.ToDecimal() + ivabase.Importe_recargo.ToDecimal() - ivabase.Importe_irpf.ToDecimal();
                 }
                 // v34: Códigos de IVA de las líneas utilizados para preparar después el borrado de ivas
-                var listCodigosLineas = this.Facturas_venta_lineas.Where(t => t.codigo_iva.HasValue).Select(t => t.codigo_iva.Value);
+                var listCodigosLineas = this.Facturas_venta_lineas.Where(t => t.Codigo_iva.HasValue).Select(t => t.codigo_iva.Value);
                 // Codes still in use are those on the lines plus those that appear only in the
                 // extra taxes. Without the second list, rows made only from extra taxes would be
                 // deleted.

@@ -5,18 +5,13 @@ namespace CalreNix
     using System.Data.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using CalreNix.Properties;
     using Globales;
     using System.Reflection.Emit;
     using System.Data.Entity;
-    using CalreNix.Enums.AGContaEnums;
-    using EFLogger;
     using System.Collections.ObjectModel;
     using BelteFen;
     using System.Transactions;
 
-    [Serializable]
-    [DataContract(IsReference = true)]
     [KnownType(typeof(Asientos_cuentas_contables))]
     [KnownType(typeof(buzon_documento))]
     [KnownType(typeof(Cuentas_banco_empresa))]

@@ -2723,7 +2723,7 @@ namespace CalreNix
 
                     // Only taxes flagged Repercutir_total_documento get an IVA entry. For the
                     // rest, iva is null, and the IVA, surcharge and IRPF rates below fall to 0.
-                    var iva = (Imp.Impuesto?.Repercutir_total_documento ?? false) ? OtrosImpuestosResolver.ResolverIva(Imp.Impuesto, codigoPersona) : null;
+                    var iva = (Imp.Impuesto?.Repercutir_total_documento ?? false) ? OtrosImpuestosResolver.ResolverIva(Imp.Impuesto, codigoPersona, false) : null;
 
 
                     // Tipo_valor 1 means a percentage of the line's Importe_base. Any other value,
@@ -2736,7 +2736,7 @@ namespace CalreNix
 
                     // An account already on the row is kept; only an empty one is looked up.
                     if (string.IsNullOrWhiteSpace(Impu.Fk_cuenta_contable))
-                        Impu.Fk_cuenta_contable = OtrosImpuestosResolver.ResolverCuenta(Imp.Impuesto);
+                        Impu.Fk_cuenta_contable = OtrosImpuestosResolver.ResolverCuenta(Imp.Impuesto, false);
 
                     Impu.Codigo_iva = iva?.Codigo;
                     Impu.Valor_iva = iva?.Pc_iva ?? 0;

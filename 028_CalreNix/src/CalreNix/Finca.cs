@@ -1520,7 +1520,7 @@ namespace CalreNix
             // Tracking is off while the added denomination links are rewritten. Original values
             // are cleared on the children and on this entity before tracking starts again, so the
             // current values become the unchanged baseline.
-            StopTracking();
+            this.StopTracking();
 
             foreach (var fincaDo in Fincas_do)
             {
@@ -1543,7 +1543,7 @@ namespace CalreNix
             }
 
             ChangeTracker.OriginalValues.Clear();
-            StartTracking();
+            this.StartTracking();
         }
 
         /// <summary>
@@ -1556,7 +1556,7 @@ namespace CalreNix
             // state. Once this entity is Added, the copy can take a new Codigo without throwing.
             // The children copy Codigo as it stands during this call, so the new key must be set
             // before calling.
-            MarkAsAdded(); // añadimos los registros
+            this.MarkAsAdded(); // añadimos los registros
 
             // Only Fincas_do, Productores and Fincas_parcelas (with their crops) become new rows.
             // Templates, sales delivery notes and invoices keep whatever state they had.

@@ -36,7 +36,7 @@ namespace CalreNix {
     [KnownType(typeof(Movimientos_caja))]
     [KnownType(typeof(Persona))]
     [KnownType(typeof(Facturas_venta_fp))]
-    public class Formas_de_pago : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Formas_de_pago : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         /// <summary>
         /// Starts true. Any scalar setter that changes a value clears it through OnPropertyChanged,

@@ -23,7 +23,7 @@ namespace CalreNix
     [KnownType(typeof(Pres_venta))]
     [KnownType(typeof(Fac_compra))]
     [KnownType(typeof(Liquidacione))]
-    public class Formas_envio: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Formas_envio: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         private int _codigo;
         private string _descripcion;

@@ -37,7 +37,7 @@ namespace CalreNix
     [KnownType(typeof(Asientos_cuentas_contables))]
     [KnownType(typeof(Ivas_grupos_articulos))]
 [Serializable()]
-    public class Impuesto: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Impuesto: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
         

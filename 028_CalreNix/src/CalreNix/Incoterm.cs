@@ -22,7 +22,7 @@ namespace CalreNix
     [KnownType(typeof (Pres_venta))]
     [KnownType(typeof(Contratos_venta))]
     [KnownType(typeof (Persona))]
-    public class Incoterm : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Incoterm : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
 

@@ -51,7 +51,7 @@ namespace CalreNix
     [KnownType(typeof(cartera_vencimientos))]
     [KnownType(typeof(Pagos_cuenta_lineas))]
     [KnownType(typeof(Persona))]
-    public class Iva : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Iva : IObjectWithChangeTracker, INotifyPropertyChanged
     {
     	public bool PuedeCerrar { get; set; } = true;
         #region Primitive Properties

@@ -1,6 +1,5 @@
 namespace CalreNix
 {
-    using SolrelorNetCoreDataDTOs;
     using System;
     using System.Collections.Specialized;
     using System.ComponentModel;

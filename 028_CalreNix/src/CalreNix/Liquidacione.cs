@@ -47,7 +47,7 @@ namespace CalreNix
     [KnownType(typeof(Centro))]
     [KnownType(typeof(Personas_direcciones))]
     [KnownType(typeof(Persona))]
-    public class Liquidacione : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Liquidacione : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         private long _id;
         private string _serie;
@@ -3376,17 +3376,17 @@ namespace CalreNix
             {
                 switch ((ClaseLiquidacionEnum)this.Clase_liquidacion)
                 {
-                    case ClaseLiquidacionEnum.no_definida:
+                    case ClaseLiquidacionEnum.None:
                         return "";
-                    case ClaseLiquidacionEnum.provisional:
+                    case ClaseLiquidacionEnum.Provisional:
                         return "PROVISIONAL";
-                    case ClaseLiquidacionEnum.definitiva:
+                    case ClaseLiquidacionEnum.Definitiva:
                         return "DEFINITIVA";
-                    case ClaseLiquidacionEnum.rectificativa:
+                    case ClaseLiquidacionEnum.Rectificativa:
                         return "RECTIFICATIVA";
-                    case ClaseLiquidacionEnum.valoracion_campaña:
+                    case ClaseLiquidacionEnum.ValoracionCampaña:
                         return "VALORACIÓN CAMPAÑA";
-                    case ClaseLiquidacionEnum.liq_transportistas:
+                    case ClaseLiquidacionEnum.LiquidacionTransportistas:
                         return "LIQ.TRANSPORTISTAS";
                     default:
                         throw new ArgumentOutOfRangeException();
@@ -3580,7 +3580,7 @@ namespace CalreNix
             d.Total_cobrar_pagar = Importe_pagar;
             d.Fk_divisa = Fk_divisa;
             d.Fk_forma_pago = Fk_forma_pago;
-            d.TipoVencimiento = TipoVencimientoCobroPagoEnum.Recibo;
+            d.TipoVencimiento = TipoVencimientoCobroPagoEnum.Pago;
             d.IsCliente = true;
             d.PersonaEntidad = Persona;
             d.PersonaNombre = personaNombre;
@@ -3620,7 +3620,7 @@ namespace CalreNix
             // The previous list is discarded on every call, so any due dates generated or edited
             // earlier are lost.
             Vencimientos.Clear();
-            Vencimientos.AddRange(cartera_vencimientos.GetVencimientosFromDTOSinServicio(vencimientoGenerarDTO, Fk_cuenta_banco_empresa));
+            Vencimientos.AddRange(cartera_vencimientos.GetVencimientosFromDTOSinServicio(vencimientoGenerarDTO, Fk_cuenta_banco_empresa, null));
         }
 
         /// <summary>

@@ -26,14 +26,14 @@ namespace CalreNix
         /// NOTA IMPORTANTE:  Nunca modificar la cantidad liquidada de una linea de una liquidacion dejando PARADO el valor de precio o de importe.
         /// SIEMPRE se debe ignorar el valor frontal del precio o del importe y recalcular SIEMPRE el precio/importe de la línea de Liquidacion actual.SIEMPRE
         /// </summary>
-        public void ActualizaImportes(Divisa divisa, Globales.TipoPrecioLiqEnum tipoPrecioLiq = Globales.TipoPrecioLiqEnum.NETO)
+        public void ActualizaImportes(Divisa divisa, Globales.TipoPrecioLiqEnum tipoPrecioLiq = Globales.TipoPrecioLiqEnum.Precio_por_cantidad_neta)
         {
             // Maps the currency to its DTO with the MC_News config and runs the DTO overload.
             DivisasDto divisadto = Mapster.TypeAdapter.Adapt<DivisasDto>(divisa, Aplicacion.MapsterConfigClass.MC_News);
             ActualizaImportes(divisadto, tipoPrecioLiq);
         }
 
-        public void ActualizaImportes(DivisasDto divisa, Globales.TipoPrecioLiqEnum tipoPrecioLiq = Globales.TipoPrecioLiqEnum.NETO)
+        public void ActualizaImportes(DivisasDto divisa, Globales.TipoPrecioLiqEnum tipoPrecioLiq = Globales.TipoPrecioLiqEnum.Precio_por_cantidad_neta)
         {
 
             //NOTA IMPORTANTE:  Nunca modificar la cantidad liquidada de una linea de una liquidacion dejando PARADO el valor de precio o de importe.
@@ -75,19 +75,19 @@ namespace CalreNix
             decimal HayQueMultiplicarPorNeto = 0;
             switch (tipoPrecioLiq)
             {
-                case Globales.TipoPrecioLiqEnum.BRUTO:
+                case Globales.TipoPrecioLiqEnum.Precio_por_cantidad_bruta:
                     HayQueMultiplicarPorNeto = this.Cantidad_bruta.ToDecimal();
                     break;
-                case Globales.TipoPrecioLiqEnum.NETO:
+                case Globales.TipoPrecioLiqEnum.Precio_por_cantidad_neta:
                     HayQueMultiplicarPorNeto = this.Cantidad_neta.ToDecimal();
                     break;
-                case Globales.TipoPrecioLiqEnum.UNIDAD:
+                case Globales.TipoPrecioLiqEnum.Precio_por_entrega:
                     HayQueMultiplicarPorNeto = 1;
                     break;
             }
             // For example, price 0.345678 times net 1234.5 is 426.739491, which becomes 426.74
             // with 2 amount decimals.
-            this.Importe_base_penal = (this.Precio_final_linea * HayQueMultiplicarPorNeto).Round(divisa.Decimales_importes.ToInt());
+            this.Importe_base_penal = ((decimal?)(this.Precio_final_linea * HayQueMultiplicarPorNeto)).Round(divisa.Decimales_importes.ToInt());
             // For example, 426.74 minus 20.00 penalty plus 5.00 bonus gives 411.74. The split
             // below shares out this value, so it must be computed first.
             this.Importe_base_ret = this.Importe_base_penal.ToDecimal() - this.Importe_penal.ToDecimal() + this.Importe_bonif.ToDecimal();

@@ -457,24 +457,20 @@ namespace CalreNix
                     // string.
                     switch ((BelteFen.TipoValorEnum) Parametros_analisis.Tipo_valor)
                     {
-                        case BelteFen.TipoValorEnum.TipoAyuda:
-                            return "";
                         case BelteFen.TipoValorEnum.Numerico:
-                            return Valor;
-                        case BelteFen.TipoValorEnum.NumericoDecimal:
                             return Valor;
                         case BelteFen.TipoValorEnum.Porcentaje:
                             // The % format multiplies by 100, so a stored value of 0.125 shows as
                             // 12.50 %, with the decimal separator of the current culture.
                             return Extensores.ToDecimal(Valor).ToString("0.00 %");
-                        case BelteFen.TipoValorEnum.Boolean:
+                        case BelteFen.TipoValorEnum.SiNo:
                             // Only the exact text "0" reads as No. Null and any other text,
                             // including "false", read as Sí.
                             if (Valor == "0")
                                 return "No";
                             else
                                 return "Sí";
-                        case BelteFen.TipoValorEnum.Combo:
+                        case BelteFen.TipoValorEnum.Opcion:
                             return "";
                         case BelteFen.TipoValorEnum.Texto:
                             return Valor;

@@ -29,7 +29,7 @@ namespace CalreNix
     [global::System.Runtime.Serialization.KnownTypeAttribute(typeof(Liquidaciones_terceros_lineas))]
     [global::System.Runtime.Serialization.KnownTypeAttribute(typeof(Centro))]
     [global::System.Runtime.Serialization.KnownTypeAttribute(typeof(Escandallo_cabecera))]
-    public class Maquina : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Maquina : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
 

@@ -10,7 +10,6 @@ namespace CalreNix {
 using BelteFen;
     using System.Data.SqlClient;
     using System.Data.SqlTypes;
-    using GlobalesServicios;
 using Newtonsoft.Json;
 
 

@@ -20,7 +20,7 @@ namespace CalreNix
     [KnownType(typeof(Operario))]
     [KnownType(typeof(Centro))]
     [KnownType(typeof(Personas_direcciones))]
-    public class Provincia: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Provincia: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
 

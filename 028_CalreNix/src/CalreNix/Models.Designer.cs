@@ -15,7 +15,7 @@ namespace CalreNix
     [KnownType(typeof(Empresa))]
     [KnownType(typeof(Centro))]
     [KnownType(typeof(Personas_direcciones))]
-    public class vias_publicas : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class vias_publicas : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         public bool PuedeCerrar
         {
@@ -413,7 +413,7 @@ namespace CalreNix
     [DataContract(IsReference = true)]
     [KnownType(typeof(Visitante))]
     [KnownType(typeof(Centro))]
-    public class Visita : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Visita : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         public bool PuedeCerrar
         {

@@ -23,7 +23,7 @@ namespace CalreNix
     [KnownType(typeof(Facturas_venta))]
     [KnownType(typeof(Fac_compra))]
     [KnownType(typeof(Liquidacione))]
-    public class Motivos_devolucion: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Motivos_devolucion: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
     

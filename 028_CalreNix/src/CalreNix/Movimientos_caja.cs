@@ -6,7 +6,6 @@ namespace CalreNix
     using System.Linq;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using Contratos;
     using Globales;
 
     /// <summary>

@@ -4,8 +4,6 @@ namespace CalreNix
     using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
 
-    [Serializable]
-    [DataContract(IsReference = true)]
     [KnownType(typeof(Campañas))]
     public partial class Obnero_vino_mosto : IObjectWithChangeTracker, System.ComponentModel.INotifyPropertyChanged
     {

@@ -95,7 +95,7 @@ namespace CalreNix
                     // listed states falls to default and gives an empty string.
                     switch ((EstadoOpEnum)this.Estado.Value)
                     {
-                        case EstadoOpEnum.Propuesta:
+                        case EstadoOpEnum.Creada:
                             estado_desc = "PROPUESTA";
                             break;
                         case EstadoOpEnum.Lanzada:

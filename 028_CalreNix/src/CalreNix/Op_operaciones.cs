@@ -7,7 +7,6 @@ using CalreNix;
 using System.Xml.Serialization;
 using Globales;
 using System.Linq;
-using SolrelorNetCoreDataDTOs;
 using System.Collections.Generic;
 
 namespace CalreNix

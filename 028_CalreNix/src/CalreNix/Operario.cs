@@ -38,7 +38,7 @@ namespace CalreNix
     [KnownType(typeof(Centro))]
     [KnownType(typeof(Op))]
     [KnownType(typeof(Persona))]
-    public class Operario: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Operario: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         /// <summary>
         /// This starts true and is set to false by every scalar change through OnPropertyChanged.

@@ -596,7 +596,7 @@ namespace CalreNix
                 {
                     case Globales.TipoLineaPagoCuentaEnum.Liquidacion:
                         return "Liquidación";
-                    case Globales.TipoLineaPagoCuentaEnum.Factura:
+                    case Globales.TipoLineaPagoCuentaEnum.FacturaVenta:
                         return "Factura venta";
                     default: return "";
                 }
@@ -647,7 +647,7 @@ namespace CalreNix
             // Precio_neto is only recalculated when there is a net quantity to divide by. With
             // zero net quantity it keeps whatever value it had before.
             if (Globales.Extensores.ToDecimal(Cantidad_neta) != 0)
-                Precio_neto = CoopFunciones.Redondear(RedondeoEnum.Precio, ((Globales.Extensores.ToDecimal(Importe_base) / Globales.Extensores.ToDecimal(Cantidad_neta))), 6);
+                Precio_neto = CoopFunciones.Redondear(RedondeoEnum.RedondeoNormal, ((Globales.Extensores.ToDecimal(Importe_base) / Globales.Extensores.ToDecimal(Cantidad_neta))), 6);
 
             // Valor_iva is a percentage, and the tax is rounded to the currency's amount decimals.
             // For example, 500 at 21 gives 105.00.
@@ -655,7 +655,7 @@ namespace CalreNix
             
             // Withholding is charged on the base alone only for ImporteBase. Every other value,
             // including null, charges it on base plus tax.
-            if (Aplicacion_irpf == (byte)Globales.AplicacionIrpfEnum.ImporteBase)
+            if (Aplicacion_irpf == (byte)IrpfTipoAplicacionEnum.AplicarSolo)
             {
                 Importe_base_irpf = Importe_base;
             }

@@ -8,9 +8,7 @@ using System.Runtime.Serialization;
 using System.Text.Json.Serialization;
 using Mapster;
 using static System.Data.Entity.Infrastructure.DbContextInfo;
-using static CalreNix.SolrelorContext;
 using static System.Net.Mime.MediaTypeNames;
-using static Globales.Globales;
 using System.Data.SqlClient;
 
 namespace CalreNix

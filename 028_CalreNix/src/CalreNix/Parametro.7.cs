@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 namespace CalreNix
 {
-    [Serializable()]
-    [DataContractAttribute(IsReference=true)]
     [KnownType(typeof(Almacene))]
     [KnownType(typeof(Articulo))]
     [KnownType(typeof(Asientos_cuentas_contables))]

@@ -36,8 +36,6 @@ namespace CalreNix
     [KnownType(typeof(Personas_direcciones))]
     [KnownType(typeof(Persona))]
     [KnownType(typeof(Empresa))]
-    [DataContract(IsReference=true)]
-    [Serializable()]
     public partial class Parametro : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Navigation Properties
@@ -884,7 +882,6 @@ namespace CalreNix
             remove { _propertyChanged -= value; }
         }
         private event PropertyChangedEventHandler _propertyChanged;
-        private ObjectChangeTracker _changeTracker;
     
         [DataMember]
         [XmlIgnore]

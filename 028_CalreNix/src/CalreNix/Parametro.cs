@@ -4,7 +4,6 @@ namespace CalreNix
     using System.ComponentModel;
     using System.Runtime.Serialization;
 
-    [DataContract(IsReference = true)]
     [KnownType(typeof(Almacene))]
     [KnownType(typeof(Articulo))]
     [KnownType(typeof(Asientos_cuentas_contables))]
@@ -33,7 +32,6 @@ namespace CalreNix
     [KnownType(typeof(Personas_direcciones))]
     [KnownType(typeof(Persona))]
     [KnownType(typeof(Empresa))]
-    [Serializable]
     public partial class Parametro : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         /// <summary>
@@ -750,84 +748,6 @@ namespace CalreNix
         private Nullable<int> _inventario_ciclico_num_articulos;
         private Nullable<decimal> _inventario_ciclico_umbral_pct;
         private Nullable<decimal> _inventario_ciclico_umbral_cantidad;
-        private Nullable<byte> _inventario_ciclico_modo_notificacion;
-        private string _url_portal_agroweb;
-        private string _fk_serie_copage_salidas_bascula;
-        private bool _no_arrastrar_rep_prepedido;
-        private Nullable<bool> _permitir_cambiar_articulo_lineas_guardadas;
-        private Nullable<bool> _permitir_marca_no_validar_estoc;
-        private bool _permitir_albaranes_coop_primer_grado;
-        private bool _trabajar_con_deca;
-        /// <summary>
-        /// This int is not nullable, so the cut-off defaults to 0 days.
-        /// </summary>
-        private int _deca_dias_corte;
-        private Nullable<byte> _formato_lote_entradas_cosecha;
-        private bool _articulos_codigo_libre_con_punto;
-        private string _rpt_aviso_socio;
-        private string _rpt_aviso_socio_bodega;
-        private string _rpt_aviso_socio_almazara;
-        private string _rpt_aviso_socio_fruta_seca;
-        private string _rpt_aviso_socio_fruta_dulce;
-        private string _rpt_aviso_socio_cereales;
-        private string _rpt_aviso_socio_huerta;
-        private Nullable<byte> _fTP_protocolo;
-        /// <summary>
-        /// The FTP port is a Nullable int and can be left unset.
-        /// </summary>
-        private Nullable<int> _fTP_puerto;
-        private string _fTP_carpeta_base;
-        private string _fTP_huella_ssh;
-        private Nullable<bool> _no_validar_estoc_por_defecto;
-        private bool _editar_importe_iva_lineas;
-        private string _alralia_archivo_java;
-        private string _alralia_archivo_lanzador;
-        /// <summary>
-        /// This short is not nullable, so the notice period defaults to 0 days.
-        /// </summary>
-        private short _conciliacion_dias_aviso;
-        private bool _permitir_importes_linea_manuales;
-        private Nullable<int> _fk_empresa_documentos_internos;
-        /// <summary>
-        /// This byte is not nullable and defaults to 0.
-        /// </summary>
-        private byte _destinos_uva_ambito;
-        private Nullable<bool> _etiquetas_palets_en_traspasos;
-        /// <summary>
-        /// From here on, the fields hold related entity objects rather than scalar values. Several
-        /// of them share a type, as with the numbered Almacene, Articulo and
-        /// Asientos_cuentas_contables fields, so each one has to be matched by its own property and
-        /// not by its type.
-        /// </summary>
-        private Almacene _almacene;
-        private Almacene _almacene1;
-        private Almacene _almacene2;
-        private Articulo _articulo;
-        private Articulo _articulo1;
-        private Articulo _articulo2;
-        private Articulo _articulo3;
-        private Articulo _articulo4;
-        private Articulo _articulo5;
-        private Articulo _articulo6;
-        private Asientos_cuentas_contables _asientos_cuentas_contables;
-        private Asientos_cuentas_contables _asientos_cuentas_contables1;
-        private Asientos_cuentas_contables _asientos_cuentas_contables2;
-        private Asientos_cuentas_contables _asientos_cuentas_contables3;
-        private Asientos_cuentas_contables _asientos_cuentas_contables4;
-        private Asientos_cuentas_contables _asientos_cuentas_contables5;
-        private Asientos_cuentas_contables _asientos_cuentas_contables6;
-        private Asientos_cuentas_contables _asientos_cuentas_contables7;
-        private Asientos_cuentas_contables _asientos_cuentas_contables8;
-        private Campañas _campañas;
-        private Campañas _campañas1;
-        private Denom_origen _denom_origen;
-        private Divisa _divisa1;
-        private Formas_de_pago _formas_de_pago;
-        private Formas_de_pago _formas_de_pago1;
-        private Formas_de_pago _formas_de_pago2;
-        private Formas_de_pago _formas_de_pago3;
-        private Ivas_grupos_personas _ivas_grupos_personas;
-        private Libros_tipos_movimientos _libros_tipos_movimientos;
         private Libros_tipos_movimientos _libros_tipos_movimientos1;
         private Libros_tipos_movimientos _libros_tipos_movimientos2;
         private Libros_tipos_movimientos _libros_tipos_movimientos3;

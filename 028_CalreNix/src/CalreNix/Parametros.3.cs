@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using CalreNix.Utils.Translator;
 
 namespace CalreNix
 {

@@ -29,7 +29,7 @@ namespace CalreNix
     [KnownType(typeof(Plantillas_hom_lineas))]
     [KnownType(typeof(Param_analisis_opciones))]
     [KnownType(typeof(Param_analisi_automatismos))]
-    public class Parametros_analisis : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Parametros_analisis : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         private int _codigo;
         private string _descripcion;

@@ -9,7 +9,6 @@ namespace CalreNix
     /// No Metadata Documentation available.
     /// </summary>
     [System.Serializable]
-    [System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Centros_analiticos))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Iva))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Ped_compra_lineas_impuestos))]
@@ -21,7 +20,7 @@ namespace CalreNix
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Persona))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Ped_compra_repartos))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Asientos_cuentas_contables))]
-    public class Ped_compra_lineas : IObjectWithChangeTracker, System.ComponentModel.INotifyPropertyChanged, ILineaDocTexto
+    public partial class Ped_compra_lineas : IObjectWithChangeTracker, System.ComponentModel.INotifyPropertyChanged, ILineaDocTexto
     {
         /// <summary>
         /// Starts true and becomes false on any primitive property change made through

@@ -1,5 +1,4 @@
 using BelteFen;
-using AgrocoopNetCoreDataDTOs.Entities;
 using System;
 using System.ComponentModel;
 using System.Data.Objects;
@@ -8,7 +7,6 @@ using System.Runtime.Serialization;
 
 namespace CalreNix
 {
-    [global::System.Serializable()]
     [KnownType(typeof(Cuentas_banco_empresa))]
     [KnownType(typeof(Divisa))]
     [KnownType(typeof(Empresa))]
@@ -27,7 +25,6 @@ namespace CalreNix
     [KnownType(typeof(Personas_direcciones))]
     [KnownType(typeof(Persona))]
     [KnownType(typeof(Calidad))]
-    [DataContract(IsReference = true)]
     public partial class Ped_venta : IObjectWithChangeTracker, INotifyPropertyChanged, IDocumentoConDirecciones
     {
         /// <summary>

@@ -7,9 +7,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Globales;
 using Mapster;
-using SolrelorNetCoreDataDTOs.Data;
 using System.Xml.Serialization;
-using SolrelorNetCoreDataDTOs;
 
 namespace CalreNix
 {

@@ -1,4 +1,3 @@
-using SolrelorNetCoreDataDTOs;
 using System;
 using System.ComponentModel;
 using System.Data.Entity;

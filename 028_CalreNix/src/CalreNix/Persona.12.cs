@@ -9,17 +9,7 @@ namespace CalreNix
     public partial class Persona : IObjectWithChangeTracker, global::System.ComponentModel.INotifyPropertyChanged
     {
         #region Primitive Properties
-    
-        /// <summary>
-        /// Collection setters read ChangeTracker.ChangeTrackingEnabled, so this must be non-null
-        /// before any collection property is assigned, or the setter throws a
-        /// NullReferenceException.
-        /// </summary>
-        public ObjectChangeTracker ChangeTracker
-        {
-            get;
-            set;
-        }
+
 
         #endregion
 

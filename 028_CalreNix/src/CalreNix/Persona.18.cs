@@ -5,24 +5,6 @@ using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.IO.Compression;
-using NetCoreDataDTOs;
-using Alb_venta_lineasEntitys;
-using AlbventaEntitys;
-using AlbalbventaEntitys;
-using Alb_compraEntitys;
-using AlbalbcompraEntitys;
-using Alb_compra_lineasEntitys;
-using Personas_contactosEntitys;
-using Formas_de_pagoEntitys;
-using IvasEntitys;
-using DAVEntitys;
-using Dav_linienasEntitys;
-using FacturasEntitys;
-using Facturacion_ventaEntitys;
-using Facturas_venta_lineasEntitys;
-using Pres_ventaEntitys;
-using Pres_venta_lineasEntitys;
-using Buscar_asientosEntitys;
 
 namespace CalreNix
 {

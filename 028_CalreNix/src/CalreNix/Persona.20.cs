@@ -2,7 +2,6 @@ namespace CalreNix
 {
     #region Usings
 
-    using CalreNix.CustomFormat;
     using System;
     using System.ComponentModel;
     using System.Data.Entity.Spatial;
@@ -15,8 +14,6 @@ namespace CalreNix
     // Personas1) or reached twice through related records does not recurse. Every related type
     // that can appear in the graph must be listed as a KnownType, or deserializing that type
     // fails.
-    [Serializable()]
-    [DataContract(IsReference = true)]
     [KnownType(typeof(Activo))]
     [KnownType(typeof(Alb_compra))]
     [KnownType(typeof(Alb_compra_lineas))]

@@ -8,7 +8,6 @@ namespace CalreNix
     // KnownType list lets the DataContract serializer accept every related type that can appear in
     // a serialized graph. Removing a type here would make serializing a graph that contains it
     // fail.
-    [global::System.Serializable()]
     [KnownType(typeof(Activo))]
     [KnownType(typeof(Alb_compra))]
     [KnownType(typeof(Alb_compra_lineas))]
@@ -121,7 +120,6 @@ namespace CalreNix
     [KnownType(typeof(Personas_articulos))]
     [KnownType(typeof(Ped_compra_lineas))]
     [KnownType(typeof(Ped_venta_lineas))]
-    [DataContract(IsReference = true)]
     public partial class Persona: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Association Fixup

@@ -1,4 +1,3 @@
-using CalreNix.Services;
 using Globales;
 using log4net;
 using System.Collections.Specialized;

@@ -8,8 +8,6 @@ namespace CalreNix
     // Persona is a self-tracking entity: every handler below mirrors a change in one of its
     // collections onto the inverse reference of the affected item and, while tracking is on, logs
     // the change under the collection's name so it can be replayed later.
-    [Serializable()]
-    [DataContract(IsReference = true)]
     [KnownType(typeof(Activo))]
     [KnownType(typeof(Alb_compra))]
     [KnownType(typeof(Alb_compra_lineas))]

@@ -8,8 +8,6 @@ namespace CalreNix
     // is serialized once, and cycles back to it do not recurse. The KnownType list lets
     // DataContractSerializer accept every related entity type that can appear in the graph. A type
     // missing from this list fails at serialization time, not at compile time.
-    [Serializable]
-    [DataContract(IsReference = true)]
     [KnownType(typeof(Activo))]
     [KnownType(typeof(Alb_compra))]
     [KnownType(typeof(Alb_compra_lineas))]

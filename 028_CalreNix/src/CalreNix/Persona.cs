@@ -8,8 +8,7 @@ namespace CalreNix
 // duplicated on every round trip. Each KnownType entry lets the serializer resolve a runtime type
 // that is reached through a navigation member. If you add a navigation to a new entity type, add
 // its KnownType here as well, or serialization of that graph will fail.
-[System.Serializable()]
-[System.Runtime.Serialization.DataContractAttribute(IsReference=true),
+[
 System.Runtime.Serialization.KnownTypeAttribute(typeof(Activo)),
 System.Runtime.Serialization.KnownTypeAttribute(typeof(Alb_compra)),
 System.Runtime.Serialization.KnownTypeAttribute(typeof(Alb_compra_lineas)),
@@ -556,28 +555,6 @@ public partial class Persona : IObjectWithChangeTracker, System.ComponentModel.I
     private TrackableCollection<Facturas_venta> _facturas_venta3;
     private TrackableCollection<Facturas_venta> _facturas_venta4;
     private TrackableCollection<Fichaje> _fichajes;
-    private TrackableCollection<Finca> _fincas;
-    private Formas_de_pago _formas_de_pago;
-    private TrackableCollection<FT_articulos> _fT_articulos;
-    private TrackableCollection<Hoja_carga_cabecera> _hoja_carga_cabecera;
-    private TrackableCollection<Hoja_carga_cabecera> _hoja_carga_cabecera1;
-    private TrackableCollection<Hoja_carga_linea> _hoja_carga_linea;
-    private TrackableCollection<Hoja_carga_linea> _hoja_carga_linea1;
-    private Idioma _idioma;
-    private TrackableCollection<Incidencia> _incidencias;
-    private TrackableCollection<Incidencia> _incidencias1;
-    private Incoterm _incoterm;
-    private TrackableCollection<Irpf_externos> _irpf_externos;
-    private Iva _iva;
-    private Ivas_grupos_personas _ivas_grupos_personas;
-    private Ivas_grupos_personas _ivas_grupos_personas1;
-    private TrackableCollection<Libros_movimientos> _libros_movimientos;
-    private TrackableCollection<Liquidacione> _liquidaciones;
-    private TrackableCollection<Liquidacione> _liquidaciones1;
-    private TrackableCollection<Lote> _lotes;
-    private TrackableCollection<Lote> _lotes1;
-    private TrackableCollection<Maquinas_operaciones> _maquinas_operaciones;
-    private TrackableCollection<Marca> _marcas;
     private TrackableCollection<Marca> _marcas1;
     private TrackableCollection<Movimiento> _movimientos;
     private TrackableCollection<Movs_monedero> _movs_monedero;

@@ -11,7 +11,6 @@ namespace CalreNix
 	using System;
 	using System.Runtime.Serialization;
 	using MAP = Mapster;	
-	using MODEL = CalreNix.Models.SolrelorDtos;
 	
     public  partial class Persona: IObjectWithChangeTracker, INotifyPropertyChanged
     {

@@ -35,7 +35,7 @@ namespace CalreNix
     [KnownType(typeof(Provincia))]
     [KnownType(typeof(vias_publicas))]
     [KnownType(typeof(Persona))]
-    public class Personas_direcciones : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Personas_direcciones : IObjectWithChangeTracker, INotifyPropertyChanged
     {
 		#region Métodos
 		private string _displayValue;

@@ -24,7 +24,7 @@ namespace CalreNix {
     [KnownType(typeof(Personas_grupos))]
     [KnownType(typeof(Parametro))]
     [KnownType(typeof(Persona))]
-    public class Personas_grupos: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Personas_grupos: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
     

@@ -19,7 +19,7 @@ namespace CalreNix
     [KnownType(typeof(Finca))]
     [KnownType(typeof(Articulo))]
     [KnownType(typeof(Persona))]
-    public class Plantilla_alb_liq_per_sec_camp : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Plantilla_alb_liq_per_sec_camp : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         private System.Guid _id;
         private string _fk_persona;

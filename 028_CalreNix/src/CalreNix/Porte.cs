@@ -24,7 +24,7 @@ namespace CalreNix
     [KnownType(typeof(Fac_compra))]
     [KnownType(typeof(Liquidacione))]
     [KnownType(typeof(Persona))]
-    public class Porte : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Porte : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         private string _codigo;
         private string _descripcion;

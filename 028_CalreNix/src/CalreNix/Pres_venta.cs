@@ -24,7 +24,7 @@ namespace CalreNix
     [KnownType(typeof(Pres_venta_lineas))]
     [KnownType(typeof(Centro))]
     [KnownType(typeof(Persona))]
-    public class Pres_venta : IObjectWithChangeTracker, System.ComponentModel.INotifyPropertyChanged, BelteFen.IDocumentoConDirecciones
+    public partial class Pres_venta : IObjectWithChangeTracker, System.ComponentModel.INotifyPropertyChanged, BelteFen.IDocumentoConDirecciones
     {
         /// <summary>
         /// Esta propiedad se usa por si se hacen cambios en un registro hijo de la clase que se ha grabado pero que presenta algún fallo que no permite grabar la información

@@ -1,4 +1,3 @@
-using CalreNix.Helpers;
 using Globales;
 using System;
 using System.Data.Entity.Spatial;

@@ -1,5 +1,3 @@
-using CDEstadoGenerico;
-using CDComunes;
 using Mapster;
 
 namespace CalreNix

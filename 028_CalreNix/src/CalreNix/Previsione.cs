@@ -20,7 +20,7 @@ namespace CalreNix
     [KnownType(typeof(Centro))]
     [KnownType(typeof(Persona))]
     // Clase que obliga a ejecutar la opcion de guardar en una pantalla padre
-    public class Previsione : INotifyPropertyChanged, IObjectWithChangeTracker
+    public partial class Previsione : INotifyPropertyChanged, IObjectWithChangeTracker
     {
         public decimal? _Total_base = 0;
         /// <summary>

@@ -10,7 +10,6 @@ using System.Data.Entity.Core;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using static Globales.Enumeraciones.OperacionesEnum;
 
 
 namespace CalreNix
@@ -66,7 +65,7 @@ namespace CalreNix
 			DivisasDto dtoDivisa = new DivisasDto() { Decimales_precio = 6, Decimales_importes = 2, Decimales_total_doc = 2, Decimales_pvp = 2 };
 			vmr.ActualizaPreciosImportes(0m, 0m, dtoDivisa, false);
 
-			vmr.DTO.Adapt<Previsiones_lineas>(this, Aplicacion.MapsterConfigClass.MC_Olds);
+			vmr.DTO.Adapt(this, Aplicacion.MapsterConfigClass.MC_Olds);
 		}
 
 		/// <summary>

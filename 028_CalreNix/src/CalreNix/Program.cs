@@ -76,7 +76,7 @@ namespace CalreNix
             // first line of each group, so all lines under one code are expected to share them.
             // Groups with a net amount of zero or less are dropped.
             var query = (from tot in Ped_venta_lineas
-                         group tot by tot.codigo_iva into resumen
+                         group tot by tot.Codigo_iva into resumen
                          select new
                          {
                              codigo_iva = resumen.Key,
@@ -199,7 +199,7 @@ namespace CalreNix
 
                         #region Asignar importes no incluidos en resumen de IVA, PERO SIENDO PARTE DEL TOTAL DEL ALBARAN:     BASE, TOTAL-LINEA, IVA, RECARGO, DTOS si los hay
                         ////// Lineas y Totales
-                        Ped_venta_lineas aux = Ped_venta_lineas.Where(x => x.codigo_iva == ivabase.Codigo_iva).OrderByDescending(x => x.Importe_base).FirstOrDefault();
+                        Ped_venta_lineas aux = Ped_venta_lineas.Where(x => x.Codigo_iva == ivabase.Codigo_iva).OrderByDescending(x => x.Importe_base).FirstOrDefault();
 
                         // These are the gaps between the recalculated summary amounts and the
                         // summed line amounts. They are taken before the extra-tax base is added,
@@ -352,7 +352,7 @@ namespace CalreNix
                 }
 
                 //sacando codigos iva de las lineas que estén en la factura y el resumen
-                List<short> listCodigosLineas = Ped_venta_lineas.Where(X => X.codigo_iva.HasValue).Select(X => X.codigo_iva.Value).Concat(aplicarSobreTotalFacturaLinea.Keys).Distinct().ToList();
+                List<short> listCodigosLineas = Ped_venta_lineas.Where(X => X.Codigo_iva.HasValue).Select(X => X.codigo_iva.Value).Concat(aplicarSobreTotalFacturaLinea.Keys).Distinct().ToList();
 
                 // These are summaries whose code appears neither on any line nor in any extra tax;
                 // they are removed below.

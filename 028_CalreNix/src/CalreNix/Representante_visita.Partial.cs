@@ -1,4 +1,3 @@
-using SolrelorNetCoreDataDTOs.DTO;
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;

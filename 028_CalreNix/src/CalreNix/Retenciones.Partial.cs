@@ -1,4 +1,3 @@
-using SolrelorNetCoreDataDTOs.DTO;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

@@ -18,7 +18,7 @@ namespace CalreNix
     [KnownType(typeof(Centro))]
     [KnownType(typeof(Persona))]
     [Serializable]
-	public class Safata: IObjectWithChangeTracker, INotifyPropertyChanged
+	public partial class Safata: IObjectWithChangeTracker, INotifyPropertyChanged
     {      
         /// <summary>
         /// Starts true and becomes false on the first scalar property change, through

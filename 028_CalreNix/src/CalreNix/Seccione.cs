@@ -44,7 +44,7 @@ namespace CalreNix
     [KnownType(typeof(Escandallo_cabecera))]
     [KnownType(typeof(Almacene))]
     [KnownType(typeof(Param_analisis_seccion))]
-    public class Seccione : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Seccione : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
 

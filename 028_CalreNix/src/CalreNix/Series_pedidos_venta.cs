@@ -22,7 +22,7 @@ namespace CalreNix
     [KnownType(typeof(Articulo))]
     [KnownType(typeof(Persona))]
     [KnownType(typeof(Empresa))]
-    public class Series_pedidos_venta: IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Series_pedidos_venta: IObjectWithChangeTracker, INotifyPropertyChanged
     {
         private string _serie;
         private string _descripcion;

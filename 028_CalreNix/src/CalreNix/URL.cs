@@ -1,4 +1,3 @@
-using SolrelorNetCoreDataDTOs.Modelos;
 using System;
 using System.Text.Json.Serialization;
 

@@ -1,4 +1,3 @@
-using SolrelorNetCoreDataDTOs.Modelos;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -12,7 +12,6 @@ using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Xml.Serialization;
 using Mapster;
-using static CalreNix.Enumerados;
 using Globales;
 
 namespace CalreNix

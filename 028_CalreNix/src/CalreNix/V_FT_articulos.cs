@@ -1,5 +1,3 @@
-using SolrelorNetCoreDataDTOs;
-using SolrelorNetCoreDataDTOs.Extensiones;
 using Globales;
 
 

@@ -1,4 +1,3 @@
-using mapsterProxirity;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;

@@ -6,13 +6,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using DateTimeExtensions;
 using static CalreNix.V_Proyectos;
-using static CalreNix.V_Resiver_v4;
-using static CalreNix.V_VLO_Actualizaciones_Histo;
-using static CalreNix.V_VLO_Actualizaciones_HistoTemas;
-using static CalreNix.V_VLO_CRM;
-using static CalreNix.V_VLO_Diario_trabajo;
-using static CalreNix.V_VLO_Historico_Proyecto;
-using static CalreNix.V_periodos_actualizaciones;
 using System.Transactions;
 
 using System.Text.Json;

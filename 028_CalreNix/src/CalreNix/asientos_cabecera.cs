@@ -24,7 +24,7 @@ namespace CalreNix
     [KnownTypeAttribute(typeof(Cierres_caja))]
     [KnownTypeAttribute(typeof(Movs_inmovilizado))]
     [KnownTypeAttribute(typeof(Movs_monedero))]
-    public class Asientos_cabecera : IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class Asientos_cabecera : IObjectWithChangeTracker, INotifyPropertyChanged
     {
         /// <summary>
         /// Starts true and is set to false by every OnPropertyChanged call, including those from

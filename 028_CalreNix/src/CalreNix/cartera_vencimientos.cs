@@ -1,7 +1,4 @@
-using AgrocoopData;
 using CalreNix;
-using CalreNix.Comun;
-using AgrocoopNetCoreDataDTOs;
 using log4net;
 using Mapster;
 using System;
@@ -11,7 +8,6 @@ using System.Data.Entity.Infrastructure;
 using System.Runtime.Serialization;
 using System.Text.Json;
 using Globales;
-using Globales.ClassesInformes;
 
 namespace CalreNix
 {
@@ -154,22 +150,22 @@ namespace CalreNix
             // there is no default term, no accounts and no paying days.
             if (dto.PersonaNombre != null)
             {
-                ForCliente = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaNombre.Fk_forma_pago_cliente : dto.PersonaNombre.Fk_forma_pago_proveedor;
-                CtaCliente = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaNombre.Cuenta_contable_cliente : dto.PersonaNombre.Cuenta_contable_proveedor;
-                ctaefectospendientes = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaNombre.Fk_cc_efectos_pendientes_cliente : dto.PersonaNombre.Fk_cc_efectos_pendientes_proveedor;
-                DiaPago1 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaNombre.Dia_pago1 : dto.PersonaNombre.Dia_pago_prov1;
-                DiaPago2 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaNombre.Dia_pago2 : dto.PersonaNombre.Dia_pago_prov2;
-                DiaPago3 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaNombre.Dia_pago3 : dto.PersonaNombre.Dia_pago_prov3;
+                ForCliente = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaNombre.Fk_forma_pago_cliente : dto.PersonaNombre.Fk_forma_pago_proveedor;
+                CtaCliente = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaNombre.Cuenta_contable_cliente : dto.PersonaNombre.Cuenta_contable_proveedor;
+                ctaefectospendientes = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaNombre.Fk_cc_efectos_pendientes_cliente : dto.PersonaNombre.Fk_cc_efectos_pendientes_proveedor;
+                DiaPago1 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaNombre.Dia_pago1 : dto.PersonaNombre.Dia_pago_prov1;
+                DiaPago2 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaNombre.Dia_pago2 : dto.PersonaNombre.Dia_pago_prov2;
+                DiaPago3 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaNombre.Dia_pago3 : dto.PersonaNombre.Dia_pago_prov3;
             }
 
             else if (dto.PersonaEntidad != null)
             {
-                ForCliente = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaEntidad.Fk_forma_pago_cliente : dto.PersonaEntidad.Fk_forma_pago_proveedor;
-                CtaCliente = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaEntidad.Cuenta_contable_cliente : dto.PersonaEntidad.Cuenta_contable_proveedor;
-                ctaefectospendientes = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaEntidad.Fk_cc_efectos_pendientes_cliente : dto.PersonaEntidad.Fk_cc_efectos_pendientes_proveedor;
-                DiaPago1 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaEntidad.Dia_pago1 : dto.PersonaEntidad.Dia_pago_prov1;
-                DiaPago2 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaEntidad.Dia_pago2 : dto.PersonaEntidad.Dia_pago_prov2;
-                DiaPago3 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobros ? dto.PersonaEntidad.Dia_pago3 : dto.PersonaEntidad.Dia_pago_prov3;
+                ForCliente = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaEntidad.Fk_forma_pago_cliente : dto.PersonaEntidad.Fk_forma_pago_proveedor;
+                CtaCliente = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaEntidad.Cuenta_contable_cliente : dto.PersonaEntidad.Cuenta_contable_proveedor;
+                ctaefectospendientes = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaEntidad.Fk_cc_efectos_pendientes_cliente : dto.PersonaEntidad.Fk_cc_efectos_pendientes_proveedor;
+                DiaPago1 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaEntidad.Dia_pago1 : dto.PersonaEntidad.Dia_pago_prov1;
+                DiaPago2 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaEntidad.Dia_pago2 : dto.PersonaEntidad.Dia_pago_prov2;
+                DiaPago3 = dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaEntidad.Dia_pago3 : dto.PersonaEntidad.Dia_pago_prov3;
 
             }
 
@@ -200,7 +196,7 @@ namespace CalreNix
                     var venc = new cartera_vencimientos();
                     venc.id = Guid.NewGuid();
                     // Anything other than Pagos is stored as a receivable (1).
-                    venc.cobro_pago = dto.TipoVencimiento != BelteFen.TipoVencimientoCobroPagoEnum.Pagos ? 1 : 0;
+                    venc.cobro_pago = dto.TipoVencimiento != BelteFen.TipoVencimientoCobroPagoEnum.Pago ? 1 : 0;
                     venc.SerieTipoDoc = dto.SerieTipoDoc;
                     venc.serie_documento = dto.Serie_documento;
                     venc.numero_documento = dto.Numero_documento;
@@ -217,7 +213,7 @@ namespace CalreNix
                     venc.Fk_representante2 = dto.Fk_representante2;
                     venc.Fk_cuenta_cliente = dto.Fk_cuenta_banco_cliente;
                     venc.Fk_cuenta_banco_empresa = Fk_cuenta_banco_empresa;
-                    if (dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Pagos)
+                    if (dto.TipoVencimiento == BelteFen.TipoVencimientoCobroPagoEnum.Pago)
                     {
                         venc.Fk_cc_cliente = CtaCliente;
                         // With pending bills, the person's pending-bills account is used as the

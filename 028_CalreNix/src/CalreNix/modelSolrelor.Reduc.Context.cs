@@ -60,7 +60,7 @@ public partial class Facturas_venta : IObjectWithChangeTracker, INotifyPropertyC
 				g.Key,
 				g.First().Impuesto?.Descripcion,
 				Codigo_cliente,
-				esCompra: false))];
+				compra: false))];
 
 	public void ActualizaTotalesFactura()
 	{

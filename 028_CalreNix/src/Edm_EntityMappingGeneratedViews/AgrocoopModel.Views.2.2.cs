@@ -14,7 +14,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// the views from the model as a whole instead of editing one by one. The compiler sees only
     /// strings, so any mismatch shows up at runtime, not at build time.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : EntityViewContainer
     {
         /// <summary>
         /// Builds the view for purchase contract lines, the widest in this container. That width is

@@ -5,7 +5,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// <summary>
     /// Edm_EntityMappingGeneratedViews.ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD is used for configuring mapping metadata. You do not directly access this type.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
         /// No Metadata Documentation available.

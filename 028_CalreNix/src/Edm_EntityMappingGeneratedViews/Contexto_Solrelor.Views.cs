@@ -7,7 +7,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// entity property means changing the strings here too, so both sides stay in step with the
     /// model.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
     {
         
         /// <summary>

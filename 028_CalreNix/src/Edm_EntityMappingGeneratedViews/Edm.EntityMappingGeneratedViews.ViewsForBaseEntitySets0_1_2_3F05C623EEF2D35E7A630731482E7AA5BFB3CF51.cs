@@ -9,7 +9,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// model, store model and mapping. A schema change that is not mirrored in these views makes
     /// view validation fail when the context first loads.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
         /// This method returns the view for the PedidosVentas entity set as a key/value pair: the

@@ -6,7 +6,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// <summary>
     /// Object containing a list of cell views for this EntityContainer.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
     {
         private System.Collections.Generic.KeyValuePair<string, string> GetView407()
         {

@@ -5,7 +5,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// match the current model and mapping. After any change to the model or mapping, this file has
     /// to be regenerated as a whole. Hand-editing only the query leaves the hash stale.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : global::System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : global::System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
         /// gets view for Entities.AlbaranesCompraLineas

@@ -3,7 +3,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// <summary>
     /// <para>Holds the generated mapping view for the storage EntitySet SolrelorModelStoreContainer.AlbaranesCompraLineasRepartos.</para>
     /// </summary>
-    public sealed class ViewsForBaseEntitySets5C849CBA7EC64DFC666C4B2AEA665B0C47F481B43BE073858B32E8F95BF11C17 : global::System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySets5C849CBA7EC64DFC666C4B2AEA665B0C47F481B43BE073858B32E8F95BF11C17 : global::System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
         /// <para>Gets the Entity SQL view definition for the SolrelorModelStoreContainer.AlbaranesCompraLineasRepartos EntitySet.</para>

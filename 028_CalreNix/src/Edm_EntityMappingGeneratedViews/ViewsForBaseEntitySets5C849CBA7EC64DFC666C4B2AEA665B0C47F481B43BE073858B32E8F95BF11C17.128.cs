@@ -7,7 +7,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// state; its long name should be kept as it stands, since it is produced together with the
     /// view text and is not meant to be chosen by hand.
     /// </summary>
-    public sealed class ViewsForBaseEntitySets5C849CBA7EC64DFC666C4B2AEA665B0C47F481B43BE073858B32E8F95BF11C17 : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySets5C849CBA7EC64DFC666C4B2AEA665B0C47F481B43BE073858B32E8F95BF11C17 : System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
         /// This method builds the text of one view and pairs it with the extent it belongs to. It

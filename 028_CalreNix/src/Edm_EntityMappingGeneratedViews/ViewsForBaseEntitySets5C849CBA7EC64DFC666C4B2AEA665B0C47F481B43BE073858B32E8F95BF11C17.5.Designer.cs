@@ -3,7 +3,7 @@ namespace Edm_EntityMappingGeneratedViews
     using System.Data.Mapping;
     using System.Collections.Generic;
 
-    public sealed class ViewsForBaseEntitySets5C849CBA7EC64DFC666C4B2AEA665B0C47F481B43BE073858B32E8F95BF11C17 : EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySets5C849CBA7EC64DFC666C4B2AEA665B0C47F481B43BE073858B32E8F95BF11C17 : EntityViewContainer
     {
         private KeyValuePair<string, string> GetView1139()
         {

@@ -8,7 +8,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// pairs are only meaningful together with the mapping they were produced from: if the model
     /// changes and these strings do not, the views and the mapping no longer agree.
     /// </summary>
-    public sealed class ViewsForBaseEntitySets5C849CBA7EC64DFC666C4B2AEA665B0C47F481B43BE073858B32E8F95BF11C17 : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySets5C849CBA7EC64DFC666C4B2AEA665B0C47F481B43BE073858B32E8F95BF11C17 : System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
         /// Builds the Inventario_cabecera store rows from Entities.Inventario_cabecera with a

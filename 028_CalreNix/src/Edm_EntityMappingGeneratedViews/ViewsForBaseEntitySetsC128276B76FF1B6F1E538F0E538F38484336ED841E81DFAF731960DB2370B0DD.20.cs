@@ -10,7 +10,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// conceptual entity set and rebuilds the matching store-table row from it. The three methods
     /// share one pattern: build the text, then pair it with the store extent name it belongs to.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : EntityViewContainer
     {
         /// <summary>
         /// Within this class nothing calls this method, so the analyzer's rule about uncalled

@@ -3,7 +3,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// <summary>
     /// Represents mapping and metadata information for a collection of EntitySets that make up a conceptual model.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : System.Data.Mapping.EntityViewContainer
     {
         // Summary:
         //     gets a view by extent

@@ -10,7 +10,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// or set name changes in either model. A hand edit that no longer matches the model leaves the
     /// two out of step.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : EntityViewContainer
     {
         /// <summary>
         /// Returns the query view for one entity set as a pair: the set's qualified name and the

@@ -6,7 +6,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// entity set it produces. V_ArchivosRVC and V_EscandallosCabecera each have a pair here, one
     /// view per direction, and both views of a pair must change together.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
         /// Builds the conceptual view for V_PresVentaLineas, which materializes quote lines with

@@ -9,7 +9,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// first loads. Every column and property name is written out in full, so any change to the
     /// model or the store schema requires this class to be regenerated.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC128276B76FF1B6F1E538F0E538F38484336ED841E81DFAF731960DB2370B0DD : EntityViewContainer
     {
         /// <summary>
         /// Builds the query view for the PedidosVentaLineas set. It returns the set name together

@@ -11,7 +11,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// edit to one string that no longer matches the model can leave queries or updates mapped to
     /// columns that no longer line up.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : EntityViewContainer
     {
         /// <summary>
         /// Builds the store-side view for the PedidosCompraDiario table extent, expressed in terms

@@ -14,7 +14,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// store model changes (a column is added, removed, renamed or retyped) this text must be
     /// regenerated together with the model, or the two will not agree.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : EntityViewContainer
     {
         /// <summary>
         /// Builds the Entity SQL that fills the SolrelorModelStoreContainer.V_ArticulosNombre entity

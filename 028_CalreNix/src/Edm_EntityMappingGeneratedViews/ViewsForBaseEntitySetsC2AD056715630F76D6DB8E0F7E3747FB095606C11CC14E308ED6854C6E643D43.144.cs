@@ -6,7 +6,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// run time. Every column named here must therefore match the conceptual entity type and the
     /// store view exactly, or loading the view fails.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
         /// Returns one pair for the entity set. The key is the container-qualified set name and the

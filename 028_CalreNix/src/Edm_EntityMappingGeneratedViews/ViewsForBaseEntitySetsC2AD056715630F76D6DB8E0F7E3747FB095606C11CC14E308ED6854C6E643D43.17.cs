@@ -9,7 +9,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// type's constructor order; if the model or the table gains, loses or reorders a column, these
     /// strings no longer match and must be regenerated together rather than edited by hand.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
         /// Builds the view that fills the store set Facturas_venta from the conceptual set

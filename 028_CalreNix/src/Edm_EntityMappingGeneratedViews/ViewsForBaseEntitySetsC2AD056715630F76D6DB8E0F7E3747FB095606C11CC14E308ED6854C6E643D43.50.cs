@@ -16,7 +16,7 @@ namespace Edm_EntityMappingGeneratedViews
     /// with the conceptual model, the store model and the mapping. If a column or property is
     /// added, renamed or retyped in the model, this view no longer describes the table.
     /// </summary>
-    public sealed class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
+    public sealed partial class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
         /// Returns the pair (entity set name, Entity SQL view). The key must name the set as the

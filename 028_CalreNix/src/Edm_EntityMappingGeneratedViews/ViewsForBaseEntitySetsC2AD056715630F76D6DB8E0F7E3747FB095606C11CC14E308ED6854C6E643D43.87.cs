@@ -10,7 +10,7 @@ namespace Edm_EntityMappingGeneratedViews
     using System.Data.Entity.Infrastructure;
     
     ///Mapping Views;
-    public sealed class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer {
+    public sealed partial class ViewsForBaseEntitySetsC2AD056715630F76D6DB8E0F7E3747FB095606C11CC14E308ED6854C6E643D43 : System.Data.Mapping.EntityViewContainer {
 
         /// <summary>
         /// <EntitySetMapping Name="PedidosVentaLineas"><EntityTypeMapping TypeName="SolrelorModel.PedidosVentaLinea"><MappingFragment StoreEntitySet="PedidosVentaLineas">

@@ -199,22 +199,22 @@ namespace CalreNix.TPV
             {
                 // A missing type is stored as a percentage, so the switch below always has a type.
                 if (DTO.Tipo_calculo_dto1 == null)
-                    DTO.Tipo_calculo_dto1 = (byte)DtoComisionEnum.Porcentaje;
+                    DTO.Tipo_calculo_dto1 = (byte)TipoComisionEnum.Porcentaje;
 
                 if (DTO.Tipo_calculo_dto1 != null)
                     switch (DTO.Tipo_calculo_dto1)
                     {
-                        case (byte)DtoComisionEnum.Importe:
+                        case (byte)TipoComisionEnum.Importe:
                             DTO.Importe_dto1 = DTO.Valor_dto1;
                             break;
 
-                        case (byte)DtoComisionEnum.Porcentaje:
+                        case (byte)TipoComisionEnum.Porcentaje:
                             // A percentage of the amount passed in; in the retail-price path this
                             // is the tax-included amount.
                             DTO.Importe_dto1 = (importe * DTO.Valor_dto1) / factor100;
                             break;
 
-                        case (byte)DtoComisionEnum.Lineal:
+                        case (byte)TipoComisionEnum.ImportePorUnidad:
                             // Lineal means a fixed amount per unit.
                             DTO.Importe_dto1 = DTO.Valor_dto1 * DTO.Cantidad;
                             break;
@@ -232,16 +232,16 @@ namespace CalreNix.TPV
             if (DTO.Valor_dto2 != null && DTO.Valor_dto2 != 0)
             {
                 if (DTO.Tipo_calculo_dto2 == null)
-                    DTO.Tipo_calculo_dto2 = (byte)DtoComisionEnum.Porcentaje;
+                    DTO.Tipo_calculo_dto2 = (byte)TipoComisionEnum.Porcentaje;
 
                 if (DTO.Tipo_calculo_dto2 != null)
                     switch (DTO.Tipo_calculo_dto2)
                     {
-                        case (byte)DtoComisionEnum.Importe:
+                        case (byte)TipoComisionEnum.Importe:
                             DTO.Importe_dto2 = DTO.Valor_dto2;
                             break;
 
-                        case (byte)DtoComisionEnum.Porcentaje:
+                        case (byte)TipoComisionEnum.Porcentaje:
                             // Only an application of 0 cascades discount 2 on the amount left
                             // after discount 1; null or any other value applies it to the full
                             // amount.
@@ -256,7 +256,7 @@ namespace CalreNix.TPV
                             }
                             break;
 
-                        case (byte)DtoComisionEnum.Lineal:
+                        case (byte)TipoComisionEnum.ImportePorUnidad:
                             DTO.Importe_dto2 = DTO.Valor_dto2 * DTO.Cantidad;
                             break;
                     }
@@ -350,7 +350,7 @@ namespace CalreNix.TPV
                     importe = ((importeBase*comision)/factor100).Round(decimales);
                     break;
 
-                case TipoComisionEnum.Lineal:
+                case TipoComisionEnum.ImportePorUnidad:
                     importe = (comision*DTO.Cantidad).Round(decimales);
                     break;
 

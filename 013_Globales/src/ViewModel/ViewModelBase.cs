@@ -1,0 +1,21 @@
+using System.ComponentModel;
+
+namespace Globales.ViewModel
+{
+    /// <summary>
+    /// Base de los modelos de vista: avisa de los cambios de sus propiedades.
+    /// </summary>
+    public abstract class ViewModelBase : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            var handler = PropertyChanged;
+            if (handler != null)
+            {
+                handler(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Specialized;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace CalreNix
+{
+    // Relaciones de Campañas que las entidades relacionadas usan en sus correcciones de
+    // asociación y que las partes de esta clase no declaran.
+    public partial class Campañas
+    {
+        [DataMember]
+        [XmlIgnore]
+        public TrackableCollection<Contratos_compra> Contratos_compra
+        {
+            get
+            {
+                if (_contratos_compra == null)
+                {
+                    _contratos_compra = new TrackableCollection<Contratos_compra>();
+                    _contratos_compra.CollectionChanged += FixupContratos_compra;
+                }
+                return _contratos_compra;
+            }
+            set
+            {
+                if (!ReferenceEquals(_contratos_compra, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_contratos_compra != null)
+                    {
+                        _contratos_compra.CollectionChanged -= FixupContratos_compra;
+                    }
+                    _contratos_compra = value;
+                    if (_contratos_compra != null)
+                    {
+                        _contratos_compra.CollectionChanged += FixupContratos_compra;
+                    }
+                    OnNavigationPropertyChanged("Contratos_compra");
+                }
+            }
+        }
+        private TrackableCollection<Contratos_compra> _contratos_compra;
+
+        private void FixupContratos_compra(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (e.NewItems != null)
+            {
+                foreach (Contratos_compra item in e.NewItems)
+                {
+                    item.Campañas = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Contratos_compra", item);
+                    }
+                }
+            }
+
+            if (e.OldItems != null)
+            {
+                foreach (Contratos_compra item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Campañas, this))
+                    {
+                        item.Campañas = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Contratos_compra", item);
+                    }
+                }
+            }
+        }
+
+        [DataMember]
+        [XmlIgnore]
+        public TrackableCollection<Denom_origen_variedad_limites> Denom_origen_variedad_limites
+        {
+            get
+            {
+                if (_denom_origen_variedad_limites == null)
+                {
+                    _denom_origen_variedad_limites = new TrackableCollection<Denom_origen_variedad_limites>();
+                    _denom_origen_variedad_limites.CollectionChanged += FixupDenom_origen_variedad_limites;
+                }
+                return _denom_origen_variedad_limites;
+            }
+            set
+            {
+                if (!ReferenceEquals(_denom_origen_variedad_limites, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_denom_origen_variedad_limites != null)
+                    {
+                        _denom_origen_variedad_limites.CollectionChanged -= FixupDenom_origen_variedad_limites;
+                    }
+                    _denom_origen_variedad_limites = value;
+                    if (_denom_origen_variedad_limites != null)
+                    {
+                        _denom_origen_variedad_limites.CollectionChanged += FixupDenom_origen_variedad_limites;
+                    }
+                    OnNavigationPropertyChanged("Denom_origen_variedad_limites");
+                }
+            }
+        }
+        private TrackableCollection<Denom_origen_variedad_limites> _denom_origen_variedad_limites;
+
+        private void FixupDenom_origen_variedad_limites(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (e.NewItems != null)
+            {
+                foreach (Denom_origen_variedad_limites item in e.NewItems)
+                {
+                    item.Campañas = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Denom_origen_variedad_limites", item);
+                    }
+                }
+            }
+
+            if (e.OldItems != null)
+            {
+                foreach (Denom_origen_variedad_limites item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Campañas, this))
+                    {
+                        item.Campañas = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Denom_origen_variedad_limites", item);
+                    }
+                }
+            }
+        }
+
+    }
+}

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace CalreNix
+{
+    // Entidad con seguimiento propio de la tabla o vista Expedientes_pliegos_condiciones: columnas de las vistas de
+    // correspondencia del modelo y relaciones con las entidades que la nombran.
+    [DataContract(IsReference = true)]
+    [Serializable]
+    public partial class Expedientes_pliegos_condiciones : IObjectWithChangeTracker, INotifyPropertyChanged
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public Guid Id
+        {
+            get { return _id; }
+            set
+            {
+                if (_id != value)
+                {
+                    _id = value;
+                    OnPropertyChanged("Id");
+                }
+            }
+        }
+        private Guid _id;
+
+        [DataMember]
+        public Int16? Fk_DO
+        {
+            get { return _fk_DO; }
+            set
+            {
+                if (_fk_DO != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fk_DO", _fk_DO);
+                    _fk_DO = value;
+                    OnPropertyChanged("Fk_DO");
+                }
+            }
+        }
+        private Int16? _fk_DO;
+
+        [DataMember]
+        public DateTime? Fecha_inicio
+        {
+            get { return _fecha_inicio; }
+            set
+            {
+                if (_fecha_inicio != value)
+                {
+                    _fecha_inicio = value;
+                    OnPropertyChanged("Fecha_inicio");
+                }
+            }
+        }
+        private DateTime? _fecha_inicio;
+
+        [DataMember]
+        public String Texto
+        {
+            get { return _texto; }
+            set
+            {
+                if (_texto != value)
+                {
+                    _texto = value;
+                    OnPropertyChanged("Texto");
+                }
+            }
+        }
+        private String _texto;
+
+        #endregion
+
+        #region Navigation Properties
+
+        #endregion
+
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        [XmlIgnore]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        // Se engancha al ObjectStateChanging de la entidad principal: al borrarla, se borra esta.
+        internal void HandleCascadeDelete(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                this.MarkAsDeleted();
+            }
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        #endregion
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Specialized;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace CalreNix
+{
+    // Relaciones de Op_operaciones_operarios que las entidades relacionadas usan en sus correcciones de
+    // asociación y que las partes de esta clase no declaran.
+    public partial class Op_operaciones_operarios
+    {
+        [DataMember]
+        [XmlIgnore]
+        public Operario Operario
+        {
+            get { return _operario; }
+            set
+            {
+                if (!ReferenceEquals(_operario, value))
+                {
+                    var previousValue = _operario;
+                    _operario = value;
+                    FixupOperario(previousValue);
+                    OnNavigationPropertyChanged("Operario");
+                }
+            }
+        }
+        private Operario _operario;
+
+        private void FixupOperario(Operario previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (previousValue != null && previousValue.Op_operaciones_operarios.Contains(this))
+            {
+                previousValue.Op_operaciones_operarios.Remove(this);
+            }
+
+            if (Operario != null && !Operario.Op_operaciones_operarios.Contains(this))
+            {
+                Operario.Op_operaciones_operarios.Add(this);
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Operario")
+                    && ReferenceEquals(ChangeTracker.OriginalValues["Operario"], Operario))
+                {
+                    ChangeTracker.OriginalValues.Remove("Operario");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Operario", previousValue);
+                }
+                if (Operario != null && !Operario.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Operario.StartTracking();
+                }
+            }
+        }
+
+    }
+}

@@ -1,0 +1,373 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace CalreNix
+{
+    // Entidad con seguimiento propio de la tabla o vista Ps_calidad_lineas: columnas de las vistas de
+    // correspondencia del modelo y relaciones con las entidades que la nombran.
+    [DataContract(IsReference = true)]
+    [KnownType(typeof(Ps_calidad))]
+    [Serializable]
+    public partial class Ps_calidad_lineas : IObjectWithChangeTracker, INotifyPropertyChanged
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public Guid Id
+        {
+            get { return _id; }
+            set
+            {
+                if (_id != value)
+                {
+                    _id = value;
+                    OnPropertyChanged("Id");
+                }
+            }
+        }
+        private Guid _id;
+
+        [DataMember]
+        public Guid? Fk_cabecera
+        {
+            get { return _fk_cabecera; }
+            set
+            {
+                if (_fk_cabecera != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fk_cabecera", _fk_cabecera);
+                    _fk_cabecera = value;
+                    OnPropertyChanged("Fk_cabecera");
+                }
+            }
+        }
+        private Guid? _fk_cabecera;
+
+        [DataMember]
+        public short? Orden
+        {
+            get { return _orden; }
+            set
+            {
+                if (_orden != value)
+                {
+                    _orden = value;
+                    OnPropertyChanged("Orden");
+                }
+            }
+        }
+        private short? _orden;
+
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+        private string _descripcion;
+
+        [DataMember]
+        public string Fk_articulo
+        {
+            get { return _fk_articulo; }
+            set
+            {
+                if (_fk_articulo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fk_articulo", _fk_articulo);
+                    _fk_articulo = value;
+                    OnPropertyChanged("Fk_articulo");
+                }
+            }
+        }
+        private string _fk_articulo;
+
+        [DataMember]
+        public decimal? Cantidad_total_kg
+        {
+            get { return _cantidad_total_kg; }
+            set
+            {
+                if (_cantidad_total_kg != value)
+                {
+                    _cantidad_total_kg = value;
+                    OnPropertyChanged("Cantidad_total_kg");
+                }
+            }
+        }
+        private decimal? _cantidad_total_kg;
+
+        [DataMember]
+        public decimal? Cantidad_muestra_linea
+        {
+            get { return _cantidad_muestra_linea; }
+            set
+            {
+                if (_cantidad_muestra_linea != value)
+                {
+                    _cantidad_muestra_linea = value;
+                    OnPropertyChanged("Cantidad_muestra_linea");
+                }
+            }
+        }
+        private decimal? _cantidad_muestra_linea;
+
+        [DataMember]
+        public string Unidad
+        {
+            get { return _unidad; }
+            set
+            {
+                if (_unidad != value)
+                {
+                    _unidad = value;
+                    OnPropertyChanged("Unidad");
+                }
+            }
+        }
+        private string _unidad;
+
+        [DataMember]
+        public decimal? Cantidad
+        {
+            get { return _cantidad; }
+            set
+            {
+                if (_cantidad != value)
+                {
+                    _cantidad = value;
+                    OnPropertyChanged("Cantidad");
+                }
+            }
+        }
+        private decimal? _cantidad;
+
+        [DataMember]
+        public decimal? Porcentaje
+        {
+            get { return _porcentaje; }
+            set
+            {
+                if (_porcentaje != value)
+                {
+                    _porcentaje = value;
+                    OnPropertyChanged("Porcentaje");
+                }
+            }
+        }
+        private decimal? _porcentaje;
+
+        [DataMember]
+        public decimal? Cantidad_submuestra
+        {
+            get { return _cantidad_submuestra; }
+            set
+            {
+                if (_cantidad_submuestra != value)
+                {
+                    _cantidad_submuestra = value;
+                    OnPropertyChanged("Cantidad_submuestra");
+                }
+            }
+        }
+        private decimal? _cantidad_submuestra;
+
+        [DataMember]
+        public string Unidad_submuestra
+        {
+            get { return _unidad_submuestra; }
+            set
+            {
+                if (_unidad_submuestra != value)
+                {
+                    _unidad_submuestra = value;
+                    OnPropertyChanged("Unidad_submuestra");
+                }
+            }
+        }
+        private string _unidad_submuestra;
+
+        [DataMember]
+        public decimal? Precio
+        {
+            get { return _precio; }
+            set
+            {
+                if (_precio != value)
+                {
+                    _precio = value;
+                    OnPropertyChanged("Precio");
+                }
+            }
+        }
+        private decimal? _precio;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        [XmlIgnore]
+        public Ps_calidad Ps_calidad
+        {
+            get { return _ps_calidad; }
+            set
+            {
+                if (!ReferenceEquals(_ps_calidad, value))
+                {
+                    var previousValue = _ps_calidad;
+                    _ps_calidad = value;
+                    FixupPs_calidad(previousValue);
+                    OnNavigationPropertyChanged("Ps_calidad");
+                }
+            }
+        }
+        private Ps_calidad _ps_calidad;
+
+        #endregion
+
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        [XmlIgnore]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        // Se engancha al ObjectStateChanging de la entidad principal: al borrarla, se borra esta.
+        internal void HandleCascadeDelete(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                this.MarkAsDeleted();
+            }
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            Ps_calidad = null;
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupPs_calidad(Ps_calidad previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (previousValue != null && previousValue.Ps_calidad_lineas.Contains(this))
+            {
+                previousValue.Ps_calidad_lineas.Remove(this);
+            }
+
+            if (Ps_calidad != null)
+            {
+                if (!Ps_calidad.Ps_calidad_lineas.Contains(this))
+                {
+                    Ps_calidad.Ps_calidad_lineas.Add(this);
+                }
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Ps_calidad")
+                    && ReferenceEquals(ChangeTracker.OriginalValues["Ps_calidad"], Ps_calidad))
+                {
+                    ChangeTracker.OriginalValues.Remove("Ps_calidad");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Ps_calidad", previousValue);
+                }
+                if (Ps_calidad != null && !Ps_calidad.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Ps_calidad.StartTracking();
+                }
+            }
+        }
+
+        #endregion
+    }
+}

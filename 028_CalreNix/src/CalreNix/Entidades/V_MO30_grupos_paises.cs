@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace CalreNix
+{
+    // Entidad con seguimiento propio de la tabla o vista V_MO30_grupos_paises: columnas de las vistas de
+    // correspondencia del modelo y relaciones con las entidades que la nombran.
+    [DataContract(IsReference = true)]
+    [Serializable]
+    public partial class V_MO30_grupos_paises : IObjectWithChangeTracker, INotifyPropertyChanged
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public int Campanya
+        {
+            get { return _campanya; }
+            set
+            {
+                if (_campanya != value)
+                {
+                    _campanya = value;
+                    OnPropertyChanged("Campanya");
+                }
+            }
+        }
+        private int _campanya;
+
+        [DataMember]
+        public string Desc_grupo
+        {
+            get { return _desc_grupo; }
+            set
+            {
+                if (_desc_grupo != value)
+                {
+                    _desc_grupo = value;
+                    OnPropertyChanged("Desc_grupo");
+                }
+            }
+        }
+        private string _desc_grupo;
+
+        [DataMember]
+        public decimal Comercializado_total
+        {
+            get { return _comercializado_total; }
+            set
+            {
+                if (_comercializado_total != value)
+                {
+                    _comercializado_total = value;
+                    OnPropertyChanged("Comercializado_total");
+                }
+            }
+        }
+        private decimal _comercializado_total;
+
+        [DataMember]
+        public decimal Comercializado_conv
+        {
+            get { return _comercializado_conv; }
+            set
+            {
+                if (_comercializado_conv != value)
+                {
+                    _comercializado_conv = value;
+                    OnPropertyChanged("Comercializado_conv");
+                }
+            }
+        }
+        private decimal _comercializado_conv;
+
+        [DataMember]
+        public decimal Comercializado_eco
+        {
+            get { return _comercializado_eco; }
+            set
+            {
+                if (_comercializado_eco != value)
+                {
+                    _comercializado_eco = value;
+                    OnPropertyChanged("Comercializado_eco");
+                }
+            }
+        }
+        private decimal _comercializado_eco;
+
+        [DataMember]
+        public decimal Precio_conv
+        {
+            get { return _precio_conv; }
+            set
+            {
+                if (_precio_conv != value)
+                {
+                    _precio_conv = value;
+                    OnPropertyChanged("Precio_conv");
+                }
+            }
+        }
+        private decimal _precio_conv;
+
+        [DataMember]
+        public decimal Precio_eco
+        {
+            get { return _precio_eco; }
+            set
+            {
+                if (_precio_eco != value)
+                {
+                    _precio_eco = value;
+                    OnPropertyChanged("Precio_eco");
+                }
+            }
+        }
+        private decimal _precio_eco;
+
+        #endregion
+
+        #region Navigation Properties
+
+        #endregion
+
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        [XmlIgnore]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        // Se engancha al ObjectStateChanging de la entidad principal: al borrarla, se borra esta.
+        internal void HandleCascadeDelete(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                this.MarkAsDeleted();
+            }
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        #endregion
+    }
+}
