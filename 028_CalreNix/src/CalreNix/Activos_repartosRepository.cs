@@ -4,9 +4,7 @@ using Mapster;
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using GlobalesServicios;
 using System.Data.Objects.SqlClient;
-using Globales.ObjGlobales;
 using System.Data.Objects;
 using BeldeDexEntities;
 

@@ -69,11 +69,11 @@ namespace CalreNix
                 .Select(lin => new
                 {
                     codigo_iva = (short?)lin.Key,
-                    Importe_iva_incluido = (decimal?)lin.Sum(l => (decimal?)l.Importe_iva_incluido),
+                    Importe_iva_incluido = (decimal?)lin.Sum(l => (decimal?)l.Importe_impuestos_incluidos),
                     Importe_dto1 = (decimal?)lin.Sum(l => (decimal?)l.Importe_dto1),
                     Importe_dto2 = (decimal?)lin.Sum(l => (decimal?)l.Importe_dto2),
-                    Imp_dto_pp = (decimal?)lin.Sum(l => (decimal?)l.Dto_pp),
-                    Imp_dto_esp = (decimal?)lin.Sum(l => (decimal?)l.Dto_esp),
+                    Imp_dto_pp = (decimal?)lin.Sum(l => (decimal?)l.Imp_dto_pp),
+                    Imp_dto_esp = (decimal?)lin.Sum(l => (decimal?)l.Imp_dto_esp),
                     Importe_neto = (decimal?)lin.Sum(l => (decimal?)l.Importe_neto),
                     Valor_iva = lin.Max(x => x.Valor_iva),
                     Valor_recargo = lin.Max(x => x.Valor_recargo),
@@ -89,19 +89,19 @@ namespace CalreNix
             // and that key is later matched against VAT codes and can create its own breakdown
             // row.
             var queryImpuestos = Alb_compra_lineas.SelectMany(lin => lin.Alb_compra_lineas_impuestos)
-                .Where(x => x.Inc_precio == true)
-                .GroupBy(x => x.Codigo_imp)
+                .Where(x => RepercuteAlTotal(x) && x.Codigo_iva != null)
+                .GroupBy(x => x.Codigo_iva.Value)
                 .ToDictionary(x => x.Key,
                               x => new {
-                                  Base = x.Sum(y => y.Base),
-                                  Cuota = x.Sum(y => y.Cuota),
-                                  Porcen = x.Sum(y=> y.Porcen),
-                                  Porcen_recargo = x.Sum(y=> y.Porcen_recargo),
-                                  Porcen_recargo_provi = x.Sum(y => y.Porcen_recargo_provi),
-                                  Valor_iva = x.Max(y => y.Alb_compra_lineas.Valor_iva),
-                                  Valor_recargo = x.Max(y => y.Alb_compra_lineas.Valor_recargo),
-                                  Valor_irpf = x.Max(y => y.Alb_compra_lineas.Valor_irpf),
-                                  Aplicacion_irpf = (byte?)x.Max(y => y.Alb_compra_lineas.Aplicacion_irpf)
+                                  Base = x.Sum(y => y.Importe_base.GetValueOrDefault()),
+                                  Cuota = x.Sum(y => y.Importe_iva),
+                                  Porcen = x.Sum(y=> y.Valor_impuesto),
+                                  Porcen_recargo = x.Sum(y=> y.Valor_recargo),
+                                  //Porcen_recargo_provi = x.Sum(y => y.Porcen_recargo_provi),
+                                  Valor_iva = x.Max(y => y.Valor_iva),
+                                  Valor_recargo = x.Max(y => y.Valor_recargo),
+                                  Valor_irpf = x.Max(y => y.Valor_irpf),
+                                  Aplicacion_irpf = (byte?)x.Max(y => y.Aplicacion_irpf)
                               });
 
             if (query.Count > 0)
@@ -251,10 +251,10 @@ namespace CalreNix
                     }
                 }
 
-                // This step runs after the per-code loop, so a tax code equal to a VAT code
-                // overwrites that row entirely with only the included tax's figures. Entries whose
+                // VAT codes that only the included taxes carry get a row of their own; codes of the
+                // lines already took the tax base in the per-code loop. Entries whose
                 // base is zero or negative are skipped.
-                foreach (var kv in queryImpuestos.Where(x => x.Value.Base > 0).ToList())
+                foreach (var kv in queryImpuestos.Where(x => x.Value.Base > 0 && !query.Any(q => q.codigo_iva == x.Key)).ToList())
                 {
                     var datImp = kv.Value;
                     int decimalesImp = Extensores.ToInt(divisa.Decimales_importes);

@@ -43,9 +43,9 @@ namespace CalreNix
             // dropped, so they get no row.
             var query = this.Alb_venta_lineas.GroupBy(col => col.Codigo_iva).Select(x => new
             {
-                x.FirstOrDefault().codigo_iva,
+                codigo_iva = x.FirstOrDefault().Codigo_iva,
                 Importe_base = x.Sum(y => y.Importe_base),
-                Importe_iva_incluido = x.Sum(y => y.Importe_iva_incluido),
+                Importe_iva_incluido = x.Sum(y => y.Importe_impuestos_incluidos),
                 Importe_dto1 = x.Sum(y => y.Importe_dto1),
                 Importe_dto2 = x.Sum(y => y.Importe_dto2),
                 Imp_dto_pp = x.Sum(y => y.Imp_dto_pp),
@@ -62,24 +62,24 @@ namespace CalreNix
                 Valor_irpf = x.Max(y => y.Valor_irpf)
             }).Where(y => y.Importe_total_linea != 0 || y.Importe_recargo != 0 || y.Importe_neto != 0 || y.Importe_iva_incluido != 0 || y.Importe_iva != 0 || y.Importe_base != 0 || y.Importe_irpf != 0).OrderBy(y => y.codigo_iva).ToList();
 
-            // Extra line taxes are grouped by their own codigo_iva, which can differ from the code
-            // of their line. Entries where both valor and importe are zero are skipped. The rates
-            // are taken from the owning line.
+            // Extra line taxes are grouped by their own Codigo_iva, which can differ from the code
+            // of their line. Entries without one, or where both Valor_impuesto and Importe_base are zero, are skipped. The rates
+            // are the taxes' own.
             var impuestosAgrupados =
                 this.Alb_venta_lineas.SelectMany(l => l.Alb_venta_lineas_impuestos)
-                .Where(i => i.valor != 0 || i.importe != 0)
-                .GroupBy(cond => cond.codigo_iva)
+                .Where(i => (i.Valor_impuesto != 0 || i.Importe_base != 0) && i.Codigo_iva != null)
+                .GroupBy(cond => cond.Codigo_iva.Value)
                 .ToDictionary(cond => cond.Key, cond => new
                 {
-                    Base = cond.Sum(d => d.importe),
-                    Iva = cond.Sum(d => d.importe_iva_incluido.GetValueOrDefault() - d.importe),
-                    Recargo = cond.Sum(d => d.importe_recargo.GetValueOrDefault()),
-                    Irpf = cond.Sum(d => d.importe_irpf.GetValueOrDefault()),
-                    Total = cond.Sum(d => d.importe_iva_incluido.GetValueOrDefault()),
-                    Valor_iva = cond.Max(d => d.Alb_venta_lineas.Valor_iva),
-                    Valor_recargo = cond.Max(d => d.Alb_venta_lineas.Valor_recargo),
-                    Valor_irpf = cond.Max(d => d.Alb_venta_lineas.Valor_irpf),
-                    Aplicacion_irpf = cond.Max(i => i.aplicacion_irpf)
+                    Base = cond.Sum(d => d.Importe_base.GetValueOrDefault()),
+                    Iva = cond.Sum(d => d.Importe_iva.GetValueOrDefault()),
+                    Recargo = cond.Sum(d => d.Importe_recargo.GetValueOrDefault()),
+                    Irpf = cond.Sum(d => d.Importe_irpf.GetValueOrDefault()),
+                    Total = cond.Sum(d => d.Importe_total.GetValueOrDefault()),
+                    Valor_iva = cond.Max(d => d.Valor_iva),
+                    Valor_recargo = cond.Max(d => d.Valor_recargo),
+                    Valor_irpf = cond.Max(d => d.Valor_irpf),
+                    Aplicacion_irpf = cond.Max(i => i.Aplicacion_irpf)
                 });
 
             if (query.Count > 0)
@@ -352,7 +352,7 @@ namespace CalreNix
                 }
 
                 //LISTA DE CODIGOS ANTES DE LA FiLTRACION
-                List<short> anterior = this.Alb_venta_lineas.Where(cond => cond.Codigo_iva != null).Select(cond => cond.codigo_iva.Value).Concat(impuestosAgrupados.Keys).Distinct().ToList();
+                List<short> anterior = this.Alb_venta_lineas.Where(cond => cond.Codigo_iva != null).Select(cond => cond.Codigo_iva.Value).Concat(impuestosAgrupados.Keys).Distinct().ToList();
 
                 //SE BORRAN LOS QUE NO TENGAN LINEAS, SOLO SE BORRAN AQUELLOS QUE EXISTEN EN ALBIVA
                 foreach (var codigo in this.Alb_venta_ivas.Select(key => key.Codigo_iva).Distinct().ToList().Where(cond => !anterior.Contains(cond)).ToList())

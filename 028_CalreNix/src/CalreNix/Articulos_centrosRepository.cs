@@ -12,7 +12,6 @@ using System.Transactions;
 
 
 using Globales;
-using GlobalesServicios;
 
 using CalreNix;
 

@@ -26,11 +26,11 @@ namespace CalreNix
         #endregion
 
         #region Funciones del repository
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
 
 
-        public Articulos_codigos_barrasRepository(System.Data.Objects.ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public Articulos_codigos_barrasRepository(System.Data.Objects.ObjectContext context, Globales.VariablesServicio aux)
             : base(context)
         {
             variablesConexion = aux;

@@ -64,11 +64,11 @@ namespace CalreNix
 		
 		#endregion
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
         
         #region Construccion
-        public Articulos_desc_idiomaRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public Articulos_desc_idiomaRepository(ObjectContext context, Globales.VariablesServicio aux)
             : base(context)
         {
             variablesConexion = aux;

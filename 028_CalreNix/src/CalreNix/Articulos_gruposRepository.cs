@@ -5,7 +5,6 @@ using Globales;
 using CalreNix;
 using System.Collections.Generic;
 using BelteFen;
-using GlobalesServicios;
 
 namespace CalreNix
 {

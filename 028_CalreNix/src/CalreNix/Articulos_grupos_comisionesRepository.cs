@@ -4,7 +4,6 @@ using System.Data.Objects;
 using System.Linq;
 using BelteFen;
 using Globales;
-using GlobalesServicios;
 
 namespace CalreNix
 {

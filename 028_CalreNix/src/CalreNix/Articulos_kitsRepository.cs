@@ -4,14 +4,13 @@ using System.Linq;
 using System.Data;
 using System.Data.Objects;
 using System.Data.EntityClient;
-using GlobalesServicios;
 using Globales;
 namespace CalreNix
 {
     public class Articulos_kitsRepository : Repository<Articulos_kits>
     {
         public DataManager _dataManager;
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
         private Entities _db;
 
         public Articulos_kitsRepository(ObjectContext context, VariablesServicio aux) : base(context)

@@ -8,7 +8,6 @@ using System.Data.EntityClient;
 using System.Data.SqlClient;
 
 using Globales;
-using GlobalesServicios;
 namespace CalreNix
 {
     public class Articulos_tiposRepository : Repository<Articulos_tipos>

@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Globales;
-using Globales.ClasesGlobales.Casos;
 using System.Data.SqlClient;
 using System.Transactions;
 using System.Data.Entity;
 
-using Globales.Extensores;
+using static Globales.Extensores;
 using BelteFen;
 using static Globales.VariablesGlobales;
 using System.Data.Objects;

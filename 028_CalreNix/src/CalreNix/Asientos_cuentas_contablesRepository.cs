@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Globales;
 using System.Data.Objects;
-using GlobalesServicios;
 
 
 using Mapster;

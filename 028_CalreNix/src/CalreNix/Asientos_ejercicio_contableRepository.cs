@@ -4,14 +4,13 @@ using System.Linq;
 using System.Data;
 using System.Data.Objects;
 using System.Data.EntityClient;
-using GlobalesServicios;
 using Globales;
 namespace CalreNix
 {
     public class Asientos_ejercicio_contableRepository : Repository<Asientos_ejercicio_contable>
     {
         public DataManager _dataManager;
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
         private Entities _db;
 
         public Asientos_ejercicio_contableRepository(ObjectContext context, VariablesServicio aux) : base(context)

@@ -1,5 +1,4 @@
 using Globales;
-using LayerDAL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,8 +7,6 @@ using System.Data.Objects;
 using System.Data.Objects.SqlClient;
 using System.Data.SqlClient;
 using System.Data.Entity.Validation;
-using Globales.DataModel;
-using Globales.DataDTO;
 
 
 namespace CalreNix

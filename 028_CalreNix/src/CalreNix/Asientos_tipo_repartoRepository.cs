@@ -3,7 +3,6 @@ namespace CalreNix
     using System;
     using System.Linq;
     using Globales;
-    using GlobalesServicios;
     using System.Data.Objects;
 
     public class Asientos_tipo_repartoRepository : Repository<Asientos_tipo_reparto>

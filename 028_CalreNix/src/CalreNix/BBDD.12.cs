@@ -1,8 +1,7 @@
 using System;
 using System.Resources;
 using System.Data.Entity;
-using GlobalesDorraRo;
-using GlobalesServicios;
+using Globales;
 
 namespace CalreNix
 {

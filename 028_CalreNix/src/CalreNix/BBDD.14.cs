@@ -1,4 +1,3 @@
-using DateTimeExtensions;
 using System;
 using System.Data.Entity;
 

@@ -1,4 +1,3 @@
-using DateTimeExtensions;
 using Globales;
 using System;
 using System.Linq;

@@ -1,8 +1,6 @@
 using System;
-using SolrelorData;
 using CDSEntities;
 using System.Data.Objects;
-using GlobalesServicios;
 using Globales;
 
 namespace CalreNix

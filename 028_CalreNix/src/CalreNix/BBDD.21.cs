@@ -1,5 +1,4 @@
 using CalreNix.DataDTO;
-using GlobalesSIP;
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Core.EntityClient;

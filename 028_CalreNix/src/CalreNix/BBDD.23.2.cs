@@ -1,6 +1,4 @@
-using BeldeDex;
-using BeldeDex.Implementation;
-using GlobalesServicios;
+using Globales;
 using System.Data.Entity;
 
 namespace CalreNix

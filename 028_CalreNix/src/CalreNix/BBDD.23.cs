@@ -1,5 +1,4 @@
 using System;
-using GlobalesAplicacion;
 
 namespace CalreNix
 {
@@ -10,7 +9,7 @@ namespace CalreNix
         /// The date in this attribute, written day/month/year, sets the order in which steps run.
         /// Every step assumes the schema left by the steps dated before it.
         /// </summary>
-        [GlobalesAplicacion.DateTime("25/08/2014")]
+        [DateTimeAttribute("25/08/2014")]
         public void Actualizacion_2014_08_25_1()
         {
             // Each statement runs on its own and no transaction is opened here. If one fails, the
@@ -69,7 +68,7 @@ namespace CalreNix
 
 
 
-        [GlobalesAplicacion.DateTime("26/08/2014")]
+        [DateTimeAttribute("26/08/2014")]
         public void Actualizacion_2014_08_26_1()
         {
             string query;
@@ -79,7 +78,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("27/08/2014")]
+        [DateTimeAttribute("27/08/2014")]
         public void Actualizacion_2014_08_27_1()
         {
             string query;
@@ -96,7 +95,7 @@ namespace CalreNix
 
         }
 
-        [GlobalesAplicacion.DateTime("28/08/2014")]
+        [DateTimeAttribute("28/08/2014")]
         public void Actualizacion_2014_08_28_1()
         {
             string query;
@@ -119,7 +118,7 @@ namespace CalreNix
 
         }
 
-        [GlobalesAplicacion.DateTime("29/08/2014")]
+        [DateTimeAttribute("29/08/2014")]
         public void Actualizacion_2014_08_29_1()
         {
             string query;
@@ -136,7 +135,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("30/08/2014")]
+        [DateTimeAttribute("30/08/2014")]
         public void Actualizacion_2014_08_30_1()
         {
             string query;
@@ -195,7 +194,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("31/08/2014")]
+        [DateTimeAttribute("31/08/2014")]
         public void Actualizacion_2014_08_31_1()
         {
             // This constraint is dropped and recreated only to add ON DELETE CASCADE. Deleting a
@@ -209,7 +208,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("01/09/2014")]
+        [DateTimeAttribute("01/09/2014")]
         public void Actualizacion_2014_09_01_1()
         {
             // The NOT NULL bit columns use DEFAULT(0) so that existing rows get false. Without the
@@ -233,7 +232,7 @@ namespace CalreNix
 
         }
 
-        [GlobalesAplicacion.DateTime("02/09/2014")]
+        [DateTimeAttribute("02/09/2014")]
         public void Actualizacion_2014_09_02_1()
         {
             // This drops the two discount columns added in the step dated 01/09, together with any
@@ -246,14 +245,14 @@ namespace CalreNix
 
         }
 
-        [GlobalesAplicacion.DateTime("03/09/2014")] 
+        [DateTimeAttribute("03/09/2014")] 
         public void Actualizacion_2014_09_03_1()
         {
             string query = @"ALTER TABLE Accion ALTER COLUMN Descripcion nvarchar(1000)";
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("04/09/2014")]
+        [DateTimeAttribute("04/09/2014")]
         public void Actualizacion_2014_09_04_1()
         {
             // The column is widened from 1000 to 1500 characters. Existing text keeps its value.
@@ -262,14 +261,14 @@ namespace CalreNix
         }
 
 
-        [GlobalesAplicacion.DateTime("05/09/2014")]
+        [DateTimeAttribute("05/09/2014")]
         public void Actualizacion_2014_09_05_1()
         {
             string query = @"ALTER TABLE Expediente_tarea ADD Orden smallint";
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("06/09/2014")]
+        [DateTimeAttribute("06/09/2014")]
         public void Actualizacion_2014_09_06_1()
         {
             string query = @"ALTER TABLE dbo.Parametros ADD
@@ -277,7 +276,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("07/09/2014")]
+        [DateTimeAttribute("07/09/2014")]
         public void Actualizacion_2014_09_07_1()
         {
             string query;
@@ -324,7 +323,7 @@ namespace CalreNix
 
         }
 
-        [GlobalesAplicacion.DateTime("08/09/2014")]
+        [DateTimeAttribute("08/09/2014")]
         public void Actualizacion_2014_09_08_1()
         {
             string query = @"ALTER TABLE Parametros
@@ -334,7 +333,7 @@ namespace CalreNix
         }
 
 
-        [GlobalesAplicacion.DateTime("09/09/2014")]
+        [DateTimeAttribute("09/09/2014")]
         public void Actualizacion_2014_09_09_1()
         {
             string query = @"ALTER TABLE Formas_de_pago
@@ -342,7 +341,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("10/09/2014")]
+        [DateTimeAttribute("10/09/2014")]
         public void Actualizacion_2014_09_10_1()
         {
             string query = @"ALTER TABLE Parametros
@@ -351,7 +350,7 @@ namespace CalreNix
         }
 
 
-        [GlobalesAplicacion.DateTime("11/09/2014")]
+        [DateTimeAttribute("11/09/2014")]
         public void Actualizacion_2014_09_11_1()
         {
             // Dropping this column loses any blocking date already stored. The step dated 14/09
@@ -359,7 +358,7 @@ namespace CalreNix
             string query = @"ALTER TABLE Parametros DROP COLUMN Fecha_bloqueo";
             this.db.ExecuteStoreCommand(query);
         }
-        [GlobalesAplicacion.DateTime("12/09/2014")]
+        [DateTimeAttribute("12/09/2014")]
         public void Actualizacion_2014_09_12_1()
         {
             // Any stored logo is lost here. The step dated 13/09 recreates the column as NULL for
@@ -368,7 +367,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("13/09/2014")]
+        [DateTimeAttribute("13/09/2014")]
         public void Actualizacion_2014_09_13_1()
         {
             string query = @"ALTER TABLE Parametros
@@ -376,7 +375,7 @@ namespace CalreNix
                 Logo_largo image NULL";
             this.db.ExecuteStoreCommand(query);
         }
-        [GlobalesAplicacion.DateTime("14/09/2014")]
+        [DateTimeAttribute("14/09/2014")]
         public void Actualizacion_2014_09_14_1()
         {
             string query = @"ALTER TABLE Parametros
@@ -384,7 +383,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("15/09/2014")]
+        [DateTimeAttribute("15/09/2014")]
         public void Actualizacion_2014_09_15_1()
         {
             // Both child foreign keys must go before their parent table can be dropped. The tables
@@ -460,14 +459,14 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("16/09/2014")]
+        [DateTimeAttribute("16/09/2014")]
         public void Actualizacion_2014_09_16_1()
         {
             string query = @"ALTER TABLE Expediente_accion drop column Fk_expediente";
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("17/09/2014")]
+        [DateTimeAttribute("17/09/2014")]
         public void Actualizacion_2014_09_17_1()
         {
             // Existing budgets get Es_proforma = 0 from the default.
@@ -544,7 +543,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("18/09/2014")]
+        [DateTimeAttribute("18/09/2014")]
         public void Actualizacion_2014_09_18_1()
         {
             string query = @"ALTER TABLE cartera_vencimientos DROP COLUMN Cuenta_banco_tercero";
@@ -553,7 +552,7 @@ namespace CalreNix
 
 
 
-        [GlobalesAplicacion.DateTime("19/09/2014")]
+        [DateTimeAttribute("19/09/2014")]
         public void Actualizacion_2014_09_19_1()
         {
             // tinyint holds values from 0 to 255. Existing price-list rows receive 0 from the
@@ -562,7 +561,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("20/09/2014")]
+        [DateTimeAttribute("20/09/2014")]
         public void Actualizacion_2014_09_20_1()
         {
             // Decimal(15,6) allows 9 digits before the decimal point and 6 after, for example
@@ -575,7 +574,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("21/09/2014")]
+        [DateTimeAttribute("21/09/2014")]
         public void Actualizacion_2014_09_21_1()
         {
             // Every foreign key in the case-file tree is dropped and recreated with ON DELETE
@@ -625,7 +624,7 @@ namespace CalreNix
 
         }
 
-        [GlobalesAplicacion.DateTime("22/09/2014")]
+        [DateTimeAttribute("22/09/2014")]
         public void Actualizacion_2014_09_22_1()
         {
             // Existing series get No_calculo_pmp = 0 from the default.
@@ -634,7 +633,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("23/09/2014")]
+        [DateTimeAttribute("23/09/2014")]
         public void Actualizacion_2014_09_23_1()
         {
             string query = @"ALTER TABLE Series_facturas_compra ADD No_calculo_pmp BIT NOT NULL DEFAULT(0)";
@@ -644,7 +643,7 @@ namespace CalreNix
         }
 
 
-        [GlobalesAplicacion.DateTime("25/09/2014")]
+        [DateTimeAttribute("25/09/2014")]
         public void Actualizacion_2014_09_25_1()
         {
             string query;
@@ -704,7 +703,7 @@ namespace CalreNix
             this.db.ExecuteStoreCommand(query);
         }
 
-        [GlobalesAplicacion.DateTime("26/09/2014")]
+        [DateTimeAttribute("26/09/2014")]
         public void Actualizacion_2014_09_26_1()
         {
             string query;

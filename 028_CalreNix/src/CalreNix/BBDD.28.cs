@@ -10,7 +10,6 @@ using System.Data.Entity;
 using System.Data.Objects.DataClasses;
 using System.Data.SqlClient;
 using System.Reflection;
-using DateTimeExtensions;
 namespace CalreNix
     {
     public partial class BBDD 

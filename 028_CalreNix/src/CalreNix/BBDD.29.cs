@@ -1,6 +1,5 @@
 using System;
 using Globales;
-using GlobalesServicios;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity;
 

@@ -4,11 +4,10 @@ using System.Data.Entity.Core.Objects;
 
 namespace CalreNix
 {
-    public class BBDD
+    public partial class BBDD
     {
         // #### MIGRACIONES #### //
         #region Migraciones
-        public Entities db { get; }
 
         /// <summary>
         /// The date is written day first. 13/10/2016 further down only reads as 13 October, so all

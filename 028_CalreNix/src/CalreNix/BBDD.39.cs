@@ -1,6 +1,5 @@
 using BeldeDexEntities;
 using System;
-using DateTimeExtensions;
 using CalreNix.DTOs;
 using CalreNix.Metodos;
 using Mapster;

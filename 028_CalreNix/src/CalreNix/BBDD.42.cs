@@ -5,7 +5,6 @@ using System.Data.Entity;
 using System.Reflection;
 using System.Collections.Generic;
 using System.IO;
-using DateTimeExtensions;
 
 
 namespace CalreNix

@@ -1,7 +1,5 @@
 using System.Data.Entity;
-using BeldeDex;
-using BeldeDex.Implementation;
-using GlobalesServicios;
+using Globales;
 
 namespace CalreNix
 {

@@ -1,5 +1,4 @@
 using System;
-using GlobalesServicios;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using BelteFen;

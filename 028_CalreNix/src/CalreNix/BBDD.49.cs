@@ -8,14 +8,13 @@ namespace CalreNix
     /// giving its dd/MM/yyyy date, and the steps build on one another, so a later method assumes
     /// every earlier one has already run against the same database.
     /// </summary>
-    public class BBDD
+    public partial class BBDD
     {
         /// <summary>
         /// Every step sends raw T-SQL through this context with ExecuteStoreCommand. Nothing here
         /// opens a transaction, so when a batch fails partway through, the statements that already
         /// ran stay applied.
         /// </summary>
-        public Entities db { get; }
 
         /// <summary>
         /// Creates the lot table for purchase order lines and then adds its two foreign keys. The

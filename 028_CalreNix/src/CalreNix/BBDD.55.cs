@@ -1,5 +1,4 @@
 using System;
-using GlobalesServicios;
 using Globales;
 using BelteFen;
 using Mapster;

@@ -10,9 +10,8 @@ namespace CalreNix
     /// Holds the dated schema steps; each method's DateTime attribute gives its place in the
     /// sequence, and most steps are not idempotent, so each must run once and in order.
     /// </summary>
-    public class BBDD
+    public partial class BBDD
     {
-        public Entities db { get; }
 
         #region actualizaciones
 

@@ -1,4 +1,4 @@
-using GlobalesServicios;
+using Globales;
 using System.Linq;
 
 namespace CalreNix

@@ -1,8 +1,6 @@
-using DateTimeExtensions;
 using System;
 using System.Linq;
 using System.Data.EntityClient;
-using Utilidades;
 
 namespace CalreNix
 {

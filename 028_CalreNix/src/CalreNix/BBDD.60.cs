@@ -1,6 +1,5 @@
 using System.Data.Entity;
 using System;
-using DateTimeExtensions;
 
 namespace  CalreNix
 {

@@ -1,7 +1,5 @@
 using BelteFen;
-using GlobalesApp;
-using UtilidadesGestion;
-using GlobalesServicios;
+using Globales;
 using System;
 using System.Data.SqlClient;
 using CommonTypes;

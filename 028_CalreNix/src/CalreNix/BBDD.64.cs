@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using GlobalesServicios;
+using Globales;
 namespace CalreNix
 {
     public partial class BBDD

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.IO;
 using System.Transactions;
 using Globales;
-using GlobalesServicios;
 
 namespace CalreNix
 {
@@ -15,7 +14,7 @@ namespace CalreNix
     /// DateTimeAttribute are schema changes, and the attribute date, not the method name, decides
     /// whether and when each one runs.
     /// </summary>
-    public class BBDD
+    public partial class BBDD
     {
         Entities _db;
 

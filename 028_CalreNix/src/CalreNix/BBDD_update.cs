@@ -3,7 +3,7 @@ using System.Data.Objects;
 using System.Data.Common;
 using System.Data.SqlClient;
 using Entidades;
-using GlobalesServicios;
+using Globales;
 
 namespace CalreNix
 {

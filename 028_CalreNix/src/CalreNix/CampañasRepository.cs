@@ -88,8 +88,8 @@ namespace CalreNix
             }
         }
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
-        public CampañasRepository(System.Data.Objects.ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
+        public CampañasRepository(System.Data.Objects.ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
         }
@@ -149,13 +149,13 @@ namespace CalreNix
 
                 var npag = db.Campañas.Where(filtro, parametros).Count();
 
-                if (npag % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0)
+                if (npag % Globales.VariablesGlobales.TAMAÑO_PAG == 0)
                 {
-                    return npag / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG;
+                    return npag / Globales.VariablesGlobales.TAMAÑO_PAG;
                 }
                 else
                 {
-                    return npag / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1;
+                    return npag / Globales.VariablesGlobales.TAMAÑO_PAG + 1;
                 }
             }
             catch (Exception ex)
@@ -201,8 +201,8 @@ namespace CalreNix
                 }
                 //------------------- Fin Filtrado ------------------------
                 var output = db.Campañas.Where(filtro, parametros).OrderBy("it.Codigo")
-                                           .Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag)
-                                           .Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                                           .Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag)
+                                           .Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 
                 var aux = new ObjGlobal();
                 aux.Serializa(output.ToList());

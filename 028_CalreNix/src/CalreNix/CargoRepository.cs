@@ -5,7 +5,6 @@ using System.Linq;
 using System.Transactions;
 using BelteFen;
 using Globales;
-using GlobalesServicios;
 namespace CalreNix
 {
 	public class CargoRepository : Repository<Cargo>
@@ -172,7 +171,7 @@ namespace CalreNix
 		}
 
 		
-		public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+		public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 		public CargoRepository(ObjectContext context, VariablesServicio aux)
 			: base(context)
 		{

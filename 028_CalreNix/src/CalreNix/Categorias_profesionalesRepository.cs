@@ -32,10 +32,10 @@ namespace CalreNix
 	        }       
 	    }
 	    
-	    public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+	    public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 	    
 	    
-	    public Categorias_profesionalesRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+	    public Categorias_profesionalesRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
 	    {
 	        variablesConexion = aux;
 	    }
@@ -152,7 +152,7 @@ namespace CalreNix
 	            }
 	            var Entidad = db.Categorias_profesionales.Where(Busqueda, parametros);
 	            var Count = Entidad.Count();
-	            return (Count % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0) ? (Count / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) : (Count / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+	            return (Count % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? (Count / Globales.VariablesGlobales.TAMAÑO_PAG) : (Count / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
 	        }
 	        catch (Exception ex)
 	        {
@@ -193,7 +193,7 @@ namespace CalreNix
 	                    Busqueda= "1=1";
 	                }
 	            }
-	            var Entidad = db.Categorias_profesionales.Where(Busqueda, parametros).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+	            var Entidad = db.Categorias_profesionales.Where(Busqueda, parametros).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 	            var obj = new Globales.ObjGlobal();
 	            obj.Serializa(Entidad.ToList()) ;
 	

@@ -1,5 +1,4 @@
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Collections.Generic;
 using System.Data.Objects;
@@ -343,9 +342,9 @@ namespace CalreNix
         /// <summary>
         /// Conexion context con la BBDD
         /// </summary>
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public CentroRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public CentroRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
         }

@@ -4,7 +4,6 @@ using System.Data.Objects;
 using System.Data.Entity;
 using System.Data.Common;
 using System.Data.EntityClient;
-using GlobalesServicios;
 using Globales;
 
 namespace CalreNix

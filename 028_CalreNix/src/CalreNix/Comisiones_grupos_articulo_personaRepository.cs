@@ -12,13 +12,13 @@ namespace CalreNix
         // Data Manager
         public DataManager _dataManager;  // dataManager a null
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
         #endregion
 
         #region Constructors
 
-        public Comisiones_grupos_articulo_personaRepository(System.Data.Objects.ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Comisiones_grupos_articulo_personaRepository(System.Data.Objects.ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             // Obtener Variables del cliente
             variablesConexion = aux; // Tomo los datos del constructor que me envia la clase con las conexiones parametrizadas
@@ -88,7 +88,7 @@ namespace CalreNix
                 // Llamada a la db para recoger el contador de datos de la tabla db con los filtros aplicados
                 int nRes = db.Comisiones_grupos_articulo_persona.Where(sqlWhereAux, parametros).Count();
                 // Dividiendo los registros en base al tamaño de pagina lo dividimos en paginas
-                return (nRes % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) == 0 ? nRes / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : nRes / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1;
+                return (nRes % Globales.VariablesGlobales.TAMAÑO_PAG) == 0 ? nRes / Globales.VariablesGlobales.TAMAÑO_PAG : nRes / Globales.VariablesGlobales.TAMAÑO_PAG + 1;
             }
             catch (Exception e)
             {
@@ -122,7 +122,7 @@ namespace CalreNix
                     else { sqlWhereAux = "1=1"; }
                 }
 
-                IQueryable<Comisiones_grupos_articulo_persona> qsWhere = db.Comisiones_grupos_articulo_persona.Where(sqlWhereAux, parametros).OrderBy("it.Id").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                IQueryable<Comisiones_grupos_articulo_persona> qsWhere = db.Comisiones_grupos_articulo_persona.Where(sqlWhereAux, parametros).OrderBy("it.Id").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 
 
                 Globales.ObjGlobal aux = new Globales.ObjGlobal();

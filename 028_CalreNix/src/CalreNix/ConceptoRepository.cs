@@ -1,5 +1,3 @@
-using CalreNix.Independientes;
-using GlobalesServicios;
 using Globales;
 using System;
 using System.Data.Entity;
@@ -9,7 +7,6 @@ using System.Data.Objects;
 using System.Linq.Expressions;
 using System.Linq;
 using System.Linq.Dynamic;
-using CopiaAdHocSql;
 
 namespace CalreNix
 {

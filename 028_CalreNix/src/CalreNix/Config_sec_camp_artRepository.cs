@@ -12,13 +12,13 @@ namespace CalreNix
         // Data Manager
         public DataManager _dataManager;  // dataManager a null
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
         #endregion
 
         #region Constructors
 
-        public Config_sec_camp_artRepository(System.Data.Objects.ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Config_sec_camp_artRepository(System.Data.Objects.ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             // Obtener Variables del cliente
             variablesConexion = aux; // Tomo los datos del constructor que me envia la clase con las conexiones parametrizadas
@@ -90,7 +90,7 @@ namespace CalreNix
                 // Llamada a la db para recoger el contador de datos de la tabla db con los filtros aplicados
                 int nRes = db.Config_sec_camp_art.Where(sqlWhereAux, parametros).Count();
                 // Dividiendo los registros en base al tamaño de pagina lo dividimos en paginas
-                return (nRes % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) == 0 ? nRes / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : nRes / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1;
+                return (nRes % Globales.VariablesGlobales.TAMAÑO_PAG) == 0 ? nRes / Globales.VariablesGlobales.TAMAÑO_PAG : nRes / Globales.VariablesGlobales.TAMAÑO_PAG + 1;
             }
             catch (Exception e)
             {
@@ -126,7 +126,7 @@ namespace CalreNix
                     else { sqlWhereAux = "1=1"; }
                 }
 
-                IQueryable<Config_sec_camp_art> qsWhere = db.Config_sec_camp_art.Where(sqlWhereAux, parametros).OrderBy("it.Id").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                IQueryable<Config_sec_camp_art> qsWhere = db.Config_sec_camp_art.Where(sqlWhereAux, parametros).OrderBy("it.Id").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 
 
                 Globales.ObjGlobal aux = new Globales.ObjGlobal();

@@ -197,9 +197,9 @@ namespace CalreNix
             ds.Tables[0].TableName = "ContratosCompraLineas";
             return ds;
         }
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public ContratosCompraLineaRepository(ObjectContext context,GlobalesServicios.VariablesServicio aux): base(context)
+        public ContratosCompraLineaRepository(ObjectContext context,Globales.VariablesServicio aux): base(context)
         {
             variablesConexion = aux;
         }

@@ -169,9 +169,9 @@ namespace CalreNix
             }
         }
         #endregion
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public ContratosCompraLineasDiarioRepository(ObjectContext context,GlobalesServicios.VariablesServicio aux): base(context)
+        public ContratosCompraLineasDiarioRepository(ObjectContext context,Globales.VariablesServicio aux): base(context)
         {
             variablesConexion = aux;
         }

@@ -7,7 +7,6 @@ using System.Data.Objects;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Text;
-using GlobalesServicios;
 
 
 namespace CalreNix

@@ -7,7 +7,6 @@ using System.Linq;
 using Globales;
 using BelteFen;
 using System.Data.SqlTypes;
-using GlobalesServicios;
 
 namespace CalreNix
 {

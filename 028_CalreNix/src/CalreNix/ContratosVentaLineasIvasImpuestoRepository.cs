@@ -4,7 +4,6 @@ namespace CalreNix
     using System.Data.Objects;
     using System.Linq;
     using Globales;
-    using GlobalesServicios;
 
     public class ContratosVentaLineasIvasImpuestoRepository : Repository<ContratosVentaLineasIvasImpuesto>
     {
@@ -13,7 +12,7 @@ namespace CalreNix
         public DataManager _dataManager;
 
 
-        public VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
         private Entities _db;
 

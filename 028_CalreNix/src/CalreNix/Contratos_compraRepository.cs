@@ -2,7 +2,6 @@ using BelteFen;
 using Aplicacion;
 using Globales;
 using Globales.ClasesGlobales.Documentos;
-using GlobalesServicios;
 using Mapster;
 using System;
 using System.Collections.Generic;

@@ -29,9 +29,9 @@ namespace CalreNix
             return db.Contratos_compra_lineas.Include("Articulo1").Include("Articulo").Include("Iva").Include("Centros_analiticos1").Include("Centros_analiticos").Include("Alb_compra_lineas_lotes").Where(e => e.Serie == Serie && e.Numero == Numero && e.Linea==linea).FirstOrDefault();
         }
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public Contratos_compra_lineasRepository(ObjectContext context,GlobalesServicios.VariablesServicio aux): base(context)
+        public Contratos_compra_lineasRepository(ObjectContext context,Globales.VariablesServicio aux): base(context)
         {
             variablesConexion = aux;
         }

@@ -12,13 +12,13 @@ namespace CalreNix
         // Data Manager
         public DataManager _dataManager;  // dataManager a null
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
         #endregion
 
         #region Constructors
 
-        public Contratos_compra_lineas_impuestosRepository(System.Data.Objects.ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Contratos_compra_lineas_impuestosRepository(System.Data.Objects.ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             // Obtener Variables del cliente
             variablesConexion = aux; // Tomo los datos del constructor que me envia la clase con las conexiones parametrizadas

@@ -6,7 +6,6 @@ namespace CalreNix
     using System.Data.Objects;
     using System.Linq;
     using Globales;
-    using GlobalesServicios;
 
     public class Controles_avisoRepository : Repository<Controles_aviso>
     {
@@ -15,7 +14,7 @@ namespace CalreNix
         public DataManager _dataManager;
 
 
-        public VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
         private Entities _db;
 

@@ -10,7 +10,6 @@ namespace CalreNix
 {
     public partial class DataManager
     {
-        public VariablesServicio Variables = new VariablesServicio();
 
 
         public ObjGlobal ValidaEstocCualquierDocumento(string stringDocAValidar, List<SerieNumero> listDocsAsociados, DateTime fechaHoraDocumento, List<ArticuloLoteCantidadDTO> listaArticulosLotesAValidar)

@@ -280,10 +280,6 @@ namespace CalreNix
             }
         }
 
-        private static string EscapaLiteralSql(string valor)
-        {
-            return valor?.Replace("'", "''");
-        }
 
         private ObjGlobal? RechazoAjusteImportacion(Entities db, int fkCentro, DataTable? tabla, string colAlmacen, string? colEstoc)
         {

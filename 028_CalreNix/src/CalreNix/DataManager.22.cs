@@ -14,8 +14,6 @@ namespace CalreNix
 {
     public partial class DataManager
     {
-        public VariablesServicio Variables;
-        public Entities db { get; set; }
 
 
         /// <summary>

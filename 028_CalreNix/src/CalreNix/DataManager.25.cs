@@ -12,9 +12,8 @@ using System.Runtime.CompilerServices;
 
 namespace CalreNix
 {
-    public class DataManager
+    public partial class DataManager
     {
-        public Entities db { get; set; }
 
         public ObjGlobal GetOpCierresProductoLEtiquetaDTO(FiltroBusquedaServicio filtro)
         {

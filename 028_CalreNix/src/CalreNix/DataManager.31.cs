@@ -15,7 +15,6 @@ namespace CalreNix
 {
     public partial class DataManager
     {
-        public Entities db { get; set; }
 
         /// <summary>
         /// Works on a delivery note whose series and number come from the first element of the

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using Globales;
 
 namespace CalreNix {
-    public class DataManager {
+    public partial class DataManager {
         // Normaliza un NIF para compararlo: mayúsculas y sólo los
         // caracteres del NIF (letras y números), sin guiones, espacios
         // ni puntuación. Normalizando los dos extremos, la comparación se
@@ -34,7 +34,6 @@ namespace CalreNix {
             }
             return nif;
         }
-        public Entities db {get;set;}
 
         /// <summary>
         /// Inserts any of the default section types that are missing, so it can run any number of
@@ -197,6 +196,5 @@ namespace CalreNix {
             return lstClientes.Take(numMeses).ToList();
         }
 
-        public Globales.VariablesServicio Variables;
     }
 }

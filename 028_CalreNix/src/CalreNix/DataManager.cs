@@ -14,7 +14,6 @@ namespace CalreNix
 {
 	public partial class DataManager
 	{
-		private Entities _db;
 		/// <summary>
 		/// Returns the data set for the requested register report kind. Any kind not listed below
 		/// throws ArgumentOutOfRangeException instead of returning an empty set.

@@ -33,9 +33,9 @@ namespace CalreNix
 
 
 
-            public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+            public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public Denom_origenRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Denom_origenRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
 
             variablesConexion = aux;
@@ -118,7 +118,7 @@ namespace CalreNix
                 }
 
                 var contador = db.Denom_origen.Where(sqlW, parametros.ToArray()).Count();
-                return (contador % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0) ? contador / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : contador / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1;
+                return (contador % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? contador / Globales.VariablesGlobales.TAMAÑO_PAG : contador / Globales.VariablesGlobales.TAMAÑO_PAG + 1;
             }
             catch (Exception ex)
             {
@@ -165,7 +165,7 @@ namespace CalreNix
                         sqlW = "1=1";
                     }
                 }
-                var auxFabricante = db.Denom_origen.Where(sqlW, parametros.ToArray()).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                var auxFabricante = db.Denom_origen.Where(sqlW, parametros.ToArray()).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
                 Globales.ObjGlobal obj = new Globales.ObjGlobal();
                 obj.Serializa(auxFabricante.ToList());
                 return obj;

@@ -5,7 +5,6 @@ namespace CalreNix
     using System.Data.Objects;
     using System.Linq;
     using Globales;
-    using GlobalesServicios;
 
     public class Denom_origen_variedad_limitesRepository : Repository<Denom_origen_variedad_limites>
     {
@@ -14,7 +13,7 @@ namespace CalreNix
         public DataManager _dataManager;
 
 
-        public VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
         private Entities _db;
 

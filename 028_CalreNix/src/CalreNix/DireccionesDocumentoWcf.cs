@@ -114,7 +114,7 @@ namespace CalreNix
             if (persona == null)
             {
                 DireccionesDocumento.LimpiarFiscal(doc);
-                return ProblemaDireccionFiscal.UnicaNoFiscal;
+                return ProblemaDireccionFiscal.SinDireccionFiscal;
             }
             ProblemaDireccionFiscal prob;
             Personas_direccionesDto elegida = DireccionesDocumento.ElegirDireccionFiscal(

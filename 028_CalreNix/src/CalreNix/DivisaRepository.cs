@@ -59,9 +59,9 @@ namespace CalreNix
         #region ACCESO A DB
 
     
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public DivisaRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public DivisaRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
 
             variablesConexion = aux;
@@ -174,7 +174,7 @@ namespace CalreNix
                 }
 
                 var contador = db.Divisas.Where(sqlW, parametros.ToArray()).Count();
-                return (contador % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0) ? contador / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : contador / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1;
+                return (contador % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? contador / Globales.VariablesGlobales.TAMAÑO_PAG : contador / Globales.VariablesGlobales.TAMAÑO_PAG + 1;
             }
             catch (Exception ex)
             {
@@ -220,7 +220,7 @@ namespace CalreNix
                         sqlW = "1=1";
                     }
                 }
-                var auxFabricante = db.Divisas.Where(sqlW, parametros.ToArray()).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                var auxFabricante = db.Divisas.Where(sqlW, parametros.ToArray()).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
                 Globales.ObjGlobal obj = new Globales.ObjGlobal();
                 obj.Serializa(auxFabricante.ToList());
                 return obj;

@@ -1,4 +1,3 @@
-using SolrelorData;
 using BelteFen;
 using Globales;
 using Globales.ClasesGlobales.Documentos;

@@ -2,7 +2,6 @@ using System;
 using System.Data.Objects;
 using System.Linq;
 using Globales;
-using GlobalesServicios;
 
 namespace CalreNix
 {

@@ -7,7 +7,6 @@ using System.Data.Objects;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity;
-using GlobalesServicios;
 
 
 namespace CalreNix
@@ -36,8 +35,8 @@ namespace CalreNix
 		 { 
 		 return db.Entidades_bancarias.Where(x => x.Codigo == codigo).Count() > 0; 
  }
-        public GlobalesServicios.VariablesServicio variablesConexion = new VariablesServicio();
-		public Entidades_bancariasRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Globales.VariablesServicio variablesConexion = new VariablesServicio();
+		public Entidades_bancariasRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
 		{
             variablesConexion = aux;
         }

@@ -1,5 +1,4 @@
 using Globales;
-using GlobalesServicios;
 using System.Collections.ObjectModel;
 
 namespace CalreNix

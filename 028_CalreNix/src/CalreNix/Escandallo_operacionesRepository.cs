@@ -2,7 +2,6 @@ namespace CalreNix
 {
     using System;
     using Globales;
-    using Globales.Exceptions;
     using System.Data.Objects;
     using System.Linq;
 

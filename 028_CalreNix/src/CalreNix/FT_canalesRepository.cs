@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Data.Objects;
 using System.Linq;
-using GlobalesServicios;
 using Globales;
-using DateTimeExtensions;
 
 
 namespace CalreNix
@@ -13,9 +11,9 @@ namespace CalreNix
         {
             public DataManager _dataManager;
             private Entities _db;
-            public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+            public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-                        	public FT_canalesRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+                        	public FT_canalesRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
                         	{
                                 variablesConexion = aux;
                         	}

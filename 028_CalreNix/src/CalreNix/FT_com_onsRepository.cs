@@ -8,9 +8,7 @@ using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Data.SqlClient;
 using System.Data.Objects.SqlClient;
-using GlobalesServicios;
 using Globales;
-using DateTimeExtensions;
 
 namespace CalreNix
 {

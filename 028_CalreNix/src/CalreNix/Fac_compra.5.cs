@@ -81,7 +81,7 @@ namespace CalreNix
 								Valor_iva = gr.FirstOrDefault().Valor_iva,
 								Valor_recargo = gr.FirstOrDefault().Valor_recargo,
 								Valor_irpf = gr.FirstOrDefault().Valor_irpf,
-								Importe_iva_incluido = gr.Sum(a => a.Importe_total),
+								Importe_iva_incluido = gr.Sum(a => a.Importe_impuestos_incluidos),
 								Importe_neto = gr.Sum(a => a.Importe_neto),
 								Importe_dto1 = gr.Sum(a => a.Importe_dto1),
 								Importe_dto2 = gr.Sum(a => a.Importe_dto2),
@@ -92,15 +92,15 @@ namespace CalreNix
 							}
 							).OrderBy(it=>it.codigo_iva).Where(it => it.codigo_iva != null).ToList()
 							;
-				// Levies on lines, grouped by levy code; the key is matched against VAT codes
-				// below. Only levies whose Borrado is not true are counted.
-				var listicos = Fac_compra_lineas.SelectMany(a => a.Fac_compra_lineas_impuestos).Where(it => it.Borrado != true).GroupBy(it => it.codigo_impuesto).ToDictionary(gr => gr.Key, gr => new
+				// Levies on lines, grouped by their VAT code; the key is matched against VAT codes
+				// below. Only levies with a VAT code and not marked deleted are counted.
+				var listicos = Fac_compra_lineas.SelectMany(a => a.Fac_compra_lineas_impuestos).Where(it => it.ChangeTracker.State != ObjectState.Deleted && it.Codigo_iva.HasValue).GroupBy(it => it.Codigo_iva.Value).ToDictionary(gr => gr.Key, gr => new
 				{
-					Base= gr.Sum(a => a.Base_imp),
-					tasa_imp= gr.FirstOrDefault().tasa_imp,
-					imp_dto = gr.Sum(a => a.imp_dto),
-					imp_cargo = gr.Sum(a => a.imp_cargo),
-					imp_cuota = gr.Sum(a => a.imp_cuota),
+					Base= gr.Sum(a => a.Importe_base.GetValueOrDefault()),
+					tasa_imp= gr.FirstOrDefault().Valor_impuesto,
+					//imp_dto = gr.Sum(a => a.imp_dto),
+					//imp_cargo = gr.Sum(a => a.imp_cargo),
+					imp_cuota = gr.Sum(a => a.Importe_iva),
 					Valor_iva = gr.FirstOrDefault().Valor_iva,
 					Valor_recargo = gr.FirstOrDefault().Valor_recargo,
 					Valor_irpf = gr.FirstOrDefault().Valor_irpf,
@@ -316,7 +316,7 @@ namespace CalreNix
 
 				 // Codes still in use are those on lines plus those on levies. Rows for any other
 				 // code are dropped below.
-				 var listCodigosLineas = Fac_compra_lineas.Where(a=>a.Codigo_iva!=null).Select(a => a.codigo_iva.Value).Concat(listicos.Keys).Distinct().ToList();
+				 var listCodigosLineas = Fac_compra_lineas.Where(a=>a.Codigo_iva!=null).Select(a => a.Codigo_iva.Value).Concat(listicos.Keys).Distinct().ToList();
 
 				  
 				foreach (var codigo in this.Fac_compra_ivas.Select(a => a.Codigo_iva).Distinct().ToList().Where(f => !listCodigosLineas.Contains(f)).ToList())

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using BelteFen;
 using BelteFenExtensores;
-using SolrelorDataModel;
-using SolrelorResources;
 using Globales;
 
 namespace CalreNix

@@ -1,5 +1,4 @@
 using BelteFen;
-using SolrelorNetCoreDataDTOs;
 using Globales;
 using System;
 using System.Collections.Generic;
@@ -9,10 +8,9 @@ using System.Linq;
 
 namespace CalreNix
 {
-    public class Fac_compraRepository : Repository<Fac_compra>
+    public partial class Fac_compraRepository : Repository<Fac_compra>
     {
 
-        public Entities db { get; set; }
 
         public void AñadeDatosAColumnaAbcVentasArticuloPersona(ref List<ClaseDataSetAbcVentas> Lista,
             List<AbcVentasArticuloPersona> ListaValores, Int32 columna, TipoAbcVentas tipoAbc)

@@ -11,7 +11,6 @@ using System.Transactions;
 using System.Data;
 using static Globales.VarConfTrabajoExtensores;
 using CalreNix.Utils;
-using MasterDataApi;
 
 namespace CalreNix
 {

@@ -1,4 +1,3 @@
-using SolrelorNetCoreDataDTOs;
 using Globales;
 using System;
 using System.Data.Entity;

@@ -10,7 +10,6 @@ using System.Linq;
 
 using Globales;
 using BelteFen;
-using GlobalesServicios;
 
 
 namespace CalreNix
@@ -261,7 +260,7 @@ namespace CalreNix
                     }
                 }
                 int cantidad = db.FacturasVentaLineas.Where(query).Count();
-                return cantidad % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0 ? cantidad / VariablesGlobales.TAMAÑO_PAG : (cantidad / VariablesGlobales.TAMAÑO_PAG) + 1;
+                return cantidad % Globales.VariablesGlobales.TAMAÑO_PAG == 0 ? cantidad / VariablesGlobales.TAMAÑO_PAG : (cantidad / VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (System.Exception ex)
             {

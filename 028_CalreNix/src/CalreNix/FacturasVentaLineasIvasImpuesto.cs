@@ -1,5 +1,4 @@
 using Globales;
-using GlobalesServicios;
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;

@@ -13,7 +13,6 @@ using System.Transactions;
 
 
 using Globales;
-using GlobalesServicios;
 
 using BelteFen;
 using CalreNix;

@@ -83,7 +83,7 @@ namespace CalreNix
                                 Importe_recargo = g.Sum(t => t.Importe_recargo),//POSITIVO
                                 Importe_irpf = g.Sum(t => t.Importe_irpf),
                                 Importe_total_linea = g.Sum(t => t.Importe_total_linea),
-                                Importe_iva_incluido = g.Sum(t => t.Importe_iva_incluido),
+                                Importe_iva_incluido = g.Sum(t => t.Importe_impuestos_incluidos),
 
                             })
                             .OrderBy(t => t.codigo_iva)
@@ -95,17 +95,17 @@ namespace CalreNix
             var query_lin_imp = this.Facturas_venta_lineas
                                 .SelectMany(x => x.Facturas_venta_lineas_impuestos)
                                 .Where(ii => ii.Codigo_iva.HasValue)
-                                .GroupBy(t => t.codigo_iva.Value)
+                                .GroupBy(t => t.Codigo_iva.Value)
                                 .Select(t => new
                                 {
                                     key = t.Key,
                                     val = new
                                     {
-                                        Base = t.Sum(q => q.Base).DefaultDecimal(),
-                                        Iva = t.Sum(q => q.Iva_importe).DefaultDecimal(),
-                                        Recargo = t.Sum(q => q.Rec_importe).DefaultDecimal(),
-                                        Irpf = t.Sum(q => q.Irpf).DefaultDecimal(),
-                                        Total = t.Sum(q => q.Sum_iva_incluido).DefaultDecimal(),
+                                        Base = t.Sum(q => q.Importe_base).ToDecimal(),
+                                        Iva = t.Sum(q => q.Importe_iva).ToDecimal(),
+                                        Recargo = t.Sum(q => q.Importe_recargo).ToDecimal(),
+                                        Irpf = t.Sum(q => q.Importe_irpf).ToDecimal(),
+                                        Total = t.Sum(q => q.Importe_total).ToDecimal(),
                                         Valor_iva = t.Select(q => q.Valor_iva).FirstOrDefault(),
                                         Valor_recargo = t.Select(q => q.Valor_recargo).FirstOrDefault(),
                                         Valor_irpf = t.Select(q => q.Valor_irpf).FirstOrDefault(),
@@ -455,7 +455,7 @@ namespace CalreNix
                     ivabase.Importe_total = ivabase.Importe_base.ToDecimal() + ivabase.Importe_iva.ToDecimal() + ivabase.Importe_recargo.ToDecimal() - ivabase.Importe_irpf.ToDecimal();
                 }
                 // v34: Códigos de IVA de las líneas utilizados para preparar después el borrado de ivas
-                var listCodigosLineas = this.Facturas_venta_lineas.Where(t => t.Codigo_iva.HasValue).Select(t => t.codigo_iva.Value);
+                var listCodigosLineas = this.Facturas_venta_lineas.Where(t => t.Codigo_iva.HasValue).Select(t => t.Codigo_iva.Value);
                 // Codes still in use are those on the lines plus those that appear only in the
                 // extra taxes. Without the second list, rows made only from extra taxes would be
                 // deleted.

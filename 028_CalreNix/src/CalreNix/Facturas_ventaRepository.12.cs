@@ -1,7 +1,6 @@
 using BelteFen;
 using CalreNix;
 using Globales;
-using Globales.ClasesGlobales.Seguridad;
 using Mapster;
 using System;
 using System.Collections.Generic;

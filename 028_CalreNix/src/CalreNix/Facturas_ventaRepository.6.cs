@@ -14,7 +14,6 @@ using System.Data.Objects;
 using static Globales.Extensores;
 using System.ComponentModel.Design;
 using System.Data.SqlTypes;
-using SolrelorNetCoreDataDTOs;
 
 namespace CalreNix
 {

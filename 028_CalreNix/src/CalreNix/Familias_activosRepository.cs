@@ -30,8 +30,8 @@ namespace CalreNix
             }
             return "1";
         }
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
-        public Familias_activosRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
+        public Familias_activosRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
         }
@@ -82,9 +82,9 @@ namespace CalreNix
 
                 int registros = db.Familias_activos.Where(filtro, parametros.ToArray()).Count();
 
-                return (registros % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0)
-                    ? (registros / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG)
-                    : (registros / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1);
+                return (registros % Globales.VariablesGlobales.TAMAÑO_PAG == 0)
+                    ? (registros / Globales.VariablesGlobales.TAMAÑO_PAG)
+                    : (registros / Globales.VariablesGlobales.TAMAÑO_PAG + 1);
             }
             catch (Exception exa)
             {
@@ -117,8 +117,8 @@ namespace CalreNix
                 }
 
                 var groups = db.Familias_activos
-                    .Where(filtro, parametros.ToArray()).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag)
-                    .Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                    .Where(filtro, parametros.ToArray()).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag)
+                    .Take(Globales.VariablesGlobales.TAMAÑO_PAG);
                 var xx = new Globales.ObjGlobal();
                 xx.Serializa(groups.ToList());
                 return xx;

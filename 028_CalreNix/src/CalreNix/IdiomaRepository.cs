@@ -25,11 +25,11 @@ namespace CalreNix
             return res ?? null;
         }
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
         
         #region Construccion
-        public IdiomaRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public IdiomaRepository(ObjectContext context, Globales.VariablesServicio aux)
             : base(context)
         {
             variablesConexion = aux;
@@ -100,7 +100,7 @@ namespace CalreNix
                 }
 
                 int total=db.Idiomas.Where(q, parametros.ToArray()).Count();
-                return total % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0 ? total / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : (total / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+                return total % Globales.VariablesGlobales.TAMAÑO_PAG == 0 ? total / Globales.VariablesGlobales.TAMAÑO_PAG : (total / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception aux)
             {
@@ -141,7 +141,7 @@ namespace CalreNix
                     }
                 }
 
-                var aux2 = db.Idiomas.Where(q, parametros.ToArray()).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                var aux2 = db.Idiomas.Where(q, parametros.ToArray()).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
                 ObjGlobal aux = new ObjGlobal();
                 aux.Serializa(aux2.ToList());
                 return aux;

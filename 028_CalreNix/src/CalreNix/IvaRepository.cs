@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Data.Objects;
-using GlobalesServicios;
 using Globales;
 
 namespace CalreNix

@@ -36,8 +36,8 @@ namespace CalreNix
         	return  AuxCodigoLibre == null ? null : AuxCodigoLibre;
         }
         
-        public GlobalesServicios.VariablesServicio variablesConexion =new GlobalesServicios.VariablesServicio();
-        public Ivas_grupos_personasRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context) { variablesConexion = aux; }
+        public Globales.VariablesServicio variablesConexion =new Globales.VariablesServicio();
+        public Ivas_grupos_personasRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context) { variablesConexion = aux; }
         public Entities db
         {
             get { return this._db != null ? this._db : this._db = new Entities(variablesConexion.CadenaConexio); }
@@ -116,7 +116,7 @@ namespace CalreNix
 
                 }
 	            int auxTotal = db.Ivas_grupos_personas.Where(predicado, parametros.ToArray()).Count();
-                return auxTotal % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0 ? auxTotal / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : (auxTotal / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+                return auxTotal % Globales.VariablesGlobales.TAMAÑO_PAG == 0 ? auxTotal / Globales.VariablesGlobales.TAMAÑO_PAG : (auxTotal / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception ex)
             {
@@ -147,7 +147,7 @@ namespace CalreNix
                     else predicado = "1=1";
 
                 }
-	            var auxRes = db.Ivas_grupos_personas.Where(predicado, parametros.ToArray()).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+	            var auxRes = db.Ivas_grupos_personas.Where(predicado, parametros.ToArray()).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
                 Globales.ObjGlobal auxObjRes=new Globales.ObjGlobal();
                 auxObjRes.Serializa(auxRes.ToList());
                 return auxObjRes;

@@ -1,7 +1,6 @@
 using System;
 using System.Data.Objects;
 using System.Linq;
-using GlobalesServicios;
 using Globales;
 
 namespace CalreNix

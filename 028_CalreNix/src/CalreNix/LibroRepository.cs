@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GlobalesServicios;
 using Globales;
 
 using System.Data.Objects;

@@ -6,7 +6,6 @@ using System.Data.Objects.DataClasses;
 using System.Data.Objects.SqlClient;
 using System.Linq;
 using Globales;
-using GlobalesServicios;
 
 namespace CalreNix
 {

@@ -1,12 +1,9 @@
-using CalreNix.Independientes;
-using GlobalesServicios;
 using Globales;
 using System;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Data.Objects;
 using System.Linq.Expressions;
-using CopiaAdHocSql;
 using System.Linq.Dynamic;
 
 namespace CalreNix

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Objects;
-using GlobalesServicios;
 using Globales;
 using System.Data.Entity;
 using Mapster;
@@ -79,7 +78,7 @@ namespace CalreNix
                 }
                 var parametros = string.IsNullOrWhiteSpace(sqlWhere) ? new ObjectParameter[0] : new[] { new ObjectParameter("filtro", "%" + sqlWhere + "%") };
                 var objs = db.Marcas.Where(inicioWhere, parametros).Count();
-                return (objs % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) == 0 ? (objs / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) : ((objs / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1);
+                return (objs % Globales.VariablesGlobales.TAMAÑO_PAG) == 0 ? (objs / Globales.VariablesGlobales.TAMAÑO_PAG) : ((objs / Globales.VariablesGlobales.TAMAÑO_PAG) + 1);
             }
             catch (Exception ex)
             {
@@ -121,7 +120,7 @@ namespace CalreNix
 
                 }
                 var parametros = string.IsNullOrWhiteSpace(sqlWhere) ? new ObjectParameter[0] : new[] { new ObjectParameter("filtro", "%" + sqlWhere + "%") };
-                var objs = db.Marcas.Where(inicioWhere, parametros).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                var objs = db.Marcas.Where(inicioWhere, parametros).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 
                 var obj = new ObjGlobal();
                 obj.Serializa(objs.ToList());

@@ -6,7 +6,6 @@ namespace CalreNix
     using System.Data.Objects;
     using System.Data.Objects.DataClasses;
     using System.Linq;
-    using GlobalesServicios;
 
     public class MensajeRepository : Repository<Mensaje>
     {

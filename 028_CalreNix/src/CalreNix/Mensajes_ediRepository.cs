@@ -15,7 +15,6 @@ using System.Data;
 
     
     using System.Transactions;
-using GlobalesServicios;
 
     public class Mensajes_ediRepository: Repository<Mensajes_edi>
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Data.Objects;
-using GlobalesServicios;
 using Globales;
 using System.Data.Entity;
 using Mapster;

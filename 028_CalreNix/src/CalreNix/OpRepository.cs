@@ -15,9 +15,7 @@ namespace CalreNix
 
         #region propiedades
         private Entities _db;
-        public Entities db { get; set; }
 
-        public DataManager dataManager { get; set; }
 
         #endregion
 

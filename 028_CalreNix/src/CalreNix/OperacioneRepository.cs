@@ -6,7 +6,7 @@ namespace CalreNix
     using System.Data.Objects;
     using System.Linq;
     using System.Data.Objects.DataClasses;
-    using GlobalesServicios;
+    using Globales;
 
     #region Contexts
 	
@@ -127,7 +127,7 @@ namespace CalreNix
 	            }
 	            var Entidad = db.Operaciones.Where(Busqueda, parametros);
 	            var Count = Entidad.Count();
-	            return (Count % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0) ? (Count / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) : (Count / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+	            return (Count % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? (Count / Globales.VariablesGlobales.TAMAÑO_PAG) : (Count / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
 	        }
 	        catch (Exception ex)
 	        {
@@ -172,7 +172,7 @@ namespace CalreNix
 	                    Busqueda= "1=1";
 	                }
 	            }
-	            var Entidad = db.Operaciones.Where(Busqueda, parametros).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+	            var Entidad = db.Operaciones.Where(Busqueda, parametros).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 	            var obj = new Globales.ObjGlobal();
 	            obj.Serializa(Entidad.ToList()) ;
 	

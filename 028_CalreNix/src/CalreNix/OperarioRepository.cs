@@ -7,7 +7,6 @@ using System.Data.Objects;
 using System.Linq;
 using System.Linq.Expressions;
 using Globales;
-using GlobalesServicios;
 
 namespace CalreNix
 {

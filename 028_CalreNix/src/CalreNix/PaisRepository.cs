@@ -1,5 +1,4 @@
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Data;
 using System.Data.Entity;

@@ -1,5 +1,4 @@
 using System.Linq.Expressions;
-using GlobalesServicios;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,6 @@ using System.Linq;
 using Globales;
 using System.Data.Objects;
 using System.Data;
-using GlobalesServicios;
 
 
 namespace CalreNix

@@ -10,10 +10,10 @@ namespace CalreNix
 {
     public class Param_analisis_opcionesRepository : Repository<Param_analisis_opciones>
     {
-      public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+      public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
         public DataManager _dataManager;
         private Entities _db;
-        public Param_analisis_opcionesRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public Param_analisis_opcionesRepository(ObjectContext context, Globales.VariablesServicio aux)
           : base(context)
         {
             variablesConexion = aux;
@@ -135,7 +135,7 @@ select e).SingleOrDefault();
                 }
                 var auxCount =db.Param_analisis_opciones.Where(whereQuery, parametros.ToArray())
 .Count();
-                return (auxCount % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0) ? auxCount / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : (auxCount / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+                return (auxCount % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? auxCount / Globales.VariablesGlobales.TAMAÑO_PAG : (auxCount / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception e)
             {
@@ -184,8 +184,8 @@ select e).SingleOrDefault();
                 }
                 var auxObjeto =db.Param_analisis_opciones.Where(whereQuery, parametros.ToArray())
 .OrderBy("it.Fk_parametro, it.Codigo_opcion")
-.Skip((int)(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag))
-.Take((int)GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+.Skip((int)(Globales.VariablesGlobales.TAMAÑO_PAG * nPag))
+.Take((int)Globales.VariablesGlobales.TAMAÑO_PAG);
                   ObjGlobal objGlobal = new ObjGlobal();
                 objGlobal.Serializa<List<Param_analisis_opciones>>(auxObjeto.ToList());
                 return objGlobal;

@@ -10,10 +10,10 @@ namespace CalreNix
 {
     public class Paths_exp_pdf_docsRepository : Repository<Paths_exp_pdf_docs>
     {
-      public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+      public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
         public DataManager _dataManager;
         private Entities _db;
-        public Paths_exp_pdf_docsRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public Paths_exp_pdf_docsRepository(ObjectContext context, Globales.VariablesServicio aux)
           : base(context)
         {
             variablesConexion = aux;
@@ -92,7 +92,7 @@ select e).SingleOrDefault() != null;
                 }
                 var auxCount =db.Paths_exp_pdf_docs.Where(whereQuery, parametros.ToArray())
 .Count();
-                return (auxCount % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0) ? auxCount / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : (auxCount / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+                return (auxCount % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? auxCount / Globales.VariablesGlobales.TAMAÑO_PAG : (auxCount / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception e)
             {
@@ -140,8 +140,8 @@ select e).SingleOrDefault() != null;
                 }
                 var auxObjeto =db.Paths_exp_pdf_docs.Where(whereQuery, parametros.ToArray())
 .OrderBy("it.Serie_tipo_doc")
-.Skip((int)(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag))
-.Take((int)GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+.Skip((int)(Globales.VariablesGlobales.TAMAÑO_PAG * nPag))
+.Take((int)Globales.VariablesGlobales.TAMAÑO_PAG);
                   ObjGlobal objGlobal = new ObjGlobal();
                 objGlobal.Serializa<List<Paths_exp_pdf_docs>>(auxObjeto.ToList());
                 return objGlobal;

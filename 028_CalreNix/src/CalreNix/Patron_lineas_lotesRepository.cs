@@ -8,10 +8,10 @@ namespace CalreNix
 {
     public class Patron_lineas_lotesRepository : Repository<Patron_lineas_lotes>
     {
-      public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+      public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
         public DataManager _dataManager;
         private Entities _db;
-        public Patron_lineas_lotesRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public Patron_lineas_lotesRepository(ObjectContext context, Globales.VariablesServicio aux)
           : base(context)
         {
             variablesConexion = aux;

@@ -12,9 +12,9 @@ namespace CalreNix
     {
         public DataManager _dataManager;
         Entities _db;
-    public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+    public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public Patron_repartosRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Patron_repartosRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
         }

@@ -8,7 +8,6 @@ using Globales;
 using System.Data.Objects.SqlClient;
 using System.Data.Objects;
 using Mapster;
-using SolrelorNetCoreDataDTOs;
 
 namespace CalreNix
 {

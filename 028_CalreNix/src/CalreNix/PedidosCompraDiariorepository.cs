@@ -7,7 +7,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Globales.Log4Net;
 using Mapster;
 using System.Data.Entity;
 using System.Data.Objects;

@@ -1,7 +1,5 @@
 using CalreNix;
-using DateTimeExtensions;
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Collections.Generic;
 using System.Data.Objects;
@@ -15,9 +13,9 @@ namespace CalreNix
     {
         public DataManager _dataManager;
         Entities _db;
-    public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+    public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public Perfiles_jornadasRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Perfiles_jornadasRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
         }

@@ -1,5 +1,4 @@
 using CalreNix;
-using DateTimeExtensions;
 using Globales;
 using System;
 using System.Data.Objects;
@@ -13,9 +12,9 @@ namespace CalreNix
     {
         public DataManager _dataManager;
         Entities _db;
-    public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+    public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public Perfiles_jornadas_tramosRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Perfiles_jornadas_tramosRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
         }

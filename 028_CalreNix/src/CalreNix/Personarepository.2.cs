@@ -3,8 +3,6 @@ using System.Data.Entity;
 using Globales;
 using System.Linq.Expressions;
 using System.Data.Objects;
-using GlobalesServicios;
-using DateTimeExtensions;
 
 namespace CalreNix
 {

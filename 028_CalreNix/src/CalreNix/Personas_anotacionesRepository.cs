@@ -1,7 +1,5 @@
 using CalreNix;
-using DateTimeExtensions;
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Data.Objects;
 using System.Linq;
@@ -14,9 +12,9 @@ namespace CalreNix
     {
         public DataManager _dataManager;
         Entities _db;
-    public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+    public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public Personas_anotacionesRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Personas_anotacionesRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
         }

@@ -28,11 +28,11 @@ namespace CalreNix
         }
 
         #region SET B.DATOS metodos genericos
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
 
 
-        public Personas_cuentasRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public Personas_cuentasRepository(ObjectContext context, Globales.VariablesServicio aux)
             : base(context) { variablesConexion = aux; }
 
         #region Get ModelADONET and DataManagerWeb
@@ -95,7 +95,7 @@ namespace CalreNix
                 }
                 int numeroRegistros = db.Personas_cuentas.Where(queryWhere, parametros).Count();
 
-                return numeroRegistros % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0 ? numeroRegistros / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : (numeroRegistros / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+                return numeroRegistros % Globales.VariablesGlobales.TAMAÑO_PAG == 0 ? numeroRegistros / Globales.VariablesGlobales.TAMAÑO_PAG : (numeroRegistros / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception ex)
             {
@@ -143,7 +143,7 @@ namespace CalreNix
                         queryWhere = @"1=1";
                     }
                 }
-                IQueryable<Personas_cuentas> qPersonas_cuentas = db.Personas_cuentas.Where(queryWhere, parametros).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                IQueryable<Personas_cuentas> qPersonas_cuentas = db.Personas_cuentas.Where(queryWhere, parametros).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 
                 Globales.ObjGlobal obj = new Globales.ObjGlobal();
                 obj.Serializa(qPersonas_cuentas.ToList());

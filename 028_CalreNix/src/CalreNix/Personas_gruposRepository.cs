@@ -1,5 +1,4 @@
 using BelteFen;
-using GlobalesServicios;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +7,6 @@ using System.Data.Objects;
 
 
 using Globales;
-using Globales.ClasesGlobales.Exportaciones;
 
 namespace CalreNix
 {

@@ -4,7 +4,6 @@ using System.Data.Objects;
 using System.Linq;
 using Globales;
 using CalreNix;
-using GlobalesServicios;
 
 namespace CalreNix
 {

@@ -1,5 +1,4 @@
 using BelteFen;
-using GlobalesServicios;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -32,11 +32,11 @@ namespace CalreNix
         }
 
         #region SET B.DATOS metodos genericos
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
 
 
-        public Plantilla_conversionRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public Plantilla_conversionRepository(ObjectContext context, Globales.VariablesServicio aux)
             : base(context) { variablesConexion = aux; }
 
         #region Get ModelADONET and DataManagerWeb
@@ -130,7 +130,7 @@ namespace CalreNix
                 }
                 int numeroRegistros = db.Plantilla_conversion.Where(queryWhere, parametros).Count();
 
-                return numeroRegistros % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0 ? numeroRegistros / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : (numeroRegistros / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+                return numeroRegistros % Globales.VariablesGlobales.TAMAÑO_PAG == 0 ? numeroRegistros / Globales.VariablesGlobales.TAMAÑO_PAG : (numeroRegistros / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception ex)
             {
@@ -169,7 +169,7 @@ namespace CalreNix
                         queryWhere = @"1=1";
                     }
                 }
-                IQueryable<Plantilla_conversion> qPlantilla_conversion = db.Plantilla_conversion.Where(queryWhere, parametros).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                IQueryable<Plantilla_conversion> qPlantilla_conversion = db.Plantilla_conversion.Where(queryWhere, parametros).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 
                 Globales.ObjGlobal obj = new Globales.ObjGlobal();
                 obj.Serializa(qPlantilla_conversion.ToList());

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Linq.Expressions;
 
 using Globales;
-using GlobalesServicios;
 using BelteFen;
 
 namespace CalreNix

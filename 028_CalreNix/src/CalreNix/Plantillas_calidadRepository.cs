@@ -1,7 +1,6 @@
 namespace CalreNix
 {
 	using Globales;
-	using GlobalesServicios;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel.DataAnnotations;

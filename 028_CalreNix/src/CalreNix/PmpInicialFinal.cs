@@ -1,11 +1,8 @@
-using CalreNix.Independientes;
-using GlobalesServicios;
 using Globales;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Data.Objects;
 using System.Linq.Expressions;
-using CopiaAdHocSql;
 using System.Linq.Dynamic;
 
 namespace CalreNix

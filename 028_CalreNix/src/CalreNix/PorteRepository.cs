@@ -1,5 +1,4 @@
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Data.Entity;
 using System.Data.Objects;

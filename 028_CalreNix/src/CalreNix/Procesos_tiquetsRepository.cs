@@ -1,6 +1,5 @@
 using BelteFen;
 using CalreNix;
-using GlobalesServicios;
 using System;
 using System.Collections.Generic;
 using System.Data;

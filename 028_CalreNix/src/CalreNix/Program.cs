@@ -80,7 +80,7 @@ namespace CalreNix
                          select new
                          {
                              codigo_iva = resumen.Key,
-                             Importe_iva_incluido = resumen.Sum(x => x.Importe_iva_incluido),
+                             Importe_iva_incluido = resumen.Sum(x => x.Importe_impuestos_incluidos),
                              Valor_iva = (from r in resumen select r.Valor_iva).FirstOrDefault(),
                              Valor_recargo = (from r in resumen select r.Valor_recargo).FirstOrDefault(),
                              Importe_dto1 = resumen.Sum(x => x.Importe_dto1),
@@ -90,18 +90,18 @@ namespace CalreNix
                              Importe_neto = resumen.Sum(x => x.Importe_neto),
                              Importe_base = resumen.Sum(x => x.Importe_base),
                              Aplicacion_irpf = (from r in resumen select r.Aplicacion_irpf).FirstOrDefault(),
-                             Iva = (from r in resumen select r.Ivas).FirstOrDefault(),
+                             Iva = (from r in resumen select r.Iva).FirstOrDefault(),
                              Valor_irpf = (from r in resumen select r.Valor_irpf).FirstOrDefault(),
                              Importe_iva = resumen.Sum(x => x.Importe_iva),
                              Importe_recargo = resumen.Sum(x => x.Importe_recargo),
-                             sumaTotalDto = (resumen.Sum(x => x.Importe_iva_incluido) - resumen.Sum(x => x.Importe_dto1) - resumen.Sum(x => x.Importe_dto2) - resumen.Sum(x => x.Imp_dto_esp) - resumen.Sum(x => x.Imp_dto_pp))
+                             sumaTotalDto = (resumen.Sum(x => x.Importe_impuestos_incluidos) - resumen.Sum(x => x.Importe_dto1) - resumen.Sum(x => x.Importe_dto2) - resumen.Sum(x => x.Imp_dto_esp) - resumen.Sum(x => x.Imp_dto_pp))
                          }).Where(x => x.Importe_neto > 0).OrderBy(X => X.codigo_iva).ToList();
 
-            // Extra line taxes flagged to apply over the discounted total are grouped by tax code
-            // and their bases summed. Their other fields are placeholders of zero or null.
-            var aplicarSobreTotalFacturaLinea = (from R in Ped_venta_lineas.SelectMany(X => X.Impuestos).Where(X => X.BJER_aplicarSobreTotalDto == true)
-                                                 group R by R.Codigo_iva into g
-                                                 select g).ToDictionary(k => k.Key, v => new { Base = v.Select(x => x.Base).Sum(), Importe_dto1 = decimal.Zero, Importe_dto2 = decimal.Zero, Importe_iva = decimal.Zero, Importe_iva_inclulido = decimal.Zero, Valor_iva = (decimal?)null, Valor_recargo = (decimal?)null, Valor_irpf = (decimal?)null, Aplicacion_irpf = (byte?)null });
+            // Extra line taxes that count toward the document total and carry a VAT code are
+            // grouped by that code and their bases summed. Their other fields are placeholders of zero or null.
+            var aplicarSobreTotalFacturaLinea = (from R in Ped_venta_lineas.SelectMany(X => X.Ped_venta_lineas_impuestos).Where(X => RepercuteAlTotal(X) && X.Codigo_iva != null)
+                                                 group R by R.Codigo_iva.Value into g
+                                                 select g).ToDictionary(k => k.Key, v => new { Base = v.Select(x => x.Importe_base.GetValueOrDefault()).Sum(), Importe_dto1 = decimal.Zero, Importe_dto2 = decimal.Zero, Importe_iva = decimal.Zero, Importe_iva_inclulido = decimal.Zero, Valor_iva = (decimal?)null, Valor_recargo = (decimal?)null, Valor_irpf = (decimal?)null, Aplicacion_irpf = (byte?)null });
 
             if (query.Count > 0)
             {
@@ -296,7 +296,7 @@ namespace CalreNix
                 //hay que borrar el codigo de iva que se encuentre en las lineas pero no sea válido
                 //ya que estamos generando los resumenes de iva en base al documento
 
-                var validaIvaAplicado = aplicarSobreTotalFacturaLinea.Where(X => X.Value.Base > 0).ToArray();
+                var validaIvaAplicado = aplicarSobreTotalFacturaLinea.Where(X => X.Value.Base > 0 && !query.Any(q => q.codigo_iva == X.Key)).ToArray();
 
                 foreach (var item in validaIvaAplicado)
                 {
@@ -352,7 +352,7 @@ namespace CalreNix
                 }
 
                 //sacando codigos iva de las lineas que estén en la factura y el resumen
-                List<short> listCodigosLineas = Ped_venta_lineas.Where(X => X.Codigo_iva.HasValue).Select(X => X.codigo_iva.Value).Concat(aplicarSobreTotalFacturaLinea.Keys).Distinct().ToList();
+                List<short> listCodigosLineas = Ped_venta_lineas.Where(X => X.Codigo_iva.HasValue).Select(X => X.Codigo_iva.Value).Concat(aplicarSobreTotalFacturaLinea.Keys).Distinct().ToList();
 
                 // These are summaries whose code appears neither on any line nor in any extra tax;
                 // they are removed below.

@@ -7,7 +7,6 @@ using System.Data.Objects;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity;
-using GlobalesServicios;
 
 
 namespace CalreNix
@@ -28,8 +27,8 @@ namespace CalreNix
 		 { 
 		 return db.Relacion_Conceptos_propios_banco.Where(x => x.Codigo != Id && x.Fk_Entidad  == fkEntidad && x.Fk_concepto_solrelor  == fkConcepto && x.Id_Concepto_banco  == idConceptoBanco).Count() > 0; 
  }
-        public GlobalesServicios.VariablesServicio variablesConexion = new VariablesServicio();
-		public Relacion_Conceptos_propios_bancoRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Globales.VariablesServicio variablesConexion = new VariablesServicio();
+		public Relacion_Conceptos_propios_bancoRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
 		{
             variablesConexion = aux;
         }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Transactions;
 using BelteFen;
 using Globales;
-using GlobalesServicios;
 namespace CalreNix
 {
 	public class RetencioneRepository : Repository<Retencione>
@@ -184,7 +183,7 @@ namespace CalreNix
 			return db.Retenciones.Any(x=>x.Id == Id);
 		}
 		
-		public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+		public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 		public RetencioneRepository(ObjectContext context, VariablesServicio aux)
 			: base(context)
 		{

@@ -1,4 +1,3 @@
-using GlobalesServicios;
 using Globales;
 using System;
 using System.Data.Objects;

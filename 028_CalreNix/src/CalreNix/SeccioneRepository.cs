@@ -7,7 +7,6 @@ using System.Linq;
 using System.Linq.Expressions;
 
 using Globales;
-using GlobalesServicios;
 using BelteFen;
 
 namespace CalreNix

@@ -7,7 +7,6 @@ using System.Transactions;
 using Mapster;
 using Newtonsoft.Json;
 using Globales;
-using GlobalesServicios;
 
 namespace CalreNix
 {

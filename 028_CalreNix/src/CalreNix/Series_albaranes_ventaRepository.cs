@@ -5,8 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.Entity;
 using System.Data;
-using GlobalesServicios;
-using GlobalesServicios.Helpers;
+using Globales.Helpers;
 
 using System.Data.Objects;
 

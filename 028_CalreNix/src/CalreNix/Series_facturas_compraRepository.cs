@@ -5,7 +5,6 @@ using System.Data.Objects;
 using Globales;
 using System.Linq.Expressions;
 using System.Data.Objects.DataClasses;
-using GlobalesServicios;
 using System.Data.EntityClient;
 namespace CalreNix
 {

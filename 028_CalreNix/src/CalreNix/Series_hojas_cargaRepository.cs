@@ -1,6 +1,5 @@
 namespace CalreNix
 {
-    using GlobalesServicios;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -15,9 +14,9 @@ namespace CalreNix
 
         private Entities _db;
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public Series_hojas_cargaRepository(System.Data.Objects.ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Series_hojas_cargaRepository(System.Data.Objects.ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             this.variablesConexion = aux;
         }

@@ -1,5 +1,4 @@
 using System;
-using GlobalesServicios;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
@@ -16,9 +15,9 @@ namespace CalreNix
 
         private Entities _db;
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public Series_liquidaciones_tercerosRepository(System.Data.Objects.ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public Series_liquidaciones_tercerosRepository(System.Data.Objects.ObjectContext context, Globales.VariablesServicio aux)
             : base(context)
         {
             this.variablesConexion = aux;

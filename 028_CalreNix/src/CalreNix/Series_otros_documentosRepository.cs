@@ -7,14 +7,13 @@ namespace CalreNix
     using System.Linq;
     using System.Xml.Serialization;
     using Globales;
-    using GlobalesServicios;
     using System.Linq.Expressions;
 
     public class Series_otros_documentosRepository : Repository<Series_otros_documentos>
     {
         public DataManager _dataManager = null;
         private Entities _db;
-        public GlobalesServicios.VariablesServicio variablesConexion = new VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new VariablesServicio();
         
         public Series_otros_documentosRepository(ObjectContext context, VariablesServicio aux) : base(context) 
         {

@@ -7,14 +7,13 @@ namespace CalreNix
     using System.Linq;
     using System.Xml.Serialization;
     using Globales;
-    using GlobalesServicios;
     using System.Linq.Expressions;
 
     public class Series_pedidos_ventaRepository : Repository<Series_pedidos_venta>
     {
         public DataManager _dataManager = null;
         private Entities _db;
-        public GlobalesServicios.VariablesServicio variablesConexion = new VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new VariablesServicio();
         
         public Series_pedidos_ventaRepository(ObjectContext context, VariablesServicio aux) : base(context) 
         {

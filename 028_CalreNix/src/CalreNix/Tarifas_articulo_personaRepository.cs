@@ -5,7 +5,6 @@ using System.Linq;
 
 using System.Data.Objects;
 using System.Linq.Expressions;
-using GlobalesServicios;
 using Globales;
 
 

@@ -28,10 +28,10 @@ namespace CalreNix
 	        return db.Tipos_cyc.Any(x=> x.Codigo == codigo);
 	    }
 	    
-	    public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+	    public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 	    
 	    
-	    public Tipos_cycRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+	    public Tipos_cycRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
 	    {
 	        variablesConexion = aux;
 	    }
@@ -97,7 +97,7 @@ namespace CalreNix
 	            }
 	            var Entidad = db.Tipos_cyc.Where(Busqueda, parametros);
 	            var Count = Entidad.Count();
-	            return (Count % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0) ? (Count / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) : (Count / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+	            return (Count % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? (Count / Globales.VariablesGlobales.TAMAÑO_PAG) : (Count / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
 	        }
 	        catch (Exception ex)
 	        {
@@ -138,7 +138,7 @@ namespace CalreNix
 	                    Busqueda= "1=1";
 	                }
 	            }
-	            var Entidad = db.Tipos_cyc.Where(Busqueda, parametros).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+	            var Entidad = db.Tipos_cyc.Where(Busqueda, parametros).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 	            var obj = new Globales.ObjGlobal();
 	            obj.Serializa(Entidad.ToList()) ;
 	

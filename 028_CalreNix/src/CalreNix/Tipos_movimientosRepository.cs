@@ -6,7 +6,7 @@ using System.Data.Objects.DataClasses;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Data;
-using GlobalesServicios;
+using Globales;
 
 namespace CalreNix
 {

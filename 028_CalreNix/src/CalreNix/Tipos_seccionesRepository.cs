@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Linq.Expressions;
 using System.Data.Objects;
 using Globales;
-using GlobalesServicios;
 namespace CalreNix
 {
     public class Tipos_seccionesRepository : Repository<Tipos_secciones>

@@ -5,7 +5,6 @@ using System.Data.Entity;
 using System.Linq.Expressions;
 using System.Data.Objects;
 using Globales;
-using GlobalesServicios;
 namespace CalreNix
 {
     public class URLRepository : Repository<URL>

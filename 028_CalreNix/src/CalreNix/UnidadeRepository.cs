@@ -3,7 +3,6 @@ using BelteFen;
 using System;
 using System.Data.Objects;
 using System.Linq;
-using GlobalesServicios;
 using Globales;
 
 namespace CalreNix

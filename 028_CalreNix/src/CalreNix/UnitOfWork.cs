@@ -1,5 +1,3 @@
-using CalreNix.Interface;
-using CalreNix.Repository;
 using System;
 using System.Data.Entity;
 using System.Data.Objects;

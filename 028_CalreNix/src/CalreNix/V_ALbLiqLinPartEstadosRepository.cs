@@ -5,11 +5,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using GlobalesServicios;
 using System.Data.Objects.SqlClient;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Globales.ObjGlobales;
 using System.Data.Objects;
 using BeldeDexEntities;
 

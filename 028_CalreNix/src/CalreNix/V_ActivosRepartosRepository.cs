@@ -5,7 +5,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using BelteFen;
 using Globales;
-using GlobalesServicios;
 using System.Text;
 using System.Collections.Generic;
 
@@ -120,9 +119,9 @@ namespace CalreNix
                 throw e;
             }
         }
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
-        public V_ActivosRepartosRepository(ObjectContext context,GlobalesServicios.VariablesServicio aux)
+        public V_ActivosRepartosRepository(ObjectContext context,Globales.VariablesServicio aux)
             : base(context)
         {
             this.variablesConexion = aux;

@@ -126,8 +126,8 @@ namespace CalreNix
                 throw exa;
             }
         }
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
-        public V_ActivosRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
+        public V_ActivosRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
         }
@@ -216,9 +216,9 @@ namespace CalreNix
 
                 int registros = db.V_Activos.Where(filtro, parametros.ToArray()).Count();
 
-                return (registros % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0)
-                    ? (registros / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG)
-                    : (registros / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1);
+                return (registros % Globales.VariablesGlobales.TAMAÑO_PAG == 0)
+                    ? (registros / Globales.VariablesGlobales.TAMAÑO_PAG)
+                    : (registros / Globales.VariablesGlobales.TAMAÑO_PAG + 1);
             }
             catch (Exception exa)
             {
@@ -289,8 +289,8 @@ namespace CalreNix
                 }
 
                 var groups = db.V_Activos
-                    .Where(filtro, parametros.ToArray()).OrderBy("it.Codigo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag)
-                    .Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                    .Where(filtro, parametros.ToArray()).OrderBy("it.Codigo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag)
+                    .Take(Globales.VariablesGlobales.TAMAÑO_PAG);
                 var xx = new Globales.ObjGlobal();
                 xx.Serializa(groups.ToList());
                 return xx;

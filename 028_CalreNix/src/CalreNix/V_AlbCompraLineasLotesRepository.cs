@@ -13,11 +13,11 @@ namespace CalreNix {
         /// <summary>
         /// Replaced by the constructor argument. db reads its connection string from this field.
         /// </summary>
-        public GlobalesServicios.VariablesServicio variablesConexion=new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion=new Globales.VariablesServicio();
         public DataManager _dataManager;
         private Entities _db;
 
-        public V_AlbCompraLineasLotesRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public V_AlbCompraLineasLotesRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion=aux;
         }

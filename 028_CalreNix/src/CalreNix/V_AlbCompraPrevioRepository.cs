@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Linq.Expressions;
 using System.Data.Objects;
 using Globales;
-using GlobalesServicios;
 namespace CalreNix
 {
     public class V_AlbCompraPrevioRepository : Repository<V_AlbCompraPrevio>

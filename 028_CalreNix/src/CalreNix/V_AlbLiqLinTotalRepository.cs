@@ -8,7 +8,6 @@ using System.Data.Entity.Spatial;
 using System.Data.Objects;
 using System.Linq;
 using System.Text;
-using SolrelorNetCoreDataDTOs;
 
 namespace CalreNix
 {  

@@ -156,11 +156,11 @@ namespace CalreNix
         }
 
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
 
 
-        public V_AlbVentaLineasLotesRepository(System.Data.Objects.ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public V_AlbVentaLineasLotesRepository(System.Data.Objects.ObjectContext context, Globales.VariablesServicio aux)
             : base(context)
         {
             variablesConexion = aux;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using Globales;
 using BelteFen;
-using GlobalesServicios;
 using Mapster;
 
 namespace CalreNix
@@ -15,7 +14,7 @@ namespace CalreNix
     {
 
         public DataManager _dataManager;
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
         public DataManager dataManager
         {
             get
@@ -25,7 +24,7 @@ namespace CalreNix
             }
             set { _dataManager = value; }
         }
-        public V_AlbaranesCompraRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public V_AlbaranesCompraRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
         }

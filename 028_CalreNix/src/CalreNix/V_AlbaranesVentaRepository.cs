@@ -6,11 +6,9 @@ namespace CalreNix
     using System.Collections.Generic;
     using System.Data.Objects;
     using System.Data.SqlClient;
-    using GlobalesServicios;
     using BelteFen;
     using Globales;
     using System.Data.SqlTypes;
-    using DateTimeExtensions;
 
     public class V_AlbaranesVentaRepository : Repository<V_AlbaranesVenta>
     {

@@ -12,8 +12,8 @@ namespace CalreNix
 
         public DataManager _dataManager;
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
-        public V_ArticulosAgrupacionesRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
+        public V_ArticulosAgrupacionesRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
 
@@ -90,7 +90,7 @@ namespace CalreNix
                     }
                 }
                 var count = db.V_ArticulosAgrupaciones.Where(sql, parametros.ToArray()).Count();
-                return count % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0 ? count / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : (count / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+                return count % Globales.VariablesGlobales.TAMAÑO_PAG == 0 ? count / Globales.VariablesGlobales.TAMAÑO_PAG : (count / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception ex)
             {
@@ -133,7 +133,7 @@ namespace CalreNix
                         sql = "1=1";
                     }
                 }
-                var resultado = db.V_ArticulosAgrupaciones.Where(sql, parametros.ToArray()).OrderBy("it.No_mostrar_en_abc, it.Codigo_articulo, it.Codigo_grupo").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                var resultado = db.V_ArticulosAgrupaciones.Where(sql, parametros.ToArray()).OrderBy("it.No_mostrar_en_abc, it.Codigo_articulo, it.Codigo_grupo").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
                 var obj = new Globales.ObjGlobal();
                 obj.Serializa<List<CalreNix.V_ArticulosAgrupaciones>>(resultado.ToList());
 

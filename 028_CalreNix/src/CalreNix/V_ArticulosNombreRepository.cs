@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Globales;
-using GlobalesServicios;
 using static Globales.Funciones;
 using System.Data.Objects;
 
@@ -59,8 +58,8 @@ namespace CalreNix
             return db.ExecuteStoreQuery<V_ArticulosNombre>(sql).ToObservableCollection();
         }
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
-        public V_ArticulosNombreRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
+        public V_ArticulosNombreRepository(ObjectContext context, Globales.VariablesServicio aux)
             : base(context) //pasamos al constructor de la base (Repository) el contexto
         {
             variablesConexion = aux;

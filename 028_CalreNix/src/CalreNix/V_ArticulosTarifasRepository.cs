@@ -10,8 +10,8 @@ namespace CalreNix
 
         public DataManager _dataManager;
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
-        public V_ArticulosTarifasRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
+        public V_ArticulosTarifasRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
             variablesConexion = aux;
 

@@ -1,5 +1,4 @@
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Collections.Generic;
 using System.Data.Objects;
@@ -11,7 +10,7 @@ namespace CalreNix
     {
         public DataManager _dataManager;
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
         public V_CentrosRepository(ObjectContext context, VariablesServicio aux)
             : base(context)

@@ -1,5 +1,4 @@
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Data.Objects;
 using System.Linq;
@@ -10,7 +9,7 @@ namespace CalreNix
     {
         public DataManager _dataManager;
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
         public V_ContratosVentaRepository(ObjectContext context, VariablesServicio aux)
             : base(context)

@@ -1,10 +1,8 @@
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Data.Objects;
 using System.Data.Objects.SqlClient;
 using System.Linq;
-using CalreNix.Interfaces;
 using System.Linq.Expressions;
 
 namespace CalreNix

@@ -1,12 +1,10 @@
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Data;
 using System.Data.Objects;
 using System.Data.Objects.SqlClient;
 using System.Linq;
 using System.Collections.Generic;
-using CalreNix.Interfaces;
 using System.Linq.Expressions;
 
 namespace CalreNix
@@ -94,7 +92,7 @@ namespace CalreNix
                     }
                 }
                 var tm = db.V_DocLinEstadosPresVenta.Where(str, parametros.ToArray()).Count();
-                return tm % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0 ? tm / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : tm / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1;
+                return tm % Globales.VariablesGlobales.TAMAÑO_PAG == 0 ? tm / Globales.VariablesGlobales.TAMAÑO_PAG : tm / Globales.VariablesGlobales.TAMAÑO_PAG + 1;
             }
             catch (Exception ex)
             {
@@ -145,7 +143,7 @@ namespace CalreNix
                         str = "1=1";
                     }
                 }
-                var tm = db.V_DocLinEstadosPresVenta.Where(str, parametros.ToArray()).OrderBy(e=>e.Id).Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                var tm = db.V_DocLinEstadosPresVenta.Where(str, parametros.ToArray()).OrderBy(e=>e.Id).Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
                 ObjGlobal respuesta = new ObjGlobal();
                 respuesta.Serializa(tm.ToList());
                 return respuesta;

@@ -1,5 +1,5 @@
 namespace CalreNix {
-    using GlobalesServicios;
+    using Globales;
     using System;
     using System.Collections.Generic;
     using System.Data.Objects;
@@ -59,11 +59,11 @@ namespace CalreNix {
 
 
         #region SET B.DATOS metodos genericos
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
 
 
-        public V_DocLinEstadosRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public V_DocLinEstadosRepository(ObjectContext context, Globales.VariablesServicio aux)
             : base(context) { variablesConexion = aux; }
 
         #region Get ModelADONET and DataManagerWeb
@@ -132,7 +132,7 @@ namespace CalreNix {
                 }
                 int numeroRegistros = db.V_DocLinEstados.Where(queryWhere, parametros).Count();
 
-                return numeroRegistros % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0 ? numeroRegistros / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : (numeroRegistros / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG) + 1;
+                return numeroRegistros % Globales.VariablesGlobales.TAMAÑO_PAG == 0 ? numeroRegistros / Globales.VariablesGlobales.TAMAÑO_PAG : (numeroRegistros / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception ex)
             {
@@ -185,7 +185,7 @@ namespace CalreNix {
                         queryWhere = @"1=1";
                     }
                 }
-                IQueryable<V_DocLinEstados> qV_DocLinEstados = db.V_DocLinEstados.Where(queryWhere, parametros).OrderBy("it.Id").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                IQueryable<V_DocLinEstados> qV_DocLinEstados = db.V_DocLinEstados.Where(queryWhere, parametros).OrderBy("it.Id").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 
                 Globales.ObjGlobal obj = new Globales.ObjGlobal();
                 obj.Serializa(qV_DocLinEstados.ToList());

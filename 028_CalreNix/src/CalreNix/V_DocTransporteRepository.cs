@@ -99,11 +99,11 @@ namespace CalreNix
         }
 
 
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 
 
 
-        public V_DocTransporteRepository(System.Data.Objects.ObjectContext context, GlobalesServicios.VariablesServicio aux)
+        public V_DocTransporteRepository(System.Data.Objects.ObjectContext context, Globales.VariablesServicio aux)
             : base(context)
         {
             variablesConexion = aux;
@@ -187,7 +187,7 @@ namespace CalreNix
 
 
 
-                return registres % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0 ? registres / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : registres / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1;
+                return registres % Globales.VariablesGlobales.TAMAÑO_PAG == 0 ? registres / Globales.VariablesGlobales.TAMAÑO_PAG : registres / Globales.VariablesGlobales.TAMAÑO_PAG + 1;
 
             }
             catch (Exception err)
@@ -233,7 +233,7 @@ namespace CalreNix
                     }
                 }
 
-                var result = db.V_DocTransporte.Where(Filtre, parametros.ToArray()).OrderBy(@"it.Numero").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+                var result = db.V_DocTransporte.Where(Filtre, parametros.ToArray()).OrderBy(@"it.Numero").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 
                 var aux = new Globales.ObjGlobal();
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.Objects;
-using SolrelorNetCoreDataDTOs;
 using Globales;
 namespace CalreNix
 {

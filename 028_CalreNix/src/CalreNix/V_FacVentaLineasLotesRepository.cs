@@ -10,8 +10,8 @@ namespace CalreNix {
 		public DataManager _dataManager;
 
 		private Entities _db;
-		public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
-		public V_FacVentaLineasLotesRepository(System.Data.Objects.ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context) {
+		public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
+		public V_FacVentaLineasLotesRepository(System.Data.Objects.ObjectContext context, Globales.VariablesServicio aux) : base(context) {
 			variablesConexion = aux;
 		}
 
@@ -187,7 +187,7 @@ namespace CalreNix {
 					}
 				}
 				var iCountWhere = db.V_FacVentaLineasLotes.Where(strWhere, parametros).Count();
-				return ((iCountWhere % GlobalesServicios.VariablesGlobales.TAMAÑO_PAG == 0) ? iCountWhere / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG : iCountWhere / GlobalesServicios.VariablesGlobales.TAMAÑO_PAG + 1);
+				return ((iCountWhere % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? iCountWhere / Globales.VariablesGlobales.TAMAÑO_PAG : iCountWhere / Globales.VariablesGlobales.TAMAÑO_PAG + 1);
 			}
 			catch (Exception e)
 			{
@@ -244,7 +244,7 @@ namespace CalreNix {
 						strWhere = "1=1";
 					}
 				}
-				var V_FacVentaLineasLotes = db.V_FacVentaLineasLotes.Where(strWhere, parametros).OrderBy("it.Id_lote_o_linea").Skip(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG * nPag).Take(GlobalesServicios.VariablesGlobales.TAMAÑO_PAG);
+				var V_FacVentaLineasLotes = db.V_FacVentaLineasLotes.Where(strWhere, parametros).OrderBy("it.Id_lote_o_linea").Skip(Globales.VariablesGlobales.TAMAÑO_PAG * nPag).Take(Globales.VariablesGlobales.TAMAÑO_PAG);
 				Globales.ObjGlobal tmp = new Globales.ObjGlobal();
 				tmp.Serializa(V_FacVentaLineasLotes.ToList());
 

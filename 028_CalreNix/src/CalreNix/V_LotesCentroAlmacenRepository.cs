@@ -1,6 +1,5 @@
 using BelteFen;
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,7 +20,7 @@ namespace CalreNix
     public class V_LotesCentroAlmacenRepository : Repository<V_LotesCentroAlmacen>
     {
         //la conexion
-        public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+        public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
         //CONSTRUCTOR V_LotesCentroAlmacenRepository
         public V_LotesCentroAlmacenRepository(System.Data.Objects.ObjectContext context, VariablesServicio aux)
             : base(context)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Objects;
 using System.Linq;
-using GlobalesServicios;
 using BelteFen;
 using Globales;
 

@@ -6,7 +6,6 @@ using System.Data.Objects;
 using System.Linq.Expressions;
 using System.Data.Entity;
 using CalreNix;
-using SolrelorNetCoreDataDTOs;
 
 namespace CalreNix
 {

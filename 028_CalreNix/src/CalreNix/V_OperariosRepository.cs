@@ -1,5 +1,4 @@
 using Solrelor.Data.DTO;
-using GlobalesServicios;
 using Globales;
 using Mapster;
 using System;
@@ -12,7 +11,7 @@ namespace CalreNix
 {
 	public  class V_OperariosRepository: Repository<V_Operarios>
 	{
-		public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+		public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 		public V_OperariosRepository(ObjectContext context, VariablesServicio aux) : base(context) 
 		{
 			variablesConexion = aux;

@@ -7,7 +7,6 @@ using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Linq;
 using Globales;
-using Globales.Resources;
 using BelteFen;
 
 namespace CalreNix

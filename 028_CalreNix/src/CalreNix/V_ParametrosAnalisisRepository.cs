@@ -1,5 +1,4 @@
 using Solrelor.Data.DTO;
-using GlobalesServicios;
 using Globales;
 using Mapster;
 using System;
@@ -11,7 +10,7 @@ namespace CalreNix
 {
 	public  class V_ParametrosAnalisisRepository: Repository<V_ParametrosAnalisis>
 	{
-		public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+		public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
 		public V_ParametrosAnalisisRepository(ObjectContext context, VariablesServicio aux) : base(context) 
 		{
 			variablesConexion = aux;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using BelteFen;
 using Globales;
-using GlobalesServicios;
 
 namespace CalreNix
 {
@@ -14,8 +13,8 @@ namespace CalreNix
     {
         public DataManager _dataManager;
         private Entities _db;
-		public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
-        public V_PedVentaDatosExpedicionRepository(ObjectContext context, GlobalesServicios.VariablesServicio aux) : base(context)
+		public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
+        public V_PedVentaDatosExpedicionRepository(ObjectContext context, Globales.VariablesServicio aux) : base(context)
         {
 			this.variablesConexion = aux;
         }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data.Objects;
 using System.Linq;
 
-using GlobalesServicios;
 using Globales;
 
 namespace CalreNix {   

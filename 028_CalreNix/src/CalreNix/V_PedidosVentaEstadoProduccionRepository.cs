@@ -1,6 +1,5 @@
 using BelteFen;
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Collections.Generic;
 using System.Data.Objects;

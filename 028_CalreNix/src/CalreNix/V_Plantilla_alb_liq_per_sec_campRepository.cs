@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data.Objects;
 using System.Data.Entity;
-using SolrelorNetCoreDataDTOs.Entidades.Figuras;
 using Globales;
 
 namespace CalreNix

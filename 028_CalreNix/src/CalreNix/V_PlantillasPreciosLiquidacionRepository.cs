@@ -1,5 +1,4 @@
 using Globales;
-using GlobalesServicios;
 using System;
 using System.Collections.Generic;
 using System.Data.Objects;
@@ -18,7 +17,7 @@ namespace CalreNix
     {
     
       public DataManager _dataManager;
-      public GlobalesServicios.VariablesServicio variablesConexion = new GlobalesServicios.VariablesServicio();
+      public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
       private Entities _db;
       public Entities db { get { return _db ?? (_db = new Entities (variablesConexion.CadenaConexio)); } set { _db = value;}}
       public DataManager dataManager { get { return _dataManager = new DataManager(variablesConexion); } set { _dataManager = value; } }

@@ -4,7 +4,6 @@ using System;
 using System.Data.Objects;
 using System.Linq;
 using System.Linq.Expressions;
-using CalreNix.ManualObjets;
 
 namespace CalreNix
 {

@@ -4,7 +4,6 @@ using System.Data.Objects.DataClasses;
 using System.Data.Objects;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using DateTimeExtensions;
 using static CalreNix.V_Proyectos;
 using System.Transactions;
 

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Objects;
-using Globales.Exceptions;
 using System.Data.SqlTypes;
 using System.Data;
 using System.Data.SqlClient;

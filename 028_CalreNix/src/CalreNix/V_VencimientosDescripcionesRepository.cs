@@ -11,8 +11,7 @@ using System.Text;
 using BelteFen;
 using Globales;
 using Globales.ClasesGlobales.Vencimientos;
-using Globales.ClasesGlobales.ZGridClasses;
-using Globales.Extensores;
+using static Globales.Extensores;
 using Mapster;
 
 #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Data.Objects;
-using SolrelorNetCoreDataDTOs;
 using Globales;
 namespace CalreNix
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Globales;
 using BelteFen;
-using Impresion;
 using System.Data;
 
 namespace CalreNix

@@ -6,7 +6,6 @@ using BelteFen;
 using System.Linq;
 using System.Data;
 using System.Data.SqlTypes;
-using Globales.Log4Net;
 using Mapster;
 using System.Data.Entity;
 using System.Data.Objects;
