@@ -1,6 +1,4 @@
 using BelteFen;
-using MilaRo.Common;
-using MilaRo.DataModel.Common;
 using MilaRo.RepositoryV2;
 using Newtonsoft.Json;
 using RestSharp;

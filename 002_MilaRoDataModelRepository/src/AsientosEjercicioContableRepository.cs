@@ -4,7 +4,6 @@ using RestSharp;
 using static System.Net.WebRequestMethods;
 using System.Net;
 using System.Text.Json;
-using static MilaRo.RepositoryV2.GenericParam;
 using MilaRo.DataModel;
 
 namespace MilaRo.DataModel.Repository

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using static System.Net.WebRequestMethods;
 using System.Net;
 using System.Text.Json;
-using static MilaRo.RepositoryV2.GenericParam;
 using MilaRo.DataModel;
 
 namespace MilaRo.DataModel.Repository

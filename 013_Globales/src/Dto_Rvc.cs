@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using BelteFen;
+using ExtensoresDto;
 
 namespace Globales
 {
-    public class DTO_Rvc
+    public class RvcDatosDto
     {
         //Cabecera
 
@@ -149,6 +150,11 @@ namespace Globales
 
 
         public decimal PesoTotalFinca4 { get; set; }
+
+        /// <summary>
+        /// Todos los socios de la partición son no declarantes de la finca: el albarán no se envía al RVC.
+        /// </summary>
+        public bool AllExcludedFromRvc { get; set; }
         //Fi campos calculo
 
         //FI FINCA

@@ -1,4 +1,5 @@
 using BelteFen;
+using Globales;
 using RestSharp;
 using System;
 using System.Collections.Generic;

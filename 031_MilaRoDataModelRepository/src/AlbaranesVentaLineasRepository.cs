@@ -19,8 +19,8 @@ namespace MilaRo.DataModel.Repository
         {
             var request = new RestRequest(UrlPart + "/GetByDates");
             // Dates go unencoded as yyyy-MM-dd, which has no characters needing escaping.
-            request.AddParameter("data_inici", data_inici.ToString("yyyy-MM-dd"), ParameterType.QueryStringWithoutEncode);
-            request.AddParameter("data_fi", data_fi.ToString("yyyy-MM-dd"), ParameterType.QueryStringWithoutEncode);
+            request.AddParameter("data_inici", data_inici.ToString("yyyy-MM-dd"), ParameterType.QueryString, false);
+            request.AddParameter("data_fi", data_fi.ToString("yyyy-MM-dd"), ParameterType.QueryString, false);
             RestResponse<IEnumerable<AlbaranesVentaLineasDto>> response = proxy.Execute<IEnumerable<AlbaranesVentaLineasDto>>(request);
 
             if (response.StatusCode != HttpStatusCode.OK)

@@ -1,6 +1,5 @@
 using BelteFen;
 using MilaRo.DataModel.Repository;
-using MilaRo.DataModel.Repository.Adapters;
 using MilaRo.RepositoryV2;
 using RestSharp;
 

@@ -1,5 +1,4 @@
 using MilaRo.RepositoryV2;
-using BelteFen.Extensions;
 using BelteFen;
 using RestSharp;
 

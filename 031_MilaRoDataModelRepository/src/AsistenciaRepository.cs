@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using BelteFen;
-using MilaRo.DataModel.UOW;
 using RestSharp;
 
 namespace MilaRo.DataModel.Repository

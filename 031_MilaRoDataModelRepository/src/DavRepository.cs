@@ -18,7 +18,7 @@ namespace MilaRo.DataModel.Repository
         private RestClient proxy => this.Proxy;
 
         public DavRepository(RestClient proxy)
-            : base(proxy, nombreTabla: "Dav")
+            : base(proxy, "Dav")
         {
         }
 

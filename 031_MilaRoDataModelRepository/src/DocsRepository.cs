@@ -1,4 +1,5 @@
 using BelteFen;
+using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -123,7 +124,7 @@ namespace MilaRo.DataModel.Repository
         /// su tri-estado del lado cliente.</summary>
         private static OpcionesGuardadoDto OpcionesDeEstoc(bool noValidarEstoc)
             => new OpcionesGuardadoDto {
-                ValidacionEstoc = noValidarEstoc ? ValidacionEstoc.Ignorar : ValidacionEstoc.Bloqueante
+                ValidacionEstoc = noValidarEstoc ? ValidacionEstoc.Ninguna : ValidacionEstoc.Completa
             };
 
         [Obsolete("Usar Validar(GuardarDocPeticion)")]

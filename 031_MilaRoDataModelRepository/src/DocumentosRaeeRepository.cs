@@ -12,7 +12,7 @@ namespace MilaRo.DataModel.Repository
     /// </summary>
     public class DocumentosRaeeRepository : Repository<Documentos_raeeDto>, IDocumentosRaeeRepository
     {
-        public DocumentosRaeeRepository(RestClient proxy) : base(proxy, procediment: "Documentos_raee")
+        public DocumentosRaeeRepository(RestClient proxy) : base(proxy, "Documentos_raee")
         {
         }
 

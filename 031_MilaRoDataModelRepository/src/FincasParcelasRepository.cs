@@ -1,6 +1,5 @@
 using MilaRo.RepositoryV2;
 using System.Collections.Generic;
-using BelteFen.Extensions;
 using BelteFen;
 using RestSharp;
 using System.Linq;

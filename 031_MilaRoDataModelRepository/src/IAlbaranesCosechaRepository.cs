@@ -1,4 +1,5 @@
 using BelteFen;
+using Globales;
 using System;
 using System.Collections.Generic;
 using System.Data;

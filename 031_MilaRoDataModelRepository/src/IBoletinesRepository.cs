@@ -14,7 +14,7 @@ namespace MilaRo.DataModel.Repository
     /// </summary>
     List<Boletines_linDto> GetLinies(string serie, long numero);
 
-    (BoletinesDto, List<Boletines_linDto>) SaveButlleti(BoletinesDto capcelera, List<Boletines_linDto> linies);
+    (BoletinesDto Capcelera, List<Boletines_linDto> Linies) SaveButlleti(BoletinesDto capcelera, List<Boletines_linDto> linies);
 
     /// <summary>
     /// Computes the real values from the request data.

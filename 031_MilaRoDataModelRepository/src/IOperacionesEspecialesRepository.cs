@@ -157,8 +157,8 @@ namespace MilaRo.DataModel.Repository
         ApiResp INICIALIZAR_EMPRESA(InicializarEmpresaOpciones opciones);
         ApiResp CAMBIOS_NOMENCLATURA_DATOS_EMPRESA();
 
-        List<DTO_AlbLiqLinCosecha> GET_V_ALB_LIQ_LIN_BY_FILTROS(CosechasCondicion cond);
-        List<DTO_AlbLiqLinCosecha> GET_LOTES_COSECHA_PARA_COPAGES(CosechasCondicion cond);
+        List<DTO_ConsultaLotesCosechaParaCopage> GET_V_ALB_LIQ_LIN_BY_FILTROS(CosechasCondicion cond);
+        List<DTO_ConsultaLotesCosechaParaCopage> GET_LOTES_COSECHA_PARA_COPAGES(CosechasCondicion cond);
         List<DTO_AlbLiqLinTotalCosecha> GET_V_ALB_LIQ_LIN_TOTAL_BY_COSECHAS_CONDICION(CosechasCondicion cond);
         DarpaExcelResponseDto GetDatosDarpaExcel(int campanya);
 

@@ -31,7 +31,7 @@ namespace MilaRo.DataModel.Repository
             }
             if (response.Data.Error)
             {
-                throw new ApplicationException(response.Data.ToString(TypeLiteralEnum.Text));
+                throw new ApplicationException(response.Data.ToString(TypeLiteralEnum.Error));
             }
             if (response.Data.JsonObject == null)
             {
@@ -52,7 +52,7 @@ namespace MilaRo.DataModel.Repository
             }
             if (response.Data.Error)
             {
-                throw new ApplicationException(response.Data.ToString(TypeLiteralEnum.Text));
+                throw new ApplicationException(response.Data.ToString(TypeLiteralEnum.Error));
             }
             if (response.Data.JsonObject == null)
             {
@@ -341,7 +341,7 @@ namespace MilaRo.DataModel.Repository
             }
             if (response.Data.Error)
             {
-                throw new ApplicationException(response.Data.ToString(TypeLiteralEnum.Text));
+                throw new ApplicationException(response.Data.ToString(TypeLiteralEnum.Error));
             }
             if (response.Data.JsonObject == null)
             {

@@ -1475,11 +1475,11 @@ namespace MilaRo.DataModel.Repository
         #endregion
 
         //Lote
-        public List<DTO_AlbLiqLinCosecha> GET_V_ALB_LIQ_LIN_BY_FILTROS(CosechasCondicion cond)
+        public List<DTO_ConsultaLotesCosechaParaCopage> GET_V_ALB_LIQ_LIN_BY_FILTROS(CosechasCondicion cond)
         {
             var request = new RestRequest($"{UrlPart}/GET_V_ALB_LIQ_LIN_BY_FILTROS", Method.Post);
             request.AddJsonBody(cond);
-            var response = proxy.Execute<List<DTO_AlbLiqLinCosecha>>(request);
+            var response = proxy.Execute<List<DTO_ConsultaLotesCosechaParaCopage>>(request);
             if (response.IsSuccessful && response.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 return response.Data;
@@ -1492,11 +1492,11 @@ namespace MilaRo.DataModel.Repository
             }
         }
 
-        public List<DTO_AlbLiqLinCosecha> GET_LOTES_COSECHA_PARA_COPAGES(CosechasCondicion cond)
+        public List<DTO_ConsultaLotesCosechaParaCopage> GET_LOTES_COSECHA_PARA_COPAGES(CosechasCondicion cond)
         {
             var request = new RestRequest($"{UrlPart}/GET_LOTES_COSECHA_PARA_COPAGES", Method.Post);
             request.AddJsonBody(cond);
-            var response = proxy.Execute<List<DTO_AlbLiqLinCosecha>>(request);
+            var response = proxy.Execute<List<DTO_ConsultaLotesCosechaParaCopage>>(request);
             if (response.IsSuccessful && response.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 return response.Data;

@@ -1,6 +1,4 @@
-using MilaRo.DataModel.Repository.Base;
 using RestSharp;
-using BelteFen.Extensions;
 using BelteFen;
 
 namespace MilaRo.DataModel.Repository

@@ -145,8 +145,8 @@ namespace MilaRo.DataModel.Repository
             var request = new RestRequest(path + "/GetDisposicionesCosechas");
             // Dates are passed without URL encoding, so they must already be in a form safe for a
             // query string; a space or '+' would reach the server unescaped.
-            request.AddParameter("Desde_fecha", Desde_fecha, ParameterType.QueryStringWithoutEncode);
-            request.AddParameter("Hasta_fecha", Hasta_fecha, ParameterType.QueryStringWithoutEncode);
+            request.AddParameter("Desde_fecha", Desde_fecha, ParameterType.QueryString, false);
+            request.AddParameter("Hasta_fecha", Hasta_fecha, ParameterType.QueryString, false);
             // Campaña is added with the default parameter type, so RestSharp places it in the
             // query for GET and encodes the 'ñ' in its name.
             request.AddParameter("Campaña", Campaña);

@@ -1,7 +1,6 @@
 using MilaRo.RepositoryV2;
 using System.Collections.Generic;
 using System.Linq;
-using BelteFen.Extensions;
 using BelteFen;
 
 namespace MilaRo.DataModel.Repository

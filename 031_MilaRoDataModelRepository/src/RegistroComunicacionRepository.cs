@@ -13,7 +13,7 @@ namespace MilaRo.DataModel.Repository
     /// </summary>
     public class RegistroComunicacionRepository : Repository<Registro_comunicacionDto>, IRegistroComunicacionRepository
     {
-        public RegistroComunicacionRepository(RestClient proxy) : base(proxy, procediment: "Registro_comunicacion")
+        public RegistroComunicacionRepository(RestClient proxy) : base(proxy, "Registro_comunicacion")
         {
         }
 

@@ -17,7 +17,7 @@ namespace MilaRo.DataModel.Repository
         private RestClient proxy => this.Proxy;
 
         public SalidasBasculaRepository(RestClient proxy)
-            : base(proxy, nombreTabla: "SalidasBascula")
+            : base(proxy, "SalidasBascula")
         {
         }
 

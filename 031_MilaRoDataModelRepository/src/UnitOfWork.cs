@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using RestSharp;
-using MilaRo.DataModel.Repository.ObjectsRest;
 using Newtonsoft.Json.Linq;
 using BelteFen;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using MilaRo.RepositoryV2;
 using RestSharp;
 using BelteFen;
-using BelteFen.Extensions;
 
 namespace MilaRo.DataModel.Repository
 {
@@ -88,7 +87,7 @@ namespace MilaRo.DataModel.Repository
       if (!string.IsNullOrEmpty(textoFiltro))
       {
           // igualParcial matches part of the code instead of the whole value.
-          filter.NewParameter("Codigo", textoFiltro, TipusComparacio.igualParcial);
+          filter.NewParameter("Codigo", textoFiltro, TipusComparacio.CO);
       }
       return this.GetAllView(filter);
     }
@@ -108,7 +107,7 @@ namespace MilaRo.DataModel.Repository
       // An empty text adds no code condition.
       if (!string.IsNullOrEmpty(textoFiltro))
       {
-          filter.NewParameter("Codigo", textoFiltro, TipusComparacio.igualParcial);
+          filter.NewParameter("Codigo", textoFiltro, TipusComparacio.CO);
       }
 
       // El tipo de sección se filtra por igualdad exacta
@@ -116,7 +115,7 @@ namespace MilaRo.DataModel.Repository
       {
         // Both conditions can be combined, e.g. text "12" with section "A" returns codes
         // containing "12" in section "A" only.
-        filter.NewParameter("Tipo_seccion", tipoSeccion, TipusComparacio.igual);
+        filter.NewParameter("Tipo_seccion", tipoSeccion, TipusComparacio.EQ);
       }
       // With neither filter, the whole view is returned.
       return this.GetAllView(filter);

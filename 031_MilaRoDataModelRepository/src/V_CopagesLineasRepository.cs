@@ -14,7 +14,7 @@ namespace MilaRo.DataModel.Repository
         private RestClient proxy => this.Proxy;
 
         public V_CopagesLineasRepository(RestClient proxy)
-            : base(proxy, nombreTabla: "V_CopagesLineas")
+            : base(proxy, "V_CopagesLineas")
         {
         }
     }

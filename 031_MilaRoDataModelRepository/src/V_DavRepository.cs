@@ -14,7 +14,7 @@ namespace MilaRo.DataModel.Repository
         private RestClient proxy => this.Proxy;
 
         public V_DavRepository(RestClient proxy)
-            : base(proxy, nombreTabla: "V_Dav")
+            : base(proxy, "V_Dav")
         {
         }
     }

@@ -1,8 +1,6 @@
-using MilaRo.DataModel.Repository.Base;
 using RestSharp;
 using System;
 using System.Collections.Generic;
-using BelteFen.Extensions;
 using BelteFen;
 using System.Net;
 

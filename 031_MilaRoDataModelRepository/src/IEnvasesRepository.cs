@@ -1,0 +1,11 @@
+using MilaRo.RepositoryV2;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Contract of the repository the unit of work hands out for this resource.
+    /// </summary>
+    public interface IEnvasesRepository : IRepositoryV2<BelteFen.EnvasesDto>
+    {
+    }
+}

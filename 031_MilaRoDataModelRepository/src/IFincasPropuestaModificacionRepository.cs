@@ -1,0 +1,12 @@
+using MilaRo.RepositoryV2;
+using BelteFen;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Contract of the repository the unit of work hands out for this resource.
+    /// </summary>
+    public interface IFincasPropuestaModificacionRepository : IRepositoryV2<Fincas_propuesta_modificacionDto>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using MilaRo.RepositoryV2;
+using BelteFen;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Contract of the repository the unit of work hands out for this resource.
+    /// </summary>
+    public interface IV_ArticulosAgrupacionesRepository : IRepositoryV2View<ArticulosDto, V_ArticulosAgrupacionesDto>
+    {
+    }
+}

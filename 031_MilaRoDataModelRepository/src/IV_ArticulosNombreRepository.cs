@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using MilaRo.RepositoryV2;
+using BelteFen;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Contract of the repository the unit of work hands out for this resource.
+    /// </summary>
+    public interface IV_ArticulosNombreRepository : IRepositoryV2View<V_ArticulosNombreDto>
+    {
+    }
+}

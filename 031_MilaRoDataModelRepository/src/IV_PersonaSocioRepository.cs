@@ -1,0 +1,11 @@
+using BelteFen;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Contract of the repository the unit of work hands out for this resource.
+    /// </summary>
+    public interface IV_PersonaSocioRepository : IRepository<V_PersonaSocioDto>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using BelteFen;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Contract of the repository the unit of work hands out for this resource.
+    /// </summary>
+    public interface IV_PersonasPagedRepository : IRepository<V_PersonasDto>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using BelteFen;
+using MilaRo.DataModel.Repository;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Contract of the repository the unit of work hands out for this resource.
+    /// </summary>
+    public interface IVisitantesRepository : IRepository<VisitantesDto>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using MilaRo;
+using MilaRo.RepositoryV2;
+using BelteFen;
+
+namespace MilaRo.DataModel.Repository
+{
+    /// <summary>
+    /// Contract of the repository the unit of work hands out for this resource.
+    /// </summary>
+    public interface Ibuzon_tipo_documentoRepository : IRepositoryV2<buzon_tipo_documentoDto>
+    {
+    }
+}
