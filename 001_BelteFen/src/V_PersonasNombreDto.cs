@@ -21,5 +21,29 @@ namespace BelteFen
         public byte? Dia_pago_prov1 { get; set; }
         public byte? Dia_pago_prov2 { get; set; }
         public byte? Dia_pago_prov3 { get; set; }
+        public string Nombre { get; set; }
+        public string Codigo_secundario { get; set; }
+        public string Codigo_externo { get; set; }
+        public string Identificacion { get; set; }
+        public string Codigo_postal { get; set; }
+        public string Municipio { get; set; }
+        public string Telefono_particular { get; set; }
+        public string Movil { get; set; }
+        public string Email1 { get; set; }
+        public string Email2 { get; set; }
+        public bool Cliente { get; set; }
+        public bool Proveedor { get; set; }
+        public bool Socio { get; set; }
+        public bool Transportista { get; set; }
+        public bool Representante { get; set; }
+        public bool? Es_acreedor { get; set; }
+        public bool? Tercero { get; set; }
+        public bool? Entidad { get; set; }
+        public bool? Cliente_generico_tpv { get; set; }
+        public bool? Cliente_puntual_tpv { get; set; }
+        public byte? Estado_codigo { get; set; }
+        public byte? Estado_tpv { get; set; }
+        public string Fk_representante1 { get; set; }
+        public string Fk_representante2 { get; set; }
     }
 }

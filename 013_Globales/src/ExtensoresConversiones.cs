@@ -153,6 +153,41 @@ namespace Globales
         }
 
         /// <summary>
+        /// Las filas de la tabla como objetos T: cada propiedad escribible toma el valor de la columna
+        /// del mismo nombre (sin distinguir mayúsculas), convertido a su tipo. Las columnas sin
+        /// propiedad se ignoran y un DBNull deja la propiedad con su valor por defecto.
+        /// </summary>
+        public static IEnumerable<T> ToEnumerable<T>(this DataTable tabla) where T : new()
+        {
+            PropertyInfo[] propiedades = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanWrite && p.GetIndexParameters().Length == 0).ToArray();
+            var columnas = propiedades
+                .Select(p => new { Propiedad = p, Columna = tabla.Columns.Cast<DataColumn>().FirstOrDefault(c => string.Equals(c.ColumnName, p.Name, StringComparison.OrdinalIgnoreCase)) })
+                .Where(x => x.Columna != null).ToArray();
+            foreach (DataRow fila in tabla.Rows)
+            {
+                var item = new T();
+                foreach (var x in columnas)
+                {
+                    object valor = fila[x.Columna];
+                    if (valor == null || valor == DBNull.Value) continue;
+                    Type tipo = Nullable.GetUnderlyingType(x.Propiedad.PropertyType) ?? x.Propiedad.PropertyType;
+                    if (!tipo.IsInstanceOfType(valor))
+                    {
+                        if (tipo.IsEnum)
+                            valor = Enum.ToObject(tipo, Convert.ChangeType(valor, Enum.GetUnderlyingType(tipo), CultureInfo.InvariantCulture));
+                        else if (tipo == typeof(Guid))
+                            valor = Guid.Parse(valor.ToString());
+                        else
+                            valor = Convert.ChangeType(valor, tipo, CultureInfo.InvariantCulture);
+                    }
+                    x.Propiedad.SetValue(item, valor, null);
+                }
+                yield return item;
+            }
+        }
+
+        /// <summary>
         /// DataSet con la tabla de la lista (ToDataTable).
         /// </summary>
         public static DataSet ToDataSet<T>(this IEnumerable<T> lista)

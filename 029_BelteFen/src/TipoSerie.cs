@@ -37,6 +37,11 @@ namespace BelteFen
 		SERIE_CONTRATO_COMPRA = 25,
 		SERIE_CONTRATO_VENTA = 26,
 		SERIE_LIQUIDACION_TERCEROS = 27,
-		SERIE_DAV = 28
+		SERIE_DAV = 28,
+		/// <summary>
+		/// Series con control de estoc temporal por documento (consulta de lotes temporales).
+		/// </summary>
+		AlbaranesClienteVenta_a_Compra = 29,
+		AlbaranesProveedorVenta = 30
 	}
 }

@@ -10,5 +10,11 @@ namespace BelteFen
         ActivosParaEntradas = 2,
         Inactivos = 3,
         Todos = 4,
+        /// <summary>
+        /// Filtros de la consulta de artículos por su estado (ArticuloEstadoEnum): se quitan los
+        /// de baja y los de alta, o los de baja y los obsoletos.
+        /// </summary>
+        AltaYObsoleto = 5,
+        BajaYAlta = 6,
     }
 }
