@@ -7,6 +7,7 @@ using Infragistics.Windows.Editors.Events;
 using BelteFen;
 using Aplicacion.Controls;
 using Globales;
+using CalreNix;
 
 namespace Aplicacion
 {
@@ -304,7 +305,7 @@ namespace Aplicacion
             {
                 // A blank code takes the next value from the service numerator and is flagged as
                 // automatic.
-                m2.Entitat.Codigo = m.ProxiOperacionesEspeciales(Globales.OperacionEspecial.ObtenerNumerador, null).DeSerializa<string>();
+                m2.Entitat.Codigo = m.ProxiOperacionesEspeciales(Globales.OperacionEspecial.PERSONA_GET_NUMERO_LIBRE_POTENCIAL_XX, null).DeSerializa<string>();
                 m2.Entitat.CodigoAutomatico = true;
             }
             else

@@ -17,6 +17,7 @@ using Infragistics.Windows.DataPresenter.Events;
 using Application = System.Windows.Application;
 using BelteFen;
 using Aplicacion.Model;
+using Aplicacion.Views.Impresion;
 
 namespace Aplicacion
 {
@@ -257,7 +258,7 @@ namespace Aplicacion
                     // If the combo still has no selection, it is read as code 0.
                     ConsultaEstadoEnum consultaEstado = (ConsultaEstadoEnum)(cboEstado.SelectedItem == null ? 0 : Globales.Extensores.ToByte(((ColCombo)cboEstado.SelectedItem).byteCodigo));
 
-                    if (consultaEstado == ConsultaEstadoEnum.SoloActivos)
+                    if (consultaEstado == ConsultaEstadoEnum.Activos)
                     {
                         // Field<byte> requires Estado_codigo to be a byte column. Rows with code 0
                         // are kept here and rows with code 1 in the next branch.
@@ -274,7 +275,7 @@ namespace Aplicacion
                         return new DataTable();
                     }
 
-                    if (consultaEstado == ConsultaEstadoEnum.SoloInactivos)
+                    if (consultaEstado == ConsultaEstadoEnum.Inactivos)
                     {
                         EnumerableRowCollection<DataRow> query = Model.Entitat.Tables[0].AsEnumerable().Where(p => p.Field<byte>("Estado_codigo") == 1);
 
@@ -860,7 +861,7 @@ namespace Aplicacion
                     };
 
                     ObjGlobal ret = OAS.Servicio.ProxiOperacionesEspeciales(
-                        OperacionEspecial.LiberarReservaLote, new ObjGlobal(parametros));
+                        OperacionEspecial.LIBERAR_LOTE_RESERVADO, new ObjGlobal(parametros));
 
                     if (ret.Estado)
                     {

@@ -754,7 +754,7 @@ namespace Aplicacion
                 "smtp.serviciodecorreo.es",
                 587,
                 MailKit.Security.SecureSocketOptions.StartTls,
-                tokenFile: "token_gmail.json"
+                gmailTokenPath: "token_gmail.json"
             );
             return sender;
         }

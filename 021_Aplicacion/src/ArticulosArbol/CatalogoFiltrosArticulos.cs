@@ -59,7 +59,7 @@ namespace Aplicacion.ArticulosArbol
             // Filtros de grupos, que no son columnas de la vista.
             catalogo.Campos.Add(new CampoFiltro
             {
-                Clave = "Grupos", Etiqueta = "Grupos de artículo", EtiquetaCorta = "Grupos", Tipo = TipoCampoFiltro.Multiple,
+                Clave = "Grupos", Etiqueta = "Grupos de artículo", EtiquetaCorta = "Grupos", Tipo = TipoCampoFiltro.Pertenencia,
                 Parametro = "grupos", Keywords = "grupo agrupacion", Ayuda = "Artículos que pertenecen a alguno de los grupos elegidos",
                 Items = () => OAS.ColArticulosGrupos, ValuePath = "Codigo", DisplayPath = "Descripcion", ClaveNumerica = true
             });
@@ -67,7 +67,7 @@ namespace Aplicacion.ArticulosArbol
             // given rather than treated as numbers.
             catalogo.Campos.Add(new CampoFiltro
             {
-                Clave = "ClaseGrupo", Etiqueta = "Clase de grupo", Tipo = TipoCampoFiltro.Multiple, Parametro = "clasesGrupo",
+                Clave = "ClaseGrupo", Etiqueta = "Clase de grupo", Tipo = TipoCampoFiltro.Pertenencia, Parametro = "clasesGrupo",
                 Keywords = "clase grupo", Ayuda = "Artículos con algún grupo de alguna de las clases elegidas",
                 Items = () => OAS.ColClasesGruposArticulos, ValuePath = "Codigo", DisplayPath = "Descripcion"
             });

@@ -1,4 +1,5 @@
 using System;
+using Globales;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

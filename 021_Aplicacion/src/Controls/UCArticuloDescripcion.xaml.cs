@@ -482,7 +482,7 @@ namespace Aplicacion.Controls
 
                 // Status filters only reject items. Any other TipoEstadoConsultaArticulos value
                 // leaves the status unchecked.
-                if (TipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.TodoMenosBaja
+                if (TipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.Activos
                     && art.Estado == (int)ArticuloEstadoEnum.Baja)
                 {
                     trobat = false;

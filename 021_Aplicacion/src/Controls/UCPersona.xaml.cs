@@ -472,7 +472,7 @@ namespace Aplicacion.Controls
         
         /// <summary>
         /// Nullable flags count as false. Types not listed, Contacto among them, accept every
-        /// person. PersonasConRepresentantePropio rejects everyone while CodigoRepresentante is
+        /// person. ClienteAsignadoARepresentante rejects everyone while CodigoRepresentante is
         /// empty.
         /// </summary>
         private bool PerteneceAlTipo(V_PersonasNombreDto persona)
@@ -482,21 +482,21 @@ namespace Aplicacion.Controls
                 case TipoPersona.Todos: return true;
                 case TipoPersona.Cliente: return persona.Cliente;
                 case TipoPersona.Proveedor: return persona.Proveedor;
-                case TipoPersona.Acreedor: return persona.Es_acreedor.GetValueOrDefault();
+                case TipoPersona.Es_acreedor: return persona.Es_acreedor.GetValueOrDefault();
                 case TipoPersona.Representante: return persona.Representante;
                 case TipoPersona.Socio: return persona.Socio;
                 case TipoPersona.Transportista: return persona.Transportista;
-                case TipoPersona.Tercero: return persona.Tercero.GetValueOrDefault();
-                case TipoPersona.Entidad: return persona.Entidad.GetValueOrDefault();
-                case TipoPersona.Cuentas: return persona.Proveedor || persona.Cliente;
-                case TipoPersona.NoProveedores: return !persona.Proveedor;
+                case TipoPersona.Terceros: return persona.Tercero.GetValueOrDefault();
+                case TipoPersona.Entidades: return persona.Entidad.GetValueOrDefault();
+                case TipoPersona.ClienteProveedor: return persona.Proveedor || persona.Cliente;
+                case TipoPersona.NoProveedor: return !persona.Proveedor;
                 // Needs both state fields to be 0 in addition to being a client.
-                case TipoPersona.ClienteVentasDirecta: return persona.Cliente && persona.Estado_codigo == 0 && persona.Estado_tpv == 0;
-                case TipoPersona.TpvClienteGenerico: return persona.Cliente_generico_tpv.GetValueOrDefault();
-                case TipoPersona.TpvClientePuntual: return persona.Cliente_puntual_tpv.GetValueOrDefault();
-                case TipoPersona.SocioYProveedor: return persona.Socio || persona.Proveedor;
-                case TipoPersona.PotencialesSociosAnotadores: return (persona.Socio || persona.Proveedor || persona.Es_acreedor.GetValueOrDefault());
-                case TipoPersona.PersonasConRepresentantePropio:
+                case TipoPersona.ClienteTPV: return persona.Cliente && persona.Estado_codigo == 0 && persona.Estado_tpv == 0;
+                case TipoPersona.ClienteGenerico: return persona.Cliente_generico_tpv.GetValueOrDefault();
+                case TipoPersona.ClientePuntual: return persona.Cliente_puntual_tpv.GetValueOrDefault();
+                case TipoPersona.SocioOProveedor: return persona.Socio || persona.Proveedor;
+                case TipoPersona.SocioOProveedorOAcreedor: return (persona.Socio || persona.Proveedor || persona.Es_acreedor.GetValueOrDefault());
+                case TipoPersona.ClienteAsignadoARepresentante:
                     return CodigoRepresentante.HasValue() && (persona.Fk_representante1 == CodigoRepresentante || persona.Fk_representante2 == CodigoRepresentante);
                 default: return true;
             }

@@ -50,7 +50,7 @@ namespace Aplicacion.Controls
                 case TipoConsultaDirectaEnum.Lote:
                     this.UCLotes.Visibility = Visibility.Visible;
                     break;
-                case TipoConsultaDirectaEnum.Almacén:
+                case TipoConsultaDirectaEnum.Almacen:
                     this.UCAlmacenes.Visibility = Visibility.Visible;
                     break;
                 case TipoConsultaDirectaEnum.Campaña:

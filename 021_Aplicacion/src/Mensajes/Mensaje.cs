@@ -95,7 +95,7 @@ namespace Aplicacion.Mensajes
                     return Error(literal.LiteralMessage);
                 case TypeLiteralEnum.Warning:
                     return Aviso(literal.LiteralMessage);
-                case TypeLiteralEnum.ForcedChoice:
+                case TypeLiteralEnum.YesNo:
                     return Pregunta(literal.LiteralMessage);
                 default:
                     // Every other literal type becomes Info; a forced literal becomes a modal
@@ -116,11 +116,11 @@ namespace Aplicacion.Mensajes
                 case TipoMensaje.Aviso:
                     return new Literal(Texto, TypeLiteralEnum.Warning);
                 case TipoMensaje.Pregunta:
-                    return new Literal(Texto, TypeLiteralEnum.ForcedChoice);
+                    return new Literal(Texto, TypeLiteralEnum.YesNo);
                 default:
                     // Inverse of DesdeLiteral: the information that is not light goes back as
                     // forced, so the two conversions round-trip for Info.
-                    return new Literal(Texto, TypeLiteralEnum.Info, !Ligero);
+                    return new Literal(Texto, TypeLiteralEnum.Information, !Ligero);
             }
         }
 

@@ -62,7 +62,7 @@ namespace Aplicacion.Model
 
                 if (Return.Estado)
                 {
-                    LiteralManager.LiteralList.Add(Return.Mensaje, TypeLiteralEnum.Info);
+                    LiteralManager.LiteralList.Add(Return.Mensaje, TypeLiteralEnum.Information);
                 }
                 else
                 {
@@ -89,7 +89,7 @@ namespace Aplicacion.Model
 
             if (Return.Estado)
             {
-                LiteralManager.LiteralList.Add(Return.Mensaje, TypeLiteralEnum.Info);
+                LiteralManager.LiteralList.Add(Return.Mensaje, TypeLiteralEnum.Information);
             }
             else
             {
@@ -159,7 +159,7 @@ namespace Aplicacion.Model
 
                 if (Return.Estado)
                 {
-                    LiteralManager.LiteralList.Add(new Literal(Return.Mensaje, TypeLiteralEnum.Info));
+                    LiteralManager.LiteralList.Add(new Literal(Return.Mensaje, TypeLiteralEnum.Information));
                 }
                 else
                 {

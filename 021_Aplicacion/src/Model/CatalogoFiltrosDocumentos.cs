@@ -154,7 +154,7 @@ namespace Aplicacion.Model
             Type t = Nullable.GetUnderlyingType(tipo) ?? tipo;
             if (t == typeof(string)) return TipoCampoFiltro.Texto;
             if (t == typeof(DateTime)) return TipoCampoFiltro.Fecha;
-            if (t == typeof(bool)) return TipoCampoFiltro.Bool;
+            if (t == typeof(bool)) return TipoCampoFiltro.SiNo;
             if (t == typeof(byte) || t == typeof(short) || t == typeof(int) || t == typeof(long)
                 || t == typeof(decimal) || t == typeof(double)) return TipoCampoFiltro.Numero;
             return null; // objetos (p. ej. las listas, que se omiten) o tipos no representables

@@ -39,7 +39,7 @@ namespace Aplicacion.Model
             catalogo.Campos.Add(new CampoFiltro
             {
                 Clave = ClaveConEstoc, Etiqueta = "Solo lotes con stock", EtiquetaCorta = "Stock",
-                Tipo = TipoCampoFiltro.Eleccion, Parametro = "soloConEstoc",
+                Tipo = TipoCampoFiltro.Pertenencia, Parametro = "soloConEstoc",
                 Fijo = true, Keywords = "stock estoc existencias cero",
                 Ayuda = "Desmarcado, salen también los lotes con stock 0",
                 Items = () => new[] { new { Codigo = 1, Descripcion = "Solo con stock" } },
@@ -58,8 +58,8 @@ namespace Aplicacion.Model
             Agregar(catalogo, "Fk_persona", "Código de persona", TipoCampoFiltro.Texto, "persona proveedor socio cliente", "Persona");
             Agregar(catalogo, "NombreCompleto", "Nombre de la persona", TipoCampoFiltro.Texto, "persona nombre", "Nombre");
             Agregar(catalogo, "Fk_ficha_tecnica", "Ficha técnica", TipoCampoFiltro.Texto, "ficha tecnica");
-            Agregar(catalogo, "Bloqueado", "Bloqueado", TipoCampoFiltro.Bool, "bloqueado bloqueo");
-            Agregar(catalogo, "Km0", "Km 0", TipoCampoFiltro.Bool, "km0 kilometro cero");
+            Agregar(catalogo, "Bloqueado", "Bloqueado", TipoCampoFiltro.SiNo, "bloqueado bloqueo");
+            Agregar(catalogo, "Km0", "Km 0", TipoCampoFiltro.SiNo, "km0 kilometro cero");
             Agregar(catalogo, "Estoc", "Stock", TipoCampoFiltro.Numero, "stock estoc cantidad", "Cantidad");
             Agregar(catalogo, "Art_variedad", "Variedad", TipoCampoFiltro.Texto, "variedad");
             // Centro is a list compared by numeric code, unlike Almacen below, which is free text.

@@ -51,7 +51,7 @@ namespace Aplicacion.Model
             Agregar(catalogo, "Desc_articulo", "Descripción del artículo", TipoCampoFiltro.Texto, "articulo descripcion nombre", corta: "Desc. artículo");
             // Of all these fields, only this one is a Catalogo type. It also carries the parameter
             // name "grupoArticulo".
-            catalogo.Campos.Add(new CampoFiltro { Clave = ClaveGrupo, Etiqueta = "Grupo del artículo", EtiquetaCorta = "Grupo", Tipo = TipoCampoFiltro.Catalogo, Parametro = "grupoArticulo", Items = () => OAS.ColArticulosGrupos, ClaveNumerica = true, Keywords = "grupo agrupacion familia articulo" });
+            catalogo.Campos.Add(new CampoFiltro { Clave = ClaveGrupo, Etiqueta = "Grupo del artículo", EtiquetaCorta = "Grupo", Tipo = TipoCampoFiltro.Lista, Parametro = "grupoArticulo", Items = () => OAS.ColArticulosGrupos, ClaveNumerica = true, Keywords = "grupo agrupacion familia articulo" });
             Agregar(catalogo, "Fk_persona", "Cliente", TipoCampoFiltro.Texto, "cliente persona codigo");
             Agregar(catalogo, "NombreCompleto", "Nombre del cliente", TipoCampoFiltro.Texto, "cliente nombre", corta: "Nombre");
             campos.Add(new CampoFiltro { Clave = "Fk_maquina", Etiqueta = "Máquina", Tipo = TipoCampoFiltro.Lista, Items = () => OAS.colMaquinas, Keywords = "maquina linea" });

@@ -79,7 +79,7 @@ namespace Aplicacion.Model {
                     ObjGlobal obj = new ObjGlobal(Entitat);
                     ObjGlobal respuesta = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
                     if (respuesta.Estado) {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First throws if the deleted code is not in the local collection; the
                         // exception is caught and reported below.
                         Codigos_arancelarios Codigos_arancelariosDel =

@@ -110,10 +110,10 @@ namespace Aplicacion.Model
                 case Globales.TipoPersona.Representante:
                     ListPersonasNombre = OAS.colPersonasNombre.Where(x => x.Representante).ToList();
                     break;
-                case Globales.TipoPersona.Socios:
+                case Globales.TipoPersona.Socio:
                     ListPersonasNombre = OAS.colPersonasNombre.Where(x => x.Socio).ToList();
                     break;
-                case Globales.TipoPersona.RepresentateAsignado:
+                case Globales.TipoPersona.ClienteAsignadoARepresentante:
                     // If no representative is given, the list stays empty.
                     if (representanteAsignado.HasValue())
                     {
@@ -124,7 +124,7 @@ namespace Aplicacion.Model
 
                     break;
 
-                case Globales.TipoPersona.Acreedores:
+                case Globales.TipoPersona.Es_acreedor:
                     // A null flag counts as false. The same rule applies to every nullable flag
                     // below.
                     ListPersonasNombre = OAS.colPersonasNombre.Where(x => x.Es_acreedor ?? false).ToList();
@@ -133,7 +133,7 @@ namespace Aplicacion.Model
                 case Globales.TipoPersona.Terceros:
                     ListPersonasNombre = OAS.colPersonasNombre.Where(x => x.Tercero ?? false).ToList();
                     break;
-                case Globales.TipoPersona.Cliente_Proveedor:
+                case Globales.TipoPersona.ClienteProveedor:
                     ListPersonasNombre = OAS.colPersonasNombre
                         .Where(x => x.Cliente || x.Proveedor).ToList();
 
@@ -141,43 +141,43 @@ namespace Aplicacion.Model
 
                 // This keeps everyone not flagged as supplier, whether or not they are flagged as
                 // customer.
-                case Globales.TipoPersona.Clientes_sin_Proveedor:
+                case Globales.TipoPersona.NoProveedor:
                     ListPersonasNombre = OAS.colPersonasNombre
                         .Where(x => !x.Proveedor).ToList();
                     break;
 
-                case Globales.TipoPersona.Socios_Proveedor_Clientes:
+                case Globales.TipoPersona.SocioOProveedorOAcreedor:
                     // Members, suppliers or creditors.
                     ListPersonasNombre = OAS.colPersonasNombre
                         .Where(x => x.Socio || x.Proveedor || (x.Es_acreedor ?? false)).ToList();
 
                     break;
 
-                case Globales.TipoPersona.Proveedor_Transportistas:
+                case Globales.TipoPersona.SocioOProveedor:
                     // Suppliers or members.
                     ListPersonasNombre = OAS.colPersonasNombre
                         .Where(x => x.Proveedor || x.Socio).ToList();
 
                     break;
 
-                case Globales.TipoPersona.Oficinas:
+                case Globales.TipoPersona.Entidades:
                     ListPersonasNombre = OAS.colPersonasNombre
                         .Where(x => x.Entidad ?? false).ToList();
 
                     break;
 
-                case Globales.TipoPersona.Clientes_Activos_TPV:
+                case Globales.TipoPersona.ClienteTPV:
                     ListPersonasNombre = OAS.colPersonasNombre
                         .Where(x => x.Cliente && x.Estado_codigo == 0 && x.Estado_tpv == 0).ToList();
 
                     break;
 
-                case Globales.TipoPersona.Generico_TPV:
+                case Globales.TipoPersona.ClienteGenerico:
                     ListPersonasNombre = OAS.colPersonasNombre
                         .Where(x => x.Cliente_generico_tpv ?? false).ToList();
 
                     break;
-                case Globales.TipoPersona.Puntual_TPV:
+                case Globales.TipoPersona.ClientePuntual:
                     ListPersonasNombre = OAS.colPersonasNombre
                         .Where(x => x.Cliente_puntual_tpv ?? false).ToList();
 
@@ -263,22 +263,22 @@ namespace Aplicacion.Model
 
             // Only one of these state filters can apply, since they test the same enum value. Any
             // other value adds no state condition.
-            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.SoloActivos)
+            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.Activos)
             {
                 lSqlQuery += string.Format(" AND Estado<>{0}", (Byte)3);
             }
 
-            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.SoloActivosYBajaVentas)
+            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.ActivosParaEntradas)
             {
                 lSqlQuery += string.Format(" AND (Estado={0} Or Estado={1})", (Byte)0, (Byte)2);
             }
 
-            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.SoloActivosYSinCompras)
+            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.ActivosParaSalidas)
             {
                 lSqlQuery += string.Format(" AND (Estado={0} Or Estado={1})", (Byte)0, (Byte)1);
             }
 
-            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.SoloBajaVentas)
+            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.Inactivos)
             {
                 lSqlQuery += string.Format(" AND Estado={0}", (Byte)3);
             }
@@ -388,22 +388,22 @@ namespace Aplicacion.Model
                 }
             }
 
-            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.SoloActivos)
+            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.Activos)
             {
                 lSqlQuery += string.Format(" AND Articulos.Estado<>{0}", (Byte)3);
             }
 
-            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.SoloActivosYBajaVentas)
+            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.ActivosParaEntradas)
             {
                 lSqlQuery += string.Format(" AND (Articulos.Estado={0} Or Articulos.Estado={1})", (Byte)0, (Byte)2);
             }
 
-            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.SoloActivosYSinCompras)
+            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.ActivosParaSalidas)
             {
                 lSqlQuery += string.Format(" AND (Articulos.Estado={0} Or Articulos.Estado={1})", (Byte)0, (Byte)1);
             }
 
-            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.SoloBajaVentas)
+            if (tipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.Inactivos)
             {
                 lSqlQuery += string.Format(" AND Articulos.Estado={0}", (Byte)3);
             }
@@ -514,10 +514,10 @@ namespace Aplicacion.Model
         {
             // Document-level temporal control applies only to these five series, and only when the
             // general parameter is on. ParametrosGenerales being null counts as off.
-            bool controlTemporalPorDocumento = (tipoSerie == TipoSerie.MovimientosInternosSalida
-                || tipoSerie == TipoSerie.PedidosClienteVenta
+            bool controlTemporalPorDocumento = (tipoSerie == TipoSerie.SERIE_TRASPASO
+                || tipoSerie == TipoSerie.SERIE_PEDIDO_VENTA
                 || tipoSerie == TipoSerie.AlbaranesClienteVenta_a_Compra
-                || tipoSerie == TipoSerie.AlbaranesClienteVenta
+                || tipoSerie == TipoSerie.SERIE_ALBARAN_VENTA
                 || tipoSerie == TipoSerie.AlbaranesProveedorVenta)
                 && OAS.ParametrosGenerales != null
                 && OAS.ParametrosGenerales.Control_estoc_temporal_documento.ToBool();

@@ -35,7 +35,7 @@ namespace Aplicacion.Model
             {
                 Origen = TipoDoc.PresupuestoVenta,
                 Destino = TipoDoc.AlbaranVenta,
-                TipoSerieDestino = TipoSerie.AlbaranVenta,
+                TipoSerieDestino = TipoSerie.SERIE_ALBARAN_VENTA,
                 Ajustes = AjusteDestino.DatosFiscalesPersona,
             },
             new ReglaConversion
@@ -57,7 +57,7 @@ namespace Aplicacion.Model
             {
                 Origen = TipoDoc.ConfirmacionVenta,
                 Destino = TipoDoc.AlbaranVenta,
-                TipoSerieDestino = TipoSerie.AlbaranVenta,
+                TipoSerieDestino = TipoSerie.SERIE_ALBARAN_VENTA,
                 Ajustes = AjusteDestino.DatosFiscalesPersona,
             },
 
@@ -68,7 +68,7 @@ namespace Aplicacion.Model
             {
                 Origen = TipoDoc.PedidoVenta,
                 Destino = TipoDoc.AlbaranVenta,
-                TipoSerieDestino = TipoSerie.AlbaranVenta,
+                TipoSerieDestino = TipoSerie.SERIE_ALBARAN_VENTA,
                 FuentesSerie = new[] { FuenteSerie.Persona, FuenteSerie.SerieOrigen, FuenteSerie.Centro, FuenteSerie.ParametrosGenerales },
                 Ajustes = AjusteDestino.DatosFiscalesPersona,
             },
@@ -103,7 +103,7 @@ namespace Aplicacion.Model
             {
                 Origen = TipoDoc.ConfirmacionCompra,
                 Destino = TipoDoc.AlbaranCompra,
-                TipoSerieDestino = TipoSerie.AlbaranCompra,
+                TipoSerieDestino = TipoSerie.SERIE_ALBARAN_COMPRA,
             },
 
             // ---------- Origen PEDIDO DE COMPRA ----------
@@ -111,7 +111,7 @@ namespace Aplicacion.Model
             {
                 Origen = TipoDoc.PedidoCompra,
                 Destino = TipoDoc.AlbaranCompra,
-                TipoSerieDestino = TipoSerie.AlbaranCompra,
+                TipoSerieDestino = TipoSerie.SERIE_ALBARAN_COMPRA,
             },
             new ReglaConversion
             {
@@ -135,7 +135,7 @@ namespace Aplicacion.Model
             {
                 Origen = TipoDoc.AlbaranCompra,
                 Destino = TipoDoc.AlbaranVenta,
-                TipoSerieDestino = TipoSerie.AlbaranVenta,
+                TipoSerieDestino = TipoSerie.SERIE_ALBARAN_VENTA,
                 FuentesSerie = new[] { FuenteSerie.Centro, FuenteSerie.ParametrosGenerales },
                 RespetaPendientes = false,
             },
@@ -154,7 +154,7 @@ namespace Aplicacion.Model
             {
                 Origen = TipoDoc.AlbaranVenta,
                 Destino = TipoDoc.AlbaranCompra,
-                TipoSerieDestino = TipoSerie.AlbaranCompra,
+                TipoSerieDestino = TipoSerie.SERIE_ALBARAN_COMPRA,
                 FuentesSerie = new[] { FuenteSerie.Centro, FuenteSerie.ParametrosGenerales },
                 RespetaPendientes = false,
             },

@@ -121,7 +121,7 @@ namespace Aplicacion.Model
                     ObjGlobal devolutor = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
                     if (devolutor.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws if the currency is not in _colDatos; the exception is
                         // reported through the catch.
                         var e = _colDatos.Where(obj2 => obj2.Codigo == Entitat.Codigo).First();

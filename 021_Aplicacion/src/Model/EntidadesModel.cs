@@ -105,7 +105,7 @@ internal class EntidadesModel : BaseModel<Entidades_bancarias, Entidades_bancari
                 ObjGlobal objResult = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
                 if (objResult.Estado)
                 {
-                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
+                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     // First throws if the list lacks the code; the exception lands in the catch,
                     // which reports it and aborts the proxy.
                     Entidades_bancarias str = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();

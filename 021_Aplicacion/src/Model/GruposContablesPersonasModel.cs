@@ -101,7 +101,7 @@ internal class GruposContablesPersonasModel : BaseModel<Personas_grupos_contable
                 ObjGlobal objResult = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
                 if (objResult.Estado)
                 {
-                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
+                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     // First throws if the code is not on the list; the catch reports it and aborts
                     // the proxy.
                     Personas_grupos_contables str = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();

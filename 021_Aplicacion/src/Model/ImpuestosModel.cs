@@ -49,7 +49,7 @@ namespace Aplicacion.Model
             ObjGlobal devolutor = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
             if (devolutor.Estado)
             {
-                LiteralManager.LiteralList.Add(devolutor.Mensaje, TypeLiteralEnum.Info);
+                LiteralManager.LiteralList.Add(devolutor.Mensaje, TypeLiteralEnum.Information);
                 var e = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
                 if (e == null)
                     _colDatos.Add(Entitat);
@@ -86,7 +86,7 @@ namespace Aplicacion.Model
             ObjGlobal devolutor = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
             if (devolutor.Estado)
             {
-                LiteralManager.LiteralList.Add(devolutor.Mensaje, TypeLiteralEnum.Info);
+                LiteralManager.LiteralList.Add(devolutor.Mensaje, TypeLiteralEnum.Information);
                 // First() throws if the deleted tax is not in _colDatos; nothing here catches it.
                 var e = _colDatos.Where(obj2 => obj2.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(e);

@@ -138,7 +138,7 @@ namespace Aplicacion.Model
 
                     if (objResult.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         RemoveFromList();
                         return;
                     }

@@ -109,7 +109,7 @@ namespace Aplicacion.Model
                     ObjGlobal res = foi.ProxiUpdateObjetoGlobal(Tipo, ob);      //envía el objeto a la capa BLL y le indica la operación que le pide
                     if (res.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     }
                     else
                     {

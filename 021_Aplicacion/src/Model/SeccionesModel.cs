@@ -87,7 +87,7 @@ namespace Aplicacion.Model {
 					ObjGlobal objGlobal = new ObjGlobal(this.Entitat);
 					ObjGlobal respuesta = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
 					if(respuesta.Estado) {
-						LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
+						LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
 						Seccione remover;
 						remover = this._colDatos.Where(obj => obj.Codigo == this.Entitat.Codigo).First();
 						this._colDatos.Remove(remover);

@@ -39,7 +39,7 @@ namespace Aplicacion.Model {
             ObjGlobal respuesta = fhw.ProxiUpdateObjetoGlobal(Tipo, objGuardar);
 
             if (respuesta.Estado) {
-                LiteralManager.LiteralList.Add(respuesta.Mensaje, TypeLiteralEnum.Info);
+                LiteralManager.LiteralList.Add(respuesta.Mensaje, TypeLiteralEnum.Information);
 
                 // The collection load is requested both before and after the local update, so the
                 // shared cache is refreshed either way.
@@ -90,7 +90,7 @@ namespace Aplicacion.Model {
 
             ObjGlobal respuesta = fhw.ProxiUpdateObjetoGlobal(Tipo, objGuardar);
             if (respuesta.Estado) {
-                LiteralManager.LiteralList.Add(respuesta.Mensaje, TypeLiteralEnum.Info);
+                LiteralManager.LiteralList.Add(respuesta.Mensaje, TypeLiteralEnum.Information);
 
                 // First throws if the series is missing locally, and this method has no catch
                 // around it.

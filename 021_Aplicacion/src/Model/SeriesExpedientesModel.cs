@@ -27,7 +27,7 @@ namespace Aplicacion.Model
             ObjGlobal r = fhw.ProxiUpdateObjetoGlobal(Tipo, o);
             if (r.Estado)
             {
-                LiteralManager.LiteralList.Add(r.Mensaje, TypeLiteralEnum.Info);
+                LiteralManager.LiteralList.Add(r.Mensaje, TypeLiteralEnum.Information);
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.SerieExpede, true);
                 // After the save the local list is updated in place: a new series is added, and an
                 // existing one gets the saved values copied in with tracking stopped, so the copy
@@ -60,7 +60,7 @@ namespace Aplicacion.Model
             ObjGlobal r = fhw.ProxiUpdateObjetoGlobal(Tipo, o);
             if (r.Estado)
             {
-                LiteralManager.LiteralList.Add(r.Mensaje, TypeLiteralEnum.Info);
+                LiteralManager.LiteralList.Add(r.Mensaje, TypeLiteralEnum.Information);
                 var ent = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();
                 _colDatos.Remove(ent);
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.SerieExpede, true);

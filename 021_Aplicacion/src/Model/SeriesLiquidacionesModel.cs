@@ -86,7 +86,7 @@ namespace Aplicacion.Model {
 					ObjGlobal objGlobal = new ObjGlobal(this.Entitat);
 					ObjGlobal respuesta = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
 					if(respuesta.Estado) {
-						LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Info);
+						LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information);
 						Series_liquidaciones remover;
 						// Matches the list row by the string key. First() throws when the row is
 						// absent, and that is handled by the catch.

@@ -45,7 +45,7 @@ namespace Aplicacion.Model {
 			ObjGlobal objGlobal = new ObjGlobal(this.Entitat);
 			ObjGlobal respuesta = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
 			if(respuesta.Estado) {
-				LiteralManager.LiteralList.Add(respuesta.Mensaje, BelteFen.TypeLiteralEnum.Info);
+				LiteralManager.LiteralList.Add(respuesta.Mensaje, BelteFen.TypeLiteralEnum.Information);
 				// The shared collection is reloaded before ColDatos is looked up.
 				OAS.CargaColeccionSiEstaVacia(Tipo, true);
 				Series_pedidos_venta reCalculado = ColDatos.Where(r => r.Serie == Entitat.Serie).FirstOrDefault();
@@ -93,7 +93,7 @@ namespace Aplicacion.Model {
 			ObjGlobal objGlobal = new ObjGlobal(this.Entitat);
 			ObjGlobal respuesta = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
 			if(respuesta.Estado) {
-				LiteralManager.LiteralList.Add(respuesta.Mensaje, BelteFen.TypeLiteralEnum.Info);
+				LiteralManager.LiteralList.Add(respuesta.Mensaje, BelteFen.TypeLiteralEnum.Information);
 				Series_pedidos_venta remover;
 				remover = this._colDatos.Where(obj => obj.Serie == this.Entitat.Serie).First();
 				this._colDatos.Remove(remover);

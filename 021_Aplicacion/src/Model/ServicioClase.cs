@@ -58,6 +58,30 @@ namespace Aplicacion.Model
             return Proxi.GetNumeroLibre(tipo);
         }
 
+        /// <summary>El objeto del tipo dado con la clave de obj.</summary>
+        public ObjGlobal ProxiGetByIdGlobal(TipoObjeto tipo, ObjGlobal obj)
+        {
+            return Proxi.GetByIdGlobal(tipo, obj);
+        }
+
+        /// <summary>Ejecuta la sentencia en la base de datos de la empresa; da las filas afectadas.</summary>
+        public int ProxiEjecutarSql(string sql)
+        {
+            return Proxi.EjecutarSql(sql);
+        }
+
+        /// <summary>El resultado de la consulta en un DataSet.</summary>
+        public System.Data.DataSet ProxiTornaDataSetConsulta(string sql)
+        {
+            return Proxi.TornaDataSetConsulta(sql);
+        }
+
+        /// <summary>El siguiente número libre de la serie del tipo dado (a la fecha, si se da).</summary>
+        public long ProxiGetNumeroLibreSeries(string serie, BelteFen.TipoSerie tipo, System.DateTime? fecha = null)
+        {
+            return Proxi.GetNumeroLibreSeries(serie, tipo, fecha);
+        }
+
         /// <summary>Los datos de un listado con las condiciones de obj.</summary>
         public System.Data.DataSet ProxiGetDatasetByCondiciones(ListadosEnum tipo, ObjGlobal obj)
         {

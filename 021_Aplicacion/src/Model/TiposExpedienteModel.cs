@@ -92,7 +92,7 @@ namespace Aplicacion.Model
                     ObjGlobal obj = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
                     if (obj.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First throws if the type is not in the local list; the catch below turns
                         // that into an error message even though the server delete has already
                         // succeeded.

@@ -20,19 +20,19 @@ namespace Aplicacion.ParametrosArbol
             var faltantes = new List<string>();
             // Each mode requires only the fields its own sender uses; all missing ones are
             // gathered so the warning lists them in a single message.
-            if (tipo == TipoCorreoEnum.SMTP)
+            if (tipo == TipoCorreoEnum.SmtpSimple)
             {
                 if (string.IsNullOrWhiteSpace(param.Servidor_correo_smtp)) faltantes.Add("el servidor de correo saliente");
                 if (string.IsNullOrWhiteSpace(param.Direccion_correo_saliente)) faltantes.Add("la dirección de correo saliente");
                 if (string.IsNullOrWhiteSpace(param.Nombre_usuario_correo)) faltantes.Add("el nombre de usuario");
                 if (string.IsNullOrWhiteSpace(param.Password_correo)) faltantes.Add("la contraseña");
             }
-            else if (tipo == TipoCorreoEnum.OutlookAPI)
+            else if (tipo == TipoCorreoEnum.OutlookGraph)
             {
                 if (string.IsNullOrWhiteSpace(param.Correo_client_id_outlook)) faltantes.Add("el Client Id de Outlook");
                 if (string.IsNullOrWhiteSpace(param.Correo_usuario_outlook)) faltantes.Add("la dirección de correo de Outlook");
             }
-            else if (tipo == TipoCorreoEnum.GmailAPI)
+            else if (tipo == TipoCorreoEnum.GmailApi)
             {
                 if (string.IsNullOrWhiteSpace(param.Correo_client_id_gmail)) faltantes.Add("el Client Id de Gmail");
                 if (string.IsNullOrWhiteSpace(param.Correo_client_secret_gmail)) faltantes.Add("el Client Secret de Gmail");
@@ -48,7 +48,7 @@ namespace Aplicacion.ParametrosArbol
             {
                 // Outlook sends from its own account, while SMTP and Gmail use the outgoing
                 // address.
-                var cuentaRemitente = tipo == TipoCorreoEnum.OutlookAPI ? param.Correo_usuario_outlook : param.Direccion_correo_saliente;
+                var cuentaRemitente = tipo == TipoCorreoEnum.OutlookGraph ? param.Correo_usuario_outlook : param.Direccion_correo_saliente;
                 // The port and security mode are converted from stored text and bytes here, so a
                 // bad value throws inside the try and is reported by the error dialog below.
                 OAS.emailSenderV2.SetConfig(tipo, cuentaRemitente, param.Nombre_usuario_correo, param.Password_correo, param.Servidor_correo_smtp, param.Correo_puerto.ToInt(), (MailKit.Security.SecureSocketOptions)param.Correo_seguridad.ToByte(), param.Correo_client_id_outlook, param.Correo_usuario_outlook, param.Correo_tenant_id_outlook, param.Correo_client_id_gmail, param.Correo_client_secret_gmail, "token_gmail.json");

@@ -126,7 +126,7 @@ namespace Aplicacion.PersonasArbol
             catalogo.Campos.Add(new CampoFiltro
             {
                 Clave = "Grupos", Etiqueta = "Grupos de persona", EtiquetaCorta = "Grupos",
-                Tipo = TipoCampoFiltro.MultiSeleccion, Parametro = "grupos",
+                Tipo = TipoCampoFiltro.Pertenencia, Parametro = "grupos",
                 Keywords = "grupo agrupacion",
                 Ayuda = "Personas que pertenecen a alguno de los grupos elegidos",
                 Items = () => OAS.ColPersonasGrupos, ValuePath = "Codigo",
@@ -135,7 +135,7 @@ namespace Aplicacion.PersonasArbol
             catalogo.Campos.Add(new CampoFiltro
             {
                 Clave = "Secciones", Etiqueta = "Sección de cooperativa (libro de socios)",
-                EtiquetaCorta = "Sección", Tipo = TipoCampoFiltro.MultiSeleccion,
+                EtiquetaCorta = "Sección", Tipo = TipoCampoFiltro.Pertenencia,
                 Parametro = "secciones", Keywords = "seccion cooperativa socio",
                 Ayuda = "Socios de alguna de las secciones elegidas (libro de socios)",
                 Items = () => OAS.colSecciones, ValuePath = "Codigo",
@@ -144,7 +144,7 @@ namespace Aplicacion.PersonasArbol
             catalogo.Campos.Add(new CampoFiltro
             {
                 Clave = "Provincias", Etiqueta = "Provincia de la dirección fiscal",
-                EtiquetaCorta = "Provincia", Tipo = TipoCampoFiltro.MultiSeleccion,
+                EtiquetaCorta = "Provincia", Tipo = TipoCampoFiltro.Pertenencia,
                 Parametro = "provincias", Keywords = "provincia direccion fiscal",
                 Ayuda = "Personas cuya dirección fiscal habitual está en alguna de las provincias elegidas",
                 Items = () => OAS.colProvincias, ValuePath = "Codigo",
@@ -162,7 +162,7 @@ namespace Aplicacion.PersonasArbol
             catalogo.Campos.Add(new CampoFiltro
             {
                 Clave = "DireccionFiscalRevisar", Etiqueta = "Dirección fiscal a revisar",
-                EtiquetaCorta = "Dir. fiscal a revisar", Tipo = TipoCampoFiltro.MultiSeleccion,
+                EtiquetaCorta = "Dir. fiscal a revisar", Tipo = TipoCampoFiltro.Pertenencia,
                 Parametro = ParametroFiscalRevisar,
                 Keywords = "direccion fiscal habitual revisar sin varias direcciones",
                 Ayuda = "Personas que no tienen una y solo una dirección fiscal habitual, por el motivo elegido. El motivo sale en la columna «Motivo dirección fiscal»",
@@ -177,7 +177,7 @@ namespace Aplicacion.PersonasArbol
             catalogo.Campos.Add(new CampoFiltro
             {
                 Clave = "Activas", Etiqueta = "Activas (con documentos desde el " + desdeActivas + ")",
-                EtiquetaCorta = "Activas", Tipo = TipoCampoFiltro.MultiSeleccion,
+                EtiquetaCorta = "Activas", Tipo = TipoCampoFiltro.Pertenencia,
                 Parametro = "activas",
                 Keywords = "activas actividad documentos ventas compras recientes",
                 Ayuda = "Personas con algún presupuesto, pedido, albarán, factura o contrato de venta, o pedido, albarán o factura de compra desde el 1 de enero del año anterior",

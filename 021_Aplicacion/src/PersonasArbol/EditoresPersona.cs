@@ -552,7 +552,7 @@ namespace Aplicacion.PersonasArbol
             return new List<OpcionFicha>
             {
                 new OpcionPersona { Seccion = "Tercero", Etiqueta = "Persona (tercero)",
-                    Propiedad = nameof(Personas_tercerosDto.Fk_tercero), TipoPersona = Globales.TipoPersona.Tercero,
+                    Propiedad = nameof(Personas_tercerosDto.Fk_tercero), TipoPersona = Globales.TipoPersona.Terceros,
                     Obligatorio = true, Keywords = "tercero persona codigo" },
                 new OpcionFecha { Seccion = "Tercero", Etiqueta = "Fecha de alta",
                     Propiedad = nameof(Personas_tercerosDto.Fecha_alta), Keywords = "fecha alta" },

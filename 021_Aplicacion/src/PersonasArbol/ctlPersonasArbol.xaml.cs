@@ -106,8 +106,8 @@ namespace Aplicacion.PersonasArbol
                 case TipoPersona.Representante: return "Representante";
                 case TipoPersona.Transportista: return "Transportista";
                 case TipoPersona.Socio: return "Socio";
-                case TipoPersona.Tercero: return "Tercero";
-                case TipoPersona.Cliente_Sección_Crédito: return "Sección de crédito";
+                case TipoPersona.Terceros: return "Tercero";
+                case TipoPersona.Cliente_Seccion_Credito: return "Sección de crédito";
                 default: return "Persona";
             }
         }
@@ -1056,8 +1056,8 @@ namespace Aplicacion.PersonasArbol
                 case TipoPersona.Representante: p.Representante = true; break;
                 case TipoPersona.Transportista: p.Transportista = true; break;
                 case TipoPersona.Socio: p.Socio = true; break;
-                case TipoPersona.Tercero: p.Tercero = true; break;
-                case TipoPersona.Cliente_Sección_Crédito: p.Cliente_seccion_credito = true; break;
+                case TipoPersona.Terceros: p.Tercero = true; break;
+                case TipoPersona.Cliente_Seccion_Credito: p.Cliente_seccion_credito = true; break;
             }
 
             MostrarFicha(new PersonaFichaDto { EsNuevo = true, Persona = p });

@@ -325,11 +325,11 @@ namespace Aplicacion.PersonasArbol
                 case TipoPersona.Proveedor: return "Proveedor eq true";
                 case TipoPersona.Transportista: return "Transportista eq true";
                 case TipoPersona.Representante: return "Representante eq true";
-                case TipoPersona.ClienteSeccion: return "Cliente_seccion_credito eq true";
+                case TipoPersona.Cliente_Seccion_Credito: return "Cliente_seccion_credito eq true";
                 case TipoPersona.Socio: return "Socio eq true";
-                case TipoPersona.Tercero: return "Tercero eq true";
-                case TipoPersona.Acreedor: return "Es_acreedor eq true";
-                case TipoPersona.ClienteOProveedor: return "(Cliente eq true or Proveedor eq true)";
+                case TipoPersona.Terceros: return "Tercero eq true";
+                case TipoPersona.Es_acreedor: return "Es_acreedor eq true";
+                case TipoPersona.ClienteProveedor: return "(Cliente eq true or Proveedor eq true)";
                 default: return null; // Todos: sin filtro de rol
             }
         }

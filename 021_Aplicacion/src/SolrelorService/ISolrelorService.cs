@@ -1158,5 +1158,14 @@ namespace Aplicacion.SolrelorService
         System.IAsyncResult Begincartera_vencimientos_GetDTOByFechaInicioFechaFin(bool CobradoPagado, System.DateTime fechaInicio, System.DateTime fechaFin, System.DateTime FechaInicioPrevision, System.AsyncCallback callback, object asyncState);
 
         System.Collections.Generic.List<Globales.ClasesGlobales.Vencimientos.VencimientoDTO> Endcartera_vencimientos_GetDTOByFechaInicioFechaFin(System.IAsyncResult result);
+
+        [System.ServiceModel.OperationContract]
+        int EjecutarSql(string sql);
+
+        [System.ServiceModel.OperationContract]
+        System.Data.DataSet TornaDataSetConsulta(string Sql);
+
+        [System.ServiceModel.OperationContract]
+        long GetNumeroLibreSeries(string serie, BelteFen.TipoSerie tipo, System.Nullable<System.DateTime> fecha);
     }
 }

@@ -140,6 +140,8 @@ namespace Aplicacion.SolrelorService {
         
         public event System.EventHandler<GeneraAjusteInventarioConEstocCDSolrelorCompletedEventArgs> GeneraAjusteInventarioConEstocCDSolrelorCompleted;
         
+        public event System.EventHandler<GeneraAjusteInventarioConEstocCDAlnorelCompletedEventArgs> GeneraAjusteInventarioConEstocCDAlnorelCompleted;
+        
         public event System.EventHandler<GeneraAjusteInventarioConEstocCDUnioCompletedEventArgs> GeneraAjusteInventarioConEstocCDUnioCompleted;
         
         public event System.EventHandler<GetDatasetByCondicionesCompletedEventArgs> GetDatasetByCondicionesCompleted;

@@ -136,5 +136,70 @@ namespace Aplicacion.SolrelorService {
         public Globales.ObjGlobal UpdateObjetoGlobal(Globales.TipoObjeto tipo, Globales.ObjGlobal obj) {
             return base.Channel.UpdateObjetoGlobal(tipo, obj);
         }
+
+        // Las piezas del patrón asíncrono por eventos que las demás partes del cliente invocan y
+        // ninguna declara: el paso de los valores empaquetados a Begin/End y el aviso Completed.
+
+        private System.IAsyncResult OnBeginPersona_GetByCodigoIncludeDireccionesCuentas(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            string codigo = ((string)(inValues[0]));
+            return this.BeginPersona_GetByCodigoIncludeDireccionesCuentas(codigo, callback, asyncState);
+        }
+
+        private object[] OnEndPersona_GetByCodigoIncludeDireccionesCuentas(System.IAsyncResult result) {
+            CalreNix.Persona retVal = this.EndPersona_GetByCodigoIncludeDireccionesCuentas(result);
+            return new object[] {
+                    retVal};
+        }
+
+        private void OnPersona_GetByCodigoIncludeDireccionesCuentasCompleted(object state) {
+            if ((this.Persona_GetByCodigoIncludeDireccionesCuentasCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.Persona_GetByCodigoIncludeDireccionesCuentasCompleted(this, new Persona_GetByCodigoIncludeDireccionesCuentasCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+
+        public void RefrescaEstocTemporalAsync(string SerieTipoDoc, string Id_usuario, System.Collections.Generic.List<CalreNix.Movimientos_temporales> lineas, object userState) {
+            if ((this.onBeginRefrescaEstocTemporalDelegate == null)) {
+                this.onBeginRefrescaEstocTemporalDelegate = new BeginOperationDelegate(this.OnBeginRefrescaEstocTemporal);
+            }
+            if ((this.onEndRefrescaEstocTemporalDelegate == null)) {
+                this.onEndRefrescaEstocTemporalDelegate = new EndOperationDelegate(this.OnEndRefrescaEstocTemporal);
+            }
+            if ((this.onRefrescaEstocTemporalCompletedDelegate == null)) {
+                this.onRefrescaEstocTemporalCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnRefrescaEstocTemporalCompleted);
+            }
+            base.InvokeAsync(this.onBeginRefrescaEstocTemporalDelegate, new object[] {
+                        SerieTipoDoc,
+                        Id_usuario,
+                        lineas}, this.onEndRefrescaEstocTemporalDelegate, this.onRefrescaEstocTemporalCompletedDelegate, userState);
+        }
+
+        public void Escandallo_ValidaLineaParaAñadirAsync(byte tipoEscandallo, string articuloPrincipal, string articulo, object userState) {
+            if ((this.onBeginEscandallo_ValidaLineaParaAñadirDelegate == null)) {
+                this.onBeginEscandallo_ValidaLineaParaAñadirDelegate = new BeginOperationDelegate(this.OnBeginEscandallo_ValidaLineaParaAñadir);
+            }
+            if ((this.onEndEscandallo_ValidaLineaParaAñadirDelegate == null)) {
+                this.onEndEscandallo_ValidaLineaParaAñadirDelegate = new EndOperationDelegate(this.OnEndEscandallo_ValidaLineaParaAñadir);
+            }
+            if ((this.onEscandallo_ValidaLineaParaAñadirCompletedDelegate == null)) {
+                this.onEscandallo_ValidaLineaParaAñadirCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnEscandallo_ValidaLineaParaAñadirCompleted);
+            }
+            base.InvokeAsync(this.onBeginEscandallo_ValidaLineaParaAñadirDelegate, new object[] {
+                        tipoEscandallo,
+                        articuloPrincipal,
+                        articulo}, this.onEndEscandallo_ValidaLineaParaAñadirDelegate, this.onEscandallo_ValidaLineaParaAñadirCompletedDelegate, userState);
+        }
+
+        public int EjecutarSql(string sql) {
+            return base.Channel.EjecutarSql(sql);
+        }
+
+        public System.Data.DataSet TornaDataSetConsulta(string Sql) {
+            return base.Channel.TornaDataSetConsulta(Sql);
+        }
+
+        public long GetNumeroLibreSeries(string serie, BelteFen.TipoSerie tipo, System.Nullable<System.DateTime> fecha) {
+            return base.Channel.GetNumeroLibreSeries(serie, tipo, fecha);
+        }
     }
 }

@@ -77,6 +77,12 @@ namespace Aplicacion.SolrelorService {
         
         global::System.Threading.SendOrPostCallback onGeneraAjusteInventarioConEstocCDSolrelorCompletedDelegate;
         
+        global::System.ServiceModel.ClientBase<ISolrelorService>.BeginOperationDelegate onBeginGeneraAjusteInventarioConEstocCDAlnorelDelegate;
+        
+        global::System.ServiceModel.ClientBase<ISolrelorService>.EndOperationDelegate onEndGeneraAjusteInventarioConEstocCDAlnorelDelegate;
+        
+        global::System.Threading.SendOrPostCallback onGeneraAjusteInventarioConEstocCDAlnorelCompletedDelegate;
+        
         global::System.ServiceModel.ClientBase<ISolrelorService>.BeginOperationDelegate onBeginGeneraAjusteInventarioConEstocCDUnioDelegate;
         
         global::System.ServiceModel.ClientBase<ISolrelorService>.EndOperationDelegate onEndGeneraAjusteInventarioConEstocCDUnioDelegate;

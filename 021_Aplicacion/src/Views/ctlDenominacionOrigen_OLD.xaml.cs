@@ -25,7 +25,6 @@ using Utilidades;
 using Utilidades.Atributos;
 using System.Windows.Threading;
 using Newtonsoft.Json;
-using MelvoTro.Properties;
 using MelvoTro;
 
 

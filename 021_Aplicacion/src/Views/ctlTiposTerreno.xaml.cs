@@ -70,7 +70,7 @@ namespace Aplicacion.Views
             }
         }
 
-        private GlobalesClientes.FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento();  //para controlar el estado de los datos
+        private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento();  //para controlar el estado de los datos
 
         public ctlTiposTerreno()
         {

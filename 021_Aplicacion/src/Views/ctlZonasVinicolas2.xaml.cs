@@ -340,7 +340,7 @@ namespace Aplicacion.Views
             {
                 if (OAS.Uow.ZonasVinicolas.DeleteByCodigo(_DatoActivo.Codigo))
                 {
-                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
+                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     OAS.ColZonasVinicolas.Refresh();
                     Busqueda();
                     // After a delete the form returns to insert mode with an empty zone.
@@ -498,7 +498,7 @@ namespace Aplicacion.Views
                 }
                 if (result)
                 {
-                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
+                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     PrepareNewCampanya();
                     setDataContext();
                 }

@@ -230,7 +230,7 @@ namespace Aplicacion.Controls.FiltrosPerfil
             // earlier test decides its kind.
             if (opcion is OpcionCombo combo)
             {
-                campo.Tipo = TipoCampoFiltro.Catalogo;
+                campo.Tipo = TipoCampoFiltro.Lista;
                 campo.Items = combo.Items;
                 campo.ValuePath = combo.SelectedValuePath;
                 campo.DisplayPath = combo.DisplayMemberPath;
@@ -240,7 +240,7 @@ namespace Aplicacion.Controls.FiltrosPerfil
                 return campo;
             }
             if (opcion is OpcionFecha) { campo.Tipo = TipoCampoFiltro.Fecha; return campo; }
-            if (opcion is OpcionCheck) { campo.Tipo = TipoCampoFiltro.Check; return campo; }
+            if (opcion is OpcionCheck) { campo.Tipo = TipoCampoFiltro.SiNo; return campo; }
             if (opcion is OpcionNumero) { campo.Tipo = TipoCampoFiltro.Numero; return campo; }
             if (opcion is OpcionTexto) { campo.Tipo = TipoCampoFiltro.Texto; return campo; }
             return null;

@@ -42,7 +42,7 @@ namespace Aplicacion.Controls.FiltrosPerfil
             Operadores = OperadorFiltro.Para(campo.Tipo)
                 .Select(p => new OperadorItem(p.Key, p.Value)).ToList();
             _operador = Operadores[0].Codigo;
-            if (campo.Tipo == TipoCampoFiltro.ListaCodigo || campo.Tipo == TipoCampoFiltro.ListaTexto)
+            if (campo.Tipo == TipoCampoFiltro.Lista)
             {
                 // Only catalogue fields load elements and subscribe to each element's change, so
                 // ticking one row refreshes the summary, the counter and the value without going
@@ -419,7 +419,7 @@ namespace Aplicacion.Controls.FiltrosPerfil
         {
             get
             {
-                return Campo.Tipo == TipoCampoFiltro.ListaCodigo || Campo.Tipo == TipoCampoFiltro.ListaTexto
+                return Campo.Tipo == TipoCampoFiltro.Lista
                     ? Visibility.Visible : Visibility.Collapsed;
             }
         }
@@ -478,8 +478,7 @@ namespace Aplicacion.Controls.FiltrosPerfil
                     // An unset value yields a one-item list holding null, which TieneValor treats
                     // as empty.
                     return new List<string> { !_siNo.HasValue ? null : (_siNo.Value ? "true" : "false") };
-                case TipoCampoFiltro.ListaCodigo:
-                case TipoCampoFiltro.ListaTexto:
+                case TipoCampoFiltro.Lista:
                     // Only the keys of marked elements are returned; nothing marked gives an empty
                     // list, meaning no restriction.
                     return Elementos.Where(e => e.Marcado).Select(e => e.Clave).ToList();
@@ -508,8 +507,7 @@ namespace Aplicacion.Controls.FiltrosPerfil
                     // Accepts both "true" and "1" as yes; any other non-empty text counts as no.
                     SiNo = string.IsNullOrEmpty(s) ? (bool?)null : (s == "true" || s == "1");
                     break;
-                case TipoCampoFiltro.ListaCodigo:
-                case TipoCampoFiltro.ListaTexto:
+                case TipoCampoFiltro.Lista:
                     // Keys are matched ignoring case, and null keys are dropped; saved keys that
                     // no longer exist in the catalogue are simply not marked.
                     HashSet<string> marcados = new HashSet<string>(v.Where(x => x != null), StringComparer.OrdinalIgnoreCase);

@@ -214,7 +214,7 @@ namespace Aplicacion.Controls.FiltrosPerfil
         /// applies. A field with several text columns applies if any one of them is available.
         /// </summary>
         private bool EsAplicable(CampoFiltro campo) =>
-            campo.Tipo == TipoCampoFiltro.Marcas ? _admitePertenencia
+            campo.Tipo == TipoCampoFiltro.Pertenencia ? _admitePertenencia
             : _columnasDisponibles == null ? true
             : campo.ColumnasTexto != null && campo.ColumnasTexto.Count > 0
                 ? campo.ColumnasTexto.Any(_columnasDisponibles.Contains)

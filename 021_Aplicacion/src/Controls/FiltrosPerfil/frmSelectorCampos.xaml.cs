@@ -41,11 +41,11 @@ namespace Aplicacion.Controls.FiltrosPerfil
                 {
                     switch (Campo.Tipo)
                     {
-                        case BelteFen.TipoCampoFiltro.Opciones: return "lista";
+                        case BelteFen.TipoCampoFiltro.Lista: return "lista";
                         case BelteFen.TipoCampoFiltro.Fecha: return "fecha";
                         case BelteFen.TipoCampoFiltro.Numero: return "número";
-                        case BelteFen.TipoCampoFiltro.Booleano: return "sí/no";
-                        case BelteFen.TipoCampoFiltro.SelectorDatos: return "pertenencia";
+                        case BelteFen.TipoCampoFiltro.SiNo: return "sí/no";
+                        case BelteFen.TipoCampoFiltro.Pertenencia: return "pertenencia";
                         default: return "texto";
                     }
                 }

@@ -41,7 +41,7 @@ namespace Aplicacion.Views.Email
     /// O de forma manual:
     /// <code>
     /// var sender = new EmailSenderV2();
-    /// sender.SetConfig(TipoCorreoEnum.SMTP, from: "remitente@example.com"); 
+    /// sender.SetConfig(TipoCorreoEnum.SmtpSimple, from: "remitente@example.com"); 
     /// var resultado = await sender.EnviarCorreoAsync(destinatarios, null, asunto, cuerpo, TipoCuerpoCorreo.Html);
     /// </code>
     /// </summary>
@@ -352,7 +352,7 @@ namespace Aplicacion.Views.Email
                 {
                     // Only SMTP, Gmail and Outlook are routed. Any other enum value builds the
                     // message, sends nothing and reports success.
-                    case TipoCorreoEnum.SMTP:
+                    case TipoCorreoEnum.SmtpSimple:
                         using (var smtp = new SmtpClient())
                         {
                             await smtp.ConnectAsync(smtpServidor, smtpPuerto, smtpSeguridad);
@@ -361,7 +361,7 @@ namespace Aplicacion.Views.Email
                             await smtp.DisconnectAsync(true);
                         }
                         break;
-                    case TipoCorreoEnum.Gmail:
+                    case TipoCorreoEnum.GmailApi:
                         var gmail = await AutorizarGmailAsync();
                         using (var stream = new MemoryStream())
                         {
@@ -376,7 +376,7 @@ namespace Aplicacion.Views.Email
                             await gmail.Users.Messages.Send(mensaje, "me").ExecuteAsync();
                         }
                         break;
-                    case TipoCorreoEnum.Outlook:
+                    case TipoCorreoEnum.OutlookGraph:
                         // Obtenemos el token de acceso a Graph
                         string token = await SesionGraphOutlook.ObtenerTokenAsync(outlookClientId, outlookTenanId, outlookUsuario);
                         // Construimos el JSON que espera la API de Graph

@@ -18,7 +18,7 @@ namespace CalreNix
         #region Primitive Properties
 
         [DataMember]
-        public int? fk_articulo
+        public string fk_articulo
         {
             get { return _fk_articulo; }
             set
@@ -31,10 +31,10 @@ namespace CalreNix
                 }
             }
         }
-        private int? _fk_articulo;
+        private string _fk_articulo;
 
         [DataMember]
-        public int? fk_campo_usuario
+        public Guid fk_campo_usuario
         {
             get { return _fk_campo_usuario; }
             set
@@ -47,7 +47,7 @@ namespace CalreNix
                 }
             }
         }
-        private int? _fk_campo_usuario;
+        private Guid _fk_campo_usuario;
 
         [DataMember]
         public string Valor
