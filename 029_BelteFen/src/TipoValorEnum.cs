@@ -12,5 +12,9 @@ namespace BelteFen
         Opcion = 4,
         Fecha = 5,
         Tramo = 6,
+        /// <summary>
+        /// Importe en euros (parámetros de análisis como Sucio).
+        /// </summary>
+        Euros = 7,
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using CDSEntities;
 using System.Data.Objects;
 using Globales;
 

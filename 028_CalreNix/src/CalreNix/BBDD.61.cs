@@ -2,7 +2,6 @@ using BelteFen;
 using Globales;
 using System;
 using System.Data.SqlClient;
-using CommonTypes;
 
 namespace CalreNix
 {

@@ -1,6 +1,5 @@
 using System;
 
-using CDSEntidades;
 
 namespace CalreNix
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data.Objects;
 using System.Data.Common;
 using System.Data.SqlClient;
-using Entidades;
 using Globales;
 
 namespace CalreNix

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data.Objects;
 using System.Linq.Expressions;
 using System.Linq;
-using System.Linq.Dynamic;
 
 namespace CalreNix
 {

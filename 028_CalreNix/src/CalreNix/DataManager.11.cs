@@ -1,4 +1,5 @@
 using Globales;
+using BelteFen;
 using log4net;
 using System;
 using System.Collections.Generic;

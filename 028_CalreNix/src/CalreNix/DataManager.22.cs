@@ -7,7 +7,6 @@ using BelteFen;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
 using System.Data.EntityClient;
-using CalreNix.Helpers;
 using Globales;
 
 namespace CalreNix

@@ -6,7 +6,6 @@ using System.Linq;
 using BelteFen;
 using System.Runtime.Serialization.Json;
 using Globales;
-using AgNetcoreDTOs;
 using System.Data.Entity;
 using static CalreNix.Auditoria_lineasRepository;
 

@@ -1,4 +1,5 @@
 using Globales;
+using BelteFen;
 using System.Collections.ObjectModel;
 
 namespace CalreNix

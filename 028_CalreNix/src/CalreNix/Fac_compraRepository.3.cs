@@ -5,7 +5,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
 using BelteFen;
-using BelteFenExtensores;
 using Globales;
 
 namespace CalreNix

@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Data.Objects;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
 
 namespace CalreNix
 {

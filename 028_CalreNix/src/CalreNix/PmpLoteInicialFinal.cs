@@ -3,7 +3,6 @@ using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Data.Objects;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
 
 namespace CalreNix
 {

@@ -18,7 +18,6 @@ namespace CalreNix
     using System.Data.SqlTypes;
     using System.Data;
     using BelteFen;
-    using Helpers;
     using System.Transactions;
     using System.Text.Json;
     using System.Text.Json.Serialization;

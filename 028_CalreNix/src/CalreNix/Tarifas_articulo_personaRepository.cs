@@ -6,6 +6,7 @@ using System.Linq;
 using System.Data.Objects;
 using System.Linq.Expressions;
 using Globales;
+using BelteFen;
 
 
 

@@ -1,11 +1,9 @@
 using Globales;
 using Globales.GeneradorASCII;
-using Servicios.Extensores;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Servicios.Tipografias;
 using BelteFen;
 
 namespace CalreNix.ALRALIA_Integracion
