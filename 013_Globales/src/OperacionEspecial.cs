@@ -562,11 +562,12 @@ namespace Globales
     UTILIDADES_UNIFICAR_INVENTARIOS_A_FECHA_CENTRO_ALMACEN_FECHA=674,
     LIMPIA_ESPACIOS_LOTES_LEFT_RIGHT=675,
     UTILIDAD_REGENERA_VENC_LIQUIDACIONES =678,
-    /// <summary>
-    /// This is the highest code listed, but the order of the lines is not enforced. Before adding a
-    /// member, check its number against every value in the list, not just this last line.
-    /// </summary>
     UTILIDAD_ABONO_ALBARAN_COSECHA = 679,
+    /// <summary>
+    /// Contactos (V_ProyectosPersonasContactos) de un proyecto. This is the highest code listed, but the order of the
+    /// lines is not enforced. Before adding a member, check its number against every value in the list, not just this last line.
+    /// </summary>
+    GET_PERSONAS_CONTACTO_PROYECTO = 680,
     }
 
 }

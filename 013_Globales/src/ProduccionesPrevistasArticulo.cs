@@ -14,5 +14,10 @@ namespace Globales
         public int Year { get; set; }
         public int Month { get; set; }
         public int Day { get; set; }
+
+        /// <summary>
+        /// El día de la previsión (Year, Month, Day).
+        /// </summary>
+        public DateTime Date => new DateTime(Year, Month, Day);
     }
 }

@@ -45,6 +45,11 @@ namespace Globales.GeneradorASCII
         public int? NumeroAsientoInicial { get; set; }
 
         /// <summary>
+        /// Longitud del número de asiento (Apunte) en los registros 201010: raíz más número rellenado con ceros
+        /// </summary>
+        public const int LengthAsientoField = 8;
+
+        /// <summary>
         /// Si se extiende de esta clase base sólo nos será necesario definir el método que ejecutará el comportamiento
         /// </summary>
         public abstract IEnumerable<string> GetFileLines();
