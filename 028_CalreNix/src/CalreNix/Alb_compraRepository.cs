@@ -1,5 +1,4 @@
 using BelteFen;
-using CalreNix.Aplicacion;
 using Globales;
 using Mapster;
 using System;

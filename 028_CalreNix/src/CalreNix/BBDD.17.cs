@@ -1,4 +1,3 @@
-using Agrocoop.DataDTOs;
 using Globales;
 using Mapster;
 using System;

@@ -1,4 +1,3 @@
-using CalreNix.DataDTO;
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Core.EntityClient;

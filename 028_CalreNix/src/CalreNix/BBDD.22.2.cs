@@ -5,6 +5,22 @@ namespace CalreNix
 {
     public partial class BBDD
     {
+        Entities _db;
+
+        public DataManager dataManager;
+
+        public BBDD(VariablesServicio aux)
+        {
+            dataManager = new DataManager(aux);
+        }
+
+        public Entities db
+        {
+            get
+            {
+                return dataManager.db;
+            }
+        }
         /// <summary>
         /// This step executes no SQL.
         /// </summary>

@@ -1,9 +1,6 @@
 using BeldeDexEntities;
 using System;
-using CalreNix.DTOs;
-using CalreNix.Metodos;
 using Mapster;
-using SolrelorData.Datos;
 using Newtonsoft.Json;
 using System.Data.Entity;
 

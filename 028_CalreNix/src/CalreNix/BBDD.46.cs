@@ -1,5 +1,3 @@
-using CalreNix.Clases;
-using CalreNix.Enumeracion;
 using System;
 using System.Data.SqlClient;
 using static CalreNix.Extend.EnumHelper;

@@ -1,4 +1,3 @@
-using AgrocoopPro.Importacion;
 using Globales;
 using System;
 using System.Data.Entity;

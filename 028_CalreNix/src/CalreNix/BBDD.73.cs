@@ -5,11 +5,9 @@
  * 
  */
 
-using CalreNix.BelteFen;
 using System.Data.Entity;
 using System.Data.Entity.Validation;
 using System.Transactions;
-using CalreNix.AgrocoopClasses.VinoMosto;
 using System.Data.SqlClient;
 
 namespace CalreNix {

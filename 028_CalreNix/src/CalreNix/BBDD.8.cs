@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
-using Agrocoop.Database;
 
 namespace CalreNix
 {

@@ -16,10 +16,6 @@ namespace CalreNix
     /// </summary>
     public partial class BBDD
     {
-        Entities _db;
-
-        public DataManager dataManager;
-
         /// <summary>
         /// Filled on the first call to GetMethods and reused afterwards, so the date filter applied
         /// is always the one from that first call on this instance.
@@ -31,19 +27,6 @@ namespace CalreNix
         /// statements after splitting.
         /// </summary>
         public bool NoEjecutarScriptCamposFijos = false;
-
-        public BBDD(VariablesServicio aux)
-        {
-            dataManager = new DataManager(aux);
-        }
-
-        public Entities db
-        {
-            get
-            {
-                return dataManager.db;
-            }
-        }
 
         /// <summary>
         /// The dated changes, the view, fixed-field and stored-procedure scripts, and the new

@@ -2,7 +2,6 @@ namespace CalreNix
 {
     using BelteFen;
     using Globales;
-    using Globales.ObjGlobalHelpers;
     using System;
     using System.Collections.Generic;
     using System.Data.Entity;

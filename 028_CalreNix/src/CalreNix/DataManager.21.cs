@@ -1,5 +1,4 @@
 using BelteFen;
-using CalreNix.Enums;
 using Globales;
 using log4net;
 using System;

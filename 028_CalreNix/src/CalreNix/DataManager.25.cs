@@ -1,5 +1,4 @@
 using BelteFen;
-using CalreNix.ClasesEntities;
 using Globales;
 using System;
 using System.Collections.Generic;

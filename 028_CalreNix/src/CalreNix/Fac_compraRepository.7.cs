@@ -1,7 +1,6 @@
 using Globales;
 using System;
 using System.Linq;
-using Agrocoop.CapaDatos.Models;
 using Mapster;
 using static Globales.Funciones;
 using static Globales.Extensores;
@@ -10,7 +9,6 @@ using log4net;
 using System.Transactions;
 using System.Data;
 using static Globales.VarConfTrabajoExtensores;
-using CalreNix.Utils;
 
 namespace CalreNix
 {

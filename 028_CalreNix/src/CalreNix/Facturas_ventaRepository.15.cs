@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data.Entity;
 using System.Data.Entity.Validation;
 using log4net;
-using SolrelorNetCoreData.Repository.Extensiones;
 using System.Data.Entity.Infrastructure;
 
 

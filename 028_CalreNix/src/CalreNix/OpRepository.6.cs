@@ -1,5 +1,4 @@
 using BelteFen;
-using CalreNix.Extensores;
 using Globales;
 using Mapster;
 

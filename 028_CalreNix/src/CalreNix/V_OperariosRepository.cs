@@ -1,4 +1,3 @@
-using Solrelor.Data.DTO;
 using Globales;
 using Mapster;
 using System;
