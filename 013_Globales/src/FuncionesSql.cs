@@ -16,7 +16,7 @@ namespace Globales
         /// <summary>
         /// Cierto si el valor es una fecha o un texto que se lee como fecha. Null da falso.
         /// </summary>
-        public static bool IsDate(object valor)
+        public static bool IsDate(this object valor)
         {
             return Microsoft.VisualBasic.Information.IsDate(valor);
         }
@@ -24,7 +24,7 @@ namespace Globales
         /// <summary>
         /// Cierto si el valor es un número o un texto que se lee como número. Null da falso.
         /// </summary>
-        public static bool IsNumeric(object valor)
+        public static bool IsNumeric(this object valor)
         {
             return Microsoft.VisualBasic.Information.IsNumeric(valor);
         }
@@ -32,7 +32,7 @@ namespace Globales
         /// <summary>
         /// El día de la fecha a las 00:00:00. Un valor que no es fecha (null) da 01/01/0001.
         /// </summary>
-        public static DateTime FechaConHoraMinima(object fecha)
+        public static DateTime FechaConHoraMinima(this object fecha)
         {
             return Extensores.ToDateTime(fecha).Date;
         }
@@ -40,7 +40,7 @@ namespace Globales
         /// <summary>
         /// El día de la fecha a las 23:59:59, para filtros "hasta" que incluyen todo el día.
         /// </summary>
-        public static DateTime FechaConHoraMaxima(object fecha)
+        public static DateTime FechaConHoraMaxima(this object fecha)
         {
             return Extensores.ToDateTime(fecha).Date.AddDays(1).AddSeconds(-1);
         }
@@ -49,7 +49,7 @@ namespace Globales
         /// La fecha como literal de SQL Server: CONVERT(datetime, 'aaaa-mm-dd hh:mi:ss', 120),
         /// que no depende del idioma ni del formato de fecha del servidor.
         /// </summary>
-        public static string DTSqlServer(DateTime fecha)
+        public static string DTSqlServer(this DateTime fecha)
         {
             return "CONVERT(datetime, '" + fecha.ToString(FormatoFechaSql, CultureInfo.InvariantCulture) + "', 120)";
         }
@@ -57,7 +57,7 @@ namespace Globales
         /// <summary>
         /// Literal SQL del día de la fecha a las 00:00:00.
         /// </summary>
-        public static string DTSqlServerHoraMin(DateTime fecha)
+        public static string DTSqlServerHoraMin(this DateTime fecha)
         {
             return DTSqlServer(FechaConHoraMinima(fecha));
         }
@@ -65,7 +65,7 @@ namespace Globales
         /// <summary>
         /// Literal SQL del día de la fecha a las 23:59:59.
         /// </summary>
-        public static string DTSqlServerHoraMax(DateTime fecha)
+        public static string DTSqlServerHoraMax(this DateTime fecha)
         {
             return DTSqlServer(FechaConHoraMaxima(fecha));
         }
@@ -100,13 +100,14 @@ namespace Globales
         /// Los valores de la lista como lista SQL entre comillas simples y separada por comas, para
         /// un IN: ('A','B'). Las comillas de los valores se doblan; con todoEnMayusculas los valores
         /// van en mayúsculas. Sin paréntesis da 'A','B'. Una lista vacía da NULL (o (NULL)), que deja
-        /// el IN válido sin que cumpla ninguna fila.
+        /// el IN válido sin que cumpla ninguna fila. Con quitarComillas los valores van tal cual, sin
+        /// comillas (listas de números).
         /// </summary>
-        public static string GetAggregateListSql<T>(IEnumerable<T> lista, bool parentesis = true, bool todoEnMayusculas = true)
+        public static string GetAggregateListSql<T>(this IEnumerable<T> lista, bool parentesis = true, bool todoEnMayusculas = true, bool quitarComillas = false)
         {
             var valores = (lista ?? Enumerable.Empty<T>())
                 .Select(x => Convert.ToString(x, CultureInfo.InvariantCulture) ?? string.Empty)
-                .Select(x => "'" + (todoEnMayusculas ? x.ToUpper() : x).Replace("'", "''") + "'")
+                .Select(x => quitarComillas ? x : "'" + (todoEnMayusculas ? x.ToUpper() : x).Replace("'", "''") + "'")
                 .ToList();
             string resultado = valores.Count == 0 ? "NULL" : string.Join(",", valores);
             return parentesis ? "(" + resultado + ")" : resultado;
@@ -117,7 +118,7 @@ namespace Globales
         /// " WHERE ((Serie='A' AND Numero=1) OR (Serie='B' AND Numero=7))"; sin where empieza por
         /// " AND " para añadirse a una condición ya empezada. Una lista vacía no deja pasar nada (1=0).
         /// </summary>
-        public static string GetAggregateListSql(List<SerieNumero> lista, bool where, string campoSerie = "Serie", string campoNumero = "Numero")
+        public static string GetAggregateListSql(this List<SerieNumero> lista, bool where, string campoSerie = "Serie", string campoNumero = "Numero")
         {
             var condiciones = (lista ?? Enumerable.Empty<SerieNumero>())
                 .Select(x => "(" + campoSerie + "='" + (x.Serie ?? string.Empty).Replace("'", "''") + "' AND " + campoNumero + "=" + x.Numero.ToString(CultureInfo.InvariantCulture) + ")")
@@ -182,7 +183,7 @@ namespace Globales
         /// Código de SeriesTipoDoc del tipo de serie (SERIE_ALBARAN_VENTA da "AV"): el de
         /// DraveFen.CoopFunciones. Un tipo sin código da cadena vacía.
         /// </summary>
-        public static string TipoSerieASerieTipoDocumento(TipoSerie tipo)
+        public static string TipoSerieASerieTipoDocumento(this TipoSerie tipo)
         {
             return DraveFen.CoopFunciones.TipoSerieASerieTipoDocumento(tipo);
         }
@@ -190,7 +191,7 @@ namespace Globales
         /// <summary>
         /// La cadena, o cadena vacía si es null (DraveFen.CoopFunciones.NullOff).
         /// </summary>
-        public static string NullOff(string valor)
+        public static string NullOff(this string valor)
         {
             return DraveFen.CoopFunciones.NullOff(valor);
         }
@@ -198,9 +199,17 @@ namespace Globales
         /// <summary>
         /// El último día del mes de la fecha.
         /// </summary>
-        public static DateTime UltimoDiaMes(DateTime fecha)
+        public static DateTime UltimoDiaMes(this DateTime fecha)
         {
             return new DateTime(fecha.Year, fecha.Month, DateTime.DaysInMonth(fecha.Year, fecha.Month));
+        }
+
+        /// <summary>
+        /// El primer día del mes de la fecha, a las 00:00:00.
+        /// </summary>
+        public static DateTime PrimerDiaMes(this DateTime fecha)
+        {
+            return new DateTime(fecha.Year, fecha.Month, 1);
         }
 
         /// <summary>
