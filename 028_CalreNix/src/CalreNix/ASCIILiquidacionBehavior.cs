@@ -13,7 +13,7 @@ namespace CalreNix
         /// and DataSource2 the supplier records. Every field is padded to a fixed width, so each
         /// record's columns depend on the exact order and width of every Append.
         /// </summary>
-        public class ASCIILiquidacionBehavior : GeneradorASCII.ASCIIFileBehaviorBase
+        public class ASCIILiquidacionBehavior : Globales.GeneradorASCII.ASCIIFileBehaviorBase
         {
             /// <summary>
             /// Output order is: ledger accounts (003000), then supplier records (002000), then for
@@ -392,7 +392,7 @@ namespace CalreNix
                     if (iva.Importe_recargo.GetValueOrDefault() != 0)
                         lineas.Add(GenerateLinea102060(obj.Fk_libro, obj.Libro_orden.ToLong(), iva, TipoImpuestoEnum.Recargo));
                     if (iva.Importe_irpf.GetValueOrDefault() != 0)
-                        lineas.Add(GenerateLinea102060(obj.Fk_libro, obj.Libro_orden.ToLong(), iva, TipoImpuestoEnum.Irpf));
+                        lineas.Add(GenerateLinea102060(obj.Fk_libro, obj.Libro_orden.ToLong(), iva, TipoImpuestoEnum.IRPF));
                 }
                 return lineas;
             }
@@ -444,7 +444,7 @@ namespace CalreNix
                         CuentaContable = iva.Iva.Cuenta_re;
                         break;
 
-                    case TipoImpuestoEnum.Irpf:
+                    case TipoImpuestoEnum.IRPF:
                         ImporteIva = iva.Importe_irpf.GetValueOrDefault();
                         TipoImposicion = "T";
                         var Misc4 = Globales.EnumColecciones.ColClaseRetencion.FirstOrDefault(x => x.byteCodigo == iva.Iva.Clase_retencion);

@@ -897,7 +897,7 @@ namespace CalreNix {
             ObjGlobal resultado = new ObjGlobal();
             resultado.Estado = false;
             switch (operacion) {
-                case Globales.OperacionEspecial.ObtenirAlmacenPerArticle:
+                case Globales.OperacionEspecial.ARTICULOS_GET_ALMACEN_ENTRADA:
                     string codigo = obj.DeSerializa<string>();
                     var art = db.Articulos.FirstOrDefault(x => (codigo != null && x.Codigo == codigo));
                     if (art != null && art.Fk_almacen_entradas.HasValue()) {
@@ -972,7 +972,7 @@ LEFT OUTER JOIN
 				            ) B ON A.A_Articulo=B.F_Articulo
 						) ULT_PRECIO ) ULT_PRECIO ON A.Codigo=ULT_PRECIO.ArticuloUltimoPrecio
 WHERE 1=1";
-            if (Condicion.EstadoArticulo != TiposEstadosConsultaArticulosEnum.TODOS) {
+            if (Condicion.EstadoArticulo != TiposEstadosConsultaArticulosEnum.Todos) {
                 sqlArticulos += $"AND A.Estado = {(byte)Condicion.EstadoArticulo}";
             }
             if (Condicion.ListArticulos.Any()) {
@@ -1062,27 +1062,27 @@ WHERE 1=1";
                             precioActual = Extensores.ToDecimal(item.Precio);
                         }
                         if (descuento.Valor_dto1 != null && descuento.Valor_dto1 != 0) {
-                            if (descuento.Tipo_dto1 == null) descuento.Tipo_dto1 = (byte)Globales.TipoValorDto.PORCENTAJE;
+                            if (descuento.Tipo_dto1 == null) descuento.Tipo_dto1 = (byte)BelteFen.TipoDescuentoEnum.Porcentaje;
                             switch (descuento.Tipo_dto1) {
-                                case (byte)Globales.TipoValorDto.PORCENTAJE:
+                                case (byte)BelteFen.TipoDescuentoEnum.Porcentaje:
                                     valor_dto1 = ((precioActual * descuento.Valor_dto1) / CIENTO).Value;
                                     break;
-                                case (byte)Globales.TipoValorDto.EUROS:
+                                case (byte)BelteFen.TipoDescuentoEnum.Importe:
                                     valor_dto1 = descuento.Valor_dto1.Value;
                                     break;
                             }
                         }
                         if (descuento.Valor_dto2 != null && descuento.Valor_dto2 != 0) {
-                            if (descuento.Tipo_dto2 == null) descuento.Tipo_dto2 = (byte)Globales.TipoValorDto.PORCENTAJE;
+                            if (descuento.Tipo_dto2 == null) descuento.Tipo_dto2 = (byte)BelteFen.TipoDescuentoEnum.Porcentaje;
                             switch (descuento.Tipo_dto2) {
-                                case (byte)Globales.TipoValorDto.PORCENTAJE:
+                                case (byte)BelteFen.TipoDescuentoEnum.Porcentaje:
                                     if (descuento.Aplicacion_dto2 == 0) {
                                         valor_dto2 = (((precioActual - valor_dto1) * Extensores.ToDecimal(descuento.Valor_dto2)) / CIENTO);
                                     } else {
                                         valor_dto2 = ((precioActual * Extensores.ToDecimal(descuento.Valor_dto2)) / CIENTO);
                                     }
                                     break;
-                                case (byte)Globales.TipoValorDto.EUROS:
+                                case (byte)BelteFen.TipoDescuentoEnum.Importe:
                                     valor_dto2 = descuento.Valor_dto2.ToDecimal();
                                     break;
                             }

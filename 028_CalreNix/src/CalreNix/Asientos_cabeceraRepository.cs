@@ -503,8 +503,8 @@ namespace CalreNix
             try
             {
 
-                bool soloIntegrado = dto.Tipo == EstadoIntegracionAlraliaEnum.Integrado;
-                bool noIntegrado = dto.Tipo == EstadoIntegracionAlraliaEnum.NoIntegrado;
+                bool soloIntegrado = dto.Tipo == EstadoIntegracionAlraliaEnum.SoloIntegrados;
+                bool noIntegrado = dto.Tipo == EstadoIntegracionAlraliaEnum.SoloPendientes;
 
                 var lista = db.Asientos_cabecera
                     .Include("Asientos_linea")

@@ -117,7 +117,7 @@ public class CalidadRepository : Repository<Calidad> {
         using TransactionScope ts = new();
         try {
             if (obj.ChangeTracker.State == ObjectState.Added && ExistsNumero(obj.Fk_serie, obj.Numero.ToLong(), db))
-                obj.Numero = dataManager.GetNumeroLibreSeries(obj.Fk_serie, TipoSerie.Calidad);
+                obj.Numero = dataManager.GetNumeroLibreSeries(obj.Fk_serie, TipoSerie.SERIE_CALIDAD);
 
             obj.AceptaFKs();
             //El control esta con el context, el objeto no se guarda solo.

@@ -277,7 +277,7 @@ namespace CalreNix
                 // or cancelled. Such contracts cannot be edited or deleted.
                 if ((ContratoDB != null && ContratoDB.Estado_asociado is not 0))
                 {
-                    validation.LiteralList.Add("El pedido ya esta asociado parcial, asociado totalmente, o anulado.", TypeLiteralEnum.ERROR);
+                    validation.LiteralList.Add("El pedido ya esta asociado parcial, asociado totalmente, o anulado.", TypeLiteralEnum.Error);
                 }
 
                 if (String.IsNullOrEmpty(obj.Serie)) validation.LiteralList.AddError("Indique una serie");

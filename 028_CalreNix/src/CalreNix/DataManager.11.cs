@@ -86,13 +86,13 @@ namespace CalreNix
             return consulta;
         }
 
-        public ObjGlobal UpdateEscandallosLineasComponente(EscandalloComponenteUpdateCondicion cond)
+        public ObjGlobal UpdateEscandallosLineasComponente(BelteFen.EscandalloComponenteUpdateCondicionDto cond)
         {
             var result = new ObjGlobal();
             string sql;
             Guid guidAux;
 
-            if (cond.UpdateOption == TipoUpdateEscandalloEnum.ModificarComponentes)
+            if (cond.UpdateOption == TipoUpdateEscandalloEnum.CambioComponentes)
             {
                 using (var transaction = new TransactionScope())
                 {
@@ -141,7 +141,7 @@ namespace CalreNix
             }
 
 
-            if (cond.UpdateOption == TipoUpdateEscandalloEnum.ModificarUnidades)
+            if (cond.UpdateOption == TipoUpdateEscandalloEnum.CambioCantidadesComponentes)
             {
                 using (var transaction = new TransactionScope())
                 {
@@ -177,7 +177,7 @@ namespace CalreNix
             }
 
 
-            if (cond.UpdateOption == TipoUpdateEscandalloEnum.BorrarComponentes)
+            if (cond.UpdateOption == TipoUpdateEscandalloEnum.BorreComponentes)
             {
                 using (var transaction = new TransactionScope())
                 {
@@ -207,7 +207,7 @@ namespace CalreNix
                 }
             }
 
-            if (cond.UpdateOption == TipoUpdateEscandalloEnum.AgregarComponente)
+            if (cond.UpdateOption == TipoUpdateEscandalloEnum.AñadirComponentes)
             {
                 using (var transaction = new TransactionScope())
                 {
@@ -394,7 +394,7 @@ namespace CalreNix
                 sqlFSV = sqlFSV + string.Format(@" AND Facturas_simpl_cabecera.Codigo_cliente IN ({0})", Globales.Funciones.GetAggregateListSql(cond.ListClientes));
             }
             string sql = "SELECT Movs.* FROM (" + sqlFV + sqlAV + sqlFSV + ") As Movs ORDER BY Movs.Fecha_hora";
-            return TornaDataSetConsulta(sql).Tables[0].ToList<MovGasOilDTO>().ToList();
+            return TornaDataSetConsulta(sql).Tables[0].ToEnumerable<MovGasOilDTO>().ToList();
         }
 
         public List<MovDevolucionGasOilDTO> GetDatosFacVentaDevolucionArchivoGasOil(DatosGasOilCondicion cond)
@@ -443,7 +443,7 @@ namespace CalreNix
             }
 
             sql = sql + " GROUP BY P.Identificacion,P.Iban_cliente,Facturas_venta.Codigo_cliente, Facturas_venta.Serie, Facturas_venta.Numero, Facturas_venta.Fecha_hora";
-            return TornaDataSetConsulta(sql).Tables[0].ToList<MovDevolucionGasOilDTO>().ToList();
+            return TornaDataSetConsulta(sql).Tables[0].ToEnumerable<MovDevolucionGasOilDTO>().ToList();
         }
 
         /// <summary>

@@ -246,7 +246,7 @@ namespace CalreNix
                 // FechaHasta, so stock is computed over that window only.
                 DateTime dataStock = getFechaInicioConsolidacionInventario(FechaHasta);
 
-                TipoSeleccionLotesEnum SeleccionLotes = TipoSeleccionLotesEnum.DescuentoStock;
+                TipoSeleccionLotesEnum SeleccionLotes = TipoSeleccionLotesEnum.Fifo;
                 OpcionSeleccionLotesEnum OpcionesFifo = OpcionSeleccionLotesEnum.Todos;
 
                 ArticuloRepository artiRepo = new ArticuloRepository(dbParam, this.Variables);
@@ -301,7 +301,7 @@ namespace CalreNix
                 Parametro parametro = dbParam.Parametros.FirstOrDefault();
 
                 //Descuento Stock
-                if (SeleccionLotes == TipoSeleccionLotesEnum.DescuentoStock)
+                if (SeleccionLotes == TipoSeleccionLotesEnum.Fifo)
                 {
 
                     // The current document and its linked documents are passed so the stock

@@ -150,7 +150,7 @@ namespace CalreNix
         /// </summary>
         public ObjGlobal CalculaIbanPersonas()
         {   ObjGlobal ok = new ObjGlobal();
-            ok.opEspecial = OperacionEspecial.Utilidades_Calcular_ibans;
+            ok.opEspecial = OperacionEspecial.CALCULA_IBAN_PERSONAS;
             try
             {
                 
@@ -206,7 +206,7 @@ namespace CalreNix
             using (var scope = new TransactionScope(TransactionScopeOption.Required))
             {
                 ObjGlobal ok = new ObjGlobal();
-                ok.opEspecial = OperacionEspecial.UTIL_ACTUALIZAR_LOTE_POR_DEFECTO_DESDE_ORIGENES_BY_FICHA_ARTICULO_COMPRAS_DEFECTO;
+                ok.opEspecial = OperacionEspecial.ACTUALIZAR_LOTE_POR_DEFECTO_DESDE_ORIGENES_BY_FICHA_ARTICULO_COMPRAS_DEFECTO;
                 try
                 {
                     // All statements run as one batch inside the transaction scope, so a failure
@@ -268,7 +268,7 @@ namespace CalreNix
             using (var scope = new TransactionScope(TransactionScopeOption.Required))
             {
                 ObjGlobal ok = new ObjGlobal();
-                ok.opEspecial = OperacionEspecial.UTIL_ACTUALIZAR_COSTOS_MINIMOS_MAXIMOS_BY_ARTICULO_A_OP;
+                ok.opEspecial = OperacionEspecial.ACTUALIZAR_COSTES_MINIMOS_MAXIMOS_A_OP;
                 try
                 {
                     // The LEFT joins keep closings whose article or centre row is missing. In that
@@ -307,7 +307,7 @@ namespace CalreNix
             using (var scope = new TransactionScope(TransactionScopeOption.Required))
             {
                 ObjGlobal ok = new ObjGlobal();
-                ok.opEspecial = OperacionEspecial.UTIL_Eliminar_duplicidades_DUPLICIDADES_FINCAS;
+                ok.opEspecial = OperacionEspecial.UTILIDADES_ELIMINAR_DUPLICIDADES_FINCAS;
                 try
                 {
                     // Each duplicate group yields only its lowest Codigo, so one run removes one
@@ -348,7 +348,7 @@ namespace CalreNix
         public ObjGlobal RegeneraVencimientosFacCompra(BelteFen.Condicion cond)
         {
             ObjGlobal ok = new ObjGlobal();
-            ok.opEspecial = Globales.OperacionEspecial.UTIL_REGENERAVENCIMIENTOS_FAC_COMPRA;
+            ok.opEspecial = Globales.OperacionEspecial.UTILIDAD_REGENERA_VENC_FAC_COMPRA;
             try
             {
                 // The delete filters on fecha_documento while the invoice query filters on
@@ -405,7 +405,7 @@ namespace CalreNix
         public ObjGlobal ActualizaRepresentantesFacVenta(BelteFen.Condicion cond)
         {
             ObjGlobal ok = new ObjGlobal();
-            ok.opEspecial = Globales.OperacionEspecial.UTILIDADES_ACTUALIZAR_REPRESENTANTES_FAC_VENTA;
+            ok.opEspecial = Globales.OperacionEspecial.UTILIDAD_ACTUALIZA_REPRESENTANTES_FAC_VENTA;
             try
             {
                 string sql = @"select Id,Serie,Numero,Codigo_cliente as CodigoPersona,F.Representante1,F.Representante2,P.Fk_representante1,P.Fk_representante2 from Facturas_venta F LEFT OUTER JOIN Personas P ON F.Codigo_cliente=P.Codigo WHERE 1=1";

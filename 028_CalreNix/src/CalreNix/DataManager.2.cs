@@ -79,10 +79,10 @@ namespace CalreNix
             string sqlSubconsultaEntrada = viejoEntrada;
 
             string queryAcntrada = "SELECT FECHAS.Año,FECHAS.Mes,FECHAS.Dia,A.Cantidad FROM\r\n" +
-                "                (\r\n                SELECT CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) as Año,CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) as Mes,CAST(datepart(DAY,M.Fecha_hora) as nvarchar) as Dia\r\n                ,SUM(Cantidad) AS Cantidad \r\n                FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n                LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n                LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo\r\n                LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote\r\n                WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)TipoLote.Aceite_Normal + ")" +
-                "  AND Almacenes.Tipo_almacen=" + (int)TipoAlmacen.Almazara + sqlSubconsultaEntrada +
-                " AND A.Tipo_formato=" + (int)TipoFormato.Granel +
-                " AND  A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Aceituna).ToString() +
+                "                (\r\n                SELECT CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) as Año,CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) as Mes,CAST(datepart(DAY,M.Fecha_hora) as nvarchar) as Dia\r\n                ,SUM(Cantidad) AS Cantidad \r\n                FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n                LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n                LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo\r\n                LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote\r\n                WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.SinEspecificar + ")" +
+                "  AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubconsultaEntrada +
+                " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel +
+                " AND  A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Olivas).ToString() +
                 " group by CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) ,CAST(datepart(DAY,M.Fecha_hora) as nvarchar),CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) \r\n                ) A\r\n                ";
 
 
@@ -137,11 +137,11 @@ namespace CalreNix
 
 
             sqlMolturado.AppendLine(") AS M");
-            sqlMolturado.AppendLine($"INNER JOIN (SELECT Codigo FROM Articulos WHERE Tipo_formato = {(byte)TipoFormato.Granel} AND Tipo_articulo_libros = {(byte)TipoArticuloLibros.Aceituna}) AS A");
+            sqlMolturado.AppendLine($"INNER JOIN (SELECT Codigo FROM Articulos WHERE Tipo_formato = {(byte)Globales.TipoFormatoArticuloEnum.Granel} AND Tipo_articulo_libros = {(byte)Globales.TipoArticuloLibrosEnum.Olivas}) AS A");
             sqlMolturado.AppendLine($"ON A.Codigo = M.Articulo");
             // This join is a LEFT OUTER JOIN with no filter on AL, so it does not restrict rows to
             // mill warehouses, unlike the other queries.
-            sqlMolturado.AppendLine($"LEFT OUTER JOIN (SELECT Codigo FROM Almacenes WHERE Tipo_almacen = {(byte)TipoAlmacen.Almazara}) AS AL");
+            sqlMolturado.AppendLine($"LEFT OUTER JOIN (SELECT Codigo FROM Almacenes WHERE Tipo_almacen = {(byte)Globales.TipoAlmacenEnum.Almazara}) AS AL");
             sqlMolturado.AppendLine(" ON M.Almacen = AL.Codigo");
             sqlMolturado.AppendLine("LEFT OUTER JOIN V_Personas P");
             sqlMolturado.AppendLine("ON M.Codigo_persona = P.Codigo");
@@ -151,7 +151,7 @@ namespace CalreNix
             sqlMolturado.AppendLine("INNER JOIN Series_copages SC");
             sqlMolturado.AppendLine("ON M.Serie_tipo_mov = SC.Serie");
             sqlMolturado.AppendLine("AND SC.Tipo_proceso = 1");
-            sqlMolturado.AppendLine($"WHERE (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote = {(byte)TipoLote.Aceite_Normal})");
+            sqlMolturado.AppendLine($"WHERE (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote = {(byte)Globales.TipoLoteEnum.SinEspecificar})");
             sqlMolturado.AppendLine("GROUP BY Año, Mes, Dia");
 
             string queryMolturado = "SELECT FECHAS.Año,FECHAS.Mes,FECHAS.Dia,A.Cantidad FROM\r\n" +
@@ -172,10 +172,10 @@ namespace CalreNix
             }
             // Obtenido_aceite
             string queryObtenidoAceite = "SELECT FECHAS.Año,FECHAS.Mes,FECHAS.Dia,A.Cantidad FROM\r\n" +
-                "                (\r\n                SELECT CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) as Año,CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) as Mes,CAST(datepart(DAY,M.Fecha_hora) as nvarchar) as Dia\r\n                ,SUM(Cantidad) AS Cantidad \r\n                FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n                LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n                LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo\r\n                LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote\r\n                INNER JOIN Series_copages SC ON M.SerieTipoDoc='CP' AND M.Serie_tipo_mov=SC.Serie AND SC.Tipo_proceso=1 WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)TipoLote.Aceite_Normal + ")" +
-                "  AND Almacenes.Tipo_almacen=" + (int)TipoAlmacen.Almazara + sqlSubconsultaMes +
-                " AND A.Tipo_formato=" + (int)TipoFormato.Granel +
-                " AND ( A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Orujillo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Aceite).ToString() + ")" +
+                "                (\r\n                SELECT CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) as Año,CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) as Mes,CAST(datepart(DAY,M.Fecha_hora) as nvarchar) as Dia\r\n                ,SUM(Cantidad) AS Cantidad \r\n                FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n                LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n                LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo\r\n                LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote\r\n                INNER JOIN Series_copages SC ON M.SerieTipoDoc='CP' AND M.Serie_tipo_mov=SC.Serie AND SC.Tipo_proceso=1 WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.SinEspecificar + ")" +
+                "  AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubconsultaMes +
+                " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel +
+                " AND ( A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Aceite).ToString() + ")" +
                 " group by CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) ,CAST(datepart(DAY,M.Fecha_hora) as nvarchar),CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) \r\n                ) A\r\n                ";
 
             string sqlNuevaObtenidoAceite = queryObtenidoAceite + sqlfechas;
@@ -196,10 +196,10 @@ namespace CalreNix
             // Obtenido_orujo
 
             string queryObtenidoOrujo = "SELECT FECHAS.Año,FECHAS.Mes,FECHAS.Dia,A.Cantidad FROM\r\n" +
-               "                (\r\n                SELECT CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) as Año,CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) as Mes,CAST(datepart(DAY,M.Fecha_hora) as nvarchar) as Dia\r\n                ,SUM(Cantidad) AS Cantidad \r\n                FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n                LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n                LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo\r\n                LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote\r\n                INNER JOIN Series_copages SC ON M.SerieTipoDoc='CP' AND M.Serie_tipo_mov=SC.Serie AND SC.Tipo_proceso=1 WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)TipoLote.Aceite_Normal + ")" +
-               "  AND Almacenes.Tipo_almacen=" + (int)TipoAlmacen.Almazara + sqlSubconsultaMes +
-               " AND A.Tipo_formato=" + (int)TipoFormato.Granel +
-               " AND A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Orujo).ToString() +
+               "                (\r\n                SELECT CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) as Año,CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) as Mes,CAST(datepart(DAY,M.Fecha_hora) as nvarchar) as Dia\r\n                ,SUM(Cantidad) AS Cantidad \r\n                FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n                LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n                LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo\r\n                LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote\r\n                INNER JOIN Series_copages SC ON M.SerieTipoDoc='CP' AND M.Serie_tipo_mov=SC.Serie AND SC.Tipo_proceso=1 WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.SinEspecificar + ")" +
+               "  AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubconsultaMes +
+               " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel +
+               " AND A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() +
                " group by CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) ,CAST(datepart(DAY,M.Fecha_hora) as nvarchar),CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) \r\n                ) A\r\n                ";
 
             string sqlNuevaObtenidoOrujo = queryObtenidoOrujo + sqlfechas;
@@ -226,9 +226,9 @@ namespace CalreNix
 			(
 			SELECT M.SerieTipoDoc,M.SErie_tipo_mov,M.num_movimiento,M.Fecha_hora,SUM(Cantidad) as Cantidad,MAX(L.CantidadEntradaEnAlmazara) AS CantidadEntradaEnAlmazara FROM
 				V_Movimientos_estoc M LEFT OUTER JOIN 
-				(SELECT DISTINCT SerieTipoDoc,SErie_tipo_mov,num_movimiento, SUM(CASE WHEN E_S_N='E' AND ALM.Tipo_almacen= " + (int)TipoAlmacen.Almazara + @" THEN 1 ELSE 0 END) AS CuentaAlmAlmazaraEnEntrada
-                ,SUM(CASE WHEN E_S_N='E' AND ISNULL(ALM.Tipo_almacen,0)= " + (int)TipoAlmacen.Envasadora + @" THEN 1 ELSE 0 END) AS CuentaAlmEnvasadoraEnEntrada 
-				,SUM(CASE WHEN E_S_N='E' AND ALM.Tipo_almacen= " + (int)TipoAlmacen.Almazara + @" THEN C.Cantidad ELSE 0 END) CantidadEntradaEnAlmazara
+				(SELECT DISTINCT SerieTipoDoc,SErie_tipo_mov,num_movimiento, SUM(CASE WHEN E_S_N='E' AND ALM.Tipo_almacen= " + (int)Globales.TipoAlmacenEnum.Almazara + @" THEN 1 ELSE 0 END) AS CuentaAlmAlmazaraEnEntrada
+                ,SUM(CASE WHEN E_S_N='E' AND ISNULL(ALM.Tipo_almacen,0)= " + (int)Globales.TipoAlmacenEnum.Envasado + @" THEN 1 ELSE 0 END) AS CuentaAlmEnvasadoraEnEntrada 
+				,SUM(CASE WHEN E_S_N='E' AND ALM.Tipo_almacen= " + (int)Globales.TipoAlmacenEnum.Almazara + @" THEN C.Cantidad ELSE 0 END) CantidadEntradaEnAlmazara
 				FROM V_Movimientos_estoc C LEFT OUTER JOIN Almacenes ALM
 			            ON C.Almacen=ALM.Codigo
 			             WHERE 1=1 	 AND Fecha_hora>=" + Funciones.DTSqlServerHoraMin(fechaInicioDT) + @"
@@ -241,10 +241,10 @@ namespace CalreNix
             LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo 
             LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo
             LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
-             WHERE " + " E_S_N='S' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)TipoLote.Aceite_Normal + ")" +
-             "  AND Almacenes.Tipo_almacen=" + (int)TipoAlmacen.Almazara + sqlSubconsultaMes +
-             " AND A.Tipo_formato=" + (int)TipoFormato.Granel +
-             " AND ( A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Orujillo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Aceite).ToString() + ")" +
+             WHERE " + " E_S_N='S' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.SinEspecificar + ")" +
+             "  AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubconsultaMes +
+             " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel +
+             " AND ( A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Aceite).ToString() + ")" +
              @"
 			GROUP BY M.SerieTipoDoc,M.SErie_tipo_mov,M.num_movimiento,M.Fecha_hora
 			) M
@@ -269,9 +269,9 @@ namespace CalreNix
 
             // Salida_orujo
             string querySalidaOrujo = "SELECT FECHAS.Año,FECHAS.Mes,FECHAS.Dia,A.Cantidad FROM\r\n" +
-            "            (\r\n            SELECT CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) as Año,CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) as Mes,CAST(datepart(DAY,M.Fecha_hora) as nvarchar) as Dia\r\n            ,-SUM(Cantidad) AS Cantidad\r\n            FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n            LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n            LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo\r\n            LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote\r\n            WHERE E_S_N='S' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)TipoLote.Aceite_Normal + ")" +
-            " AND A.Tipo_formato=" + (int)TipoFormato.Granel + sqlSubconsultaMes +
-            " AND A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Orujo).ToString() +
+            "            (\r\n            SELECT CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) as Año,CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) as Mes,CAST(datepart(DAY,M.Fecha_hora) as nvarchar) as Dia\r\n            ,-SUM(Cantidad) AS Cantidad\r\n            FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n            LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n            LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo\r\n            LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote\r\n            WHERE E_S_N='S' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.SinEspecificar + ")" +
+            " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel + sqlSubconsultaMes +
+            " AND A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() +
             " group by CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) ,CAST(datepart(DAY,M.Fecha_hora) as nvarchar),CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) \r\n            ) A";
 
             string sqlNuevaQuerySalidas = querySalidaOrujo + sqlfechas;
@@ -310,8 +310,8 @@ namespace CalreNix
                         string sqlsaldoInicial = "SELECT SUM(cantidad) as Cantidad FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n" +
                                                  "                INNER JOIN Almacenes ON M.Almacen=Almacenes.Codigo\r\n" +
                                                  "                INNER JOIN Centros ON M.Fk_centro=Centros.Codigo\r\n" +
-                                                 "                WHERE Fecha_consolidacion_inventario IS NULL AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Orujillo).ToString() + ") " +
-                                                 " AND A.Tipo_formato=" + (int)TipoFormato.Granel + " AND Almacenes.Tipo_almacen=" + (int)TipoAlmacen.Almazara +
+                                                 "                WHERE Fecha_consolidacion_inventario IS NULL AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + ") " +
+                                                 " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel + " AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara +
                                                  " AND M.Fecha_hora<=convert(datetime, '" + campañaDto.Fecha_inicio.ToDateTime().AddDays(-1).FechaConHoraMaxima() + "', 103)";
 
                         decimal? inicioCampaña = db.ExecuteStoreQuery<decimal?>(sqlsaldoInicial).FirstOrDefault();
@@ -325,11 +325,11 @@ namespace CalreNix
                 LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo
                 LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
                 INNER JOIN Series_copages SC ON M.SerieTipoDoc='CP' AND M.Serie_tipo_mov=SC.Serie AND SC.Tipo_proceso=1" + " WHERE " +
-                                                      "E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)TipoLote.Aceite_Normal +
-                                                      ")  AND Almacenes.Tipo_almacen=" + (int)TipoAlmacen.Almazara + " AND M.Fecha_hora>=convert(datetime, '" +
+                                                      "E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.SinEspecificar +
+                                                      ")  AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + " AND M.Fecha_hora>=convert(datetime, '" +
                                                         campañaDto.Fecha_inicio.ToDateTime().FechaConHoraMinima() + "', 103)" + "AND M.Fecha_hora<=convert(datetime, '" + fechaFinDT.ToDateTime().FechaConHoraMaxima() + "', 103)" +
-                                                        " AND A.Tipo_formato=" + (int)TipoFormato.Granel +
-                                                        " AND ( A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Orujillo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Aceite).ToString() + ")";
+                                                        " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel +
+                                                        " AND ( A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Aceite).ToString() + ")";
 
                         decimal? entradaTotal = db.ExecuteStoreQuery<decimal?>(sqlentradaTotal).FirstOrDefault();
                         if (entradaTotal.HasValue)
@@ -364,8 +364,8 @@ namespace CalreNix
                                 "            LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n" +
                                 "            INNER JOIN V_Personas ON M.Codigo_persona=V_Personas.Codigo\r\n" +
                                 "            WHERE M.E_S_N='S' AND (M.SerieTipoDoc='AV' OR M.SerieTipoDoc='FS') " +
-                                " AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Orujillo + ")" +
-                                "\r\n            AND Almacenes.Tipo_almacen=" + (int)TipoAlmacen.Almazara + sqlSubConsulta;
+                                " AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.Orujo + ")" +
+                                "\r\n            AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubConsulta;
 
                 decimal? anteriorOtras = db.ExecuteStoreQuery<decimal?>(sqlAnteriorOtras).FirstOrDefault();
                 if (anteriorOtras.HasValue)
@@ -385,8 +385,8 @@ namespace CalreNix
                  "            LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n" +
                  "            INNER JOIN V_Personas ON M.Codigo_persona=V_Personas.Codigo\r\n" +
                  "            WHERE M.E_S_N='S' AND (M.SerieTipoDoc='AV' OR M.SerieTipoDoc='FS') " +
-                 " AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Orujillo + ")" +
-                 "\r\n            AND Almacenes.Tipo_almacen=" + (int)TipoAlmacen.Almazara + sqlSubconsultaMes;
+                 " AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.Orujo + ")" +
+                 "\r\n            AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubconsultaMes;
 
                 decimal? MesActualOtras = db.ExecuteStoreQuery<decimal?>(sqlMesActualOtras).FirstOrDefault();
                 if (MesActualOtras.HasValue)
@@ -431,8 +431,8 @@ namespace CalreNix
                  "                LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n" +
                  "                INNER JOIN V_Personas ON M.Codigo_persona=V_Personas.Codigo\r\n" +
                  "                WHERE M.E_S_N='S' AND (M.SerieTipoDoc='AV' OR M.SerieTipoDoc='FS') " +
-                 " AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Orujillo + ")" +
-                 "\r\n                AND Almacenes.Tipo_almacen=" + (int)TipoAlmacen.Almazara + sqlSubconsultaMes;
+                 " AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.Orujo + ")" +
+                 "\r\n                AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubconsultaMes;
 
                 decimal? MesActualOtras = db.ExecuteStoreQuery<decimal?>(sqlMesActualOtras).FirstOrDefault();
                 if (MesActualOtras.HasValue)

@@ -16,7 +16,7 @@ namespace CalreNix
         public ObjGlobal RegeneraVencimientosFacCompraNUEVO(Condicion cond)
         {
             ObjGlobal Obj = new ObjGlobal();
-            Obj.opEspecial = OperacionEspecial.RegeneraVencimientosFacCompra;
+            Obj.opEspecial = OperacionEspecial.UTILIDAD_REGENERA_VENC_FAC_COMPRA;
             try
             {
 

@@ -15,7 +15,7 @@ namespace CalreNix
         {
             int decimalesImportesUnitarios = 100;
             ObjGlobal og = new ObjGlobal();
-            og.opEspecial = OperacionEspecial.LIQUIDACIONES_RECALCULA_PIES_IVAS;
+            og.opEspecial = OperacionEspecial.UTILIDAD_REGENERA_PIES_IVA_LIQUIDACIONES;
             try
             {
                 string strSql = "";
@@ -169,7 +169,7 @@ namespace CalreNix
             ObjGlobal og = new ObjGlobal();
             int totalregenerados = 0;
             string errores = "";
-            og.opEspecial = OperacionEspecial.PAGO_A_CUENTA_REGENERAR_VENCIMIENTOS;
+            og.opEspecial = OperacionEspecial.UTILIDAD_REGENERA_VENC_PAGO_A_CUENTA;
             try
             {
                 string strSql = "";

@@ -21,7 +21,7 @@ namespace CalreNix
         public ObjGlobal RegeneraVencimientosFacVentaNUEVO(BelteFen.Condicion cond)
         {
             ObjGlobal tGlobal = new ObjGlobal();
-            tGlobal.opEspecial= Globales.OperacionEspecial.INVENTARIO_REGENERAR_VENCIMIENTOS;
+            tGlobal.opEspecial= Globales.OperacionEspecial.UTILIDAD_REGENERA_VENC_FAC_VENTA;
             try
             {
 
@@ -108,7 +108,7 @@ namespace CalreNix
         {
             int factor = 100;
             ObjGlobal tGlobal = new ObjGlobal();
-            tGlobal.opEspecial = Globales.OperacionEspecial.RECALCULA_IVAS_CONTABLES_FACTURAS_COMPRA;
+            tGlobal.opEspecial = Globales.OperacionEspecial.RECALCULO_IVAS_CONTABLES_FAC_COMPRA;
             try
             {
                 var facVentaRepo = new Fac_compraRepository(this.db, Variables);
@@ -150,7 +150,7 @@ namespace CalreNix
         public ObjGlobal CrearGruposDtoClienteYAsociar(bool sobreescribir)
         {
             ObjGlobal tGlobal = new ObjGlobal();
-            tGlobal.opEspecial= Globales.OperacionEspecial.PERSONAS_GENERAR_GRUPODTO_CLIENTE;
+            tGlobal.opEspecial= Globales.OperacionEspecial.CREAR_GRUPOS_DTO_CLIENTE_Y_ASOCIAR;
             try
             {
                 // The next group code starts one above the highest existing code, or at 1 when
@@ -203,7 +203,7 @@ namespace CalreNix
         public ObjGlobal FacturasVentaCambiaFechaIntegracion(ObjGlobal fGlobal)
         {
             ObjGlobal tGlobal = new ObjGlobal();
-            tGlobal.opEspecial = Globales.OperacionEspecial.FACTURAS_VENTA_EDITAR_CAMBIAR_FECHA_INTEGRACION;
+            tGlobal.opEspecial = Globales.OperacionEspecial.FAC_VENTA_CAMBIA_FECHA_INTEGRACION;
 
             Facturas_venta Fac = fGlobal.DeSerializa<Facturas_venta>();
 
@@ -246,7 +246,7 @@ namespace CalreNix
         public ObjGlobal FacturasCompraCambiaFechaIntegracion(ObjGlobal fGlobal)
         {
             ObjGlobal tGlobal = new ObjGlobal();
-            tGlobal.opEspecial = Globales.OperacionEspecial.FACTURAS_COMPRA_EDITAR_CAMBIAR_FECHA_INTEGRACION;
+            tGlobal.opEspecial = Globales.OperacionEspecial.FAC_COMPRA_CAMBIA_FECHA_INTEGRACION;
 
             Fac_compra fac = fGlobal.DeSerializa<Fac_compra>();
 
@@ -430,7 +430,7 @@ namespace CalreNix
         public ObjGlobal AsientoCambiaFechaIntegracion(ObjGlobal fGlobal)
         {
             ObjGlobal tGlobal = new ObjGlobal();
-            tGlobal.opEspecial = Globales.OperacionEspecial.ASIENTO_CONTABLE_CAMBIAR_FECHA_INTEGRACION;
+            tGlobal.opEspecial = Globales.OperacionEspecial.ASIENTO_CAMBIA_FECHA_INTEGRACION;
 
             Asientos_cabecera fac = fGlobal.DeSerializa<Asientos_cabecera>();
 

@@ -16,7 +16,7 @@ namespace CalreNix
     {
         public ObjGlobal HojaCargaCambiaEstado(ObjGlobal hGlobal)
         {
-            ObjGlobal obj = new ObjGlobal { opEspecial = OperacionEspecial.ACTUALIZA_HOJA_CARGA };
+            ObjGlobal obj = new ObjGlobal { opEspecial = OperacionEspecial.HOJA_CARGA_CAMBIA_ESTADO };
             Hoja_carga_cabecera hoja = hGlobal.DeSerializa<Hoja_carga_cabecera>();
             try
             {
@@ -61,7 +61,7 @@ namespace CalreNix
         }
         public ObjGlobal OpCambiaEstado(ObjGlobal hGlobal)
         {
-            ObjGlobal obj = new ObjGlobal { opEspecial = OperacionEspecial.ACTUALIZA_OP };
+            ObjGlobal obj = new ObjGlobal { opEspecial = OperacionEspecial.OP_CAMBIA_ESTADO };
             Op hoja = hGlobal.DeSerializa<Op>();
             try
             {
@@ -93,7 +93,7 @@ namespace CalreNix
         }
         public ObjGlobal DocumentoSepaCambiaEstado(ObjGlobal sepaGlobal)
         {
-            ObjGlobal obj = new ObjGlobal { opEspecial = OperacionEspecial.ACTUALIZA_DOCUMENTO_SEPA };
+            ObjGlobal obj = new ObjGlobal { opEspecial = OperacionEspecial.DOCUMENTO_SEPA_CAMBIA_ESTADO };
             Sepa_cabecera sepa = sepaGlobal.DeSerializa<Sepa_cabecera>();
             try
             {

@@ -203,7 +203,7 @@ namespace CalreNix
             using (var tran = new TransactionScope())
             {
                 ObjGlobal retorno = new ObjGlobal();
-                retorno.opEspecial = OperacionEspecial.ACTUALIZASTARIFASCOMPRAPERSONA;
+                retorno.opEspecial = OperacionEspecial.ACTUALIZA_TARIFAS_COMPRA;
                 try
                 {
                      // The delete and the insert run inside one TransactionScope. If the rebuild
@@ -258,7 +258,7 @@ AND Alb_compra_lineas.Fk_articulo=A.Fk_articulo";
         public ObjGlobal ReorganizarFechaHoraDiaLoteMovsNoCerrados()
         {
             ObjGlobal retorno = new ObjGlobal();
-            retorno.opEspecial = OperacionEspecial.REORGANIZAR_MOVS_FECHA_NO_CERRADOS;
+            retorno.opEspecial = OperacionEspecial.REORGANIZAR_FECHA_HORA_DIA_LOTE_MOVS_NO_CERRADOS;
             try
             {
                 //Obtener todos los movimientos no cerrados
@@ -285,7 +285,7 @@ AND Alb_compra_lineas.Fk_articulo=A.Fk_articulo";
         public ObjGlobal GenerarRepartosAnaliticosFacVentaFacCompra()
         {
             ObjGlobal retorno = new ObjGlobal();
-            retorno.opEspecial = OperacionEspecial.GENERARREPARTOANALITICOSFACVTAFACCOM;
+            retorno.opEspecial = OperacionEspecial.GENERA_REPARTOS_FAC_COMPRA_VENTA;
             // Selects uncontrolled sales invoices (Fecha_integracion IS NULL) where no line has
             // any repartition yet. An invoice that already has a repartition on any line is
             // skipped as a whole, so running this again adds nothing to it.

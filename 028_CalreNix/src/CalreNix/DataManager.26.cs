@@ -50,7 +50,7 @@ namespace CalreNix
             ObjGlobal oG = new ObjGlobal();
             try
             {
-                oG.opEspecial = OperacionEspecial.ProcesoEscandallosAFichas;
+                oG.opEspecial = OperacionEspecial.BRIRERIX_ESCANDALLOS_A_FICHAS;
                 oG.Estado = true;
                 string codigoFichaGenerar = "";
                 string cod_Centro_Habitual = "";

@@ -56,14 +56,14 @@ namespace CalreNix
 			GROUP BY M.SerieTipoDoc,M.SErie_tipo_mov,M.num_movimiento
 			) M", filtroFechasDesde
                 , filtroFechasHasta
-                , (byte)Globales.Enumeradores.TipoLote.SinEspecificar
+                , (byte)Globales.TipoLoteEnum.SinEspecificar
                 , filtroEnvasadora//Solo aquellas con salidas hacia una envasadora
-                , (byte)Globales.Enumeradores.TipoAlmacen.Almazara
+                , (byte)Globales.TipoAlmacenEnum.Almazara
                 , filtroFechasDesde
                 , filtroFechasHasta
-                , (byte)Globales.Enumeradores.TipoFormatoArticulo.Granel
-                , (byte)Globales.Enumeradores.TipoArticuloLibros.AceiteVirgen
-                , (byte)Globales.Enumeradores.TipoArticuloLibros.AceiteVirgenExtra
+                , (byte)Globales.TipoFormatoArticuloEnum.Granel
+                , (byte)Globales.TipoArticuloLibrosEnum.AceiteVirgen
+                , (byte)Globales.TipoArticuloLibrosEnum.AceiteVirgenExtra
                 );
             // The returned text has the date bounds inlined, so callers run it as is. It yields
             // one row whose Cantidad is NULL when no outflow matches.
@@ -79,9 +79,9 @@ namespace CalreNix
                 LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo 
                 LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo
                 LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
-                WHERE E_S_N='S' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (byte)Globales.Enumeradores.TipoLote.SinEspecificar
-                + ") AND A.Tipo_formato=" + (byte)Globales.Enumeradores.TipoFormatoArticulo.Granel
-                + @" AND A.Tipo_articulo_libros=" + (byte)Globales.Enumeradores.TipoArticuloLibros.OrujoHumedo
+                WHERE E_S_N='S' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (byte)Globales.TipoLoteEnum.SinEspecificar
+                + ") AND A.Tipo_formato=" + (byte)Globales.TipoFormatoArticuloEnum.Granel
+                + @" AND A.Tipo_articulo_libros=" + (byte)Globales.TipoArticuloLibrosEnum.Orujo
                 + @" AND M.Fecha_hora>=convert(datetime, {0}, 103)" +
                 @" AND M.Fecha_hora<=convert(datetime, {1}, 103)";
 
@@ -112,11 +112,11 @@ namespace CalreNix
                 LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo 
                 LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo
                 LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
-                INNER JOIN Series_copages SC ON M.SerieTipoDoc='CP' AND M.Serie_tipo_mov=SC.Serie AND SC.Tipo_proceso=" + (byte)Globales.Enumeradores.ProcessType.Molturation
-                + @" WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (byte)Globales.Enumeradores.TipoLote.SinEspecificar
-                + @")  AND Almacenes.Tipo_almacen=" + (byte)Globales.Enumeradores.TipoAlmacen.Almazara
-                + @" AND A.Tipo_formato=" + (byte)Globales.Enumeradores.TipoFormatoArticulo.Granel
-                + @" AND A.Tipo_articulo_libros=" + (byte)Globales.Enumeradores.TipoArticuloLibros.OrujoHumedo
+                INNER JOIN Series_copages SC ON M.SerieTipoDoc='CP' AND M.Serie_tipo_mov=SC.Serie AND SC.Tipo_proceso=" + (byte)Globales.TipoProcesoCopageEnum.ProduccionAceite
+                + @" WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (byte)Globales.TipoLoteEnum.SinEspecificar
+                + @")  AND Almacenes.Tipo_almacen=" + (byte)Globales.TipoAlmacenEnum.Almazara
+                + @" AND A.Tipo_formato=" + (byte)Globales.TipoFormatoArticuloEnum.Granel
+                + @" AND A.Tipo_articulo_libros=" + (byte)Globales.TipoArticuloLibrosEnum.Orujo
                 + @" AND M.Fecha_hora>=convert(datetime, {0}, 103)" +
                 @"AND M.Fecha_hora<=convert(datetime, {1}, 103)";
 
@@ -141,11 +141,11 @@ namespace CalreNix
                 LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo 
                 LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo
                 LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
-                INNER JOIN Series_copages SC ON M.SerieTipoDoc='CP' AND M.Serie_tipo_mov=SC.Serie AND SC.Tipo_proceso=" + (byte)Globales.Enumeradores.ProcessType.Molturation
-                    + @" WHERE E_S_N='S' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (byte)Globales.Enumeradores.TipoLote.SinEspecificar
-                    + @")  AND Almacenes.Tipo_almacen=" + (byte)Globales.Enumeradores.TipoAlmacen.Almazara
-                + @" AND A.Tipo_formato=" + (byte)Globales.Enumeradores.TipoFormatoArticulo.Granel
-                + @" AND  A.Tipo_articulo_libros=" + (byte)Globales.Enumeradores.TipoArticuloLibros.GranelCampoEntrada
+                INNER JOIN Series_copages SC ON M.SerieTipoDoc='CP' AND M.Serie_tipo_mov=SC.Serie AND SC.Tipo_proceso=" + (byte)Globales.TipoProcesoCopageEnum.ProduccionAceite
+                    + @" WHERE E_S_N='S' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (byte)Globales.TipoLoteEnum.SinEspecificar
+                    + @")  AND Almacenes.Tipo_almacen=" + (byte)Globales.TipoAlmacenEnum.Almazara
+                + @" AND A.Tipo_formato=" + (byte)Globales.TipoFormatoArticuloEnum.Granel
+                + @" AND  A.Tipo_articulo_libros=" + (byte)Globales.TipoArticuloLibrosEnum.Olivas
                 + @" AND M.Fecha_hora>=convert(datetime, {0}, 103)" +
                 @"AND M.Fecha_hora<=convert(datetime, {1}, 103)";
 
@@ -170,10 +170,10 @@ namespace CalreNix
                 LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo 
                 LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo
                 LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
-                WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (byte)Globales.Enumeradores.TipoLote.SinEspecificar
-                    + @")  AND Almacenes.Tipo_almacen=" + (byte)Globales.Enumeradores.TipoAlmacen.Almazara
-                + @" AND A.Tipo_formato=" + (byte)Globales.Enumeradores.TipoFormatoArticulo.Granel
-                + @" AND  A.Tipo_articulo_libros=" + (byte)Globales.Enumeradores.TipoArticuloLibros.GranelCampoEntrada
+                WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (byte)Globales.TipoLoteEnum.SinEspecificar
+                    + @")  AND Almacenes.Tipo_almacen=" + (byte)Globales.TipoAlmacenEnum.Almazara
+                + @" AND A.Tipo_formato=" + (byte)Globales.TipoFormatoArticuloEnum.Granel
+                + @" AND  A.Tipo_articulo_libros=" + (byte)Globales.TipoArticuloLibrosEnum.Olivas
                 + @" AND M.Fecha_hora>=convert(datetime, {0}, 103)" +
                 @"AND M.Fecha_hora<=convert(datetime, {1}, 103)";
 

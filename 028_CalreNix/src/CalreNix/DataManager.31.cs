@@ -148,7 +148,7 @@ namespace CalreNix
                                     Lote1 = nuevaLinea.Lote,
                                     Grado = nuevaLinea.Alb_liq_lin_param.FirstOrDefault(x => x.Parametro == Convert.ToInt16(ALBARAN_LINEA_PARAMETROS_LIQUIDACION_ENUM.GRADO))?.Valor.ToDecimalNullable(),
                                     Km0 = nuevaLinea.Km0,
-                                    Tipo_lote = (byte)TipoLote.Coop
+                                    Tipo_lote = (byte)Globales.TipoLoteEnum.Coop
                                 };
                                 db.Lotes.ApplyChanges(lote);
                             }

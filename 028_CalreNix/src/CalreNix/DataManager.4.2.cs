@@ -188,17 +188,14 @@ namespace CalreNix
             string condicion;
             switch (tipo)
             {
-                case TipoValorEnum.Bool:
-                case TipoValorEnum.Decimal:
+                case TipoValorEnum.SiNo:
+                case TipoValorEnum.Numerico:
                     condicion = campoclave + "=" + ValorNumericoSql(valor);
                     break;
-                case TipoValorEnum.String:
+                case TipoValorEnum.Texto:
                     condicion = campoclave + "='" + EscapaLiteralSql(valor) + "'";
                     break;
-                case TipoValorEnum.Int:
-                    condicion = campoclave + "=" + ValorNumericoSql(valor);
-                    break;
-                case TipoValorEnum.Datetime:
+                case TipoValorEnum.Fecha:
                     condicion = "CONVERT(Datetime," + campoclave + ",103) =CONVERT(Datetime,'" + EscapaLiteralSql(valor) + "',103)";
                     break;
                 default:

@@ -46,7 +46,7 @@ FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo
 LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo 
 LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo
 LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
-WHERE LOTES.Tipo_lote=" + (int)Constantes.TipoLote.AJustesContadores +" AND Almacenes.Tipo_almacen=" + (int)Constantes.TipoAlmacen.TipoAceite + filtrofechas + " AND A.Tipo_formato="+(int)Constantes.TipoArticulo.Formato_Granel +" AND ( A.Tipo_articulo_libros="+(int)TiposArticuloLibros.Aceite_Oliva+" OR A.Tipo_articulo_libros="+ (int)Constantes.TipoArticuloLibros.OtrosAceites+")"+@"
+WHERE LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.AJustesContadores +" AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + filtrofechas + " AND A.Tipo_formato="+(int)Globales.TipoFormatoArticuloEnum.Granel +" AND ( A.Tipo_articulo_libros="+(int)Globales.TipoArticuloLibrosEnum.AceiteVirgenExtra+" OR A.Tipo_articulo_libros="+ (int)Globales.TipoArticuloLibrosEnum.AceiteVirgen+")"+@"
 group by CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) ,CAST(datepart(DAY,M.Fecha_hora) as nvarchar),CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) 
 ) A
 RIGHT OUTER JOIN (
@@ -77,8 +77,8 @@ ORDER BY FECHAS.Año,FECHAS.Mes,FECHAS.Dia";
             LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo
             INNER JOIN Centros ON M.Fk_centro=Centros.Codigo
 LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
-WHERE LOTES.Tipo_lote=" + (int)Constantes.TipoLote.AJustesContadores + @"
-            AND (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_libros=4)  AND A.Tipo_formato="+(int)Constantes.TipoArticulo.Formato_Granel+ @" AND Almacenes.Tipo_almacen="+(int)Constantes.TipoAlmacen.TipoAceite+ @" AND M.Fecha_hora<=convert(datetime, '" + (fechainihora.FechaConHoraMaxima().AddDays(-1)) + "', 103)";
+WHERE LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.AJustesContadores + @"
+            AND (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_libros=4)  AND A.Tipo_formato="+(int)Globales.TipoFormatoArticuloEnum.Granel+ @" AND Almacenes.Tipo_almacen="+(int)Globales.TipoAlmacenEnum.Almazara+ @" AND M.Fecha_hora<=convert(datetime, '" + (fechainihora.FechaConHoraMaxima().AddDays(-1)) + "', 103)";
 
                 // SUM over no rows returns NULL, so the balance stays at 0 when nothing was moved
                 // before the range.
@@ -108,8 +108,8 @@ WHERE LOTES.Tipo_lote=" + (int)Constantes.TipoLote.AJustesContadores + @"
             LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo
             INNER JOIN Centros ON M.Fk_centro=Centros.Codigo
 LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
-WHERE LOTES.Tipo_lote=" + (int)Constantes.TipoLote.AJustesContadores + @"
-            AND (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_libros=4)  AND A.Tipo_formato=" + (int)Constantes.TipoArticulo.Formato_Granel + @" AND Almacenes.Tipo_almacen=" + (int)Constantes.TipoAlmacen.TipoAceite + @" AND M.Fecha_hora<=convert(datetime, '" + ((campaña.Fecha_inicio.ToDateTime().AddDays(-1)).FechaConHoraMaxima()) + "', 103)";
+WHERE LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.AJustesContadores + @"
+            AND (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_libros=4)  AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel + @" AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + @" AND M.Fecha_hora<=convert(datetime, '" + ((campaña.Fecha_inicio.ToDateTime().AddDays(-1)).FechaConHoraMaxima()) + "', 103)";
                         // Season opening stock covers every movement up to the end of the day
                         // before the season's start date.
                         resultado = db.ExecuteStoreQuery<decimal?>(consulta2).FirstOrDefault();
@@ -118,8 +118,8 @@ WHERE LOTES.Tipo_lote=" + (int)Constantes.TipoLote.AJustesContadores + @"
             LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo
             INNER JOIN Centros ON M.Fk_centro=Centros.Codigo
 LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
-WHERE LOTES.Tipo_lote=" + (int)Constantes.TipoLote.AJustesContadores + @"
-            AND (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_libros=4) AND A.Tipo_formato=" + (int)Constantes.TipoArticulo.Formato_Granel + @" AND Almacenes.Tipo_almacen=" + (int)Constantes.TipoAlmacen.TipoAceite + @" AND E_S_N='E'" + " AND M.Fecha_hora>=convert(datetime, '" + ((campaña.Fecha_inicio.ToDateTime()).FechaConHoraMinima()) + "', 103)" + " AND M.Fecha_hora<=convert(datetime, '" + (fechafinhora.ToDateTime().FechaConHoraMaxima()) + "', 103)";
+WHERE LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.AJustesContadores + @"
+            AND (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_libros=4) AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel + @" AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + @" AND E_S_N='E'" + " AND M.Fecha_hora>=convert(datetime, '" + ((campaña.Fecha_inicio.ToDateTime()).FechaConHoraMinima()) + "', 103)" + " AND M.Fecha_hora<=convert(datetime, '" + (fechafinhora.ToDateTime().FechaConHoraMaxima()) + "', 103)";
                         // Season entries run from the start of the season's first day to the end
                         // of the report's last day.
                         resultado = db.ExecuteStoreQuery<decimal?>(consulta3).FirstOrDefault();
@@ -128,8 +128,8 @@ WHERE LOTES.Tipo_lote=" + (int)Constantes.TipoLote.AJustesContadores + @"
             LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo
             INNER JOIN Centros ON M.Fk_centro=Centros.Codigo
 LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote
-WHERE LOTES.Tipo_lote=" + (int)Constantes.TipoLote.AJustesContadores + @"
-            AND (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_libros=4) AND A.Tipo_formato=" + (int)Constantes.TipoArticulo.Formato_Granel + @" AND Almacenes.Tipo_almacen=" + (int)Constantes.TipoAlmacen.TipoAceite + @" AND E_S_N='S'" + " AND M.Fecha_hora>=convert(datetime, '" + ((campaña.Fecha_inicio.ToDateTime()).FechaConHoraMinima()) + "', 103)" + " AND M.Fecha_hora<=convert(datetime, '" + (fechafinhora.ToDateTime().FechaConHoraMaxima()) + "', 103)";
+WHERE LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.AJustesContadores + @"
+            AND (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_libros=4) AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel + @" AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + @" AND E_S_N='S'" + " AND M.Fecha_hora>=convert(datetime, '" + ((campaña.Fecha_inicio.ToDateTime()).FechaConHoraMinima()) + "', 103)" + " AND M.Fecha_hora<=convert(datetime, '" + (fechafinhora.ToDateTime().FechaConHoraMaxima()) + "', 103)";
                         resultado = db.ExecuteStoreQuery<decimal?>(consulta4).FirstOrDefault();
                         // The raw sum of exit quantities is negative, so it is negated to store
                         // exits as a positive total.

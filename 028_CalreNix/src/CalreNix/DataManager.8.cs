@@ -248,34 +248,34 @@ namespace CalreNix
 
                 switch (tipoSerie)
                 {
-                    case TipoSerie.PEDIDOS_COMPRA:
+                    case TipoSerie.SERIE_PEDIDO_COMPRA:
                         tipoTabla = "Series_pedidos_compra";
                         break;
-                    case TipoSerie.ALBARANES_COMPRA:
+                    case TipoSerie.SERIE_ALBARAN_COMPRA:
                         tipoTabla = "Series_albaranes_compra";
                         break;
-                    case TipoSerie.FACTURAS_COMPRA:
+                    case TipoSerie.SERIE_FACTURA_COMPRA:
                         tipoTabla = "Series_facturas_compra";
                         break;
-                    case TipoSerie.ALBARANES_LIQUIDACION:
+                    case TipoSerie.SERIE_ALBARAN_COSECHA:
                         tipoTabla = "Series_albaranes_liq";
                         break;
-                    case TipoSerie.PRESUPUESTOS_VENTA:
+                    case TipoSerie.SERIE_PRESUPUESTO_VENTA:
                         tipoTabla = "Series_presupuestos_venta";
                         break;
-                    case TipoSerie.PEDIDOS_VENTA:
+                    case TipoSerie.SERIE_PEDIDO_VENTA:
                         tipoTabla = "Series_pedidos_venta";
                         break;
-                    case TipoSerie.ALBARANES_VENTA:
+                    case TipoSerie.SERIE_ALBARAN_VENTA:
                         tipoTabla = "Series_albaranes_venta";
                         break;
-                    case TipoSerie.FACTURAS_VENTA:
+                    case TipoSerie.SERIE_FACTURA_VENTA:
                         tipoTabla = "Series_facturas_venta";
                         break;
-                    case TipoSerie.OTROS_DOCUMENTOS:
+                    case TipoSerie.SERIE_OTROS_DOCUMENTOS:
                         tipoTabla = "Series_otros_documentos";
                         break;
-                    case TipoSerie.ORDENES_PRODUCCION:
+                    case TipoSerie.SERIE_OP:
                         tipoTabla = "Series_op";
                         break;
                     default:

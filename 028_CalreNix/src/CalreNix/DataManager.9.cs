@@ -35,26 +35,26 @@ namespace CalreNix
             {
                 switch (tipo)
                 {
-                    case BelteFen.TipoSerie.calidad:
+                    case BelteFen.TipoSerie.SERIE_CALIDAD:
                         // Any() is checked first because Max over an empty sequence of a
                         // non-nullable column throws; an empty series therefore starts at 1.
                         numero = (db.Calidad.Any(x => x.Fk_serie == serie)) ? db.Calidad.Where(x => x.Fk_serie == serie).Max(x => x.Numero) + 1 : 1;
                         return numero;
-                    case BelteFen.TipoSerie.previsiones:
+                    case BelteFen.TipoSerie.SERIE_PREVISIONES:
                         numero = (db.Previsiones.Any(x => x.Serie == serie)) ? db.Previsiones.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
                         return numero;
-                    case BelteFen.TipoSerie.ped_compra:
+                    case BelteFen.TipoSerie.SERIE_PEDIDO_COMPRA:
                         return (db.Ped_compra.Any(x => x.Serie == serie)) ? db.Ped_compra.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
-                    case TipoSerie.contratos_venta:
+                    case TipoSerie.SERIE_CONTRATO_VENTA:
                         return (db.Contratos_venta.Any(x => x.Serie == serie)) ? db.Contratos_venta.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
-                    case BelteFen.TipoSerie.alb_compra:
+                    case BelteFen.TipoSerie.SERIE_ALBARAN_COMPRA:
                         numero = (db.Alb_compra.Any(x => x.Serie == serie)) ? db.Alb_compra.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
                         return numero;
                     case BelteFen.TipoSerie.libro:
                         // Numbered by a shared counter that looks across both settlements and
                         // purchase invoices, not by a single table.
                         return this.LibroYOrden_GetUltimoNumero_EnLiqsOEnFacCompra(serie);
-                    case BelteFen.TipoSerie.alb_liq:
+                    case BelteFen.TipoSerie.SERIE_ALBARAN_COSECHA:
                         // Local candidate from the delivery-note table, later compared with the
                         // value stored in Series_albaranes_liq.
                         var numero_local = (db.Alb_liq.Any(x => x.Serie == serie)) ? db.Alb_liq.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
@@ -76,14 +76,14 @@ namespace CalreNix
                         {
                             return numero_local;
                         }
-                    case BelteFen.TipoSerie.pres_venta:
+                    case BelteFen.TipoSerie.SERIE_PRESUPUESTO_VENTA:
                         return (db.Pres_venta.Any(x => x.Serie == serie)) ? db.Pres_venta.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
-                    case BelteFen.TipoSerie.ped_venta:
+                    case BelteFen.TipoSerie.SERIE_PEDIDO_VENTA:
                         return (db.Ped_venta.Any(x => x.Serie == serie)) ? db.Ped_venta.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
-                    case BelteFen.TipoSerie.alb_venta:
+                    case BelteFen.TipoSerie.SERIE_ALBARAN_VENTA:
                         numero = (db.Alb_venta.Any(x => x.Serie == serie)) ? db.Alb_venta.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
                         return numero;
-                    case BelteFen.TipoSerie.fac_venta:
+                    case BelteFen.TipoSerie.SERIE_FACTURA_VENTA:
                         numero = 1;
                         // When invoices are numbered per series and year, the maximum is taken
                         // only among invoices whose Fecha_hora falls in the year of the given
@@ -102,14 +102,14 @@ namespace CalreNix
                             numero = db.Facturas_venta.Where(x => x.Serie == serie).Max(x => x.Numero) + 1;
                         }
                         return numero;
-                    case BelteFen.TipoSerie.liquidaciones:
+                    case BelteFen.TipoSerie.SERIE_LIQUIDACION:
                         return (db.Liquidaciones.Any(x => x.Serie == serie)) ? db.Liquidaciones.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
-                    case TipoSerie.liquidaciones_terceros:
+                    case TipoSerie.SERIE_LIQUIDACION_TERCEROS:
                         return (db.Liquidaciones_terceros.Any(x => x.Serie == serie)) ? db.Liquidaciones_terceros.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
                     // Stock counts, offers and quality documents draw from one series, so the next
                     // number is the highest next value across the three tables. For example,
                     // maxima 7, 12 and 3 give 13.
-                    case BelteFen.TipoSerie.inventario_cab:
+                    case BelteFen.TipoSerie.SERIE_INVENTARIO:
                        
                         long max = 1;
 
@@ -138,30 +138,30 @@ namespace CalreNix
                         }
                            
                         return numero;
-                    case BelteFen.TipoSerie.pago:
+                    case BelteFen.TipoSerie.SERIE_DOCUMENTOS_PAGO:
                         return (db.Pagos_cuenta.Any(x => x.Fk_serie == serie)) ? db.Pagos_cuenta.Where(x => x.Fk_serie == serie).Max(x => x.Numero) + 1 : 1;
-                    case BelteFen.TipoSerie.op:
+                    case BelteFen.TipoSerie.SERIE_OP:
                         numero = (db.Ops.Any(x => x.Fk_serie == serie)) ? db.Ops.Where(x => x.Fk_serie == serie).Max(x => x.Numero) + 1 : 1;
                         return numero;
-                    case BelteFen.TipoSerie.copage:
+                    case BelteFen.TipoSerie.SERIE_COPAGES:
                         numero = (db.Copages.Any(x => x.Fk_serie == serie)) ? db.Copages.Where(x => x.Fk_serie == serie).Max(x => x.Numero) + 1 : 1;
                         return numero;
-                    case BelteFen.TipoSerie.hojas_carga:
+                    case BelteFen.TipoSerie.SERIE_HOJA_CARGA:
                         return (db.Hoja_carga_cabecera.Any(x => x.Serie == serie)) ? db.Hoja_carga_cabecera.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
-                    case BelteFen.TipoSerie.sepa:
+                    case BelteFen.TipoSerie.SERIE_DOCUMENTOS_SEPA:
                         return (db.Sepa_cabecera.Any(x => x.Serie == serie)) ? db.Sepa_cabecera.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
-                    case BelteFen.TipoSerie.traspasos:
+                    case BelteFen.TipoSerie.SERIE_TRASPASO:
                         return (db.Traspasos.Any(x => x.Fk_serie == serie)) ? db.Traspasos.Where(x => x.Fk_serie == serie).Max(x => x.Numero) + 1 : 1;
-                    case BelteFen.TipoSerie.expedientes:
+                    case BelteFen.TipoSerie.SERIE_EXPEDIENTE:
                         return (db.Expedientes.Any(x => x.Serie == serie)) ? db.Expedientes.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
-                    case BelteFen.TipoSerie.facSimpl:
+                    case BelteFen.TipoSerie.SERIE_FACT_SIMPL:
                         // Simplified invoices work out their number in their own repository, using
                         // the local context.
                         return (new Facturas_simpl_cabeceraRepository(db,this.Variables).GetNumeroSerieLibre(serie,db));
-                    case BelteFen.TipoSerie.cargaDescarga:
+                    case BelteFen.TipoSerie.SERIE_CARGA_DESCARGA:
                         return (db.Cargas_descargas.Any(x => x.Serie == serie)) ? db.Cargas_descargas.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
 
-                    case BelteFen.TipoSerie.DAV:
+                    case BelteFen.TipoSerie.SERIE_DAV:
                         // DAV documents are numbered on Numero_referencia, not Numero.
                         return (db.Davs.Any(x => x.Serie == serie)) ? db.Davs.Where(x => x.Serie == serie).Max(x => x.Numero_referencia) + 1 : 1;
 

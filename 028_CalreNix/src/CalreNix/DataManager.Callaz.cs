@@ -17,7 +17,7 @@ namespace CalreNix
         public Globales.ObjGlobal GET_LISTA_FECHAS_CADUCIDAD_PREFERENTE(List<ArticuloLoteCantidadDTO> listArticuloLote)
         {
             ObjGlobal result = new ObjGlobal();
-            result.opEspecial = OperacionEspecial.GET_LISTA_FECHAS_CADUCIDAD_PREFERENTE_NOVENTA_DIAS;
+            result.opEspecial = OperacionEspecial.GET_LISTA_FECHAS_CADUCIDAD_PREFERENTE;
             List<ArticuloLoteCantidadDTO> listResult = new List<ArticuloLoteCantidadDTO>();
 
 
@@ -130,7 +130,7 @@ namespace CalreNix
         public Globales.ObjGlobal RegeneraVencimientosLiquidacionesNUEVO(BelteFen.Condicion cond)
         {
             Globales.ObjGlobal result = new Globales.ObjGlobal();
-            result.opEspecial = Globales.OperacionEspecial.REGENERA_VENCIMIENTOS_LIQ;
+            result.opEspecial = Globales.OperacionEspecial.UTILIDAD_REGENERA_VENC_LIQUIDACIONES;
 
             try
             {
@@ -251,7 +251,7 @@ namespace CalreNix
                 }
                 // The number is requested for the final series, after the fallback above has been
                 // applied.
-                long numeroLibre = GetNumeroLibreSeries(serieAbono, TipoSerie.AlbaranesLiq);
+                long numeroLibre = GetNumeroLibreSeries(serieAbono, TipoSerie.SERIE_ALBARAN_COSECHA);
 
                 alb_liq.GenerateCamposDuplicados(true, serieAbono, numeroLibre);
                 // With no date in cond, the credit note takes the current date and time.

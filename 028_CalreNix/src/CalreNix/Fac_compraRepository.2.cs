@@ -24,10 +24,10 @@ namespace CalreNix
             TipoObjeto tipoFactura = TipoObjeto.Factura_Compra;
             switch (tipoAbcAlbaranesOFacturas)
             {
-                case TipoAbcAlbaranesOFacturas.FACTURAS:
+                case TipoAbcAlbaranesOFacturas.Facturas:
                     tipoFactura = TipoObjeto.Factura_Compra;
                     break;
-                case TipoAbcAlbaranesOFacturas.ALBARANES:
+                case TipoAbcAlbaranesOFacturas.Albaranes:
                     tipoFactura = TipoObjeto.Albaran_comp;
                     break;
             }               

@@ -27,14 +27,14 @@ namespace CalreNix
 
             #region crea filtros
             string sql = "";
-            TipoObjeto tipoTabla = TipoObjeto.FacturaCompra;
+            TipoObjeto tipoTabla = TipoObjeto.FacturasCompra;
             switch (tipoAbcAlbaranesOFacturas)
             {
                 case TipoAbcAlbaranesOFacturas.Facturas:
-                    tipoTabla = TipoObjeto.FacturaCompra;
+                    tipoTabla = TipoObjeto.FacturasCompra;
                     break;
                 case TipoAbcAlbaranesOFacturas.Albaranes:
-                    tipoTabla = TipoObjeto.AlbaranCompra;
+                    tipoTabla = TipoObjeto.Alb_compra;
                     break;
             }
 
@@ -178,7 +178,7 @@ namespace CalreNix
             string SqlFiltrosInicio = "V_ComprasFacCompraLineas";
             switch (tipoTabla)
             {
-                case TipoObjeto.AlbaranCompra:
+                case TipoObjeto.Alb_compra:
                     SqlFiltrosInicio = "V_ComprasAlbCompraLineas";
                     break;
                 case TipoObjeto.Previsiones:
@@ -240,14 +240,14 @@ namespace CalreNix
 
             #region crea filtros
             string sql = "";
-            TipoObjeto tipoTabla = TipoObjeto.FacturaCompra;
+            TipoObjeto tipoTabla = TipoObjeto.FacturasCompra;
             switch (tipoAbcAlbaranesOFacturas)
             {
                 case TipoAbcAlbaranesOFacturas.Facturas:
-                    tipoTabla = TipoObjeto.FacturaCompra;
+                    tipoTabla = TipoObjeto.FacturasCompra;
                     break;
                 case TipoAbcAlbaranesOFacturas.Albaranes:
-                    tipoTabla = TipoObjeto.AlbaranCompra;
+                    tipoTabla = TipoObjeto.Alb_compra;
                     break;
             }
 

@@ -91,7 +91,7 @@ namespace CalreNix
             string campoTabla = "V_ComprasFacCompraLineas";
             switch (tipoTabla)
             {
-                case TipoObjeto.AlbaranCompra: campoTabla = "V_ComprasAlbCompraLineas"; break;
+                case TipoObjeto.Alb_compra: campoTabla = "V_ComprasAlbCompraLineas"; break;
                 case TipoObjeto.Prevision: campoTabla = "V_ComprasPrevisionesLineas"; break;
             }
 
@@ -129,7 +129,7 @@ namespace CalreNix
             switch (tipoAbcAlbaranesOFacturas)
             {
                 case TipoAbcAlbaranesOFacturas.Facturas: tipoTabla = TipoObjeto.Facturas; break;
-                case TipoAbcAlbaranesOFacturas.Albaranes: tipoTabla = TipoObjeto.AlbaranCompra; break;
+                case TipoAbcAlbaranesOFacturas.Albaranes: tipoTabla = TipoObjeto.Alb_compra; break;
             }
             if (incluirPrevisiones)
             {
@@ -188,13 +188,13 @@ namespace CalreNix
 
             switch (tipoAbc)
             {
-                case TipoAbcVentas.RepresentanteCliente:
+                case TipoAbcVentas.Representante_persona:
                     var lGrupo1 = db.Personas.AsNoTracking().ToList().Select(x => new { x.Codigo, Descripcion = x.NombreCompletoRazonSocial, Detalle = true }).ToList().ToList();
                     DataTable dt1 = lGrupo1.ToDataTable();
                     dt1.TableName = "Grupo2";
                     dsta.Tables.Add(dt1);
                     break;
-                case TipoAbcVentas.RepresentanteArticulo:
+                case TipoAbcVentas.Representante_articulo:
                     var lGrupo2 = (from c1 in db.Articulos
                                    select new
                                    {
@@ -273,14 +273,14 @@ namespace CalreNix
             string campoTabla = "V_ComprasFacCompraLineas";
             switch (tipoTabla)
             {
-                case TipoObjeto.AlbaranCompra: campoTabla = "V_ComprasAlbCompraLineas"; break;
+                case TipoObjeto.Alb_compra: campoTabla = "V_ComprasAlbCompraLineas"; break;
                 case TipoObjeto.Prevision: campoTabla = "V_ComprasPrevisionesLineas"; break;
             }
 
             string str = "";
             switch (tipoAbc)
             {
-                case TipoAbcVentas.RepresentanteCliente:
+                case TipoAbcVentas.Representante_persona:
                     str = @"select L.Representante1 as Codigo_g1,RN.NombreCompleto as Nombre_g1,L.Codigo_persona as Codigo_g2,PN.NombreCompleto as Nombre_g2,
                                 SUM(ISNULL(L.Cantidad,0)) as Unidades, SUM(ISNULL(L.Importe_neto,0)) as Importe ," + SqlCamposQuilosLitros_NUEVO(ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados.ToBool(), "L") + @"
                                 ,CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos
@@ -292,7 +292,7 @@ namespace CalreNix
                     str += GetSqlFilterABCComprasByCondiciones_NUEVO(ListCondiciones, tipoTabla, fechaInicio, fechaFin);
                     str += " GROUP BY L.Representante1,RN.NombreCompleto,L.Codigo_persona,PN.NombreCompleto";
                     break;
-                case TipoAbcVentas.RepresentanteArticulo:
+                case TipoAbcVentas.Representante_articulo:
                     str = @"select L.Representante1 as Codigo_g1,RN.NombreCompleto as Nombre_g1,L.Fk_articulo as Codigo_g2,A.descripcion as Nombre_g2,
                                 SUM(ISNULL(L.Cantidad,0)) as Unidades, SUM(ISNULL(L.Importe_neto,0)) as Importe ,
                                 CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos

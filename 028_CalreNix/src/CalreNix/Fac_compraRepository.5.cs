@@ -25,11 +25,11 @@ namespace CalreNix
             var tipoTablaAlbaranOFactura = TipoObjeto.Fac_compra;
             switch (tipoAbcAlbaranesOFacturas)
             {
-                case TipoAbcAlbaranesOFacturas.AlbaranVenta:
+                case TipoAbcAlbaranesOFacturas.Albaranes:
                     tipoTablaAlbaranOFactura = TipoObjeto.Alb_compra;
                     break;
 
-                case TipoAbcAlbaranesOFacturas.FacturaVenta:
+                case TipoAbcAlbaranesOFacturas.Facturas:
                     tipoTablaAlbaranOFactura = TipoObjeto.Fac_compra;
                     break;
             }
@@ -173,11 +173,11 @@ namespace CalreNix
             var tipoTablaAlbaranOFactura = TipoObjeto.Fac_compra;
             switch (tipoAbcAlbaranesOFacturas)
             {
-                case TipoAbcAlbaranesOFacturas.AlbaranVenta:
+                case TipoAbcAlbaranesOFacturas.Albaranes:
                     tipoTablaAlbaranOFactura = TipoObjeto.Alb_compra;
                     break;
 
-                case TipoAbcAlbaranesOFacturas.FacturaVenta:
+                case TipoAbcAlbaranesOFacturas.Facturas:
                     tipoTablaAlbaranOFactura = TipoObjeto.Fac_compra;
                     break;
             }

@@ -460,7 +460,7 @@ namespace CalreNix
                 obj.Numero = obj.Aux_numero_albaran_editado.ToLong();
             }
 
-            long numeroAlbaran = NoBuscarNumeroLibre ? obj.Numero : dataManager.GetNumeroLibreSeries(serieAlbaran, TipoSerie.AlbaranVenta, null);
+            long numeroAlbaran = NoBuscarNumeroLibre ? obj.Numero : dataManager.GetNumeroLibreSeries(serieAlbaran, TipoSerie.SERIE_ALBARAN_VENTA, null);
             Persona persona = db.Personas.FirstOrDefault(x => x.Codigo == obj.Fk_cliente);
 
             Alb_venta alb = new Alb_venta()
@@ -640,7 +640,7 @@ namespace CalreNix
                 else
                 {
                     var lotLoss = dataManager.BuscaLotesGetLineasLotesGenericas(
-                                    art.Seleccion_lotes_tpv, art.Opciones_fifo_tpv, TipoSerie.AlbaranVenta, obj.Usuario,
+                                    art.Seleccion_lotes_tpv, art.Opciones_fifo_tpv, TipoSerie.SERIE_ALBARAN_VENTA, obj.Usuario,
                                     new LineaLoteGenerica
                                     {
                                         Almacen = linea_factura_tpv.Fk_almacen,
@@ -1326,7 +1326,7 @@ namespace CalreNix
                                 if (linea.Cantidad > 0)
                                 {
                                     List<LineaLoteGenerica> lineaslotes = dataManager.BuscaLotesGetLineasLotesGenericas(
-                                        art.Seleccion_lotes_tpv, art.Opciones_fifo_tpv, TipoSerie.TiquetTPV, usuario,
+                                        art.Seleccion_lotes_tpv, art.Opciones_fifo_tpv, TipoSerie.SERIE_FACT_SIMPL, usuario,
                                         new LineaLoteGenerica
                                         {
                                             Almacen = linea.Fk_almacen,

@@ -143,7 +143,7 @@ namespace CalreNix
                         // Matching uses both number and series, because the line query filters by
                         // series only when one is given, so lines of equal numbers from other
                         // series can come back. This scans every line for every document.
-                        doc.Lineas = lineasRes.Where(l => l.Documento.NumeroDoc == doc.Documento.NumeroDoc && l.Documento.Serie == doc.Documento.Serie).ToList();
+                        doc.Lineas = lineasRes.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
 
@@ -233,7 +233,7 @@ namespace CalreNix
                     List<Globales.DocumentosEstado> res2 = pedidos2.Select(x =>
                     {
                         Globales.DocumentosEstado doc = Globales.Funciones.V_PedVentaEstado(x);
-                        doc.Lineas = lineasRes.Where(l => l.Documento.NumeroDoc == doc.Documento.NumeroDoc && l.Documento.Serie == doc.Documento.Serie).ToList();
+                        doc.Lineas = lineasRes.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
 
@@ -319,7 +319,7 @@ namespace CalreNix
                     List<Globales.DocumentosEstado> res2 = presupuestos2.Select(x =>
                     {
                         Globales.DocumentosEstado doc = Globales.Funciones.V_PresVentaEstado(x);
-                        doc.Lineas = lineasRes.Where(l => l.Documento.NumeroDoc == doc.Documento.NumeroDoc && l.Documento.Serie == doc.Documento.Serie).ToList();
+                        doc.Lineas = lineasRes.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
 
@@ -408,7 +408,7 @@ namespace CalreNix
                     List<Globales.DocumentosEstado> resContratosV = contratosVenda.Select(x =>
                     {
                         Globales.DocumentosEstado doc = Globales.Funciones.V_ContratosVentaEstado(x);
-                        doc.Lineas = lineasContratosC.Where(l => l.Documento.NumeroDoc == doc.Documento.NumeroDoc && l.Documento.Serie == doc.Documento.Serie).ToList();
+                        doc.Lineas = lineasContratosC.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
 
@@ -500,7 +500,7 @@ namespace CalreNix
                     List<Globales.DocumentosEstado> resAlbC = albCompra.Select(x =>
                     {
                         Globales.DocumentosEstado doc = Globales.Funciones.V_AlbCompraEstado(x);
-                        doc.Lineas = lineasAlbC2.Where(l => l.Documento.NumeroDoc == doc.Documento.NumeroDoc && l.Documento.Serie == doc.Documento.Serie).ToList();
+                        doc.Lineas = lineasAlbC2.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
 
@@ -589,7 +589,7 @@ namespace CalreNix
                     List<Globales.DocumentosEstado> resContratosC = contratosCompra.Select(x =>
                     {
                         Globales.DocumentosEstado doc = Globales.Funciones.V_ContratosCompraEstado(x);
-                        doc.Lineas = lineasContratosC2.Where(l => l.Documento.NumeroDoc == doc.Documento.NumeroDoc && l.Documento.Serie == doc.Documento.Serie).ToList();
+                        doc.Lineas = lineasContratosC2.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
 
@@ -676,7 +676,7 @@ namespace CalreNix
                     List<Globales.DocumentosEstado> resPedC = pedCompra.Select(x =>
                     {
                         Globales.DocumentosEstado doc = Globales.Funciones.V_PedCompraEstado(x);
-                        doc.Lineas = lineasPedC2.Where(l => l.Documento.NumeroDoc == doc.Documento.NumeroDoc && l.Documento.Serie == doc.Documento.Serie).ToList();
+                        doc.Lineas = lineasPedC2.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
 
@@ -766,7 +766,7 @@ namespace CalreNix
                 {
                     // Lines attach by number and series, as in the other blocks.
                     Globales.DocumentosEstado doc = Globales.Funciones.V_AlbLiqEstado(x);
-                    doc.Lineas = lineasAlbCosecha2.Where(l => l.Documento.NumeroDoc == doc.Documento.NumeroDoc && l.Documento.Serie == doc.Documento.Serie).ToList();
+                    doc.Lineas = lineasAlbCosecha2.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                     return doc;
                 }).ToList();
 
@@ -852,7 +852,7 @@ namespace CalreNix
                 List<Globales.DocumentosEstado> resHCarga = hojasCargaCab.Select(x =>
                 {
                     Globales.DocumentosEstado doc = Globales.Funciones.V_HCargaEstado(x);
-                    doc.Lineas = lineasHCarga2.Where(l => l.Documento.NumeroDoc == doc.Documento.NumeroDoc && l.Documento.Serie == doc.Documento.Serie).ToList();
+                    doc.Lineas = lineasHCarga2.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                     return doc;
                 }).ToList();
 

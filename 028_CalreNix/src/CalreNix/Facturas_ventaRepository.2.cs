@@ -17,9 +17,9 @@ namespace CalreNix
             var campoImporte = "Importe_neto";
             switch (tipoImporte)
             {
-                case TipoImporteEnum.Base: campoImporte = "Importe_base"; break;
-                case TipoImporteEnum.Neto: campoImporte = "Importe_neto"; break;
-                case TipoImporteEnum.Total: campoImporte = "Importe_total_linea"; break;
+                case TipoImporteEnum.Importe_base: campoImporte = "Importe_base"; break;
+                case TipoImporteEnum.Importe_neto: campoImporte = "Importe_neto"; break;
+                case TipoImporteEnum.Importe_impuestos_incluidos: campoImporte = "Importe_total_linea"; break;
 
             }
             switch (tipoTabla)
@@ -181,9 +181,9 @@ namespace CalreNix
             var campoImporte = "Importe_neto";
             switch (tipoImporte)
             {
-                case TipoImporteEnum.Base: campoImporte = "Importe_base"; break;
-                case TipoImporteEnum.Neto: campoImporte = "Importe_neto"; break;
-                case TipoImporteEnum.Total: campoImporte = "Importe_total_linea"; break;
+                case TipoImporteEnum.Importe_base: campoImporte = "Importe_base"; break;
+                case TipoImporteEnum.Importe_neto: campoImporte = "Importe_neto"; break;
+                case TipoImporteEnum.Importe_impuestos_incluidos: campoImporte = "Importe_total_linea"; break;
 
             }
             switch (tipoTabla)

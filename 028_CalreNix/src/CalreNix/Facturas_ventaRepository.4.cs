@@ -27,23 +27,23 @@ namespace CalreNix
             // RECUERDA: en c1 Cantidad la tenemos en unidades
             switch (ordenAbc)
             {
-                case TipoOrdenAbc.FactCantidad:
+                case TipoOrdenAbc.Cantidad_g1_asc:
                     ListOrdenado =
                         Lista.GroupBy(x => x.Codigo_g1).Select(y => new CodigosOrdenAgrupadoDTO { Codigo_g1 = y.Key, Valor_g1 = y.Sum(x => x.Unidades_c1) }).OrderBy(x => x.Valor_g1).ToList();
                     break;
 
-                case TipoOrdenAbc.FactCantidadOrdenDesc:
+                case TipoOrdenAbc.Cantidad_g1_desc:
                     ListOrdenado = Lista.GroupBy(x => x.Codigo_g1).Select(y => new CodigosOrdenAgrupadoDTO { Codigo_g1 = y.Key, Valor_g1 = y.Sum(x => x.Unidades_c1) }).OrderByDescending(x => x.Valor_g1).ToList();
                     break;
 
-                case TipoOrdenAbc.FactImporte:
+                case TipoOrdenAbc.Importe_g1_asc:
                     ListOrdenado = Lista.GroupBy(x => x.Codigo_g1).Select(y => new CodigosOrdenAgrupadoDTO { Codigo_g1 = y.Key, Valor_g1 = y.Sum(x => x.Importe_c1) }).OrderBy(x => x.Valor_g1).ToList();
                     break;
 
-                case TipoOrdenAbc.FactImporteOrdenDesc:
+                case TipoOrdenAbc.Importe_g1_desc:
                     ListOrdenado = Lista.GroupBy(x => x.Codigo_g1).Select(y => new CodigosOrdenAgrupadoDTO { Codigo_g1 = y.Key, Valor_g1 = y.Sum(x => x.Importe_c1) }).OrderByDescending(x => x.Valor_g1).ToList();
                     break;
-                case TipoOrdenAbc.FactCodigo:
+                case TipoOrdenAbc.AgrupacionSeleccionada:
                     ListOrdenado = Lista.GroupBy(x => x.Codigo_g1).Select(y => new CodigosOrdenAgrupadoDTO { Codigo_g1 = y.Key }).OrderBy(x => x.Codigo_g1).ToList();
                     break;
                 default:
@@ -64,26 +64,26 @@ namespace CalreNix
                 List<CodigosOrdenAgrupadoDTO> ListOrdenado2 = new List<CodigosOrdenAgrupadoDTO>();
                 switch (ordenAbc)
                 {
-                    case TipoOrdenAbc.FactCantidad:
+                    case TipoOrdenAbc.Cantidad_g1_asc:
                         //3.Por cada agrupación:Ordeno su sublista con código g2, siempre en el mismo orden que la anterior lista
                         ListOrdenado2 = Lista.Where(x => x.Codigo_g1 == item.Codigo_g1).GroupBy(x => x.Codigo_g2).Select(y => new CodigosOrdenAgrupadoDTO { Codigo_g1 = item.Codigo_g1, Codigo_g2 = y.Key, Valor_g2 = y.Sum(x => x.Unidades_c1) }).OrderBy(x => x.Valor_g2).ToList();
                         break;
 
-                    case TipoOrdenAbc.FactCantidadOrdenDesc:
+                    case TipoOrdenAbc.Cantidad_g1_desc:
                         //3.Por cada agrupación:Ordeno su sublista con código g2, siempre en el mismo orden que la anterior lista
                         ListOrdenado2 = Lista.Where(x => x.Codigo_g1 == item.Codigo_g1).GroupBy(x => x.Codigo_g2).Select(y => new CodigosOrdenAgrupadoDTO { Codigo_g1 = item.Codigo_g1, Codigo_g2 = y.Key, Valor_g2 = y.Sum(x => x.Unidades_c1) }).OrderByDescending(x => x.Valor_g2).ToList();
                         break;
 
-                    case TipoOrdenAbc.FactImporte:
+                    case TipoOrdenAbc.Importe_g1_asc:
                         //3.Por cada agrupación:Ordeno su sublista con código g2, siempre en el mismo orden que la anterior lista
                         ListOrdenado2 = Lista.Where(x => x.Codigo_g1 == item.Codigo_g1).GroupBy(x => x.Codigo_g2).Select(y => new CodigosOrdenAgrupadoDTO { Codigo_g1 = item.Codigo_g1, Codigo_g2 = y.Key, Valor_g2 = y.Sum(x => x.Importe_c1) }).OrderBy(x => x.Valor_g2).ToList();   //Importe. por ejemplo
                         break;
 
-                    case TipoOrdenAbc.FactImporteOrdenDesc:
+                    case TipoOrdenAbc.Importe_g1_desc:
                         //3.Por cada agrupación:Ordeno su sublista con código g2, siempre en el mismo orden que la anterior lista
                         ListOrdenado2 = Lista.Where(x => x.Codigo_g1 == item.Codigo_g1).GroupBy(x => x.Codigo_g2).Select(y => new CodigosOrdenAgrupadoDTO { Codigo_g1 = item.Codigo_g1, Codigo_g2 = y.Key, Valor_g2 = y.Sum(x => x.Importe_c1) }).OrderByDescending(x => x.Valor_g2).ToList();   //Importe. por ejemplo
                         break;
-                    case TipoOrdenAbc.FactCodigo:
+                    case TipoOrdenAbc.AgrupacionSeleccionada:
                         ListOrdenado2 = Lista.Where(x => x.Codigo_g1 == item.Codigo_g1).GroupBy(x => x.Codigo_g2).Select(y => new CodigosOrdenAgrupadoDTO { Codigo_g1 = item.Codigo_g1, Codigo_g2 = y.Key }).OrderBy(x => x.Codigo_g2).ToList();   //Codigo g2 siempre
                         break;
                     default:
@@ -151,13 +151,13 @@ namespace CalreNix
             String nombreCampoImporte = "Importe_neto";
             switch (tipoImporte)
             {
-                case TipoImporteEnum.Base:
+                case TipoImporteEnum.Importe_base:
                     nombreCampoImporte = "Importe_base";
                     break;
-                case TipoImporteEnum.Neto:
+                case TipoImporteEnum.Importe_neto:
                     nombreCampoImporte = "Importe_neto";
                     break;
-                case TipoImporteEnum.Total:
+                case TipoImporteEnum.Importe_impuestos_incluidos:
                     nombreCampoImporte = "Importe_total_linea";
                     break;
                 default:

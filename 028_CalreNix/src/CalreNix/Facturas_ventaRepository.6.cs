@@ -49,10 +49,10 @@ namespace CalreNix
             TipoObjeto tobj = TipoObjeto.FacturaVenta;
             switch (parametros.TipoAbcFacturasOAlbaranes)
             {
-                case TipoAbcAlbaranesOFacturas.FACTURAS:
+                case TipoAbcAlbaranesOFacturas.Facturas:
                     tobj = TipoObjeto.FacturaVenta;
                     break;
-                case TipoAbcAlbaranesOFacturas.ALBARANES:
+                case TipoAbcAlbaranesOFacturas.Albaranes:
                     tobj = TipoObjeto.AlbaranVenta;
                     break;
             }
@@ -399,7 +399,7 @@ namespace CalreNix
                     sWhere += " AND (";
                     sWhere += string.Format(" A.Estado={0}", (object)(byte)((Condicion)condicion).EstadoArticulos);
                     // Asking for Bajas or Activos also lets in articles with state 0.
-                    if (((Condicion)condicion).EstadoArticulos == TiposEstadosConsultaArticulosEnum.Bajas ||
+                    if (((Condicion)condicion).EstadoArticulos == TiposEstadosConsultaArticulosEnum.Inactivos ||
                         ((Condicion)condicion).EstadoArticulos == TiposEstadosConsultaArticulosEnum.Activos)
                         sWhere += string.Format(" OR A.Estado={0}", (object)(byte)0);
                     sWhere += ")";

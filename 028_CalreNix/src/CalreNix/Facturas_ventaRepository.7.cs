@@ -250,7 +250,7 @@ namespace CalreNix
 
             // The series' last number is updated before the credit notes are generated, and those
             // notes take numbers from their own series.
-            this.dataManager.Series_ActualizaUltimoNumero(TipoSerie.FV, obj.Serie, obj.Numero);
+            this.dataManager.Series_ActualizaUltimoNumero(TipoSerie.SERIE_FACTURA_VENTA, obj.Serie, obj.Numero);
 
             GeneraFacturasPagoAvanzado(obj);
             var par1 = db.Parametros.FirstOrDefault();

@@ -212,9 +212,9 @@ namespace CalreNix
                 }
 
                 if (cond.EstadoIntegracion != EstadoIntegracionAlraliaEnum.Todos) {
-                    if (cond.EstadoIntegracion == EstadoIntegracionAlraliaEnum.Integrados) {
+                    if (cond.EstadoIntegracion == EstadoIntegracionAlraliaEnum.SoloIntegrados) {
                         sql.AppendLine("    AND F.Fecha_integracion IS NOT NULL");
-                    } else if (cond.EstadoIntegracion == EstadoIntegracionAlraliaEnum.NoIntegrados) {
+                    } else if (cond.EstadoIntegracion == EstadoIntegracionAlraliaEnum.SoloPendientes) {
                         sql.AppendLine("    AND F.Fecha_integracion IS NULL");
                     }
                 }
@@ -261,19 +261,19 @@ namespace CalreNix
                     return GetDataSetAbcVentasGrupoArticulo_Mes(ListCondiciones, parametros);
                 case TipoAbcVentas.GrupoPersona_Mes:
                     return GetDataSetAbcVentasGrupoPersona_Mes(ListCondiciones, parametros);
-                case TipoAbcVentas.GrupoPersona_Persona_Articulo:
+                case TipoAbcVentas.GrupoPersona_persona_articulo:
                     return GetDataSetAbcVentas_GrupoPersona_Persona_Articulo(ListCondiciones, tipoAbc, parametros);
                 case TipoAbcVentas.Articulo_Persona:
-                case TipoAbcVentas.Persona_Articulo:
+                case TipoAbcVentas.Persona_articulo:
                     return GetDataSetAbcVentasArticuloPersona(ListCondiciones, tipoAbc, parametros);
-                case TipoAbcVentas.RepresentantePersona:
-                case TipoAbcVentas.RepresentanteArticulo:
+                case TipoAbcVentas.Representante_persona:
+                case TipoAbcVentas.Representante_articulo:
                     return GetDataSetAbcVentasRepresentantePersonaORepresentanteArticulo(ListCondiciones, tipoAbc, parametros);
-                case TipoAbcVentas.CuentasContables:
+                case TipoAbcVentas.Cuentas_contables:
                     return GetDataSetAbcVentasCuentasContables(ListCondiciones, tipoAbc, parametros);
-                case TipoAbcVentas.RepartosCuentasContables:
+                case TipoAbcVentas.Reparto_cuentas_contables:
                     return GetDataSetAbcVentasRepartosCuentasContables(ListCondiciones, tipoAbc, parametros);
-                case TipoAbcVentas.Repartos_Articulos:
+                case TipoAbcVentas.Reparto_articulos:
                     return GetDataSetAbcVentasRepartos_Articulos(ListCondiciones, tipoAbc, parametros);
                 default:
                     // An ABC type with no builder throws.

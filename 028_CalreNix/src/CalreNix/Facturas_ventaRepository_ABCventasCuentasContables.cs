@@ -20,9 +20,9 @@ public partial class Facturas_ventaRepository
         {
             case TipoImporteEnum.Bruto:
                 campoImporte = "Importe_base"; break;
-            case TipoImporteEnum.Neto:
+            case TipoImporteEnum.Importe_neto:
                 campoImporte = "Importe_neto"; break;
-            case TipoImporteEnum.Total:
+            case TipoImporteEnum.Importe_impuestos_incluidos:
                 campoImporte = "Importe_total_linea"; break;
         }
         switch (tipoTabla)
@@ -55,10 +55,10 @@ public partial class Facturas_ventaRepository
         DateTime FechaFin = listCondiciones[0].FechaFin.ToDateTime();
         List<ClaseDataSetAbcVentas> AbcVentas = new List<ClaseDataSetAbcVentas>();
         String SqlCommand = "";
-        TipoObjeto TipoRegistro = TipoObjeto.INDETERMINADO;
+        TipoObjeto TipoRegistro = TipoObjeto.NULO;
         switch (parametros.TipoAbcFacturasOAlbaranes)
         {
-            case TipoAbcAlbaranesOFacturas.Ambas: TipoRegistro = TipoObjeto.INDETERMINADO; break;
+            case TipoAbcAlbaranesOFacturas.Ambas: TipoRegistro = TipoObjeto.NULO; break;
             case TipoAbcAlbaranesOFacturas.Facturas: TipoRegistro = TipoObjeto.FACTURA_VEN_SIMPLIFICADA; break;
         }
 
@@ -163,10 +163,10 @@ public partial class Facturas_ventaRepository
         DateTime FechaFin = listCondiciones[0].FechaFin.ToDateTime();
         List<ClaseDataSetAbcVentas> AbcVentas = new List<ClaseDataSetAbcVentas>();
         String SqlCommand = "";
-        TipoObjeto TipoRegistro = TipoObjeto.INDETERMINADO;
+        TipoObjeto TipoRegistro = TipoObjeto.NULO;
         switch (parametros.TipoAbcFacturasOAlbaranes)
         {
-            case TipoAbcAlbaranesOFacturas.Ambas: TipoRegistro = TipoObjeto.INDETERMINADO; break;
+            case TipoAbcAlbaranesOFacturas.Ambas: TipoRegistro = TipoObjeto.NULO; break;
             case TipoAbcAlbaranesOFacturas.Facturas: TipoRegistro = TipoObjeto.FACTURA_VEN_SIMPLIFICADA; break;
         }
         if (Previsiones && NumPeriodo < parametros.NumPeriodos)

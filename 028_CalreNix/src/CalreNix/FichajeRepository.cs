@@ -215,17 +215,17 @@ namespace CalreNix
                         var listFichajesOrdenados = listFichajes.OrderBy(x => x.DateTime);
                         foreach (var fichaje in listFichajesOrdenados)
                         {
-                            TipoFichaje tipo = TipoFichaje.Entrada;
+                            TipoFichaje tipo = TipoFichaje.ENTRADA;
                             if (fichaje.RecordType == 0 || fichaje.RecordType == 128)
                             {
-                                tipo = TipoFichaje.Entrada;
+                                tipo = TipoFichaje.ENTRADA;
                             }
                             else if (fichaje.RecordType == 1 || fichaje.RecordType == 129)
                             {
-                                tipo = TipoFichaje.Salida;
+                                tipo = TipoFichaje.SALIDA;
                             }
 
-                            objGl = this.DoFichaje(fichaje.CodigoOperario, OrigenFichajes.Huellera, fichaje.MachineId.ToString(), Centro.ToInt(), fichaje.BackId, tipo, fichaje.DateTime, null, null);
+                            objGl = this.DoFichaje(fichaje.CodigoOperario, OrigenFichajes.TERMINAL_ANVIZ, fichaje.MachineId.ToString(), Centro.ToInt(), fichaje.BackId, tipo, fichaje.DateTime, null, null);
 
                             if (!objGl.Estado)
                             {
@@ -299,7 +299,7 @@ namespace CalreNix
                     return new ObjGlobal(false, "Concepto de fichaje no encontrado");
                 }
 
-                if (tipo == TipoFichaje.Entrada)
+                if (tipo == TipoFichaje.ENTRADA)
                 {
                     try
                     {
@@ -316,7 +316,7 @@ namespace CalreNix
                         {
                             if (!consultaSalidaIncompletaTodos.Incidencia)
                             {
-                                query = String.Format("UPDATE Fichajes SET Incidencia=1, Incidencia_historica=1, Tipo_incidencia={0} WHERE id='{1}'", (byte)BelteFen.TipoIncidenciaFichaje.SinSalidaPosterior, consultaSalidaIncompletaTodos.id);
+                                query = String.Format("UPDATE Fichajes SET Incidencia=1, Incidencia_historica=1, Tipo_incidencia={0} WHERE id='{1}'", (byte)Globales.IncidenciaFichajesEnum.EntradaConFichajePrevioAbierto, consultaSalidaIncompletaTodos.id);
                                 db.ExecuteStoreCommand(query);
                             }
                         }
@@ -413,7 +413,7 @@ namespace CalreNix
                             {
                                 query += ", Observaciones";
                             }
-                            query += String.Format(") VALUES('{0}', @operario, {2}, @maquina, {4}, '{5}',{6},'{7}', 1, 1, {8}, @concepto, @operario, GETDATE()", Guid.NewGuid(),codigo_operario, (byte)Origen, maquina, metodo_fichaje, DiaHora, centro, DiaHora, (byte)BelteFen.TipoIncidenciaFichaje.SinEntradaPrevia, concepto, codigo_operario);
+                            query += String.Format(") VALUES('{0}', @operario, {2}, @maquina, {4}, '{5}',{6},'{7}', 1, 1, {8}, @concepto, @operario, GETDATE()", Guid.NewGuid(),codigo_operario, (byte)Origen, maquina, metodo_fichaje, DiaHora, centro, DiaHora, (byte)Globales.IncidenciaFichajesEnum.SalidaSinEntrada, concepto, codigo_operario);
                             if (persona != null)
                             {
                                 query += ", @persona";

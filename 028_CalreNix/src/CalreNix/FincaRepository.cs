@@ -67,12 +67,12 @@ namespace CalreNix
                 if (condicion.ListTiposSeccion.Any()) SQL += " AND V_Productores.Tipo_seccion IN " + Funciones.GetAggregateListSql(condicion.ListTiposSeccion, true,false);
                 if (condicion.EstadoFinca.HasValue) SQL += string.Format(" AND V_Productores.Estado ={0}", condicion.EstadoFinca);
 
-                if (condicion.EstadoPersona != EstadoPersonaEnum.SinFiltro) SQL += string.Format(" AND V_Productores.Estado_persona={0}", (byte)condicion.EstadoPersona);
+                if (condicion.EstadoPersona != EstadoPersonaEnum.Todos) SQL += string.Format(" AND V_Productores.Estado_persona={0}", (byte)condicion.EstadoPersona);
                 SQL += ")";
             }
             DataSet DS = new DataSet();
 
-            List<Globales.V_Productores> ProductoresFiltrado = db.ExecuteStoreQuery<Globales.V_Productores>(SQL).ToList();
+            List<V_Productores> ProductoresFiltrado = db.ExecuteStoreQuery<V_Productores>(SQL).ToList();
             string SQLParcelas = "SELECT * FROM V_ParcelasCultivos WHERE 1=0 ";
             if (ProductoresFiltrado.Any())
             {

@@ -798,7 +798,7 @@ namespace CalreNix
             }
             switch (estadoArticulos)
             {
-                case TiposEstadosConsultaArticulosEnum.Tots:
+                case TiposEstadosConsultaArticulosEnum.Todos:
                     break;
                 case TiposEstadosConsultaArticulosEnum.ActiuDesactiuFormacio:
                     condicioSQLCentro += string.Format(" AND (V_ArticulosNombre.Estado ={0} OR V_ArticulosNombre.Estado ={1} OR V_ArticulosNombre.Estado ={2})", (byte)EstadoArticulos.ActiuC, (byte)EstadoArticulos.Desactiu, (byte)EstadoArticulos.Desactiu);
@@ -925,7 +925,7 @@ ORDER BY Centro, Almacen, CodigoArticulo, Lote";
 
             switch (estadoArticulos)
             {
-                case TiposEstadosConsultaArticulosEnum.Tots:
+                case TiposEstadosConsultaArticulosEnum.Todos:
                     break;
                 case TiposEstadosConsultaArticulosEnum.ActiuDesactiuFormacio:
                     condicioSQL += string.Format(" AND (ISNULL(ART.Estado,0)={0} OR ISNULL(ART.Estado,0)={1} OR ISNULL(ART.Estado,0)={2})", (byte)EstadoArticulos.ActiuC, (byte)EstadoArticulos.Desactiu, (byte)EstadoArticulos.FormacioActiu);

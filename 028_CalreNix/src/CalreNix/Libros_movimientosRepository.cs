@@ -204,13 +204,13 @@ namespace CalreNix
                 case TipoRegistroVino.Vinificacio:
                     sh = " AND Fk_libro=31";
                     break;
-                case TipoRegistroVino.Dolls:
+                case TipoRegistroVino.Doll:
                     sh = " AND Fk_libro=32";
                     break;
-                case TipoRegistroVino.Practiques:
+                case TipoRegistroVino.PractiquesEnologiques:
                     sh = " AND Fk_libro=33";
                     break;
-                case TipoRegistroVino.Escumosos:
+                case TipoRegistroVino.VinsEscumosos:
                     sh = " AND Fk_libro=34";
                     break;
                 case TipoRegistroVino.ProductesAuxiliars:

@@ -167,7 +167,7 @@ namespace CalreNix
                             art_desc.Lote = null;
                             art_desc.Lote_etiqueta = null;
                             art_desc.Centro = Entitat.Fk_centro;
-                            ClsEstado<List<LineaLoteGenerica>> lotes_defecto = this.dataManager.BuscaLotes(TipoSerie.OrdenProduccion, variablesConexion.UsuarioApp, BuscarLotesEnum.PorLiniasPropuestaParaVincular, art_desc);
+                            ClsEstado<List<LineaLoteGenerica>> lotes_defecto = this.dataManager.BuscaLotes(TipoSerie.SERIE_OP, variablesConexion.UsuarioApp, BuscarLotesEnum.PorLiniasPropuestaParaVincular, art_desc);
                             // When no default lots are found, a single lot-less line covering the
                             // whole component quantity is added instead.
                             if (lotes_defecto.Tag.Count > 0)
@@ -335,7 +335,7 @@ namespace CalreNix
                         // lotes_defecto stays as a new, empty status object.
                         if (comp.Cantidad > 0)
                         {
-                            lotes_defecto = this.dataManager.BuscaLotes(lineasConsulta, TipoSerie.OrdenProduccion, variablesConexion.UsuarioApp, BuscarLotesEnum.PorLiniasPropuestaParaVincular, art_desc);
+                            lotes_defecto = this.dataManager.BuscaLotes(lineasConsulta, TipoSerie.SERIE_OP, variablesConexion.UsuarioApp, BuscarLotesEnum.PorLiniasPropuestaParaVincular, art_desc);
                         }
                         // Proposed lots are added only while something is still uncovered.
                         // Otherwise a single lot-less line carrying the current aux2 is added.
@@ -387,7 +387,7 @@ namespace CalreNix
             foreach (var msg in erroresAciertos)
             {
                 // Stores outside the centre are reported as warnings only. The result stays valid.
-                result.LiteralList.Add(new Literal(msg, TypeLiteralEnum.WARNING));
+                result.LiteralList.Add(new Literal(msg, TypeLiteralEnum.Warning));
             }
             result.Serializa(Entitat);
             return result;

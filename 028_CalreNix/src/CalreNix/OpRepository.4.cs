@@ -143,7 +143,7 @@ namespace CalreNix
 
 					var dto = obj.Adapt<OpDto>();
 					var anterior = JsonSerializer.Serialize(dto, new JsonSerializerOptions { ReferenceHandler = ReferenceHandler.Preserve });
-					dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Gestion, TipoObjeto.OP.ToString(), AuditoriaTipoAccion.BorradoObjeto, $"Eliminar OP {obj.Fk_serie}-{obj.Numero}", "", anterior, null, null, null, null);
+					dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Gestion, TipoObjeto.Op.ToString(), AuditoriaTipoAccion.BorradoObjeto, $"Eliminar OP {obj.Fk_serie}-{obj.Numero}", "", anterior, null, null, null, null);
 
 					db.SaveChanges();
 

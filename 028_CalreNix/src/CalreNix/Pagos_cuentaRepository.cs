@@ -317,7 +317,7 @@ namespace CalreNix
                     resultado.LiteralList.AddError("El total a pagar es diferente de la suma de sus vencimientos");
                 }
 
-                List<short> listaivas = db.Ivas.Where(x => x.Clase_iva <= (int)Globales.EnumTipoIva.Recibido).Select(x => x.Codigo).ToList<short>();
+                List<short> listaivas = db.Ivas.Where(x => x.Clase_iva <= (int)Globales.TipoIvaEnum.Soportado).Select(x => x.Codigo).ToList<short>();
                 List<short> listaactivos = db.Ivas.Where(x => x.Activo).Select(x => x.Codigo).ToList<short>();
                 foreach (Pagos_cuenta_lineas linea in obj.Pagos_cuenta_lineas)
                 {

@@ -18,9 +18,9 @@ namespace CalreNix
         {
             return db.Param_analisis_grupos.Any(x => x.Codigo == codigo);
         }
-        public List<Globales.ParametroAnalisis> GetArticulosPertenecientesAGrupo(string codigo)
+        public List<BelteFen.Parametros_analisisDto> GetArticulosPertenecientesAGrupo(string codigo)
         {
-            return db.Parametros_analisis.Where(x => x.Fk_grupo == codigo).Select(x => new Globales.ParametroAnalisis { Codigo = x.Codigo, Descripcion = x.Descripcion }).ToList();
+            return db.Parametros_analisis.Where(x => x.Fk_grupo == codigo).Select(x => new BelteFen.Parametros_analisisDto { Codigo = x.Codigo, Descripcion = x.Descripcion }).ToList();
         }
         public VariablesServicio variablesConexion = new VariablesServicio();
 

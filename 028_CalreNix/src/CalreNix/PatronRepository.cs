@@ -51,7 +51,7 @@ namespace CalreNix
                             if (item.Fecha_ultima_factura < fecha.AddMonths(-2))
                                 codigos.Add(item.Codigo);
                             break;
-                        case Globales.PeriodicidadPatronEnum.Trimensual:
+                        case Globales.PeriodicidadPatronEnum.Trimestral:
                             if (item.Fecha_ultima_factura < fecha.AddMonths(-3))
                                 codigos.Add(item.Codigo);
                             break;

@@ -136,7 +136,7 @@ namespace CalreNix
         {
             get
             {
-                _dataManager = new Globales.DataManager(variablesConexion);
+                _dataManager = new DataManager(variablesConexion);
                 return _dataManager;
             }
             set
@@ -238,7 +238,7 @@ namespace CalreNix
             {
                 case TipoPersona.Cliente:
                     return db.Personas.Where(x => x.Cliente).ToList();
-                case TipoPersona.ClienteSeccion:
+                case TipoPersona.Cliente_Seccion_Credito:
                     return db.Personas.Where(x => x.Cliente_seccion_credito).ToList();
                 case TipoPersona.Proveedor:
                     return db.Personas.Where(x => x.Proveedor).ToList();
@@ -627,15 +627,15 @@ namespace CalreNix
             {
                 from = "V_PersDirFiscal";
             }
-            else if (condicion.TipoInformeEtiqueta == TipoInformeEtiquetasPesonas.DirEnvio)
+            else if (condicion.TipoInformeEtiqueta == TipoInformeEtiquetasPesonas.Envio_o_Fiscal)
             {
                 from = "V_PersDirEnvio_o_Fiscal";
             }
-            else if (condicion.TipoInformeEtiqueta == TipoInformeEtiquetasPesonas.DirPostal)
+            else if (condicion.TipoInformeEtiqueta == TipoInformeEtiquetasPesonas.Postal_o_Fiscal)
             {
                 from = "V_PersDirPostal_o_Fiscal";
             }
-            else if (condicion.TipoInformeEtiqueta == TipoInformeEtiquetasPesonas.DirFiscal)
+            else if (condicion.TipoInformeEtiqueta == TipoInformeEtiquetasPesonas.Fiscal)
             {
                 from = "V_PersDirFiscal";
             }

@@ -146,11 +146,11 @@ namespace CalreNix
                     {
                         Tarifas_articulo_persona tarifa_Persona_most = new Tarifas_articulo_persona();
                         Tarifas_articulo_persona tarifa_Persona_modificable;
-                        bool esPVP = dto.TipoPrecio == TipoPrecio.PVP;
+                        bool esPVP = dto.TipoPrecio == TipoPrecio.Pvp;
 
                         switch (dto.TipoActualizacionTarifa)
                         {
-                            case TipoActualizacionTarifa.CreaNueva:
+                            case TipoActualizacionTarifa.CrearNuevasTarifas:
                                 // 1 Obtenemos la última tarifa desde siempre  
                                 tarifa_Persona_modificable = db.Tarifas_articulo_persona.Where(x => x.Fk_persona == dto.Persona
                                 && x.Fk_articulo == art
@@ -176,12 +176,12 @@ namespace CalreNix
 
                                 switch (dto.TipoOperacionTarifas)
                                 {
-                                    case TipoOperacionTarifas.Suma:
+                                    case TipoOperacionTarifas.Incremento:
                                         if (tarifa_Persona_modificable != null)
                                         {
                                             switch (dto.TipoValorEnum)
                                             {
-                                                case TipoValorEnum.Valor:
+                                                case TipoValorEnum.Numerico:
 
                                                     tarifa_Persona_most.Precio = tarifa_Persona_modificable.Precio + dto.ValorTarifa;
 
@@ -200,12 +200,12 @@ namespace CalreNix
                                         }
                                         break;
 
-                                    case TipoOperacionTarifas.Resta:
+                                    case TipoOperacionTarifas.Decremento:
                                         if (tarifa_Persona_modificable != null)
                                         {
                                             switch (dto.TipoValorEnum)
                                             {
-                                                case TipoValorEnum.Valor:
+                                                case TipoValorEnum.Numerico:
 
                                                     tarifa_Persona_most.Precio = tarifa_Persona_modificable.Precio - dto.ValorTarifa;
 
@@ -224,7 +224,7 @@ namespace CalreNix
                                         }
                                         break;
 
-                                    case TipoOperacionTarifas.Fijar:
+                                    case TipoOperacionTarifas.ValorFijo:
 
                                         tarifa_Persona_most.Precio = dto.ValorTarifa;
 
@@ -239,7 +239,7 @@ namespace CalreNix
                                 }
                                 break;
 
-                            case TipoActualizacionTarifa.Modifica:
+                            case TipoActualizacionTarifa.ModificarTarifas:
                                 // 1 Obtenemos la última tarifa desde siempre  
                                 tarifa_Persona_modificable = db.Tarifas_articulo_persona.Where(x => x.Fk_persona == dto.Persona
                                 && x.Fk_articulo == art
@@ -251,7 +251,7 @@ namespace CalreNix
                                 // 2 Actualizamos los datos
                                 switch (dto.TipoOperacionTarifas)
                                 {
-                                    case TipoOperacionTarifas.Suma:
+                                    case TipoOperacionTarifas.Incremento:
                                         if (tarifa_Persona_modificable != null)
                                         {
                                             tarifa_Persona_modificable.Fecha_desde = dto.FechaDesde.FechaConHoraMinima();
@@ -259,7 +259,7 @@ namespace CalreNix
 
                                             switch (dto.TipoValorEnum)
                                             {
-                                                case TipoValorEnum.Valor:
+                                                case TipoValorEnum.Numerico:
 
                                                     tarifa_Persona_modificable.Precio = tarifa_Persona_modificable.Precio + dto.ValorTarifa;
 
@@ -282,7 +282,7 @@ namespace CalreNix
                                         }
                                         break;
 
-                                    case TipoOperacionTarifas.Resta:
+                                    case TipoOperacionTarifas.Decremento:
                                         if (tarifa_Persona_modificable != null)
                                         {
                                             tarifa_Persona_modificable.Fecha_desde = dto.FechaDesde.FechaConHoraMinima();
@@ -290,7 +290,7 @@ namespace CalreNix
 
                                             switch (dto.TipoValorEnum)
                                             {
-                                                case TipoValorEnum.Valor:
+                                                case TipoValorEnum.Numerico:
 
                                                     tarifa_Persona_modificable.Precio = tarifa_Persona_modificable.Precio - dto.ValorTarifa;
 
@@ -313,7 +313,7 @@ namespace CalreNix
                                         }
                                         break;
 
-                                    case TipoOperacionTarifas.Fijar:
+                                    case TipoOperacionTarifas.ValorFijo:
 
                                         if (tarifa_Persona_modificable != null)
                                         {

@@ -393,7 +393,7 @@ namespace CalreNix
             {
                 if (obj.Fecha_salida != null)
                 {
-                    if (obj.Fecha_salida.ToDateTimeHora0() < obj.Fecha.ToDateTimeHora0())
+                    if (obj.Fecha_salida.ToDateTime().ToDateTimeHora0() < obj.Fecha.ToDateTime().ToDateTimeHora0())
                     {
                         result.LiteralList.AddError("La fecha de salida no puede ser anterior a la propuesta");
                     }
@@ -403,7 +403,7 @@ namespace CalreNix
             {
                 if (obj.Fecha_llegada != null)
                 {
-                    if (obj.Fecha_llegada.ToDateTimeHora0() < obj.Fecha_salida.ToDateTimeHora0())
+                    if (obj.Fecha_llegada.ToDateTime().ToDateTimeHora0() < obj.Fecha_salida.ToDateTime().ToDateTimeHora0())
                     {
                         result.LiteralList.AddError("La fecha de llegada no puede ser anterior a la de salida");
                     }

@@ -53,7 +53,7 @@ namespace CalreNix
             return ObjectSet.SingleOrDefault(e => e.Fk_articulo == Fk_articulo && e.Fk_campana == Fk_campana && e.Fk_persona == Fk_persona);
         }
 
-        public bool Existe(System.String Fk_articulo, System.Int32 Fk_campana, System.String Fk_persona)
+        public bool Existe(System.String Fk_articulo, System.Int32? Fk_campana, System.String Fk_persona)
         {
             return (db.V_AutoConsumos.SingleOrDefault(e => e.Fk_articulo == Fk_articulo && e.Fk_campana == Fk_campana && e.Fk_persona == Fk_persona) != null);
         }

@@ -26,7 +26,7 @@ namespace CalreNix
         {
             ObjGlobal ret = new ObjGlobal();
             // Tags the result so the caller can tell which special operation produced it.
-            ret.opEspecial = OperacionEspecial.CALENDARIO_OPERARIO_LINEAS_GET_BY_FECHAS;
+            ret.opEspecial = OperacionEspecial.V_CALENDARIOS_OPERARIOS_LINEAS_GET_BY_FECHAS;
             try
             {
                 string sql = " SELECT * FROM V_CalendariosOperariosLineas WHERE 1=1 ";

@@ -53,7 +53,7 @@ namespace CalreNix
             return ObjectSet.SingleOrDefault(e => e.Fk_campaña == Fk_campaña && e.Tipo_liq == Tipo_liq && e.Fk_persona == Fk_persona && e.Fk_articulo == Fk_articulo);
         }
 
-        public bool Existe(System.Int32 Fk_campaña, System.Int16 Tipo_liq, System.String Fk_persona, System.String Fk_articulo)
+        public bool Existe(System.Int32? Fk_campaña, System.Int16 Tipo_liq, System.String Fk_persona, System.String Fk_articulo)
         {
             return (db.V_CampPerVariedad_AlbLiqDefLiqTrans.SingleOrDefault(e => e.Fk_campaña == Fk_campaña && e.Tipo_liq == Tipo_liq && e.Fk_persona == Fk_persona && e.Fk_articulo == Fk_articulo) != null);
         }

@@ -22,7 +22,7 @@ namespace CalreNix {
             return db.V_DocLinEstados.Where(x => ids.Contains(x.Id)).ToList();
         }
 
-        public List<V_DocLinEstados> V_DocLinEstados_GetByCondicion(Globales.FacturacionCondicion cond)
+        public List<V_DocLinEstados> V_DocLinEstados_GetByCondicion(BelteFen.FacturacionCondicion cond)
         {
 
             string strQuery = "SELECT * FROM V_DocLinEstados WHERE Numero>={0} AND Numero<={1} " +
@@ -30,8 +30,8 @@ namespace CalreNix {
                 "{4}" +
                 "{5}" +
                 "";
-            string str = string.Format(strQuery, cond.NumeroDesde, cond.NumeroHasta, Globales.Funciones.DTSqlServerHoraMin(Globales.Extensores.ToDateTime(((Globales.Condicion)cond).FechaInicio))
-                                                                                                                , Globales.Funciones.DTSqlServerHoraMax(Globales.Extensores.ToDateTime(((Globales.Condicion)cond).FechaFin))
+            string str = string.Format(strQuery, cond.NumeroDesde, cond.NumeroHasta, Globales.Funciones.DTSqlServerHoraMin(Globales.Extensores.ToDateTime(((BelteFen.Condicion)cond).FechaInicio))
+                                                                                                                , Globales.Funciones.DTSqlServerHoraMax(Globales.Extensores.ToDateTime(((BelteFen.Condicion)cond).FechaFin))
                                                                                                                 , cond.ListSeries.Any() ? " AND Serie IN (" + Globales.Funciones.GetAggregateListSql(cond.ListSeries, false, false) + ")" : ""
                                                                                                                 , cond.ListClientes.Any() ? " AND Fk_persona IN (" + Globales.Funciones.GetAggregateListSql(cond.ListClientes, false, false) + ")" : "");
 

@@ -53,7 +53,7 @@ namespace CalreNix
 			return ObjectSet.SingleOrDefault(e => e.Id_auto == Id_auto);
 		}
 
-		public bool Existe(Guid Id_auto)
+		public bool Existe(Guid? Id_auto)
 		{
 			return db.V_FincasProductoresDescripciones.SingleOrDefault(e => e.Id_auto == Id_auto) != null;
 		}

@@ -211,7 +211,7 @@ namespace CalreNix
         public Globales.ObjGlobal GetListByCondicion(Globales.CrmCondicion cond)
         {
             Globales.ObjGlobal Resultado = new Globales.ObjGlobal();
-            Resultado.opEspecial = Globales.OperacionEspecial.ListGetCondicion;
+            Resultado.opEspecial = Globales.OperacionEspecial.V_INCIDENCIAS_GET_BY_CONDICION;
             try
             {
                 string sqlcons;

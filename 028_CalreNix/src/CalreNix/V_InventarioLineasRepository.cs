@@ -118,10 +118,10 @@ namespace CalreNix
             set { _db = value; }
         }
 
-        public Globales.DataManager _dataManager;
-        public Globales.DataManager dataManager
+        public DataManager _dataManager;
+        public DataManager dataManager
         {
-            get { return _dataManager = new Globales.DataManager(variablesConexion); }
+            get { return _dataManager = new DataManager(variablesConexion); }
             set { _dataManager = value; }
         }
 

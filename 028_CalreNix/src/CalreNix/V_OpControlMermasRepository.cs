@@ -46,7 +46,7 @@ namespace CalreNix
         /// <summary>
         /// Comprueba si el registro existe
         /// </summary>
-        public bool Existe(Guid Fk_op, Guid Fk_cierre, string Fk_articulo_componente)
+        public bool Existe(Guid Fk_op, Guid? Fk_cierre, string Fk_articulo_componente)
         {
             return (db.V_OpControlMermas.SingleOrDefault(e => e.Fk_op == Fk_op && e.Fk_cierre == Fk_cierre && e.Fk_articulo_componente == Fk_articulo_componente) != null);
         }

@@ -55,7 +55,7 @@ namespace CalreNix
 			return ObjectSet.SingleOrDefault(e => e.Fk_persona == Fk_persona && e.Fk_contacto == Fk_contacto && e.Fk_cargo == Fk_cargo);
 		}
 
-		public bool Existe(System.String Fk_persona, System.Int32 Fk_contacto, System.Int32 Fk_cargo)
+		public bool Existe(System.String Fk_persona, System.Int32? Fk_contacto, System.Int32? Fk_cargo)
 		{
 			var query = db.V_PersonasContactosCargos.SingleOrDefault(e => e.Fk_persona == Fk_persona && e.Fk_contacto == Fk_contacto && e.Fk_cargo == Fk_cargo);
 			return query != null;

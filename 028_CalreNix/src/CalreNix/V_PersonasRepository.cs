@@ -17,11 +17,11 @@ namespace CalreNix
         {
             switch (tipoPersona)
             {
-                case Globales.TipoPersona.Clientes:
+                case Globales.TipoPersona.Cliente:
                     return this.db.V_Personas.Where(x => x.Cliente).ToList();
                 case Globales.TipoPersona.Proveedor:
                     return this.db.V_Personas.Where(x => x.Proveedor).ToList();
-                case Globales.TipoPersona.RepresentantE:
+                case Globales.TipoPersona.Representante:
                     return this.db.V_Personas.Where(x => x.Representante).ToList();
                 case Globales.TipoPersona.Socio:
                     return this.db.V_Personas.Where(x => x.Socio).ToList();

@@ -77,7 +77,7 @@ namespace CalreNix
                 var valGastos = gastos
                     .Where(y => y.Year == ventasMese.Year && y.Month == ventasMese.Month).Select(z => z.Importe_Total).FirstOrDefault();
 
-                ventasMese.Gastos = valGastos.GetValueOrDefault();
+                ventasMese.Gastos = valGastos;
             }
 
             return grupo;

@@ -115,7 +115,7 @@ namespace CalreNix
         public Globales.ObjGlobal Get_Lista_V_estoc_articulo(InventarioCondicion cond)
         {
             Globales.ObjGlobal rObjGlobal = new Globales.ObjGlobal();
-            rObjGlobal.opEspecial = Globales.OperacionEspecial.GetListaInvetario;
+            rObjGlobal.opEspecial = Globales.OperacionEspecial.GET_LISTA_V_ESTOC_ARTICULO;
             List<V_estoc_articulo> ListaSalida = new List<V_estoc_articulo>();
 
             try

@@ -356,13 +356,13 @@ namespace CalreNix
                     return GetDataSetAbcVentasGrupoArticulo_Mes(filtros, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
                 case TipoAbcVentas.ORDER_BY_PERSONA:
                     return GetDataSetAbcVentasGrupoPersona_Mes(filtros, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
-                case TipoAbcVentas.ARTICULO_PERSONA:
+                case TipoAbcVentas.Articulo_Persona:
                     return GetDataSetAbcVentasArticuloPersona(filtros, modo, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
-                case TipoAbcVentas.PERSONA_ARTICULO:
+                case TipoAbcVentas.Persona_articulo:
                     return GetDataSetAbcVentasArticuloPersona(filtros, modo, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
-                case TipoAbcVentas.REPRESENTANTE_PERSONA:
+                case TipoAbcVentas.Representante_persona:
                     return GetDataSetAbcVentasRepresentantePersonaORepresentanteArticulo(filtros, modo, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
-                case TipoAbcVentas.REPRESENTANTE_ARTICULO:
+                case TipoAbcVentas.Representante_articulo:
                     return GetDataSetAbcVentasRepresentantePersonaORepresentanteArticulo(filtros, modo, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
                 case TipoAbcVentas.CUENTA_CONTABLE:
                     return GetDataSetAbcVentasCuentasContables(filtros, modo, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
@@ -438,19 +438,19 @@ namespace CalreNix
             var int1 = 0;
             switch (ordenAbc)
             {
-                    case TipoOrdenAbc.UNIDADES:
+                    case TipoOrdenAbc.Cantidad_g1_asc:
                         auxi = Lista.GroupBy(x => x.Codigo_g1).Select(y => new ArticuloCantidadDTO{Articulo = y.Key,Cantidad = y.Sum(x =>x.Unidades_c1)}).OrderBy(x => x.Cantidad).ToList();
                         break;
-                    case TipoOrdenAbc.UNIDADES_DESCENDENTE:
+                    case TipoOrdenAbc.Cantidad_g1_desc:
                         auxi = Lista.GroupBy(x => x.Codigo_g1).Select(y => new ArticuloCantidadDTO{Articulo = y.Key,Cantidad = y.Sum(x =>x.Unidades_c1)}).OrderByDescending(x => x.Cantidad).ToList();
                         break;
-                    case TipoOrdenAbc.IMPORTE:
+                    case TipoOrdenAbc.Importe_g1_asc:
                         auxi = Lista.GroupBy(x => x.Codigo_g1).Select(y => new ArticuloCantidadDTO{Articulo = y.Key,Cantidad = y.Sum(x =>x.Importe_c1)}).OrderBy(x => x.Cantidad).ToList();
                         break;
-                    case TipoOrdenAbc.IMPORTE_DESCENDENTE:
+                    case TipoOrdenAbc.Importe_g1_desc:
                         auxi = Lista.GroupBy(x => x.Codigo_g1).Select(y => new ArticuloCantidadDTO{Articulo = y.Key,Cantidad = y.Sum(x =>x.Importe_c1)}).OrderByDescending(x => x.Cantidad).ToList();
                         break;
-                    case TipoOrdenAbc.NONE:
+                    case TipoOrdenAbc.AgrupacionSeleccionada:
                         auxi = Lista.GroupBy(x => x.Codigo_g1).Select(y => new ArticuloCantidadDTO{Articulo = y.Key}).OrderBy(x => x.Articulo).ToList();
                         break;
                     default:

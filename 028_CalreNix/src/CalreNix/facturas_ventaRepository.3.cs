@@ -23,16 +23,16 @@ public partial class Facturas_ventaRepository : Repository<Facturas_venta>
             TipoObjeto tipoObjAlbFra;
             switch ((TipoAbcAlbaranesOFacturas)parametros.TipoAbcFacturasOAlbaranes)
             {
-                // Invoices and the default case both use TipoObjeto.Desconocido. Only delivery
+                // Invoices and the default case both use TipoObjeto.NULO. Only delivery
                 // notes pass a specific object type to the filter.
                 case TipoAbcAlbaranesOFacturas.Facturas:
-                    tipoObjAlbFra = TipoObjeto.Desconocido;
+                    tipoObjAlbFra = TipoObjeto.NULO;
                     break;
                 case TipoAbcAlbaranesOFacturas.Albaranes:
                     tipoObjAlbFra = TipoObjeto.Alb_venta;
                     break;
                 default:
-                    tipoObjAlbFra = TipoObjeto.Desconocido;
+                    tipoObjAlbFra = TipoObjeto.NULO;
                     break;
             }
 
@@ -142,13 +142,13 @@ public partial class Facturas_ventaRepository : Repository<Facturas_venta>
             // filled.
             switch (tipoAbc)
             {
-                case TipoAbcVentas.ArticuloPersona:
+                case TipoAbcVentas.Articulo_Persona:
                     g1Table.TableName = "Grupo1";
                     dsNew.Tables.Add(g1Table);
                     g2Table.TableName = "Grupo2";
                     dsNew.Tables.Add(g2Table);
                     break;
-                case TipoAbcVentas.PersonaArticulo:
+                case TipoAbcVentas.Persona_articulo:
                     g1Table.TableName = "Grupo2";
                     dsNew.Tables.Add(g1Table);
                     g2Table.TableName = "Grupo1";
@@ -175,10 +175,10 @@ public partial class Facturas_ventaRepository : Repository<Facturas_venta>
             // pairs receive their Orden numbers.
             switch (tipoAbc)
             {
-                case TipoAbcVentas.ArticuloPersona:
+                case TipoAbcVentas.Articulo_Persona:
                     ListaValoresOrdenada = ListaValores.OrderBy(x => x.CodigoArticulo).ThenBy(x => x.CodigoPersona).ToList();
                     break;
-                case TipoAbcVentas.PersonaArticulo:
+                case TipoAbcVentas.Persona_articulo:
                     ListaValoresOrdenada = ListaValores.OrderBy(x => x.CodigoPersona).ThenBy(x => x.CodigoArticulo).ToList();
                     break;
             }
@@ -188,7 +188,7 @@ public partial class Facturas_ventaRepository : Repository<Facturas_venta>
                 ClaseDataSetAbcVentas registro = new ClaseDataSetAbcVentas();
                 switch (tipoAbc)
                 {
-                case TipoAbcVentas.ArticuloPersona:
+                case TipoAbcVentas.Articulo_Persona:
                     // A pair already added by an earlier column is reused, so one row carries all
                     // periods for that pair.
                     registro = Lista.FirstOrDefault(x => x.Codigo_g1 == lin.CodigoArticulo.ToString() && x.Codigo_g2 == lin.CodigoPersona);
@@ -205,7 +205,7 @@ public partial class Facturas_ventaRepository : Repository<Facturas_venta>
                         Lista.Add(registro);
                     }
                     break;
-                case TipoAbcVentas.PersonaArticulo:
+                case TipoAbcVentas.Persona_articulo:
                     registro = Lista.FirstOrDefault(x => x.Codigo_g1 == lin.CodigoPersona.ToString() && x.Codigo_g2 == lin.CodigoArticulo);
                     if (registro == null)
                     {

@@ -279,9 +279,9 @@ namespace CalreNix.ALRALIA_Integracion
                 // surcharge when its amount is non-zero, and withholding when its amount is
                 // non-zero. All zero rows produce none.
                 if (iva.Importe_base.GetValueOrDefault() != 0)
-                    lineas102060.Add(GenerateLinea102060(factura.SerieAIntegrar, factura.Numero, iva, TipoImpuestoEnum.IVA));
+                    lineas102060.Add(GenerateLinea102060(factura.SerieAIntegrar, factura.Numero, iva, TipoImpuestoEnum.Iva));
                 if (iva.Importe_recargo.GetValueOrDefault() != 0)
-                    lineas102060.Add(GenerateLinea102060(factura.SerieAIntegrar, factura.Numero, iva, TipoImpuestoEnum.RE));
+                    lineas102060.Add(GenerateLinea102060(factura.SerieAIntegrar, factura.Numero, iva, TipoImpuestoEnum.Recargo));
                 if (iva.Importe_irpf.GetValueOrDefault() != 0)
                     lineas102060.Add(GenerateLinea102060(factura.SerieAIntegrar, factura.Numero, iva, TipoImpuestoEnum.IRPF));
             }
@@ -301,7 +301,7 @@ namespace CalreNix.ALRALIA_Integracion
             decimal baseIrpf = iva.Importe_base.GetValueOrDefault();
             switch (tipo)
             {
-                case TipoImpuestoEnum.IVA:
+                case TipoImpuestoEnum.Iva:
                     clavetexto = "I";
                     // Class and subclass codes are looked up by their byte code. Any code not
                     // found leaves its field blank rather than failing.
@@ -326,7 +326,7 @@ namespace CalreNix.ALRALIA_Integracion
                         importe = iva.Importe_iva.GetValueOrDefault();
                     }
                     break;
-                case TipoImpuestoEnum.RE:
+                case TipoImpuestoEnum.Recargo:
                     importe = iva.Importe_recargo.GetValueOrDefault();
                     clavetexto = "R";
                     ColCombo cuentaClaseRE = EnumColecciones.ColClaseIva.FirstOrDefault(x => x.byteCodigo == iva.Iva.Clase_iva);
