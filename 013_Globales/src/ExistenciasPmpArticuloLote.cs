@@ -11,16 +11,16 @@ namespace Globales
     {
         public string Codigo { get; set; }
         public string Descripcion { get; set; }
-        public int Centro { get; set; }
+        public int? Centro { get; set; }
         public string DescripcionCentro { get; set; }
         public string Almacen { get; set; }
         public string DescripcionAlmacen { get; set; }
         public string Lote { get; set; }
         public string Lote_etiqueta { get; set; }
-        public decimal Cantidad { get; set; }
-        public decimal PMP { get; set; }
+        public decimal? Cantidad { get; set; }
+        public decimal? PMP { get; set; }
         public decimal PMP_lote { get; set; }
-        public decimal Nuevo_pmp { get; set; }
+        public decimal? Nuevo_pmp { get; set; }
         public bool? Articulo_deposito { get; set; }
         public byte? Estado_inventario { get; set; }
         public byte? Estado { get; set; }

@@ -49,7 +49,7 @@ namespace Globales
         /// El texto rellenado por la izquierda con el carácter dado hasta el tamaño, quedándose con
         /// los últimos caracteres ("42", 5, '0' da "00042").
         /// </summary>
-        public static string GetFilledStringByLeft(string cadena, int tamany, char charOmplir)
+        public static string GetFilledStringByLeft(this string cadena, int tamany, char charOmplir)
         {
             if (tamany <= 0) return string.Empty;
             return (new string(charOmplir, tamany) + cadena.QuitarSaltosLineaYTabuladoresYTrimear()).Right(tamany);

@@ -16,6 +16,21 @@ namespace Globales
         AnexoIe,
         AnexoIf,
         AnexoX,
-        AnexoX_Excel
+        AnexoX_Excel,
+        // Listados del registro y libros de aceite (GetDatosListadoRegistroAceite, GetDAtosAnexoI)
+        Consolidado,
+        Historico,
+        RegAceiteAnexoII,
+        RegAceiteAnexoI,
+        ClonarRegistroIAIIA,
+        RegistroNotificacionVuelco,
+        ListAnexoiaVuelco,
+        NotifVolcadoDetalle,
+        Envasado,
+        SubproductoEnvasado,
+        Aceite_graneles_entrada,
+        Aceite_graneles_entrada_compras,
+        Aceite_graneles_salida,
+        Aceite_granel_salida_extracciones
     }
 }

@@ -42,6 +42,10 @@ namespace BelteFen
 		/// Series con control de estoc temporal por documento (consulta de lotes temporales).
 		/// </summary>
 		AlbaranesClienteVenta_a_Compra = 29,
-		AlbaranesProveedorVenta = 30
+		AlbaranesProveedorVenta = 30,
+		/// <summary>
+		/// Orden de registro dentro de un libro (liquidaciones y facturas de compra).
+		/// </summary>
+		LIBROS_REG_FACTURAS = 31
 	}
 }

@@ -16,5 +16,9 @@ namespace BelteFen
         /// </summary>
         AltaYObsoleto = 5,
         BajaYAlta = 6,
+        /// <summary>
+        /// Consulta de inventario: artículos activos, inactivos o activos para salidas.
+        /// </summary>
+        ActiuDesactiuFormacio = 7,
     }
 }

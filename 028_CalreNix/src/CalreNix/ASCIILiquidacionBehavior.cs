@@ -124,20 +124,20 @@ namespace CalreNix
                         sb002.Append("002000"); //1-6 FIJO
                         sb002.Append(GetFilledString(persona.Cuenta_contable_proveedor, 10)); //7-16 LONGITUD DEL CAMPO 10
                         sb002.Append(GetFilledString(persona.NombreCompleto, 40)); //17-56 LONGITUD DEL CAMPO 40
-                        sb002.Append(GetFilledString(persona.Fis_direccion, 40));//57-96 LONGITUD DEL CAMPO 40
-                        sb002.Append(GetFilledString(persona.Fis_municipio, 40));//97-136 LONGITUD DEL CAMPO 40
-                        sb002.Append(GetFilledString(persona.Fis_provincia, 40));//137-176 LONGITUD DEL CAMPO 40
-                        sb002.Append(GetFilledString(persona.Fis_codigo_postal, 5));//177-181 LONGITUD DEL CAMPO 5  
+                        sb002.Append(GetFilledString(persona.Fiscal_direccion, 40));//57-96 LONGITUD DEL CAMPO 40
+                        sb002.Append(GetFilledString(persona.Fiscal_municipio, 40));//97-136 LONGITUD DEL CAMPO 40
+                        sb002.Append(GetFilledString(persona.Fiscal_provincia, 40));//137-176 LONGITUD DEL CAMPO 40
+                        sb002.Append(GetFilledString(persona.Fiscal_codigo_postal, 5));//177-181 LONGITUD DEL CAMPO 5  
                         // The supplier account is written a second time at 182-191.
                         sb002.Append(GetFilledString(persona.Cuenta_contable_proveedor, 10));//182-191 LONGITUD DEL CAMPO 10
 
                         //SOLO MOSTRAR EL NIE EN LA LIQUIDACION
-                        if (persona.Fis_pais_iso2.HasValue() && !string.IsNullOrEmpty(persona.Fis_pais_iso2) && persona.Identificacion != null)
+                        if (persona.Fiscal_pais_iso2.HasValue() && !string.IsNullOrEmpty(persona.Fiscal_pais_iso2) && persona.Identificacion != null)
                         {
                             // Strips the ISO country code from the identification wherever it
                             // appears. For example, country "PT" and identification "PT123" give
                             // "123". Only the NIE is meant to show in the settlement.
-                            string NIFFiltrado = persona.Identificacion.Replace(persona.Fis_pais_iso2, "");
+                            string NIFFiltrado = persona.Identificacion.Replace(persona.Fiscal_pais_iso2, "");
 
                             sb002.Append(GetFilledString(NIFFiltrado, 16));//192-207 LONGITUD DEL CAMPO 16
                         }
@@ -152,9 +152,9 @@ namespace CalreNix
                         sb002.Append(GetFilledString(persona.Iban_cliente, 40)); //232-271 LONGITUD DEL CAMPO 40
                         
                         //SOLO MOSTRAR EN LA LIQUIDACION
-                        if (persona.Fis_pais_iso2.HasValue() && !string.IsNullOrEmpty(persona.Fis_pais_iso2))
+                        if (persona.Fiscal_pais_iso2.HasValue() && !string.IsNullOrEmpty(persona.Fiscal_pais_iso2))
                         {
-                            sb002.Append(GetFilledString(persona.Fis_pais_iso2, 2));
+                            sb002.Append(GetFilledString(persona.Fiscal_pais_iso2, 2));
                         }
                         else
                         {
@@ -314,7 +314,7 @@ namespace CalreNix
             /// </summary>
             IEnumerable<string> GenerateLineas102020(CalreNix.Liquidacione obj)
             {
-                List<CuentaRepartoImporte> listLineas102020 = new List<CuentaRepartoImporte>();
+                List<CuentaRepartoImporteDTO> listLineas102020 = new List<CuentaRepartoImporteDTO>();
                 string CodigoCuentaContable;
 
 		try
@@ -350,18 +350,18 @@ namespace CalreNix
             /// creates a new entry. For example, two splits to the same account and section for 100
             /// and 50 give one entry of 150. A null section matches only another null section.
             /// </summary>
-            void InsertOrUpdateLinea(List<CuentaRepartoImporte> listLineas102020, string cuenta, string SeccionAnalitca, string ProductoAnalitica, decimal importe)
+            void InsertOrUpdateLinea(List<CuentaRepartoImporteDTO> listLineas102020, string cuenta, string SeccionAnalitca, string ProductoAnalitica, decimal importe)
             {
-                var linea = listLineas102020.FirstOrDefault(x => x.CodigoCuenta == cuenta && x.CodigoSeccionAnalitica == SeccionAnalitca && x.CodigoProductoAnalitica == ProductoAnalitica);
+                var linea = listLineas102020.FirstOrDefault(x => x.CodigoCuenta == cuenta && x.CodigoAlraliaSeccion == SeccionAnalitca && x.CodigoAlraliaProducto == ProductoAnalitica);
                 if (linea != null)
                     linea.Importe += importe;
                 else
-                    listLineas102020.Add(new CuentaRepartoImporte() { CodigoCuenta = cuenta, CodigoSeccionAnalitica = SeccionAnalitca, CodigoProductoAnalitica = ProductoAnalitica, Importe = importe });
+                    listLineas102020.Add(new CuentaRepartoImporteDTO() { CodigoCuenta = cuenta, CodigoAlraliaSeccion = SeccionAnalitca, CodigoAlraliaProducto = ProductoAnalitica, Importe = importe });
             }
 
 
 
-            string GenerateLinea102020(string serie, long numero, CuentaRepartoImporte linea)
+            string GenerateLinea102020(string serie, long numero, CuentaRepartoImporteDTO linea)
             {
                 System.Text.StringBuilder sb102 = new System.Text.StringBuilder();
                 sb102.Append("102020"); //1-6 LONGITUD DEL CAMPO 6
@@ -372,7 +372,7 @@ namespace CalreNix
 
                 sb102.Append(GetFilledString(linea.CodigoCuenta, 10)); //29-38 LONGITUD DEL CAMPO 10
                 // A blank or null section is written as 10 spaces.
-                sb102.Append(!string.IsNullOrWhiteSpace(linea.CodigoSeccionAnalitica) ? GetFilledString(linea.CodigoSeccionAnalitica.ToString(), 10) : GetFilledString(string.Empty, 10));//39-48 LONGITUD DEL CAMPO 10
+                sb102.Append(!string.IsNullOrWhiteSpace(linea.CodigoAlraliaSeccion) ? GetFilledString(linea.CodigoAlraliaSeccion.ToString(), 10) : GetFilledString(string.Empty, 10));//39-48 LONGITUD DEL CAMPO 10
 
                 return sb102.ToString();
             }

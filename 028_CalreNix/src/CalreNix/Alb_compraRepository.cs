@@ -965,7 +965,7 @@ namespace CalreNix
 
             if (doc != null)
             {
-                var lineas = db.Alb_compra_lineas.Where(x => x.Serie == serie && x.Numero == numero).ToList().Select(x => x.Adapt<LineaDocumentoDTO>(MapsterConfigClass.MC_Olds)).ToList();
+                var lineas = db.Alb_compra_lineas.Where(x => x.Serie == serie && x.Numero == numero).ToList().Select(x => x.Adapt<LineaDocumentoDTO>(Aplicacion.MapsterConfigClass.MC_Olds)).ToList();
 
                 var ids = lineas.Select(x => x.Id);
                 var estados = db.V_DocLinEstados.Where(x => ids.Contains(x.Id)).ToList();
@@ -1035,7 +1035,7 @@ namespace CalreNix
 
             foreach (var lin in auxlineas)
             {
-                var linea = lin.lin.Adapt<LineaDocumentoDTO>(MapsterConfigClass.MC_Olds);
+                var linea = lin.lin.Adapt<LineaDocumentoDTO>(Aplicacion.MapsterConfigClass.MC_Olds);
                 linea.SerieTipoDoc = "AC";
                 linea.Fk_centro = lin.Fk_centro;
                 linea.Desc_centro = lin.Desc_centro;

@@ -177,7 +177,7 @@ namespace CalreNix
             string IN = Funciones.GetAggregateListSql(listaSerieNumero.Select(x=>string.Format("{0}/{1}",x.Serie,x.Numero)).ToList(),false, false);
             
             string SQL = string.Format("SELECT {0} AS TipoVenta0Compra1, Serie,Numero,Fk_empresa,Codigo_cliente AS Codigo_persona,Cantidad,\r\nNombre_cliente as Nombre_persona,Acta_m_fecha,Acta_m_rep_vendedor,Acta_m_rep_comprador,Conductor_nombre,Conductor_dni,Nombre_transportista,Matricula,Acta_m_observaciones\r\n" +
-                " FROM AlbaranesVenta WHERE Serie + '/' + CAST(Numero as nvarchar(100)) IN ({1})",(byte)TipuDoc.Venta, IN);
+                " FROM AlbaranesVenta WHERE Serie + '/' + CAST(Numero as nvarchar(100)) IN ({1})",(byte)Globales.VentaCompraEnum.VENTA, IN);
             DataSet ds2 = dataManager.TornaDataSetConsulta(SQL);            
             ds2.Tables[0].TableName = "ActaMuestras";
             return ds2;

@@ -405,7 +405,7 @@ namespace CalreNix {
                           new System.Text.Json.JsonSerializerOptions { ReferenceHandler = System.Text.Json.Serialization.ReferenceHandler.Preserve }
                         );
                         dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Actualizar,
-                            Globales.TipoObjeto.ARTICULO.ToString(), AuditoriaTipoAccion.Modificar, "Guardar" + " artículo " + art.Codigo + " - " + art.Descripcion, "", objAnterior);
+                            Globales.TipoObjeto.Articulo.ToString(), AuditoriaTipoAccion.Modificar, "Guardar" + " artículo " + art.Codigo + " - " + art.Descripcion, "", objAnterior);
                         //comprobamos que existe el proveedor en el articulo
                         if (art.Fk_proveedor_habitual.HasValue()) {
                             var datoProveedor = context.Personas.Any(x => x.Codigo == art.Fk_proveedor_habitual);
@@ -793,18 +793,18 @@ namespace CalreNix {
 
                         if (dto.Tarifa_iva_incluido && ivaArticulo != null) {
                             dto.Pc_iva = ivaArticulo.Pc_iva;                            
-                            dto.Valor_tarifa_venta_final = dto.Valor_tarifa_venta_final + DraveFen.CoopFunciones.Redondear(RedondeoEnum.PRODUCTO, dto.Valor_tarifa_venta_final.ToDecimal() * dto.Pc_iva.ToDecimal() / 100, 6);
+                            dto.Valor_tarifa_venta_final = dto.Valor_tarifa_venta_final + DraveFen.CoopFunciones.Redondear(RedondeoEnum.RedondeoNormal, dto.Valor_tarifa_venta_final.ToDecimal() * dto.Pc_iva.ToDecimal() / 100, 6);
                         }
                         dto.Valor_tarifa_venta_final = dto.Valor_tarifa_venta_final + cond.SumarAntesDeRedondear;
 
                         switch ((Globales.RedondeoTarifasEnum)cond.Redondeo) {
-                            case Globales.RedondeoTarifasEnum.CENTENAS_10CENTS_ARRIBA:
-                                dto.Valor_tarifa_venta_final = DraveFen.CoopFunciones.Redondear(RedondeoEnum.DOS, dto.Valor_tarifa_venta_final.ToDecimal(), 2);
+                            case Globales.RedondeoTarifasEnum.SubirMultipo5:
+                                dto.Valor_tarifa_venta_final = DraveFen.CoopFunciones.Redondear(RedondeoEnum.El5MasCerca2Decimales, dto.Valor_tarifa_venta_final.ToDecimal(), 2);
                                 break;
-                            case Globales.RedondeoTarifasEnum.CENTENAS_10CENTS_MENOS:
-                                dto.Valor_tarifa_venta_final = DraveFen.CoopFunciones.Redondear(RedondeoEnum.REDONDEATE, dto.Valor_tarifa_venta_final.ToDecimal(), 0) - 0.01M;
+                            case Globales.RedondeoTarifasEnum.SubirPunto99:
+                                dto.Valor_tarifa_venta_final = DraveFen.CoopFunciones.Redondear(RedondeoEnum.RedondeoArriba, dto.Valor_tarifa_venta_final.ToDecimal(), 0) - 0.01M;
                                 break;
-                            case Globales.RedondeoTarifasEnum.NINGUNO:
+                            case Globales.RedondeoTarifasEnum.SinRedondeo:
                                 break;
                         }
                         resultado.Add(dto);
@@ -920,7 +920,7 @@ namespace CalreNix {
 
             //Este dataset es para obtener por defecto el estilo en el informe, miraremos nuestro parámetro de precio ivainc, si hay porcentaje de iva
             bool? precioIvainc = (bool?)param.GetType().GetTypeInfo().GetDeclaredProperty(string.Format("Tarifa{0}_iva_incluido", Condicion.NumeroTarifa)).GetValue(param);
-            bool mostrarAgrupaciones = (Condicion.Orden == TipoOrdenInformeArticulos.AGRUPACION || Condicion.Orden == TipoOrdenInformeArticulos.AGRUPACION_DESC);
+            bool mostrarAgrupaciones = (Condicion.Orden == TipoOrdenInformeArticulos.CodigoGrupo_CodigoArticulo || Condicion.Orden == TipoOrdenInformeArticulos.CodigoGrupo_DescripcionArticulo);
             string sqlArticulos = $@"select A.Codigo AS Articulo
 ,CASE WHEN AI.Traduccion IS NULL THEN A.Descripcion ELSE AI.Traduccion END As NombreArticulo
 

@@ -22,9 +22,9 @@ namespace CalreNix
         {
             return db.Articulos_grupos.Any(x => x.Codigo == codigo);
         }
-        public List<ArticulosNombre> GetArticulosPertenecientesAGrupo(int codigo)
+        public List<ArticulosNombreDto> GetArticulosPertenecientesAGrupo(int codigo)
         {
-            return db.Articulos.Where(x => x.Articulos_agrupaciones.Any(y => y.Codigo_grupo == codigo)).Select(x => new ArticulosNombre() { Codigo = x.Codigo, Descripcion = x.Descripcion }).ToList();
+            return db.Articulos.Where(x => x.Articulos_agrupaciones.Any(y => y.Codigo_grupo == codigo)).Select(x => new ArticulosNombreDto() { Codigo = x.Codigo, Descripcion = x.Descripcion }).ToList();
         }
         public VariablesServicio variablesConexion = new VariablesServicio();
         public Articulos_gruposRepository(System.Data.Objects.ObjectContext context, VariablesServicio aux) : base(context) { this.variablesConexion = aux; }

@@ -13,9 +13,9 @@ namespace CalreNix
         public DataManager _dataManager;
         private Entities _db;
 
-        public List<ArticulosNombre> GetArticulosPertenecientesAGrupoComision(short? codigo)
+        public List<ArticulosNombreDto> GetArticulosPertenecientesAGrupoComision(short? codigo)
         {
-            return db.Articulos.Where(x => x.Fk_grupo_comisiones_ventas == codigo || x.Fk_grupo_comisiones_compras == codigo).ToList().Select(x => new ArticulosNombre
+            return db.Articulos.Where(x => x.Fk_grupo_comisiones_ventas == codigo || x.Fk_grupo_comisiones_compras == codigo).ToList().Select(x => new ArticulosNombreDto
             {
                 Codigo = x.Codigo,
                 Descripcion = x.Descripcion

@@ -26,9 +26,9 @@ namespace CalreNix
             return db.Articulos_grupos_dto.Any(x => x.Codigo == codigo);
         }
 
-        public List<ArticulosNombre> GetArticulosPertenecientesAGrupoDto(Int16? codigo) {
+        public List<ArticulosNombreDto> GetArticulosPertenecientesAGrupoDto(Int16? codigo) {
             return db.Articulos.Where(x => (x.Fk_grupo_dto_compras == codigo) || (x.Fk_grupo_dto_ventas == codigo)).
-            Select(x => new ArticulosNombre { Codigo = x.Codigo, Descripcion = x.Descripcion }).ToList();
+            Select(x => new ArticulosNombreDto { Codigo = x.Codigo, Descripcion = x.Descripcion }).ToList();
         }
 
         public VariablesServicio variablesConexion = new VariablesServicio();

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using static CalreNix.Extend.EnumHelper;
 
 namespace CalreNix
 {

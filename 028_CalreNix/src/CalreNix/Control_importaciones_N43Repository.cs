@@ -3,6 +3,7 @@ namespace CalreNix
     using Globales;
     using System;
     using System.Collections.Generic;
+    using System.Data;
     using System.Data.Objects;
     using System.Linq;
     using System.Transactions;

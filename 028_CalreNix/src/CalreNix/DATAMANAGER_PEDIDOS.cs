@@ -109,7 +109,7 @@ namespace CalreNix
                         ps_calidad_copage.Porcentaje = (item.Cantidad_bruta / data_sin_dupl.Sum(x => x.Cantidad_bruta.ToDecimal()) * oneHundred).Round(2);
 
                         ps_calidad_copage.Cantidad = item.Cantidad_bruta;
-                        ps_calidad_copage.Copage = item.Copage;
+                        // Ps_calidad_albs no guarda el copage: la tabla no tiene esa columna.
                         ps_calidad_copage.Precintos = item.Precintos;
                         ps_calidad_copage.Lote = item.Lote;
                         ps_calidad.Ps_calidad_albs.Add(ps_calidad_copage);
@@ -161,7 +161,7 @@ namespace CalreNix
                         // example, verde 1000, so 500 and pr 2000 give 1000 * 500 / 2000 = 250.00.
                         // If there are no copages, or either sum is null, the result is null and
                         // ToDecimal decides the value. A pr of zero throws.
-                        ps_calidad.Cantidad_pelado = ((ps_calidad.Cantidad_verde * cant_total_so) / cant_total_pr).ToDecimal().Round(2);
+                        ps_calidad.Cantidad_pelado = ((decimal?)((ps_calidad.Cantidad_verde * cant_total_so) / cant_total_pr).ToDecimal()).Round(2);
 
                         ps_calidad.Cantidad_muestra = cant_total_si;
                     }

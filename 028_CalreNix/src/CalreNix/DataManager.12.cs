@@ -493,7 +493,7 @@ namespace CalreNix
 
         public string GetSqlEstocTemporalConsultarOValidar(string usuario, List<string> articulos, int? centro)
         {
-            return GetSqlEstocTemporalConsultarOValidar(TipoSerie.TEMPO_SERIE_EST, true, usuario, "", articulos, "", centro, false, null, false);
+            return GetSqlEstocTemporalConsultarOValidar(TipoSerie.NINGUNA, true, usuario, "", articulos, "", centro, false, null, false);
         }
 
         public DataSet GetDatasetConsultaValidaEstoc(TipoSerie TipoTemporal, bool ConsultarTrue_ValidarFalse, string usuario, string almacen, List<string> articulos, string lote, int? centro, bool mostrarEtiquetas, DateTime? AFecha = null, bool Km0Primero = false)

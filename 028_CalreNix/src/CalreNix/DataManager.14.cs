@@ -596,7 +596,7 @@ namespace CalreNix
                                             // on; the last lot used gets only what is still
                                             // pending, so with enough stock the lines total the
                                             // requested quantity.
-                                            frl.Cantidad = lote.Cantidad;
+                                            frl.Cantidad = lote.Cantidad.ToDecimal();
                                             QuedanPorPreparar = QuedanPorPreparar - frl.Cantidad;
                                             Lineas.Add(frl);
                                         }

@@ -281,7 +281,7 @@ namespace CalreNix
         }
 
 
-        private ObjGlobal? RechazoAjusteImportacion(Entities db, int fkCentro, DataTable? tabla, string colAlmacen, string? colEstoc)
+        private ObjGlobal? RechazoAjusteImportacion(Entities db, int fkCentro, DataTable? tabla, string colAlmacen, string? colEstoc = null)
         {
             if (tabla is null || !tabla.Columns.Contains(colAlmacen))
                 return null;

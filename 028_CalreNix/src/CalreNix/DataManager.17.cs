@@ -357,7 +357,7 @@ namespace CalreNix
                         " AND Fecha_inicio<={3}" +
                         " ORDER BY CONVERT(datetime,CONVERT(varchar, ISNULL(Fecha_inicio,Fecha), 103) + ' ' + CONVERT(varchar, ISNULL(Hora_inicio,ISNULL(Fecha_inicio,Fecha)), 108))",
                         Centro,
-                        (byte)EstadoEnVidaOP.Pendiente,
+                        (byte)EstadoOpEnum.Creada,
                         dia.DTSqlServerHoraMin(),
                         dia.DTSqlServerHoraMax()
                         )).ToList())
@@ -427,7 +427,7 @@ namespace CalreNix
             sql.AppendLine("    ON AL.Codigo= L.Fk_almacen");
             sql.AppendLine("    WHERE ISNULL(AL.ubicacion_variable,0)= 1");
             sql.AppendLine("    AND AL.formato_almacen = {0}");
-            sql.AppendLine(string.Format("    AND (C.Estado = {0} OR C.Estado = {1})", (byte)EstadoCopaje.Pendiente, (byte)EstadoCopaje.Parcial));
+            sql.AppendLine(string.Format("    AND (C.Estado = {0} OR C.Estado = {1})", (byte)EstadoCopageEnum.PROPUESTO, (byte)EstadoCopageEnum.VALIDADO));
             sql.AppendLine("    AND L.E_S = 'E')");
             sql.AppendLine("ORDER BY Fecha_ultimo_uso, Codigo");
 

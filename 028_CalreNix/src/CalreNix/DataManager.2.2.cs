@@ -114,7 +114,7 @@ namespace CalreNix
 
             foreach (Plantilla_repartos plantilla in listaPlantillas)
             {
-                var desg = plantilla.Plantilla_repartos_desglose.OrderBy(x => x.Porcentaje).ToList();
+                var desg = dbParam.Plantilla_repartos_desglose.Where(x => x.Fk_plantilla == plantilla.Codigo).OrderBy(x => x.Porcentaje).ToList();
                 decimal[] importes = RepartosCalculo.CalcularImportes(linea.Importe_base.ToDecimal(), desg.Select(x => (decimal)x.Porcentaje).ToList());
                 // creo los repartos
                 for (int i = 0; i < desg.Count; i++)
@@ -144,7 +144,7 @@ namespace CalreNix
 
             foreach (Plantilla_repartos plantilla in listaPlantillas)
             {
-                var desg = plantilla.Plantilla_repartos_desglose.OrderBy(x => x.Porcentaje).ToList();
+                var desg = dbParam.Plantilla_repartos_desglose.Where(x => x.Fk_plantilla == plantilla.Codigo).OrderBy(x => x.Porcentaje).ToList();
                 decimal[] importes = RepartosCalculo.CalcularImportes(linea.Importe_base.ToDecimal(), desg.Select(x => (decimal)x.Porcentaje).ToList());
                 // creo los repartos
                 for (int i = 0; i < desg.Count; i++)
@@ -173,7 +173,7 @@ namespace CalreNix
 
             foreach (Plantilla_repartos plantilla in listaPlantillas)
             {
-                var desg = plantilla.Plantilla_repartos_desglose.OrderBy(x => x.Porcentaje).ToList();
+                var desg = dbParam.Plantilla_repartos_desglose.Where(x => x.Fk_plantilla == plantilla.Codigo).OrderBy(x => x.Porcentaje).ToList();
                 decimal[] importes = RepartosCalculo.CalcularImportes(linea.Importe_base.ToDecimal(), desg.Select(x => (decimal)x.Porcentaje).ToList());
                 // creo los repartos
                 for (int i = 0; i < desg.Count; i++)
@@ -202,7 +202,7 @@ namespace CalreNix
 
             foreach (Plantilla_repartos plantilla in listaPlantillas)
             {
-                var desg = plantilla.Plantilla_repartos_desglose.OrderBy(x => x.Porcentaje).ToList();
+                var desg = dbParam.Plantilla_repartos_desglose.Where(x => x.Fk_plantilla == plantilla.Codigo).OrderBy(x => x.Porcentaje).ToList();
                 decimal[] importes = RepartosCalculo.CalcularImportes(linea.Importe_base.ToDecimal(), desg.Select(x => (decimal)x.Porcentaje).ToList());
                 // creo los repartos
                 for (int i = 0; i < desg.Count; i++)

@@ -175,7 +175,7 @@ namespace CalreNix
                 "                (\r\n                SELECT CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) as Año,CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) as Mes,CAST(datepart(DAY,M.Fecha_hora) as nvarchar) as Dia\r\n                ,SUM(Cantidad) AS Cantidad \r\n                FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n                LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n                LEFT OUTER JOIN V_Personas P ON M.Codigo_persona=P.Codigo\r\n                LEFT OUTER JOIN Lotes ON M.Articulo=LOTES.Fk_articulo AND M.Lote=Lotes.Lote\r\n                INNER JOIN Series_copages SC ON M.SerieTipoDoc='CP' AND M.Serie_tipo_mov=SC.Serie AND SC.Tipo_proceso=1 WHERE E_S_N='E' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.SinEspecificar + ")" +
                 "  AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubconsultaMes +
                 " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel +
-                " AND ( A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Aceite).ToString() + ")" +
+                " AND ( A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.AceiteVirgenExtra + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgen).ToString() + ")" +
                 " group by CAST(datepart(MONTH,M.Fecha_hora) as nvarchar) ,CAST(datepart(DAY,M.Fecha_hora) as nvarchar),CAST(datepart( YEAR,M.Fecha_hora) as nvarchar) \r\n                ) A\r\n                ";
 
             string sqlNuevaObtenidoAceite = queryObtenidoAceite + sqlfechas;
@@ -244,7 +244,7 @@ namespace CalreNix
              WHERE " + " E_S_N='S' AND (LOTES.Tipo_lote IS NULL OR LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.SinEspecificar + ")" +
              "  AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubconsultaMes +
              " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel +
-             " AND ( A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Aceite).ToString() + ")" +
+             " AND ( A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.AceiteVirgenExtra + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgen).ToString() + ")" +
              @"
 			GROUP BY M.SerieTipoDoc,M.SErie_tipo_mov,M.num_movimiento,M.Fecha_hora
 			) M
@@ -310,7 +310,7 @@ namespace CalreNix
                         string sqlsaldoInicial = "SELECT SUM(cantidad) as Cantidad FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo \r\n" +
                                                  "                INNER JOIN Almacenes ON M.Almacen=Almacenes.Codigo\r\n" +
                                                  "                INNER JOIN Centros ON M.Fk_centro=Centros.Codigo\r\n" +
-                                                 "                WHERE Fecha_consolidacion_inventario IS NULL AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + ") " +
+                                                 "                WHERE Fecha_consolidacion_inventario IS NULL AND (A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgenExtra + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgen + " OR A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + ") " +
                                                  " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel + " AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara +
                                                  " AND M.Fecha_hora<=convert(datetime, '" + campañaDto.Fecha_inicio.ToDateTime().AddDays(-1).FechaConHoraMaxima() + "', 103)";
 
@@ -329,7 +329,7 @@ namespace CalreNix
                                                       ")  AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + " AND M.Fecha_hora>=convert(datetime, '" +
                                                         campañaDto.Fecha_inicio.ToDateTime().FechaConHoraMinima() + "', 103)" + "AND M.Fecha_hora<=convert(datetime, '" + fechaFinDT.ToDateTime().FechaConHoraMaxima() + "', 103)" +
                                                         " AND A.Tipo_formato=" + (int)Globales.TipoFormatoArticuloEnum.Granel +
-                                                        " AND ( A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)TipoArticuloLibros.Aceite).ToString() + ")";
+                                                        " AND ( A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.Orujo).ToString() + " OR A.Tipo_articulo_libros=" + ((int)Globales.TipoArticuloLibrosEnum.AceiteVirgenExtra + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgen).ToString() + ")";
 
                         decimal? entradaTotal = db.ExecuteStoreQuery<decimal?>(sqlentradaTotal).FirstOrDefault();
                         if (entradaTotal.HasValue)
@@ -364,7 +364,7 @@ namespace CalreNix
                                 "            LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n" +
                                 "            INNER JOIN V_Personas ON M.Codigo_persona=V_Personas.Codigo\r\n" +
                                 "            WHERE M.E_S_N='S' AND (M.SerieTipoDoc='AV' OR M.SerieTipoDoc='FS') " +
-                                " AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.Orujo + ")" +
+                                " AND (A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgenExtra + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgen + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.Orujo + ")" +
                                 "\r\n            AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubConsulta;
 
                 decimal? anteriorOtras = db.ExecuteStoreQuery<decimal?>(sqlAnteriorOtras).FirstOrDefault();
@@ -385,7 +385,7 @@ namespace CalreNix
                  "            LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n" +
                  "            INNER JOIN V_Personas ON M.Codigo_persona=V_Personas.Codigo\r\n" +
                  "            WHERE M.E_S_N='S' AND (M.SerieTipoDoc='AV' OR M.SerieTipoDoc='FS') " +
-                 " AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.Orujo + ")" +
+                 " AND (A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgenExtra + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgen + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.Orujo + ")" +
                  "\r\n            AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubconsultaMes;
 
                 decimal? MesActualOtras = db.ExecuteStoreQuery<decimal?>(sqlMesActualOtras).FirstOrDefault();
@@ -431,7 +431,7 @@ namespace CalreNix
                  "                LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo \r\n" +
                  "                INNER JOIN V_Personas ON M.Codigo_persona=V_Personas.Codigo\r\n" +
                  "                WHERE M.E_S_N='S' AND (M.SerieTipoDoc='AV' OR M.SerieTipoDoc='FS') " +
-                 " AND (A.Tipo_articulo_libros=" + (int)TipoArticuloLibros.Aceite + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.Orujo + ")" +
+                 " AND (A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgenExtra + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.AceiteVirgen + " OR A.Tipo_articulo_libros=" + (int)Globales.TipoArticuloLibrosEnum.Orujo + ")" +
                  "\r\n                AND Almacenes.Tipo_almacen=" + (int)Globales.TipoAlmacenEnum.Almazara + sqlSubconsultaMes;
 
                 decimal? MesActualOtras = db.ExecuteStoreQuery<decimal?>(sqlMesActualOtras).FirstOrDefault();

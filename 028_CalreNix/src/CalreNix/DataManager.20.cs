@@ -148,8 +148,8 @@ namespace CalreNix
                             lote.Fk_articulo = lin.Articulo;
                             lote.Lote1 = lin.Lote;
                             lote.Fecha_lote = alb.Fecha;
-                            lote.Grado = lin.Alb_liq_lin_param.FirstOrDefault(x => x.Parametro == Convert.ToInt32(Helper.Enumerados.eParametro.grado))?.Valor.ToDecimalNullable();
-                            lote.Tipo_lote = (byte)Helper.Enumerados.eLoteTipo.Cosecha;
+                            lote.Grado = lin.Alb_liq_lin_param.FirstOrDefault(x => x.Parametro == (int)ParametrosAnalisisFijos.Grado)?.Valor.ToDecimalNullable();
+                            lote.Tipo_lote = (byte)TipoLoteEnum.Coop;
 
                             AñadeLotesVariedadesSiNoExisten(lote);
 

@@ -130,7 +130,7 @@ namespace CalreNix
                     entCabeza.Importe_final = entCabeza.Liquidaciones_ivas.Sum(x => x.Importe_final).ToDecimal();
                     // Only retentions of type Despues_del_impuesto count here; the other
                     // retentions are already in Importe_ret_antes_imp on each tax line.
-                    entCabeza.Importe_ret_despues_imp = entCabeza.Liquidaciones_retenciones.Where(x => x.Tipo_aplicacion == (byte)eTipo_Aplicacion.Despues_del_impuesto).Sum(x => x.Importe_retencion);
+                    entCabeza.Importe_ret_despues_imp = entCabeza.Liquidaciones_retenciones.Where(x => x.Tipo_aplicacion == (byte)AntesDespuesImpuestosEnum.DespuesDeImpuestos).Sum(x => x.Importe_retencion);
                     // Overwrites the per-line sum assigned two lines up; the final amount must
                     // subtract retentions applied after tax, so this order has to stay.
                     entCabeza.Importe_final = entCabeza.Importe_imp_incluidos.ToDecimal() - entCabeza.Importe_ret_despues_imp.ToDecimal();
@@ -178,7 +178,7 @@ namespace CalreNix
 
                 // Only customer collections are considered; Id is carried in AuxLong to load the
                 // payment below.
-                strSql = string.Format("SELECT Id as AuxLong, Fk_serie as Serie,Numero FROM Pagos_cuenta WHERE Tipo={0}", (byte)eTipoPagosCuenta.CobroCliente);
+                strSql = string.Format("SELECT Id as AuxLong, Fk_serie as Serie,Numero FROM Pagos_cuenta WHERE Tipo={0}", (byte)TipoPagoCuentaEnum.PagoManualIndependiente);
                 if (cond.FechaInicio.EsFechaValida())
                 {
                     strSql += " AND  Fecha_pago>=" + Funciones.DTSqlServerHoraMin(cond.FechaInicio.ToDateTime());

@@ -335,13 +335,13 @@ AND Alb_compra_lineas.Fk_articulo=A.Fk_articulo";
                                         // A repartition is created for every template returned. If
                                         // both plant1 and plant2 resolve, the line's base amount
                                         // is spread once per template.
-                                        List<Plantilla_repartos_desglose> pdessorted = p.Plantilla_repartos_desglose.OrderBy(x => x.Porcentaje).ToList<Plantilla_repartos_desglose>();
+                                        List<Plantilla_repartos_desglose> pdessorted = db.Plantilla_repartos_desglose.Where(x => x.Fk_plantilla == p.Codigo).OrderBy(x => x.Porcentaje).ToList<Plantilla_repartos_desglose>();
                                         // The lines are sorted by ascending percentage before
                                         // CalcularImportes runs. That keeps importes[j] matched to
                                         // pdessorted[j], with amounts rounded to 2 decimals.
                                         // Changing the order on one side only would give the
                                         // amounts to the wrong cost centres.
-                                        decimal[] importes = RepartosCalculo.CalcularImportes(lin.Importe_base.ToDecimal(), pdessorted.Select(x => (decimal)x.Porcentaje).ToList(), 2, null);
+                                        decimal[] importes = RepartosCalculo.CalcularImportes(lin.Importe_base.ToDecimal(), pdessorted.Select(x => (decimal)x.Porcentaje).ToList(), 2);
 
                                         for (int j = 0; j <= pdessorted.Count - 1; j++)
                                         {
@@ -413,8 +413,8 @@ AND Alb_compra_lineas.Fk_articulo=A.Fk_articulo";
                                 {
                                     foreach (var p in plantillas)
                                     {
-                                        List<Plantilla_repartos_desglose> pdessorted = p.Plantilla_repartos_desglose.OrderBy(x => x.Porcentaje).ToList<Plantilla_repartos_desglose>();
-                                        decimal[] importes = RepartosCalculo.CalcularImportes(lin.Importe_base.ToDecimal(), pdessorted.Select(x => (decimal)x.Porcentaje).ToList(), 2, null);
+                                        List<Plantilla_repartos_desglose> pdessorted = db.Plantilla_repartos_desglose.Where(x => x.Fk_plantilla == p.Codigo).OrderBy(x => x.Porcentaje).ToList<Plantilla_repartos_desglose>();
+                                        decimal[] importes = RepartosCalculo.CalcularImportes(lin.Importe_base.ToDecimal(), pdessorted.Select(x => (decimal)x.Porcentaje).ToList(), 2);
                                         for (int j = 0; j <= pdessorted.Count - 1; j++)
                                         {
                                             var rep = new Fac_compra_repartos();

@@ -187,7 +187,7 @@ namespace CalreNix
                 {
                     if (!listaTodosCodigos.Any(x=>x.Codigo == (prefijo + item) && x.Fk_articulo == item)) {
                         db.ExecuteStoreCommand("INSERT INTO Articulos_codigos_barras(Codigo,Fk_Articulo,Cantidad,Tipo_codigo) VALUES({0},{1},1,{2})",
-                                            prefijo + item, item, (byte)TipoCodigoBarras.Artículo);
+                                            prefijo + item, item, (byte)TipoCodigoBarrasEnum.IdArticulo);
                     }
                 }
 
@@ -235,7 +235,7 @@ namespace CalreNix
                             calidad = new Calidad();
                             calidad.Id = Guid.NewGuid();
                             calidad.Fk_serie = par.Serie_calidad;
-                            calidad.Numero = GetNumeroLibreSeries(calidad.Fk_serie, TipoSerie.AlbaranCalidad);
+                            calidad.Numero = GetNumeroLibreSeries(calidad.Fk_serie, TipoSerie.SERIE_CALIDAD);
                             calidad.SerieTipoDoc = "AC";
                             calidad.SerieTipoMov = albCompraSerieNumero.Serie;
                             calidad.NumeroMov = albCompraSerieNumero.Numero;
@@ -324,6 +324,14 @@ namespace CalreNix
 
 
         /// <summary>
+        /// Valida una fecha nueva (sin fecha original) contra el último cierre de inventario.
+        /// </summary>
+        public ObjGlobal ValidaFechaCierreInventario(DateTime? FechaNueva)
+        {
+            return ValidaFechaCierreInventario(null, FechaNueva);
+        }
+
+        /// <summary>
         /// ValidaFechaCierreInventario.
         /// </summary>
         /// <param name="FechaOriginalBD">Fecha bloqueo inventario.</param>
@@ -348,7 +356,7 @@ namespace CalreNix
             return ret;
         }
 
-        public ObjGlobal FusionActivos(Activos_procesos_dto dto)
+        public ObjGlobal FusionActivos(ActivosProcesosDto dto)
         {
             ObjGlobal ret = new ObjGlobal();
 
@@ -424,7 +432,7 @@ namespace CalreNix
 
         }
 
-        private string EmpresaActivosAJuntar(Activos_procesos_dto dto, Activo destino, out int? empresa)
+        private string EmpresaActivosAJuntar(ActivosProcesosDto dto, Activo destino, out int? empresa)
         {
             List<int?> listaAux = db.Activos.Where(x => dto.ListaActivos.Contains(x.Codigo) && x.Fk_empresa != null).Select(x => x.Fk_empresa).Distinct().ToList();
             if(destino != null && destino.Fk_empresa.HasValue && !listaAux.Contains(destino.Fk_empresa))
@@ -449,7 +457,7 @@ namespace CalreNix
             return null;
         }
 
-        public ObjGlobal PasoEnCursoAActivo(Activos_procesos_dto dto)
+        public ObjGlobal PasoEnCursoAActivo(ActivosProcesosDto dto)
         {
             ObjGlobal ret = new ObjGlobal();
 

@@ -44,7 +44,7 @@ namespace CalreNix
                         throw new Exception("Falta entrar en parámetros una serie habitual de calidad");
                     }
                     //Numero
-                    calidad.Numero = GetNumeroLibreSeries(calidad.Fk_serie, TipoSerie.CalidadCompras, null);
+                    calidad.Numero = GetNumeroLibreSeries(calidad.Fk_serie, TipoSerie.SERIE_CALIDAD, null);
                     while (db.Calidad.Any(x => x.Fk_serie == calidad.Fk_serie && x.Numero == calidad.Numero))
                     {
                         calidad.Numero += 1;

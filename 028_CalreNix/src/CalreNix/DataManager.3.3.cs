@@ -49,7 +49,7 @@ namespace CalreNix
                         // Company order: the delivery note's company, then the centre's usual
                         // company, then the company proposed by the series. If all three are null
                         // the whole batch rolls back.
-                        doc.Fk_empresa = item.Key.Empresa ?? cen?.Fk_empresa_habitual ?? SeriesSql.EmpresaPropuesta(db, "Series_albaranes_venta", "Fk_empresa_habitual");
+                        doc.Fk_empresa = item.Key.Empresa ?? cen?.Fk_empresa_habitual ?? SeriesSql.EmpresaPropuesta(db, "Series_albaranes_venta", "Fk_empresa_habitual", null);
                         if (doc.Fk_empresa == null)
                             throw new Exception("No se puede generar el documento de transporte sin empresa: los albaranes seleccionados no tienen empresa. Indique la empresa en los albaranes o la empresa habitual del centro.");
 

@@ -36,7 +36,7 @@ namespace CalreNix
 
                     var tipoReparto = (TipoRepartoCantidadesEnum)obj.string1.ToByte();
 
-                    if (tipoReparto == TipoRepartoCantidadesEnum.ReperciucionEnLineaActual)
+                    if (tipoReparto == TipoRepartoCantidadesEnum.RepartirCantidades)
                     {
                         // The part and parameter children are loaded so that cloning the line
                         // carries them into every new line.
@@ -146,7 +146,7 @@ namespace CalreNix
                                     Fecha_lote = albaran.Fecha,
                                     Fk_articulo = destino.Articulo,
                                     Lote1 = nuevaLinea.Lote,
-                                    Grado = nuevaLinea.Alb_liq_lin_param.FirstOrDefault(x => x.Parametro == Convert.ToInt16(ALBARAN_LINEA_PARAMETROS_LIQUIDACION_ENUM.GRADO))?.Valor.ToDecimalNullable(),
+                                    Grado = nuevaLinea.Alb_liq_lin_param.FirstOrDefault(x => x.Parametro == Convert.ToInt16(BelteFen.ParametrosAnalisisFijos.Grado))?.Valor.ToDecimalNullable(),
                                     Km0 = nuevaLinea.Km0,
                                     Tipo_lote = (byte)Globales.TipoLoteEnum.Coop
                                 };
@@ -166,7 +166,7 @@ namespace CalreNix
                     }
 
 
-                    if (tipoReparto == TipoRepartoCantidadesEnum.ModificarPrecioEnLineaActual)
+                    if (tipoReparto == TipoRepartoCantidadesEnum.ModificarPrecios)
                     {
                         var albaran = db.Alb_liq.Include("Alb_liq_lin").FirstOrDefault(x => (x.Serie == serie && x.Numero == numero));
                         if (albaran == null)

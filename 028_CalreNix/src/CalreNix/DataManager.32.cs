@@ -356,7 +356,7 @@ namespace CalreNix
         /// <summary>
         /// Actualiza las ops pasadas en la lista
         /// </summary>
-        public ObjGlobal OP_ACTUALIZA_OPS_CON_PLANIFICACION(List<DTO_Op_planificacion> lista)
+        public ObjGlobal OP_ACTUALIZA_OPS_CON_PLANIFICACION(List<OpPlanificacionDto> lista)
         {
             using (var scope = new TransactionScope())
             {

@@ -159,7 +159,7 @@ namespace CalreNix
                 if (cond.ListCentros.Any())
                 { sql = sql + " AND Op.fk_centro IN " + cond.ListCentros.GetAggregateListSql(true); }
 
-                List<DTO_Op_planificacion> lst = db.ExecuteStoreQuery<DTO_Op_planificacion>(sql).ToList();
+                List<OpPlanificacionDto> lst = db.ExecuteStoreQuery<OpPlanificacionDto>(sql).ToList();
 
                 resultado.Estado = true;
                 resultado.Serializa(lst);

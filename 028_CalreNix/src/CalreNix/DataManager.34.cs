@@ -121,7 +121,7 @@ namespace CalreNix
                 sql2 += " WHERE Serie + '-'+ CAST(Numero as nvarchar) IN" +_listSerieNumero.Select(x=>x.Serie+"-"+ x.Numero).ToList().GetAggregateListSql();
                 
                 db.ExecuteStoreCommand(sql2);
-                Auditoria_Insertar(_dt, Variables.UsuarioApp, BelteFen.AuditoriaTipoProcesoEnum.Integración_Emisión, Globales.TipoObjeto.TarifaArticuloAlbaranVenta.ToString(), BelteFen.AuditoriaTipoAccion.Otros, "Exportación SAGE"
+                Auditoria_Insertar(_dt, Variables.UsuarioApp, BelteFen.AuditoriaTipoProcesoEnum.Integración_Emisión, Globales.TipoObjeto.Alb_venta.ToString(), BelteFen.AuditoriaTipoAccion.Otros, "Exportación SAGE"
                  , _listSerieNumero.Select(x => x.Serie + "-" + x.Numero).ToList().GetAggregateListSql(quitarComillas: false)
                  );
                 objRet.Estado = true;
@@ -173,7 +173,7 @@ namespace CalreNix
                 sql2 += " WHERE Serie + '-'+ CAST(Numero as nvarchar) IN" + _listSerieNumero.Select(x => x.Serie + "-" + x.Numero).ToList().GetAggregateListSql();
 
                 db.ExecuteStoreCommand(sql2);
-                Auditoria_Insertar(_dt, Variables.UsuarioApp, BelteFen.AuditoriaTipoProcesoEnum.Integración_Emisión, Globales.TipoObjeto.PcPlanProgramacioCambios.ToString(), BelteFen.AuditoriaTipoAccion.Otros, "Exportación SAGE"
+                Auditoria_Insertar(_dt, Variables.UsuarioApp, BelteFen.AuditoriaTipoProcesoEnum.Integración_Emisión, Globales.TipoObjeto.Facturas_venta.ToString(), BelteFen.AuditoriaTipoAccion.Otros, "Exportación SAGE"
                  , _listSerieNumero.Select(x => x.Serie + "-" + x.Numero).ToList().GetAggregateListSql(quitarComillas: false)
                  );
                 objRet.Estado = true;

@@ -326,7 +326,7 @@ WHERE S.Tipo_seccion='AL'";
                             FROM Copages_lineas CL
                             INNER JOIN Copages C ON Cl.Fk_cabecera=C.Id
                             WHERE C.Fk_serie='{1}' AND C.Numero={2}  AND CL.E_S='E'",
-                            rendMedio.DecimalSqlServer(), TextoSql(itGrup.Key.Serie), itGrup.Key.Numero);
+                            Funciones.DecimalSqlServer(rendMedio), TextoSql(itGrup.Key.Serie), itGrup.Key.Numero);
 
                         db.ExecuteStoreCommand(Sql);
                         // The same average is also stored on the entry lots, so the recursion
@@ -337,7 +337,7 @@ WHERE S.Tipo_seccion='AL'";
                         INNER JOIN Copages C ON Cl.Fk_cabecera=C.Id
                         INNER JOIN Lotes L ON CL.Fk_articulo=L.Fk_articulo AND CL.Lote=L.Lote
                          WHERE C.Fk_serie='{1}' AND C.Numero={2}  AND CL.E_S='E'
-                        ", rendMedio.DecimalSqlServer(), TextoSql(itGrup.Key.Serie), itGrup.Key.Numero);
+                        ", Funciones.DecimalSqlServer(rendMedio), TextoSql(itGrup.Key.Serie), itGrup.Key.Numero);
                         db.ExecuteStoreCommand(Sql);
                     }
                 }

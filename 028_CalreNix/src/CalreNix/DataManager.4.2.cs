@@ -7,7 +7,6 @@ using BelteFen;
 using System.Runtime.Serialization.Json;
 using Globales;
 using System.Data.Entity;
-using static CalreNix.Auditoria_lineasRepository;
 
 namespace CalreNix
 {
@@ -230,9 +229,9 @@ namespace CalreNix
         {
             switch (tipo)
             {
-                case TipoObjeto.Albaran_compra:
+                case TipoObjeto.Alb_compra:
                     return null;
-                case TipoObjeto.Facturas_compra:
+                case TipoObjeto.Fac_compra:
                     Fac_compraRepository Fcorep = new Fac_compraRepository(db, Variables);
                     return Fcorep.Fecha_impresion_update(Serie, Numero, fecha);
                 case TipoObjeto.Facturas_venta:
@@ -247,9 +246,9 @@ namespace CalreNix
         {
             switch (tipo)
             {
-                case TipoObjeto.Albaran_compra:
+                case TipoObjeto.Alb_compra:
                     return false;
-                case TipoObjeto.Facturas_compra:
+                case TipoObjeto.Fac_compra:
                     Fac_compraRepository Fcorep = new Fac_compraRepository(db, Variables);
                     return Fcorep.Fecha_impresion_existe(Serie, Numero);
                 case TipoObjeto.Facturas_venta:

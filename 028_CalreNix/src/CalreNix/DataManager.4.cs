@@ -6,7 +6,6 @@ using System.Data.Entity.Core.Objects;
 using System.Linq;
 using static Globales.Constantes;
 using static Globales.Funciones;
-using static Globales.SqlFuncionesDTOs.ClasesSqlsite.LibrosAceite;
 
 
 namespace CalreNix

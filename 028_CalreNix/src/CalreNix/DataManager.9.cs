@@ -50,7 +50,7 @@ namespace CalreNix
                     case BelteFen.TipoSerie.SERIE_ALBARAN_COMPRA:
                         numero = (db.Alb_compra.Any(x => x.Serie == serie)) ? db.Alb_compra.Where(x => x.Serie == serie).Max(x => x.Numero) + 1 : 1;
                         return numero;
-                    case BelteFen.TipoSerie.libro:
+                    case BelteFen.TipoSerie.LIBROS_REG_FACTURAS:
                         // Numbered by a shared counter that looks across both settlements and
                         // purchase invoices, not by a single table.
                         return this.LibroYOrden_GetUltimoNumero_EnLiqsOEnFacCompra(serie);
@@ -296,9 +296,9 @@ ON E.Centro=R.Centro AND E.Almacen=R.Almacen AND E.Articulo=R.Articulo AND E.Lot
             if (hay_plantilla2)
                 codigos.Add(plantilla2.ToShort());
 
-            // The eager Include loads the breakdowns in the same query, so they are already
-            // present when the list is used.
-            return db.Plantilla_repartos.Include("Plantilla_repartos_desglose").Where(x => codigos.Contains(x.Codigo)).ToList();
+            // The model holds no relation from a template to its breakdown lines; callers read
+            // them from Plantilla_repartos_desglose by Fk_plantilla.
+            return db.Plantilla_repartos.Where(x => codigos.Contains(x.Codigo)).ToList();
         }
 
 

@@ -401,7 +401,7 @@ SELECT L.Id_Cierre,[1],[2],[3],[12],[17]  FROM
         /// Writes one audit row and saves it at once. The result's Estado reports success. On
         /// failure the exception is logged and attached to the result rather than rethrown.
         /// </summary>
-        public ObjGlobal Auditoria_Insertar(DateTime fecha, string usuario, AuditoriaTipoProcesoEnum tipoProceso, string tipoObjeto, AuditoriaTipoAccion tipoAccion, string Descripcion, string observaciones, string objetoJson,
+        public ObjGlobal Auditoria_Insertar(DateTime fecha, string usuario, AuditoriaTipoProcesoEnum tipoProceso, string tipoObjeto, AuditoriaTipoAccion tipoAccion, string Descripcion, string observaciones = null, string objetoJson = null,
            string serieTipoDoc = null, string serie = null, long? numero = null, string articulo = null)
         {
             ObjGlobal oG = new ObjGlobal();

@@ -60,7 +60,7 @@ namespace CalreNix
                                                        DateTime.Now,
                                                        variablesConexion.UsuarioApp,
                                                        AuditoriaTipoProcesoEnum.Articulos,
-                                                       TipoObjeto.FT_Articulos.ToString(),
+                                                       TipoObjeto.FT_articulos.ToString(),
                                                        (diff.IsNew ? AuditoriaTipoAccion.Insertar
                                                                                 : AuditoriaTipoAccion.Actualizar),
                                                        diff.Descripcion,
@@ -150,7 +150,7 @@ namespace CalreNix
                                                    DateTime.Now,
                                                    variablesConexion.UsuarioApp,
                                                    AuditoriaTipoProcesoEnum.Articulos,
-                                                   Globales.TipoObjeto.FT_Articulos.ToString(),
+                                                   Globales.TipoObjeto.FT_articulos.ToString(),
                                                    AuditoriaTipoAccion.Eliminar,
                                                    FT_articulosAuditoria.Truncate(
                                                                                    "Eliminar ficha técnica " +obj.Codigo_FT + " - " + snapshot.Descripcion,

@@ -21,14 +21,14 @@ namespace CalreNix
             var fechaActual2 = listCondiciones[0].FechaFin.ToDateTime();
             List<ClaseDataSetAbcVentas> listaAbcVentas = new List<ClaseDataSetAbcVentas>();
             var sql = "";
-            TipoObjeto tipoFactura = TipoObjeto.Factura_Compra;
+            TipoObjeto tipoFactura = TipoObjeto.Fac_compra;
             switch (tipoAbcAlbaranesOFacturas)
             {
                 case TipoAbcAlbaranesOFacturas.Facturas:
-                    tipoFactura = TipoObjeto.Factura_Compra;
+                    tipoFactura = TipoObjeto.Fac_compra;
                     break;
                 case TipoAbcAlbaranesOFacturas.Albaranes:
-                    tipoFactura = TipoObjeto.Albaran_comp;
+                    tipoFactura = TipoObjeto.Alb_compra;
                     break;
             }               
      
@@ -36,7 +36,7 @@ namespace CalreNix
             if (incluirPrevisiones)
             {
                 //PERIODO 1 - Previsiones Cargas
-                sql = GenerateSqlFilterPorGrupoArticuloMes_NUEVO(listCondiciones, TipoObjeto.PrevisionesCargaCompra, fechaActual1, fechaActual2);
+                sql = GenerateSqlFilterPorGrupoArticuloMes_NUEVO(listCondiciones, TipoObjeto.Previsione, fechaActual1, fechaActual2);
                 var listaPeriodo1Aux = db.ExecuteStoreQuery<AbcVentasGrupoArticuloPersonaMes>(sql).ToList();
                 if (listaPeriodo1Aux.Any())
                     AñadeDatosAColumnaAbcVentasGrupoMes(ref listaAbcVentas, listaPeriodo1Aux, 1);
@@ -232,7 +232,7 @@ namespace CalreNix
                     Condition += Sbseries.ToString();
                 }
                 //Iva
-                if (selectIva && tipoTabla != TipoObjeto.PrevisionesCargaCompra)
+                if (selectIva && tipoTabla != TipoObjeto.Previsione)
                 {
                     var sbIva = new StringBuilder();
                     foreach (var iva in cond.ListIvas)
@@ -302,10 +302,10 @@ namespace CalreNix
             var tipoDetalle = "V_ComprasFacCompraLineas";
             switch (tipoTabla)
             {
-                case TipoObjeto.Albaran_comp:
+                case TipoObjeto.Alb_compra:
                     tipoDetalle = "V_ComprasAlbCompraLineas";
                     break;
-                case TipoObjeto.PrevisionesCargaCompra:
+                case TipoObjeto.Previsione:
                     tipoDetalle = "V_ComprasPrevisionesLineas";
                     break;
             }

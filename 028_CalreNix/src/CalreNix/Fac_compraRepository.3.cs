@@ -41,7 +41,7 @@ namespace CalreNix
             #region Previsiones
             if (incluirPrevisiones)
             {
-                sql = GenerateSqlFilterPorGrupoPersonaMes_NUEVO(listCondiciones, TipoObjeto.Previsiones, fechaInicio: fechaPeriodo1Inicio, fechaFin: fechaPeriodo1Fin);
+                sql = GenerateSqlFilterPorGrupoPersonaMes_NUEVO(listCondiciones, TipoObjeto.Previsione, fechaInicio: fechaPeriodo1Inicio, fechaFin: fechaPeriodo1Fin);
 
                 ListaVentasGrupoPersonaMes = db.ExecuteStoreQuery<AbcVentasGrupoArticuloPersonaMes>(sql).ToList();
 
@@ -181,7 +181,7 @@ namespace CalreNix
                 case TipoObjeto.Alb_compra:
                     SqlFiltrosInicio = "V_ComprasAlbCompraLineas";
                     break;
-                case TipoObjeto.Previsiones:
+                case TipoObjeto.Previsione:
                     SqlFiltrosInicio = "V_ComprasPrevisionesLineas";
                     break;
             }
@@ -254,7 +254,7 @@ namespace CalreNix
             #region Previsiones
             if (incluirPrevisiones)
             {
-                sql = GenerateSqlFilterPorArticuloPersona_NUEVO(listCondiciones, TipoObjeto.Previsiones,
+                sql = GenerateSqlFilterPorArticuloPersona_NUEVO(listCondiciones, TipoObjeto.Previsione,
                                                                 fechaInicio: fechaPeriodo1Inicio, fechaFin: fechaPeriodo1Fin);
 
                 ListaVentasArticuloPersona = db.ExecuteStoreQuery<AbcVentasArticuloPersona>(sql).ToList();
@@ -349,14 +349,14 @@ namespace CalreNix
 
             switch (tipoAbc)
             {
-                case TipoAbcVentas.Articulo:
+                case TipoAbcVentas.Articulo_Persona:
                     dataTableCategoria.TableName = "Grupo1";
                     dataSet.Tables.Add(dataTableCategoria);
 
                     dataTablePersona.TableName = "Grupo2";
                     dataSet.Tables.Add(dataTablePersona);
                     break;
-                case TipoAbcVentas.Cliente:
+                case TipoAbcVentas.Persona_articulo:
                     dataTableCategoria.TableName = "Grupo2";
                     dataSet.Tables.Add(dataTableCategoria);
 

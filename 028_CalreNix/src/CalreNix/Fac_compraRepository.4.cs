@@ -18,9 +18,9 @@ namespace CalreNix
             List<AbcVentasArticuloPersona> Valores = new List<AbcVentasArticuloPersona>();
             switch (tipoAbc)
             {
-                case TipoAbcVentas.Articulo:
+                case TipoAbcVentas.Articulo_Persona:
                     Valores = ListaValores.OrderBy(x => x.CodigoArticulo).ToList(); break;
-                case TipoAbcVentas.Cliente:
+                case TipoAbcVentas.Persona_articulo:
                     Valores = ListaValores.OrderBy(x => x.CodigoPersona).ToList(); break;
 
             }
@@ -29,7 +29,7 @@ namespace CalreNix
                 ClaseDataSetAbcVentas Lin = new ClaseDataSetAbcVentas();
                 switch (tipoAbc)
                 {
-                    case TipoAbcVentas.Articulo:
+                    case TipoAbcVentas.Articulo_Persona:
                         Lin = Lista.FirstOrDefault(x => x.Codigo_g1 == lin.CodigoArticulo.ToString() && x.Codigo_g2 == lin.CodigoPersona); if (Lin == null)
                         {
                             Lin = new ClaseDataSetAbcVentas();
@@ -40,7 +40,7 @@ namespace CalreNix
                             Lista.Add(Lin);
                         }
                         break;
-                    case TipoAbcVentas.Cliente:
+                    case TipoAbcVentas.Persona_articulo:
                         Lin = Lista.FirstOrDefault(x => x.Codigo_g1 == lin.CodigoPersona.ToString() && x.Codigo_g2 == lin.CodigoArticulo);
                         if (Lin == null)
                         {
@@ -92,11 +92,11 @@ namespace CalreNix
             switch (tipoTabla)
             {
                 case TipoObjeto.Alb_compra: campoTabla = "V_ComprasAlbCompraLineas"; break;
-                case TipoObjeto.Prevision: campoTabla = "V_ComprasPrevisionesLineas"; break;
+                case TipoObjeto.Previsione: campoTabla = "V_ComprasPrevisionesLineas"; break;
             }
 
             string str = @"select L.Fk_articulo as CodigoArticulo,A.Descripcion as NombreArticulo,L.Codigo_persona as CodigoPersona,PN.NombreCompleto as NombrePersona,
-                    SUM(L.Cantidad) as Cantidad," + SqlCamposQuilosLitros_NUEVO(ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados.ToBool(), "L");
+                    SUM(L.Cantidad) as Cantidad," + SqlCamposQuilosLitros_NUEVO((ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados).ToBool(), "L");
             if (numTarifa == null)
                 str += ",SUM(L.Importe_neto) as Importe";
             else
@@ -125,16 +125,16 @@ namespace CalreNix
             List<ClaseDataSetAbcVentas> ListaDataSet = new List<ClaseDataSetAbcVentas>();
 
             string str = "";
-            TipoObjeto tipoTabla = TipoObjeto.Facturas;
+            TipoObjeto tipoTabla = TipoObjeto.Fac_compra;
             switch (tipoAbcAlbaranesOFacturas)
             {
-                case TipoAbcAlbaranesOFacturas.Facturas: tipoTabla = TipoObjeto.Facturas; break;
+                case TipoAbcAlbaranesOFacturas.Facturas: tipoTabla = TipoObjeto.Fac_compra; break;
                 case TipoAbcAlbaranesOFacturas.Albaranes: tipoTabla = TipoObjeto.Alb_compra; break;
             }
             if (incluirPrevisiones)
             {
                 //Primero los datos de las previsiones (columna 1)
-                str = GenerateSqlFilterPorRepresentantePersonaORepresentanteArticulo_NUEVO(listCondiciones, tipoAbc, TipoObjeto.Prevision,
+                str = GenerateSqlFilterPorRepresentantePersonaORepresentanteArticulo_NUEVO(listCondiciones, tipoAbc, TipoObjeto.Previsione,
                     FechaInicio, FechaFin);
                 Lista = db.ExecuteStoreQuery<AbcVentasGenerico>(str).ToList();
                 if (Lista.Any())
@@ -274,7 +274,7 @@ namespace CalreNix
             switch (tipoTabla)
             {
                 case TipoObjeto.Alb_compra: campoTabla = "V_ComprasAlbCompraLineas"; break;
-                case TipoObjeto.Prevision: campoTabla = "V_ComprasPrevisionesLineas"; break;
+                case TipoObjeto.Previsione: campoTabla = "V_ComprasPrevisionesLineas"; break;
             }
 
             string str = "";
@@ -282,7 +282,7 @@ namespace CalreNix
             {
                 case TipoAbcVentas.Representante_persona:
                     str = @"select L.Representante1 as Codigo_g1,RN.NombreCompleto as Nombre_g1,L.Codigo_persona as Codigo_g2,PN.NombreCompleto as Nombre_g2,
-                                SUM(ISNULL(L.Cantidad,0)) as Unidades, SUM(ISNULL(L.Importe_neto,0)) as Importe ," + SqlCamposQuilosLitros_NUEVO(ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados.ToBool(), "L") + @"
+                                SUM(ISNULL(L.Cantidad,0)) as Unidades, SUM(ISNULL(L.Importe_neto,0)) as Importe ," + SqlCamposQuilosLitros_NUEVO((ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados).ToBool(), "L") + @"
                                 ,CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos
                                 FROM " + campoTabla + @" L 
                                 INNER JOIN Articulos A ON L.Fk_articulo=A.Codigo

@@ -38,7 +38,7 @@ namespace CalreNix
             {
                 // Forecasts use the period 1 dates and take column 1, which pushes the real
                 // periods one column to the right.
-                sql = GenerateSqlFilterPorCuentasContables_NUEVO(listCondiciones, TipoObjeto.Cli_previsiones_factura, fecIni, fecFin);
+                sql = GenerateSqlFilterPorCuentasContables_NUEVO(listCondiciones, TipoObjeto.Previsione, fecIni, fecFin);
                 listAbc = db.ExecuteStoreQuery<AbcVentasGenerico>(sql).ToList();
                 if (listAbc.Any())
                     AñadeDatosAColumnaAbcVentasGenerico(ref listDataSetAbcVentas, listAbc, 1);
@@ -131,7 +131,7 @@ namespace CalreNix
                     tablaLineas = "V_ComprasAlbCompraLineas";
                     break;
 
-                case TipoObjeto.Cli_previsiones_factura:
+                case TipoObjeto.Previsione:
                     tablaLineas = "V_ComprasPrevisionesLineas";
                     break;
             }
@@ -184,7 +184,7 @@ namespace CalreNix
 
             if (incluirPrevisiones)
             {
-                sql = GenerateSqlFilterPorRepartosCuentasContables_NUEVO(listCondiciones, TipoObjeto.Cli_previsiones_factura, fecIni, fecFin);
+                sql = GenerateSqlFilterPorRepartosCuentasContables_NUEVO(listCondiciones, TipoObjeto.Previsione, fecIni, fecFin);
                 listAbc = db.ExecuteStoreQuery<AbcVentasGenerico>(sql).ToList();
                 if (listAbc.Any())
                     AñadeDatosAColumnaAbcVentasGenerico(ref listDataSetAbcVentas, listAbc, 1);
@@ -267,7 +267,7 @@ namespace CalreNix
                     tablaLineas = "V_ComprasAlbCompraLineas";
                     break;
 
-                case TipoObjeto.Cli_previsiones_factura:
+                case TipoObjeto.Previsione:
                     tablaLineas = "V_ComprasPrevisionesLineas";
                     break;
             }

@@ -8,7 +8,6 @@ using System.Data.Entity;
 using log4net;
 using System.Transactions;
 using System.Data;
-using static Globales.VarConfTrabajoExtensores;
 
 namespace CalreNix
 {

@@ -561,7 +561,7 @@ namespace CalreNix
                 if (repartos.Any())
                 {
                     var understood = BelteFen.RepartosCalculo.CalcularImportes(
-                        nueva.Importe_base.ToDecimal(), repartos.Select(x=>(decimal) x.Porcentaje.GetValueOrDefault(0)).ToList(), 2, null
+                        nueva.Importe_base.ToDecimal(), repartos.Select(x=>(decimal) x.Porcentaje.GetValueOrDefault(0)).ToList(), 2
                     );
 
                     for (int i = 0; i < repartos.Count; i++)
@@ -588,8 +588,8 @@ namespace CalreNix
                         var plntRev = this.dataManager.GetPlantillasRepartoLinea(db, linea_factura_tpv.Fk_articulo, nueva.Fk_cuenta_contable, obj.Fk_centro, obj.Fecha_hora);
                         foreach (var planti in plntRev)
                         {
-                            var plantiD = planti.Plantilla_repartos_desglose.OrderBy(x => x.Porcentaje).ToList();
-                            var understood = BelteFen.RepartosCalculo.CalcularImportes(nueva.Importe_base.ToDecimal(), plantiD.Select(x => (decimal)x.Porcentaje).ToList(), 2, null);
+                            var plantiD = db.Plantilla_repartos_desglose.Where(x => x.Fk_plantilla == planti.Codigo).OrderBy(x => x.Porcentaje).ToList();
+                            var understood = BelteFen.RepartosCalculo.CalcularImportes(nueva.Importe_base.ToDecimal(), plantiD.Select(x => (decimal)x.Porcentaje).ToList(), 2);
                             for (int i = 0; i < plantiD.Count; i++)
                             {
                                 var newRepTpv = new Alb_venta_repartos
@@ -611,7 +611,7 @@ namespace CalreNix
 
                 if (linea_factura_tpv.Lote.HasValue() &&
                     (linea_factura_tpv.Fk_almacen.HasValue() ||
-                     art.Seleccion_lotes_tpv == (byte)Seleccion_lotes_tpv_enum.Automatico ||
+                     art.Seleccion_lotes_tpv == (byte)TipoSeleccionLotesEnum.Fifo ||
                      linea_factura_tpv.Cantidad < 0))
                 {
                     Alb_venta_lineas_lotes newLote = new Alb_venta_lineas_lotes() { Id = Guid.NewGuid() };
@@ -1295,7 +1295,7 @@ namespace CalreNix
 
             if (linea.Tipo_calculo_dto1.ToInt() == 0 && linea.Valor_dto1.ToDecimal() > 0)
             {
-                linea.Valor_dto1 = DraveFen.CoopFunciones.Redondear(BelteFen.RedondeoEnum.Redondear, (linea.Valor_dto1.ToDecimal() / cantidadAnterior.ToDecimal() * linea.Cantidad.ToDecimal()), 2);
+                linea.Valor_dto1 = DraveFen.CoopFunciones.Redondear(BelteFen.RedondeoEnum.RedondeoNormal, (linea.Valor_dto1.ToDecimal() / cantidadAnterior.ToDecimal() * linea.Cantidad.ToDecimal()), 2);
                 linea.Importe_dto1 = linea.Valor_dto1;
             }
         }
@@ -1309,11 +1309,11 @@ namespace CalreNix
             {
                 linea = obj.Facturas_simpl_lineas[i];
                 Articulo art = articulos.First(x => x.Codigo == linea.Fk_articulo);
-                if (art.Seleccion_lotes_tpv != (byte)Seleccion_lotes_tpv_enum.Manual)
+                if (art.Seleccion_lotes_tpv != (byte)TipoSeleccionLotesEnum.Manual)
                 {
                     if (linea.Lote.IsNullOrEmptyOrWhiteSpace() || linea.Fk_almacen.IsNullOrEmptyOrWhiteSpace())
                     {
-                        if (art == null || art.Seleccion_lotes_tpv == null || art.Seleccion_lotes_tpv == (byte)Seleccion_lotes_tpv_enum.SinSeleccion)
+                        if (art == null || art.Seleccion_lotes_tpv == null || art.Seleccion_lotes_tpv == (byte)TipoSeleccionLotesEnum.SinLote)
                         {
                             linea.Lote = art.Lote_por_defecto_compras.HasValue() ? art.Lote_por_defecto_compras : LoteDefecto;
                             linea.Fk_almacen = obj.Aux_AlmacenPorDefectoTpv_PorPC;
@@ -1420,7 +1420,7 @@ namespace CalreNix
                             }
                         }
                     }
-                    if ((art?.Seleccion_lotes_tpv).ToInt() != (int)Seleccion_lotes_tpv_enum.Manual)
+                    if ((art?.Seleccion_lotes_tpv).ToInt() != (int)TipoSeleccionLotesEnum.Manual)
                     {
                         if (linea.Fk_almacen == null)
                         {

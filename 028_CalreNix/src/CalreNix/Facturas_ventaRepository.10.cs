@@ -9,6 +9,7 @@ using System.Transactions;
 using System.Data.Entity.Infrastructure;
 using System.Linq.Expressions;
 using System.Text.Json;
+using Globales;
 
 namespace CalreNix
 {
@@ -124,7 +125,7 @@ namespace CalreNix
                 // can compare the saved client and fiscal block with the incoming one. ipr is null
                 // for a new invoice.
                 var aux = db.Facturas_venta.Where(x => x.Serie == obj.Serie && x.Numero == obj.Numero);
-                var ipr = aux.Select(x => new bv<String, String, String, String, Int16?>(x.Codigo_cliente, x.Fiscal_identificacion, x.Fiscal_direccion, x.Fiscal_municipio, x.Fiscal_fk_pais)).FirstOrDefault();
+                var ipr = aux.Select(x => new { x.Codigo_cliente, x.Fiscal_identificacion, x.Fiscal_direccion, x.Fiscal_municipio, x.Fiscal_fk_pais }).FirstOrDefault();
                 string errorDir = DireccionFiscalObligatoriaWcf.Valida(db, obj, obj.Codigo_cliente,
                     ipr != null,
                     ipr?.Codigo_cliente,

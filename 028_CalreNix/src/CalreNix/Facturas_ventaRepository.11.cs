@@ -130,7 +130,7 @@ namespace CalreNix
                     // Lines are read only for the document numbers just returned. An empty header
                     // list gives an empty Contains list, so no lines match and nothing from this
                     // block survives the final filter.
-                    lineasRes = lineas.Select(Globales.Funciones.V_DocLinEstadoAlb).ToList();
+                    lineasRes = lineas.Select(FuncionesDocumentosEstado.V_DocLinEstadoAlb).ToList();
                     
 
                     //a documentos
@@ -139,7 +139,7 @@ namespace CalreNix
                     {
                         // The mapped header supplies the NumeroDoc and Serie that its lines are
                         // matched on below.
-                        Globales.DocumentosEstado doc = Globales.Funciones.V_AlbVentaEstado(x);
+                        Globales.DocumentosEstado doc = FuncionesDocumentosEstado.V_AlbVentaEstado(x);
                         // Matching uses both number and series, because the line query filters by
                         // series only when one is given, so lines of equal numbers from other
                         // series can come back. This scans every line for every document.
@@ -225,14 +225,14 @@ namespace CalreNix
                     .ToList();
 
                     
-                    lineasRes = lineas.Select(Globales.Funciones.V_DocLinEstadoPed).ToList();
+                    lineasRes = lineas.Select(FuncionesDocumentosEstado.V_DocLinEstadoPed).ToList();
                     
 
                     //a documentos
                     //Asignación lineas a documentos
                     List<Globales.DocumentosEstado> res2 = pedidos2.Select(x =>
                     {
-                        Globales.DocumentosEstado doc = Globales.Funciones.V_PedVentaEstado(x);
+                        Globales.DocumentosEstado doc = FuncionesDocumentosEstado.V_PedVentaEstado(x);
                         doc.Lineas = lineasRes.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
@@ -312,13 +312,13 @@ namespace CalreNix
                     .ToList();
 
                     
-                    lineasRes = lineas.Select(Globales.Funciones.V_DocLinEstadoPres).ToList();
+                    lineasRes = lineas.Select(FuncionesDocumentosEstado.V_DocLinEstadoPres).ToList();
                     
                     //a documentos
                     //Asignación lineas a documentos
                     List<Globales.DocumentosEstado> res2 = presupuestos2.Select(x =>
                     {
-                        Globales.DocumentosEstado doc = Globales.Funciones.V_PresVentaEstado(x);
+                        Globales.DocumentosEstado doc = FuncionesDocumentosEstado.V_PresVentaEstado(x);
                         doc.Lineas = lineasRes.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
@@ -400,14 +400,14 @@ namespace CalreNix
 
                     
                     // Contract lines go through their own mapper, V_DocLinEstadoContratosV.
-                    lineasContratosC = lineasContratosV.Select(Globales.Funciones.V_DocLinEstadoContratosV).ToList();
+                    lineasContratosC = lineasContratosV.Select(FuncionesDocumentosEstado.V_DocLinEstadoContratosV).ToList();
 
                     
                     //a documentos
                     //Asignación lineas a documentos
                     List<Globales.DocumentosEstado> resContratosV = contratosVenda.Select(x =>
                     {
-                        Globales.DocumentosEstado doc = Globales.Funciones.V_ContratosVentaEstado(x);
+                        Globales.DocumentosEstado doc = FuncionesDocumentosEstado.V_ContratosVentaEstado(x);
                         doc.Lineas = lineasContratosC.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
@@ -492,14 +492,14 @@ namespace CalreNix
                     .ToList();
 
                     
-                    lineasAlbC2 = lineasAlbC.Select(Globales.Funciones.V_DocLinEstadoAlbC).ToList();
+                    lineasAlbC2 = lineasAlbC.Select(FuncionesDocumentosEstado.V_DocLinEstadoAlbC).ToList();
 
                     
                     //a documentos
                     //Asignación lineas a documentos
                     List<Globales.DocumentosEstado> resAlbC = albCompra.Select(x =>
                     {
-                        Globales.DocumentosEstado doc = Globales.Funciones.V_AlbCompraEstado(x);
+                        Globales.DocumentosEstado doc = FuncionesDocumentosEstado.V_AlbCompraEstado(x);
                         doc.Lineas = lineasAlbC2.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
@@ -581,14 +581,14 @@ namespace CalreNix
                     .ToList();
 
                     
-                    lineasContratosC2 = lineasContratosC.Select(Globales.Funciones.V_DocLinEstadoContratosC).ToList();
+                    lineasContratosC2 = lineasContratosC.Select(FuncionesDocumentosEstado.V_DocLinEstadoContratosC).ToList();
 
                     
                     //a documentos
                     //Asignación lineas a documentos
                     List<Globales.DocumentosEstado> resContratosC = contratosCompra.Select(x =>
                     {
-                        Globales.DocumentosEstado doc = Globales.Funciones.V_ContratosCompraEstado(x);
+                        Globales.DocumentosEstado doc = FuncionesDocumentosEstado.V_ContratosCompraEstado(x);
                         doc.Lineas = lineasContratosC2.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
@@ -668,14 +668,14 @@ namespace CalreNix
                     .ToList();
 
                     
-                    lineasPedC2 = lineasPedC.Select(Globales.Funciones.V_DocLinEstadoPedC).ToList();
+                    lineasPedC2 = lineasPedC.Select(FuncionesDocumentosEstado.V_DocLinEstadoPedC).ToList();
 
                     
                     //a documentos
                     //Asignación lineas a documentos
                     List<Globales.DocumentosEstado> resPedC = pedCompra.Select(x =>
                     {
-                        Globales.DocumentosEstado doc = Globales.Funciones.V_PedCompraEstado(x);
+                        Globales.DocumentosEstado doc = FuncionesDocumentosEstado.V_PedCompraEstado(x);
                         doc.Lineas = lineasPedC2.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                         return doc;
                     }).ToList();
@@ -757,7 +757,7 @@ namespace CalreNix
 
 
                 // The harvest line view exposes the item as Articulo, not Fk_articulo.
-                lineasAlbCosecha2 = lineasAlbCosecha.Select(Globales.Funciones.V_DocLinEstadoAlbCosecha).ToList();
+                lineasAlbCosecha2 = lineasAlbCosecha.Select(FuncionesDocumentosEstado.V_DocLinEstadoAlbCosecha).ToList();
 
 
                 //a documentos
@@ -765,7 +765,7 @@ namespace CalreNix
                 List<Globales.DocumentosEstado> resAlbCosecha = albaranesCosecha.Select(x =>
                 {
                     // Lines attach by number and series, as in the other blocks.
-                    Globales.DocumentosEstado doc = Globales.Funciones.V_AlbLiqEstado(x);
+                    Globales.DocumentosEstado doc = FuncionesDocumentosEstado.V_AlbLiqEstado(x);
                     doc.Lineas = lineasAlbCosecha2.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                     return doc;
                 }).ToList();
@@ -838,20 +838,20 @@ namespace CalreNix
                 //lineas
                 lineasHCarga = db.Hoja_carga_linea.Where(x =>
                 (string.IsNullOrEmpty(serie) || x.Serie == serie) &&
-                (numerosHCarga.Contains(x.Numero)) &&
+                (numerosHCarga.Contains((long)x.Numero)) &&
                 (articulo == null || x.Fk_articulo == articulo))
                 .ToList();
 
 
                 // Load-sheet lines use their own mapper, V_DocLinEstadoHCarga.
-                lineasHCarga2 = lineasHCarga.Select(Globales.Funciones.V_DocLinEstadoHCarga).ToList();
+                lineasHCarga2 = lineasHCarga.Select(FuncionesDocumentosEstado.V_DocLinEstadoHCarga).ToList();
 
 
                 //a documentos
                 //Asignación lineas a documentos
                 List<Globales.DocumentosEstado> resHCarga = hojasCargaCab.Select(x =>
                 {
-                    Globales.DocumentosEstado doc = Globales.Funciones.V_HCargaEstado(x);
+                    Globales.DocumentosEstado doc = FuncionesDocumentosEstado.V_HCargaEstado(x);
                     doc.Lineas = lineasHCarga2.Where(l => l.Numero == doc.Numero && l.Serie == doc.Serie).ToList();
                     return doc;
                 }).ToList();

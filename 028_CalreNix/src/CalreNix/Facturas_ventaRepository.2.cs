@@ -24,10 +24,10 @@ namespace CalreNix
             }
             switch (tipoTabla)
             {
-                case TipoObjeto.AlbaranVenta:
+                case TipoObjeto.Alb_venta:
                     campoTablaVista = "V_VentasAlbVentaFacSimplLineas";
                     break;
-                case TipoObjeto.PrevisionDemanda:
+                case TipoObjeto.Previsione:
                     campoTablaVista = "V_VentasPrevisionesLineas";
                     break;
                 default:
@@ -68,21 +68,21 @@ namespace CalreNix
             sql = "";
 
             //Determinar si se estan tratando Albaranes o Facturas
-            var tipoTabla = TipoObjeto.All;
+            var tipoTabla = TipoObjeto.Facturas_venta;
             switch (parametros.TipoAbcFacturasOAlbaranes)
             {
                 case TipoAbcAlbaranesOFacturas.Albaranes:
-                    tipoTabla = TipoObjeto.AlbaranVenta;
+                    tipoTabla = TipoObjeto.Alb_venta;
                     break;
                 default:
-                    tipoTabla = TipoObjeto.All;
+                    tipoTabla = TipoObjeto.Facturas_venta;
                     break;
             }
 
             if (incluirPrevisiones && numPeriodo < parametros.NumPeriodos)
             {
                 numPeriodo++;
-                sql = GenerateSqlFilterPorGrupoPersonaMes_NUEVO(listCondiciones, TipoObjeto.PrevisionDemanda, fechaInicioPeriodo, fechaFinPeriodo, (TipoImporteEnum)parametros.TipoImporte.Value);
+                sql = GenerateSqlFilterPorGrupoPersonaMes_NUEVO(listCondiciones, TipoObjeto.Previsione, fechaInicioPeriodo, fechaFinPeriodo, (TipoImporteEnum)parametros.TipoImporte.Value);
                 listResultados = db.ExecuteStoreQuery<AbcVentasGrupoArticuloPersonaMes>(sql).ToList();
                 if (listResultados.Any())
                 {
@@ -188,10 +188,10 @@ namespace CalreNix
             }
             switch (tipoTabla)
             {
-                case TipoObjeto.AlbaranVenta:
+                case TipoObjeto.Alb_venta:
                     campoTablaVista = "V_VentasAlbVentaFacSimplLineas";
                     break;
-                case TipoObjeto.PrevisionDemanda:
+                case TipoObjeto.Previsione:
                     campoTablaVista = "V_VentasPrevisionesLineas";
                     break;
                 default:

@@ -166,10 +166,10 @@ namespace CalreNix
 
             switch (tipoTabla)
             {
-                case TipoObjeto.VentasFacturaSimplificada:  //En facturas simplificadas tenemos las sencillas, porque no tienen detalle
+                case TipoObjeto.Alb_venta:  //En facturas simplificadas tenemos las sencillas, porque no tienen detalle
                     nombreTabla = "V_VentasAlbVentaFacSimplLineas";
                     break;
-                case TipoObjeto.Prevision:
+                case TipoObjeto.Previsione:
                     nombreTabla = "V_VentasPrevisionesLineas";
                     break;
                 default:

@@ -30,16 +30,16 @@ namespace CalreNix
             DateTime fechaInicio = ((Condicion)listCondiciones[0]).FechaInicio.ToDateTime();
             DateTime fechaFin = ((Condicion)listCondiciones[0]).FechaFin.ToDateTime();
 
-            TipoObjeto tipoTabla = TipoObjeto.VistaVentasLineasFacturasNormales;
+            TipoObjeto tipoTabla = TipoObjeto.Facturas_venta;
             switch (parametros.TipoAbcFacturasOAlbaranes)
             {
                 case TipoAbcAlbaranesOFacturas.Facturas:
 
-                    tipoTabla = TipoObjeto.VistaVentasLineasFacturasNormales;
+                    tipoTabla = TipoObjeto.Facturas_venta;
                     break;
                 case TipoAbcAlbaranesOFacturas.Albaranes:
 
-                    tipoTabla = TipoObjeto.VistaVentasLineasAlbaranes;
+                    tipoTabla = TipoObjeto.Alb_venta;
                     break;
                 default:
                     break;
@@ -54,7 +54,7 @@ namespace CalreNix
                 numeroPeriodosDevueltos++;
 
                 sql = GenerateSqlFilterPorRepresentantePersonaORepresentanteArticulo_NUEVO(
-                    listCondiciones, tipoAbc, TipoObjeto.VistaVentasLineasPrevisiones, fechaInicio, fechaFin);
+                    listCondiciones, tipoAbc, TipoObjeto.Previsione, fechaInicio, fechaFin);
 
                 List = db.ExecuteStoreQuery<AbcVentasGenerico>(sql).ToList();
 
@@ -147,7 +147,7 @@ namespace CalreNix
             switch (tipoAbc)
             {
                 // Grupo2 lists every person, not only the customers that appear in the lines.
-                case TipoAbcVentas.PorRepresentanteClientes:
+                case TipoAbcVentas.Representante_persona:
                     DataTable ClientesDataset = (from x in db.V_Personas
                                                  select new
                                                  {
@@ -158,7 +158,7 @@ namespace CalreNix
                     ClientesDataset.TableName = "Grupo2";
                     dataSetGlobalGenerico.Tables.Add(ClientesDataset);
                     break;
-                case TipoAbcVentas.PorRepresentanteArticulos:
+                case TipoAbcVentas.Representante_articulo:
                     DataTable ArticulosDataset = (from x in db.Articulos
                                                   select new
                                                   {
@@ -256,13 +256,13 @@ namespace CalreNix
             string tabla = "V_VentasFacVentaLineas";
             switch (tipoTabla)
             {
-                case TipoObjeto.VistaVentasLineasPrevisiones:
+                case TipoObjeto.Previsione:
                     tabla = "V_VentasPrevisionesLineas";
                     break;
-                case TipoObjeto.VistaVentasLineasFacturasNormales:
+                case TipoObjeto.Facturas_venta:
                     tabla = "V_VentasFacVentaLineas";
                     break;
-                case TipoObjeto.VistaVentasLineasAlbaranes:
+                case TipoObjeto.Alb_venta:
                     tabla = "V_VentasAlbVentaFacSimplLineas";
                     break;
                 default:
@@ -278,7 +278,7 @@ namespace CalreNix
             // sql empty.
             switch (tipoAbc)
             {
-                case TipoAbcVentas.PorRepresentanteClientes:
+                case TipoAbcVentas.Representante_persona:
                     // Bultos is rounded to 2 decimals on each line before summing. For example, 7
                     // units at 3 per package gives 2.33. Lines with a quantity of zero contribute
                     // 0.
@@ -288,7 +288,7 @@ namespace CalreNix
                     sql = sql + GetSqlFilterABCVentasByCondiciones_NUEVO(ListCondiciones, tipoTabla, fechaInicio, fechaFin);
                     sql = sql + " GROUP BY L.Representante1,RN.NombreCompleto,L.Codigo_cliente,PN.NombreCompleto";
                     break;
-                case TipoAbcVentas.PorRepresentanteArticulos:
+                case TipoAbcVentas.Representante_articulo:
                     // The article variant selects no Quilos or Litros fields, unlike the customer
                     // variant.
                     sql = "select  ISNULL(L.Representante1,'') as Codigo_g1,ISNULL(RN.NombreCompleto ,'SIN REPRESENTANTE') as Nombre_g1,L.Fk_articulo as Codigo_g2,A.descripcion as Nombre_g2,\r\n                                SUM(ISNULL(L.Cantidad,0)) as Unidades, SUM(ISNULL(L.Importe_neto,0)) as Importe ,\r\n                                CAST(SUM(ROUND(CASE WHEN L.Cantidad<>0 THEN L.Cantidad/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos\r\n                                FROM " + tabla + " L  INNER JOIN Articulos A ON L.Fk_articulo=A.Codigo\r\n                                LEFT OUTER JOIN V_PersonasSoloNombre RN ON L.Representante1=RN.Codigo";
@@ -319,16 +319,16 @@ namespace CalreNix
             DateTime fechaInicio = ((Condicion)listCondiciones[0]).FechaInicio.ToDateTime();
             DateTime fechaFin = ((Condicion)listCondiciones[0]).FechaFin.ToDateTime();
 
-            TipoObjeto tipoTabla = TipoObjeto.VistaVentasLineasFacturasNormales;
+            TipoObjeto tipoTabla = TipoObjeto.Facturas_venta;
             switch (parametros.TipoAbcFacturasOAlbaranes)
             {
                 case TipoAbcAlbaranesOFacturas.Facturas:
 
-                    tipoTabla = TipoObjeto.VistaVentasLineasFacturasNormales;
+                    tipoTabla = TipoObjeto.Facturas_venta;
                     break;
                 case TipoAbcAlbaranesOFacturas.Albaranes:
 
-                    tipoTabla = TipoObjeto.VistaVentasLineasAlbaranes;
+                    tipoTabla = TipoObjeto.Alb_venta;
                     break;
                 default:
                     break;
@@ -341,7 +341,7 @@ namespace CalreNix
                 numeroPeriodosDevueltos++;
 
                 sql = GenerateSqlFilterPorCuentasContables_NUEVO(
-                    listCondiciones, TipoObjeto.VistaVentasLineasPrevisiones, fechaInicio, fechaFin, (TipoImporteEnum)parametros.TipoImporte.Value);
+                    listCondiciones, TipoObjeto.Previsione, fechaInicio, fechaFin, (TipoImporteEnum)parametros.TipoImporte.Value);
 
                 List = db.ExecuteStoreQuery<AbcVentasGenerico>(sql).ToList();
 

@@ -7,7 +7,6 @@ using System.Text;
 using Globales;
 using static Globales.Funciones;
 using System.Security.Policy;
-using static Globales.Globales;
 using Mapster;
 using System.Transactions;
 using System.Data.Objects;
@@ -39,21 +38,21 @@ namespace CalreNix
 
             List<SerieNumeroLinea> listNumeroSerie = new List<SerieNumeroLinea>();
             List<AbcVentasGenerico> ListLineas = new List<AbcVentasGenerico>();
-            DateTime fechaInicio = ToDateTime(listCondiciones[0].FechaInicio);
-            DateTime fechaFin = ToDateTime(listCondiciones[0].FechaFin);
+            DateTime fechaInicio = Extensores.ToDateTime(listCondiciones[0].FechaInicio);
+            DateTime fechaFin = Extensores.ToDateTime(listCondiciones[0].FechaFin);
             List<ClaseDataSetAbcVentas> listItemsLineas = new List<ClaseDataSetAbcVentas>();
 
             string sqlEntities = "";
 
             //aqui tenemos la lista de toda la tabla, y ahora me interesa mirar cada generando mi tabla ya de ese articulo
-            TipoObjeto tobj = TipoObjeto.FacturaVenta;
+            TipoObjeto tobj = TipoObjeto.Facturas_venta;
             switch (parametros.TipoAbcFacturasOAlbaranes)
             {
                 case TipoAbcAlbaranesOFacturas.Facturas:
-                    tobj = TipoObjeto.FacturaVenta;
+                    tobj = TipoObjeto.Facturas_venta;
                     break;
                 case TipoAbcAlbaranesOFacturas.Albaranes:
-                    tobj = TipoObjeto.AlbaranVenta;
+                    tobj = TipoObjeto.Alb_venta;
                     break;
             }
             //tenemos que sacar por año la lista de facturas de venta por fecha de hoy, En principio
@@ -64,7 +63,7 @@ namespace CalreNix
                 if (TiempoActual < NumPeriodos)
                 {
                     TiempoActual++;
-                    sqlEntities = GenerateSqlFilterPorGrupo_Persona_Persona_Articulo_NUEVO(listCondiciones, TipoObjeto.VentasPrevisionVenta,
+                    sqlEntities = GenerateSqlFilterPorGrupo_Persona_Persona_Articulo_NUEVO(listCondiciones, TipoObjeto.Previsione,
                                fechaInicio, fechaFin, parametros.NumTarifaParaForzarPrecios,
                                (TipoImporteEnum)parametros.TipoImporte);
 
@@ -106,8 +105,8 @@ namespace CalreNix
 
                 // When no period 2 date is given it falls back to one year before the first range.
                 // For example 01/03/2021 to 31/03/2021 becomes 01/03/2020 to 31/03/2020.
-                fechaInicio = IsDate(listCondiciones[0].FechaInicioPeriodo2) ? ToDateTime(listCondiciones[0].FechaInicioPeriodo2) : fechaInicio.AddYears(-1);
-                fechaFin = IsDate(listCondiciones[0].FechaFinPeriodo2) ? ToDateTime(listCondiciones[0].FechaFinPeriodo2) : fechaFin.AddYears(-1);
+                fechaInicio = Funciones.IsDate(listCondiciones[0].FechaInicioPeriodo2) ? Extensores.ToDateTime(listCondiciones[0].FechaInicioPeriodo2) : fechaInicio.AddYears(-1);
+                fechaFin = Funciones.IsDate(listCondiciones[0].FechaFinPeriodo2) ? Extensores.ToDateTime(listCondiciones[0].FechaFinPeriodo2) : fechaFin.AddYears(-1);
 
                 sqlEntities = GenerateSqlFilterPorGrupo_Persona_Persona_Articulo_NUEVO(listCondiciones, tobj, fechaInicio,
                     fechaFin, parametros.NumTarifaParaForzarPrecios, (TipoImporteEnum)parametros.TipoImporte);
@@ -131,8 +130,8 @@ namespace CalreNix
             {
                 TiempoActual++;
 
-                fechaInicio = IsDate(listCondiciones[0].FechaInicioPeriodo3) ? ToDateTime(listCondiciones[0].FechaInicioPeriodo3) : fechaInicio.AddYears(-1);
-                fechaFin = IsDate(listCondiciones[0].FechaFinPeriodo3) ? ToDateTime(listCondiciones[0].FechaFinPeriodo3) : fechaFin.AddYears(-1);
+                fechaInicio = Funciones.IsDate(listCondiciones[0].FechaInicioPeriodo3) ? Extensores.ToDateTime(listCondiciones[0].FechaInicioPeriodo3) : fechaInicio.AddYears(-1);
+                fechaFin = Funciones.IsDate(listCondiciones[0].FechaFinPeriodo3) ? Extensores.ToDateTime(listCondiciones[0].FechaFinPeriodo3) : fechaFin.AddYears(-1);
 
                 sqlEntities = GenerateSqlFilterPorGrupo_Persona_Persona_Articulo_NUEVO(listCondiciones, tobj, fechaInicio,
                        fechaFin, parametros.NumTarifaParaForzarPrecios, (TipoImporteEnum)parametros.TipoImporte);
@@ -196,7 +195,7 @@ namespace CalreNix
             List<FacturacionCondicion> ListCondiciones, TipoObjeto tipoTabla,
             DateTime? fechaInicio, DateTime? fechaFin, byte? numTarifa, TipoImporteEnum tipoImporte)
         {
-            string sCamposQuilosLitros = SqlCamposQuilosLitros("A", "L", ToBool((from x in ListCondiciones
+            string sCamposQuilosLitros = SqlCamposQuilosLitros("A", "L", Extensores.ToBool((from x in ListCondiciones
                                                                                  select x.ObviarMarcarNoIncluirPesosEnListados).FirstOrDefault()));
             string tabla = "V_VentasFacVentaLineas";
 
@@ -204,26 +203,26 @@ namespace CalreNix
 
             switch (tipoImporte)
             {
-                case TipoImporteEnum.BASE:
+                case TipoImporteEnum.Importe_base:
                     campo_importe = "Importe_base";
                     break;
-                case TipoImporteEnum.NETO:
+                case TipoImporteEnum.Importe_neto:
                     campo_importe = "Importe_neto";
                     break;
-                case TipoImporteEnum.TOTAL:
+                case TipoImporteEnum.Importe_impuestos_incluidos:
                     campo_importe = "Importe_total_linea";
                     break;
             }
 
             switch (tipoTabla)
             {
-                case TipoObjeto.AlbaranVenta:
+                case TipoObjeto.Alb_venta:
                     tabla = "V_VentasAlbVentaFacSimplLineas";
                     break;
-                case TipoObjeto.FacturaVenta:
+                case TipoObjeto.Facturas_venta:
                     break;
 
-                case TipoObjeto.VentasPrevisionVenta:
+                case TipoObjeto.Previsione:
                     tabla = "V_VentasPrevisionesLineas";
                     break;
             }
@@ -315,17 +314,17 @@ namespace CalreNix
                              ((IEnumerable<string>)condicion.ListRepresentantes).Any<string>();
 
                 List<string> listRepresentantes = condicion.ListRepresentantes;
-                DateTime fechaInicioComprobada = ToDateTime((object)fechaInicio);
+                DateTime fechaInicioComprobada = Extensores.ToDateTime((object)fechaInicio);
                 // Dates up to 1752 fall outside the SQL datetime range, so they are moved up to
                 // SqlDateTime.MinValue. A default DateTime becomes that minimum.
                 if (fechaInicioComprobada.Year <= 1752)
-                    fechaInicio = new DateTime?(ToDateTime((object)SqlDateTime.MinValue));
+                    fechaInicio = new DateTime?(Extensores.ToDateTime((object)SqlDateTime.MinValue));
 
                 // Dates go in as text with style 103, day/month/year, so the FechaConHora helpers
                 // must give that layout. The bounds cover the whole first and last day.
                 sWhere = sWhere + " L.Fecha_hora>=convert(datetime, '" +
-                    (object)FechaConHoraMinima((object)fechaInicio) + "', 103)" +
-                    " AND L.Fecha_hora<=convert(datetime, '" + (object)FechaConHoraMaxima((object)fechaFin) + "', 103)";
+                    (object)Funciones.FechaConHoraMinima((object)fechaInicio) + "', 103)" +
+                    " AND L.Fecha_hora<=convert(datetime, '" + (object)Funciones.FechaConHoraMaxima((object)fechaFin) + "', 103)";
 
 
                 if (hayRepresentantes)
@@ -381,7 +380,7 @@ namespace CalreNix
                 }
 
                 // Forecast lines are not filtered by VAT code.
-                if (hayIvas && tipoTabla != TipoObjeto.VentasPrevisionVenta)
+                if (hayIvas && tipoTabla != TipoObjeto.Previsione)
                 {
                     StringBuilder stringBuilder = new StringBuilder();
                     foreach (int iva in listIvas)
@@ -413,12 +412,12 @@ namespace CalreNix
 
                     if (((IEnumerable<string>)((Condicion)condicion).ListArticulos).Any<string>())
                         sql = sql + " AND A.Codigo IN " +
-                            GetAggregateListSql((List<string>)((Condicion)condicion).ListArticulos);
+                            Funciones.GetAggregateListSql((List<string>)((Condicion)condicion).ListArticulos);
                     if (((IEnumerable<string>)((Condicion)condicion).ListGruposArt).Any<string>())
-                        sql = sql + " AND G.Codigo_grupo IN " + GetAggregateListSql(((Condicion)condicion).ListGruposArt);
+                        sql = sql + " AND G.Codigo_grupo IN " + Funciones.GetAggregateListSql(((Condicion)condicion).ListGruposArt);
                     if (((IEnumerable<string>)((Condicion)condicion).ListClasesGruposArticulos).Any<string>())
                         sql = sql + " AND AG.Fk_clase IN " +
-                            GetAggregateListSql(((Condicion)condicion).ListClasesGruposArticulos);
+                            Funciones.GetAggregateListSql(((Condicion)condicion).ListClasesGruposArticulos);
 
                     // The article list is swapped for the article codes found, so the condition
                     // object is changed for later calls. If nothing matches, IS NULL on the
@@ -450,13 +449,13 @@ namespace CalreNix
 
                     if (condicion.ListClientes.Any<string>())
                         sql = sql + " AND P.Codigo IN " +
-                            GetAggregateListSql(condicion.ListClientes.ToList<string>());
+                            Funciones.GetAggregateListSql(condicion.ListClientes.ToList<string>());
                     if (((IEnumerable<string>)((Condicion)condicion).ListGruposPersonas).Any<string>())
                         sql = sql + " AND G.Codigo_grupo IN " +
-                            GetAggregateListSql(((Condicion)condicion).ListGruposPersonas);
+                            Funciones.GetAggregateListSql(((Condicion)condicion).ListGruposPersonas);
                     if (((IEnumerable<string>)((Condicion)condicion).ListClasesGruposPersonas).Any<string>())
                         sql = sql + " AND PG.Fk_clase IN " +
-                            GetAggregateListSql(((Condicion)condicion).ListClasesGruposPersonas);
+                            Funciones.GetAggregateListSql(((Condicion)condicion).ListClasesGruposPersonas);
 
                     // Same as for articles: the client list is replaced by the matching customers,
                     // and an empty match adds IS NULL so no line passes.
@@ -509,7 +508,7 @@ namespace CalreNix
             if (sqlWHERE != "")
             {
                 // Detallado is read from the first condition only.
-                da = GetDataSetConsultaDiario(sqlWHERE, ToBool(ListCondiciones[0].Detallado));
+                da = GetDataSetConsultaDiario(sqlWHERE, Extensores.ToBool(ListCondiciones[0].Detallado));
             }
             return da;
         }

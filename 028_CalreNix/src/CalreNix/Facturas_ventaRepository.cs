@@ -362,7 +362,7 @@ namespace CalreNix
             if (incluirPrevisiones && (numeroColumnaInformada < parametros.NumPeriodos)) {
                 numeroColumnaInformada++;
 
-                sql = GenerateSqlFilterPorGrupoArticuloMes_NUEVO(listCondiciones, TipoObjeto.PrevisionesVenta, fechaDesde, fechaHasta, (TipoImporteEnum)parametros.TipoImporte);
+                sql = GenerateSqlFilterPorGrupoArticuloMes_NUEVO(listCondiciones, TipoObjeto.Previsione, fechaDesde, fechaHasta, (TipoImporteEnum)parametros.TipoImporte);
 
                 listAbcVentasGrupoArticuloPersonaMes = db.ExecuteStoreQuery<AbcVentasGrupoArticuloPersonaMes>(sql).ToList();
 

@@ -18,7 +18,7 @@ public partial class Facturas_ventaRepository
         string campoImporte = "Importe_neto";
         switch (tipoImporte)
         {
-            case TipoImporteEnum.Bruto:
+            case TipoImporteEnum.Importe_base:
                 campoImporte = "Importe_base"; break;
             case TipoImporteEnum.Importe_neto:
                 campoImporte = "Importe_neto"; break;
@@ -27,14 +27,14 @@ public partial class Facturas_ventaRepository
         }
         switch (tipoTabla)
         {
-            case TipoObjeto.ALBARANES_DE_VENTA: linesTable = "V_VentasAlbVentaFacSimplLineas"; break;
-            case TipoObjeto.PREVISIONES_VENTA: linesTable = "V_VentasPrevisionesLineas"; break;
+            case TipoObjeto.Alb_venta: linesTable = "V_VentasAlbVentaFacSimplLineas"; break;
+            case TipoObjeto.Previsione: linesTable = "V_VentasPrevisionesLineas"; break;
         }
 
         string sql = @"select L.Fk_cuenta_contable as Codigo_g1,CC.Descripcion as Nombre_g1,FORMAT(L.Mes, '00') as Codigo_g2,L.Mes as Orden_g2,
                     SUM(L.Cantidad) as Unidades, SUM(L." + campoImporte + @") as Importe ,
                     CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos
-                    ," + SqlCamposQuilosLitros_NUEVO(ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados.ToBool(), "L") + @"
+                    ," + SqlCamposQuilosLitros_NUEVO((ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados).ToBool(), "L") + @"
                     FROM " + linesTable + @" L                     
                     LEFT OUTER JOIN Articulos A ON A.Codigo=L.Fk_articulo
                     INNER JOIN Asientos_cuentas_contables CC ON L.Fk_cuenta_contable=CC.Codigo
@@ -58,15 +58,15 @@ public partial class Facturas_ventaRepository
         TipoObjeto TipoRegistro = TipoObjeto.NULO;
         switch (parametros.TipoAbcFacturasOAlbaranes)
         {
-            case TipoAbcAlbaranesOFacturas.Ambas: TipoRegistro = TipoObjeto.NULO; break;
-            case TipoAbcAlbaranesOFacturas.Facturas: TipoRegistro = TipoObjeto.FACTURA_VEN_SIMPLIFICADA; break;
+            case TipoAbcAlbaranesOFacturas.Albaranes: TipoRegistro = TipoObjeto.Alb_venta; break;
+            case TipoAbcAlbaranesOFacturas.Facturas: TipoRegistro = TipoObjeto.Facturas_simpl_cabecera; break;
         }
 
         if (Previsiones && NumPeriodo < parametros.NumPeriodos)
         {
 
             NumPeriodo++;
-            SqlCommand = GenerateSqlFilterPorRepartosCuentasContables_NUEVO(listCondiciones, TipoObjeto.PREVISIONES_VENTA, FechaInicio, FechaFin);
+            SqlCommand = GenerateSqlFilterPorRepartosCuentasContables_NUEVO(listCondiciones, TipoObjeto.Previsione, FechaInicio, FechaFin);
             ListAbcVentasGenerico = db.ExecuteStoreQuery<AbcVentasGenerico>(SqlCommand).ToList();
             if (ListAbcVentasGenerico.Any())
             {
@@ -135,11 +135,11 @@ public partial class Facturas_ventaRepository
         string linesTable = "V_VentasFacVentaLineas";
         switch (tipoTabla)
         {
-            case TipoObjeto.ALBARANES_DE_VENTA: linesTable = "V_VentasAlbVentaFacSimplLineas"; break;
-            case TipoObjeto.PREVISIONES_VENTA: linesTable = "V_VentasPrevisionesLineas"; break;
+            case TipoObjeto.Alb_venta: linesTable = "V_VentasAlbVentaFacSimplLineas"; break;
+            case TipoObjeto.Previsione: linesTable = "V_VentasPrevisionesLineas"; break;
         }
         string sql = @"select CAST(FVR.Fk_codigo_reparto as nvarchar) as Codigo_g1,ACR.Descripcion as Nombre_g1,L.Fk_cuenta_contable as Codigo_g2,CC.Descripcion as Nombre_g2
-                    ,ROUND(SUM(L.Cantidad*ISNULL(FVR.Porcentaje,100)/100),2) as Unidades," + SqlCamposQuilosLitros_NUEVO(ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados.ToBool(), "L") + @"
+                    ,ROUND(SUM(L.Cantidad*ISNULL(FVR.Porcentaje,100)/100),2) as Unidades," + SqlCamposQuilosLitros_NUEVO((ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados).ToBool(), "L") + @"
                     , SUM(FVR.Importe) as Importe
                     ,CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad*FVR.Porcentaje/100/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos
                     FROM " + linesTable + @" L
@@ -166,13 +166,13 @@ public partial class Facturas_ventaRepository
         TipoObjeto TipoRegistro = TipoObjeto.NULO;
         switch (parametros.TipoAbcFacturasOAlbaranes)
         {
-            case TipoAbcAlbaranesOFacturas.Ambas: TipoRegistro = TipoObjeto.NULO; break;
-            case TipoAbcAlbaranesOFacturas.Facturas: TipoRegistro = TipoObjeto.FACTURA_VEN_SIMPLIFICADA; break;
+            case TipoAbcAlbaranesOFacturas.Albaranes: TipoRegistro = TipoObjeto.Alb_venta; break;
+            case TipoAbcAlbaranesOFacturas.Facturas: TipoRegistro = TipoObjeto.Facturas_simpl_cabecera; break;
         }
         if (Previsiones && NumPeriodo < parametros.NumPeriodos)
         {
             NumPeriodo++;
-            SqlCommand = GenerateSqlFilterPorRepartos_Articulos_NUEVO(listCondiciones, TipoObjeto.PREVISIONES_VENTA, FechaInicio, FechaFin);
+            SqlCommand = GenerateSqlFilterPorRepartos_Articulos_NUEVO(listCondiciones, TipoObjeto.Previsione, FechaInicio, FechaFin);
             ListAbcVentasGenerico = db.ExecuteStoreQuery<AbcVentasGenerico>(SqlCommand).ToList();
             if (ListAbcVentasGenerico.Any())
             {
@@ -238,11 +238,11 @@ public partial class Facturas_ventaRepository
         string linesTable = "V_VentasFacVentaLineas";
         switch (tipoTabla)
         {
-            case TipoObjeto.ALBARANES_DE_VENTA: linesTable = "V_VentasAlbVentaFacSimplLineas"; break;
-            case TipoObjeto.PREVISIONES_VENTA: linesTable = "V_VentasPrevisionesLineas"; break;
+            case TipoObjeto.Alb_venta: linesTable = "V_VentasAlbVentaFacSimplLineas"; break;
+            case TipoObjeto.Previsione: linesTable = "V_VentasPrevisionesLineas"; break;
         }
         string sql = @"select CAST(FVR.Fk_codigo_reparto as nvarchar) as Codigo_g1,ACR.Descripcion as Nombre_g1,L.Fk_articulo as Codigo_g2,A.Descripcion as Nombre_g2
-                    ,ROUND(SUM(L.Cantidad*ISNULL(FVR.Porcentaje,100)/100),2) as Unidades," + SqlCamposQuilosLitros_NUEVO(ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados.ToBool(), "L") + @"
+                    ,ROUND(SUM(L.Cantidad*ISNULL(FVR.Porcentaje,100)/100),2) as Unidades," + SqlCamposQuilosLitros_NUEVO((ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados).ToBool(), "L") + @"
                     , SUM(FVR.Importe) as Importe
                     ,CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad*FVR.Porcentaje/100/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos
                     FROM " + linesTable + @" L

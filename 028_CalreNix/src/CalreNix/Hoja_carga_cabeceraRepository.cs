@@ -363,7 +363,7 @@ namespace CalreNix
                     lin.TelefonoConsignatario = item.Key.Persona.Movil.NullOff().PadRight(35);
 
                     //Formato de fecha DDMMYYYY
-                    if(((string)item.Key.Fecha_entrega_concreta).IsDate())
+                    if(item.Key.Fecha_entrega_concreta.IsDate())
                     {
                         lin.FechaEntregaConcertada = item.Key.Fecha_entrega_concreta.ToDateTime().ToString("ddMMyyyy").PadRight(8);
                     }
@@ -614,7 +614,7 @@ namespace CalreNix
                 if (!obj.Total_pales.HasValue)
                 {
                     //Obtener el código del artículo que representa "palet"
-                    var artsPalets = db.Articulos.Where(x => x.Fk_articulo_tipo == (short)TipoArticuloSistema.Palet).Select(x => x.Codigo);
+                    var artsPalets = db.Articulos.Where(x => x.Fk_articulo_tipo == (short)TiposArticuloEnum.Palet).Select(x => x.Codigo);
                     int suma = (int)obj.Hoja_carga_linea.Where(x => artsPalets.Contains(x.Fk_articulo)).Sum(x => x.Cantidad).Value;
 
                     if(suma==0)
@@ -675,7 +675,7 @@ namespace CalreNix
                     db.SaveChanges();
 
                     var datosEliminados = JsonSerializer.Serialize(obj.Adapt<Hoja_carga_cabeceraDto>(), new JsonSerializerOptions { ReferenceHandler = ReferenceHandler.Preserve });
-                    dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Borrado, Globales.TipoObjeto.Alb_venta_cabecera.ToString(), AuditoriaTipoAccion.A, "Eliminar hoja de carga " + obj.Serie + "-" + obj.Numero, string.Empty, datosEliminados, null, null, null, null);
+                    dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Borrado, Globales.TipoObjeto.Hoja_carga_cabecera.ToString(), AuditoriaTipoAccion.A, "Eliminar hoja de carga " + obj.Serie + "-" + obj.Numero, string.Empty, datosEliminados, null, null, null, null);
 
                     scope.Complete();
 

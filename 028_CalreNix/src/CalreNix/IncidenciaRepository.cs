@@ -634,21 +634,21 @@ namespace CalreNix
 
             informeReturn.ImporteTotal = importeTotal;
 
-            informeReturn.Seguros = seguroEstadistica.Seguros;
-            informeReturn.SegurosPreviousYear = seguroEstadistica.SegurosPreviousYear;
-            informeReturn.SegurosTAM = seguroEstadistica.SegurosTAM;
+            informeReturn.Seguros = seguroEstadistica.Seguros.ToDecimal();
+            informeReturn.SegurosPreviousYear = seguroEstadistica.SegurosPreviousYear.ToDecimal();
+            informeReturn.SegurosTAM = seguroEstadistica.SegurosTAM.ToDecimal();
 
-            informeReturn.NoRenovados = seguroEstadistica.SegurosNoRenovados;
-            informeReturn.NoRenovadosPreviousYear = seguroEstadistica.SegurosNoRenovadosPreviousYear;
+            informeReturn.NoRenovados = seguroEstadistica.SegurosNoRenovados.ToDecimal();
+            informeReturn.NoRenovadosPreviousYear = seguroEstadistica.SegurosNoRenovadosPreviousYear.ToDecimal();
 
-            informeReturn.Importe = seguroEstadistica.Importe;
-            informeReturn.ImportePreviousYear = seguroEstadistica.ImportePreviousYear;
-            informeReturn.ImporteTAM = seguroEstadistica.ImporteTAM;
+            informeReturn.Importe = seguroEstadistica.Importe.ToDecimal();
+            informeReturn.ImportePreviousYear = seguroEstadistica.ImportePreviousYear.ToDecimal();
+            informeReturn.ImporteTAM = seguroEstadistica.ImporteTAM.ToDecimal();
 
-            informeReturn.Visitas = seguroEstadistica.Visitas;
-            informeReturn.VisitasPreviousYear = seguroEstadistica.VisitasPreviousYear;
-            informeReturn.VisitasTAM = seguroEstadistica.VisitasTAM;
-            informeReturn.VisitasNetas = seguroEstadistica.VisitasNetas;
+            informeReturn.Visitas = seguroEstadistica.Visitas.ToDecimal();
+            informeReturn.VisitasPreviousYear = seguroEstadistica.VisitasPreviousYear.ToDecimal();
+            informeReturn.VisitasTAM = seguroEstadistica.VisitasTAM.ToDecimal();
+            informeReturn.VisitasNetas = seguroEstadistica.VisitasNetas.ToDecimal();
 
             informeReturn.AltasNetas = informeReturn.Seguros - informeReturn.NoRenovados;
             informeReturn.SegurosTotales = segurosTotales + informeReturn.AltasNetas;

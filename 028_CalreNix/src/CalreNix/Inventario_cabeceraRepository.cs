@@ -801,7 +801,7 @@ namespace CalreNix
                 case TiposEstadosConsultaArticulosEnum.Todos:
                     break;
                 case TiposEstadosConsultaArticulosEnum.ActiuDesactiuFormacio:
-                    condicioSQLCentro += string.Format(" AND (V_ArticulosNombre.Estado ={0} OR V_ArticulosNombre.Estado ={1} OR V_ArticulosNombre.Estado ={2})", (byte)EstadoArticulos.ActiuC, (byte)EstadoArticulos.Desactiu, (byte)EstadoArticulos.Desactiu);
+                    condicioSQLCentro += string.Format(" AND (V_ArticulosNombre.Estado ={0} OR V_ArticulosNombre.Estado ={1} OR V_ArticulosNombre.Estado ={2})", (byte)TiposEstadosConsultaArticulosEnum.Activos, (byte)TiposEstadosConsultaArticulosEnum.Inactivos, (byte)TiposEstadosConsultaArticulosEnum.Inactivos);
                     break;
                 default:
                     condicioSQLCentro += string.Format(" AND V_ArticulosNombre.Estado ={0}", (byte)estadoArticulos);
@@ -928,7 +928,7 @@ ORDER BY Centro, Almacen, CodigoArticulo, Lote";
                 case TiposEstadosConsultaArticulosEnum.Todos:
                     break;
                 case TiposEstadosConsultaArticulosEnum.ActiuDesactiuFormacio:
-                    condicioSQL += string.Format(" AND (ISNULL(ART.Estado,0)={0} OR ISNULL(ART.Estado,0)={1} OR ISNULL(ART.Estado,0)={2})", (byte)EstadoArticulos.ActiuC, (byte)EstadoArticulos.Desactiu, (byte)EstadoArticulos.FormacioActiu);
+                    condicioSQL += string.Format(" AND (ISNULL(ART.Estado,0)={0} OR ISNULL(ART.Estado,0)={1} OR ISNULL(ART.Estado,0)={2})", (byte)TiposEstadosConsultaArticulosEnum.Activos, (byte)TiposEstadosConsultaArticulosEnum.Inactivos, (byte)TiposEstadosConsultaArticulosEnum.ActivosParaSalidas);
                     break;
                 default:
                     condicioSQL += string.Format(" AND ISNULL(ART.Estado,0)={0}", (byte)estadoArticulos);
@@ -1075,10 +1075,10 @@ LEFT OUTER JOIN Lotes L on L.FK_articulo = T.CodigoArticulo AND L.Lote = T.Lote
                 "OP", condicioEntradas, //ENTRADAS_PROD 5,6
                 "AV", "FS", "XAV", condicioEntradas, //VENTAS 7,8,9,10
                 "OP", condicioEntradas, //SALIDAS_PROD 11,12
-                condicioEntradas, "TC", "CP", (byte)TipoProcesoCopage.TrasladoAmbCopec, (byte)TipoProcesoCopage.TrasladoSinCopecSense, (byte)TipoProcesoCopage.TrasladoSema, //TRASPASOS 13,14,15,16,17,18
-                condicioEntradas, "AI", "CP", (byte)TipoProcesoCopage.Ajuste, //AJUSTES 19,20,21,22
+                condicioEntradas, "TC", "CP", (byte)TipoProcesoCopageEnum.CambioLote, (byte)TipoProcesoCopageEnum.CambioAlmacen, (byte)TipoProcesoCopageEnum.CambioAlmacen, //TRASPASOS 13,14,15,16,17,18
+                condicioEntradas, "AI", "CP", (byte)TipoProcesoCopageEnum.RegularizacionEstoc, //AJUSTES 19,20,21,22
                 condicioEntradas, "FS", "TC", "CPRE", "AC", "XAC", "OP", "AV", "XAV", "AI", "CP", //OTROS 23..33
-                "CP", (byte)TipoProcesoCopage.TrasladoAmbCopec, (byte)TipoProcesoCopage.TrasladoSinCopecSense, (byte)TipoProcesoCopage.TrasladoSema, (byte)TipoProcesoCopage.Ajuste, //34..38
+                "CP", (byte)TipoProcesoCopageEnum.CambioLote, (byte)TipoProcesoCopageEnum.CambioAlmacen, (byte)TipoProcesoCopageEnum.CambioAlmacen, (byte)TipoProcesoCopageEnum.RegularizacionEstoc, //34..38
                 condicioSQL //39
                 );
 
@@ -1218,7 +1218,7 @@ LEFT OUTER JOIN Lotes L on L.FK_articulo = T.CodigoArticulo AND L.Lote = T.Lote
                             Cantidad_real = x.Sum(y => (y.Cantidad_real.HasValue == true) ? y.Cantidad_real.Value : (decimal)0)
                         }).ToList();
 
-                        Funciones.INVENTARIO_GenerarMovimientoStockYactualizarAlmacen(db, dataManager, obj,variablesConexion.UsuarioApp, stocks);
+                        FuncionesInventario.INVENTARIO_GenerarMovimientoStockYactualizarAlmacen(db, dataManager, obj,variablesConexion.UsuarioApp, stocks);
 
                         #region ALTA LOTES CON DATOS ROMANENTE ZERO
                         //Si que cal crear els lots.

@@ -137,7 +137,7 @@ namespace CalreNix
                     var objDto = System.Text.Json.JsonSerializer.Serialize(Mapster.TypeAdapter.Adapt<Libros_grupo_movDto>(obj), new System.Text.Json.JsonSerializerOptions() { ReferenceHandler = System.Text.Json.Serialization.ReferenceHandler.Preserve });
                     //Insertamos el registro
                     dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp,
-                        AuditoriaTipoProcesoEnum.BorradoRegistro, TipoObjeto.LibrosGruposMovimientos.ToString(),
+                        AuditoriaTipoProcesoEnum.BorradoRegistro, TipoObjeto.Libros_grupo_mov.ToString(),
                         AuditoriaTipoAccion.Borrado, string.Format("Eliminar grupo mov. libro {0}", obj.Movimiento),
                         "", objDto, null, null, null, null);
 

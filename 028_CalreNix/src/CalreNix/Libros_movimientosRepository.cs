@@ -219,7 +219,7 @@ namespace CalreNix
                 case TipoRegistroVino.Embotellament:
                     sh = " AND Fk_libro=36";
                     break;
-                case TipoRegistroVino.Altres:
+                case TipoRegistroVino.Movimientos_libro:
                     sh = "";
                     break;
                 default:

@@ -1427,7 +1427,7 @@ namespace CalreNix
                     {
                         ReferenceHandler = System.Text.Json.Serialization.ReferenceHandler.Preserve
                     });
-                    dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.SPM, string.Format("{0}", TipoObjeto.tLiquidaciones), AuditoriaTipoAccion.Borrar, string.Format("Eliminar liquidación {0}-{1}", obj.Serie, obj.Numero), "", s);
+                    dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.SPM, string.Format("{0}", TipoObjeto.Liquidacione), AuditoriaTipoAccion.Borrar, string.Format("Eliminar liquidación {0}-{1}", obj.Serie, obj.Numero), "", s);
                     scope.Complete();
                     aux.Estado = true;
                     aux.Mensaje = "Liquidación eliminada correctamente";

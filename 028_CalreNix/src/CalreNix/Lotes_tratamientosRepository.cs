@@ -113,7 +113,7 @@ namespace CalreNix
                     db.SaveChanges();
                     if (obj.ChangeTracker.State == ObjectState.Added && movRepo.Movimientos_ExisteBySerieNumero(obj.Fk_serie, obj.Numero.ToLong()))
                     {
-                        obj.Numero = dataManager.GetNumeroLibreSeries(obj.Fk_serie, TipoSerie.Tratamientos);
+                        obj.Numero = dataManager.GetNumeroLibreSeries(obj.Fk_serie, TipoSerie.SERIE_OTROS_DOCUMENTOS);
                         obj.Movimiento.Movimiento1 = obj.Numero;
                     }
                     db.Lotes_tratamientos.ApplyChanges(obj);

@@ -16,12 +16,12 @@ namespace CalreNix
         {
             switch (Tipo_tiempo)
             {
-                case TipoTiempoEnum.Operacion:
+                case TipoTiempoEnum.Unitario:
                     // Operation time scales with the quantity, with the fraction truncated: 2.5 ×
                     // 10 gives 25. Container time is fixed whatever the quantity.
                     return (int)(Tiempo_teorico * Cantidad);
 
-                case TipoTiempoEnum.Envase:
+                case TipoTiempoEnum.IndistintoUnidades:
                     return Tiempo_teorico;
 
                 default:
@@ -36,10 +36,10 @@ namespace CalreNix
         {
             switch (tipoTiempo)
             {
-                case TipoTiempoEnum.Operacion:
+                case TipoTiempoEnum.Unitario:
                     return (int)((cantidad) * minutos);
 
-                case TipoTiempoEnum.Envase:
+                case TipoTiempoEnum.IndistintoUnidades:
                     return minutos;
 
                 default:

@@ -212,7 +212,7 @@ namespace CalreNix
                     });
                     // Runs inside the scope, before the delete is saved. A failure here stops the
                     // deletion.
-                    dataManager.Auditoria_Insertar(System.DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Maestros, Globales.TipoObjeto.MovimientoCaja.ToString(), AuditoriaTipoAccion.Eliminar, $"Eliminar mov. caja {obj.Fecha.ToShortDateString()} de importe {obj.Importe}", "", objCopia, null, null, null, null);
+                    dataManager.Auditoria_Insertar(System.DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Maestros, Globales.TipoObjeto.Movimientos_caja.ToString(), AuditoriaTipoAccion.Eliminar, $"Eliminar mov. caja {obj.Fecha.ToShortDateString()} de importe {obj.Importe}", "", objCopia, null, null, null, null);
                     obj.MarkAsDeleted();
                     db.Movimientos_caja.ApplyChanges(obj);
                     db.SaveChanges();

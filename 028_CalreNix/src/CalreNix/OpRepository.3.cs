@@ -131,7 +131,7 @@ namespace CalreNix
         /// <param name="Entitat">OP</param>
         public ObjGlobal CrearPreseleccionLotes_OLD(Op Entitat) // OLD
         {
-            if (Entitat.Estado != (int)EstadoProduccionOP.PteInformar && Entitat.Estado != (int)EstadoProduccionOP.Cerrada)
+            if (Entitat.Estado != (int)EstadoOpEnum.Lanzada && Entitat.Estado != (int)EstadoOpEnum.Cerrada)
             {
                 // The loop runs backwards because Remove shrinks the collection, and a forward
                 // index would skip the element that slides into the freed slot.
@@ -226,7 +226,7 @@ namespace CalreNix
 
             // Orders pending report or already closed keep their lot lines untouched, and only a
             // valid result with the entity is returned.
-            if (Entitat.Estado != (int)EstadoProduccionOP.PteInformar && Entitat.Estado != (int)EstadoProduccionOP.Cerrada)
+            if (Entitat.Estado != (int)EstadoOpEnum.Lanzada && Entitat.Estado != (int)EstadoOpEnum.Cerrada)
             {
                 // The loop runs backwards for the same reason as above: removing added lines
                 // shrinks the list being indexed.
@@ -411,14 +411,14 @@ namespace CalreNix
                     // 5 gives 4 and 6. With others at 4 and 5, nothing moves.
                     byte flagMayorIgual = 0;
                     //sirve para saber si todos los ops afectados por el cambio se mueven para adelante(+1) en las prioridaes o hay alguna excepcion(+0) por premiso de (igual o mayor)
-                    if (db.Ops.AsQueryable().Where(x => x.Estado == (int)EstadoProduccionOP.PteInformar && x.Fk_centro == opOriginal.Fk_centro && x.Prioridad >= op.Prioridad && x.Id != opOriginal.Id).AsQueryable().Any(x => x.Prioridad == op.Prioridad))
+                    if (db.Ops.AsQueryable().Where(x => x.Estado == (int)EstadoOpEnum.Lanzada && x.Fk_centro == opOriginal.Fk_centro && x.Prioridad >= op.Prioridad && x.Id != opOriginal.Id).AsQueryable().Any(x => x.Prioridad == op.Prioridad))
                     {
                         flagMayorIgual = 1;
                     }
 
                     // This is the same filter as the check above, ordered by priority. The shift
                     // adds the same amount to every order, so this order still holds after it.
-                    var ops = db.Ops.Where(x => x.Estado == (int)EstadoProduccionOP.PteInformar && x.Fk_centro == opOriginal.Fk_centro && x.Prioridad >= op.Prioridad && x.Id != opOriginal.Id).OrderBy(x => x.Prioridad).ToList();
+                    var ops = db.Ops.Where(x => x.Estado == (int)EstadoOpEnum.Lanzada && x.Fk_centro == opOriginal.Fk_centro && x.Prioridad >= op.Prioridad && x.Id != opOriginal.Id).OrderBy(x => x.Prioridad).ToList();
                     //pasamos los ops afectadas 1 para adelante(la + 0 en caso de tener prioridad a otra op el la misma prioridad)
                     foreach (Op x in ops)
                     {

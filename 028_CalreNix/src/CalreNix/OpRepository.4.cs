@@ -61,9 +61,9 @@ namespace CalreNix
                     // closing just removed; more than one means other closings remain and the
                     // order stays in production, otherwise it goes back to planned.
                     if (opBase.Op_cierres.Count() > 1)
-   						db.ExecuteStoreCommand($"UPDATE Op SET Estado={(byte)EstadoOpsEnum.PRODUCIENDO} WHERE Id='{opBase.Id}'");
+   						db.ExecuteStoreCommand($"UPDATE Op SET Estado={(byte)EstadoOpEnum.CerradaParcial} WHERE Id='{opBase.Id}'");
                     else
-						db.ExecuteStoreCommand($"UPDATE Op SET Estado={(byte)EstadoOpsEnum.PLANIFICADA} WHERE Id='{opBase.Id}'");
+						db.ExecuteStoreCommand($"UPDATE Op SET Estado={(byte)EstadoOpEnum.Lanzada} WHERE Id='{opBase.Id}'");
 
 					db.ExecuteStoreCommand($"UPDATE Op SET Cantidad_real={Funciones.DecimalSqlServer(cantidadReal)} WHERE Id='{opBase.Id}'");
 
@@ -83,7 +83,7 @@ namespace CalreNix
 
 					db.SaveChanges();
 
-                    dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Gestion, TipoObjeto.CierreOp.ToString(), AuditoriaTipoAccion.BorradoObjeto, $"Eliminar cierre id:{ocBase.Id} de OP {opBase.Fk_serie}-{opBase.Numero}", "", anterior, null, null, null, null);
+                    dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Gestion, TipoObjeto.Op_cierres.ToString(), AuditoriaTipoAccion.BorradoObjeto, $"Eliminar cierre id:{ocBase.Id} de OP {opBase.Fk_serie}-{opBase.Numero}", "", anterior, null, null, null, null);
 
 					// The order is read again after the raw SQL updates, because the loaded entity
 					// still holds the old state and quantity.

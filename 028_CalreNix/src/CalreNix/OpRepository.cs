@@ -22,7 +22,7 @@ namespace CalreNix
         /// <summary>
         /// Recopila códigos de almacén de cabecera y líneas (previstos y reales) y valida que existan en el centro. Devuelve los literales de error.
         /// </summary>
-        private List<string> ErroresAlmacenesOp(Entities ctx, int? centro, string almacenCabecera, IEnumerable<Op_componentes_lotes> previstos, IEnumerable<Op_componentes_lotes_real> reales)
+        private List<string> ErroresAlmacenesOp(Entities ctx, int? centro, string almacenCabecera, IEnumerable<Op_componentes_lotes> previstos, IEnumerable<Op_componentes_lotes_real> reales = null)
         {
             // The header warehouse always goes first. A null code becomes an empty string so that
             // the check reports it instead of skipping it.

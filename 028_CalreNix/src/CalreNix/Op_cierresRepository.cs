@@ -209,7 +209,7 @@ namespace CalreNix
                         SaldoLotesDatos.ComprobarTrasGuardar(db, dataManager, "OP", vopcierre.Fk_serie, vopcierre.Numero, lstMSdto, false,true);
                     }
                     Res.Estado = true;
-                    dataManager.Auditoria_Insertar(DateTime.Now, this.variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Modificar, TipoObjeto.Operacion.ToString(), AuditoriaTipoAccion.Modificar, $"Cambio datos Cierre OP({V_OpCierre.Fk_serie}-{V_OpCierre.Numero})", trace);
+                    dataManager.Auditoria_Insertar(DateTime.Now, this.variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Modificar, TipoObjeto.Op_cierres.ToString(), AuditoriaTipoAccion.Modificar, $"Cambio datos Cierre OP({V_OpCierre.Fk_serie}-{V_OpCierre.Numero})", trace);
                     V_OpCierre = null;
                     tran.Complete();
                     return Res;
@@ -271,7 +271,7 @@ namespace CalreNix
                     }
 
                     Res.Estado = true;
-                    dataManager.Auditoria_Insertar(DateTime.Now, this.variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Modificar, TipoObjeto.Operacion.ToString(), AuditoriaTipoAccion.Modificar,
+                    dataManager.Auditoria_Insertar(DateTime.Now, this.variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Modificar, TipoObjeto.Op_cierres.ToString(), AuditoriaTipoAccion.Modificar,
                         $"Modificar Fecha cierre Op({V_OpCierre.Fk_serie}-{V_OpCierre.Numero}) de Fecha original ({OriginalFecha.ToShortDateString()}) a nueva Fecha({opCierre.Fecha.ToShortDateString()})", "");
                     V_OpCierre = null;
                     tran.Complete();
@@ -346,7 +346,7 @@ namespace CalreNix
                     Res.Estado = true;
                     // The audit records the raw requested values, so a blank lot that was kept as
                     // it was still shows as blank here.
-                    dataManager.Auditoria_Insertar(DateTime.Now, this.variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Modificar, TipoObjeto.Operacion.ToString(), AuditoriaTipoAccion.Modificar,
+                    dataManager.Auditoria_Insertar(DateTime.Now, this.variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Modificar, TipoObjeto.Op_cierres.ToString(), AuditoriaTipoAccion.Modificar,
                         $"Modificar Lote cierre Op({V_OpCierre.Fk_serie}-{V_OpCierre.Numero}) de lote original ({loteOriginal}) y lote etiqueta original({lote_etiquetaOriginal}) a nueva Lote({lote}) y nuevo lote_etiqueta({lote_etiqueta})", "");
                     V_OpCierre = null;
                     tran.Complete();

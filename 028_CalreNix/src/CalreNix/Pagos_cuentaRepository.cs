@@ -187,7 +187,7 @@ namespace CalreNix
                     }
                     obj.AceptaFKs();
                     db.Pagos_cuenta.ApplyChanges(obj);
-                    dataManager.Series_ActualizaUltimoNumero(TipoSerie.SeriesGastos, obj.Fk_serie, obj.Numero);
+                    dataManager.Series_ActualizaUltimoNumero(TipoSerie.SERIE_PAGO_A_CUENTA, obj.Fk_serie, obj.Numero);
 
                     cartera_vencimientosRepository _cartera_vencimientosRepository = new cartera_vencimientosRepository(db, dataManager.Variables);
 
@@ -294,7 +294,7 @@ namespace CalreNix
                     Persona contratante = db.Personas.FirstOrDefault(x => x.Codigo == obj.Fk_persona);
                     if (contratante != null)
                     {
-                        if (contratante.Estado_codigo == (byte)EnumPersona.Estado.BAJA)
+                        if (contratante.Estado_codigo == (byte)EstadoPersonaEnum.Inactivo)
                         {
                             resultado.LiteralList.AddError("La persona está inactiva");
                         }
@@ -627,7 +627,7 @@ namespace CalreNix
                         ReferenceHandler = ReferenceHandler.Preserve,
                     });
 
-                    dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Mantenimiento, TipoObjeto.Empresa.ToString(), AuditoriaTipoAccion.Eliminar, "Eliminar pago a cuenta " + obj.Fk_serie + "-" + obj.Numero, "", objetoStr);
+                    dataManager.Auditoria_Insertar(DateTime.Now, variablesConexion.UsuarioApp, AuditoriaTipoProcesoEnum.Mantenimiento, TipoObjeto.Pagos_cuenta.ToString(), AuditoriaTipoAccion.Eliminar, "Eliminar pago a cuenta " + obj.Fk_serie + "-" + obj.Numero, "", objetoStr);
 
 
 

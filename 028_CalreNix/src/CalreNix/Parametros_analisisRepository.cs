@@ -290,11 +290,11 @@ namespace CalreNix
 			return result;
 		}
 
-		public List<ParametroAnalisis> GetParametrosBySeccion(string tiposeccion)
+		public List<ParametroAnalisisDto> GetParametrosBySeccion(string tiposeccion)
 		{
 			return db.Param_analisis_seccion.Include("Parametros_analisis")
 				.Where(x => x.Tipo_seccion == tiposeccion)
-				.Select(x => new ParametroAnalisis()
+				.Select(x => new ParametroAnalisisDto()
 				{
 					Codigo = x.Parametros_analisis.Codigo,
 					Descripcion = x.Parametros_analisis.Descripcion,
@@ -312,7 +312,7 @@ namespace CalreNix
 		public List<ColCombo> GetColComboParametrosBySeccion(string tiposeccion)
 		{
 			List<ColCombo> results = new List<ColCombo>();
-			ColCombo colCombo = new ColCombo(null, TipoClaveColCombo.CodigoNoValido, "");
+			ColCombo colCombo = new ColCombo(null, TipoClaveColCombo.TInt, "");
 			results.Add(colCombo);
 
 			results.AddRange(db.Param_analisis_seccion.Include("Parametros_analisis")

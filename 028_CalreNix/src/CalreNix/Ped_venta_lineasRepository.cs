@@ -111,7 +111,7 @@ LEFT OUTER JOIN FT_articulos FT ON FT.codigo_FT=L.Fk_ficha_Tecnica
                           , NombreCompleto = pers.NombreCompleto
                           , Cantidad_pendiente_cargar = est.Cantidad_pendiente_cargar
                           , Cantidad_cargada = est.Cantidad_cargada
-                          , Bultos = est.Bultos
+                          , Bultos = (int?)est.Bultos
                           }).FirstOrDefault();
 
             return result;

@@ -39,7 +39,7 @@ using System.Linq.Expressions;
         {
             DataSet ds = new DataSet();
             string where = Globales.Funciones.GetAggregateListSql(listaSerieNumero.Select(x => $"{x.Serie}/{x.Numero}").ToList(), false, false);
-string query = $"SELECT {(byte)MovTypeActaEnum.Venta} AS TipoVenta0Compra1, Serie,Numero,Fk_empresa,Codigo_cliente AS Codigo_persona,Cantidad,\r\nNombre_cliente as Nombre_persona,Acta_m_fecha,Acta_m_rep_vendedor,Acta_m_rep_comprador,Conductor_nombre,Conductor_dni,Nombre_transportista,Matricula,Acta_m_observaciones\r\n FROM PedidosVenta WHERE Serie + '/' + CAST(Numero as nvarchar(100)) IN ({where})";
+string query = $"SELECT {(byte)Globales.VentaCompraEnum.VENTA} AS TipoVenta0Compra1, Serie,Numero,Fk_empresa,Codigo_cliente AS Codigo_persona,Cantidad,\r\nNombre_cliente as Nombre_persona,Acta_m_fecha,Acta_m_rep_vendedor,Acta_m_rep_comprador,Conductor_nombre,Conductor_dni,Nombre_transportista,Matricula,Acta_m_observaciones\r\n FROM PedidosVenta WHERE Serie + '/' + CAST(Numero as nvarchar(100)) IN ({where})";
 DataSet ds2 = dataManager.TornaDataSetConsulta(query);
 ds2.Tables[0].TableName = "ActaMuestras";
 return ds2;

@@ -623,7 +623,7 @@ namespace CalreNix
         {
             DataSet dt = new DataSet();
             string from = "";
-            if (condicion.TipoInformeEtiqueta == TipoInformeEtiquetasPesonas.TodasPersonas)
+            if (condicion.TipoInformeEtiqueta == TipoInformeEtiquetasPesonas.Fiscal)
             {
                 from = "V_PersDirFiscal";
             }
@@ -706,7 +706,7 @@ namespace CalreNix
                     if (condicion.FechaFin.EsFechaValida() && !columnaFechaCond.IsNullOrEmptyOrWhiteSpace())
                         sqlFiltro += " AND " + columnaFechaCond + "<=" + Funciones.DTSqlServerHoraMax(condicion.FechaFin.ToDateTime());
                     break;
-                case LibroSociosOpcionListado.AltasYBajas:
+                case LibroSociosOpcionListado.Situacion_actual:
                     if (condicion.FechaFin == null)
                     {
                         condicion.FechaFin = DateTime.Now;
@@ -1041,7 +1041,7 @@ namespace CalreNix
                         Entities dbEmpresaAux = new Entities(variablesConexion.CadenaConexio_BDAux);
                         if (!dbEmpresaAux.Personas.Any(x => x.Codigo == Pr.Codigo))
                         {
-                            Persona per = Pr.Clone<Persona>();
+                            Persona per = Funciones.Clone<Persona>(Pr);
                             per.MarkAsAdded();
                             per.StopTracking();
 

@@ -166,7 +166,7 @@ namespace CalreNix
                 var query = db.Personas_TPV.Where(sqlWhereAux, parametros);
                     	
             query= query.OrderBy("it.Id ASC");
-				query = query.Skip(VariablesGlobales.TAMAÑO_PAG * nPag).Take(VariablesGlobales.TAMAÑO_PAG); 
+				query = (ObjectQuery<Personas_TPV>)query.Skip(VariablesGlobales.TAMAÑO_PAG * nPag).Take(VariablesGlobales.TAMAÑO_PAG); 
 				List<Personas_TPV> lista= (from e in query select e).ToList();
 				
 				ObjGlobal objRet = new ObjGlobal();

@@ -158,7 +158,7 @@ namespace CalreNix
                 var query = db.Plantilla_alb_liq_per_sec_camp.Where(sqlWhereAux, parametros);
                     	
             query= query.OrderBy("it.Id ASC");
-				query = query.Skip(VariablesGlobales.TAMAÑO_PAG * nPag).Take(VariablesGlobales.TAMAÑO_PAG); 
+				query = (ObjectQuery<Plantilla_alb_liq_per_sec_camp>)query.Skip(VariablesGlobales.TAMAÑO_PAG * nPag).Take(VariablesGlobales.TAMAÑO_PAG); 
 				List<Plantilla_alb_liq_per_sec_camp> lista= (from e in query select e).ToList();
 				
 				ObjGlobal objRet = new ObjGlobal();

@@ -132,7 +132,7 @@ namespace CalreNix
                 var query = db.Plantilla_precios_recalculo.Where(sqlWhereAux, parametros);
                     	
             query= query.OrderBy("it.Id ASC");
-				query = query.Skip(VariablesGlobales.TAMAÑO_PAG * nPag).Take(VariablesGlobales.TAMAÑO_PAG); 
+				query = (ObjectQuery<Plantilla_precios_recalculo>)query.Skip(VariablesGlobales.TAMAÑO_PAG * nPag).Take(VariablesGlobales.TAMAÑO_PAG); 
 				List<Plantilla_precios_recalculo> lista= (from e in query select e).ToList();
 				
 				ObjGlobal objRet = new ObjGlobal();

@@ -397,7 +397,7 @@ namespace CalreNix
                 {
                     // Only a quote still pending association can be saved. This check also runs
                     // for a new quote whose series and number already exist.
-                    if (verificaPresupuesto.Estado_asociado != (int)EstadoAsociadoDocumento.PendienteDeAsociarParcialTotal)
+                    if (verificaPresupuesto.Estado_asociado != (int)EstadoDocumentoAsociadoEnum.Pendiente)
                     {
                         retorno.LiteralList.AddError("El presupuesto ya esta asociado parcial, asociado totalmente, o anulado. No se puede modificar");
                     }

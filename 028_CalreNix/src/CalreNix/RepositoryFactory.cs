@@ -1043,9 +1043,7 @@ namespace CalreNix
                 {
                     return new V_FincasCultivosRepository(db, variables);
                 }
-                // The case label keeps underscores between words, but the repository class name
-                // drops them. A search for one name will not find the other.
-                case TipoObjeto.V_Fincas_Personas_Terceros_Entidad:
+                case TipoObjeto.V_FincasPersonasTercerosEntidad:
                 {
                     return new V_FincasPersonasTercerosEntidadRepository(db, variables);
                 }

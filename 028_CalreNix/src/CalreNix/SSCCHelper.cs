@@ -83,7 +83,7 @@ namespace CalreNix
                     break; //Ya hemos cogido el último de la raíz desde SQL
                 }
                 sscc = raiz + contadorSSCC.ToString().PadLeft(digitos, '0');
-            } while (db.Palets.Any(x => x.SSCC == sscc) || db.Paletizados.Any(x => x.SSCC == sscc));
+            } while (db.Palets.Any(x => x.SSCC == sscc)); // Los SSCC solo se guardan en Palets (el modelo no tiene tabla Paletizados)
 
             item.SSCC = sscc;
 

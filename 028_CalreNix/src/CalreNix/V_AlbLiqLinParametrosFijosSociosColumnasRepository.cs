@@ -67,7 +67,7 @@ public class V_AlbLiqLinParametrosFijosSociosColumnasRepository : Repository<V_A
                 // With no delivery notes the Max calls are skipped, because Max over an empty
                 // sequence throws. fechaAux then keeps the filter end date or stays null.
                 if (db.Alb_liq.Any<Alb_liq>())
-                    fechaAux = new DateTime?(Funciones.IsDate(filtro.FechaFin) && fechaAux.HasValue ? db.Alb_liq.Select<Alb_liq, DateTime>((System.Linq.Expressions.Expression<Func<Alb_liq, DateTime>>)(x => x.Fecha)).Where<DateTime>((System.Linq.Expressions.Expression<Func<DateTime, bool>>)(fecha => fecha <= fechaAux.Value)).Max<DateTime>((System.Linq.Expressions.Expression<Func<DateTime, DateTime>>)(x => x)) : db.Alb_liq.Select<Alb_liq, DateTime>((System.Linq.Expressions.Expression<Func<Alb_liq, DateTime>>)(x => x.Fecha)).Max<DateTime>((System.Linq.Expressions.Expression<Func<DateTime, DateTime>>)(x => x)));
+                    fechaAux = new DateTime?(Funciones.IsDate(filtro.FechaFin) && fechaAux.HasValue ? db.Alb_liq.Select<Alb_liq, DateTime>((System.Linq.Expressions.Expression<Func<Alb_liq, DateTime>>)(x => x.Fecha)).Where<DateTime>((System.Linq.Expressions.Expression<Func<DateTime, bool>>)(fecha => fecha <= fechaAux.Value)).Max<DateTime, DateTime>((System.Linq.Expressions.Expression<Func<DateTime, DateTime>>)(x => x)) : db.Alb_liq.Select<Alb_liq, DateTime>((System.Linq.Expressions.Expression<Func<Alb_liq, DateTime>>)(x => x.Fecha)).Max<DateTime, DateTime>((System.Linq.Expressions.Expression<Func<DateTime, DateTime>>)(x => x)));
                 // Falls back to the current time when neither the notes nor the filter give an end
                 // date.
                 date1 = fechaAux.GetValueOrDefault(DateTime.Now);

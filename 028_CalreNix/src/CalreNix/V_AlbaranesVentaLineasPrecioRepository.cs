@@ -182,8 +182,8 @@ namespace CalreNix
                 strCommand.AppendLine("ORDER BY V.Fecha DESC, V.Serie, V.Numero DESC");
 
 
-                List<DTO_V_AlbaranesVentaLineasPrecio> resultado = db.ExecuteStoreQuery<DTO_V_AlbaranesVentaLineasPrecio>(strCommand.ToString(), parametros.ToArray()).ToList();
-                foreach (DTO_V_AlbaranesVentaLineasPrecio item in resultado)
+                List<V_AlbaranesVentaLineasPrecioDto2> resultado = db.ExecuteStoreQuery<V_AlbaranesVentaLineasPrecioDto2>(strCommand.ToString(), parametros.ToArray()).ToList();
+                foreach (V_AlbaranesVentaLineasPrecioDto2 item in resultado)
                 {
                     if (string.IsNullOrEmpty(item.SerieFactura))
                     {

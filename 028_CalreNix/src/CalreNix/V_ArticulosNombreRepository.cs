@@ -21,11 +21,11 @@ namespace CalreNix
                 sql += " WHERE Codigo IN (SELECT DISTINCT Articulo FROM V_Movimientos WHERE 1=1 ";
                 if (inicio != null)
                 {
-                    sql += " AND Fecha_hora >= " + DTSqlServerHoraMin(inicio.ToDateTime());
+                    sql += " AND Fecha_hora >= " + Funciones.DTSqlServerHoraMin(inicio.ToDateTime());
                 }
                 if (fin != null)
                 {
-                    sql += " AND Fecha_hora <= " + DTSqlServerHoraMin(fin.ToDateTime());
+                    sql += " AND Fecha_hora <= " + Funciones.DTSqlServerHoraMax(fin.ToDateTime());
                 }
                 if (tipo == 3)
                 {
@@ -41,11 +41,11 @@ namespace CalreNix
                 string filtro = "";
                 if (inicio != null)
                 {
-                    filtro += " AND Fecha_hora >= " + DTSqlServerHoraMin(inicio.ToDateTime());
+                    filtro += " AND Fecha_hora >= " + Funciones.DTSqlServerHoraMin(inicio.ToDateTime());
                 }
                 if (fin != null)
                 {
-                    filtro += " AND Fecha_hora <= " + DTSqlServerHoraMin(fin.ToDateTime());
+                    filtro += " AND Fecha_hora <= " + Funciones.DTSqlServerHoraMax(fin.ToDateTime());
                 }
                 sql += @"
                 LEFT OUTER JOIN

@@ -399,7 +399,7 @@ namespace CalreNix
                     wsql.AppendLine("AND Fk_operario = @fk_operario");
                     parametros.Add(new SqlParameter("@fk_operario", filtro.Fk_operario));
                 }
-                var listFichajes = db.ExecuteStoreQuery<V_FichajesR>(wsql.ToString(), parametros.ToArray()).ToList();
+                var listFichajes = db.ExecuteStoreQuery<V_FichajesDto>(wsql.ToString(), parametros.ToArray()).ToList();
                 rdo.Serializa(listFichajes);
                 rdo.Estado = true;
 

@@ -52,9 +52,9 @@ namespace CalreNix
                     parametros.Add(new SqlParameter("@persona", filtro.Persona));
                 }
 
-                if (tipoEstadoSeleccionado == TipoVencimientoEnum.Contabilizados)
+                if (tipoEstadoSeleccionado == TipoVencimientoEnum.PendientesIntegrar)
                     consulta.Append(" AND Fecha_integracion_contable IS NULL");
-                else if (tipoEstadoSeleccionado == TipoVencimientoEnum.SinContabilizar)
+                else if (tipoEstadoSeleccionado == TipoVencimientoEnum.PendientesCobroPago)
                     consulta.Append(" AND Cerrado = 0 AND Fk_sepa_cabecera IS NULL AND Fecha_integracion_contable is NULL");
 
                 if (!string.IsNullOrEmpty(filtro.SerieTipoDoc))
@@ -143,9 +143,9 @@ namespace CalreNix
                     parametros.Add(new SqlParameter("@persona", filtro.Persona));
                 }
 
-                if (tipoEstadoSeleccionado == TipoVencimientoEnum.Contabilizados)
+                if (tipoEstadoSeleccionado == TipoVencimientoEnum.PendientesIntegrar)
                     consulta.Append(" AND Fecha_integracion_contable IS NULL");
-                else if (tipoEstadoSeleccionado == TipoVencimientoEnum.SinContabilizar)
+                else if (tipoEstadoSeleccionado == TipoVencimientoEnum.PendientesCobroPago)
                     consulta.Append(" AND Cerrado = 0 AND Fk_sepa_cabecera IS NULL AND Fecha_integracion_contable is NULL");
 
                 if (!string.IsNullOrEmpty(filtro.SerieTipoDoc))

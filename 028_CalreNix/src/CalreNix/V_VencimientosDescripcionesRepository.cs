@@ -103,9 +103,9 @@ public class V_VencimientosDescripcionesRepository : Repository<V_VencimientosDe
                 parametros.Add(new SqlParameter("@persona", filtro.Persona));
             }
 
-            if (estado == TipoVencimientoEnum.IntegradosEnContabilidad)
+            if (estado == TipoVencimientoEnum.PendientesIntegrar)
                 numSql.Append(" AND Fecha_integracion_contable IS NULL");
-            else if (estado == TipoVencimientoEnum.NoIntegradosSEpa)
+            else if (estado == TipoVencimientoEnum.PendientesCobroPago)
                 numSql.Append(
                     " AND Cerrado = 0 AND Fk_sepa_cabecera IS NULL AND Fecha_integracion_contable is NULL");
 
@@ -229,9 +229,9 @@ public class V_VencimientosDescripcionesRepository : Repository<V_VencimientosDe
                 parametros.Add(new SqlParameter("@persona", filtro.Persona));
             }
 
-            if (estado == TipoVencimientoEnum.IntegradosEnContabilidad)
+            if (estado == TipoVencimientoEnum.PendientesIntegrar)
                 paginadoSql.Append(" AND Fecha_integracion_contable IS NULL");
-            else if (estado == TipoVencimientoEnum.NoIntegradosSEpa)
+            else if (estado == TipoVencimientoEnum.PendientesCobroPago)
                 paginadoSql.Append(
                     " AND Cerrado = 0 AND Fk_sepa_cabecera IS NULL AND Fecha_integracion_contable is NULL");
 
@@ -335,9 +335,9 @@ public class V_VencimientosDescripcionesRepository : Repository<V_VencimientosDe
                 parametros.Add(new SqlParameter("@persona", filtro.Persona));
             }
 
-            if (estado == TipoVencimientoEnum.IntegradosEnContabilidad)
+            if (estado == TipoVencimientoEnum.PendientesIntegrar)
                 paginadoSql.Append(" AND Fecha_integracion_contable IS NULL");
-            else if (estado == TipoVencimientoEnum.NoIntegradosSEpa)
+            else if (estado == TipoVencimientoEnum.PendientesCobroPago)
                 paginadoSql.Append(
                     " AND Cerrado = 0 AND Fk_sepa_cabecera IS NULL AND Fecha_integracion_contable is NULL");
             if (!string.IsNullOrEmpty(filtro.SerieTipoDoc))

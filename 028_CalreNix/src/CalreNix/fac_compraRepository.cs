@@ -83,8 +83,8 @@ namespace CalreNix
                 Obj.Codigo_direccion_envio = src.Codigo_direccion_envio;
                 // ArrastrarFiscal and ArrastrarEnvio run after the address codes above are set, so
                 // they see the new fiscal and shipping codes.
-                src.ArrastrarFiscal(Obj);
-                src.ArrastrarEnvio(Obj);
+                DireccionesDocumento.ArrastrarFiscal(src, Obj);
+                DireccionesDocumento.ArrastrarEnvio(src, Obj);
                 Obj.Ultima_fecha_impresion = src.Ultima_fecha_impresion;
                 Obj.Fk_centro = src.Fk_centro;
                 Obj.Fk_empresa = src.Fk_empresa;
@@ -127,11 +127,11 @@ namespace CalreNix
                 if (contabilizadoSII)
                 {
                     // A reported invoice keeps its SII_Fecha, SII_CSV and SII_Estado; the only
-                    // change allowed is setting the state to SE_NO_INFORMA when reported data
+                    // change allowed is setting the state to NO_COMUNICADA when reported data
                     // changed.
                     if (senInformarSIISeCambian)
                     {
-                        Obj.SII_Estado = (byte)Globales.EstadoEnvioSII.SE_NO_INFORMA;
+                        Obj.SII_Estado = (byte)BelteFen.EnumColeccionesAEAT.EstadoSIIEnum.NO_COMUNICADA;
                     }
                 }
                 else
@@ -352,9 +352,9 @@ namespace CalreNix
             var aux = obj.DeSerializaAux<AbcVentasParametros>();
             switch (modo)
             {
-                case TipoAbcVentas.ORDER_BY_ARTICULO:
+                case TipoAbcVentas.GrupoArticulo_Mes:
                     return GetDataSetAbcVentasGrupoArticulo_Mes(filtros, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
-                case TipoAbcVentas.ORDER_BY_PERSONA:
+                case TipoAbcVentas.GrupoPersona_Mes:
                     return GetDataSetAbcVentasGrupoPersona_Mes(filtros, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
                 case TipoAbcVentas.Articulo_Persona:
                     return GetDataSetAbcVentasArticuloPersona(filtros, modo, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
@@ -364,9 +364,9 @@ namespace CalreNix
                     return GetDataSetAbcVentasRepresentantePersonaORepresentanteArticulo(filtros, modo, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
                 case TipoAbcVentas.Representante_articulo:
                     return GetDataSetAbcVentasRepresentantePersonaORepresentanteArticulo(filtros, modo, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
-                case TipoAbcVentas.CUENTA_CONTABLE:
+                case TipoAbcVentas.Cuentas_contables:
                     return GetDataSetAbcVentasCuentasContables(filtros, modo, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
-                case TipoAbcVentas.CUENTA_CONTABLE_ARTICULO:
+                case TipoAbcVentas.Reparto_cuentas_contables:
                     return GetDataSetAbcVentasRepartosCuentasContables(filtros, modo, aux.TipoAbcFacturasOAlbaranes, aux.OrdenAbc);
                 default:
                     throw new ArgumentOutOfRangeException();

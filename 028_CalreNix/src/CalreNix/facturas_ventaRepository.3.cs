@@ -41,7 +41,7 @@ public partial class Facturas_ventaRepository : Repository<Facturas_venta>
             if (incluirPrevisiones && NumPeriodos < parametros.NumPeriodos)
             {
                 NumPeriodos++;
-                query = GenerateSqlFilterPorArticuloPersona_NUEVO(listCondiciones, TipoObjeto.Alb_venta_previsio,
+                query = GenerateSqlFilterPorArticuloPersona_NUEVO(listCondiciones, TipoObjeto.Previsione,
                                                                   fechaP1Ini,
                                                                   fechaP1Fin,
                                                                   parametros.NumTarifaParaForzarPrecios, (TipoImporteEnum) parametros.TipoImporte);

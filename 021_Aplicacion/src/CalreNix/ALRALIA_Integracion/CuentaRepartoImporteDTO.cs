@@ -1,4 +1,3 @@
-using CalreNix.DocumentacionClienteNs;
 using System;
 
 namespace CalreNix.ALRALIA_Integracion

@@ -95,17 +95,17 @@ namespace CalreNix.ALRALIA_Integracion
                     sb.Append("002000");
                     sb.Append(GetFilledString(persona.Cuenta_contable_proveedor, 10));//CodigoCuenta
                     sb.Append(GetFilledString(persona.NombreCompleto, 40));//RazonSocial
-                    sb.Append(GetFilledString(persona.Fis_direccion, 40));//Domicilio
-                    sb.Append(GetFilledString(persona.Fis_municipio, 40));//Poblacion
-                    sb.Append(GetFilledString(persona.Fis_provincia, 40));//Provincia
-                    sb.Append(GetFilledString(persona.Fis_codigo_postal, 5));//CodigoPostal
+                    sb.Append(GetFilledString(persona.Fiscal_direccion, 40));//Domicilio
+                    sb.Append(GetFilledString(persona.Fiscal_municipio, 40));//Poblacion
+                    sb.Append(GetFilledString(persona.Fiscal_provincia, 40));//Provincia
+                    sb.Append(GetFilledString(persona.Fiscal_codigo_postal, 5));//CodigoPostal
                     sb.Append(GetFilledString(persona.Cuenta_contable_proveedor, 10));//CuentaConta
                     //Si el cif lleva el código del país se le quita
-                    if (persona.Fis_pais_iso2.HasValue() && !string.IsNullOrEmpty(persona.Fis_pais_iso2) && persona.Identificacion != null)
+                    if (persona.Fiscal_pais_iso2.HasValue() && !string.IsNullOrEmpty(persona.Fiscal_pais_iso2) && persona.Identificacion != null)
                     {
                         // Replace removes every occurrence of the country code, not just a leading
                         // prefix. An identifier such as "ES12ES" would lose both pairs.
-                        string cifSinPais = persona.Identificacion.Replace(persona.Fis_pais_iso2, "");
+                        string cifSinPais = persona.Identificacion.Replace(persona.Fiscal_pais_iso2, "");
                         sb.Append(GetFilledString(cifSinPais, 16));//Cif 
                     }
                     else
@@ -115,9 +115,9 @@ namespace CalreNix.ALRALIA_Integracion
                     sb.Append(GetFilledString(persona.Fk_forma_pago_proveedor, 4));//FormaPago
                     sb.Append(GetFilledString(String.Empty, 20));//SucForPro
                     sb.Append(GetFilledString(persona.Iban_cliente, 40));//DesForPro
-                    if (persona.Fis_pais_iso2.HasValue() && !String.IsNullOrEmpty(persona.Fis_pais_iso2))
+                    if (persona.Fiscal_pais_iso2.HasValue() && !String.IsNullOrEmpty(persona.Fiscal_pais_iso2))
                     {
-                        sb.Append(GetFilledString(persona.Fis_pais_iso2, 2));//Cod PAIS
+                        sb.Append(GetFilledString(persona.Fiscal_pais_iso2, 2));//Cod PAIS
                     }
                     else
                     {
@@ -202,7 +202,7 @@ namespace CalreNix.ALRALIA_Integracion
         }
         private IEnumerable<string> GenerateLineas102020(Fac_compra factura)
         {
-            List<CuentaRepartoImporte> listLineas102020 = new List<CuentaRepartoImporte>();
+            List<CuentaRepartoImporteDTO> listLineas102020 = new List<CuentaRepartoImporteDTO>();
 
             foreach (var linea in factura.Fac_compra_lineas)
             {
@@ -244,19 +244,19 @@ namespace CalreNix.ALRALIA_Integracion
         /// <param name="ProductoAnalitica"></param>
         /// <param name="SeccionAnalitca"></param>
         /// <param name="importe">Importe a actualizar o insertar en objeto de cuenta</param>
-        private void InsertOrUpdateLinea(List<CuentaRepartoImporte> listLineas102020, string cuenta, string SeccionAnalitca, string ProductoAnalitica, decimal importe)
+        private void InsertOrUpdateLinea(List<CuentaRepartoImporteDTO> listLineas102020, string cuenta, string SeccionAnalitca, string ProductoAnalitica, decimal importe)
         {
             // The match compares section and product with ==. A null section only merges with
             // another null section, never with an empty one.
-            CuentaRepartoImporte lin = listLineas102020.FirstOrDefault(x => x.CodigoCuenta == cuenta
-                    && x.CodigoSeccionAnalitica == SeccionAnalitca
-                    && x.CodigoProductoAnalitica == ProductoAnalitica);
+            CuentaRepartoImporteDTO lin = listLineas102020.FirstOrDefault(x => x.CodigoCuenta == cuenta
+                    && x.CodigoAlraliaSeccion == SeccionAnalitca
+                    && x.CodigoAlraliaProducto == ProductoAnalitica);
             if (lin != null)
                 lin.Importe += importe;
             else
-                listLineas102020.Add(new CuentaRepartoImporte { CodigoCuenta = cuenta, CodigoSeccionAnalitica = SeccionAnalitca, CodigoProductoAnalitica = ProductoAnalitica, Importe = importe });
+                listLineas102020.Add(new CuentaRepartoImporteDTO { CodigoCuenta = cuenta, CodigoAlraliaSeccion = SeccionAnalitca, CodigoAlraliaProducto = ProductoAnalitica, Importe = importe });
         }
-        private string GenerateLinea102020(string SerieAIntegrar, long numero, CuentaRepartoImporte linea)
+        private string GenerateLinea102020(string SerieAIntegrar, long numero, CuentaRepartoImporteDTO linea)
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("102020");//referencia
@@ -266,7 +266,7 @@ namespace CalreNix.ALRALIA_Integracion
             // The field is filled with the account code from the grouped line; the field label is
             // kept as it was.
             sb.Append(GetFilledString(linea.CodigoCuenta, 10));//SITUACIONCONTA
-            sb.Append(!string.IsNullOrWhiteSpace(linea.CodigoSeccionAnalitica) ? GetFilledString(linea.CodigoSeccionAnalitica.ToString(), 10) : GetFilledString(string.Empty, 10));
+            sb.Append(!string.IsNullOrWhiteSpace(linea.CodigoAlraliaSeccion) ? GetFilledString(linea.CodigoAlraliaSeccion.ToString(), 10) : GetFilledString(string.Empty, 10));
             return sb.ToString();
         }
 
