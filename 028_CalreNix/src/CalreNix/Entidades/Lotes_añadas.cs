@@ -32,66 +32,57 @@ namespace CalreNix
         private Guid _id;
 
         [DataMember]
-        public Guid Fk_op
+        public Guid Fk_id_lote
         {
-            get { return _fk_op; }
+            get { return _fk_id_lote; }
             set
             {
-                if (_fk_op != value)
+                if (_fk_id_lote != value)
                 {
-                    ChangeTracker.RecordOriginalValue("Fk_op", _fk_op);
-                    _fk_op = value;
-                    OnPropertyChanged("Fk_op");
+                    ChangeTracker.RecordOriginalValue("Fk_id_lote", _fk_id_lote);
+                    if (!IsDeserializing)
+                    {
+                        if (Lote != null && Lote.Id != value)
+                        {
+                            Lote = null;
+                        }
+                    }
+                    _fk_id_lote = value;
+                    OnPropertyChanged("Fk_id_lote");
                 }
             }
         }
-        private Guid _fk_op;
+        private Guid _fk_id_lote;
 
         [DataMember]
-        public string Fk_articulo_componente
+        public int? Añada
         {
-            get { return _fk_articulo_componente; }
+            get { return _añada; }
             set
             {
-                if (_fk_articulo_componente != value)
+                if (_añada != value)
                 {
-                    ChangeTracker.RecordOriginalValue("Fk_articulo_componente", _fk_articulo_componente);
-                    _fk_articulo_componente = value;
-                    OnPropertyChanged("Fk_articulo_componente");
+                    _añada = value;
+                    OnPropertyChanged("Añada");
                 }
             }
         }
-        private string _fk_articulo_componente;
+        private int? _añada;
 
         [DataMember]
-        public string SSCC
+        public decimal? Proporcion
         {
-            get { return _sSCC; }
+            get { return _proporcion; }
             set
             {
-                if (_sSCC != value)
+                if (_proporcion != value)
                 {
-                    _sSCC = value;
-                    OnPropertyChanged("SSCC");
+                    _proporcion = value;
+                    OnPropertyChanged("Proporcion");
                 }
             }
         }
-        private string _sSCC;
-
-        [DataMember]
-        public DateTime? Fecha_hora
-        {
-            get { return _fecha_hora; }
-            set
-            {
-                if (_fecha_hora != value)
-                {
-                    _fecha_hora = value;
-                    OnPropertyChanged("Fecha_hora");
-                }
-            }
-        }
-        private DateTime? _fecha_hora;
+        private decimal? _proporcion;
 
         #endregion
 
@@ -225,6 +216,7 @@ namespace CalreNix
 
             if (Lote != null)
             {
+                Fk_id_lote = Lote.Id;
                 if (!Lote.Lotes_añadas.Contains(this))
                 {
                     Lote.Lotes_añadas.Add(this);

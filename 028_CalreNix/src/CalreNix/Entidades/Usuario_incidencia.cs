@@ -17,7 +17,7 @@ namespace CalreNix
         #region Primitive Properties
 
         [DataMember]
-        public int? Fk_usuario
+        public string Fk_usuario
         {
             get { return _fk_usuario; }
             set
@@ -30,7 +30,7 @@ namespace CalreNix
                 }
             }
         }
-        private int? _fk_usuario;
+        private string _fk_usuario;
 
         [DataMember]
         public string Fk_tipo_incidencia

@@ -15,6 +15,21 @@ namespace CalreNix
     {
         #region Primitive Properties
 
+        [DataMember]
+        public Guid Id
+        {
+            get { return _id; }
+            set
+            {
+                if (_id != value)
+                {
+                    _id = value;
+                    OnPropertyChanged("Id");
+                }
+            }
+        }
+        private Guid _id;
+
         #endregion
 
         #region Navigation Properties
