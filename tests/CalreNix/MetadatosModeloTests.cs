@@ -20,13 +20,12 @@ namespace Tests.CalreNix
             Assert.NotNull(ws.GetEntityContainer("SolrelorModelStoreContainer", DataSpace.SSpace));
 
             // Cada ObjectSet<T> del contexto necesita en el contenedor un conjunto cuyo tipo se llame como T.
-            // V_DocLinAsociados queda fuera: su clase aún no tiene columnas que mapear.
             var sinConjunto = typeof(global::CalreNix.Entities).GetProperties()
                 .Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition().Name == "ObjectSet`1")
                 .Select(p => p.PropertyType.GetGenericArguments()[0].Name)
                 .Where(t => !tipos.Contains(t))
                 .ToList();
-            Assert.Empty(sinConjunto.Where(t => t != "V_DocLinAsociados"));
+            Assert.Empty(sinConjunto);
         }
     }
 }
