@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Globales
 {
-    // Clases de ProduccionCondicion.cs que no están en BelteFen (ProduccionCondicion y ActualizarTarifasDTO se compilan de allí).
+    // Clases que estaban en ProduccionCondicion.cs y que BelteFen no tiene (ProduccionCondicion y ActualizarTarifasDTO se compilan de allí).
     public class DTO_PersonasCuentasIban
     {
         public long Codigo { get; set; }
