@@ -177,15 +177,16 @@ namespace CalreNix
                 var Codigo_forma_pago = dto.Fk_forma_pago ?? ForCliente;
                 // In proportional mode each amount is divided evenly and truncated, not rounded,
                 // to 2 decimals, once for all installments. A null Numero_vencimientos divides by
-                // 1 here.
+                // 1 here; an amount the document leaves empty (invoices fill only the total)
+                // counts as 0.
                 if ((dto.FormaPagoEntidad != null) && ((dto.FormaPagoEntidad.Importes_proporcionales ?? false) == true))
                 {
                     var NumVencimientos = dto.FormaPagoEntidad.Numero_vencimientos ?? 1;
                     ImporteVencDef = Globales.Funciones.Truncar2decimales((dto.Total_cobrar_pagar / NumVencimientos).Value);
-                    ImporteBaseDef = Globales.Funciones.Truncar2decimales((dto.Importe_base / NumVencimientos).Value);
-                    ImporteIVADef = Globales.Funciones.Truncar2decimales((dto.Importe_iva / NumVencimientos).Value);
-                    ImporteIRPFDef = Globales.Funciones.Truncar2decimales((dto.Importe_irpf / NumVencimientos).Value);
-                    ImporteRetDespImpDef = Globales.Funciones.Truncar2decimales((dto.Importe_ret_despues_imp / NumVencimientos).Value);
+                    ImporteBaseDef = Globales.Funciones.Truncar2decimales((dto.Importe_base / NumVencimientos).GetValueOrDefault());
+                    ImporteIVADef = Globales.Funciones.Truncar2decimales((dto.Importe_iva / NumVencimientos).GetValueOrDefault());
+                    ImporteIRPFDef = Globales.Funciones.Truncar2decimales((dto.Importe_irpf / NumVencimientos).GetValueOrDefault());
+                    ImporteRetDespImpDef = Globales.Funciones.Truncar2decimales((dto.Importe_ret_despues_imp / NumVencimientos).GetValueOrDefault());
                 }
 
                 var fechaidvencimiento = dto.Fecha_hora.Value;
