@@ -1,0 +1,9 @@
+namespace Aplicacion.Interfaces
+{
+    /// <summary>
+    /// La vista de las notas (frmNotas, con NotasPresenter).
+    /// </summary>
+    public interface INotas
+    {
+    }
+}
