@@ -1,10 +1,10 @@
 namespace Aplicacion
 {
     /// <summary>
-    /// Pantalla que configura los botones de la barra principal de frmPrincipal cuando pasa a ser
-    /// el documento activo.
+    /// Pantalla de la barra principal de frmPrincipal: responde a sus acciones (IFormControl) y
+    /// configura sus botones cuando pasa a ser el documento activo.
     /// </summary>
-    public interface IFormControlBarraPrincipal
+    public interface IFormControlBarraPrincipal : IFormControl
     {
         void ConfiguraBarraHerramientas();
     }
