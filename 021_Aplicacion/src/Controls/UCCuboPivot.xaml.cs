@@ -16,8 +16,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using BelteFen;
-using NordeLin;
-using NordeLin.Singletons;
 using Infragistics.Collections;
 using Infragistics.Controls.Grids;
 using Infragistics.Documents.Excel;

@@ -174,7 +174,7 @@ namespace Aplicacion.Views.MiNegocio
             }
         }
 
-        private void TabGeneral_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void TabGeneral_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
             // SelectionChanged bubbles up from child selectors such as the grid's or cube's own
             // lists; only the tab control's own change counts.
