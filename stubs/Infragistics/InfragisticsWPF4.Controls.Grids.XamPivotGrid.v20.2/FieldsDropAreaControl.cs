@@ -1,6 +1,9 @@
 // Stands in for the Infragistics pivot data selector's areas (namespace Infragistics.Controls.Grids.Primitives):
 // one area of the data source (filters, columns, rows or measures) with its items, which leave it with a double
-// click or move up and down from the context menu.
+// click or move up and down from the context menu; the menu of a hierarchy also chooses the members whose
+// records stay in the result.
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Infragistics.Olap;
@@ -26,6 +29,7 @@ namespace Infragistics.Controls.Grids.Primitives
             menu.Items.Add(this.Opcion("Quitar", this.Quitar));
             menu.Items.Add(this.Opcion("Subir", () => this.Mover(-1)));
             menu.Items.Add(this.Opcion("Bajar", () => this.Mover(1)));
+            menu.Items.Add(this.Opcion("Elegir valores...", this.ElegirValores));
             this._lista.ContextMenu = menu;
         }
 
@@ -38,6 +42,48 @@ namespace Infragistics.Controls.Grids.Primitives
                 this._area = value;
                 if (!ReferenceEquals(this._lista.ItemsSource, value))
                     this._lista.ItemsSource = value;
+            }
+        }
+
+        /// <summary>Origen de datos del área, que calcula los miembros entre los que se elige.</summary>
+        internal DataSourceBase Origen { get; set; }
+
+        /// <summary>Pide los miembros de la jerarquía seleccionada que se incluyen; los demás quedan fuera del resultado.</summary>
+        private void ElegirValores()
+        {
+            if (this.Origen == null || !(this._lista.SelectedItem is FiltroViewModel filtro))
+                return;
+
+            var casillas = this.Origen.MiembrosFiltrables(filtro)
+                .Select(m => new CheckBox { Content = m.Value, Tag = m.Key, IsChecked = !filtro.Excluidos.Contains(m.Key) })
+                .ToList();
+            if (casillas.Count == 0)
+                return;
+
+            var ventana = new Window
+            {
+                Title = filtro.Caption,
+                Width = 320,
+                Height = 420,
+                WindowStartupLocation = WindowStartupLocation.CenterOwner,
+                Owner = Window.GetWindow(this)
+            };
+            var aceptar = new Button { Content = "Aceptar", IsDefault = true, Margin = new Thickness(4), Padding = new Thickness(8, 2, 8, 2) };
+            var cancelar = new Button { Content = "Cancelar", IsCancel = true, Margin = new Thickness(4), Padding = new Thickness(8, 2, 8, 2) };
+            aceptar.Click += (s, e) => ventana.DialogResult = true;
+            var botones = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
+            botones.Children.Add(aceptar);
+            botones.Children.Add(cancelar);
+            var panel = new DockPanel();
+            DockPanel.SetDock(botones, Dock.Bottom);
+            panel.Children.Add(botones);
+            panel.Children.Add(new ListBox { ItemsSource = casillas });
+            ventana.Content = panel;
+
+            if (ventana.ShowDialog() == true)
+            {
+                IEnumerable<string> excluidos = casillas.Where(c => c.IsChecked != true).Select(c => (string)c.Tag);
+                this.Origen.CambiarExcluidos(filtro, excluidos.ToList());
             }
         }
 

@@ -1,8 +1,10 @@
 // Stands in for the Infragistics pivot data selector (namespace Infragistics.Controls.Grids): the list of the
 // cube's hierarchies and measures, and the four areas of the data source (filters, columns, rows, measures).
 // A field goes to an area from its context menu (a double click puts a hierarchy in rows, a measure in
-// measures); an area's item leaves it with a double click or its menu, which also moves it up and down.
+// measures); an area's item leaves it with a double click or its menu, which also moves it up and down and
+// chooses the members of a hierarchy that stay in the result.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -70,8 +72,12 @@ namespace Infragistics.Controls.Grids
         private void Refrescar()
         {
             var origen = this._dataSource;
-            this._campos.ItemsSource = origen == null ? null
-                : origen.ObtenerJerarquias().Cast<object>().Concat(origen.ObtenerMedidas()).ToList();
+            var campos = origen?.ObtenerJerarquias().Cast<object>().Concat(origen.ObtenerMedidas()).ToList();
+            // Los campos solo cambian cuando el cubo se crea de nuevo; así no se pierde la selección.
+            if (!(campos != null && this._campos.ItemsSource is IEnumerable<object> actuales && actuales.SequenceEqual(campos)))
+                this._campos.ItemsSource = campos;
+            foreach (var area in new[] { this._filtros, this._columnas, this._filas, this._medidas })
+                area.Origen = origen;
             this._filtros.Area = origen?.Filters;
             this._columnas.Area = origen?.Columns;
             this._filas.Area = origen?.Rows;

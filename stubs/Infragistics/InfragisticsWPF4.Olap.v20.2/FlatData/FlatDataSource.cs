@@ -23,6 +23,7 @@ namespace Infragistics.Olap.FlatData
         private List<object> _registros;
         private List<Jerarquia> _jerarquias;
         private List<Medida> _medidas;
+        private readonly Dictionary<Jerarquia, NodoMiembro> _arboles = new Dictionary<Jerarquia, NodoMiembro>();
 
         public FlatDataSource()
         {
@@ -89,6 +90,7 @@ namespace Infragistics.Olap.FlatData
             this._registros = null;
             this._jerarquias = null;
             this._medidas = null;
+            this._arboles.Clear();
             this.Invalidar();
         }
 
@@ -266,8 +268,9 @@ namespace Infragistics.Olap.FlatData
                               .ToList();
             resultado.HayMedidas = medidas.Count > 0;
 
-            List<Tupla> filas = this.Eje(resultado.FiltrosFilas, registros);
-            List<Tupla> columnasBase = this.Eje(resultado.FiltrosColumnas, registros);
+            int[] incluidos = this.RegistrosIncluidos(registros);
+            List<Tupla> filas = this.Eje(resultado.FiltrosFilas, registros, incluidos);
+            List<Tupla> columnasBase = this.Eje(resultado.FiltrosColumnas, registros, incluidos);
             resultado.Filas.AddRange(filas);
 
             // Cada columna se repite por medida; la medida es el último miembro de la tupla y no tiene nivel.
@@ -332,7 +335,7 @@ namespace Infragistics.Olap.FlatData
         /// Tuplas de un eje: el producto de los miembros visibles de sus jerarquías, sin las combinaciones
         /// que no tienen registros. Sin jerarquías, una sola tupla con todos los registros.
         /// </summary>
-        private List<Tupla> Eje(FiltroViewModel[] filtros, List<object> registros)
+        private List<Tupla> Eje(FiltroViewModel[] filtros, List<object> registros, int[] incluidos)
         {
             var visibles = filtros.Select(f => this.MiembrosVisibles(f, registros)).ToArray();
             var tuplas = new List<Tupla>();
@@ -351,7 +354,7 @@ namespace Infragistics.Olap.FlatData
                 }
                 foreach (var (nodo, abierto) in visibles[indice])
                 {
-                    int[] registrosNodo = actuales == null ? nodo.Registros.ToArray() : Interseccion(actuales, nodo.Registros).ToArray();
+                    int[] registrosNodo = Interseccion(actuales, nodo.Registros).ToArray();
                     if (registrosNodo.Length == 0)
                         continue;
                     camino.Add(nodo);
@@ -362,54 +365,14 @@ namespace Infragistics.Olap.FlatData
                 }
             }
 
-            Producto(0, visibles.Length == 0 ? Enumerable.Range(0, registros.Count).ToArray() : null);
+            Producto(0, incluidos);
             return tuplas;
         }
 
         /// <summary>Miembros visibles de la jerarquía, cada padre abierto delante de sus hijos.</summary>
         private List<(NodoMiembro nodo, bool abierto)> MiembrosVisibles(FiltroViewModel filtro, List<object> registros)
         {
-            var jerarquia = (Jerarquia)filtro.Hierarchy;
-            var raiz = new NodoMiembro { Clave = string.Empty };
-
-            for (int i = 0; i < registros.Count; i++)
-            {
-                NodoMiembro nodo = raiz;
-                foreach (Nivel nivel in jerarquia.Levels)
-                {
-                    object valor = nivel.Valor(registros[i]);
-                    if (valor == null)
-                    {
-                        if (!nivel.Descriptor.AllowNullDataLevelMember)
-                            break;
-                        valor = nivel.Descriptor.NullDataLevelMemberName;
-                    }
-                    if (!nodo.Hijos.TryGetValue(valor, out NodoMiembro hijo))
-                    {
-                        hijo = new NodoMiembro
-                        {
-                            Nivel = nivel,
-                            Valor = valor,
-                            ClaveOrden = nivel.ClaveOrden(registros[i], valor),
-                            Clave = nodo.Clave + "\u001f" + Convert.ToString(valor, CultureInfo.InvariantCulture),
-                            Padre = nodo
-                        };
-                        hijo.Miembro = new Miembro
-                        {
-                            UniqueName = nivel.UniqueName + ".&[" + Convert.ToString(valor, CultureInfo.InvariantCulture) + "]",
-                            Caption = nivel.Texto(valor),
-                            IsTotal = nivel.EsTodos,
-                            Nivel = nivel,
-                            Nodo = hijo
-                        };
-                        nodo.Hijos.Add(valor, hijo);
-                        nodo.OrdenHijos.Add(hijo);
-                    }
-                    hijo.Registros.Add(i);
-                    nodo = hijo;
-                }
-            }
-
+            NodoMiembro raiz = this.Arbol((Jerarquia)filtro.Hierarchy, registros);
             var visibles = new List<(NodoMiembro, bool)>();
 
             void Visitar(NodoMiembro padre)
@@ -436,6 +399,98 @@ namespace Infragistics.Olap.FlatData
 
             Visitar(raiz);
             return visibles;
+        }
+
+        /// <summary>Árbol de miembros de la jerarquía con los registros de cada uno; se guarda mientras no cambian los registros ni los metadatos.</summary>
+        private NodoMiembro Arbol(Jerarquia jerarquia, List<object> registros)
+        {
+            if (this._arboles.TryGetValue(jerarquia, out NodoMiembro guardado))
+                return guardado;
+
+            var raiz = new NodoMiembro { Clave = string.Empty };
+
+            for (int i = 0; i < registros.Count; i++)
+            {
+                NodoMiembro nodo = raiz;
+                foreach (Nivel nivel in jerarquia.Levels)
+                {
+                    object valor = nivel.Valor(registros[i]);
+                    if (valor == null)
+                    {
+                        if (!nivel.Descriptor.AllowNullDataLevelMember)
+                            break;
+                        valor = nivel.Descriptor.NullDataLevelMemberName;
+                    }
+                    if (!nodo.Hijos.TryGetValue(valor, out NodoMiembro hijo))
+                    {
+                        hijo = new NodoMiembro
+                        {
+                            Nivel = nivel,
+                            Valor = valor,
+                            ClaveOrden = nivel.ClaveOrden(registros[i], valor),
+                            Clave = nodo.Clave + "\u241f" + Convert.ToString(valor, CultureInfo.InvariantCulture),
+                            Padre = nodo
+                        };
+                        hijo.Miembro = new Miembro
+                        {
+                            UniqueName = nivel.UniqueName + ".&[" + Convert.ToString(valor, CultureInfo.InvariantCulture) + "]",
+                            Caption = nivel.Texto(valor),
+                            IsTotal = nivel.EsTodos,
+                            Nivel = nivel,
+                            Nodo = hijo
+                        };
+                        nodo.Hijos.Add(valor, hijo);
+                        nodo.OrdenHijos.Add(hijo);
+                    }
+                    hijo.Registros.Add(i);
+                    nodo = hijo;
+                }
+            }
+
+            this._arboles[jerarquia] = raiz;
+            return raiz;
+        }
+
+        /// <summary>Registros que no quitan los miembros excluidos de las jerarquías de filtros, filas y columnas.</summary>
+        private int[] RegistrosIncluidos(List<object> registros)
+        {
+            var excluido = new bool[registros.Count];
+            foreach (FiltroViewModel filtro in this.Filters.Concat(this.Rows).Concat(this.Columns).OfType<FiltroViewModel>())
+            {
+                if (filtro.Excluidos.Count == 0 || !(filtro.Hierarchy is Jerarquia jerarquia))
+                    continue;
+                var pendientes = new Stack<NodoMiembro>(new[] { this.Arbol(jerarquia, registros) });
+                while (pendientes.Count > 0)
+                {
+                    NodoMiembro nodo = pendientes.Pop();
+                    if (filtro.Excluidos.Contains(nodo.Clave))
+                    {
+                        foreach (int r in nodo.Registros)
+                            excluido[r] = true;
+                        continue;
+                    }
+                    foreach (NodoMiembro hijo in nodo.OrdenHijos)
+                        pendientes.Push(hijo);
+                }
+            }
+            return Enumerable.Range(0, registros.Count).Where(r => !excluido[r]).ToArray();
+        }
+
+        /// <summary>
+        /// Miembros entre los que se elige en un filtro: los del primer nivel con más de uno (el nivel de todos
+        /// los registros tiene uno solo), con su clave y su rótulo.
+        /// </summary>
+        internal override IList<KeyValuePair<string, string>> MiembrosFiltrables(FiltroViewModel filtro)
+        {
+            var resultado = new List<KeyValuePair<string, string>>();
+            if (!(filtro.Hierarchy is Jerarquia jerarquia))
+                return resultado;
+            List<NodoMiembro> nivel = this.Arbol(jerarquia, this.Registros).OrdenHijos;
+            while (nivel.Count == 1 && nivel[0].OrdenHijos.Count > 0)
+                nivel = nivel[0].OrdenHijos;
+            foreach (NodoMiembro nodo in nivel.OrderBy(n => n.ClaveOrden, ComparadorValores.Instancia))
+                resultado.Add(new KeyValuePair<string, string>(nodo.Clave, nodo.Miembro.Caption));
+            return resultado;
         }
 
         /// <summary>Intersección de dos listas de índices ordenadas.</summary>

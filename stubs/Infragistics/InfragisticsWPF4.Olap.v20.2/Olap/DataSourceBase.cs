@@ -121,7 +121,8 @@ namespace Infragistics.Olap
                         return new XElement("Jerarquia",
                             new XAttribute("Nombre", f.NombreUnico),
                             new XAttribute("Profundidad", f.Profundidad),
-                            f.Alternados.Select(a => new XElement("Alternado", a)));
+                            f.Alternados.Select(a => new XElement("Alternado", a)),
+                            f.Excluidos.Select(a => new XElement("Excluido", a)));
                     var m = (MedidaViewModel)e;
                     var medida = new XElement("Medida", new XAttribute("Nombre", m.NombreUnico));
                     if (m.Aggregator != null)
@@ -160,6 +161,8 @@ namespace Infragistics.Olap
                         var f = new FiltroViewModel(this, unico) { Profundidad = (int?)e.Attribute("Profundidad") ?? 0 };
                         foreach (XElement a in e.Elements("Alternado"))
                             f.Alternados.Add(a.Value);
+                        foreach (XElement a in e.Elements("Excluido"))
+                            f.Excluidos.Add(a.Value);
                         area.Add(f);
                     }
                     else if (e.Name == "Medida" && this.BuscarMedida(unico) is Medida medida)
@@ -205,6 +208,18 @@ namespace Infragistics.Olap
                 this.ResolverPendientes();
                 return this._resultado ?? (this._resultado = this.Calcular());
             }
+        }
+
+        /// <summary>Miembros entre los que se elige en el filtro de una jerarquía, por su clave, con su rótulo.</summary>
+        internal abstract IList<KeyValuePair<string, string>> MiembrosFiltrables(FiltroViewModel filtro);
+
+        /// <summary>Deja fuera del resultado los registros de los miembros dados.</summary>
+        internal void CambiarExcluidos(FiltroViewModel filtro, IEnumerable<string> excluidos)
+        {
+            filtro.Excluidos.Clear();
+            foreach (string clave in excluidos)
+                filtro.Excluidos.Add(clave);
+            this.Invalidar();
         }
 
         internal Jerarquia BuscarJerarquia(string nombreUnico) =>

@@ -102,6 +102,8 @@ namespace Infragistics.Olap
         public int Profundidad { get; set; }
         /// <summary>Miembros abiertos o cerrados a mano, en contra de la profundidad.</summary>
         public HashSet<string> Alternados { get; } = new HashSet<string>();
+        /// <summary>Miembros cuyos registros quedan fuera del resultado.</summary>
+        public HashSet<string> Excluidos { get; } = new HashSet<string>();
         public override string ToString() => this.Caption;
     }
 
