@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Globales;
-using Globales.Solucio.NordeLin.CommonUI;
 
 namespace Solrelor.Seres.Generadores
 {
