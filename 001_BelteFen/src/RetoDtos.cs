@@ -67,6 +67,8 @@ namespace BelteFen
     public class RetoExportarCsvDto
     {
         public string Contenido { get; set; }
+        /// <summary>Número de transacciones que lleva el fichero.</summary>
+        public int Transacciones { get; set; }
     }
 
     /// <summary>Baja en el RETO de una transacción registrada.</summary>

@@ -18,7 +18,7 @@ namespace BelteFen
         /// <summary>
         /// Opciones comunes a todos los guardados de la sesión
         /// </summary>
-        public OpcionesGuardadoDto Opciones { get; } = new OpcionesGuardadoDto() { ValidacionEstoc = ValidacionEstoc.Rechazar };
+        public OpcionesGuardadoDto Opciones { get; } = new OpcionesGuardadoDto() { ValidacionEstoc = ValidacionEstoc.Completa };
 
         public void Limpiar() => _huellas.Clear();
 

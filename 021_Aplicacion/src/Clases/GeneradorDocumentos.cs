@@ -195,7 +195,7 @@ namespace Aplicacion.Clases
                                         ServicioClase service = new ServicioClase();
                                         // The signature record is saved only after the service has
                                         // accepted the document.
-                                        bag = service.Proxi.UpdateObjetoGlobal(TipoObjeto.FIRMA_DOCUMENTOS, new ObjGlobal(firma));
+                                        bag = service.Proxi.UpdateObjetoGlobal(TipoObjeto.Firmas_documentos, new ObjGlobal(firma));
                                         service.Close(); 
 
                                     }
@@ -267,8 +267,8 @@ namespace Aplicacion.Clases
                 Id = Guid.NewGuid(),
                 SerieTipoDoc = doc.SerieTipoDoc,
                 Serie = doc.Serie,
-                Numero = doc.Numero,
-                Tipo_notificacion = persona.Firmafy_tipo_notificacion,
+                Numero = doc.Numero.ToLong(),
+                Tipo_notificacion = persona.Firmafy_tipo_notificacion?.ToString(),
                 Usuario = OAS.Usuario,
                 Fecha_hora = DateTime.Now,
                 Firmafy_email = persona.Firmafy_email,

@@ -604,13 +604,13 @@ namespace Aplicacion.Reto
                     var filtro = repo.GetCreadorFiltres();
                     if (desde.HasValue)
                         filtro.NewParameter(nameof(Reto_transaccionesDto.Fecha_envio),
-                            filtro.DateFormat(desde.Value.Date), TipusComparacio.MajorIgual);
+                            filtro.DateFormat(desde.Value.Date), TipusComparacio.GE);
                     // The end date is made inclusive with "less than the next day". For example,
                     // hasta 10/03 becomes Fecha_envio < 11/03 00:00, which keeps sends made at any
                     // time on the 10th.
                     if (hasta.HasValue)
                         filtro.NewParameter(nameof(Reto_transaccionesDto.Fecha_envio),
-                            filtro.DateFormat(hasta.Value.Date.AddDays(1)), TipusComparacio.Menor);
+                            filtro.DateFormat(hasta.Value.Date.AddDays(1)), TipusComparacio.LT);
 
                     // A null result from GetAll is treated as an empty register.
                     return repo.GetAll(filtro)?.ToList() ?? new List<Reto_transaccionesDto>();

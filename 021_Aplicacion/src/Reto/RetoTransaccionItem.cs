@@ -137,7 +137,7 @@ namespace Aplicacion.Reto
         /// Every state other than Enviada or Eliminada, including any added later, is shown as an
         /// error.
         /// </summary>
-        public string Estado => Dto.Estado switch
+        public string Estado => (RetoEstadoTransaccionEnum)Dto.Estado switch
         {
             RetoEstadoTransaccionEnum.Enviada => "✔ Enviada",
             RetoEstadoTransaccionEnum.Eliminada => "Eliminada",

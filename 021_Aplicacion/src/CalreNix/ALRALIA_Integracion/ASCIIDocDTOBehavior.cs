@@ -11,7 +11,7 @@ using System.Windows.Controls.Primitives;
 
 namespace CalreNix.ALRALIA_Integracion
 {
-    public class ASCIIDocDTOBehavior : Globales.GeneradorASCII.ASCIIFileBehaviorBase
+    public partial class ASCIIDocDTOBehavior : Globales.GeneradorASCII.ASCIIFileBehaviorBase
     {
         private bool FacturasConBonificacionGasoil = false;
         private decimal ImporteBonificacionGasoil = 0;
@@ -557,7 +557,7 @@ namespace CalreNix.ALRALIA_Integracion
                 //generación recargo
                 if (iva.Importe_recargo.GetValueOrDefault(0) != 0) listaLineas.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.Recargo));
                 //generación retención
-                if (iva.Importe_irpf.GetValueOrDefault(0) != 0) listaLineas.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.Retencion));
+                if (iva.Importe_irpf.GetValueOrDefault(0) != 0) listaLineas.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.IRPF));
             }
 
             return listaLineas;
@@ -603,7 +603,7 @@ namespace CalreNix.ALRALIA_Integracion
                     tipoImpuestoAUsar = iva.Valor_recargo.GetValueOrDefault(0);
                     cuentaAUsar = iva.Cuenta_re;
                     break;
-                case TipoImpuestoEnum.Retencion:
+                case TipoImpuestoEnum.IRPF:
                     importe = iva.Importe_irpf.GetValueOrDefault(0);
                     tipoOperacionImpuesto = CARACTERES_T;
                     var retencionAIntegrar = Globales.EnumColecciones.ColClaseRetencion.FirstOrDefault(x => x.byteCodigo == iva.Clase_retencion);
@@ -626,7 +626,7 @@ namespace CalreNix.ALRALIA_Integracion
             sbLineaImpuesto.Append(GetFilledString(tipoImpuesto, 1));
             sbLineaImpuesto.Append(GetFilledString(claseImpuesto, 1));
             sbLineaImpuesto.Append(GetFilledDecimalLeft(tipoImpuestoAUsar, 4, 2));
-            if (tipo == TipoImpuestoEnum.Retencion)
+            if (tipo == TipoImpuestoEnum.IRPF)
             {
                 // Retention lines carry the retention base; IVA and surcharge lines carry the
                 // taxable base.

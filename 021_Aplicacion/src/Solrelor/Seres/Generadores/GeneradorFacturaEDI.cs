@@ -183,7 +183,7 @@ namespace Solrelor.Seres.Generadores
 
             // A nonblank message-destination GLN on the per-company record replaces the one on the
             // person's contact.
-            string glnDetinoMensaje = contactoPersona.Gln_Destino_mensaje?.Trim();
+            string glnDetinoMensaje = persona.Gln_destino_mensaje?.Trim();
             if (personaEmpresa is not null)
             {
                 if (!string.IsNullOrEmpty(personaEmpresa.Gln_destino_mensaje?.Trim()))
@@ -251,7 +251,7 @@ namespace Solrelor.Seres.Generadores
 
             // datos del emisor de la factura
             // datos del emisor de la factura
-            var issuerOfInvoice_vatRegistrationNumber = Aplicacion.OAS.NifNormalizado(empresa?.CIF_SII);
+            var issuerOfInvoice_vatRegistrationNumber = CalreNix.DataManager.NifFiscalNormalizado(empresa?.CIF_SII);
 
             // An empty normalized company NIF stops the build, and the error tells where to enter
             // it.
