@@ -1,6 +1,5 @@
 using BelteFen;
 using Globales;
-using FENREVEL.Uow;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -69,7 +68,7 @@ namespace Aplicacion.Clases
         {
             // Quotes in the series and member code are doubled to keep them inside the SQL
             // literals. Zero affected rows means no partition matched that member.
-            if (BasesDeDatos.ExecuteSql($"UPDATE Alb_liq_lin_part SET Fk_buzon_documentos = {id_buzon} " +
+            if (OAS.Uow.BasesDeDatos.ExecuteSql($"UPDATE Alb_liq_lin_part SET Fk_buzon_documentos = {id_buzon} " +
                 $"WHERE Serie = '{doc.Serie?.Replace("'", "''")}' AND Numero = {doc.Numero} AND Persona = '{doc.CodigoPersona?.Replace("'", "''")}'") == 0)
             {
                 return $"No se ha podido actualizar las particiones del albarán {doc.Serie}-{doc.Numero} para la persona {doc.CodigoPersona}";
@@ -107,7 +106,7 @@ namespace Aplicacion.Clases
                            AND alb.Numero >= {numDesde} AND alb.Numero <= {numHasta}
                            AND (a.Fk_buzon_documentos IS NULL OR {sobreescribir} = 1)";
 
-            var dataSet = BasesDeDatos.GetDataSet(query);
+            var dataSet = OAS.Uow.BasesDeDatos.GetDataSet(query);
             var documentos = new List<SerieNumeroRespDto>();
 
             // A null result or one with no tables yields an empty list.

@@ -1,7 +1,6 @@
 using BelteFen;
 using Aplicacion.Views.Impresion;
 using Globales;
-using FENREVEL.Uow;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -104,7 +103,7 @@ namespace Aplicacion.Clases
                 ListClientes = personas,
                 AuxBool = IncluirBasesConIrpfCero,
             };
-            return V_RetencionesCompras.GetPersonasDiarioRetenciones(filtro);
+            return OAS.Uow.V_RetencionesCompras.GetPersonasDiarioRetenciones(filtro);
         }
     }
 }

@@ -1,7 +1,6 @@
 using BelteFen;
 using Aplicacion.Views.Impresion;
 using Globales;
-using FENREVEL;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

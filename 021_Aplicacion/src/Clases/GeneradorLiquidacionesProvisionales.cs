@@ -1,6 +1,5 @@
 using BelteFen;
 using Globales;
-using FENREVEL.Uow;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -83,7 +82,7 @@ namespace Aplicacion.Clases
             // Quotes in the series are doubled so the value stays inside the SQL literal; a null
             // series is formatted as an empty string. Zero affected rows means no settlement
             // matched the series and number.
-            if (BasesDeDatos.ExecuteSql(string.Format("UPDATE Liquidaciones SET Fk_buzon_documentos = {0} WHERE Serie = '{1}' AND Numero = {2}", id_buzon, documento.Serie?.Replace("'", "''"), documento.Numero)) == 0)
+            if (OAS.Uow.BasesDeDatos.ExecuteSql(string.Format("UPDATE Liquidaciones SET Fk_buzon_documentos = {0} WHERE Serie = '{1}' AND Numero = {2}", id_buzon, documento.Serie?.Replace("'", "''"), documento.Numero)) == 0)
             {
                 // A non-empty message signals failure to the caller; an empty string means the
                 // link was stored.
@@ -112,7 +111,7 @@ namespace Aplicacion.Clases
                 Aux_int = TipoProcesoGeneracion
             };
 
-            return Liquidaciones.GetListSerieNumeroByCondicion(filtro);
+            return OAS.Uow.Liquidaciones.GetListSerieNumeroByCondicion(filtro);
         }
     }
 }

@@ -1,7 +1,6 @@
 using BelteFen;
 using Aplicacion.Views.Impresion;
 using Globales;
-using FENREVEL.Uow;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -81,7 +80,7 @@ namespace Aplicacion.Clases
         {
             // This table keys the series by Fk_serie, not Serie. Quotes are doubled as in the
             // settlement update, and zero affected rows means no payment matched.
-            if (BasesDeDatos.ExecuteSql(string.Format("UPDATE Pagos_cuenta SET Fk_buzon_documentos = {0} WHERE Fk_serie = '{1}' AND Numero = {2}", id_buzon, documento.Serie?.Replace("'", "''"), documento.Numero)) == 0)
+            if (OAS.Uow.BasesDeDatos.ExecuteSql(string.Format("UPDATE Pagos_cuenta SET Fk_buzon_documentos = {0} WHERE Fk_serie = '{1}' AND Numero = {2}", id_buzon, documento.Serie?.Replace("'", "''"), documento.Numero)) == 0)
             {
                 return string.Format("No se ha podido actualizar el pago a cuenta {0}-{1} con el identificador correspondiente del documento generado.", documento.Serie, documento.Numero);
             }
@@ -106,7 +105,7 @@ namespace Aplicacion.Clases
                 Sobreescribir = Sobreescribir,
             };
 
-            return Pagos_cuenta.GetListSerieNumeroByCondicion(filtro);
+            return OAS.Uow.Pagos_cuenta.GetListSerieNumeroByCondicion(filtro);
         }
     }
 }
