@@ -100,8 +100,6 @@ namespace Aplicacion
             return null;
         }
 
-        private static readonly ConcurrentDictionary<string, Brush> _coloresPersona = new ConcurrentDictionary<string, Brush>();
-
         /// <summary>
         /// El color con que se pinta el código de la persona: el del primero de sus grupos que
         /// tiene color. Null si no tiene ninguno. Se guarda por código durante la sesión.
@@ -112,7 +110,22 @@ namespace Aplicacion
             {
                 return null;
             }
-            return _coloresPersona.GetOrAdd(codigo, c =>
+            return ColoresPersona.Get(codigo);
+        }
+
+        /// <summary>
+        /// Los colores, aparte de OAS: usar OAS no carga WPF hasta que se pide un color.
+        /// </summary>
+        private static class ColoresPersona
+        {
+            private static readonly ConcurrentDictionary<string, Brush> Cache = new ConcurrentDictionary<string, Brush>();
+
+            internal static Brush Get(string codigo)
+            {
+                return Cache.GetOrAdd(codigo, Leer);
+            }
+
+            private static Brush Leer(string c)
             {
                 var color = Uow.PersonasGrupos.GetGruposByCodigoPersona(c)?
                     .Select(g => g.Color_codigo_persona)
@@ -131,7 +144,7 @@ namespace Aplicacion
                 {
                     return null;
                 }
-            });
+            }
         }
 
         /// <summary>La descripción del municipio, o vacío si no hay o no existe.</summary>
