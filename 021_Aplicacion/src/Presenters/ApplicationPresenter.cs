@@ -23,6 +23,8 @@ namespace Aplicacion.Presenters
         private static readonly Dictionary<string, Pantalla> Pantallas = new Dictionary<string, Pantalla>
         {
             { "menu_acerca_de", new Pantalla("Acerca de", () => new Aplicacion.Views.frmAbout()) },
+            { "compras_reto", new Pantalla("Envíos RETO", () => new Aplicacion.Views.ctlRetoEnvios()) },
+            { "ventas_reto", new Pantalla("Envíos RETO", () => new Aplicacion.Views.ctlRetoEnvios()) },
         };
 
         public ApplicationPresenter(frmPrincipal principal)
