@@ -2,13 +2,12 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Data;
-using NordeLin;
-using CalreNix;
+using BelteFen;
 
 namespace Aplicacion
 {
     /// <summary>
-    /// Binds a stored activity code to its Actividade entry in OAS.ColActividades and back; codes
+    /// Binds a stored activity code to its ActividadesDto entry in OAS.ColActividades and back; codes
     /// not found in the list, and null values, become null.
     /// </summary>
     public class ActividadDireccionConverter : IValueConverter
@@ -37,11 +36,11 @@ namespace Aplicacion
 
         public object ConvertBack(Object value, Type targetType, Object parameter, CultureInfo culture)
         {
-            // Anything other than an Actividade, such as an empty selection, writes null back as
+            // Anything other than an ActividadesDto, such as an empty selection, writes null back as
             // the code.
-            if (value != null && value is Actividade)
+            if (value != null && value is ActividadesDto)
             {
-                return ((Actividade)value).Codigo;
+                return ((ActividadesDto)value).Codigo;
             }
             return null;
         }

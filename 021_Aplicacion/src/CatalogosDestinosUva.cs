@@ -80,8 +80,8 @@ namespace Aplicacion
 
         public static readonly System.Collections.Generic.IList<ColCombo> Ambitos = new System.Collections.Generic.List<ColCombo>
         {
-            new ColCombo(AmbitoCatalunya, TipoClaveColCombo.nombre, "1 - Catalunya (RVC)"),
-            new ColCombo(AmbitoEspana, TipoClaveColCombo.nombre, "2 - España (declaración de cosecha estatal)"),
+            new ColCombo(AmbitoCatalunya, TipoClaveColCombo.TByte, "1 - Catalunya (RVC)"),
+            new ColCombo(AmbitoEspana, TipoClaveColCombo.TByte, "2 - España (declaración de cosecha estatal)"),
         };
     }
 
@@ -116,7 +116,7 @@ namespace Aplicacion
         public static System.Collections.Generic.IList<Destinos_salidaDto> De(TipoDoc tipo)
         {
             // Every document type other than COMPRA, including unknown ones, gets the sales list.
-            return tipo == TipoDoc.COMPRA ? Compras : Ventas;
+            return DocDto.EsCompraTipo(tipo) ? Compras : Ventas;
         }
     }
 }

@@ -74,27 +74,27 @@ namespace Aplicacion
             // a null list gives null.
             switch (tipo)
             {
-                case TipoDoc.Presupuesto:
+                case TipoDoc.Presupuestos_venta:
                     return OAS.colSeriesPresupuestosVenta?.FirstOrDefault(x => x.Serie == serie)?.Fk_empresa_habitual;
-                case TipoDoc.Contrato:
+                case TipoDoc.ContratosVenta:
                     return OAS.colSeriesContratosVenta?.FirstOrDefault(x => x.Serie == serie)?.Fk_empresa_habitual;
-                case TipoDoc.Pedido:
+                case TipoDoc.Pedidos_venta:
                     return OAS.colSeriesPedidosVenta?.FirstOrDefault(x => x.Serie == serie)?.Fk_empresa_habitual;
-                case TipoDoc.Albaran:
+                case TipoDoc.Albaranes_venta:
                     return OAS.colSeriesAlbaranesVenta?.FirstOrDefault(x => x.Serie == serie)?.Fk_empresa_habitual;
-                case TipoDoc.FacturaVenta:
+                case TipoDoc.Facturas_venta:
                     // Invoice types reuse the dedicated lookups so the same rule applies wherever
                     // an invoice series is resolved.
                     return EmpresaSerieFacturaVenta(serie);
-                case TipoDoc.FacturaVentaSimpl:
+                case TipoDoc.Factura_simplificada:
                     return OAS.colSeriesFactVentaSimpl?.FirstOrDefault(x => x.Serie == serie)?.Fk_empresa_habitual;
-                case TipoDoc.ContratoCompra:
+                case TipoDoc.ContratosCompra:
                     return OAS.colSeriesContratosCompra?.FirstOrDefault(x => x.Serie == serie)?.Fk_empresa_habitual;
-                case TipoDoc.PedidoCompra:
+                case TipoDoc.Pedidos_compra:
                     return OAS.colSeriesPedidosCompra?.FirstOrDefault(x => x.Serie == serie)?.Fk_empresa_habitual;
-                case TipoDoc.AlbaranCompra:
+                case TipoDoc.Albaranes_compra:
                     return OAS.colSeriesAlbaranesCompra?.FirstOrDefault(x => x.Serie == serie)?.Fk_empresa_habitual;
-                case TipoDoc.FacturaCompra:
+                case TipoDoc.Facturas_compra:
                     return EmpresaSerieFacturaCompra(serie);
                 default: // otros tipos sin serie propia
                     return null;

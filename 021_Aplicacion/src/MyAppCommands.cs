@@ -6,7 +6,7 @@ namespace Aplicacion
     /// <summary>
     /// Acciones comunes de las pantallas sobre la ventana principal.
     /// </summary>
-    public static class MyAppCommands
+    public static partial class MyAppCommands
     {
         /// <summary>
         /// Muestra los mensajes pendientes de la lista global (LiteralManager) y la vacía. Si solo

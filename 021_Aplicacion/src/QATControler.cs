@@ -10,10 +10,10 @@ namespace Aplicacion
     public static class QATControler
     {
         /// <summary>
-        /// The file sits directly in OAS.RutaDatosAplicacion, so save and restore always read and
+        /// The file sits directly in OAS.RutaDatosAplicacionAgrocoop, so save and restore always read and
         /// write the same path.
         /// </summary>
-        private static string Ruta => OAS.RutaDatosAplicacion + @"\AgrocoopQATContent.xml";
+        private static string Ruta => OAS.RutaDatosAplicacionAgrocoop + @"\AgrocoopQATContent.xml";
 
         public static void LoadQATContent(XamRibbon ribbon)
         {

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Text.Json;
 using System.Windows;
+using RestSharp;
 using Globales;
 using Aplicacion.Views;
 
@@ -346,7 +347,7 @@ namespace Aplicacion
                     //Si todo ha ido correcto se desmarca el envío en las líneas del albarán
                     if (EstaBorrado)
                     {
-                        if (OAS.Uow.BasesDeDatos.ExecuteSql($"UPDATE Alb_liq_lin SET Traspasado_rvc=0, Rvc_numero_pesada=NULL, Fecha_ult_envio_rvc=NULL, Rvc_estado={(byte)Globales.EstadoEnvioRvc.NoEnviado}, Rvc_error='{error}' WHERE Serie='{serie?.Replace("'", "''")}' AND Numero={numero}") == 0)
+                        if (OAS.Uow.BasesDeDatos.ExecuteSql($"UPDATE Alb_liq_lin SET Traspasado_rvc=0, Rvc_numero_pesada=NULL, Fecha_ult_envio_rvc=NULL, Rvc_estado={(byte)Globales.EstadoEnvioRvc.Pendiente_envio}, Rvc_error='{error}' WHERE Serie='{serie?.Replace("'", "''")}' AND Numero={numero}") == 0)
                         {
                             Salidas.LiteralList.AddError($"AVISO - Albarán {serie}-{numero}: No se han podido actualizar las lineas del albarán con los estados de borre del rvc");
                             Salidas.Estado = false;
@@ -373,7 +374,7 @@ namespace Aplicacion
         /// <returns>Resultado de la operación</returns>
         public static ObjGlobal RegistraEntradasBySerieNumero2023(string serie, long numero)
         {
-            EstadoEnvioRvc Estado = EstadoEnvioRvc.NoEnviado; //Estados RVC: 0 sin enviar, 1 correcto, 2 con incidencias, 3 error
+            EstadoEnvioRvc Estado = EstadoEnvioRvc.Pendiente_envio; //Estados RVC: 0 sin enviar, 1 correcto, 2 con incidencias, 3 error
             string error = "";
             int EnviadoRvc = 0;
             long? NumeroPesadaRvc = null;
@@ -628,7 +629,7 @@ namespace Aplicacion
 
                             if (resp.codi == "KO")
                             {
-                                Estado = EstadoEnvioRvc.Error;
+                                Estado = EstadoEnvioRvc.Error_no_aceptado;
                                 EnviadoRvc = 0;
                                 Salidas.LiteralList.AddError($"ERROR RVC albarán {serie}-{numero}: {detalle}");
                             }
@@ -640,8 +641,8 @@ namespace Aplicacion
                                 if (string.Equals(resp.pesadaIncidental, "SI", StringComparison.OrdinalIgnoreCase))
                                 {
                                     //Alta registrada pero con incidencias. Se guarda el detalle para poder revisarlo.
-                                    Estado = EstadoEnvioRvc.Incidencias;
-                                    Salidas.LiteralList.Add($"Albarán {serie}-{numero} registrado en el RVC (pesada {NumeroPesadaRvc}) con incidencias:", TypeLiteralEnum.Note);
+                                    Estado = EstadoEnvioRvc.Enviado_aceptado_incidencias;
+                                    Salidas.LiteralList.Add($"Albarán {serie}-{numero} registrado en el RVC (pesada {NumeroPesadaRvc}) con incidencias:", TypeLiteralEnum.Information);
                                     if (resp.incidents != null && resp.incidents.Count > 0)
                                     {
                                         foreach (string inc in resp.incidents)
@@ -657,13 +658,13 @@ namespace Aplicacion
                                 }
                                 else
                                 {
-                                    Estado = EstadoEnvioRvc.Correcto;
+                                    Estado = EstadoEnvioRvc.Enviado_aceptado;
                                     Salidas.Estado = true;
                                 }
                             }
                             else//Caso que no venga KO ni OK
                             {
-                                Estado = EstadoEnvioRvc.Error;
+                                Estado = EstadoEnvioRvc.Error_no_aceptado;
                                 EnviadoRvc = 0;
                                 Salidas.LiteralList.AddError($"ERROR RVC albarán {serie}-{numero}: {detalle}");
                             }

@@ -17,9 +17,8 @@ namespace Aplicacion.Extensions
         #region Constructor
         public OAuthHandler()
         {
-            ServicioClase servicio = new ServicioClase();
-            // Parameters record 1 is reloaded first, because the token pair is read from it.
-            OAS.ParametrosGenerales = servicio.Proxi.Parametro_GetById_AutoClose(1);
+            // The parameters record is reloaded first, because the token pair is read from it.
+            OAS.ParametrosGenerales = OAS.Uow.Parametros.GetParametros();
             if (AccessToken == null)             // Open OAuth Dialog box here to get PIN
             {
                 _AccessToken = PerformAuthorisation();
@@ -28,7 +27,7 @@ namespace Aplicacion.Extensions
                 if (_AccessToken != null && !string.IsNullOrEmpty(_AccessToken.Token) && !string.IsNullOrEmpty(_AccessToken.TokenSecret))
                 {
                     ObjGlobal obj = new ObjGlobal(OAS.ParametrosGenerales);
-                    ObjGlobal devolutor = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Parametros_generales, obj);
+                    ObjGlobal devolutor = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Parametro, obj);
                     if (!devolutor.Estado)
                     {
                         LiteralManager.LiteralList.AddError("No ha sido posible guardar las credenciales de twitter. Pruebe más tarde");

@@ -6,7 +6,7 @@ namespace Aplicacion.Properties
     /// <summary>
     /// Ajustes de la aplicación (Aplicacion.exe.config, sección applicationSettings).
     /// </summary>
-    internal sealed class Settings : ApplicationSettingsBase
+    internal sealed partial class Settings : ApplicationSettingsBase
     {
         private static readonly Settings defaultInstance = (Settings)Synchronized(new Settings());
 

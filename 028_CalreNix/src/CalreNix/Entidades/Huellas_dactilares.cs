@@ -46,7 +46,7 @@ namespace CalreNix
         private int _identificador;
 
         [DataMember]
-        public short? Plantilla
+        public string Plantilla
         {
             get { return _plantilla; }
             set
@@ -58,7 +58,7 @@ namespace CalreNix
                 }
             }
         }
-        private short? _plantilla;
+        private string _plantilla;
 
         [DataMember]
         public byte Tipo
