@@ -100,8 +100,6 @@ namespace Aplicacion
             return null;
         }
 
-        private static readonly ConcurrentDictionary<string, Brush> _coloresPersona = new ConcurrentDictionary<string, Brush>();
-
         /// <summary>
         /// El color con que se pinta el código de la persona: el del primero de sus grupos que
         /// tiene color. Null si no tiene ninguno. Se guarda por código durante la sesión.
@@ -112,26 +110,40 @@ namespace Aplicacion
             {
                 return null;
             }
-            return _coloresPersona.GetOrAdd(codigo, c =>
+            return ColoresPersona.Get(codigo);
+        }
+
+        /// <summary>
+        /// Los colores ya leídos, por código. Van en una clase aparte para que OAS no cargue los
+        /// tipos de dibujo de WPF hasta que se pide un color.
+        /// </summary>
+        private static class ColoresPersona
+        {
+            private static readonly ConcurrentDictionary<string, Brush> Cache = new ConcurrentDictionary<string, Brush>();
+
+            public static Brush Get(string codigo)
             {
-                var color = Uow.PersonasGrupos.GetGruposByCodigoPersona(c)?
-                    .Select(g => g.Color_codigo_persona)
-                    .FirstOrDefault(x => !string.IsNullOrWhiteSpace(x));
-                if (color == null)
+                return Cache.GetOrAdd(codigo, c =>
                 {
-                    return null;
-                }
-                try
-                {
-                    var brush = (Brush)new BrushConverter().ConvertFromString(color);
-                    brush.Freeze();
-                    return brush;
-                }
-                catch (FormatException)
-                {
-                    return null;
-                }
-            });
+                    var color = Uow.PersonasGrupos.GetGruposByCodigoPersona(c)?
+                        .Select(g => g.Color_codigo_persona)
+                        .FirstOrDefault(x => !string.IsNullOrWhiteSpace(x));
+                    if (color == null)
+                    {
+                        return null;
+                    }
+                    try
+                    {
+                        var brush = (Brush)new BrushConverter().ConvertFromString(color);
+                        brush.Freeze();
+                        return brush;
+                    }
+                    catch (FormatException)
+                    {
+                        return null;
+                    }
+                });
+            }
         }
 
         /// <summary>La descripción del municipio, o vacío si no hay o no existe.</summary>
