@@ -1,0 +1,77 @@
+using System;
+using Aplicacion;
+using Aplicacion.Extensions;
+using BelteFen;
+using CalreNix;
+using Xunit;
+
+namespace Tests.Aplicacion.Base
+{
+    /// <summary>
+    /// Control de pesos en directo: cada botella se tara y luego se pesa; el neto se valida contra
+    /// el peso nominal y la tolerancia de la orden.
+    /// </summary>
+    public class ControlPesadasTests : IDisposable
+    {
+        public ControlPesadasTests()
+        {
+            OAS.ParametrosGenerales = new ParametrosDto { Pesadas_tara = 3 };
+        }
+
+        public void Dispose() => OAS.ParametrosGenerales = null;
+
+        private static ControlPesadasDirecto Control() => new ControlPesadasDirecto
+        {
+            PesoNominal = 500m,
+            ToleranciaActual = new Tolerancias_control_pesos { Tolerancia = 5m }
+        };
+
+        private static OP_control_pesos_linea Pesar(ControlPesadasDirecto control, decimal tara, decimal bruto)
+        {
+            var pesada = new OP_control_pesos_linea { Id = Guid.NewGuid(), Tara = tara, Activa = true };
+            control.AddOrUpdate(pesada);
+            pesada.Peso_bruto = bruto;
+            control.AddOrUpdate(pesada);
+            return pesada;
+        }
+
+        [Fact]
+        public void El_neto_dentro_de_la_tolerancia_es_apto()
+        {
+            var control = Control();
+            OP_control_pesos_linea validada = null;
+            control.PesadaValidada += p => validada = p;
+
+            var pesada = Pesar(control, 20m, 515m);
+
+            Assert.Equal(495m, pesada.Peso_neto);
+            Assert.True(pesada.Apto);
+            Assert.Same(pesada, validada);
+            Assert.Single(control);
+            Assert.Equal((short)1, pesada.Numero_elemento);
+        }
+
+        [Fact]
+        public void Falta_de_hasta_dos_tolerancias_no_es_apta_y_mas_es_rechazo_total()
+        {
+            var control = Control();
+
+            var noApta = Pesar(control, 20m, 512m);
+            var rechazo = Pesar(control, 20m, 509m);
+
+            Assert.False(noApta.Apto);
+            Assert.Null(noApta.Rechazo_total);
+            Assert.False(rechazo.Apto);
+            Assert.True(rechazo.Rechazo_total);
+            Assert.Equal((short)2, rechazo.Numero_elemento);
+        }
+
+        [Fact]
+        public void Sin_pesadas_de_tara_configuradas_no_se_puede_controlar()
+        {
+            OAS.ParametrosGenerales = new ParametrosDto { Pesadas_tara = 0 };
+
+            Assert.Throws<Exception>(() => new ControlPesadasDirecto());
+        }
+    }
+}
