@@ -1,13 +1,9 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Aplicacion.Infrastructure;
-using Aplicacion.Infrastructure.Ayudas;
 using Globales;
 using Infragistics.Windows.DataPresenter;
 using GlobalesClientes;
-using GlobalesClientes.Dialogos;
-using GlobalesClientes.Printing;
 using System.Net.Mime;
 
 namespace Aplicacion

@@ -2,11 +2,9 @@ using Aplicacion.Controls;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Presenters;
-using SolrelorData;
 using BelteFen;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Microsoft.Practices.ServiceLocation;
 using System.Windows;
 using System.Windows.Controls;
 

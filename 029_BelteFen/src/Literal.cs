@@ -15,6 +15,11 @@ namespace BelteFen
         {
         }
 
+        /// <summary>Un mensaje de información.</summary>
+        public Literal(string message) : this(message, TypeLiteralEnum.Information)
+        {
+        }
+
         /// <summary>
         /// Forzar stays false here; use the three-argument constructor to set it. LiteralMessage
         /// defaults to an empty string.

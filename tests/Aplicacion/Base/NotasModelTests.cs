@@ -1,0 +1,77 @@
+using System;
+using System.Linq;
+using Aplicacion;
+using Aplicacion.Extensions;
+using Aplicacion.Model;
+using BelteFen;
+using Xunit;
+
+namespace Tests.Aplicacion.Base
+{
+    /// <summary>
+    /// Las notas que cada usuario deja en un formulario (frmNotas): se guardan con el formulario y
+    /// el usuario, y solo su autor las borra.
+    /// </summary>
+    public class NotasModelTests : IDisposable
+    {
+        private readonly SesionPrueba _sesion = new SesionPrueba();
+
+        public NotasModelTests()
+        {
+            _sesion.Servidor.Responder = p => p.Ruta == "Login" ? (200, "{\"Error\":\"\",\"Token\":\"t\"}")
+                : p.Metodo == "PUT" ? (200, "{\"Id\":5,\"Valor_Nota\":\"Revisar precios\"}")
+                : (200, "[]");
+            OAS.Usuari = new UsuariosDto { Id_usuario = "ana" };
+            LiteralManager.LiteralList.Clear();
+        }
+
+        public void Dispose()
+        {
+            LiteralManager.LiteralList.Clear();
+            OAS.Usuari = null;
+            _sesion.Dispose();
+        }
+
+        [Fact]
+        public void Guardar_envia_la_nota_con_formulario_y_usuario()
+        {
+            var model = new NotasModel { Formulario = "ctlArticulos" };
+            model.Entitat.Valor_Nota = "Revisar precios";
+
+            model.Guardar();
+
+            var envio = _sesion.Servidor.Recibidas.Single(p => p.Metodo == "PUT");
+            Assert.Equal("Notas", envio.Ruta);
+            var nota = Newtonsoft.Json.Linq.JObject.Parse(envio.Cuerpo);
+            Assert.Equal("ctlArticulos", (string)nota["formulario"]);
+            Assert.Equal("ana", (string)nota["id_usuario"]);
+            Assert.Equal(5, model.Entitat.Id);
+            Assert.False(LiteralManager.HasErrors());
+            Assert.True(LiteralManager.HasInformation());
+        }
+
+        [Fact]
+        public void Sin_texto_o_con_fin_antes_del_inicio_no_se_guarda()
+        {
+            var model = new NotasModel { Formulario = "ctlArticulos" };
+            model.Entitat.Fecha_fin = DateTime.Today.AddDays(-1);
+
+            model.Guardar();
+
+            Assert.Equal(2, LiteralManager.LiteralList.Count(x => x.Type == TypeLiteralEnum.Error));
+            Assert.DoesNotContain(_sesion.Servidor.Recibidas, p => p.Metodo == "PUT");
+        }
+
+        [Fact]
+        public void La_nota_de_otro_usuario_no_se_borra()
+        {
+            var model = new NotasModel();
+            model.RefreshEntity(new NotasDto { Id = 9, Id_usuario = "luis" });
+
+            model.Borrar();
+
+            Assert.True(LiteralManager.HasErrors());
+            Assert.DoesNotContain(_sesion.Servidor.Recibidas, p => p.Metodo == "DELETE");
+        }
+    }
+}
