@@ -165,8 +165,7 @@ namespace Aplicacion
 
         /// <summary>
         /// These buttons belong to barraPrincipal, and each gets its own Click handler in
-        /// CrearBarraPrincipal. btnNotas is passed a null handler, so no Click handler is attached
-        /// to it here.
+        /// CrearBarraPrincipal.
         /// </summary>
         internal ButtonTool btnNuevo, btnEditar, btnGuardar, btnGuardarYContinuar, btnCancelar, btnBorrar, btnDuplicar, btnAbono,
             btnCrearOp, btnLanzarOp, btnCerrarOp, btnAnularPendiente, btnBorrarLanzamiento, btnBorrarCierre,
@@ -1382,7 +1381,7 @@ namespace Aplicacion
                         opciones_exportar = Opcion(nameof(opciones_exportar))),
                     btnPatron = NuevoBoton(nameof(btnPatron), btnPatron_Click),
                     btnActualizacionMasiva = NuevoBoton(nameof(btnActualizacionMasiva), btnActualizacionMasiva_Click),
-                    btnNotas = NuevoBoton(nameof(btnNotas), null),
+                    btnNotas = NuevoBoton(nameof(btnNotas), btnNotas_Click),
                     btnAnularRestante = NuevoBoton(nameof(btnAnularRestante), btnAnularRestante_Click),
                     btnDesAnularRestante = NuevoBoton(nameof(btnDesAnularRestante), btnDesAnularRestante_Click),
                     btnFirmarDocumento = NuevoBoton(nameof(btnFirmarDocumento), btnFirmar_Click),
@@ -1719,8 +1718,7 @@ namespace Aplicacion
             // and FindName cannot reach it.
             if (nombre != null)
                 Nombrar(boton, nombre);
-            // A null handler leaves the button with no Click handler attached here, as with
-            // btnNotas.
+            // A null handler leaves the button with no Click handler attached here.
             if (click != null)
                 boton.Click += click;
             return boton;
