@@ -5,15 +5,11 @@ using BelteFen;
 namespace Aplicacion
 {
     /// <summary>
-    /// Empresas, divisas y nombres de personas de la sesión, para los documentos (facturas EDI,
+    /// Divisas, empresas por código y nombres de personas de la sesión, para los documentos (facturas EDI,
     /// generación de documentos del buzón, firmas).
     /// </summary>
     public static partial class OAS
     {
-        /// <summary>Todas las empresas de la base de datos, activas o no.</summary>
-        public static readonly ColeccionCache<EmpresasDto> colEmpresas =
-            new ColeccionCache<EmpresasDto>(() => Uow.Empresas.GetAll());
-
         public static readonly ColeccionCache<DivisasDto> colDivisas =
             new ColeccionCache<DivisasDto>(() => Uow.Divisas.GetAll());
 
