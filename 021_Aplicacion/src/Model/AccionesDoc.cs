@@ -1,11 +1,5 @@
-using AccesoFicheros;
-using AplicacionWPF;
 using Infragistics.Controls.Menus;
-using Infragistics.Shared;
 using Infragistics.Windows.DataPresenter;
-using MiCliente.Compartido;
-using MiClienteWPF;
-using MiClienteWPF.Conexion;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 
-using Aplicacion.SolrelorApiService;
 
 using CalreNix;
-using Infragistics.Documents.Report.Table;
 using BelteFen;
 
 using Globales;

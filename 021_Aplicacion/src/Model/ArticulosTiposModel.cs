@@ -1,6 +1,4 @@
 using Aplicacion.Extensions;
-using Aplicacion.Model.Models;
-using Aplicacion.Model.utiles;
 using CalreNix;
 using BelteFen;
 using System.Collections.ObjectModel;

@@ -1,6 +1,3 @@
-using Solrelor.Core.DTOs.ArticuloDtos;
-using Solrelor.Core.DTOs.RestDto;
-using Dragon;
 using System.Text.Json.Serialization;
 
 namespace Aplicacion.Model

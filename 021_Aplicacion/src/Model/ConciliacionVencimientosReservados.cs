@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using FENREVEL.Uow;
 
 namespace Aplicacion.Model
 {

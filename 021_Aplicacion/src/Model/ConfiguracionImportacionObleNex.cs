@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows;
 using Globales.ViewModel;
-using Agrocoop.Model3.Global;
-using Aplicacion.BR;
 using Aplicacion;
 using AutoMapper;
 using System.Globalization;

@@ -6,7 +6,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Collections.Generic;
-using Infragistics.Documents.Report.Document.List;
 using System.Windows;
 using Globales.Helpers;
 

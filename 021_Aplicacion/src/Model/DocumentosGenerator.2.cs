@@ -2,20 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Aplicacion.Util;
-using Aplicacion.Model.Enums;
-using SolrelorNetCoreService;
 using CalreNix;
 using AutoMapper;
 using Infragistics.Windows.Editors;
 using System.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
-using Vintasoft.Twain.TestCameraCapture.WPF;
 using System.Security.Policy;
-using CrystalDecisions.CrystalReports.Engine;
 
-using Aplicacion.View; 
-using Seagull.BarTender.Print;
 
 namespace Aplicacion.Model
 {

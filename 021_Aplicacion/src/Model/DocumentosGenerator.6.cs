@@ -1,6 +1,5 @@
 using CalreNix;
 using AutoMapper;
-using AutoMapper.QueryableExtensions;
 using System;
 
 namespace Aplicacion.Model

@@ -1,8 +1,5 @@
-using SolrelorDTOs;
 using System;
 using System.Windows;
-using ClosedXML.Excel;
-using CrystalDecisions.CrystalReports.Engine;
 using Globales;
 using CalreNix;
 using System.Transactions;

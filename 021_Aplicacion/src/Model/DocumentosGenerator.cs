@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using CalreNix;
-using Aplicacion.Util;
 
 namespace Aplicacion.Model
 {

@@ -1,6 +1,5 @@
 using BelteFen;
 using CalreNix;
-using CalreNix.Utils;
 using Aplicacion.Extensions;
 using AutoMapper;
 using Globales;
