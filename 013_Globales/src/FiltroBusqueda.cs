@@ -8,7 +8,7 @@ namespace Globales
     /// al que se copia con MapsterConfigGlobalesClass.MC_Glob para enviarlo a los servicios.
     /// </summary>
     [Serializable]
-    public class FiltroBusqueda
+    public partial class FiltroBusqueda
     {
         public string SqlAnd { get; set; }
         public int CantidadRangoFechas { get; set; }

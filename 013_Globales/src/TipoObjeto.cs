@@ -355,6 +355,36 @@ namespace Globales
         /// <summary>
         /// Append new members after this one to leave the numbers of existing members unchanged.
         /// </summary>
-        Zonas_vinicolas_campanyas
+        Zonas_vinicolas_campanyas,
+        ActividadesAgricolas,
+        ActualizadorTarifas,
+        AlBCompraLinLotes,
+        AlbaranCompra,
+        AlbaranVenta,
+        AlbaranesVentaLineasLotes,
+        Analisis,
+        ArticulosTipos,
+        Campañas,
+        Centro,
+        Centros,
+        CodigosArancelarios,
+        Comarca,
+        Comisiones_grupos_articulo_persona,
+        Conceptos,
+        Config_sec_camp_art,
+        ContratosVentaLineasDiario,
+        DenomOrigen,
+        Denom_Origen,
+        Descuentos,
+        Divisas,
+        DtosArticuloPersona,
+        Dtos_articulo_persona,
+        Dtos_grupos_articulo_persona,
+        HistoricoDenOrigenLimite,
+        Secciones,
+        VencimientoCartera,
+        cuentas_banco_empresa,
+        Asientos_codigos_reparto,
+        Asientos_cuentas_contables
     }
 }

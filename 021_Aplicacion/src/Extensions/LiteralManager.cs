@@ -9,5 +9,11 @@ namespace Aplicacion.Extensions
     public static class LiteralManager
     {
         public static LiteralList LiteralList { get; } = new LiteralList();
+
+        /// <summary>Cierto si la lista tiene algún error (también los que dejaron otros antes).</summary>
+        public static bool HasErrors()
+        {
+            return LiteralList.HasErrors();
+        }
     }
 }

@@ -98,7 +98,7 @@ namespace Aplicacion.Model
 
                 if (resultado.Estado)
                 {
-                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Message);
+                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                 }
                 else
                 {

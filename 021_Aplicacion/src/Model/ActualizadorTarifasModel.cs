@@ -1,3 +1,4 @@
+using BelteFen;
 using System.Collections.Generic;
 using Globales;
 using System.Data;

@@ -46,7 +46,7 @@ namespace Aplicacion.Model
             var objret = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
             if (objret.Estado)
             {
-                LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.info);
+                LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.Information);
                 // After a save, a new code is appended to ColDatos. An existing row is updated in
                 // place with tracking off, so the copy is not recorded as a user change.
                 Articulos_tipos currEnt = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
@@ -63,7 +63,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.error);
+                LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.Error);
             }
             fhw.Close();
         }
@@ -83,14 +83,14 @@ namespace Aplicacion.Model
             var objret = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
             if (objret.Estado)
             {
-                LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.info);
+                LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.Information);
                 // First throws when no row in ColDatos has this code. This method has no catch.
                 Articulos_tipos current = _colDatos.Where(p => p.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(current);
             }
             else
             {
-                LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.error);
+                LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.Error);
             }
             fhw.Close();
         }

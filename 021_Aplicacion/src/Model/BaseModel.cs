@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Aplicacion.SolrelorService;
 using Aplicacion.EventsArgs;
+using CalreNix;
 using Globales;
 
 namespace Aplicacion.Model
@@ -15,6 +16,12 @@ namespace Aplicacion.Model
     public abstract class BaseModel
     {
         protected readonly ServicioClase fhw = new ServicioClase();
+
+        /// <summary>El mismo cliente del servicio, con el nombre que le dan otros modelos.</summary>
+        protected ServicioClase gnu
+        {
+            get { return fhw; }
+        }
 
         /// <summary>Cierra el cliente del servicio al cerrar la pantalla.</summary>
         public virtual void OnClose()

@@ -5,6 +5,7 @@ using System.Linq;
 using Aplicacion.SolrelorService;
 using Aplicacion.EventsArgs;
 using Globales;
+using CalreNix;
 
 namespace Aplicacion.Model
 {

@@ -1,3 +1,4 @@
+using Globales;
 using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;

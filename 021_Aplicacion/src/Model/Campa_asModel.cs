@@ -60,7 +60,7 @@ namespace Aplicacion.Model
             ObjGlobal objGlobalResult = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
             if (objGlobalResult.Estado)
             {
-                LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Information);
+                LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Information);
                 // Keeps ColDatos in step with the save. A new season is appended, and an existing
                 // one is overwritten field by field with tracking stopped, so the copy does not
                 // mark it as modified.
@@ -80,7 +80,7 @@ namespace Aplicacion.Model
 
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.Campañas, true);
             }
-            else { LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error); }
+            else { LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error); }
             // fhw.Close runs whether the save succeeded or failed.
             fhw.Close();
         }
@@ -97,7 +97,7 @@ namespace Aplicacion.Model
 
                     if (objGlobalResult.Estado)
                     {
-                        LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Information);
+                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Information);
                         // First throws if the season is not listed. The catch reports it and
                         // aborts OAS.Servicio.Proxi, not fhw.Proxi.
                         Campañas entityIndex = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -105,30 +105,30 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
+                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
                     }
                     // Closed only on the path that calls the service.
                     fhw.Close();
                 }
                 else
                 {
-                    LiteralList.AddError("La sección tiene registros que la referencian y no puede ser eliminada");
+                    LiteralManager.LiteralList.AddError("La sección tiene registros que la referencian y no puede ser eliminada");
                 }
             }
             catch (Exception ex)
             {
-                LiteralList.AddError(ex.Message);
+                LiteralManager.LiteralList.AddError(ex.Message);
                 OAS.Servicio.Proxi.Abort();
             }
         }
 
         private bool validateEntitat()
         {
-            if (String.IsNullOrEmpty(Entitat.Descripcion)) { LiteralList.AddError("Indique la descripción"); }
+            if (String.IsNullOrEmpty(Entitat.Descripcion)) { LiteralManager.LiteralList.AddError("Indique la descripción"); }
             if (Entitat.ChangeTracker.State == ObjectState.Added &&
                 OAS.Servicio.ProxiExisteByIdGlobal(TipoObjeto.Campañas, new ObjGlobal(Entitat)))
             {
-                LiteralList.AddError("Ya existe una campaña con ese codigo");
+                LiteralManager.LiteralList.AddError("Ya existe una campaña con ese codigo");
             }
             return !LiteralManager.HasErrors();
         }

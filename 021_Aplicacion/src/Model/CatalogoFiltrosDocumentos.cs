@@ -60,11 +60,11 @@ namespace Aplicacion.Model
             });
             // Collection state, amount pending and next due date only exist for sales and purchase
             // invoices; other document kinds never get these three fields.
-            if (tipo == TipoDoc.Factura || tipo == TipoDoc.FacturaDeCompra)
+            if (tipo == TipoDoc.Facturas_venta || tipo == TipoDoc.Facturas_compra)
             {
                 // Captured by the Items lambda below, so the list chosen (payment or collection
                 // states) is fixed when the catalogue is built.
-                bool compra = tipo == TipoDoc.FacturaDeCompra;
+                bool compra = tipo == TipoDoc.Facturas_compra;
                 catalogo.Campos.Add(new CampoFiltro
                 {
                     Clave = "Estado_cartera", Etiqueta = compra ? "Estado de pago" : "Estado de cobro",

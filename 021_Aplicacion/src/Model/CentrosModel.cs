@@ -100,7 +100,7 @@ namespace Aplicacion.Model
 
                     if (result.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.SUCCESS);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws if the deleted centre is not in the grid collection; the
                         // catch turns that into a user message.
                         var delvariedad = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -108,7 +108,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else { LiteralManager.LiteralList.AddError("El centro tiene registros que lo referencian y no puede ser eliminado"); }

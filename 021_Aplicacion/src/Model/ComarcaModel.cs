@@ -30,7 +30,7 @@ namespace Aplicacion.Model
             ObjGlobal resul = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
             if (resul.Estado)
             {
-                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Informative);
+                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // A code match updates the existing row in place. A new code adds the edited
                 // entity itself to the list.
                 Comarca existe = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
@@ -69,7 +69,7 @@ namespace Aplicacion.Model
             ObjGlobal resul = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
             if (resul.Estado)
             {
-                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Informative);
+                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First throws if the code is not among the loaded rows.
                 Comarca objBorrar = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(objBorrar);

@@ -58,7 +58,7 @@ namespace Aplicacion.Model
                 ObjGlobal resul = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Comisiones_grupos_articulo_persona, obj);
                 if (resul.Estado)
                 {
-                    LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Informative);
+                    LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                     // The saved record is fetched again by Id, so the list shows what the service
                     // stored.
                     Comisiones_grupos_articulo_persona existe = _colDatos.Where(p => p.Id == Entitat.Id).FirstOrDefault();
@@ -98,7 +98,7 @@ namespace Aplicacion.Model
             ObjGlobal resul = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Comisiones_grupos_articulo_persona, obj);
             if (resul.Estado)
             {
-                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Informative);
+                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First throws if no loaded row has this Id.
                 Comisiones_grupos_articulo_persona objBorrar = _colDatos.Where(obj => obj.Id == Entitat.Id).First();
                 _colDatos.Remove(objBorrar);

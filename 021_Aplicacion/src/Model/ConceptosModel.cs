@@ -61,17 +61,17 @@ namespace Aplicacion.Model
                 {
                     ObjGlobal objGlobal = new ObjGlobal(Entitat);
                     ObjGlobal objGlobalResult = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
-                    if (!objGlobalResult.Estado) { LiteralList.AddError(objGlobalResult.Mensaje); }
+                    if (!objGlobalResult.Estado) { LiteralManager.LiteralList.AddError(objGlobalResult.Mensaje); }
                     else
                     {
-                        LiteralList.Add("Guardado correctamente");
+                        LiteralManager.LiteralList.Add("Guardado correctamente");
                         OAS.CargaColeccionSiEstaVacia(TipoObjeto.Conceptos, true);
                     }
                 }
             }
             catch (Exception ex)
             {
-                LiteralList.AddError(ex.Message.ToString());
+                LiteralManager.LiteralList.AddError(ex.Message.ToString());
             }
         }
         public void Borrar()
@@ -86,7 +86,7 @@ namespace Aplicacion.Model
 
                     if (objGlobalResult.Estado)
                     {
-                        LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First throws when the concept is missing from ColDatos. The catch
                         // reports it without aborting the proxy.
                         Concepto entityIndex = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -95,17 +95,17 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
+                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else
                 {
-                    LiteralList.AddError("La plantilla tiene registros que la referencian y no puede ser eliminada");
+                    LiteralManager.LiteralList.AddError("La plantilla tiene registros que la referencian y no puede ser eliminada");
                 }
             }
             catch (Exception ex)
             {
-                LiteralList.AddError(ex.Message);
+                LiteralManager.LiteralList.AddError(ex.Message);
             }
         }
 
@@ -114,12 +114,12 @@ namespace Aplicacion.Model
         /// </summary>
         private bool validateEntitat()
         {
-            if (String.IsNullOrEmpty(Entitat.Debe_haber)) { LiteralList.AddError("Indique si es concepto de Debe o Haber"); }
+            if (String.IsNullOrEmpty(Entitat.Debe_haber)) { LiteralManager.LiteralList.AddError("Indique si es concepto de Debe o Haber"); }
 
             if (Entitat.ChangeTracker.State == ObjectState.Added &&
                 fhw.ProxiExisteByIdGlobal(TipoObjeto.Conceptos, new ObjGlobal(Entitat)))
             {
-                LiteralList.AddError("Ya existe una Concepto con el codigo seleccionado");
+                LiteralManager.LiteralList.AddError("Ya existe una Concepto con el codigo seleccionado");
             }
             return !LiteralManager.HasErrors();
         }

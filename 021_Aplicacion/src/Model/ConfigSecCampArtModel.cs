@@ -61,7 +61,7 @@ namespace Aplicacion.Model
                 ObjGlobal resul = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Config_sec_camp_art, obj);
                 if (resul.Estado)
                 {
-                    LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Informative);
+                    LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                     // The grid row is refreshed from the stored copy fetched by Id, not from the
                     // edited entity.
                     Config_sec_camp_art existe = _colDatos.Where(p => p.Id == Entitat.Id).FirstOrDefault();
@@ -101,7 +101,7 @@ namespace Aplicacion.Model
             ObjGlobal resul = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Descuentos, obj);
             if (resul.Estado)
             {
-                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Informative);
+                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First throws if the deleted row is not in the loaded collection.
                 Config_sec_camp_art objBorrar = _colDatos.Where(obj => obj.Id == Entitat.Id).First();
                 _colDatos.Remove(objBorrar);

@@ -237,7 +237,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message, TypeLiteralEnum.Exception);
+                LiteralManager.LiteralList.Add(ex.Message, TypeLiteralEnum.Error);
                 return;
             }
             return;
@@ -265,7 +265,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message, TypeLiteralEnum.Exception);
+                LiteralManager.LiteralList.Add(ex.Message, TypeLiteralEnum.Error);
                 // The message is logged and the exception is still rethrown to the caller.
                 throw;
             }

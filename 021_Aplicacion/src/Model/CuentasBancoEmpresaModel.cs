@@ -107,7 +107,7 @@ namespace Aplicacion.Model
 
                     if (objRes.Estado == true)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Normal);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information);
                         // First throws if Codigo is not in ColDatos; the catch then reports it and
                         // aborts the proxy, even though the server delete has already succeeded.
                         Cuentas_banco_empresa objBanco = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();

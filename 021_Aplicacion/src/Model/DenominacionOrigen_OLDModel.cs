@@ -100,7 +100,7 @@ namespace Aplicacion.Model
 
                     if (result.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.SUCCESS);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws if the designation is not in the grid collection; the
                         // catch reports it and aborts the proxy.
                         var delvariedad = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -108,7 +108,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else { LiteralManager.LiteralList.AddError("La DO tiene registros que la referencian y no puede ser eliminada"); }

@@ -53,7 +53,7 @@ namespace Aplicacion.Model
 
             if (result.Estado)
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Informacion);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
 
                 // Rows are matched on Id; an unmatched save adds the edited instance itself.
                 Departamento colDatoSelected = (from p in _colDatos where p.Id == Entitat.Id select p).FirstOrDefault();
@@ -93,7 +93,7 @@ namespace Aplicacion.Model
 
             if (result.Estado)
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Informacion);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
                 // First throws if the department is not in the list.
                 var colDatoSelected = _colDatos.Where(obj => obj.Id == Entitat.Id).First();
                 _colDatos.Remove(colDatoSelected);

@@ -52,7 +52,7 @@ namespace Aplicacion.Model
                 var resultado = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Dtos_articulo_persona, objGlobal);
                 if (resultado.Estado)
                 {
-                    LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Success);
+                    LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Information);
                     // Matched by Id. An unknown Id means a new row is appended; a known one is
                     // refreshed in place.
                     var obj = _colDatos.Where(p => p.Id == Entitat.Id).FirstOrDefault();
@@ -89,7 +89,7 @@ namespace Aplicacion.Model
             var resultado = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Dtos_articulo_persona, objGlobal);
             if (resultado.Estado)
             {
-                LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Success);
+                LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Information);
                 // First throws if the row is not in the list, so this relies on the edited entity
                 // having come from the list.
                 var obj = _colDatos.Where(p => p.Id == Entitat.Id).First();

@@ -72,7 +72,7 @@ namespace Aplicacion.Model
                 ObjGlobal objRes = (fhw.ProxiUpdateObjetoGlobal(Tipo, objG));
                 if (objRes.Estado)
                 {
-                    Extensions.LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.NORMAL);
+                    Extensions.LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Information);
                     // The row is re-read from the server after saving, so the grid shows
                     // server-side values rather than the edited copy.
                     var getDescuentoModificado = _colDatos.Where(p => p.Id == Entitat.Id).FirstOrDefault();
@@ -96,7 +96,7 @@ namespace Aplicacion.Model
                 }
                 else
                 {
-                    Extensions.LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                    Extensions.LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Error);
                 }
                 fhw.Close();
             }
@@ -118,7 +118,7 @@ namespace Aplicacion.Model
             ObjGlobal objRes = (fhw.ProxiUpdateObjetoGlobal(Tipo, objG));
             if (objRes.Estado)
             {
-                Extensions.LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.NORMAL);
+                Extensions.LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Information);
 
                 // First() throws if the deleted rule is not in the grid, for example after
                 // NuevoDato replaced the entity.
@@ -127,7 +127,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                Extensions.LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                Extensions.LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Error);
             }
         }
 

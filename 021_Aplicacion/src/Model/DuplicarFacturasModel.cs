@@ -103,7 +103,7 @@ namespace Aplicacion.Model
                     // A client whose record is missing is also skipped.
                     if (pf != ProblemaDireccionFiscal.ninguno && (per == null || per.Cliente_generico_tpv != true))
                     {
-                        LiteralManager.LiteralList.Add($"No se duplica la factura: {BelteFen.DireccionesDocumento.Mensaje(pf,cliente,OAS.GetNombrePersona(cliente))}",TypeLiteralEnum.error);
+                        LiteralManager.LiteralList.Add($"No se duplica la factura: {BelteFen.DireccionesDocumento.Mensaje(pf,cliente,OAS.GetNombrePersona(cliente))}",TypeLiteralEnum.Error);
                         continue;
                     }
                     DireccionesDocumentoWpf.CopiarEnvio(doc,dirs.FirstOrDefault(x => x.Envio_habitual));

@@ -46,6 +46,24 @@ namespace Aplicacion.Model
             return Proxi.ExisteByIdGlobal(tipo, obj);
         }
 
+        /// <summary>El objeto del tipo dado con la clave de obj y sus tablas relacionadas.</summary>
+        public ObjGlobal ProxiGetByIdIncludesGlobal(TipoObjeto tipo, ObjGlobal obj)
+        {
+            return Proxi.GetByIdIncludesGlobal(tipo, obj);
+        }
+
+        /// <summary>El objeto del tipo dado con la clave de obj y las relaciones que el servicio elige para él.</summary>
+        public ObjGlobal ProxiGetByIdIncludesPersonalizadoGlobal(TipoObjeto tipo, ObjGlobal obj)
+        {
+            return Proxi.GetByIdIncludesPersonalizadoGlobal(tipo, obj);
+        }
+
+        /// <summary>Valida el objeto del tipo dado antes de guardarlo.</summary>
+        public ObjGlobal ProxiValidaObjetoGlobal(TipoObjeto tipo, ObjGlobal obj)
+        {
+            return Proxi.ValidaObjetoGlobal(tipo, obj);
+        }
+
         /// <summary>Todos los objetos del tipo dado.</summary>
         public ObjGlobal ProxiGetAllGlobal(TipoObjeto tipo)
         {

@@ -10,7 +10,7 @@ namespace Aplicacion.SolrelorService
     /// operación en su forma síncrona y en la asíncrona (Begin/End).
     /// </summary>
     [System.ServiceModel.ServiceContract(ConfigurationName = "SolrelorService.ISolrelorService")]
-    public interface ISolrelorService
+    public partial interface ISolrelorService
     {
         [System.ServiceModel.OperationContract]
         Globales.ClsEstado<Globales.ActMasiva> ActualizacionMasiva(Globales.ActMasiva obj);
