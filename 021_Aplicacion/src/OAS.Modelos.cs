@@ -38,6 +38,18 @@ namespace Aplicacion
         public static readonly ColeccionCache<OperariosDto> colOperarios =
             new ColeccionCache<OperariosDto>(() => Uow.Operarios.GetAll());
 
+        public static readonly ColeccionCache<Expediente_seccionDto> colExpedienteSeccion =
+            new ColeccionCache<Expediente_seccionDto>(() => Uow.ExpedienteSeccion.GetAll());
+
+        public static readonly ColeccionCache<Expediente_tareas_generalesDto> colExpedienteTareasGenerales =
+            new ColeccionCache<Expediente_tareas_generalesDto>(() => Uow.ExpedienteTareasGenerales.GetAll());
+
+        public static readonly ColeccionCache<ActividadesDto> ColActividades =
+            new ColeccionCache<ActividadesDto>(() => Uow.Actividades.GetAll());
+
+        public static readonly ColeccionCache<Denom_origenDto> colDenomOrigen =
+            new ColeccionCache<Denom_origenDto>(() => Uow.DenomOrigen.GetAll());
+
         #endregion
 
         /// <summary>
@@ -58,6 +70,11 @@ namespace Aplicacion
                     refresca = colDivisas.Refresh; cuenta = () => colDivisas.Count; break;
                 case TipoObjeto.Campañas:
                     refresca = colCampañas.Refresh; cuenta = () => colCampañas.Count; break;
+                case TipoObjeto.ActividadesAgricolas:
+                    refresca = ColActividades.Refresh; cuenta = () => ColActividades.Count; break;
+                case TipoObjeto.DenomOrigen:
+                case TipoObjeto.Denom_Origen:
+                    refresca = colDenomOrigen.Refresh; cuenta = () => colDenomOrigen.Count; break;
                 case TipoObjeto.Comarca:
                     refresca = colComarcas.Refresh; cuenta = () => colComarcas.Count; break;
                 default:

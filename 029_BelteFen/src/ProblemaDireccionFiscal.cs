@@ -12,6 +12,10 @@ namespace BelteFen
         /// </summary>
         Ninguno = 0,
         SinDireccionFiscal = 1,
-        VariasDireccionesFiscales = 2
+        VariasDireccionesFiscales = 2,
+        /// <summary>
+        /// El documento no tiene titular del que tomar los datos fiscales.
+        /// </summary>
+        FaltanDatos = 3
     }
 }

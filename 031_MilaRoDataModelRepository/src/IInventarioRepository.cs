@@ -62,7 +62,7 @@ namespace MilaRo.DataModel.Repository
         decimal? Doc_PmpAFecha(string articulo, DateTime fecha);
 
         /// <summary>Existencias a la fecha agrupadas por articulo y lote.</summary>
-        List<ExistenciasArticuloLoteAppDto> Doc_ExistenciasArticuloFechaLote(string articulo, DateTime fechaHasta, int? centro);
+        List<ExistenciasArticuloLoteAppDto> Doc_ExistenciasArticuloFechaLote(string articulo, DateTime fechaHasta, int? centro = null);
 
         /// <summary>Valoración del inventario a la fecha.</summary>
         List<InventarioValoradoAFechaAppDto> Doc_ValoradoAFecha(DateTime fecha);

@@ -191,7 +191,7 @@ namespace MilaRo.DataModel.Repository
             return r.StatusCode == HttpStatusCode.OK ? r.Data : null;
         }
 
-        public List<ExistenciasArticuloLoteAppDto> Doc_ExistenciasArticuloFechaLote(string articulo, DateTime fechaHasta, int? centro)
+        public List<ExistenciasArticuloLoteAppDto> Doc_ExistenciasArticuloFechaLote(string articulo, DateTime fechaHasta, int? centro = null)
             => GetOrThrow<List<ExistenciasArticuloLoteAppDto>>("Doc/ExistenciasArticuloFechaLote", q =>
             {
                 q.AddQueryParameter("articulo", articulo);

@@ -17,5 +17,11 @@ namespace Globales.ViewModel
                 handler(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+
+        /// <summary>El mismo aviso, con el nombre con que lo llaman los modelos.</summary>
+        protected void NotifyPropertyChanged(string propertyName)
+        {
+            OnPropertyChanged(propertyName);
+        }
     }
 }

@@ -155,6 +155,27 @@ namespace Aplicacion.Model
             return r;
         }
 
+        /// <summary>
+        /// El lote de la línea del pedido, como lote nuevo de la línea del albarán idLinea; el
+        /// almacén va por su código, sin la entidad.
+        /// </summary>
+        private static Alb_compra_lineas_lotes copyLineaLotePedidoCompraToAlbaranCompra(Ped_compra_lineas_lotes lote, Guid idLinea)
+        {
+            Mapper.CreateMap<Ped_compra_lineas_lotes, Alb_compra_lineas_lotes>()
+                    .ForMember(dest => dest.ChangeTracker, opt => opt.Ignore())
+                    .ForMember(dest => dest.Id, opt => opt.Ignore())
+                    .ForMember(dest => dest.Alb_compra_lineas, opt => opt.Ignore())
+                    .ForMember(dest => dest.Almacene, opt => opt.Ignore())
+                    ;
+
+            Alb_compra_lineas_lotes r = Mapper.Map<Ped_compra_lineas_lotes, Alb_compra_lineas_lotes>(lote);
+            r.MarkAsAdded();
+            r.Id = Guid.NewGuid();
+            r.fk_Id_linea = idLinea;
+
+            return r;
+        }
+
         public static void CopyPagoCuentaLinea(Pagos_cuenta_lineas src, Pagos_cuenta_lineas tgt)
         {
             // Id is copied too, so tgt takes on src's identity. ChangeTracker and navigation
