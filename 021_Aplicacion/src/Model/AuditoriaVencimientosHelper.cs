@@ -226,7 +226,7 @@ namespace Aplicacion.Model
                 {
                     Fecha_hora = DateTime.Now,
                     Usuario = OAS.Usuari?.Id_usuario ?? OAS.Usuario,
-                    Tipo_proceso = (byte)ProgramAction.ModificacionVencimiento,
+                    Tipo_proceso = (byte)AuditoriaTipoProcesoEnum.Modificar,
                     Tipo_objeto = TipoObjeto.VencimientoCartera.ToString(),
                     Tipo_accion = tipoAccion,
                     Descripcion = descripcion,

@@ -157,7 +157,7 @@ namespace Aplicacion.Model
                 LiteralManager.LiteralList.AddError("Indique una cuenta contable existente");
 
             // An empty IBAN is allowed; only a non-empty one is checked for format.
-            if (!string.IsNullOrEmpty(Entitat.Iban) && !IbanValidator.IsIBAN(Entitat.Iban))
+            if (!string.IsNullOrEmpty(Entitat.Iban) && !BelteFen.PersonaFichaReglas.IbanValido(Entitat.Iban))
                 LiteralManager.LiteralList.AddError("Código IBAN incorrecto");
             // The result depends on LiteralManager's global error state, which may also hold
             // errors added before this check.
