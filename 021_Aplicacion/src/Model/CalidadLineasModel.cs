@@ -221,7 +221,7 @@ namespace Aplicacion.Model
                 dto.Articulo = articulo;
                 dto.Lote = lote;
 
-                ObjGlobal ObjG = gnu.ProxiOperacionesEspeciales(OperacionEspecial.Linea_Lote_Existente, new ObjGlobal(dto));
+                ObjGlobal ObjG = gnu.ProxiOperacionesEspeciales(OperacionEspecial.GET_LOTE_ETIQUETA_DE_LOTE_EXISTENTE, new ObjGlobal(dto));
                 return ObjG.DeSerializa<Lote>().Lote_etiqueta; //si el lote existe, devuelve su documento/serie/num (i.e. "PR-000066")
             }
             catch (Exception)
