@@ -15,6 +15,9 @@ namespace BelteFen
         public string Fk_cc_efectos_pendientes_proveedor { get; set; }
         public int? Fk_forma_pago_cliente { get; set; }
         public int? Fk_forma_pago_proveedor { get; set; }
+        /// <summary>Grupo de IVA de la persona en las ventas (emitido) y en las compras (recibido).</summary>
+        public short? Grupo_iva_emitido { get; set; }
+        public short? Grupo_iva_recibido { get; set; }
         public byte? Dia_pago1 { get; set; }
         public byte? Dia_pago2 { get; set; }
         public byte? Dia_pago3 { get; set; }

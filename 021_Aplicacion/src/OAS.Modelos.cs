@@ -50,6 +50,21 @@ namespace Aplicacion
         public static readonly ColeccionCache<Denom_origenDto> colDenomOrigen =
             new ColeccionCache<Denom_origenDto>(() => Uow.DenomOrigen.GetAll());
 
+        public static readonly ColeccionCache<ImpuestosDto> colImpuestos =
+            new ColeccionCache<ImpuestosDto>(() => Uow.Impuestos.GetAll());
+
+        public static readonly ColeccionCache<IvasDto> colIvasEntidad =
+            new ColeccionCache<IvasDto>(() => Uow.Ivas.GetAll());
+
+        public static readonly ColeccionCache<Ivas_personas_articulosDto> colIvasPersonasArticulos =
+            new ColeccionCache<Ivas_personas_articulosDto>(() => Uow.IvasPersonasArticulos.GetAll());
+
+        public static readonly ColeccionCache<Asientos_codigos_repartoDto> colCodigosReparto =
+            new ColeccionCache<Asientos_codigos_repartoDto>(() => Uow.AsientosCodigosReparto.GetAll());
+
+        public static readonly ColeccionCache<Asientos_tipo_repartoDto> colTiposReparto =
+            new ColeccionCache<Asientos_tipo_repartoDto>(() => Uow.AsientosTipoReparto.GetAll());
+
         #endregion
 
         /// <summary>
