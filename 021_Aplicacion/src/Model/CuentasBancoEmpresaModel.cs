@@ -6,7 +6,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Collections.Generic;
-using Infragistics.Documents.Report.Document.List;
 using System.Windows;
 using Globales.Helpers;
 
@@ -108,7 +107,7 @@ namespace Aplicacion.Model
 
                     if (objRes.Estado == true)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Normal);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information);
                         // First throws if Codigo is not in ColDatos; the catch then reports it and
                         // aborts the proxy, even though the server delete has already succeeded.
                         Cuentas_banco_empresa objBanco = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -158,7 +157,7 @@ namespace Aplicacion.Model
                 LiteralManager.LiteralList.AddError("Indique una cuenta contable existente");
 
             // An empty IBAN is allowed; only a non-empty one is checked for format.
-            if (!string.IsNullOrEmpty(Entitat.Iban) && !IbanValidator.IsIBAN(Entitat.Iban))
+            if (!string.IsNullOrEmpty(Entitat.Iban) && !BelteFen.PersonaFichaReglas.IbanValido(Entitat.Iban))
                 LiteralManager.LiteralList.AddError("Código IBAN incorrecto");
             // The result depends on LiteralManager's global error state, which may also hold
             // errors added before this check.
