@@ -2,20 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Aplicacion.Util;
-using Aplicacion.Model.Enums;
-using SolrelorNetCoreService;
 using CalreNix;
 using AutoMapper;
 using Infragistics.Windows.Editors;
 using System.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
-using Vintasoft.Twain.TestCameraCapture.WPF;
 using System.Security.Policy;
-using CrystalDecisions.CrystalReports.Engine;
 
-using Aplicacion.View; 
-using Seagull.BarTender.Print;
 
 namespace Aplicacion.Model
 {
@@ -155,6 +148,27 @@ namespace Aplicacion.Model
                     ;
 
             Alb_compra_lineas_impuestos r = Mapper.Map<Ped_compra_lineas_impuestos, Alb_compra_lineas_impuestos>(impuesto);
+            r.MarkAsAdded();
+            r.Id = Guid.NewGuid();
+            r.fk_Id_linea = idLinea;
+
+            return r;
+        }
+
+        /// <summary>
+        /// El lote de la línea del pedido, como lote nuevo de la línea del albarán idLinea; el
+        /// almacén va por su código, sin la entidad.
+        /// </summary>
+        private static Alb_compra_lineas_lotes copyLineaLotePedidoCompraToAlbaranCompra(Ped_compra_lineas_lotes lote, Guid idLinea)
+        {
+            Mapper.CreateMap<Ped_compra_lineas_lotes, Alb_compra_lineas_lotes>()
+                    .ForMember(dest => dest.ChangeTracker, opt => opt.Ignore())
+                    .ForMember(dest => dest.Id, opt => opt.Ignore())
+                    .ForMember(dest => dest.Alb_compra_lineas, opt => opt.Ignore())
+                    .ForMember(dest => dest.Almacene, opt => opt.Ignore())
+                    ;
+
+            Alb_compra_lineas_lotes r = Mapper.Map<Ped_compra_lineas_lotes, Alb_compra_lineas_lotes>(lote);
             r.MarkAsAdded();
             r.Id = Guid.NewGuid();
             r.fk_Id_linea = idLinea;
