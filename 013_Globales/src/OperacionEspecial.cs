@@ -568,6 +568,9 @@ namespace Globales
     /// lines is not enforced. Before adding a member, check its number against every value in the list, not just this last line.
     /// </summary>
     GET_PERSONAS_CONTACTO_PROYECTO = 680,
+    // Las operaciones que piden los modelos de la Q a la Z (Model/), en el bloque 1500-1599.
+    DupTarifasClienteByProveedor = 1500,
+    Generar_codigos_reparto_alralia = 1501,
     }
 
 }

@@ -1,3 +1,4 @@
+using BelteFen;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -5,7 +6,6 @@ using Aplicacion;
 using CalreNix;
 using Globales;
 using GlobalesClientes;
-using Aplicacion.Controllers;
 using Aplicacion.Extensions;
 
 namespace Aplicacion.Model
@@ -41,7 +41,7 @@ namespace Aplicacion.Model
             ObjGlobal ogl = fhw.ProxiUpdateObjetoGlobal(Tipo, Padre);
             if (ogl.Estado)
             {
-                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.CORRECTO);
+                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Information);
                 
                 // Match on Id decides between appending a freshly loaded row and overwriting the
                 // existing one in place.
@@ -64,7 +64,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Error);
             }
         }
         /// <summary>
@@ -84,14 +84,14 @@ namespace Aplicacion.Model
             ObjGlobal ogl = fhw.ProxiUpdateObjetoGlobal(Tipo, Padre);
             if (ogl.Estado)
             {
-                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.CORRECTO);
+                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Information);
                 // First throws if the record is not in the list, which also happens when the
                 // server confirms the delete.
                 Retencione borrado = _colDatos.Where(obj => obj.Id == Entitat.Id).First();
                 _colDatos.Remove(borrado);
             }
             else
-                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Error);
             // Closes the service client only on delete; Guardar leaves it as it is.
             fhw.Close();
         }

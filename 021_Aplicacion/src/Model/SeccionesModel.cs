@@ -4,13 +4,9 @@ using System.Linq;
 using Aplicacion.Extensions;
 using BelteFen;
 using Globales;
-using Aplicacion.Settings;
 using System.Collections.ObjectModel;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
 using System.Collections.Generic;
 using System.Windows.Controls;
-using Aplicacion.Classes;
 using System.Data;
 
 namespace Aplicacion.Model {
@@ -26,7 +22,7 @@ namespace Aplicacion.Model {
 
 
 		public override TipoObjeto Tipo {
-			get { return TipoObjeto.Seccion; }
+			get { return TipoObjeto.Secciones; }
 		}
 
 		private ObservableCollection<Seccione> _colDatos = new ObservableCollection<Seccione>();
@@ -46,7 +42,7 @@ namespace Aplicacion.Model {
 			this._Entitat = new Seccione();
 			this.Entitat.MarkAsAdded();
 			// The proposed code is fetched when the record is created; Guardar may replace it.
-			this.Entitat.Codigo = (int)fhw.ProxiGetNumeroLibre(TipoObjeto.Seccion);
+			this.Entitat.Codigo = (int)fhw.ProxiGetNumeroLibre(TipoObjeto.Secciones);
 			ClearDatos();
 			this.Entitat.StartTracking();
 		}

@@ -48,7 +48,7 @@ namespace Aplicacion.Model
 
             if (result.Estado)
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Informacion);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
 
                 // The list is updated from the record the service sends back, not from the edited
                 // one, so values the server sets show up.
@@ -97,7 +97,7 @@ namespace Aplicacion.Model
 
             if (result.Estado)
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Informacion);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
                 // First throws if the deleted setting is not in the list.
                 var colDatoSelected = _colDatos.Where(obj => obj.SerieTipoDoc == Entitat.SerieTipoDoc).First();
                 _colDatos.Remove(colDatoSelected);

@@ -9,15 +9,12 @@ using Aplicacion.Extensions;
 using Globales;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
-using Aplicacion.Forms;
 using System.Data.Entity.Infrastructure;
 using System.Transactions;
-using Aplicacion.Dialogos.IgualarStocks;
 using Infragistics.Controls.Menus;
 using System.Windows.Media.Effects;
 using Infragistics.Windows.DockManager;
 using System.Windows.Threading;
-using BarcodeLib;
 using System.Windows.Forms;
 
 namespace Aplicacion.Model
@@ -45,7 +42,7 @@ namespace Aplicacion.Model
             Globales.ObjGlobal objRes = fhw.ProxiUpdateObjetoGlobal(this.Tipo, objG);
             if (objRes.Estado == true)
             {
-                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Normal);
+                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Information);
 
                 //refresca la cache!
                 OAS.CargaColeccionSiEstaVacia(Globales.TipoObjeto.Series_albaranes_compra, true);
@@ -89,7 +86,7 @@ namespace Aplicacion.Model
 
             if (objRes.Estado == true)
             {
-                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Normal);
+                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First throws when the deleted Serie is not in ColDatos.
                 Series_albaranes_compra objB = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();
                 _colDatos.Remove(objB);

@@ -43,7 +43,7 @@ namespace Aplicacion.Model
                 // Reloads the shared cached series collection so that other screens see the
                 // change.
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.SeriesAlbalitados, true);
-                LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Success);
+                LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Information);
                 // If no row has this Serie, the edited entity itself is added, so the list and the
                 // form share one object until NuevoDato replaces it.
                 var obj = _colDatos.Where(p => p.Serie == Entitat.Serie).FirstOrDefault();
@@ -73,7 +73,7 @@ namespace Aplicacion.Model
             var resultado = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
             if (resultado.Estado)
             {
-                LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Success);
+                LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Information);
                 var obj = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();
                 _colDatos.Remove(obj);
                 // The shared cache is reloaded only after the row has been removed locally.

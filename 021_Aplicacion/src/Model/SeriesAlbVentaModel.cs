@@ -36,7 +36,7 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
 
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.Series_albaranes_venta, true);
 
@@ -90,7 +90,7 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First() throws if the deleted series is not in the local list.
                 var matching = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();
                 _colDatos.Remove(matching);

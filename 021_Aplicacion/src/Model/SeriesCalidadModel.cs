@@ -65,7 +65,7 @@ namespace Aplicacion.Model
             ObjGlobal retorno = fhw.ProxiUpdateObjetoGlobal(Tipo, og);
             if (retorno.Estado)
             {
-                LiteralManager.LiteralList.Add(retorno.Mensaje, BelteFen.TypeLiteralEnum.SuccessText);
+                LiteralManager.LiteralList.Add(retorno.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 //si colDatos está vacía, cargar colección
                 OAS.CargaColeccionSiEstaVacia(Tipo, true);
                 Series_calidad coincidencia = _colDatos.Where(p => p.Serie == Entitat.Serie).FirstOrDefault();
@@ -124,7 +124,7 @@ namespace Aplicacion.Model
             ObjGlobal retorno = fhw.ProxiUpdateObjetoGlobal(Tipo, og);
             if (retorno.Estado)
             {
-                LiteralManager.LiteralList.Add(retorno.Mensaje, BelteFen.TypeLiteralEnum.SuccessText);
+                LiteralManager.LiteralList.Add(retorno.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 Series_calidad ObjDeleted = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();
                 // The row is removed before the reload check, so deleting the last row triggers a
                 // reload.

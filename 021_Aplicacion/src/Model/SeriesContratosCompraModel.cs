@@ -65,7 +65,7 @@ namespace Aplicacion.Model
                 }
 
                 // Reloads the purchase invoice series adapter after a successful save.
-                this.OAS.CargaColeccionSiEstaVacia(TipoObjeto.AdaptadorSeriesFacturasCompra, true);
+                OAS.CargaColeccionSiEstaVacia(TipoObjeto.AdaptadorSeriesFacturasCompra, true);
             }
             else
                 LiteralManager.LiteralList.Add(og.Mensaje, TypeLiteralEnum.Error);
@@ -96,7 +96,7 @@ namespace Aplicacion.Model
                 // has already deleted it.
                 Series_contratos_compra obj = _colDatos.Where(delegate(Series_contratos_compra obj) { return obj.Serie == Entitat.Serie; }).First();
                 _colDatos.Remove(obj);
-                this.OAS.CargaColeccionSiEstaVacia(TipoObjeto.AdaptadorSeriesFacturasCompra, true);
+                OAS.CargaColeccionSiEstaVacia(TipoObjeto.AdaptadorSeriesFacturasCompra, true);
             }
             else
                 LiteralManager.LiteralList.Add(og.Mensaje, TypeLiteralEnum.Error);

@@ -64,7 +64,7 @@ namespace Aplicacion.Model
 
                 // Reloads the sales invoice series adapter, presumably so lookups reflect the new
                 // or changed series.
-                this.OAS.CargaColeccionSiEstaVacia(TipoObjeto.AdaptadorSeriesFacturasVenta, true);
+                OAS.CargaColeccionSiEstaVacia(TipoObjeto.AdaptadorSeriesFacturasVenta, true);
             }
             else
                 LiteralManager.LiteralList.Add(og.Mensaje, TypeLiteralEnum.Error);
@@ -95,7 +95,7 @@ namespace Aplicacion.Model
                 // has already deleted it.
                 Series_contratos_venta obj = _colDatos.Where(delegate(Series_contratos_venta obj) { return obj.Serie == Entitat.Serie; }).First();
                 _colDatos.Remove(obj);
-                this.OAS.CargaColeccionSiEstaVacia(TipoObjeto.AdaptadorSeriesFacturasVenta, true);
+                OAS.CargaColeccionSiEstaVacia(TipoObjeto.AdaptadorSeriesFacturasVenta, true);
             }
             else
                 LiteralManager.LiteralList.Add(og.Mensaje, TypeLiteralEnum.Error);

@@ -40,7 +40,7 @@ namespace Aplicacion.Model
 
             if (result.Estado)
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.SUCCESS);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.SeriesCopages, true);
 
                 // A new series is appended to the grid; an existing one has the saved values
@@ -58,7 +58,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Error);
             }
         }
 
@@ -87,7 +87,7 @@ namespace Aplicacion.Model
 
             if (result.Estado)
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.SUCCESS);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
                 // First() throws if the series is not in the grid collection, and nothing here
                 // catches it.
                 var deletedseriescopage = _colDatos.Where(obj => obj.Serie == this.Entitat.Serie).First();
@@ -96,7 +96,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Error);
             }
         }
 

@@ -95,7 +95,7 @@ namespace Aplicacion.Model
                     if (resultado.Estado)
                     {
                         OAS.CargaColeccionSiEstaVacia(TipoObjeto.SeriesDocumentosPago, true);
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Success);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First throws if no row with this Serie is in the list.
                         var obj = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();
                         _colDatos.Remove(obj);

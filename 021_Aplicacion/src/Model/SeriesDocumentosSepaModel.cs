@@ -102,7 +102,7 @@ namespace Aplicacion.Model
                     ObjGlobal objRes = (fhw.ProxiUpdateObjetoGlobal(Tipo, objG));
                     if (objRes.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.NORMAL);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws if the grid has no matching series; the exception is
                         // caught and the proxy aborted.
                         var obj = _colDatos.Where(c => c.Serie == Entitat.Serie).First();
@@ -111,7 +111,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(objRes.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(objRes.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using CalreNix;
 using Globales;
-using Aplicacion.Proxi;
 using Aplicacion.Extensions;
 using BelteFen;
 
@@ -47,12 +46,12 @@ namespace Aplicacion.Model
         {
             // Only records an error; the save below still runs with a blank series.
             if (string.IsNullOrWhiteSpace(Entitat.Serie))
-                LiteralManager.LiteralList.Add("Serie en blanco. No se puede guardar", TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add("Serie en blanco. No se puede guardar", TypeLiteralEnum.Error);
             var obj = new Globales.ObjGlobal(Entitat);
             var msg = this.fhw.ProxiUpdateObjetoGlobal(this.Tipo, obj);
             if (msg.Estado == true)
             {
-                LiteralManager.LiteralList.Add(msg.Mensaje, TypeLiteralEnum.SUCCESS);
+                LiteralManager.LiteralList.Add(msg.Mensaje, TypeLiteralEnum.Information);
                 // Forces the cached global series collection to reload so other screens see the
                 // change.
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.SERIE_FACTURAS_VENTA, true);
@@ -73,7 +72,7 @@ namespace Aplicacion.Model
                     source.StartTracking();
                 }
             }
-            else LiteralManager.LiteralList.Add(msg.Mensaje, TypeLiteralEnum.ERROR);
+            else LiteralManager.LiteralList.Add(msg.Mensaje, TypeLiteralEnum.Error);
             this.fhw.Close();
         }
 
@@ -104,7 +103,7 @@ namespace Aplicacion.Model
             var msg = this.fhw.ProxiUpdateObjetoGlobal(this.Tipo, obj);
             if (msg.Estado == true)
             {
-                LiteralManager.LiteralList.Add(msg.Mensaje, TypeLiteralEnum.SUCCESS);
+                LiteralManager.LiteralList.Add(msg.Mensaje, TypeLiteralEnum.Information);
                 // First throws if the deleted series is not in the local list.
                 var source = _colDatos.Where(obj2 => obj2.Serie == Entitat.Serie).First();
                 _colDatos.Remove(source);
@@ -112,7 +111,7 @@ namespace Aplicacion.Model
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.SERIE_FACTURAS_VENTA, true);
             }
             else
-                LiteralManager.LiteralList.Add(msg.Mensaje, TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(msg.Mensaje, TypeLiteralEnum.Error);
         }
 
         public void OnClose()

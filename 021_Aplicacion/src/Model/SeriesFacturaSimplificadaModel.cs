@@ -1,9 +1,9 @@
+using BelteFen;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Aplicacion;
 using Globales;
 using GlobalesClientes;
-using Aplicacion.Controllers;
 using Aplicacion.Extensions;
 using CalreNix;
 using System.Windows;
@@ -41,7 +41,7 @@ namespace Aplicacion.Model
             ObjGlobal ogl = fhw.ProxiUpdateObjetoGlobal(Tipo, Padre);
             if (ogl.Estado)
             {
-                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.CORRECTO);
+                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Information);
                 // Match on Serie decides whether to append or overwrite the existing row.
                 Series_facturas_venta_simpl Cli = _colDatos.Where(p => p.Serie == Entitat.Serie).FirstOrDefault();
                 if (Cli == null)
@@ -62,7 +62,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Error);
             }
         }
         /// <summary>
@@ -81,14 +81,14 @@ namespace Aplicacion.Model
             ObjGlobal ogl = fhw.ProxiUpdateObjetoGlobal(Tipo, Padre);
             if (ogl.Estado)
             {
-                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.CORRECTO);
+                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Information);
                 // First throws if the series is not in the list, and there is no catch here.
                 Series_facturas_venta_simpl borrado = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();
                 _colDatos.Remove(borrado);
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.Series_facturas_venta_simpl, true);
             }
             else
-                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Error);
         }
         public void OnClose()
         {

@@ -6,7 +6,6 @@ namespace Aplicacion.Model
     using CalreNix;
     using Globales;
     using Aplicacion.Extensions;
-    using SolrelorUOW;
 
     /// <summary>
     /// Edit model for load-sheet series; Entitat is the record being edited and ColDatos the list
@@ -45,7 +44,7 @@ namespace Aplicacion.Model
             ObjGlobal datos = new ObjGlobal(Entitat);
             ObjGlobal oRes = fhw.ProxiUpdateObjetoGlobal(Tipo, datos);
             if (oRes.Estado) {
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
 
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.Series_hojas_carga, flagForzarCarga: true);
 
@@ -61,7 +60,7 @@ namespace Aplicacion.Model
                     aux.StartTracking();
                 }
             } else {
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
             }
         }
 
@@ -89,7 +88,7 @@ namespace Aplicacion.Model
             ObjGlobal oRes = fhw.ProxiUpdateObjetoGlobal(Tipo, oGlob);
             if (oRes.Estado)
             {
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
                 // Quitamos elemento de la colección
                 Series_hojas_carga itemEliminar = this.ColDatos.Where(obj => obj.Serie == Entitat.Serie).First();
                 this.ColDatos.Remove(itemEliminar);
@@ -99,7 +98,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
             }
         }
 

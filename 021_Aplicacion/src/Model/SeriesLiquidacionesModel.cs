@@ -4,7 +4,6 @@ using Aplicacion.Extensions;
 using Globales;
 using System.Linq;
 using System.Collections.ObjectModel;
-using Aplicacion.Classes;
 
 namespace Aplicacion.Model {
 	/// <summary>

@@ -4,10 +4,8 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 
-using Aplicacion.SolrelorApiService;
 
 using CalreNix;
-using Infragistics.Documents.Report.Table;
 using BelteFen;
 
 using Globales;

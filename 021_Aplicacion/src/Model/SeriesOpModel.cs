@@ -6,7 +6,6 @@ namespace Aplicacion.Model
     using Globales;
     using Aplicacion.Extensions;
 	using BelteFen;
-	using SolrelorUOW;
     using Aplicacion.SolrelorService;
 
 	/// <summary>
@@ -49,7 +48,7 @@ namespace Aplicacion.Model
 			ObjGlobal datos = new ObjGlobal(Entitat);
 			ObjGlobal oRes = fhw.ProxiUpdateObjetoGlobal(Tipo, datos);
 			if (oRes.Estado) {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
 
 				OAS.CargaColeccionSiEstaVacia(TipoObjeto.Series_op, flagForzarCarga: true);
 
@@ -68,7 +67,7 @@ namespace Aplicacion.Model
 				OAS.CargaColeccionSiEstaVacia(TipoObjeto.Series_op, flagForzarCarga: true);
 			}
 			else {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
 			}
 		}
         
@@ -97,7 +96,7 @@ namespace Aplicacion.Model
 			ObjGlobal oGlob = new ObjGlobal(Entitat);
 			ObjGlobal oRes = fhw.ProxiUpdateObjetoGlobal(Tipo, oGlob);
 			if (oRes.Estado) {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
 				// Quitamos elemento de la colección
 				Series_op itemEliminar = this.ColDatos.Where(obj => obj.Serie == Entitat.Serie).First();
 				this.ColDatos.Remove(itemEliminar);
@@ -106,7 +105,7 @@ namespace Aplicacion.Model
 				OAS.CargaColeccionSiEstaVacia(TipoObjeto.Series_op, true);
 			}
 			else {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
 			}
 		}
 

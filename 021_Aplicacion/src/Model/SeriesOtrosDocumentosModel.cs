@@ -4,7 +4,6 @@ using System.Linq;
 using BelteFen;
 using CalreNix;
 using Globales;
-using Aplicacion.Proxi;
 using Aplicacion.Extensions;
 
 namespace Aplicacion.Model
@@ -108,7 +107,7 @@ namespace Aplicacion.Model
 
                     if (msg.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.SUCCESS);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First throws when the series is missing from the local list; the
                         // exception is caught and aborts the proxy even though the server delete
                         // succeeded.
@@ -118,7 +117,7 @@ namespace Aplicacion.Model
                         OAS.CargaColeccionSiEstaVacia(TipoObjeto.SERIE_OTROS_DOCUMENTOS, true);
                     }
                     else
-                        LiteralManager.LiteralList.Add(msg.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(msg.Mensaje, TypeLiteralEnum.Error);
                 }
                 else
                 {

@@ -9,15 +9,12 @@ using Aplicacion.Extensions;
 using Globales;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
-using Aplicacion.Forms;
 using System.Data.Entity.Infrastructure;
 using System.Transactions;
-using Aplicacion.Dialogos.IgualarStocks;
 using Infragistics.Controls.Menus;
 using System.Windows.Media.Effects;
 using Infragistics.Windows.DockManager;
 using System.Windows.Threading;
-using BarcodeLib;
 using System.Windows.Forms;
 
 namespace Aplicacion.Model
@@ -47,7 +44,7 @@ namespace Aplicacion.Model
             Globales.ObjGlobal objRes = fhw.ProxiUpdateObjetoGlobal(this.Tipo, objG);
             if (objRes.Estado == true)
             {
-                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Normal);
+                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // An unseen Serie adds the entity itself to the list; a known one is overwritten
                 // in place with tracking paused so it is not marked as modified.
                 Series_pedidos_compra o = _colDatos.Where(p => p.Serie == Entitat.Serie).FirstOrDefault();
@@ -91,7 +88,7 @@ namespace Aplicacion.Model
 
             if (objRes.Estado == true)
             {
-                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Normal);
+                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First throws when the Serie is missing from ColDatos, so the series must be in
                 // the list before it is deleted.
                 Series_pedidos_compra objB = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();

@@ -1,9 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Data;
-using System.Data.Objects.DataClasses;
 using System.Linq;
 using CalreNix;
-using Aplicacion.Classes;
 using Aplicacion.Extensions;
 using BelteFen;
 using Globales;

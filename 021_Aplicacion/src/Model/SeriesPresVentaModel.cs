@@ -9,15 +9,12 @@ using Aplicacion.Extensions;
 using Globales;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
-using Aplicacion.Forms;
 using System.Data.Entity.Infrastructure;
 using System.Transactions;
-using Aplicacion.Dialogos.IgualarStocks;
 using Infragistics.Controls.Menus;
 using System.Windows.Media.Effects;
 using Infragistics.Windows.DockManager;
 using System.Windows.Threading;
-using BarcodeLib;
 using System.Windows.Forms;
 
 
@@ -49,7 +46,7 @@ namespace Aplicacion.Model
             Globales.ObjGlobal objRes = fhw.ProxiUpdateObjetoGlobal(this.Tipo, objG);
             if (objRes.Estado == true)
             {
-                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Normal);
+                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // Match by Serie: an unseen Serie means a new row, otherwise the existing list
                 // item is updated in place so bindings to it keep working.
                 Series_presupuestos_venta o = _colDatos.Where(p => p.Serie == Entitat.Serie).FirstOrDefault();
@@ -108,7 +105,7 @@ namespace Aplicacion.Model
 
             if (objRes.Estado == true)
             {
-                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Normal);
+                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First throws if the deleted Serie is not in ColDatos, so a deleted series must
                 // have been loaded into the list.
                 Series_presupuestos_venta objB = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();

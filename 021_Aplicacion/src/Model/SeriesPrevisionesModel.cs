@@ -5,8 +5,6 @@ using Newtonsoft.Json;
 using Aplicacion.Extensions;
 using System.Collections.ObjectModel;
 using System.Windows;
-using AgrocoopWPF;
-using AgrocoopWPF.Handlers;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.Channels;
@@ -119,7 +117,7 @@ namespace Aplicacion.Model
                     ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Series_previsiones, og);
                     if (res.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.INFO); ;
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information); ;
                         // The removed row is matched by Serie; First throws if it is absent, and
                         // that error ends up in the catch.
                         Series_previsiones schm = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();
@@ -128,7 +126,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(res.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(res.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

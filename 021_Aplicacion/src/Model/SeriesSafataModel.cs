@@ -49,7 +49,7 @@ namespace Aplicacion.Model
 
             if (result.Estado)
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Informacion);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
 
                 // The shared collection is reloaded both before and after the local list is
                 // updated.
@@ -108,7 +108,7 @@ namespace Aplicacion.Model
 
             if (result.Estado)
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Informacion);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
                 // First throws if the deleted series is not in the list.
                 var colDatoSelected = _colDatos.Where(obj => obj.Serie == Entitat.Serie).First();
                 _colDatos.Remove(colDatoSelected);

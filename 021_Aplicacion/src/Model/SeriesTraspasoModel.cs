@@ -42,7 +42,7 @@ namespace Aplicacion.Model
             ObjGlobal objRes = (fhw.ProxiUpdateObjetoGlobal(Tipo, objG));
             if (objRes.Estado)
             {
-                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.NORMAL);
+                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // The shared cache is reloaded before the grid is updated, so other screens see
                 // the change too.
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.Series_traspasos, true);
@@ -66,7 +66,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Error);
             }
             fhw.Close();
         }
@@ -101,7 +101,7 @@ namespace Aplicacion.Model
             ObjGlobal objRes = (fhw.ProxiUpdateObjetoGlobal(Tipo, objG));
             if (objRes.Estado)
             {
-                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.NORMAL);
+                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First() throws if the series is missing from the grid, and this method has no
                 // try/catch around it.
                 var obj = _colDatos.Where(c => c.Serie == Entitat.Serie).First();
@@ -110,7 +110,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(objRes.Mensaje, BelteFen.TypeLiteralEnum.Error);
             }
         }
 

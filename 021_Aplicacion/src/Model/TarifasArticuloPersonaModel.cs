@@ -8,7 +8,6 @@ namespace Aplicacion.Model
     using Aplicacion.Extensions;
     using BelteFen;
 
-	using SolrelorUOW;
 
 	/// <summary>
 	/// Edits per-customer item prices as Tarifas_articulo_persona but lists them through the view
@@ -42,7 +41,7 @@ namespace Aplicacion.Model
 			ObjGlobal datos = new ObjGlobal(Entitat);
 			ObjGlobal oRes = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Tarifas_articulo_persona, datos);
 			if (oRes.Estado) {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
 
 				// Entitat is kept in a local because NuevoDato below replaces it.
 				Tarifas_articulo_persona aux = this.Entitat;
@@ -64,7 +63,7 @@ namespace Aplicacion.Model
 				NuevoDato();
 			}
 			else {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
 			}
 		}
 
@@ -89,11 +88,11 @@ namespace Aplicacion.Model
 			ObjGlobal oRes = fhw.ProxiOperacionesEspeciales(OperacionEspecial.DupTarifasClienteByProveedor, new ObjGlobal(data));
 			if (oRes.Estado)
 			{
-				LiteralManager.LiteralList.Add("Tarifas copiadas correctamente", TypeLiteralEnum.message_ok);
+				LiteralManager.LiteralList.Add("Tarifas copiadas correctamente", TypeLiteralEnum.Information);
 				return true;
             }
 
-            LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+            LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
             return false;
 		}
 
@@ -103,13 +102,13 @@ namespace Aplicacion.Model
 			ObjGlobal oGlob = new ObjGlobal(Entitat);
 			ObjGlobal oRes = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Tarifas_articulo_persona, oGlob);
 			if (oRes.Estado) {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
 				// Quitamos elemento de la colección
 				V_Tarifas_articulo_persona itemEliminar = this.ColDatos.Where(obj => obj.Id == Entitat.Id).First();
 				this.ColDatos.Remove(itemEliminar);
 			}
 			else {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
 			}
 		}
 

@@ -76,7 +76,7 @@ namespace Aplicacion.Model
                     Funciones.CopiaObj(Entitat, monitoreado);
                     monitoreado.StartTracking();
                 }
-                this.OAS.CargaColeccionSiEstaVacia(TipoObjeto.Terminales, true);
+                OAS.CargaColeccionSiEstaVacia(TipoObjeto.Terminales, true);
             }
             else
                 LiteralManager.LiteralList.Add(og.Mensaje, TypeLiteralEnum.Error);

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 
-using Aplicacion.SolrelorApiService;
 using Aplicacion.Model;
 
 using CalreNix;
-using Infragistics.Documents.Report.Table;
 using BelteFen;
 
 using Globales;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Aplicacion.Extensions;
 using Globales;
-using Aplicacion.Model.Models;
-using Aplicacion.Model.utiles;
 
 using CalreNix;
 using System.Collections.ObjectModel;
@@ -106,7 +104,7 @@ namespace Aplicacion.Model
                     var objret = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
                     if (objret.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.info);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First throws when no row in ColDatos has this code. The catch below
                         // turns that into a user message.
                         var current = _colDatos.Where(p => p.Codigo == Entitat.Codigo).First();
@@ -114,7 +112,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.error);
+                        LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

@@ -7,7 +7,6 @@ namespace Aplicacion.Model
     using Aplicacion.Extensions;
 
 	using BelteFen;
-	using SolrelorUOW;
     using Aplicacion.SolrelorService;
 
 	/// <summary>
@@ -49,7 +48,7 @@ namespace Aplicacion.Model
 				// Marked unchanged after the server accepts it, so the saved state is not sent
 				// again as pending changes.
 				Entitat.MarkAsUnchanged();
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
 
 				OAS.CargaColeccionSiEstaVacia(TipoObjeto.Tipos_mov_inmovilizado, flagForzarCarga: true);
 
@@ -70,7 +69,7 @@ namespace Aplicacion.Model
 				NuevoDato();
 			}
 			else {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
 			}
 		}
         
@@ -97,7 +96,7 @@ namespace Aplicacion.Model
 			ObjGlobal oGlob = new ObjGlobal(Entitat);
 			ObjGlobal oRes = fhw.ProxiUpdateObjetoGlobal(Tipo, oGlob);
 			if (oRes.Estado) {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
 				// Quitamos elemento de la colección
 				Tipos_mov_inmovilizado itemEliminar = this.ColDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
 				this.ColDatos.Remove(itemEliminar);
@@ -106,7 +105,7 @@ namespace Aplicacion.Model
 				OAS.CargaColeccionSiEstaVacia(TipoObjeto.Tipos_mov_inmovilizado_rel, true);
 			}
 			else {
-				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
 			}
 		}
 

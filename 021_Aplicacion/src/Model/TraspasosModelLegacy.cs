@@ -1,5 +1,4 @@
 using Aplicacion.Extensions;
-using Aplicacion.Utils;
 using BelteFen;
 using CalreNix;
 using Globales;
@@ -8,16 +7,15 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
-using Entities = CalreNix;
 
 namespace Aplicacion.Model
 {
-    class TraspasosModelLegacy : BaseModel< Entities.Traspaso, Entities.V_Traspasos>
+    class TraspasosModelLegacy : BaseModel< CalreNix.Traspaso, CalreNix.V_Traspasos>
     {
         #region Fields
 
-        ObservableCollection<Entities.V_Traspasos> _colDatos = new ObservableCollection<Entities.V_Traspasos>();
-        Entities.Traspaso _Entitat;
+        ObservableCollection<CalreNix.V_Traspasos> _colDatos = new ObservableCollection<CalreNix.V_Traspasos>();
+        CalreNix.Traspaso _Entitat;
         Dictionary<Guid, List<Traspasos_lineas_repartosDto>> _RepartosLineas = new Dictionary<Guid, List<Traspasos_lineas_repartosDto>>();
 
         public ushort _nPag;
@@ -33,7 +31,7 @@ namespace Aplicacion.Model
 
         #region Properties
 
-        public override Entities.Traspaso Entitat
+        public override CalreNix.Traspaso Entitat
         {
             get { return _Entitat; }
         }
@@ -43,7 +41,7 @@ namespace Aplicacion.Model
             get { return Globales.TipoObjeto.V_Traspasos; }
         }
 
-        public override ObservableCollection<Entities.V_Traspasos> ColDatos
+        public override ObservableCollection<CalreNix.V_Traspasos> ColDatos
         {
             get { return _colDatos; }
         }
@@ -136,7 +134,7 @@ namespace Aplicacion.Model
         public bool Guardar()
         {
             Globales.ObjGlobal objG = new Globales.ObjGlobal(Entitat);
-            Globales.ObjGlobal result = gnu.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Traspasos, objG);
+            Globales.ObjGlobal result = gnu.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Traspaso, objG);
             if (result.Estado)
             {
                 // Cost splits and the document's average price are updated only after the server
@@ -159,7 +157,7 @@ namespace Aplicacion.Model
 
         public void NuevoDato()
         {
-            _Entitat = new Entities.Traspaso();
+            _Entitat = new CalreNix.Traspaso();
             _Entitat.Id = Guid.NewGuid();
             _Entitat.Fecha = DateTime.Now;
             _RepartosLineas = new Dictionary<Guid, List<Traspasos_lineas_repartosDto>>();
@@ -171,7 +169,7 @@ namespace Aplicacion.Model
             OAS.ValidaFechaCierreInventario(Entitat.Fecha_llegada, null);
 
             Globales.ObjGlobal objG = new Globales.ObjGlobal(Entitat);
-            Globales.ObjGlobal result = gnu.ProxiDeleteObjetoGlobal(Globales.TipoObjeto.Traspasos, objG);
+            Globales.ObjGlobal result = gnu.ProxiDeleteObjetoGlobal(Globales.TipoObjeto.Traspaso, objG);
             if (result.Estado)
                 LiteralManager.LiteralList.Add(result.Mensaje);
             else
@@ -217,7 +215,7 @@ namespace Aplicacion.Model
         /// </summary>
         /// <param name="lin">Linea del traspaso</param>
         /// <returns>Si no es correcta retorna falso</returns>
-        public bool ValidaLinea(Entities.Traspasos_lineas lin)
+        public bool ValidaLinea(CalreNix.Traspasos_lineas lin)
         {
             if (lin == null)
                 return false;
@@ -270,8 +268,8 @@ namespace Aplicacion.Model
         {
             // Loads the transfer by Id with its includes. It then reloads the cost splits and the
             // lot dates, so any unsaved splits in memory are discarded.
-            var entitat = new Entities.Traspaso { Id = id };
-            var resp = gnu.ProxiGetByIdIncludesPersonalizadoGlobal(TipoObjeto.Traspasos, new Globales.ObjGlobal(entitat));
+            var entitat = new CalreNix.Traspaso { Id = id };
+            var resp = gnu.ProxiGetByIdIncludesPersonalizadoGlobal(TipoObjeto.Traspaso, new Globales.ObjGlobal(entitat));
 
             _Entitat = resp.DeSerializa<Traspaso>();
 
@@ -312,8 +310,8 @@ namespace Aplicacion.Model
         {
             // Unlike RefreshEntitatById, this does not refresh the lot expiry and best-before
             // dates.
-            var entitat = new Entities.Traspaso { Fk_serie = serie, Numero = numero };
-            var resp = gnu.ProxiGetByIdIncludesPersonalizadoGlobal(TipoObjeto.Traspasos, new Globales.ObjGlobal(entitat));
+            var entitat = new CalreNix.Traspaso { Fk_serie = serie, Numero = numero };
+            var resp = gnu.ProxiGetByIdIncludesPersonalizadoGlobal(TipoObjeto.Traspaso, new Globales.ObjGlobal(entitat));
 
             _Entitat = resp.DeSerializa<Traspaso>();
 
@@ -386,7 +384,7 @@ namespace Aplicacion.Model
                 // BorrarDato instead uses the delete call after the inventory-close date check.
                 this._Entitat.MarkAsDeleted();
                 Globales.ObjGlobal objG = new Globales.ObjGlobal(Entitat);
-                Globales.ObjGlobal result = gnu.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Traspasos, objG);
+                Globales.ObjGlobal result = gnu.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Traspaso, objG);
                 if (result.Estado)
                 {
                     LiteralManager.LiteralList.Add(new Literal(result.Mensaje));
@@ -414,7 +412,7 @@ namespace Aplicacion.Model
             nObjG = validateLocal();
             if (nObjG.Estado)
             {
-                nObjG = gnu.ProxiValidaObjetoGlobal(Globales.TipoObjeto.Traspasos, new Globales.ObjGlobal(Entitat));
+                nObjG = gnu.ProxiValidaObjetoGlobal(Globales.TipoObjeto.Traspaso, new Globales.ObjGlobal(Entitat));
                 // The comparison uses calendar days. A date later today does not count as future;
                 // only a date from tomorrow on asks for confirmation.
                 if ((Entitat.Fecha.EsFechaValida() && Entitat.Fecha.ToDateTime().Date > DateTime.Now.Date) ||

@@ -68,10 +68,10 @@ namespace Aplicacion.Model
                 {
                     ObjGlobal objGlobal = new ObjGlobal(Entitat);
                     ObjGlobal objGlobalResult = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
-                    if (!objGlobalResult.Estado) { LiteralList.AddError(objGlobalResult.Mensaje); }
+                    if (!objGlobalResult.Estado) { LiteralManager.LiteralList.AddError(objGlobalResult.Mensaje); }
                     else
                     {
-                        LiteralList.Add("Guardado correctamente");
+                        LiteralManager.LiteralList.Add("Guardado correctamente");
                         // After a save, the shared Unidades collection is reloaded so other
                         // screens see the change.
                         OAS.CargaColeccionSiEstaVacia(TipoObjeto.Unidades, true);
@@ -80,7 +80,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralList.AddError(ex.Message.ToString());
+                LiteralManager.LiteralList.AddError(ex.Message.ToString());
                 // On any exception the proxy is aborted.
                 fhw.Proxi.Abort();
             }
@@ -97,7 +97,7 @@ namespace Aplicacion.Model
 
                     if (objGlobalResult.Estado)
                     {
-                        LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First throws if the deleted unit is not in ColDatos. The exception is
                         // caught below and shown as an error.
                         Unidade entityIndex = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -106,17 +106,17 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
+                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else
                 {
-                    LiteralList.AddError("La plantilla tiene registros que la referencian y no puede ser eliminada");
+                    LiteralManager.LiteralList.AddError("La plantilla tiene registros que la referencian y no puede ser eliminada");
                 }
             }
             catch (Exception ex)
             {
-                LiteralList.AddError(ex.Message);
+                LiteralManager.LiteralList.AddError(ex.Message);
                 fhw.Proxi.Abort();
             }
         }
@@ -127,12 +127,12 @@ namespace Aplicacion.Model
         /// </summary>
         private bool validateEntitat()
         {
-            if (String.IsNullOrEmpty(Entitat.Descripcion)) { LiteralList.AddError("Indique la descripción de la entidad bancaria"); }
+            if (String.IsNullOrEmpty(Entitat.Descripcion)) { LiteralManager.LiteralList.AddError("Indique la descripción de la entidad bancaria"); }
 
             if (Entitat.ChangeTracker.State == ObjectState.Added &&
                 fhw.ProxiExisteByIdGlobal(TipoObjeto.Unidades, new ObjGlobal(Entitat)))
             {
-                LiteralList.AddError("Ya existe una Entidad bancaria con el codigo seleccionado");
+                LiteralManager.LiteralList.AddError("Ya existe una Entidad bancaria con el codigo seleccionado");
             }
             return !LiteralManager.HasErrors();
         }

@@ -65,16 +65,16 @@ namespace Aplicacion.Model
                 {
                     ObjGlobal objGlobal = new ObjGlobal(Entitat);
                     ObjGlobal objGlobalResult = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
-                    if (!objGlobalResult.Estado) { LiteralList.AddError(objGlobalResult.Mensaje); }
+                    if (!objGlobalResult.Estado) { LiteralManager.LiteralList.AddError(objGlobalResult.Mensaje); }
                     else
                     {
-                        LiteralList.Add("Guardado correctamente");
+                        LiteralManager.LiteralList.Add("Guardado correctamente");
                     }
                 }
             }
             catch (Exception ex)
             {
-                LiteralList.AddError(ex.Message.ToString());
+                LiteralManager.LiteralList.AddError(ex.Message.ToString());
                 fhw.Proxi.Abort();
             }
         }
@@ -90,7 +90,7 @@ namespace Aplicacion.Model
 
                     if (objGlobalResult.Estado)
                     {
-                        LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First throws when the user is missing from ColDatos. The catch reports
                         // the message and aborts the proxy.
                         User entityIndex = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -98,17 +98,17 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
+                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else
                 {
-                    LiteralList.AddError("El tipo tiene registros que la referencian y no puede ser eliminada");
+                    LiteralManager.LiteralList.AddError("El tipo tiene registros que la referencian y no puede ser eliminada");
                 }
             }
             catch (Exception ex)
             {
-                LiteralList.AddError(ex.Message);
+                LiteralManager.LiteralList.AddError(ex.Message);
                 fhw.Proxi.Abort();
             }
         }
@@ -121,14 +121,14 @@ namespace Aplicacion.Model
         {
             if (Entitat.ChangeTracker.State == ObjectState.Added)
             {
-                if (Entitat.Codigo < 0) { LiteralList.AddError("Indique un código"); }
+                if (Entitat.Codigo < 0) { LiteralManager.LiteralList.AddError("Indique un código"); }
 
                 if (fhw.ProxiExisteByIdGlobal(TipoObjeto.Users, new ObjGlobal(Entitat)))
                 {
-                    LiteralList.AddError("Ya existe un usuario con el codigo seleccionado");
+                    LiteralManager.LiteralList.AddError("Ya existe un usuario con el codigo seleccionado");
                 }
             }
-            if (String.IsNullOrEmpty(Entitat.Username)) { LiteralList.AddError("Indique una descripción"); }
+            if (String.IsNullOrEmpty(Entitat.Username)) { LiteralManager.LiteralList.AddError("Indique una descripción"); }
             return !LiteralManager.HasErrors();
         }
         private bool validateDeleteEntitat()

@@ -23,7 +23,7 @@ namespace Aplicacion.Model
         {
             get
             {
-                return TipoObjeto.VCopagesLineas;
+                return TipoObjeto.V_CopagesLineas;
             }
         }
 

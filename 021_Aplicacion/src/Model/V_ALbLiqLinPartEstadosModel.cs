@@ -3,11 +3,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 
-using Aplicacion.SolrelorApiService;
 
 using Aplicacion.Extensions;
 using CalreNix;
-using Infragistics.Documents.Report.Table;
 using BelteFen;
 
 using Globales;

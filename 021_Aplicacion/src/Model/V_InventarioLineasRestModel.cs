@@ -112,7 +112,7 @@ namespace Aplicacion.Model
                         Id = item.Id,
                         Id_linea = item.Id_linea,
                         Serie = item.Serie,
-                        Numero = item.Numero,
+                        Numero = item.Numero.GetValueOrDefault(),
                         Fecha = item.Fecha,
                         Fk_centro = item.Fk_centro,
                         Desc_centro = item.Desc_centro,

@@ -61,12 +61,12 @@ namespace Aplicacion.Model
                     ObjGlobal result = gnu.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
                     if (!result.Estado)
                     {
-                        LiteralList.AddError(result.Mensaje);
+                        LiteralManager.LiteralList.AddError(result.Mensaje);
                     }
 
                     else
                     {
-                        LiteralList.Add("Guardado correctamente");
+                        LiteralManager.LiteralList.Add("Guardado correctamente");
 
                         Validacion_control_pesos auxResult = result.DeSerializa<Validacion_control_pesos>();
 
@@ -102,7 +102,7 @@ namespace Aplicacion.Model
             catch (Exception ex)
             {
                 // Errors are shown as messages and not rethrown.
-                LiteralList.AddError(ex.Message.ToString());
+                LiteralManager.LiteralList.AddError(ex.Message.ToString());
             }
         }
 
@@ -120,28 +120,28 @@ namespace Aplicacion.Model
                 ObjGlobal obj = new ObjGlobal(Entitat);
                 if (gnu.ProxiExisteByIdGlobal(TipoObjeto.Validacion_control_pesos, obj))
                 {
-                    LiteralList.AddError("Ya existe un registro con el código seleccionado");
+                    LiteralManager.LiteralList.AddError("Ya existe un registro con el código seleccionado");
                 };
             }
 
             if(Entitat.Cantidad_lote == null)
             {
-                LiteralList.AddError("Indique una cantidad de lote");
+                LiteralManager.LiteralList.AddError("Indique una cantidad de lote");
             }
 
             if(Entitat.Muestras_acumuladas == null)
             {
-                LiteralList.AddError("Indique una cantidad de muestras acumuladas");
+                LiteralManager.LiteralList.AddError("Indique una cantidad de muestras acumuladas");
             }
 
             if(Entitat.Criterio_aceptacion == null)
             {
-                LiteralList.AddError("Indique criterio de aceptación");
+                LiteralManager.LiteralList.AddError("Indique criterio de aceptación");
             }
 
             if(Entitat.Orden == null)
             {
-                LiteralList.AddError("Indique un orden");
+                LiteralManager.LiteralList.AddError("Indique un orden");
             }
 
             return !LiteralManager.HasErrors();
@@ -171,13 +171,13 @@ namespace Aplicacion.Model
 
             if (result.Estado)
             {
-                LiteralList.Add(result.Mensaje, TypeLiteralEnum.CORRECTO);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
                 Validacion_control_pesos obj = _colDatos.Where(o => o.Id == Entitat.Id).First();
                 _colDatos.Remove(obj);
             }
             else
             {
-                LiteralList.Add(result.Mensaje, TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Error);
             }
 
         }

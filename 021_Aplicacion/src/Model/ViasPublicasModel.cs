@@ -1,6 +1,5 @@
 using Aplicacion.SolrelorService;
 using Aplicacion.Clases;
-using Aplicacion.ControlUsuario;
 using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;

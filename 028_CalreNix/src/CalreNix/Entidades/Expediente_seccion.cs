@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace CalreNix
+{
+    // Entidad con seguimiento propio de la tabla o vista Expediente_seccion: las columnas de las vistas de
+    // correspondencia del modelo, con los tipos de su DTO (BelteFen.Expediente_seccionDto).
+    [DataContract(IsReference = true)]
+    [Serializable]
+    public partial class Expediente_seccion : IObjectWithChangeTracker, INotifyPropertyChanged
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public short Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+        private short _codigo;
+
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+        private string _descripcion;
+
+        [DataMember]
+        public int? Orden
+        {
+            get { return _orden; }
+            set
+            {
+                if (_orden != value)
+                {
+                    _orden = value;
+                    OnPropertyChanged("Orden");
+                }
+            }
+        }
+        private int? _orden;
+
+        #endregion
+
+        #region Navigation Properties
+
+        #endregion
+
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        [XmlIgnore]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        // Se engancha al ObjectStateChanging de la entidad principal: al borrarla, se borra esta.
+        internal void HandleCascadeDelete(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                this.MarkAsDeleted();
+            }
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        #endregion
+    }
+}
