@@ -571,6 +571,7 @@ namespace Globales
     // Las operaciones que piden los modelos de la Q a la Z (Model/), en el bloque 1500-1599.
     DupTarifasClienteByProveedor = 1500,
     Generar_codigos_reparto_alralia = 1501,
+    GetAccionesBySeccion = 1502,
     }
 
 }

@@ -438,6 +438,7 @@ namespace Globales
         V_DocTransporte,
         V_PedVentaDatosExpedicion,
         V_PedidosVentaEstadoProduccion,
-        V_Tarifas_articulo_persona
+        V_Tarifas_articulo_persona,
+        vias_publicas
     }
 }

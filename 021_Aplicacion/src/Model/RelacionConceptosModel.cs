@@ -43,7 +43,7 @@ namespace Aplicacion.Model
             Entitat.StopTracking();
             Entitat.MarkAsAdded();
             // The code is taken before ClearDatos, which leaves Codigo untouched.
-            long codigo = (long)foi.ProxiGetNumeroLibre(TipoObjeto.Relacion_Conceptos_propios_banco);
+            long codigo = (long)fhw.ProxiGetNumeroLibre(TipoObjeto.Relacion_Conceptos_propios_banco);
             Entitat.Codigo = codigo;
             ClearDatos();
             Entitat.StartTracking();                //inicia el tracking para los datos del documento
@@ -61,7 +61,7 @@ namespace Aplicacion.Model
             Entitat.Busquedas_dias_adelante = null;
             Entitat.Busquedas_dias_atras = null;
             Entitat.Descripcion_concepto_banco = null;
-            Entitat.Fk_concepto_agrocoop = 0;
+            Entitat.Fk_concepto_solrelor = 0;
             Entitat.Fk_Entidad = String.Empty;
             Entitat.Id_Concepto_banco = String.Empty;
             Entitat.Nif_reg23_desde = null;
@@ -80,7 +80,7 @@ namespace Aplicacion.Model
                 if (validateEntitat())
                 {
                     ObjGlobal ob = new ObjGlobal(Entitat);
-                    ObjGlobal res = foi.ProxiUpdateObjetoGlobal(Tipo, ob);      //envía el objeto a la capa BLL y le indica la operación que le pide
+                    ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(Tipo, ob);      //envía el objeto a la capa BLL y le indica la operación que le pide
                     if (!res.Estado) LiteralManager.LiteralList.AddError(res.Mensaje);     //si el resultado es erróneo lo indica
                     else
                         LiteralManager.LiteralList.Add("Guardado correctamente"); //Informa de operación realizada con éxito
@@ -89,7 +89,7 @@ namespace Aplicacion.Model
             catch (Exception ex)
             {
                 LiteralManager.LiteralList.AddError(ex.Message.ToString());
-                foi.Proxi.Abort();  //En el caso de que tengamos un error al guardar en foi o por cliente, los contadores de BBDD no sufren los cambios.
+                fhw.Proxi.Abort();  //En el caso de que tengamos un error al guardar en foi o por cliente, los contadores de BBDD no sufren los cambios.
             }
         }
 
@@ -106,7 +106,7 @@ namespace Aplicacion.Model
                     // entity state.
                     Entitat.MarkAsDeleted();
                     ObjGlobal ob = new ObjGlobal(Entitat);
-                    ObjGlobal res = foi.ProxiUpdateObjetoGlobal(Tipo, ob);      //envía el objeto a la capa BLL y le indica la operación que le pide
+                    ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(Tipo, ob);      //envía el objeto a la capa BLL y le indica la operación que le pide
                     if (res.Estado)
                     {
                         LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
@@ -121,7 +121,7 @@ namespace Aplicacion.Model
             catch (Exception ex)
             {
                 LiteralManager.LiteralList.AddError(ex.Message);
-                foi.Proxi.Abort();  //En el caso de que tengamos un error al guardar en foi o por cliente, los contadores de BBDD no sufren los cambios.
+                fhw.Proxi.Abort();  //En el caso de que tengamos un error al guardar en foi o por cliente, los contadores de BBDD no sufren los cambios.
             }
         }
 
@@ -132,11 +132,11 @@ namespace Aplicacion.Model
         private bool validateEntitat()
         {
             //La relación ya existe?
-            if (foi.Proxi.Relacion_Conceptos_propios_banco_ExistsRelacion(Entitat.Codigo, Entitat.Fk_Entidad, Entitat.Fk_concepto_agrocoop, Entitat.Id_Concepto_banco)) LiteralManager.LiteralList.AddError("Ya existe una relación para la misma entidad, concepto agrocoop y concepto de banco");
+            if (fhw.Proxi.Relacion_Conceptos_propios_banco_ExistsRelacion(Entitat.Codigo, Entitat.Fk_Entidad, Entitat.Fk_concepto_solrelor, Entitat.Id_Concepto_banco)) LiteralManager.LiteralList.AddError("Ya existe una relación para la misma entidad, concepto agrocoop y concepto de banco");
             //Es válida la entidad
             if (OAS.colEntidades.Where(x => x.Codigo == Entitat.Fk_Entidad).Count() == 0) LiteralManager.LiteralList.AddError("Debe especificar una entidad válida");
             //Es válido el concepto
-            if (OAS.colConceptos.Where(x => x.Codigo == Entitat.Fk_concepto_agrocoop).Count() == 0) LiteralManager.LiteralList.AddError("Debe especificar un concepto de Agrocoop válido");
+            if (OAS.colConceptos.Where(x => x.Codigo == Entitat.Fk_concepto_solrelor).Count() == 0) LiteralManager.LiteralList.AddError("Debe especificar un concepto de Agrocoop válido");
             //Id_Concepto_banco
             if (String.IsNullOrEmpty(Entitat.Id_Concepto_banco)) LiteralManager.LiteralList.AddError("Debe especificar un Id de concepto del banco");
             //Amp_reg22 desde/hasta: los dos o ninguno
@@ -152,7 +152,7 @@ namespace Aplicacion.Model
             //Nif_reg23_desde < hasta
             if (Entitat.Nif_reg23_desde != null && Entitat.Nif_reg23_hasta != null && ((int?)Entitat.Nif_reg23_desde > (int?)Entitat.Nif_reg23_hasta)) LiteralManager.LiteralList.AddError("Posición NIF en Reg23 desde no puede ser superior a Posición NIF en Reg23 hasta");
             // The proxy is closed once the existence query and the checks are done.
-            foi.Close();
+            fhw.Close();
             // Every rule runs before deciding, so all failing rules are reported together rather
             // than just the first. Equal desde and hasta values pass; for example, desde 5 and
             // hasta 5 are accepted.
@@ -176,7 +176,7 @@ namespace Aplicacion.Model
             this.Entitat.StopTracking();
             // The entity is replaced by the server copy. Tracking is stopped on the old instance
             // and started on the new one.
-            this._Entitat = foi.Proxi.Relacion_Conceptos_propios_banco_GetById_AutoClose(codigo);
+            this._Entitat = fhw.Proxi.Relacion_Conceptos_propios_banco_GetById_AutoClose(codigo);
             this.Entitat.StartTracking();
         }
 

@@ -1,5 +1,4 @@
 using Aplicacion.SolrelorService;
-using Aplicacion.Clases;
 using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
@@ -43,7 +42,7 @@ namespace Aplicacion.Model
             ObjGlobal result = fhw.ProxiUpdateObjetoGlobal(Tipo, objg);
             if (result.Estado)
             {
-                Aplicacion.Extensions.LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Informacion);
+                Aplicacion.Extensions.LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
                 // The shared street collection is reloaded so other screens see the change.
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.vias_publicas, true);
                 // A new code adds the entity to the list; a known code copies its values onto the
@@ -81,7 +80,7 @@ namespace Aplicacion.Model
             ObjGlobal result = fhw.ProxiUpdateObjetoGlobal(Tipo, objg);
             if (result.Estado)
             {
-                Aplicacion.Extensions.LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Informacion);
+                Aplicacion.Extensions.LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
                 vias_publicas vp = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(vp);
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.vias_publicas, true);

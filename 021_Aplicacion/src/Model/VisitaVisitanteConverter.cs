@@ -27,7 +27,7 @@ namespace Aplicacion.Model
         {
             if (value != null)
             {
-                Visitante fila = OAS.colVisitantes.Where(x => x.Id == (Guid)value).FirstOrDefault();
+                BelteFen.VisitantesDto fila = OAS.colVisitantes.Where(x => x.Id == (Guid)value).FirstOrDefault();
                 if (fila != null)
                 {
                     return fila.Nombre;

@@ -206,5 +206,18 @@ namespace Aplicacion.SolrelorService {
             if (Cerrar) { Close(); }
             return existe;
         }
+
+        public bool Relacion_Conceptos_propios_banco_ExistsRelacion(long Id, string fkEntidad, short fkConcepto, string idConceptoBanco)
+        {
+            return base.Channel.Relacion_Conceptos_propios_banco_ExistsRelacion(Id, fkEntidad, fkConcepto, idConceptoBanco);
+        }
+
+        public CalreNix.Relacion_Conceptos_propios_banco Relacion_Conceptos_propios_banco_GetById_AutoClose(long Codigo)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.Relacion_Conceptos_propios_banco, new Globales.ObjGlobal(new CalreNix.Relacion_Conceptos_propios_banco { Codigo = Codigo }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Relacion_Conceptos_propios_banco>(); }
+            return null;
+        }
     }
 }

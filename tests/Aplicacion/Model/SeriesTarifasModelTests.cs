@@ -1,0 +1,55 @@
+using System;
+using Aplicacion.Model;
+using CalreNix;
+using Xunit;
+
+namespace Tests.Aplicacion.Model
+{
+    /// <summary>
+    /// Las altas de las pantallas de series y de tarifas por cliente: la serie nueva sobre la que
+    /// está en pantalla, y la tarifa nueva sin fecha de fin.
+    /// </summary>
+    public class SeriesTarifasModelTests
+    {
+        [Fact]
+        public void Nueva_serie_toma_la_de_pantalla_como_plantilla_y_se_marca_como_alta()
+        {
+            var modelo = new SeriesTraspasoModel();
+            modelo.Entitat.Serie = "T1";
+            modelo.Entitat.Descripcion = "Traspasos";
+            modelo.Entitat.Ultimo_numero = 40;
+            modelo.Entitat.StartTracking();
+
+            modelo.NuevoDato();
+
+            Assert.Equal(ObjectState.Added, modelo.Entitat.ChangeTracker.State);
+            Assert.Equal(("", "Traspasos", (long?)40), (modelo.Entitat.Serie, modelo.Entitat.Descripcion, modelo.Entitat.Ultimo_numero));
+            Assert.True(modelo.Entitat.ChangeTracker.ChangeTrackingEnabled);
+        }
+
+        [Fact]
+        public void Nueva_serie_total_parte_de_una_serie_vacia()
+        {
+            var modelo = new SeriesTraspasoModel();
+            modelo.Entitat.Descripcion = "Traspasos";
+
+            modelo.NuevoDatoTotal();
+
+            Assert.Null(modelo.Entitat.Descripcion);
+            Assert.NotEqual(ObjectState.Added, modelo.Entitat.ChangeTracker.State);
+        }
+
+        [Fact]
+        public void Nueva_tarifa_empieza_ahora_con_id_propio_y_sin_fecha_de_fin()
+        {
+            var modelo = new TarifasArticuloPersonaModel();
+            var antes = DateTime.Now;
+
+            modelo.NuevoDato();
+
+            Assert.NotEqual(Guid.Empty, modelo.Entitat.Id);
+            Assert.InRange(modelo.Entitat.Fecha_desde.Value, antes, DateTime.Now);
+            Assert.Equal(new DateTime(9999, 12, 31), modelo.Entitat.Fecha_hasta.Value.Date);
+        }
+    }
+}
