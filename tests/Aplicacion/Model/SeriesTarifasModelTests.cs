@@ -28,15 +28,29 @@ namespace Tests.Aplicacion.Model
         }
 
         [Fact]
+        public void La_serie_borrada_viaja_al_servicio_con_su_clave_y_su_estado()
+        {
+            var serie = new Series_traspasos { Serie = "T1", Descripcion = "Traspasos", Forzar_ultimo_numero_serie = true };
+            serie.StartTracking();
+            serie.MarkAsDeleted();
+
+            var recibida = new global::Globales.ObjGlobal(serie).DeSerializa<Series_traspasos>();
+
+            Assert.Equal(ObjectState.Deleted, recibida.ChangeTracker.State);
+            Assert.Equal(("T1", "Traspasos", true), (recibida.Serie, recibida.Descripcion, recibida.Forzar_ultimo_numero_serie));
+        }
+
+        [Fact]
         public void Nueva_serie_total_parte_de_una_serie_vacia()
         {
             var modelo = new SeriesTraspasoModel();
+            modelo.Entitat.Serie = "T1";
             modelo.Entitat.Descripcion = "Traspasos";
 
             modelo.NuevoDatoTotal();
 
-            Assert.Null(modelo.Entitat.Descripcion);
-            Assert.NotEqual(ObjectState.Added, modelo.Entitat.ChangeTracker.State);
+            Assert.Equal(((string)null, (string)null), (modelo.Entitat.Serie, modelo.Entitat.Descripcion));
+            Assert.True(modelo.Entitat.ChangeTracker.ChangeTrackingEnabled);
         }
 
         [Fact]
