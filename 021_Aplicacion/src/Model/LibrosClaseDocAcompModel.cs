@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Aplicacion.Extensions;
 using Globales;
-using Aplicacion.Model.Models;
-using Aplicacion.Model.utiles;
 
 using CalreNix;
 using System.Collections.ObjectModel;

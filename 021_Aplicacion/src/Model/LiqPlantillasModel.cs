@@ -1,8 +1,6 @@
 using Aplicacion.Extensions;
 using BelteFen;
 using CalreNix;
-using SolrelorUOWCore.Entitats;
-using SolrelorUOWCore.Genericos.Clases;
 using Globales;
 using Microsoft.Win32;
 using System;

@@ -2,7 +2,6 @@ using BelteFen;
 using CalreNix;
 using MilaRo;
 using Aplicacion.Extensions;
-using Aplicacion.ViewModels;
 using Aplicacion.Views.Impresion;
 using Globales;
 using System;

@@ -1,20 +1,9 @@
-using Adaptadores;
 using BelteFen;
 using CalreNix;
 using MilaRo;
-using NordeLin.Vistas;
-using NordeLin.Vistas.Mensajes;
-using Aplicacion.Vistas.Liquidaciones;
 using Globales;
-using Infragistics.Documents.Report;
-using Infragistics.Documents.Report.Core;
-using Infragistics.Documents.Report.Text;
 using Infragistics.Windows.Editors.Events;
-using Microsoft.Web.WebView2.Core;
-using Seagull.BarTender.Print;
-using System.Printing;
 using System.Windows;
-using Text = Infragistics.Documents.Report.Text;
 
 namespace Aplicacion.Model
 {

@@ -2,14 +2,12 @@ using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
 using Globales;
-using LS;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.Entity;
 using System.Linq;
 using DTO = BelteFen;
-using GNU;
 
 namespace Aplicacion.Model
 {

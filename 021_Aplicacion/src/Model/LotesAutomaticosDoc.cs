@@ -1,8 +1,6 @@
-using CalreNix.Modelo;
 using Aplicacion;
 using Infragistics.Controls.Editors;
 using Infragistics.Windows.Editors.Events;
-using NetColeccion;
 using System.Windows;
 
 namespace Aplicacion.Model

@@ -5,8 +5,6 @@ using Globales;
 using CalreNix;
 using System.ComponentModel;
 using Aplicacion.ViewModel;
-using Aplicacion.RelayCommands;
-using Aplicacion.Resources.Controles.Dialogos;
 using System.Windows.Input;
 
 namespace Aplicacion.Model
@@ -56,6 +54,8 @@ namespace Aplicacion.Model
         #endregion
 
         #region eventos
+        public event PropertyChangedEventHandler PropertyChanged;
+
         public event ChangedEventHandler Changed;
 
         protected virtual void OnChanged(EventArgs e)

@@ -1,7 +1,6 @@
 using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
-using Aplicacion.Resources;
 using Globales;
 using System;
 using System.Collections.Generic;

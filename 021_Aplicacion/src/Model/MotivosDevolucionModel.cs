@@ -4,7 +4,6 @@ using System.Linq;
 using Aplicacion;
 using Globales;
 using GlobalesClientes;
-using Aplicacion.Controllers;
 using CalreNix;
 using Aplicacion.Extensions;
 

@@ -1,4 +1,5 @@
 using Aplicacion.Extensions;
+using BelteFen;
 using Globales;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -19,7 +20,7 @@ namespace Aplicacion.Model
         private ObservableCollection<NecesidadesProductosLinea> _ListaNecesidadesEstocsMinimos = new ObservableCollection<NecesidadesProductosLinea>();
         private ObservableCollection<V_Excel_Produccion> _ListaV_Excel_Produccion = new ObservableCollection<V_Excel_Produccion>();
         private ObservableCollection<V_Op_pendientes> _ListaV_Op_pendientes = new ObservableCollection<V_Op_pendientes>();
-        private ObservableCollection<V_Articulos_Grupos_Centros> _ListaV_Articulos_Grupos_Centros = new ObservableCollection<V_Articulos_Grupos_Centros>();
+        private ObservableCollection<V_Articulos_Grupos_CentrosDto> _ListaV_Articulos_Grupos_Centros = new ObservableCollection<V_Articulos_Grupos_CentrosDto>();
         #endregion
 
         #region Propiedades
@@ -30,7 +31,7 @@ namespace Aplicacion.Model
         public ObservableCollection<NecesidadesProductosLinea> ListaNecesidadesEstocsMinimos => _ListaNecesidadesEstocsMinimos;
         public ObservableCollection<V_Excel_Produccion> ListaV_Excel_Produccion => _ListaV_Excel_Produccion;
         public ObservableCollection<V_Op_pendientes> ListaV_Op_pendientes => _ListaV_Op_pendientes;
-        public ObservableCollection<V_Articulos_Grupos_Centros> ListaV_Articulos_Grupos_Centros => _ListaV_Articulos_Grupos_Centros;
+        public ObservableCollection<V_Articulos_Grupos_CentrosDto> ListaV_Articulos_Grupos_Centros => _ListaV_Articulos_Grupos_Centros;
 
         #endregion
 
@@ -77,7 +78,7 @@ namespace Aplicacion.Model
         {
             ObjGlobal objRes = (fhw.ProxiOperacionesEspeciales(OperacionEspecial.V_Articulos_Grupos_Centros, null));
             _ListaV_Articulos_Grupos_Centros.Clear();
-            _ListaV_Articulos_Grupos_Centros.AddRange(objRes.DeSerializa<List<V_Articulos_Grupos_Centros>>());
+            _ListaV_Articulos_Grupos_Centros.AddRange(objRes.DeSerializa<List<V_Articulos_Grupos_CentrosDto>>());
         }
         public void RefrescaNecesidadesCompras()
         {

@@ -5,8 +5,6 @@ using Newtonsoft.Json;
 using Aplicacion.Extensions;
 using System.Collections.ObjectModel;
 using System.Windows;
-using AgrocoopWPF;
-using AgrocoopWPF.Handlers;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.Channels;

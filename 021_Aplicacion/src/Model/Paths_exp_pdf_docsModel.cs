@@ -1,6 +1,4 @@
 using Aplicacion.SolrelorService;
-using Aplicacion.Clases;
-using Aplicacion.ControlUsuario;
 using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;

@@ -7,7 +7,6 @@ namespace Aplicacion.Model
     using Aplicacion.Extensions;
     using BelteFen;
     using System.Collections.Generic;
-    using SolrelorUOW;
     using System;
     using System.Windows;
 
@@ -181,7 +180,7 @@ namespace Aplicacion.Model
         /// <summary>
         /// The list is cleared before the search, so it stays empty when the search fails.
         /// </summary>
-        public void BusquedaTotal(Globales.Condicion cond)
+        public void BusquedaTotal(BelteFen.Condicion cond)
         {
             this.ColDatos.Clear();
 

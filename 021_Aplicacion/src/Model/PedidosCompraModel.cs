@@ -3,7 +3,6 @@ using CalreNix;
 using MilaRo.DataModel;
 using Aplicacion.Extensions;
 using AutoMapper;
-using Entities.Docs;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using Mapster;

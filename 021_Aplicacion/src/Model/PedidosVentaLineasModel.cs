@@ -8,7 +8,7 @@ using System.Windows;
 
 namespace Aplicacion.Model
 {
-    internal class PedidosVentaLineasModel : BaseModel<Ped_venta, DTO_PedidosVentaLinea>
+    internal class PedidosVentaLineasModel : BaseModel<Ped_venta, PedidosVentaLinea>
     {
         #region Propertys
 
@@ -18,11 +18,11 @@ namespace Aplicacion.Model
             get { return _Entitat; }
         }
 
-        public override ObservableCollection<DTO_PedidosVentaLinea> ColDatos
+        public override ObservableCollection<PedidosVentaLinea> ColDatos
         {
             get { return _colDatos; }
         }
-        private ObservableCollection<DTO_PedidosVentaLinea> _colDatos = new ObservableCollection<DTO_PedidosVentaLinea>();
+        private ObservableCollection<PedidosVentaLinea> _colDatos = new ObservableCollection<PedidosVentaLinea>();
 
         public override TipoObjeto Tipo
         {

@@ -1,6 +1,5 @@
 using BelteFen;
 using CalreNix;
-using MilaRo.DataModel.Helpers;
 using Globales;
 using System;
 using System.Collections.Generic;

@@ -13,7 +13,7 @@ namespace Aplicacion.Model
     /// Loads representatives and then customers from an external database into contact records, and
     /// provides parsing and error helpers.
     /// </summary>
-    internal class PersonasImporter
+    internal partial class PersonasImporter
     {
         private Persona per;
 
@@ -21,11 +21,11 @@ namespace Aplicacion.Model
 
         public List<string> ErrorList;
 
-        private static Aplicacion.ServicioClase Servicio
+        private static ServicioClase Servicio
         {
             get
             {
-                return Aplicacion.ServicioClase.Servicio;
+                return OAS.Servicio;
             }
         }
 

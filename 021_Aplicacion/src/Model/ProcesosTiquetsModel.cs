@@ -16,6 +16,8 @@ namespace Aplicacion.Model
     /// </summary>
     class ProcesosTiquetsModel : BaseModel<Procesos_tiquets, V_ProcesosTiquets>, INotifyPropertyChanged
     {
+        public event PropertyChangedEventHandler PropertyChanged;
+
         private Procesos_tiquets _Entitat;
         public override Procesos_tiquets Entitat
         {

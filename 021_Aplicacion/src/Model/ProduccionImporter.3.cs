@@ -1,6 +1,5 @@
 using Globales;
 using System;
-using SolrelorUOW;
 using CalreNix;
 using System.Data;
 using System.Linq;

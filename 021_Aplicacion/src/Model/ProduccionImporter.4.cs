@@ -1,6 +1,5 @@
 using BelteFen;
 using CalreNix;
-using MilaRo.ServiceReference1;
 using Mapster;
 using System;
 using System.CodeDom;

@@ -1,4 +1,3 @@
-using NetColeccion;
 using System;
 
 namespace Aplicacion.Model

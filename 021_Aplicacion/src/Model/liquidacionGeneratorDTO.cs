@@ -1,14 +1,11 @@
 using AutoMapper;
-using GestLib.Classes;
 using Globales;
 using BelteFen;
 using CalreNix;
-using LS;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using DTO = BelteFen;
-using GNU;
 using Mapster;
 
 namespace Aplicacion.Model

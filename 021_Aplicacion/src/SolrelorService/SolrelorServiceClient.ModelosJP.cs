@@ -1,0 +1,98 @@
+namespace Aplicacion.SolrelorService {
+    /// <summary>
+    /// Los métodos del cliente que piden los modelos de la J a la P: las páginas de pedidos de
+    /// venta previos (como las de albaranes de compra previos) y las lecturas por clave con la
+    /// forma de SolrelorServiceClient.2.cs.
+    /// </summary>
+    public partial class SolrelorServiceClient {
+
+        public event System.EventHandler<Ped_venta_previo_GetWPagIncludesCompletedEventArgs> Ped_venta_previo_GetWPagIncludesCompleted;
+
+        global::System.ServiceModel.ClientBase<ISolrelorService>.BeginOperationDelegate onBeginPed_venta_previo_GetWPagIncludesDelegate;
+
+        global::System.ServiceModel.ClientBase<ISolrelorService>.EndOperationDelegate onEndPed_venta_previo_GetWPagIncludesDelegate;
+
+        global::System.Threading.SendOrPostCallback onPed_venta_previo_GetWPagIncludesCompletedDelegate;
+
+        public System.Collections.Generic.List<CalreNix.Ped_venta_previo> Ped_venta_previo_GetWPagIncludes(ushort nPag, string sqlWhere, string sqlAnd) {
+            return base.Channel.Ped_venta_previo_GetWPagIncludes(nPag, sqlWhere, sqlAnd);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginPed_venta_previo_GetWPagIncludes(ushort nPag, string sqlWhere, string sqlAnd, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginPed_venta_previo_GetWPagIncludes(nPag, sqlWhere, sqlAnd, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.Collections.Generic.List<CalreNix.Ped_venta_previo> EndPed_venta_previo_GetWPagIncludes(System.IAsyncResult result) {
+            return base.Channel.EndPed_venta_previo_GetWPagIncludes(result);
+        }
+        
+        private System.IAsyncResult OnBeginPed_venta_previo_GetWPagIncludes(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            ushort nPag = ((ushort)(inValues[0]));
+            string sqlWhere = ((string)(inValues[1]));
+            string sqlAnd = ((string)(inValues[2]));
+            return this.BeginPed_venta_previo_GetWPagIncludes(nPag, sqlWhere, sqlAnd, callback, asyncState);
+        }
+        
+        private object[] OnEndPed_venta_previo_GetWPagIncludes(System.IAsyncResult result) {
+            System.Collections.Generic.List<CalreNix.Ped_venta_previo> retVal = this.EndPed_venta_previo_GetWPagIncludes(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnPed_venta_previo_GetWPagIncludesCompleted(object state) {
+            if ((this.Ped_venta_previo_GetWPagIncludesCompleted != null)) {
+                System.ServiceModel.ClientBase<Aplicacion.SolrelorService.ISolrelorService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<Aplicacion.SolrelorService.ISolrelorService>.InvokeAsyncCompletedEventArgs)(state));
+                this.Ped_venta_previo_GetWPagIncludesCompleted(this, new Ped_venta_previo_GetWPagIncludesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void Ped_venta_previo_GetWPagIncludesAsync(ushort nPag, string sqlWhere, string sqlAnd) {
+            this.Ped_venta_previo_GetWPagIncludesAsync(nPag, sqlWhere, sqlAnd, null);
+        }
+        
+        public void Ped_venta_previo_GetWPagIncludesAsync(ushort nPag, string sqlWhere, string sqlAnd, object userState) {
+            if ((this.onBeginPed_venta_previo_GetWPagIncludesDelegate == null)) {
+                this.onBeginPed_venta_previo_GetWPagIncludesDelegate = new System.ServiceModel.ClientBase<Aplicacion.SolrelorService.ISolrelorService>.BeginOperationDelegate(this.OnBeginPed_venta_previo_GetWPagIncludes);
+            }
+            if ((this.onEndPed_venta_previo_GetWPagIncludesDelegate == null)) {
+                this.onEndPed_venta_previo_GetWPagIncludesDelegate = new System.ServiceModel.ClientBase<Aplicacion.SolrelorService.ISolrelorService>.EndOperationDelegate(this.OnEndPed_venta_previo_GetWPagIncludes);
+            }
+            if ((this.onPed_venta_previo_GetWPagIncludesCompletedDelegate == null)) {
+                this.onPed_venta_previo_GetWPagIncludesCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnPed_venta_previo_GetWPagIncludesCompleted);
+            }
+            base.InvokeAsync(this.onBeginPed_venta_previo_GetWPagIncludesDelegate, new object[] {
+                        nPag,
+                        sqlWhere,
+                        sqlAnd}, this.onEndPed_venta_previo_GetWPagIncludesDelegate, this.onPed_venta_previo_GetWPagIncludesCompletedDelegate, userState);
+        }
+
+        public CalreNix.Ped_venta_previo Ped_venta_previo_GetById_AutoClose(System.Guid Id)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.Ped_venta_previo, new Globales.ObjGlobal(new CalreNix.Ped_venta_previo { Id = Id }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Ped_venta_previo>(); }
+            return null;
+        }
+    }
+
+    /// <summary>Resultado de la llamada asíncrona Ped_venta_previo_GetWPagIncludes del servicio.</summary>
+    public partial class Ped_venta_previo_GetWPagIncludesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+
+        private object[] results;
+
+        internal Ped_venta_previo_GetWPagIncludesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        public System.Collections.Generic.List<CalreNix.Ped_venta_previo> Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Collections.Generic.List<CalreNix.Ped_venta_previo>)(this.results[0]));
+            }
+        }
+    }
+
+}
