@@ -2,7 +2,6 @@ using Aplicacion.Extensions;
 using BelteFen;
 using CalreNix;
 using Globales;
-using Globales.UtilADM;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

@@ -72,11 +72,11 @@ internal class EntidadesModel : BaseModel<Entidades_bancarias, Entidades_bancari
 
                 if (!objResult.Estado)
                 {
-                    LiteralList.AddError(objResult.Mensaje);
+                    LiteralManager.LiteralList.AddError(objResult.Mensaje);
                 }
                 else
                 {
-                    LiteralList.Add("Guardado correctamente");
+                    LiteralManager.LiteralList.Add("Guardado correctamente");
                     // The shared cached collection is reloaded so other screens see the saved
                     // bank.
                     OAS.CargaColeccionSiEstaVacia(TipoObjeto.Entidades_bancarias, true);
@@ -85,7 +85,7 @@ internal class EntidadesModel : BaseModel<Entidades_bancarias, Entidades_bancari
         }
         catch (Exception ex)
         {
-            LiteralList.AddError(ex.Message.ToString());
+            LiteralManager.LiteralList.AddError(ex.Message.ToString());
             // The channel is aborted after any exception because a faulted proxy cannot be reused.
             fhw.Proxi.Abort();
         }
@@ -105,7 +105,7 @@ internal class EntidadesModel : BaseModel<Entidades_bancarias, Entidades_bancari
                 ObjGlobal objResult = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
                 if (objResult.Estado)
                 {
-                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     // First throws if the list lacks the code; the exception lands in the catch,
                     // which reports it and aborts the proxy.
                     Entidades_bancarias str = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -113,14 +113,14 @@ internal class EntidadesModel : BaseModel<Entidades_bancarias, Entidades_bancari
                     OAS.CargaColeccionSiEstaVacia(TipoObjeto.Entidades_bancarias, true);
                 }
                 else
-                    LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
+                    LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
             }
             else
-                LiteralList.AddError("La plantilla tiene registros que la referencian y no puede ser eliminada");
+                LiteralManager.LiteralList.AddError("La plantilla tiene registros que la referencian y no puede ser eliminada");
         }
         catch (Exception ex)
         {
-            LiteralList.AddError(ex.Message);
+            LiteralManager.LiteralList.AddError(ex.Message);
             fhw.Proxi.Abort();
         }
     }
@@ -129,12 +129,12 @@ internal class EntidadesModel : BaseModel<Entidades_bancarias, Entidades_bancari
     {
         // Errors accumulate so both messages can show at once; the result is read from HasErrors.
         if (string.IsNullOrEmpty(Entitat.Descripcion))
-            LiteralList.AddError("Indique la descripción de la entidad bancaria");
+            LiteralManager.LiteralList.AddError("Indique la descripción de la entidad bancaria");
 
         // The existence check only runs for new records; an existing record always matches its own
         // code.
         if (Entitat.ChangeTracker.State == ObjectState.Added && fhw.ProxiExisteByIdGlobal(TipoObjeto.Entidades_bancarias, new ObjGlobal(Entitat)))
-            LiteralList.AddError("Ya existe una Entidad bancaria con el codigo seleccionado");
+            LiteralManager.LiteralList.AddError("Ya existe una Entidad bancaria con el codigo seleccionado");
 
         return !LiteralManager.HasErrors();
     }

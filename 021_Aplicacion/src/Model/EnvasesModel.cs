@@ -1,3 +1,4 @@
+using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
 using Globales;
@@ -102,7 +103,7 @@ namespace Aplicacion.Model
                     ObjGlobal resultado = fhw.ProxiUpdateObjetoGlobal(Tipo, objeto);
                     if (resultado.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.DELETE);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws if the code is not in _colDatos; the catch reports it and
                         // aborts the proxy.
                         var obj = _colDatos.Where(obj => { return obj.Codigo == Entitat.Codigo; }).First();
@@ -110,7 +111,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

@@ -94,7 +94,7 @@ namespace Aplicacion.Model
 
                     if (result.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Informacion);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         var colDatoSelected = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                         _colDatos.Remove(colDatoSelected);
                     }

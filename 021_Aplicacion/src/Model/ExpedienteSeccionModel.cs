@@ -1,7 +1,6 @@
 using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
-using Aplicacion.Resources;
 using Globales;
 using System;
 using System.Collections.Generic;
@@ -126,7 +125,7 @@ namespace Aplicacion.Model
                     ObjGlobal objGlobalResult = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
                     if (objGlobalResult.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.INFORMATIVO);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws when the code is missing from ColDatos. The delete has
                         // already been committed on the service by then.
                         Expediente_seccion objExpediente_seccion = this._colDatos.Where(obj => obj.Codigo == this.Entitat.Codigo).First();
@@ -135,7 +134,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
                     }
 
                 }

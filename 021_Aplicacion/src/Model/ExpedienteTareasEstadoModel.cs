@@ -1,7 +1,6 @@
 using CalreNix;
 using System.ServiceModel;
 using System.Windows;
-using AgrocoopWPF;
 using Globales;
 using System.Collections.ObjectModel;
 using Newtonsoft.Json;
@@ -24,7 +23,7 @@ namespace Aplicacion.Model
         {
             get
             {
-                return TipoObjeto.ExpedientesTareasEstadoView;
+                return TipoObjeto.V_ExpedientesTareasEstado;
             }
         }
 

@@ -1,7 +1,6 @@
 using CalreNix;
 using System.ServiceModel;
 using System.Windows;
-using AgrocoopWPF;
 using Globales;
 using System.Collections.ObjectModel;
 using BelteFen;

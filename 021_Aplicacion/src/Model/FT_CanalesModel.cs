@@ -1,5 +1,5 @@
+using BelteFen;
 using CalreNix;
-using Aplicacion.Controllers;
 using Aplicacion.Extensions;
 using Globales;
 using GlobalesClientes;
@@ -91,7 +91,7 @@ namespace Aplicacion.Model
                     var ogl = fhw.ProxiUpdateObjetoGlobal(Tipo, ObjGl);
                     if (ogl.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.CORRECTO);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First throws when the code is missing from the list; the exception is
                         // caught after the server delete has succeeded.
                         var borrado = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -100,7 +100,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

@@ -1,5 +1,5 @@
+using BelteFen;
 using CalreNix;
-using Aplicacion.Controllers;
 using Aplicacion.Extensions;
 using Globales;
 using GlobalesClientes;
@@ -94,7 +94,7 @@ namespace Aplicacion.Model
                     var ogl = fhw.ProxiUpdateObjetoGlobal(Tipo, ObjGl);
                     if (ogl.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.CORRECTO);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First throws if the code is absent from the list; that reaches the catch
                         // even though the delete went through.
                         var borrado = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -103,7 +103,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

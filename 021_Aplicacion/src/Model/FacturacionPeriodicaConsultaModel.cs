@@ -30,7 +30,7 @@ namespace Aplicacion.Model
       try
       {
         OAS.Uow.Patron.DeletePatronConLineas(patron.Codigo);
-        Extensions.LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.informacion);
+        Extensions.LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information);
         // The match is by Codigo rather than by reference, because the item passed in may be a
         // different instance from the one in the list.
         var elem = _colDatos.FirstOrDefault(x => x.Codigo == patron.Codigo);

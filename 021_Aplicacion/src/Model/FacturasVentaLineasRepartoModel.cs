@@ -2,7 +2,6 @@ using CalreNix;
 using System;
 using System.ServiceModel;
 using System.Windows;
-using AgrocoopWPF;
 using Globales;
 using System.Collections.ObjectModel;
 using System.Linq;

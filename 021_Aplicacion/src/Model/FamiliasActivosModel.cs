@@ -92,7 +92,7 @@ namespace Aplicacion.Model
                     var resultado = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
                     if (resultado.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Success);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // Removal is matched by Codigo. First throws if no row with that code is
                         // in the list.
                         var obj = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();

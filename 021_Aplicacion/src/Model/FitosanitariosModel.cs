@@ -108,7 +108,7 @@ namespace Aplicacion.Model
                     ObjGlobal objRes = (fhw.ProxiUpdateObjetoGlobal(Tipo, objG));
                     if (objRes.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.NORMAL);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws if no grid row has this code; that exception is caught
                         // and shown as an error.
                         var obj = _colDatos.Where(c => c.Codigo == Entitat.Codigo).First();
@@ -117,7 +117,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(objRes.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(objRes.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

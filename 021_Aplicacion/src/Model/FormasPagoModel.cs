@@ -44,7 +44,7 @@ namespace Aplicacion.Model
                 ObjGlobal objSalida = fhw.ProxiUpdateObjetoGlobal(Tipo, objEntrada);
                 if (objSalida.Estado)
                 {
-                    LiteralManager.LiteralList.Add(objSalida.Mensaje, TypeLiteralEnum.Success);
+                    LiteralManager.LiteralList.Add(objSalida.Mensaje, TypeLiteralEnum.Information);
                     var datoAntiguo =
                         _colDatos.Where(
                             p =>
@@ -197,7 +197,7 @@ namespace Aplicacion.Model
             ObjGlobal objSalida = fhw.ProxiUpdateObjetoGlobal(Tipo, objEntrada);
             if (objSalida.Estado)
             {
-                LiteralManager.LiteralList.Add(objSalida.Mensaje, TypeLiteralEnum.Success);
+                LiteralManager.LiteralList.Add(objSalida.Mensaje, TypeLiteralEnum.Information);
                 var oFormaPago = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(oFormaPago);
                 OAS.CargaColeccionSiEstaVacia(Globales.TipoObjeto.Formas_de_pago, true);

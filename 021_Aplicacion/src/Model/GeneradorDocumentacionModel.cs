@@ -1,4 +1,3 @@
-using Aplicacion.UOW;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,10 +23,10 @@ namespace Aplicacion.Model
                     if (!result2.Estado)
                     {
                         var msg = "Documentación eliminada de BBDD pero no eliminada de disco: " + result2.Mensaje;
-                        return new Globales.LiteralList(new List<BelteFen.Literal>() { new BelteFen.Literal(msg, BelteFen.TypeLiteralEnum.error) });
+                        return new Globales.LiteralList(new List<BelteFen.Literal>() { new BelteFen.Literal(msg, BelteFen.TypeLiteralEnum.Error) });
                     }
                 }
-                return new Globales.LiteralList(new List<BelteFen.Literal>() { new BelteFen.Literal("Documentación generada correctamente", BelteFen.TypeLiteralEnum.info) });
+                return new Globales.LiteralList(new List<BelteFen.Literal>() { new BelteFen.Literal("Documentación generada correctamente", BelteFen.TypeLiteralEnum.Information) });
             }
             else
             {
@@ -35,7 +34,7 @@ namespace Aplicacion.Model
                 // literal, so the caller always gets at least one message.
                 if (result.LiteralList == null || !result.LiteralList.Any())
                 {
-                    return new Globales.LiteralList(new List<BelteFen.Literal>() { new BelteFen.Literal(result.Mensaje, BelteFen.TypeLiteralEnum.error) });
+                    return new Globales.LiteralList(new List<BelteFen.Literal>() { new BelteFen.Literal(result.Mensaje, BelteFen.TypeLiteralEnum.Error) });
                 }
                 else
                 {

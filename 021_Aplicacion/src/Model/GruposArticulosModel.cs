@@ -55,7 +55,7 @@ namespace Aplicacion.Model
             var ret = fhw.ProxiUpdateObjetoGlobal(Tipo, ObjGlobal);
             if (ret.Estado)
             {
-                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.SUCCESS);
+                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Information);
 
                 // The on-screen list is matched by Codigo. A new record is appended, and an
                 // existing one is updated in place.
@@ -77,7 +77,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Error);
             }
             // The proxy is closed whether the save succeeded or failed.
             fhw.Close();
@@ -106,14 +106,14 @@ namespace Aplicacion.Model
 
             if (ret.Estado)
             {
-                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.SUCCESS);
+                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First expects the deleted record to be in the on-screen list.
                 Articulos_grupos Articulos_grupos_temp = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(Articulos_grupos_temp);
             }
             else
             {
-                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Error);
             }
             fhw.Close();
         }

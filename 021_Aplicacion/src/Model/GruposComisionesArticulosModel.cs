@@ -40,7 +40,7 @@ namespace Aplicacion.Model
                 // The shared cached collection is reloaded after the change so that other screens
                 // see it.
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.GruposComisionesArticulos, true);
-                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Informative);
+                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // The list holds the edited entity itself when it is new, or receives its values
                 // when it already exists.
                 Articulos_grupos_comisiones existe = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
@@ -76,7 +76,7 @@ namespace Aplicacion.Model
             ObjGlobal resul = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
             if (resul.Estado)
             {
-                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Informative);
+                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First throws if the code is not in the list. The cache reload after it runs only
                 // on success.
                 Articulos_grupos_comisiones objBorrar = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();

@@ -40,7 +40,7 @@ namespace Aplicacion.Model
                 // The shared cache is reloaded after a successful save so that lookups include the
                 // change.
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.GruposComisionesPersonas, true);
-                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Informative);
+                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // When the code is found, values are copied into that row with tracking off.
                 // Otherwise the edited entity is added.
                 Personas_grupos_comisiones existe = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
@@ -75,7 +75,7 @@ namespace Aplicacion.Model
             ObjGlobal resul = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
             if (resul.Estado)
             {
-                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Informative);
+                LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First throws when no loaded row has this code.
                 Personas_grupos_comisiones objBorrar = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(objBorrar);

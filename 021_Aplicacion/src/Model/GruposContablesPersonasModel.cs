@@ -71,17 +71,17 @@ internal class GruposContablesPersonasModel : BaseModel<Personas_grupos_contable
 
                 if (!objResult.Estado)
                 {
-                    LiteralList.AddError(objResult.Mensaje);
+                    LiteralManager.LiteralList.AddError(objResult.Mensaje);
                 }
                 else
                 {
-                    LiteralList.Add("Guardado correctamente");
+                    LiteralManager.LiteralList.Add("Guardado correctamente");
                 }
             }
         }
         catch (Exception ex)
         {
-            LiteralList.AddError(ex.Message.ToString());
+            LiteralManager.LiteralList.AddError(ex.Message.ToString());
             // The channel is aborted because a faulted proxy cannot be reused.
             fhw.Proxi.Abort();
         }
@@ -101,21 +101,21 @@ internal class GruposContablesPersonasModel : BaseModel<Personas_grupos_contable
                 ObjGlobal objResult = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
                 if (objResult.Estado)
                 {
-                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     // First throws if the code is not on the list; the catch reports it and aborts
                     // the proxy.
                     Personas_grupos_contables str = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                     _colDatos.Remove(str);
                 }
                 else
-                    LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
+                    LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
             }
             else
-                LiteralList.AddError("El registro tiene registros que la referencian y no puede ser eliminado");
+                LiteralManager.LiteralList.AddError("El registro tiene registros que la referencian y no puede ser eliminado");
         }
         catch (Exception ex)
         {
-            LiteralList.AddError(ex.Message);
+            LiteralManager.LiteralList.AddError(ex.Message);
             fhw.Proxi.Abort();
         }
     }
@@ -123,12 +123,12 @@ internal class GruposContablesPersonasModel : BaseModel<Personas_grupos_contable
     private bool validateEntitat()
     {
         if (string.IsNullOrEmpty(Entitat.Descripcion))
-            LiteralList.AddError("Indique una descripción");
+            LiteralManager.LiteralList.AddError("Indique una descripción");
 
         // Errors accumulate so both checks can report together; the duplicate check only runs for
         // new records.
         if (Entitat.ChangeTracker.State == ObjectState.Added && OAS.Servicio.ProxiExisteByIdGlobal(TipoObjeto.Personas_grupos_contables, new ObjGlobal(Entitat)))
-            LiteralList.AddError("Ya existe un grupo contable de personas con el codigo seleccionado");
+            LiteralManager.LiteralList.AddError("Ya existe un grupo contable de personas con el codigo seleccionado");
 
         return !LiteralManager.HasErrors();
     }

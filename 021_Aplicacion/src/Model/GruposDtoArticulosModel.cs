@@ -58,7 +58,7 @@ namespace Aplicacion.Model
                 // After a successful save the shared cached collection for this type is reloaded,
                 // so other screens see the change.
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.F_AR_GruposDtoAgrupacionesFamilias, true);
-                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.SUCCESS);
+                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // The on-screen list is matched by Codigo. A new record is appended, and an
                 // existing one is updated in place so bindings keep the same instance.
                 Articulos_grupos_dto Articulos_grupos_dto_temp = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
@@ -78,7 +78,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Error);
             }
             // The proxy is closed whether the save succeeded or failed.
             fhw.Close();
@@ -109,7 +109,7 @@ namespace Aplicacion.Model
 
             if (ret.Estado)
             {
-                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.SUCCESS);
+                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First expects the deleted record to be present in the on-screen list.
                 Articulos_grupos_dto Articulos_grupos_dto_temp = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(Articulos_grupos_dto_temp);
@@ -117,7 +117,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Error);
             }
             fhw.Close();
         }

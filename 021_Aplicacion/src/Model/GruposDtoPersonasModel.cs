@@ -123,7 +123,7 @@ namespace Aplicacion.Model
                     var ret = fhw.ProxiUpdateObjetoGlobal(Tipo, ObjGlobal);
                     if (ret.Estado)
                     {
-                        Extensions.LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.SUCCESS);
+                        Extensions.LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information);
                         // First expects the deleted record to be present in the on-screen list.
                         Personas_grupos_dto Personas_grupos_temp = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                         _colDatos.Remove(Personas_grupos_temp);
@@ -133,7 +133,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                        Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Error);
                     }
                 }
                 else

@@ -79,7 +79,7 @@ namespace Aplicacion.Model
             var ret = fhw.ProxiUpdateObjetoGlobal(Tipo, ObjGlobal);
             if (ret.Estado)
             {
-                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.SUCCESS);
+                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Information);
 
                 // The on-screen list is matched by Codigo. A new record is appended, and an
                 // existing one is updated in place.
@@ -102,7 +102,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Error);
             }
             // The proxy is closed whether the save succeeded or failed.
             fhw.Close();
@@ -127,14 +127,14 @@ namespace Aplicacion.Model
                     var ret = fhw.ProxiUpdateObjetoGlobal(Tipo, ObjGlobal);
                     if (ret.Estado)
                     {
-                        Extensions.LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.SUCCESS);
+                        Extensions.LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information);
                         // First expects the deleted record to be present in the on-screen list.
                         Personas_grupos Personas_grupos_temp = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                         _colDatos.Remove(Personas_grupos_temp);
                     }
                     else
                     {
-                        Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                        Extensions.LiteralManager.LiteralList.Add(ret.Mensaje, BelteFen.TypeLiteralEnum.Error);
                     }
                 }
                 else

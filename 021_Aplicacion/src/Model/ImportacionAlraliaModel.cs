@@ -1,4 +1,3 @@
-using Aplicacion.Model.Comun;
 using System.Collections.Generic;
 
 namespace Aplicacion.Model

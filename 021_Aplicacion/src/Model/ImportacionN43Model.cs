@@ -1,4 +1,3 @@
-using AgrocoopController;
 using BelteFen;
 using CalreNix;
 using MilaRo.RepositoryV2;

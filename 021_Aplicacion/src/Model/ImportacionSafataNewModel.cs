@@ -1,10 +1,5 @@
-using AgrocoopDataAccess;
 using BelteFen;
-using AgrocoopServices;
-using AgrocoopUOW.Clases;
-using AgrocoopUOW.Clases.BBDD;
 using MilaRo;
-using AgroNetCoreDataDTOs;
 using Globales;
 using Newtonsoft.Json;
 using System;

@@ -1,12 +1,7 @@
-using Aplicacion.BusinessProviders;
-using Aplicacion.Catalogs;
 using Aplicacion.Extensions;
-using Aplicacion.Reporting;
-using Aplicacion.Services;
 using BelteFen;
 using Globales;
 using CalreNix;
-using SolrelorUOW;
 using System;
 using System.Collections.Generic;
 using System.Data;

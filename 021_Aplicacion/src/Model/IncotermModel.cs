@@ -1,7 +1,6 @@
 using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
-using Aplicacion.Resources;
 using Globales;
 using System;
 using System.Collections.Generic;
@@ -132,7 +131,7 @@ namespace Aplicacion.Model
                     ObjGlobal objGlobalResult = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
                     if (objGlobalResult.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.INFORMATIVO);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws when the deleted code is not in ColDatos. The catch below
                         // then reports it, although the delete has already succeeded on the
                         // service.
@@ -141,7 +140,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
                     }
 
                 }

@@ -1,6 +1,5 @@
 using BelteFen;
 using Aplicacion.Extensions;
-using Aplicacion.Util;
 using Aplicacion.Views.Impresion.ImpresionRetenciones;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using BelteFen;
-using Aplicacion.Trazabilidad.Entities;
 using Globales;
 using System;
 using System.Collections.Generic;

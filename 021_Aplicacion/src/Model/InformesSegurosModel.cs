@@ -1,4 +1,3 @@
-using Aplicacion.Trazabilidad.Entities;
 using Globales;
 using System.Data;
 

@@ -452,7 +452,7 @@ namespace Aplicacion.Model
 				}
 				else
 				{
-					LiteralManager.LiteralList.Add(inventarioDocResultDto.Mensaje, TypeLiteralEnum.TipoError);
+					LiteralManager.LiteralList.Add(inventarioDocResultDto.Mensaje, TypeLiteralEnum.Error);
 				}
 			}
 			catch (Exception ex)
@@ -477,7 +477,7 @@ namespace Aplicacion.Model
 				}
 				else
 				{
-					LiteralManager.LiteralList.Add(inventarioDocResultDto.Mensaje, TypeLiteralEnum.TipoError);
+					LiteralManager.LiteralList.Add(inventarioDocResultDto.Mensaje, TypeLiteralEnum.Error);
 				}
 			}
 			catch (Exception ex)

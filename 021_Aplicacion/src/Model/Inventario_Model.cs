@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Aplicacion.Extensions;
 using Globales;
-using Aplicacion.Model.utiles;
-using Aplicacion.Model.Models;
 using Infragistics.Windows.Controls;
 using Infragistics.Controls.Charts;
 using CalreNix;

@@ -19,7 +19,7 @@ namespace Aplicacion.Model
     {
         private Irpf_externos _Entitat;
         public override Irpf_externos Entitat { get => _Entitat; }
-        public override TipoObjeto Tipo { get => TipoObjeto.IrpfExternos; }
+        public override TipoObjeto Tipo { get => TipoObjeto.Irpf_externos; }
         public override ObservableCollection<Irpf_externos> ColDatos { get => _colDatos; }
         private ObservableCollection<Irpf_externos> _colDatos = new ObservableCollection<Irpf_externos>();
 
@@ -40,7 +40,7 @@ namespace Aplicacion.Model
             ObjGlobal Resultado = gnu.ProxiUpdateObjetoGlobal(Tipo, ObjG);
             if (Resultado.Estado)
             {
-                LiteralList.Add(Resultado.Mensaje, TypeLiteralEnum.information);
+                LiteralManager.LiteralList.Add(Resultado.Mensaje, TypeLiteralEnum.Information);
 
                 // Matching is by Id: an entity from NuevoDato is added, and an existing one is
                 // updated in place.
@@ -61,7 +61,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralList.Add(Resultado.Mensaje, TypeLiteralEnum.error);
+                LiteralManager.LiteralList.Add(Resultado.Mensaje, TypeLiteralEnum.Error);
             }
         }
 
@@ -80,14 +80,14 @@ namespace Aplicacion.Model
             ObjGlobal Resultado = gnu.ProxiUpdateObjetoGlobal(Tipo, ObjG);
             if (Resultado.Estado)
             {
-                LiteralList.Add(Resultado.Mensaje, TypeLiteralEnum.information);
+                LiteralManager.LiteralList.Add(Resultado.Mensaje, TypeLiteralEnum.Information);
                 // First throws if the deleted entity is not in the list.
                 Irpf_externos ent = _colDatos.Where(obj => obj.Id == Entitat.Id).First();
                 _colDatos.Remove(ent);
             }
             else
             {
-                LiteralList.Add(Resultado.Mensaje, TypeLiteralEnum.error);
+                LiteralManager.LiteralList.Add(Resultado.Mensaje, TypeLiteralEnum.Error);
             }
         }
 

@@ -38,7 +38,7 @@ internal class IvasGruposArticulosModel : BaseModel<Ivas_grupos_articulos, Ivas_
 
         if (objResult.Estado)
         {
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
             OAS.CargaColeccionSiEstaVacia(TipoObjeto.Ivas_grupos_articulos, true);
             // Matching by code decides between adding the saved record and updating the listed one
             // in place.
@@ -59,7 +59,7 @@ internal class IvasGruposArticulosModel : BaseModel<Ivas_grupos_articulos, Ivas_
             NuevoDato();
         }
         else
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
 
     }
 
@@ -75,13 +75,13 @@ internal class IvasGruposArticulosModel : BaseModel<Ivas_grupos_articulos, Ivas_
         var objResult = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
         if (objResult.Estado)
         {
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
             // First throws if the code is not on the list, and nothing here catches it.
             Ivas_grupos_articulos str = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
             _colDatos.Remove(str);
         }
         else
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
 
     }
 

@@ -39,7 +39,7 @@ internal class IvasGruposPersonasModel : BaseModel<Ivas_grupos_personas, Ivas_gr
 
         if (objResult.Estado)
         {
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
             OAS.CargaColeccionSiEstaVacia(TipoObjeto.Ivas_grupos_personas, true);
             // Matching by code decides between adding the saved record and updating the listed
             // one.
@@ -58,7 +58,7 @@ internal class IvasGruposPersonasModel : BaseModel<Ivas_grupos_personas, Ivas_gr
             }
         }
         else
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
         fhw.Close();
     }
 
@@ -74,13 +74,13 @@ internal class IvasGruposPersonasModel : BaseModel<Ivas_grupos_personas, Ivas_gr
         var objResult = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
         if (objResult.Estado)
         {
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
             // First throws if the code is not on the list, and nothing here catches it.
             Ivas_grupos_personas str = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
             _colDatos.Remove(str);
         }
         else
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
     }
 
     internal void RefreshEntity(short codigo)

@@ -31,7 +31,7 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
 
                 // The shared Iva collection is reloaded so that other screens pick up the change.
                 OAS.CargaColeccionSiEstaVacia(TipoObjeto.Iva, true);
@@ -69,7 +69,7 @@ namespace Aplicacion.Model
              ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First() throws if the deleted record is not in the local list.
                 var matching = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(matching);

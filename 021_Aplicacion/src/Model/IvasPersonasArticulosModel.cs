@@ -45,7 +45,7 @@ internal class IvasPersonasArticulosModel : BaseModel<Ivas_personas_articulos, V
 
         if (objResult.Estado)
         {
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
             OAS.CargaColeccionSiEstaVacia(TipoObjeto.Ivas_personas_articulos, true);
             // A local copy keeps the lookup tied to the saved record even though NuevoDato
             // replaces Entitat further down.
@@ -70,7 +70,7 @@ internal class IvasPersonasArticulosModel : BaseModel<Ivas_personas_articulos, V
             NuevoDato();
         }
         else
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
     }
 
     public void NuevoDato()
@@ -84,13 +84,13 @@ internal class IvasPersonasArticulosModel : BaseModel<Ivas_personas_articulos, V
         var objResult = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Ivas_personas_articulos, obj);
         if (objResult.Estado)
         {
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
             // First throws if the pair is not on the list, and nothing here catches it.
             V_IvasPersonasArticulos str = _colDatos.Where(obj => obj.Grupo_articulo == Entitat.Grupo_articulo && obj.Grupo_persona == Entitat.Grupo_persona).First();
             _colDatos.Remove(str);
         }
         else
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
+            Aplicacion.Extensions.LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
     }
 
     internal void RefreshEntity(short Grupo_persona, short Grupo_articulo)

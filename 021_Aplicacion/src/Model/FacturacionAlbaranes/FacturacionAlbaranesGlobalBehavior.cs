@@ -3,10 +3,8 @@ using CalreNix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Aplicacion.Model.Tickets;
 using Globales;
 using MilaRo.DataModel.Repository;
-using Repositorios;
 using System.Diagnostics;
 
 namespace Aplicacion.Model.FacturacionAlbaranes
