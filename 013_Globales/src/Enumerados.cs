@@ -380,6 +380,11 @@ namespace Globales
         IdArticulo = 3,
         UPC13 = 4,
         UPC14 = 5,
+        /// <summary>
+        /// GTIN13 y GTIN14 secundarios de un artículo: otro código del mismo tipo, además del principal.
+        /// </summary>
+        GTIN13_SEC = 6,
+        GTIN14_SEC = 7,
     }
     public enum TipoColGrid : int
     {

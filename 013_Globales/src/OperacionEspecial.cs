@@ -568,6 +568,37 @@ namespace Globales
     /// lines is not enforced. Before adding a member, check its number against every value in the list, not just this last line.
     /// </summary>
     GET_PERSONAS_CONTACTO_PROYECTO = 680,
+    // Las operaciones que piden los modelos de la J a la P (Model/), en el bloque 1300-1399.
+    BuscarArticulosPreciosLotesCantidadesContratosCompra = 1300,
+    BuscarFacturasQueDescontarDeLosPagosACuenta = 1301,
+    BuscarLiquidacionesAgrupadasConPreciosAcuenta = 1302,
+    BuscarPersonasConRegimenSS = 1303,
+    COPYAICAVINOMOSTOBYID = 1304,
+    ContactoPerteneceAPersona = 1305,
+    DameVencCartLiqSinDivididosNiEliminados = 1306,
+    GeneraNumeroUnico = 1307,
+    GetEntitiesWConditions = 1308,
+    GetLoteByArticuloLoteAlmacenCentro = 1309,
+    GetNecesidadesProductosLineaCompra = 1310,
+    GetNecesidadesProductosLineaEstocMinimo = 1311,
+    GetNecesidadesProductosLineaProduccion = 1312,
+    GetNecesidadesProductosLineaVenta = 1313,
+    LibrosMovimientosDestinos = 1314,
+    LibrosMovimientosEntradasPendientes = 1315,
+    LibrosMovimientosEntradasPendientesPorFecha = 1316,
+    LibrosMovimientosNumeroOrdenSiguiente = 1317,
+    LibrosMovimientosOrigenes = 1318,
+    OpAAlbaranDirecto = 1319,
+    ParametrosAnalisisGetById = 1320,
+    PistachosCalculoTotalesAlbaranes = 1321,
+    PistachosCalidadExisteBySerieNumero = 1322,
+    PrevisionGetById = 1323,
+    RechazarNuevoSocioEdi = 1324,
+    SeleccionarSeccionCampanyaArticulo = 1325,
+    V_Articulos_Grupos_Centros = 1326,
+    V_Excel_Produccion = 1327,
+    V_Op_pendientes = 1328,
+    YlLineasPedVentaGetPorNumeroYNumLinea = 1329,
     }
 
 }

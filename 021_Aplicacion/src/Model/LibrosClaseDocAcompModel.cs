@@ -102,7 +102,7 @@ namespace Aplicacion.Model
                     var objret = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
                     if (objret.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.info);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // The codes are compared as strings with ordinal, case-sensitive equality.
                         // First throws when nothing matches, and the catch turns that into a
                         // message.
@@ -111,7 +111,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.error);
+                        LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

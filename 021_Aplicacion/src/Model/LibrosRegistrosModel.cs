@@ -132,7 +132,7 @@ namespace Aplicacion.Model
         {
             Entitat.StopTracking();
 
-            var globalResult = gnu.ProxiOperacionesEspeciales(OperacionEspecial.LibrosgrupomovById, new ObjGlobal(id));
+            var globalResult = gnu.ProxiOperacionesEspeciales(OperacionEspecial.LIBROS_GRUPO_MOV_GET_BY_ID_INCLUDES_BY_ID, new ObjGlobal(id));
 
             if (globalResult.Estado)
             {
@@ -232,7 +232,7 @@ namespace Aplicacion.Model
             // choose to force the update.
             if (globResul.Mensaje == "Concurrencia")
             {
-              LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.Pregunta);
+              LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.YesNo);
             }
             else
             {
@@ -323,7 +323,7 @@ namespace Aplicacion.Model
         gnu.Close();
         if (globResul.Estado)
         {
-          literals.Add(globResul.Mensaje, TypeLiteralEnum.Informativo);
+          literals.Add(globResul.Mensaje, TypeLiteralEnum.Information);
           // A successful delete leaves the screen on a new group.
           NuevoDato();
         }

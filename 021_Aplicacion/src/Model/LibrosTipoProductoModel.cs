@@ -116,7 +116,7 @@ namespace Aplicacion.Model
                     ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.LibrosTipoProducto, og);
                     if (res.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.INFO); ;
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information); ;
                         // The row is matched by Codigo; First throws when it is missing and the
                         // catch reports it.
                         Libros_tipo_producto schm = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -124,7 +124,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(res.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(res.Mensaje, BelteFen.TypeLiteralEnum.Error);
                     }
                 }
                 else

@@ -105,7 +105,7 @@ namespace Aplicacion.Model
 
         public void GetNumeroLibreSeries(string serie)
         {
-            Entitat.Numero = gnu.ProxiGetNumeroLibreSeries(serie, TipoSerie.SerieLiquidacionesTerceros);
+            Entitat.Numero = gnu.ProxiGetNumeroLibreSeries(serie, TipoSerie.SERIE_LIQUIDACION_TERCEROS);
         }
 
         public void Guardar()
@@ -122,7 +122,7 @@ namespace Aplicacion.Model
         public ObjGlobal ValidaObjeto()
         {
 
-            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.LiquidacionesTerceros, new ObjGlobal(Entitat));
+            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.Liquidaciones_terceros, new ObjGlobal(Entitat));
         }
 
         public void BorrarDato()
@@ -131,11 +131,11 @@ namespace Aplicacion.Model
             {
                 ObjGlobal objBorrar = new ObjGlobal();
                 objBorrar.Serializa(Entitat);
-                objBorrar = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.LiquidacionesTerceros, objBorrar);
+                objBorrar = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.Liquidaciones_terceros, objBorrar);
                 gnu.Close();
                 if (objBorrar.Estado)
                 {
-                    LiteralManager.LiteralList.Add(objBorrar.Mensaje, TypeLiteralEnum.Correcto);
+                    LiteralManager.LiteralList.Add(objBorrar.Mensaje, TypeLiteralEnum.Information);
                     // This replaces Entitat, so the key of the row to remove is taken from the
                     // object returned by the delete, not from Entitat.
                     this.NuevoDato();
@@ -167,7 +167,7 @@ namespace Aplicacion.Model
                 ObjGlobal objBorrar = new ObjGlobal();
                 // Only the key fields are filled, so the delete works without loading the record.
                 objBorrar.Serializa(new Liquidaciones_terceros() { Serie = serie, Numero = numero });
-                objBorrar = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.LiquidacionesTerceros, objBorrar);
+                objBorrar = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.Liquidaciones_terceros, objBorrar);
                 gnu.Close();
                 // Success adds no message and leaves ColDatos and Entitat untouched, so the caller
                 // must refresh the list itself.
@@ -186,7 +186,7 @@ namespace Aplicacion.Model
         public ObjGlobal ValidaObjetoBorrar()
         {
 
-            return gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.LiquidacionesTerceros, new ObjGlobal(Entitat));
+            return gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.Liquidaciones_terceros, new ObjGlobal(Entitat));
         }
         /// <summary>
         /// Para validar borrar directo por serie y número cuando no tengo el objeto con datos cargados
@@ -194,7 +194,7 @@ namespace Aplicacion.Model
         public ObjGlobal ValidaObjetoBorrar(string serie, long numero)
         {
 
-            return gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.LiquidacionesTerceros, new ObjGlobal(new Liquidaciones_terceros() { Serie = serie, Numero = numero }));
+            return gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.Liquidaciones_terceros, new ObjGlobal(new Liquidaciones_terceros() { Serie = serie, Numero = numero }));
         }
         #endregion
 

@@ -155,7 +155,7 @@ namespace Aplicacion.Model
                     ObjGlobal objGlobalResult = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
                     if (objGlobalResult.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.INFORMATIVO);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws when the deleted code is not in ColDatos.
                         Marca objMarca = this._colDatos.Where(obj => obj.Codigo == this.Entitat.Codigo).First();
                         this._colDatos.Remove(objMarca);
@@ -163,7 +163,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(objGlobalResult.Mensaje, TypeLiteralEnum.Error);
                     }
 
                 }

@@ -128,7 +128,7 @@ namespace Aplicacion.Model
         /// </summary>
         private static DocDto? GetDocAlbaran(string serie, long numero)
         {
-            var res = OAS.Uow.Docs.GetDoc(TipoDoc.AV,serie, numero);
+            var res = OAS.Uow.Docs.GetDoc(TipoDoc.Albaranes_venta,serie, numero);
             if (res.Error || string.IsNullOrEmpty(res.JsonObject)) return null;
             return System.Text.Json.JsonSerializer.Deserialize<DocDto>(res.JsonObject);
         }
@@ -174,7 +174,7 @@ namespace Aplicacion.Model
             ApiResp res = OAS.Uow.MensajesEdi.Delete((Guid)_Entitat.Id);
             if (!res.Error)
             {
-                LiteralManager.LiteralList.Add("Mensaje EDI eliminado correctamente", TypeLiteralEnum.INFORMATION);
+                LiteralManager.LiteralList.Add("Mensaje EDI eliminado correctamente", TypeLiteralEnum.Information);
                 // Starts a fresh message so Entitat no longer refers to the deleted record.
                 NuevoDato();
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Aplicacion;
+using BelteFen;
 using Globales;
 using GlobalesClientes;
 using CalreNix;
@@ -106,7 +107,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

@@ -43,13 +43,13 @@ namespace Aplicacion.Model
 
         public void InitModelById(Guid codigo)
         {
-            _Entitat = foi.Proxi.Municipio_GetByIdIncludesPersonalizado_AutoClose(codigo);
+            _Entitat = fhw.Proxi.Municipio_GetByIdIncludesPersonalizado_AutoClose(codigo);
         }
 
         public ObjGlobal Guardar()
         {
             ObjGlobal ob = new ObjGlobal(Entitat);
-            ObjGlobal res = foi.ProxiUpdateObjetoGlobal(TipoObjeto.Municipio, ob);
+            ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Municipio, ob);
             return res;
         }
 
@@ -68,7 +68,7 @@ namespace Aplicacion.Model
         {
             Entitat.MarkAsDeleted();
             ObjGlobal ob = new ObjGlobal(Entitat);
-            ObjGlobal res = foi.ProxiUpdateObjetoGlobal(TipoObjeto.Municipio, ob);
+            ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Municipio, ob);
             return res;
         }
 
@@ -98,12 +98,12 @@ namespace Aplicacion.Model
         {
             // Fetches the row from the view so the list shows the joined data rather than the
             // edited entity.
-            ColDatos.Add(foi.Proxi.V_Municipios_GetById_AutoClose(codigo));
+            ColDatos.Add(fhw.Proxi.V_Municipios_GetById_AutoClose(codigo));
         }
 
         public V_Municipios GetMunicipiById(Guid codigo)
         {
-            return foi.Proxi.V_Municipios_GetById_AutoClose(codigo);
+            return fhw.Proxi.V_Municipios_GetById_AutoClose(codigo);
         }
     }
 }

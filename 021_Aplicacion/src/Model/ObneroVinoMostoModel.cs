@@ -84,18 +84,18 @@ namespace Aplicacion.Model
                 }
                 else if (og.Mensaje == "Concurrencia")
                 {
-                    LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.QUESTION);
+                    LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.YesNo);
                 }
                 else
                 {
-                    LiteralManager.LiteralList.Add(og.Mensaje, TypeLiteralEnum.ERROR);
+                    LiteralManager.LiteralList.Add(og.Mensaje, TypeLiteralEnum.Error);
                 }
             }
             catch (Exception e)
             {
                 // Any exception during save is shown to the user as an error instead of being
                 // rethrown.
-                LiteralManager.LiteralList.Add(e.Message.ToString(), TypeLiteralEnum.ERROR);
+                LiteralManager.LiteralList.Add(e.Message.ToString(), TypeLiteralEnum.Error);
             }
         }
 
@@ -146,11 +146,11 @@ namespace Aplicacion.Model
                 gnu.Close();
                 if (obj.Estado)
                 {
-                    LiteralManager.LiteralList.Add(obj.Mensaje, TypeLiteralEnum.INFO);
+                    LiteralManager.LiteralList.Add(obj.Mensaje, TypeLiteralEnum.Information);
                 }
                 else
                 {
-                    LiteralManager.LiteralList.Add(obj.Mensaje, TypeLiteralEnum.ERROR);
+                    LiteralManager.LiteralList.Add(obj.Mensaje, TypeLiteralEnum.Error);
                 }
             }
             catch (Exception)

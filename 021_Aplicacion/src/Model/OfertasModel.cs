@@ -91,7 +91,7 @@ namespace Aplicacion.Model
                     bool esAltaOferta = Entitat.ChangeTracker.State == ObjectState.Added;
 
                     var obj = new ObjGlobal(Entitat);
-                    var objResult = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Ofertas, obj);
+                    var objResult = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Oferta, obj);
 
                     if (!objResult.Estado)
                     {
@@ -134,7 +134,7 @@ namespace Aplicacion.Model
                     _Entitat.MarkAsDeleted();
 
                     var obj = new ObjGlobal(Entitat);
-                    var objResult = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Ofertas, obj);
+                    var objResult = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Oferta, obj);
 
                     if (objResult.Estado)
                     {
@@ -142,7 +142,7 @@ namespace Aplicacion.Model
                         RemoveFromList();
                         return;
                     }
-                    LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Exception);
+                    LiteralManager.LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Error);
                 }
                 else
                     LiteralManager.LiteralList.AddError("El escandallo tiene registros que la referencian y no puede ser eliminada");

@@ -21,7 +21,7 @@ namespace Aplicacion.Model{
         {
             get
             {
-                return TipoObjeto.OperariosHistorico;
+                return TipoObjeto.Operarios_historico;
             }
         }
         public override ObservableCollection<V_OperariosHistorico> ColDatos

@@ -131,7 +131,7 @@ namespace Aplicacion.Model
                     ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Operarios, og);
                     if (res.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.INFO); ;
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information); ;
                         // First throws if the deleted code is not in the list, and the catch below
                         // then reports it as an error.
                         V_Operarios schm = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
@@ -140,7 +140,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(res.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(res.Mensaje, BelteFen.TypeLiteralEnum.Error);
                     }
                 }
                 else

@@ -46,7 +46,7 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
 
                 // Matching is by Id_isonum, not Codigo. The saved Entitat object itself is added,
                 // so later edits to it also change the list entry.
@@ -86,7 +86,7 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First() throws if the deleted country is not in the local list.
                 var matching = _colDatos.Where(obj => obj.Id_isonum == Entitat.Id_isonum).First();
                 _colDatos.Remove(matching);

@@ -64,7 +64,7 @@ namespace Aplicacion.Model
                 ObjGlobal oGRet = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Palet, oG);
                 if (oGRet.Estado)
                 {
-                    LiteralManager.LiteralList.Add(oGRet.Mensaje, TypeLiteralEnum.None);
+                    LiteralManager.LiteralList.Add(oGRet.Mensaje, TypeLiteralEnum.Information);
                 }
                 else
                 {
@@ -84,7 +84,7 @@ namespace Aplicacion.Model
 
             if (oGRet.Estado)
             {
-                LiteralManager.LiteralList.Add(oGRet.Mensaje, TypeLiteralEnum.None);
+                LiteralManager.LiteralList.Add(oGRet.Mensaje, TypeLiteralEnum.Information);
             }
             else
             {
@@ -134,7 +134,7 @@ namespace Aplicacion.Model
 
                 if (oGRet.Estado)
                 {
-                    LiteralManager.LiteralList.Add(new Literal(oGRet.Mensaje, TypeLiteralEnum.None));
+                    LiteralManager.LiteralList.Add(new Literal(oGRet.Mensaje, TypeLiteralEnum.Information));
                 }
                 else
                 {

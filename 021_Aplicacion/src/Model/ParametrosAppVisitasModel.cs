@@ -30,10 +30,10 @@ namespace Aplicacion.Model
         public void Guardar()
         {
             ObjGlobal oG = new ObjGlobal(Entitat);
-            ObjGlobal oGRet = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.ParametrosAppVisitas, oG);
+            ObjGlobal oGRet = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Parametros_app_visitas, oG);
 
             // The result is shown as a plain message or as an error.
-            LiteralManager.LiteralList.Add(oGRet.Mensaje, oGRet.Estado ? TypeLiteralEnum.None : TypeLiteralEnum.Error);
+            LiteralManager.LiteralList.Add(oGRet.Mensaje, oGRet.Estado ? TypeLiteralEnum.Information : TypeLiteralEnum.Error);
             // Marked modified whatever the result, so the next save is sent as an update rather
             // than an insert.
             _Entitat.MarkAsModified();

@@ -114,7 +114,7 @@ namespace Aplicacion.Model
 
                     if (result.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Informacion);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() assumes the deleted record is in the loaded list and throws if
                         // not; the catch then reports it and aborts the proxy.
                         Paths_exp_pdf_docs aux = _colDatos.Where(obj => obj.Serie_tipo_doc == Entitat.Serie_tipo_doc).First();

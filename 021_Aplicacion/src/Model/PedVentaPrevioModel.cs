@@ -76,7 +76,7 @@ namespace Aplicacion.Model
             ObjGlobal oRes = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Ped_venta_previo, datos);
             if (oRes.Estado)
             {
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
 
                 Ped_venta_previo aux = this.ColDatos.Where(p => p.Id == this.Entitat.Id).FirstOrDefault();
                 if (aux == null)
@@ -92,7 +92,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
             }
         }
 
@@ -120,11 +120,11 @@ namespace Aplicacion.Model
                 // Remove item from collection "ColDatos".
                 this._colDatos.Remove(this.Entitat);
 
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
             }
             else
             {
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
             }
         }
 

@@ -137,7 +137,7 @@ namespace Aplicacion.Model
                     // Any other message is shown as an error, followed by the collected literals.
                     if (objGlobal.Mensaje == "Concurrencia")
                     {
-                        LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.Question);
+                        LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.YesNo);
                     }
                     else
                     {

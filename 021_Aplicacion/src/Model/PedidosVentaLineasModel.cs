@@ -28,7 +28,7 @@ namespace Aplicacion.Model
         {
             get
             {
-                return TipoObjeto.PedidosVentaLineas;
+                return TipoObjeto.PedidosVentaLinea;
             }
         }
 

@@ -270,7 +270,7 @@ namespace Aplicacion.Model
                 }
                 else if (o.Mensaje == "Concurrencia")
                 {
-                    LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", LitTypeEnum.Question);
+                    LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", LitTypeEnum.YesNo);
                 }
                 else
                 {

@@ -51,7 +51,7 @@ namespace Aplicacion.Model
                 // entity, so this order must stay.
                 if(ObjRetorno.Estado)
                 {
-                    LiteralManager.LiteralList.Add(ObjRetorno.Mensaje,TypeLiteralEnum.INFORMATION);
+                    LiteralManager.LiteralList.Add(ObjRetorno.Mensaje,TypeLiteralEnum.Information);
                 
                     //--     udate collection    --
                     var d=_colDatos.Where(p=>p.Id==this.Entitat.Id).FirstOrDefault();
@@ -72,7 +72,7 @@ namespace Aplicacion.Model
                     NuevoDato();
                 }
                 else
-                    LiteralManager.LiteralList.Add(ObjRetorno.Mensaje, TypeLiteralEnum.ALERT);
+                    LiteralManager.LiteralList.Add(ObjRetorno.Mensaje, TypeLiteralEnum.Warning);
                 gnu.Close();
             }
         }
@@ -93,11 +93,11 @@ namespace Aplicacion.Model
             ObjGlobal ObjRetorno=gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Personas_mensajes,objGuardar);
             if(ObjRetorno.Estado)
             {
-                LiteralManager.LiteralList.Add(ObjRetorno.Mensaje,TypeLiteralEnum.INFORMATION);
+                LiteralManager.LiteralList.Add(ObjRetorno.Mensaje,TypeLiteralEnum.Information);
             }
             else
             {
-                LiteralManager.LiteralList.Add(ObjRetorno.Mensaje, TypeLiteralEnum.ALERT);
+                LiteralManager.LiteralList.Add(ObjRetorno.Mensaje, TypeLiteralEnum.Warning);
             }
         }
 

@@ -102,7 +102,7 @@ namespace Aplicacion.Model
 
                     if (result.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Informacion);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws if the user is not in the loaded list; the catch reports
                         // that and aborts the proxy.
                         Web_personas_socios aux = _colDatos.Where(obj => obj.Usuario_web == Entitat.Usuario_web).First();

@@ -78,7 +78,7 @@ namespace Aplicacion.Model
 						case "Concurrencia":
 							// After this question, ForzarActualizacion refreshes the lock value so
 							// a second Guardar can go through.
-							LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.Question);
+							LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.YesNo);
 							break;
 						default:
 							LiteralManager.LiteralList.Add(res.Mensaje, TypeLiteralEnum.Error);
@@ -225,7 +225,7 @@ namespace Aplicacion.Model
 				foi.Close();
 				if (res.Estado)
 				{
-					LiteralManager.LiteralList.Add(res.Mensaje, TypeLiteralEnum.Normal);
+					LiteralManager.LiteralList.Add(res.Mensaje, TypeLiteralEnum.Information);
 					if (_colDatos.Any(x => x.Serie == this._Entitat.Serie && x.Numero == this._Entitat.Numero))
 					{
 						ColDatos.Remove(_colDatos.First(x => x.Serie == this._Entitat.Serie && x.Numero == this._Entitat.Numero));

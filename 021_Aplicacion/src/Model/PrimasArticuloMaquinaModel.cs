@@ -27,7 +27,7 @@ namespace Aplicacion.Model
             var resposta = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Primas_articulo_maquina, obj);
             if (resposta.Estado)
             {
-                LiteralManager.LiteralList.Add(resposta.Mensaje,TypeLiteralEnum.Correcto);
+                LiteralManager.LiteralList.Add(resposta.Mensaje,TypeLiteralEnum.Information);
                 var aux = Entitat;
                 // A record already in the list is updated in place, keeping the same object; a new
                 // one is appended as reloaded from the service.
@@ -76,7 +76,7 @@ namespace Aplicacion.Model
             var resposta = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Primas_articulo_maquina, obj);
             if (resposta.Estado)
             {
-                LiteralManager.LiteralList.Add(resposta.Mensaje, TypeLiteralEnum.Correcto);
+                LiteralManager.LiteralList.Add(resposta.Mensaje, TypeLiteralEnum.Information);
                 var obj2 = _colDatos.Where(obj => obj.Id == Entitat.Id).First();
                 _colDatos.Remove(obj2);
             }
@@ -107,7 +107,7 @@ namespace Aplicacion.Model
         public bool ValidateEntitat()
         {
             
-            if (!((IRepository<ArticulosDto>)OAS.Uow.Articulos).Exist(Entitat.Fk_articulo))
+            if (!((MilaRo.DataModel.Repository.IRepository<ArticulosDto>)OAS.Uow.Articulos).Exist(Entitat.Fk_articulo))
             {
                 LiteralManager.LiteralList.AddError("Debe especificar artículo");
             }

@@ -43,7 +43,7 @@ namespace Aplicacion.Model
                             if (escandallo != null)
                             {
                                 objGlobal = new ObjGlobal(escandallo);
-                                Servicio.ProxiDeleteObjetoGlobal(TipoObjeto.EscandalloCabecera, objGlobal);
+                                Servicio.ProxiDeleteObjetoGlobal(TipoObjeto.Escandallo_cabecera, objGlobal);
                             }
                             // The finished article and every component must be in
                             // OAS.colArticulos. Otherwise the whole structure is skipped without
@@ -79,7 +79,7 @@ namespace Aplicacion.Model
                             if (articuloOk)
                             {
                                 objGlobal = new ObjGlobal(escandalloCabecera);
-                                ObjGlobal objRec = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.EscandalloCabecera, objGlobal);
+                                ObjGlobal objRec = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Escandallo_cabecera, objGlobal);
                                 if (!objRec.Estado)
                                 {
                                     string e = "";

@@ -29,7 +29,7 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
 
                 var matching = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
                 if (matching == null)            // Es una inserción nueva
@@ -67,7 +67,7 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First() throws if the deleted province is not in the local list.
                 var matching = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(matching);

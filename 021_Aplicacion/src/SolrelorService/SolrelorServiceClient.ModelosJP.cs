@@ -75,6 +75,53 @@ namespace Aplicacion.SolrelorService {
             if (obj.Estado) { return obj.DeSerializa<CalreNix.Ped_venta_previo>(); }
             return null;
         }
+
+        public CalreNix.Marca Marca_GetById_AutoClose(int Codigo)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.TMarca, new Globales.ObjGlobal(new CalreNix.Marca { Codigo = Codigo }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Marca>(); }
+            return null;
+        }
+
+        public CalreNix.Motivos_devolucion Motivos_devolucion_GetById_AutoClose(short Codigo)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.Motivos_devolucion, new Globales.ObjGlobal(new CalreNix.Motivos_devolucion { Codigo = Codigo }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Motivos_devolucion>(); }
+            return null;
+        }
+
+        public CalreNix.Web_personas_socios Web_personas_socios_GetById_AutoClose(string Usuario_web)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.Web_personas_socios, new Globales.ObjGlobal(new CalreNix.Web_personas_socios { Usuario_web = Usuario_web }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Web_personas_socios>(); }
+            return null;
+        }
+
+        public CalreNix.Procesos_tiquets Procesos_tiquets_GetById_AutoClose(long Numero)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.Procesos_tiquets, new Globales.ObjGlobal(new CalreNix.Procesos_tiquets { Numero = Numero }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Procesos_tiquets>(); }
+            return null;
+        }
+
+        public CalreNix.Proyecto Proyecto_GetById_AutoClose(string Codigo)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.Proyecto, new Globales.ObjGlobal(new CalreNix.Proyecto { Codigo = Codigo }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Proyecto>(); }
+            return null;
+        }
+
+        public bool Pais_ExisteById_AutoClose(short Id_isonum)
+        {
+            bool existe = ExisteByIdGlobal(Globales.TipoObjeto.Pais, new Globales.ObjGlobal(new CalreNix.Pais { Id_isonum = Id_isonum }));
+            if (Cerrar) { Close(); }
+            return existe;
+        }
     }
 
     /// <summary>Resultado de la llamada asíncrona Ped_venta_previo_GetWPagIncludes del servicio.</summary>
