@@ -98,7 +98,7 @@ namespace Aplicacion.Model
                     ObjGlobal ogl = fhw.ProxiUpdateObjetoGlobal(Tipo, Padre);
                     if (ogl.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.CORRECTO);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // Rows are matched by Codigo; First throws if the list does not hold the
                         // deleted code, and that lands in the catch after the delete already
                         // succeeded.

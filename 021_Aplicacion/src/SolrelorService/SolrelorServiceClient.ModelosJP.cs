@@ -116,6 +116,22 @@ namespace Aplicacion.SolrelorService {
             return null;
         }
 
+        public CalreNix.Municipio Municipio_GetByIdIncludesPersonalizado_AutoClose(System.Guid Id)
+        {
+            Globales.ObjGlobal obj = GetByIdIncludesPersonalizadoGlobal(Globales.TipoObjeto.Municipio, new Globales.ObjGlobal(new CalreNix.Municipio { Id = Id }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Municipio>(); }
+            return null;
+        }
+
+        public CalreNix.V_Municipios V_Municipios_GetById_AutoClose(System.Guid Id)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.V_Municipios, new Globales.ObjGlobal(new CalreNix.V_Municipios { Id = Id }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.V_Municipios>(); }
+            return null;
+        }
+
         public bool Pais_ExisteById_AutoClose(short Id_isonum)
         {
             bool existe = ExisteByIdGlobal(Globales.TipoObjeto.Pais, new Globales.ObjGlobal(new CalreNix.Pais { Id_isonum = Id_isonum }));
