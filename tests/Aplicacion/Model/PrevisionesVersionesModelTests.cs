@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using Aplicacion.Model;
+using BelteFen;
+using Xunit;
+
+namespace Tests.Aplicacion.Model
+{
+    /// <summary>
+    /// Las líneas de la versión de previsiones abierta: la línea que devuelve el servidor sustituye
+    /// a la suya en su sitio y los totales suman lo que hay.
+    /// </summary>
+    public class PrevisionesVersionesModelTests
+    {
+        private static PrevisionLineaGuardarDto Linea(Guid id, decimal? cantidad, decimal? importe) =>
+            new PrevisionLineaGuardarDto { Id = id, Cantidad = cantidad, Importe = importe };
+
+        [Fact]
+        public void Fusionar_sustituye_en_su_sitio_anade_al_final_y_los_totales_suman()
+        {
+            Guid a = Guid.NewGuid(), b = Guid.NewGuid(), c = Guid.NewGuid();
+            var model = new PrevisionesVersionesModel();
+            model.FusionarLinea(Linea(a, 1m, 10m));
+            model.FusionarLinea(Linea(b, 2m, 20m));
+
+            model.FusionarLinea(Linea(a, 5m, null));
+            model.FusionarLinea(Linea(c, 3m, 30m));
+            model.FusionarLinea(null);
+
+            Assert.Equal(new[] { a, b, c }, model.Lineas.Select(l => l.Id));
+            Assert.Equal((10m, 50m), (model.TotalCantidad, model.TotalImporte));
+
+            model.QuitarLinea(b);
+            model.QuitarLinea(Guid.NewGuid());
+            Assert.Equal(new[] { a, c }, model.Lineas.Select(l => l.Id));
+        }
+
+        [Fact]
+        public void Solo_es_editable_una_version_abierta_que_no_es_definitiva()
+        {
+            var model = new PrevisionesVersionesModel();
+            Assert.False(model.VersionEditable);
+
+            model.VersionActual = new Previsiones_versionesDto { Estado = 1 };
+            Assert.True(model.VersionEditable);
+
+            model.VersionActual.Estado = 2;
+            Assert.False(model.VersionEditable);
+
+            model.FusionarLinea(Linea(Guid.NewGuid(), 1m, 1m));
+            model.BloqueoLectura = "0x0000000000000010";
+            model.CerrarVersion();
+            Assert.Equal((null, 0, "0x0000000000000000"), (model.VersionActual, model.Lineas.Count, model.BloqueoLectura));
+        }
+    }
+}
