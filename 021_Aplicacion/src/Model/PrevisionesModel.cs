@@ -63,7 +63,7 @@ namespace Aplicacion.Model
 				// always receives an Id.
 				if (Entitat.Id == Guid.Empty) Entitat.Id = Guid.NewGuid();
 				ObjGlobal objGlobal = new ObjGlobal(_Entitat);
-				ObjGlobal res = foi.ProxiUpdateObjetoGlobal(TipoObjeto.TipoPrevision, objGlobal);
+				ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.TipoPrevision, objGlobal);
 				if (res.Estado)
 				{
 					LiteralManager.LiteralList.Add("Guardado correctamente");
@@ -106,7 +106,7 @@ namespace Aplicacion.Model
 		public void ForzarActualizacion()
 		{
 			// Only Bloqueo is taken from the stored record. The user's edits in _Entitat are kept.
-			var entOriginal = foi.Proxi.Previsione_GetByIdIncludes_AutoClose(_Entitat.Serie, _Entitat.Numero);
+			var entOriginal = fhw.Proxi.Previsione_GetByIdIncludes_AutoClose(_Entitat.Serie, _Entitat.Numero);
 
 			// Tracking is paused so that copying the lock value is not recorded as a user change.
 			_Entitat.StopTracking();
@@ -132,7 +132,7 @@ namespace Aplicacion.Model
 				{
 					// This must run after the new entity is created, since GetNumeroLibreSeries
 					// writes the free number into Entitat.
-					GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.Previsiones);
+					GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.SERIE_PREVISIONES);
 				}
 			}
 			_Entitat.Fecha_hora = DateTime.Now;
@@ -151,7 +151,7 @@ namespace Aplicacion.Model
 
 		public void RefreshNewEntitatByIdIncludes(ref Previsione destino, string serie, long numero, bool abono = false)
 		{
-			destino = foi.Proxi.Previsione_GetByIdIncludesPersonalizado_AutoClose(serie, numero);
+			destino = fhw.Proxi.Previsione_GetByIdIncludesPersonalizado_AutoClose(serie, numero);
 			GenerateCamposDuplicados(destino, abono);
 			Entitat.ActualizaImportesLineas();
 		}
@@ -189,7 +189,7 @@ namespace Aplicacion.Model
 
 		public void RefreshEntitatById(string serie, long numero)
 		{
-			ObjGlobal res = foi.ProxiOperacionesEspeciales(OperacionEspecial.PrevisionGetById, new ObjGlobal(new SerieNumero { Serie = serie, Numero = numero }));
+			ObjGlobal res = fhw.ProxiOperacionesEspeciales(OperacionEspecial.PrevisionGetById, new ObjGlobal(new SerieNumero { Serie = serie, Numero = numero }));
 
 			if (res.Estado)
 			{
@@ -210,7 +210,7 @@ namespace Aplicacion.Model
 
 		public void RefreshEntitatByIdIncludes(string serie, int numero)
 		{
-			_Entitat = foi.Proxi.Previsione_GetByIdIncludes_AutoClose(serie, numero);
+			_Entitat = fhw.Proxi.Previsione_GetByIdIncludes_AutoClose(serie, numero);
 		}
 
 		public void BorrarDato()
@@ -218,11 +218,11 @@ namespace Aplicacion.Model
 			try
 			{
 				ObjGlobal objGlobal = new ObjGlobal(_Entitat);
-				ObjGlobal res = foi.ProxiDeleteObjetoGlobal(TipoObjeto.TipoPrevision, objGlobal);
+				ObjGlobal res = fhw.ProxiDeleteObjetoGlobal(TipoObjeto.TipoPrevision, objGlobal);
 
 				// The connection is closed before the result is checked, on success and on failure
 				// alike.
-				foi.Close();
+				fhw.Close();
 				if (res.Estado)
 				{
 					LiteralManager.LiteralList.Add(res.Mensaje, TypeLiteralEnum.Information);
@@ -250,7 +250,7 @@ namespace Aplicacion.Model
 
 		public void GetNumeroLibreSeries(string serie, TipoSerie tipoSerie)
 		{
-			Entitat.Numero = foi.ProxiGetNumeroLibreSeries(serie, tipoSerie);
+			Entitat.Numero = fhw.ProxiGetNumeroLibreSeries(serie, tipoSerie);
 		}
 
 		public List<Previsiones_lineas> GetVentaLineasByAlbaran(string serie, int numero)
@@ -293,14 +293,14 @@ namespace Aplicacion.Model
 
 		public ObjGlobal ValidaFactura()
 		{
-			return foi.ProxiValidaObjetoGlobal(TipoObjeto.TipoPrevision, new ObjGlobal(Entitat));
+			return fhw.ProxiValidaObjetoGlobal(TipoObjeto.TipoPrevision, new ObjGlobal(Entitat));
 		}
 		/// <summary>
 		/// Carga los datos propios de esta entidad para una persona dada
 		/// </summary>
 		public void CargaDatosPersona()
 		{
-			_Entitat.Persona = foi.Proxi.Persona_GetById_AutoClose(_Entitat.Codigo_cliente);
+			_Entitat.Persona = fhw.Proxi.Persona_GetById_AutoClose(_Entitat.Codigo_cliente);
 			if (_Entitat.Persona != null)
 			{
 				this._Entitat.Representante1 = this._Entitat.Persona.Fk_representante1;
@@ -376,7 +376,7 @@ namespace Aplicacion.Model
 		/// <returns></returns>
 		public bool ValidaLineaParaAñadir(Previsiones_lineas linea)
 		{
-			if (!foi.Proxi.Articulo_ExisteById_AutoClose(linea.Fk_articulo))
+			if (!fhw.Proxi.Articulo_ExisteById_AutoClose(linea.Fk_articulo))
 			{
 				LiteralManager.LiteralList.AddError("Debe especificar artículo");
 				return false;
@@ -400,7 +400,7 @@ namespace Aplicacion.Model
 			LiteralManager.LiteralList.Clear();
 			foreach (var linea in Entitat.Previsiones_lineas)
 			{
-				if (!foi.Proxi.Articulo_ExisteById_AutoClose(linea.Fk_articulo))
+				if (!fhw.Proxi.Articulo_ExisteById_AutoClose(linea.Fk_articulo))
 				{
 					LiteralManager.LiteralList.AddError("Linea " + linea.Linea + ": Debe especificar artículo");
 					// Checking stops at the first line whose article does not exist.
@@ -417,7 +417,7 @@ namespace Aplicacion.Model
 			{
 				// Numbers are handed out one after another from the first free one: if 40 is free,
 				// three customers get 40, 41 and 42.
-				long numero = this.OAS.Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.Previsiones);
+				long numero = OAS.Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_PREVISIONES);
 				RefreshNewEntitatByIdIncludes(serie, numeroorigen);
 				foreach (var nombreCliente in clientes)
 				{
@@ -450,8 +450,8 @@ namespace Aplicacion.Model
 		{
 			if (lin.Fk_articulo != null)
 			{
-				lin.Articulo = foi.Proxi.Articulos_GetByIdIncludeDefault(lin.Fk_articulo);
-				foi.Close();
+				lin.Articulo = fhw.Proxi.Articulos_GetByIdIncludeDefault(lin.Fk_articulo);
+				fhw.Close();
 			}
 		}
 
