@@ -140,13 +140,6 @@ namespace Aplicacion.SolrelorService {
             return null;
         }
 
-        public bool Articulo_ExisteById_AutoClose(string Codigo)
-        {
-            bool existe = ExisteByIdGlobal(Globales.TipoObjeto.Articulo, new Globales.ObjGlobal(new CalreNix.Articulo { Codigo = Codigo }));
-            if (Cerrar) { Close(); }
-            return existe;
-        }
-
         public bool Pais_ExisteById_AutoClose(short Id_isonum)
         {
             bool existe = ExisteByIdGlobal(Globales.TipoObjeto.Pais, new Globales.ObjGlobal(new CalreNix.Pais { Id_isonum = Id_isonum }));
