@@ -1,3 +1,4 @@
+using Facebook;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
