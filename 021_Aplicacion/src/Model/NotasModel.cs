@@ -124,7 +124,7 @@ namespace Aplicacion.Model
                     // The returned note replaces the edited one, so a later Borrar uses the Id the
                     // service returned.
                     _Entitat = notaResp;
-                    LiteralManager.LiteralList.Add(new Literal("Nota guardada correctamente", TypeLiteralEnum.Information));
+                    LiteralManager.LiteralList.Add(new Literal("Nota guardada correctamente"));
                 }
             }
             catch (Exception err)
