@@ -47,6 +47,12 @@ namespace Aplicacion
         #endregion
 
         /// <summary>
+        /// La autorización de Facebook de la sesión; PublishFacebookModel la borra cuando Facebook la
+        /// rechaza, para que se vuelva a pedir.
+        /// </summary>
+        public static object facebookOAuthResult;
+
+        /// <summary>
         /// Vuelve a leer la lista maestra del tipo dado tras guardar o borrar uno de sus registros
         /// (con flagForzarCarga) o, sin él, la lee solo si aún no se ha leído. Los tipos sin lista
         /// en la sesión no hacen nada.

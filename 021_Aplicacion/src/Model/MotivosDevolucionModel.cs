@@ -2,9 +2,9 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Aplicacion;
+using BelteFen;
 using Globales;
 using GlobalesClientes;
-using Aplicacion.Controllers;
 using CalreNix;
 using Aplicacion.Extensions;
 
@@ -98,7 +98,7 @@ namespace Aplicacion.Model
                     ObjGlobal ogl = fhw.ProxiUpdateObjetoGlobal(Tipo, Padre);
                     if (ogl.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.CORRECTO);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // Rows are matched by Codigo; First throws if the list does not hold the
                         // deleted code, and that lands in the catch after the delete already
                         // succeeded.
@@ -107,7 +107,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

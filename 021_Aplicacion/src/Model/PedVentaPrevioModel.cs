@@ -7,7 +7,6 @@ namespace Aplicacion.Model
     using Aplicacion.Extensions;
     using BelteFen;
     using System.Collections.Generic;
-    using SolrelorUOW;
     using System;
     using System.Windows;
 
@@ -77,7 +76,7 @@ namespace Aplicacion.Model
             ObjGlobal oRes = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Ped_venta_previo, datos);
             if (oRes.Estado)
             {
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
 
                 Ped_venta_previo aux = this.ColDatos.Where(p => p.Id == this.Entitat.Id).FirstOrDefault();
                 if (aux == null)
@@ -93,7 +92,7 @@ namespace Aplicacion.Model
             }
             else
             {
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
             }
         }
 
@@ -121,11 +120,11 @@ namespace Aplicacion.Model
                 // Remove item from collection "ColDatos".
                 this._colDatos.Remove(this.Entitat);
 
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_ok);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Information);
             }
             else
             {
-                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.message_error);
+                LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
             }
         }
 
@@ -181,7 +180,7 @@ namespace Aplicacion.Model
         /// <summary>
         /// The list is cleared before the search, so it stays empty when the search fails.
         /// </summary>
-        public void BusquedaTotal(Globales.Condicion cond)
+        public void BusquedaTotal(BelteFen.Condicion cond)
         {
             this.ColDatos.Clear();
 
