@@ -13,7 +13,7 @@ namespace Aplicacion.Model
     /// Base de los modelos que trabajan con el servicio del dominio: fhw, el cliente del servicio
     /// que el modelo abre al primer uso y cierra tras cada llamada.
     /// </summary>
-    public abstract class BaseModel
+    public abstract partial class BaseModel
     {
         protected readonly ServicioClase fhw = new ServicioClase();
 
