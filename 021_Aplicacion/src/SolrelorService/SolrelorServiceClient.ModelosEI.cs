@@ -152,5 +152,21 @@ namespace Aplicacion.SolrelorService {
             if (obj.Estado) { return obj.DeSerializa<CalreNix.Ivas_personas_articulos>(); }
             return null;
         }
+
+        public CalreNix.FT_CustServ FT_CustServ_GetById_AutoClose(string Codigo)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.FT_CustServ, new Globales.ObjGlobal(new CalreNix.FT_CustServ { Codigo = Codigo }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.FT_CustServ>(); }
+            return null;
+        }
+
+        public CalreNix.Formas_de_pago Formas_de_pago_GetById_AutoClose(int Codigo)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.Formas_de_pago, new Globales.ObjGlobal(new CalreNix.Formas_de_pago { Codigo = Codigo }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Formas_de_pago>(); }
+            return null;
+        }
     }
 }
