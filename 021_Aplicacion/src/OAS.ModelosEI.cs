@@ -22,5 +22,11 @@ namespace Aplicacion
             }
             set { _colFormasPagoTPV = value; }
         }
+
+        /// <summary>Cierto si el servicio tiene una persona con el código dado.</summary>
+        public static bool ExistePersona(string codigo)
+        {
+            return Uow.Personas.Exist(codigo);
+        }
     }
 }
