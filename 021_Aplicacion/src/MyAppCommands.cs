@@ -24,5 +24,17 @@ namespace Aplicacion
             }
             Dialogos.MostrarLegado();
         }
+
+        /// <summary>
+        /// Muestra los mensajes de error dados, con los que ya esperaban en la lista global.
+        /// </summary>
+        public static void ShowAllMessages(System.Collections.Generic.IEnumerable<string> errores)
+        {
+            foreach (var error in errores)
+            {
+                LiteralManager.LiteralList.AddError(error);
+            }
+            ShowAllMessages();
+        }
     }
 }

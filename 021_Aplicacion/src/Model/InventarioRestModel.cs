@@ -105,7 +105,7 @@ namespace Aplicacion.Model
 				}
 				_pendientesBusqueda = null;
 			}
-			this.GetWPagCompletedFiltrado?.Invoke(this, new BooleanEventArgs(value: false));
+			this.GetWPagCompletedFiltrado?.Invoke(this, new BooleanEventArgs(false));
 		}
 
 		public void CancelarBusqueda()
