@@ -1,4 +1,3 @@
-using Aplicacion.Globales_Aplicacion;
 using Aplicacion.Model;
 using Globales;
 using System;

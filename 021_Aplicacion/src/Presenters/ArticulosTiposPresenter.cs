@@ -5,7 +5,7 @@ using System.Windows;
 using Globales;
 using System.Collections.ObjectModel;
 using BelteFen;
-using Aplicacion.AgrocoopService;
+using Aplicacion.SolrelorService;
 
 namespace Aplicacion.Presenters
 {

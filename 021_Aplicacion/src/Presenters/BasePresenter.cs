@@ -13,4 +13,11 @@ namespace Aplicacion.Presenters
         /// <summary>La vista del presenter.</summary>
         protected T View { get; private set; }
     }
+
+    /// <summary>
+    /// Base de los presenters que no sirven a ninguna vista: sólo dan los datos de su modelo.
+    /// </summary>
+    public abstract class BasePresenter
+    {
+    }
 }

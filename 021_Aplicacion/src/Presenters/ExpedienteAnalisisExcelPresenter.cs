@@ -1,7 +1,6 @@
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
-using Seagull.BarTender.Print;
 using System;
 using System.Windows;
 

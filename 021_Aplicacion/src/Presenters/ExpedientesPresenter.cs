@@ -1,4 +1,3 @@
-using Solrelor.UWP.Views;
 using BelteFen;
 using CalreNix;
 using Aplicacion.SolrelorService;
@@ -6,7 +5,6 @@ using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
-using Seagull.BarTender.Print;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,11 +1,7 @@
-using Solrelor.UWP.Views;
 using CalreNix;
-using NordeLin;
-using NordeLin.Configuracion;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
-using Seagull.BarTender.Print;
 using System.Collections.ObjectModel;
 using System.Windows;
 

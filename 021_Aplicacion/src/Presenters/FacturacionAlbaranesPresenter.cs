@@ -3,7 +3,6 @@ using CalreNix;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
-using Seagull.BarTender.Print;
 using System;
 using System.Collections.Generic;
 using System.Data;

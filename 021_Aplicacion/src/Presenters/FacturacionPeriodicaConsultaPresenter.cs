@@ -1,11 +1,9 @@
-using Solrelor.UWP.Views;
 using BelteFen;
 using CalreNix;
 using Aplicacion.SolrelorService;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
-using Seagull.BarTender.Print;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;

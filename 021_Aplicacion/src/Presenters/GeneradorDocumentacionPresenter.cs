@@ -3,8 +3,6 @@ using Globales;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using System.Windows;
-using Solrelor.UWP.Views;
-using Seagull.BarTender.Print;
 
 namespace Aplicacion.Presenters
 {

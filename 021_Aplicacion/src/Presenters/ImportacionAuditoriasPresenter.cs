@@ -1,6 +1,5 @@
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
-using Seagull.BarTender.Print;
 using System;
 using System.Collections.Generic;
 

@@ -10,11 +10,11 @@ namespace Aplicacion.Presenters
     /// Presenter for printing purchase invoices. Every method hands its arguments unchanged to
     /// ImpresionFacCompraModel and returns the DataSet it builds.
     /// </summary>
-    class ImpresionFacCompraPresenter : BasePresenter<Aplicacion.Interfaces.IFormControl>
+    class ImpresionFacCompraPresenter : BasePresenter<IFormControl>
     {
         private ImpresionFacCompraModel _model;
 
-        public ImpresionFacCompraPresenter(Aplicacion.Interfaces.IFormControl view)
+        public ImpresionFacCompraPresenter(IFormControl view)
             : base(view)
         {
             _model = new ImpresionFacCompraModel();

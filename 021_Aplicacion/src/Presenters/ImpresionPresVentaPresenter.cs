@@ -9,11 +9,11 @@ namespace Aplicacion.Presenters
     /// Presenter for printing sales quotes. It only forwards calls to ImpresionPresVentaModel and
     /// returns the resulting DataSets.
     /// </summary>
-    class ImpresionPresVentaPresenter : BasePresenter<Aplicacion.Interfaces.IFormControl>
+    class ImpresionPresVentaPresenter : BasePresenter<IFormControl>
     {
         private ImpresionPresVentaModel _model;
 
-        public ImpresionPresVentaPresenter(Aplicacion.Interfaces.IFormControl view)
+        public ImpresionPresVentaPresenter(IFormControl view)
             : base(view)
         {
             _model = new ImpresionPresVentaModel();

@@ -1,6 +1,6 @@
 using BelteFen;
 using CalreNix;
-using Aplicacion.AgrocoopService;
+using Aplicacion.SolrelorService;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Data;
 
 using Aplicacion.Interfaces;
-using Aplicacion.BaseClasses;
 using Aplicacion.Model;
 
 using Globales;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 
 using Aplicacion.Interfaces;
-using Aplicacion.BaseClasses;
 using Aplicacion.Model;
 
 using CalreNix;
@@ -39,7 +38,7 @@ namespace Aplicacion.Presenters
         /// Raised when an async page load finishes. It passes the model's page index to the view's
         /// paging control.
         /// </summary>
-        void _model_GetWPagCompleted(object sender, AgrocoopService.GetWPagCompletedEventArgs e)
+        void _model_GetWPagCompleted(object sender, SolrelorService.GetWPagCompletedEventArgs e)
         {
             View.SetBBValue(_model._nPag);
         }
