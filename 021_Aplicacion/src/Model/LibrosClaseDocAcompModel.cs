@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Aplicacion.Extensions;
 using Globales;
-using Aplicacion.Model.Models;
-using Aplicacion.Model.utiles;
 
 using CalreNix;
 using System.Collections.ObjectModel;
@@ -104,7 +102,7 @@ namespace Aplicacion.Model
                     var objret = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
                     if (objret.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.info);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // The codes are compared as strings with ordinal, case-sensitive equality.
                         // First throws when nothing matches, and the catch turns that into a
                         // message.
@@ -113,7 +111,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.error);
+                        LiteralManager.LiteralList.Add(objret.Mensaje, TypeLiteralEnum.Error);
                     }
                 }
                 else

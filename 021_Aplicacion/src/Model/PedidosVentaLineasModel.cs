@@ -8,7 +8,7 @@ using System.Windows;
 
 namespace Aplicacion.Model
 {
-    internal class PedidosVentaLineasModel : BaseModel<Ped_venta, DTO_PedidosVentaLinea>
+    internal class PedidosVentaLineasModel : BaseModel<Ped_venta, PedidosVentaLinea>
     {
         #region Propertys
 
@@ -18,17 +18,17 @@ namespace Aplicacion.Model
             get { return _Entitat; }
         }
 
-        public override ObservableCollection<DTO_PedidosVentaLinea> ColDatos
+        public override ObservableCollection<PedidosVentaLinea> ColDatos
         {
             get { return _colDatos; }
         }
-        private ObservableCollection<DTO_PedidosVentaLinea> _colDatos = new ObservableCollection<DTO_PedidosVentaLinea>();
+        private ObservableCollection<PedidosVentaLinea> _colDatos = new ObservableCollection<PedidosVentaLinea>();
 
         public override TipoObjeto Tipo
         {
             get
             {
-                return TipoObjeto.PedidosVentaLineas;
+                return TipoObjeto.PedidosVentaLinea;
             }
         }
 
