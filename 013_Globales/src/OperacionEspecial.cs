@@ -599,6 +599,9 @@ namespace Globales
     V_Excel_Produccion = 1327,
     V_Op_pendientes = 1328,
     YlLineasPedVentaGetPorNumeroYNumLinea = 1329,
+    // Las operaciones que piden los modelos de la Q a la Z (Model/), en el bloque 1500-1599.
+    DupTarifasClienteByProveedor = 1500,
+    Generar_codigos_reparto_alralia = 1501,
     }
 
 }
