@@ -14,14 +14,8 @@ namespace Aplicacion
     {
         #region Listas maestras de los modelos
 
-        public static readonly ColeccionCache<EmpresasDto> colEmpresas =
-            new ColeccionCache<EmpresasDto>(() => Uow.Empresas.GetAll());
-
         public static readonly ColeccionCache<CentrosDto> colCentros =
             new ColeccionCache<CentrosDto>(() => Uow.Centros.GetAll());
-
-        public static readonly ColeccionCache<DivisasDto> colDivisas =
-            new ColeccionCache<DivisasDto>(() => Uow.Divisas.GetAll());
 
         public static readonly ColeccionCache<Series_opDto> colSeriesOp =
             new ColeccionCache<Series_opDto>(() => Uow.SeriesOp.GetAll());

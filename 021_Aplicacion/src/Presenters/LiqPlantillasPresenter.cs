@@ -20,7 +20,7 @@ namespace Aplicacion.Presenters
 
         private LiqPlantillasModel _model;
 
-        public ObservableCollection<ColCombo> colArticulos
+        public ObservableCollection<ArticulosNombreDto> colArticulos
         {
             get { return _model.colArticulos; }
         }

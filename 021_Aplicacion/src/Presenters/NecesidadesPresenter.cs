@@ -3,6 +3,7 @@ using Aplicacion.Model;
 using Globales;
 using System;
 using CalreNix;
+using BelteFen;
 
 namespace Aplicacion.Presenters
 {

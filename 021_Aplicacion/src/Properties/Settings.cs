@@ -44,5 +44,41 @@ namespace Aplicacion.Properties
         {
             get { return (DateTime)this[nameof(Fecha_bbdd_version)]; }
         }
+
+        /// <summary>Color del fondo de las cabeceras en la exportación a Excel (#AARRGGBB).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("#FFB2A1C7")]
+        public string ColorCabecerasExcel
+        {
+            get { return (string)this[nameof(ColorCabecerasExcel)]; }
+            set { this[nameof(ColorCabecerasExcel)] = value; }
+        }
+
+        /// <summary>Color del texto de las cabeceras en la exportación a Excel (#AARRGGBB).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("#FF000000")]
+        public string ColorFuenteCabecerasExcel
+        {
+            get { return (string)this[nameof(ColorFuenteCabecerasExcel)]; }
+            set { this[nameof(ColorFuenteCabecerasExcel)] = value; }
+        }
+
+        /// <summary>Color del fondo de las celdas en la exportación a Excel (#AARRGGBB).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("#FFF0F8FF")]
+        public string ColorCeldasExcel
+        {
+            get { return (string)this[nameof(ColorCeldasExcel)]; }
+            set { this[nameof(ColorCeldasExcel)] = value; }
+        }
+
+        /// <summary>Color del texto de las celdas en la exportación a Excel (#AARRGGBB).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("#FF000000")]
+        public string ColorFuenteCeldasExcel
+        {
+            get { return (string)this[nameof(ColorFuenteCeldasExcel)]; }
+            set { this[nameof(ColorFuenteCeldasExcel)] = value; }
+        }
     }
 }
