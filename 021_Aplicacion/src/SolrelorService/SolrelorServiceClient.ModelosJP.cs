@@ -132,6 +132,14 @@ namespace Aplicacion.SolrelorService {
             return null;
         }
 
+        public CalreNix.Persona Persona_GetById_AutoClose(string Codigo)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.Persona, new Globales.ObjGlobal(new CalreNix.Persona { Codigo = Codigo }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Persona>(); }
+            return null;
+        }
+
         public bool Pais_ExisteById_AutoClose(short Id_isonum)
         {
             bool existe = ExisteByIdGlobal(Globales.TipoObjeto.Pais, new Globales.ObjGlobal(new CalreNix.Pais { Id_isonum = Id_isonum }));
