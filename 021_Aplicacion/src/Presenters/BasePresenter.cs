@@ -10,6 +10,11 @@ namespace Aplicacion.Presenters
             View = view;
         }
 
+        /// <summary>Presenter sin vista: sólo da los datos de su modelo.</summary>
+        protected BasePresenter()
+        {
+        }
+
         /// <summary>La vista del presenter.</summary>
         protected T View { get; private set; }
     }
