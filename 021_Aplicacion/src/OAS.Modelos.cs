@@ -14,17 +14,11 @@ namespace Aplicacion
     {
         #region Listas maestras de los modelos
 
-        public static readonly ColeccionCache<CentrosDto> colCentros =
-            new ColeccionCache<CentrosDto>(() => Uow.Centros.GetAll());
-
         public static readonly ColeccionCache<Series_opDto> colSeriesOp =
             new ColeccionCache<Series_opDto>(() => Uow.SeriesOp.GetAll());
 
         public static readonly ColeccionCache<Series_copagesDto> colSeriesCopages =
             new ColeccionCache<Series_copagesDto>(() => Uow.SeriesCopages.GetAll());
-
-        public static readonly ColeccionCache<Articulos_gruposDto> ColArticulosGrupos =
-            new ColeccionCache<Articulos_gruposDto>(() => Uow.ArticulosGrupos.GetAll());
 
         public static readonly ColeccionCache<MaquinasDto> colMaquinas =
             new ColeccionCache<MaquinasDto>(() => Uow.Maquinas.GetAll());
@@ -38,9 +32,6 @@ namespace Aplicacion
         public static readonly ColeccionCache<Expediente_tareas_generalesDto> colExpedienteTareasGenerales =
             new ColeccionCache<Expediente_tareas_generalesDto>(() => Uow.ExpedienteTareasGenerales.GetAll());
 
-        public static readonly ColeccionCache<ActividadesDto> ColActividades =
-            new ColeccionCache<ActividadesDto>(() => Uow.Actividades.GetAll());
-
         public static readonly ColeccionCache<Denom_origenDto> colDenomOrigen =
             new ColeccionCache<Denom_origenDto>(() => Uow.DenomOrigen.GetAll());
 
@@ -53,13 +44,13 @@ namespace Aplicacion
         public static readonly ColeccionCache<Ivas_personas_articulosDto> colIvasPersonasArticulos =
             new ColeccionCache<Ivas_personas_articulosDto>(() => Uow.IvasPersonasArticulos.GetAll());
 
-        public static readonly ColeccionCache<Asientos_codigos_repartoDto> colCodigosReparto =
-            new ColeccionCache<Asientos_codigos_repartoDto>(() => Uow.AsientosCodigosReparto.GetAll());
-
-        public static readonly ColeccionCache<Asientos_tipo_repartoDto> colTiposReparto =
-            new ColeccionCache<Asientos_tipo_repartoDto>(() => Uow.AsientosTipoReparto.GetAll());
-
         #endregion
+
+        /// <summary>
+        /// La autorización de Facebook de la sesión; PublishFacebookModel la borra cuando Facebook la
+        /// rechaza, para que se vuelva a pedir.
+        /// </summary>
+        public static object facebookOAuthResult;
 
         /// <summary>
         /// Vuelve a leer la lista maestra del tipo dado tras guardar o borrar uno de sus registros

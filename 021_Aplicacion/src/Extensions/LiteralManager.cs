@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using BelteFen;
 using Globales;
 
 namespace Aplicacion.Extensions
@@ -10,10 +13,32 @@ namespace Aplicacion.Extensions
     {
         public static LiteralList LiteralList { get; } = new LiteralList();
 
-        /// <summary>Cierto si la lista tiene algún error (también los que dejaron otros antes).</summary>
+        /// <summary>Cierto si hay algún error pendiente de mostrar.</summary>
         public static bool HasErrors()
         {
             return LiteralList.HasErrors();
+        }
+
+        public static bool HasWarnings()
+        {
+            return LiteralList.HasWarnings();
+        }
+
+        public static bool HasInformation()
+        {
+            return LiteralList.Any(x => x.Type == TypeLiteralEnum.Information);
+        }
+
+        /// <summary>Cierto si hay alguna pregunta (sí/no) pendiente de contestar.</summary>
+        public static bool HasYesNoQuestions()
+        {
+            return LiteralList.Any(x => x.Type == TypeLiteralEnum.YesNo);
+        }
+
+        /// <summary>Los mensajes de información pendientes, sin quitarlos de la lista.</summary>
+        public static List<Literal> GetInformationList()
+        {
+            return LiteralList.Where(x => x.Type == TypeLiteralEnum.Information).ToList();
         }
     }
 }

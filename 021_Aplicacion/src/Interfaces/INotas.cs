@@ -1,9 +1,9 @@
 namespace Aplicacion.Interfaces
 {
     /// <summary>
-    /// La vista de las notas (frmNotas, con NotasPresenter).
+    /// La ventana de notas de un formulario (frmNotas), vista de NotasPresenter.
     /// </summary>
-    public interface INotas
+    public interface INotas : IBase
     {
     }
 }
