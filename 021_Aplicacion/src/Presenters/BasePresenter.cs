@@ -10,7 +10,19 @@ namespace Aplicacion.Presenters
             View = view;
         }
 
+        /// <summary>Presenter sin vista: sólo da los datos de su modelo.</summary>
+        protected BasePresenter()
+        {
+        }
+
         /// <summary>La vista del presenter.</summary>
         protected T View { get; private set; }
+    }
+
+    /// <summary>
+    /// Base de los presenters que no sirven a ninguna vista: sólo dan los datos de su modelo.
+    /// </summary>
+    public abstract class BasePresenter
+    {
     }
 }

@@ -1,6 +1,6 @@
 using BelteFen;
 using CalreNix;
-using Aplicacion.AgrocoopService;
+using Aplicacion.SolrelorService;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
@@ -20,7 +20,7 @@ namespace Aplicacion.Presenters
 
         private LiqPlantillasModel _model;
 
-        public ObservableCollection<ColCombo> colArticulos
+        public ObservableCollection<ArticulosNombreDto> colArticulos
         {
             get { return _model.colArticulos; }
         }
