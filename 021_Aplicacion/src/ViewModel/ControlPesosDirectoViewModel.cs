@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using Aplicacion;
 using Aplicacion.Extensions;
 using Aplicacion.Helpers;

@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -10,7 +11,6 @@ using Aplicacion.FiltroBase;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using CalreNix;
-using Aplicacion.View;
 using BelteFen;
 using Aplicacion.ViewModel;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
 using BelteFen;

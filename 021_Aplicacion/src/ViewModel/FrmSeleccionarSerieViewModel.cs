@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using BelteFen;
 using Globales;
 using Globales.ViewModel;

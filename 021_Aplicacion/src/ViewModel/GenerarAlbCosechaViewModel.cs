@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -9,8 +10,6 @@ using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
-using Aplicacion.Reports;
-using Aplicacion.View.Controles;
 using Aplicacion.ViewModel;
 using Globales;
 

@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using Solrelor.Seres.Generadores;
 using Solrelor.Seres.LogicClass;
 using Aplicacion;
@@ -6,7 +7,6 @@ using BelteFen;
 using Globales;
 using Globales.Helpers;
 using Globales.ViewModel;
-using Aplicacion.ViewModel.Common;
 using System;
 using System.Collections.Generic;
 using System.IO;

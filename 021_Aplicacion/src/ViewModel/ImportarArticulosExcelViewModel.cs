@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using Globales;
 using Globales.ViewModel;
 using System.Windows.Input;

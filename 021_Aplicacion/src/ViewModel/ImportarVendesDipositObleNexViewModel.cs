@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using BelteFen;
 using CalreNix;
 using MilaRo.DataModel.Repository;
@@ -11,7 +12,6 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using static Globales.Enums;
 using static Globales.Funciones;
 
 namespace Aplicacion.ViewModel
