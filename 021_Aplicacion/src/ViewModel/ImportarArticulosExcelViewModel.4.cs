@@ -14,7 +14,6 @@ using ClosedXML.Excel;
 using Globales.ViewModel;
 using CalreNix;
 using MilaRo.RepositoryV2;
-using AutoMapper;
 using System.IO;
 using System.Windows.Threading;
 #endregion

@@ -5,7 +5,6 @@ using MilaRo.RepositoryV2;
 
 using Aplicacion.Extensions;
 
-using AutoMapper;
 
 using Globales;
 

@@ -11,7 +11,6 @@ using CalreNix;
 using Globales;
 using System.Security.AccessControl;
 using Aplicacion.Model;
-using static Aplicacion.Model.FacturacionAlbaranes;
 using System.ServiceModel.Channels;
 
 
