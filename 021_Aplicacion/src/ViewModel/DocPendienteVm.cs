@@ -84,13 +84,13 @@ namespace Aplicacion.ViewModel
         {
             switch (tipo)
             {
-                case TipoDoc.PresupuestoVenta: return "Presupuesto venta";
-                case TipoDoc.ContratoVenta: return "Contrato venta";
-                case TipoDoc.PedidoVenta: return "Pedido venta";
-                case TipoDoc.AlbaranVenta: return "Albarán venta";
-                case TipoDoc.ContratoCompra: return "Contrato compra";
-                case TipoDoc.PedidoCompra: return "Pedido compra";
-                case TipoDoc.AlbaranCompra: return "Albarán compra";
+                case TipoDoc.Presupuestos_venta: return "Presupuesto venta";
+                case TipoDoc.ContratosVenta: return "Contrato venta";
+                case TipoDoc.Pedidos_venta: return "Pedido venta";
+                case TipoDoc.Albaranes_venta: return "Albarán venta";
+                case TipoDoc.ContratosCompra: return "Contrato compra";
+                case TipoDoc.Pedidos_compra: return "Pedido compra";
+                case TipoDoc.Albaranes_compra: return "Albarán compra";
                 // Types without a description fall back to the enum name.
                 default: return tipo.ToString();
             }
