@@ -1,4 +1,3 @@
-using SolrelorNetCoreDataDTOs.Paginacion;
 
 namespace Aplicacion.Importadores.Evnoria
 {
