@@ -88,6 +88,12 @@ namespace Infragistics.Controls.Schedules
         public string Location { get => _location; set => Poner(ref _location, value, nameof(Location)); }
     }
 
+    /// <summary>Tarea de un calendario.</summary>
+    public class Task : ActivityBase
+    {
+        public override ActivityType ActivityType => ActivityType.Task;
+    }
+
     public class CalendarGroup : PropertyChangeNotifier
     {
         public ObservableCollection<ResourceCalendar> Calendars { get; } = new ObservableCollection<ResourceCalendar>();
