@@ -7,6 +7,7 @@ using BelteFen;
 using Globales;
 using Globales.Helpers;
 using Globales.ViewModel;
+using Aplicacion.ViewModel.Common;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -498,7 +499,7 @@ namespace Aplicacion.ViewModel
                 try
                 {
                     //Obtener el documento en dto
-                    ApiResp resp = OAS.Uow.Docs.GetDoc(BelteFen.TipoDoc.Factura, dtoDoc.Serie, dtoDoc.Numero.ToLong());
+                    ApiResp resp = OAS.Uow.Docs.GetDoc(BelteFen.TipoDoc.Facturas_venta, dtoDoc.Serie, dtoDoc.Numero.ToLong());
                     // A failed REST call or an empty JSON body skips the invoice. The API's own
                     // messages are used as the reason when there are any.
                     if (resp.Error || string.IsNullOrEmpty(resp.JsonObject))
