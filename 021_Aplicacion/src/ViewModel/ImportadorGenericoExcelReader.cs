@@ -64,19 +64,14 @@ namespace Aplicacion.ViewModel
             return lectura;
         }
 
-        private static object Valor(XLCellValue valor)
+        private static object Valor(object valor)
         {
-            if (valor.IsBlank) return null;
-            if (valor.IsNumber) return valor.GetNumber();
-            if (valor.IsBoolean) return valor.GetBoolean();
-            if (valor.IsDateTime) return valor.GetDateTime();
-            if (valor.IsTimeSpan) return valor.GetTimeSpan();
-            if (valor.IsText)
+            // Las celdas vacías llegan como texto vacío: en el registro van como null.
+            if (valor is string texto && string.IsNullOrWhiteSpace(texto))
             {
-                string texto = valor.GetText();
-                return string.IsNullOrWhiteSpace(texto) ? null : texto;
+                return null;
             }
-            return valor.ToString();
+            return valor;
         }
     }
 }
