@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using Solrelor.Seres.Generadores;
 using Solrelor.Seres.LogicClass;
 using Aplicacion;
@@ -498,7 +499,7 @@ namespace Aplicacion.ViewModel
                 try
                 {
                     //Obtener el documento en dto
-                    ApiResp resp = OAS.Uow.Docs.GetDoc(BelteFen.TipoDoc.Factura, dtoDoc.Serie, dtoDoc.Numero.ToLong());
+                    ApiResp resp = OAS.Uow.Docs.GetDoc(BelteFen.TipoDoc.Facturas_venta, dtoDoc.Serie, dtoDoc.Numero.ToLong());
                     // A failed REST call or an empty JSON body skips the invoice. The API's own
                     // messages are used as the reason when there are any.
                     if (resp.Error || string.IsNullOrEmpty(resp.JsonObject))

@@ -1,10 +1,10 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using BelteFen;
 using CalreNix;
 using MilaRo.RepositoryV2;
 
 using Aplicacion.Extensions;
 
-using AutoMapper;
 
 using Globales;
 
