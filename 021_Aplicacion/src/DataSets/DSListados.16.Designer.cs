@@ -14,8 +14,6 @@ namespace Aplicacion.DataSets {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ParametrosDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
