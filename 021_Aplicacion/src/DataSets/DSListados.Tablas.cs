@@ -1,4 +1,4 @@
-// Partes del DataSet tipado DSListados que ninguna de sus piezas (DSListados.10.Designer.cs, DSListados.11.Designer.cs, DSListados.12.Designer.cs, DSListados.13.Designer.cs, DSListados.14.Designer.cs, DSListados.15.Designer.cs, DSListados.16.Designer.cs, DSListados.17.Designer.cs, DSListados.18.Designer.cs, DSListados.19.Designer.cs, DSListados.2.Designer.cs, DSListados.2.cs, DSListados.20.Designer.cs, DSListados.21.Designer.cs, DSListados.22.Designer.cs, DSListados.23.Designer.cs, DSListados.3.Designer.cs, DSListados.3.cs, DSListados.4.Designer.cs, DSListados.5.Designer.cs, DSListados.6.Designer.cs, DSListados.7.Designer.cs, DSListados.8.Designer.cs, DSListados.9.Designer.cs, DSListados.cs, DsListados.Designer.cs) contiene y que
+// Partes del DataSet tipado DSListados que ninguna de sus piezas (DSListados*.cs y DsListados.Designer.cs) contiene y que
 // esas piezas usan: tablas, filas, eventos de fila y miembros del conjunto, escritos como los escribe
 // el generador de DataSets tipados, con las columnas que las piezas declaran en InitClass (o, si una
 // pieza solo nombra la columna, con el tipo que esa columna tiene en las otras tablas y entidades).
@@ -122,11 +122,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1033,11 +1033,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1080,11 +1080,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1127,11 +1127,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1174,11 +1174,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1221,11 +1221,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1268,11 +1268,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1315,11 +1315,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1362,11 +1362,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1813,11 +1813,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1860,11 +1860,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1907,11 +1907,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1954,11 +1954,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -2001,11 +2001,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -2048,11 +2048,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -2095,11 +2095,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -2345,11 +2345,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -2392,11 +2392,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -3137,11 +3137,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -3714,11 +3714,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -3761,11 +3761,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -3808,11 +3808,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -3855,11 +3855,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -3902,11 +3902,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -3949,11 +3949,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -3996,11 +3996,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4043,11 +4043,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4090,11 +4090,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4137,11 +4137,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4184,11 +4184,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4231,11 +4231,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4278,11 +4278,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4325,11 +4325,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4548,11 +4548,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4595,11 +4595,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4642,11 +4642,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4689,11 +4689,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4736,11 +4736,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4783,11 +4783,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4830,11 +4830,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4877,11 +4877,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -5147,11 +5147,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -5194,11 +5194,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -5959,11 +5959,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6006,11 +6006,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6053,11 +6053,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6100,11 +6100,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6147,11 +6147,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6194,11 +6194,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6241,11 +6241,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6288,11 +6288,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6335,11 +6335,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6382,11 +6382,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6429,11 +6429,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6476,11 +6476,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6523,11 +6523,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -6570,11 +6570,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7259,11 +7259,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7306,11 +7306,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7353,11 +7353,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7400,11 +7400,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7447,11 +7447,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7494,11 +7494,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7541,11 +7541,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7588,11 +7588,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7635,11 +7635,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7682,11 +7682,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7729,11 +7729,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7776,11 +7776,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -7823,11 +7823,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8453,11 +8453,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8500,11 +8500,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8547,11 +8547,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8594,11 +8594,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8641,11 +8641,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8688,11 +8688,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8735,11 +8735,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8782,11 +8782,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8829,11 +8829,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8876,11 +8876,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8923,11 +8923,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -8970,11 +8970,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9017,11 +9017,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9064,11 +9064,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9111,11 +9111,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9158,11 +9158,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9205,11 +9205,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9252,11 +9252,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9299,11 +9299,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9346,11 +9346,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9393,11 +9393,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9440,11 +9440,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9487,11 +9487,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9534,11 +9534,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9581,11 +9581,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9628,11 +9628,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9675,11 +9675,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9722,11 +9722,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9769,11 +9769,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9816,11 +9816,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9863,11 +9863,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9910,11 +9910,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -9957,11 +9957,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10004,11 +10004,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10051,11 +10051,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10098,11 +10098,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10145,11 +10145,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10192,11 +10192,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10239,11 +10239,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10286,11 +10286,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10333,11 +10333,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10380,11 +10380,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10427,11 +10427,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10474,11 +10474,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10521,11 +10521,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10568,11 +10568,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10615,11 +10615,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10662,11 +10662,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10709,11 +10709,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10756,11 +10756,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10803,11 +10803,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10850,11 +10850,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10897,11 +10897,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10944,11 +10944,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -10991,11 +10991,11 @@ namespace Aplicacion.DataSets {
             }
             
             internal void InitVars() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             private void InitClass() {
-
+                // Ninguna pieza declara las columnas de esta tabla: llegan con los datos.
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
