@@ -1,7 +1,7 @@
 // Partes del DataSet tipado DSAlbCosecha que ninguna de sus piezas (dsAlbCosecha.Designer.cs) contiene y que
 // esas piezas usan: tablas, filas, eventos de fila y miembros del conjunto, escritos como los escribe
 // el generador de DataSets tipados, con las columnas que las piezas declaran en InitClass (o, si una
-// pieza solo nombra la columna, con el tipo que esa columna tiene en las otras tablas y entidades).
+// pieza solo nombra la columna, con el tipo que tiene en la entidad de la misma tabla o en las otras tablas).
 // Una tabla que ninguna pieza describe se crea sin columnas: las toma de los datos que la llenan
 // (Fill, Load o Merge añaden las columnas que faltan).
 #pragma warning disable 1591
@@ -515,9 +515,9 @@ namespace Aplicacion.DataSets {
             private void InitClass() {
                 this.columnSerie = new global::System.Data.DataColumn("Serie", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSerie);
-                this.columnNumero = new global::System.Data.DataColumn("Numero", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnNumero = new global::System.Data.DataColumn("Numero", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNumero);
-                this.columnLinea = new global::System.Data.DataColumn("Linea", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnLinea = new global::System.Data.DataColumn("Linea", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLinea);
                 this.columnPersona = new global::System.Data.DataColumn("Persona", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPersona);

@@ -1,7 +1,7 @@
 // Partes del DataSet tipado DSDiarioFacturacion que ninguna de sus piezas (DSDiarioFacturacion.Designer.cs) contiene y que
 // esas piezas usan: tablas, filas, eventos de fila y miembros del conjunto, escritos como los escribe
 // el generador de DataSets tipados, con las columnas que las piezas declaran en InitClass (o, si una
-// pieza solo nombra la columna, con el tipo que esa columna tiene en las otras tablas y entidades).
+// pieza solo nombra la columna, con el tipo que tiene en la entidad de la misma tabla o en las otras tablas).
 // Una tabla que ninguna pieza describe se crea sin columnas: las toma de los datos que la llenan
 // (Fill, Load o Merge añaden las columnas que faltan).
 #pragma warning disable 1591
@@ -543,33 +543,33 @@ namespace Aplicacion.DataSets {
             }
             
             private void InitClass() {
-                this.columnId = new global::System.Data.DataColumn("Id", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnId = new global::System.Data.DataColumn("Id", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnId);
                 this.columnSerie = new global::System.Data.DataColumn("Serie", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSerie);
-                this.columnNumero = new global::System.Data.DataColumn("Numero", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnNumero = new global::System.Data.DataColumn("Numero", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNumero);
                 this.columnCodigo_iva = new global::System.Data.DataColumn("Codigo_iva", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCodigo_iva);
-                this.columnImporte_bruto = new global::System.Data.DataColumn("Importe_bruto", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnImporte_bruto = new global::System.Data.DataColumn("Importe_bruto", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnImporte_bruto);
-                this.columnImp_dto_pp = new global::System.Data.DataColumn("Imp_dto_pp", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnImp_dto_pp = new global::System.Data.DataColumn("Imp_dto_pp", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnImp_dto_pp);
-                this.columnImp_dto_esp = new global::System.Data.DataColumn("Imp_dto_esp", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnImp_dto_esp = new global::System.Data.DataColumn("Imp_dto_esp", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnImp_dto_esp);
-                this.columnImporte_base = new global::System.Data.DataColumn("Importe_base", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnImporte_base = new global::System.Data.DataColumn("Importe_base", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnImporte_base);
-                this.columnValor_iva = new global::System.Data.DataColumn("Valor_iva", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnValor_iva = new global::System.Data.DataColumn("Valor_iva", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnValor_iva);
-                this.columnImporte_iva = new global::System.Data.DataColumn("Importe_iva", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnImporte_iva = new global::System.Data.DataColumn("Importe_iva", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnImporte_iva);
-                this.columnValor_recargo = new global::System.Data.DataColumn("Valor_recargo", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnValor_recargo = new global::System.Data.DataColumn("Valor_recargo", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnValor_recargo);
-                this.columnImporte_recargo = new global::System.Data.DataColumn("Importe_recargo", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnImporte_recargo = new global::System.Data.DataColumn("Importe_recargo", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnImporte_recargo);
-                this.columnValor_irpf = new global::System.Data.DataColumn("Valor_irpf", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnValor_irpf = new global::System.Data.DataColumn("Valor_irpf", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnValor_irpf);
-                this.columnImporte_irpf = new global::System.Data.DataColumn("Importe_irpf", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnImporte_irpf = new global::System.Data.DataColumn("Importe_irpf", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnImporte_irpf);
                 this.columnImporte_total = new global::System.Data.DataColumn("Importe_total", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnImporte_total);

@@ -1,7 +1,7 @@
 // Partes del DataSet tipado DSListados que ninguna de sus piezas (DSListados*.cs y DsListados.Designer.cs) contiene y que
 // esas piezas usan: tablas, filas, eventos de fila y miembros del conjunto, escritos como los escribe
 // el generador de DataSets tipados, con las columnas que las piezas declaran en InitClass (o, si una
-// pieza solo nombra la columna, con el tipo que esa columna tiene en las otras tablas y entidades).
+// pieza solo nombra la columna, con el tipo que tiene en la entidad de la misma tabla o en las otras tablas).
 // Una tabla que ninguna pieza describe se crea sin columnas: las toma de los datos que la llenan
 // (Fill, Load o Merge añaden las columnas que faltan).
 #pragma warning disable 1591
@@ -1658,7 +1658,7 @@ namespace Aplicacion.DataSets {
             }
             
             private void InitClass() {
-                this.columnId = new global::System.Data.DataColumn("Id", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnId = new global::System.Data.DataColumn("Id", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnId);
                 this.columnSSCC = new global::System.Data.DataColumn("SSCC", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSSCC);
@@ -1670,9 +1670,9 @@ namespace Aplicacion.DataSets {
                 base.Columns.Add(this.columnCodigo_ean);
                 this.columnLote = new global::System.Data.DataColumn("Lote", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLote);
-                this.columnFecha_fab = new global::System.Data.DataColumn("Fecha_fab", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnFecha_fab = new global::System.Data.DataColumn("Fecha_fab", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFecha_fab);
-                this.columnFecha_cad = new global::System.Data.DataColumn("Fecha_cad", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnFecha_cad = new global::System.Data.DataColumn("Fecha_cad", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFecha_cad);
                 this.columnSerieTipoDoc = new global::System.Data.DataColumn("SerieTipoDoc", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSerieTipoDoc);
@@ -1680,13 +1680,13 @@ namespace Aplicacion.DataSets {
                 base.Columns.Add(this.columnSerie_doc);
                 this.columnNumero_doc = new global::System.Data.DataColumn("Numero_doc", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNumero_doc);
-                this.columnCantidad_doc = new global::System.Data.DataColumn("Cantidad_doc", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnCantidad_doc = new global::System.Data.DataColumn("Cantidad_doc", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCantidad_doc);
                 this.columnUnidades_medida = new global::System.Data.DataColumn("Unidades_medida", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUnidades_medida);
-                this.columnCajas_palet = new global::System.Data.DataColumn("Cajas_palet", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnCajas_palet = new global::System.Data.DataColumn("Cajas_palet", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCajas_palet);
-                this.columnCantidad_caja = new global::System.Data.DataColumn("Cantidad_caja", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCantidad_caja = new global::System.Data.DataColumn("Cantidad_caja", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCantidad_caja);
                 this.columncodigo1 = new global::System.Data.DataColumn("codigo1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncodigo1);
@@ -1734,13 +1734,13 @@ namespace Aplicacion.DataSets {
                 base.Columns.Add(this.columnCodigo_articulo_cliente);
                 this.columnNombre_articulo_cliente = new global::System.Data.DataColumn("Nombre_articulo_cliente", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNombre_articulo_cliente);
-                this.columnHora_fab = new global::System.Data.DataColumn("Hora_fab", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnHora_fab = new global::System.Data.DataColumn("Hora_fab", typeof(global::System.TimeSpan), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHora_fab);
-                this.columnSin_logo = new global::System.Data.DataColumn("Sin_logo", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSin_logo = new global::System.Data.DataColumn("Sin_logo", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSin_logo);
                 this.columnDesc_articulo2 = new global::System.Data.DataColumn("Desc_articulo2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDesc_articulo2);
-                this.columnPeso_teorico = new global::System.Data.DataColumn("Peso_teorico", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnPeso_teorico = new global::System.Data.DataColumn("Peso_teorico", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPeso_teorico);
                 this.columnReferencia_cliente = new global::System.Data.DataColumn("Referencia_cliente", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnReferencia_cliente);
@@ -1748,9 +1748,9 @@ namespace Aplicacion.DataSets {
                 base.Columns.Add(this.columnDia_juliano);
                 this.columnFk_empresa = new global::System.Data.DataColumn("Fk_empresa", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFk_empresa);
-                this.columnPeso_bruto = new global::System.Data.DataColumn("Peso_bruto", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnPeso_bruto = new global::System.Data.DataColumn("Peso_bruto", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPeso_bruto);
-                this.columnPeso_neto = new global::System.Data.DataColumn("Peso_neto", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnPeso_neto = new global::System.Data.DataColumn("Peso_neto", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPeso_neto);
                 this.columnDir_pais = new global::System.Data.DataColumn("Dir_pais", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDir_pais);
@@ -3052,7 +3052,7 @@ namespace Aplicacion.DataSets {
                 base.Columns.Add(this.columnCodigoProvEmpresa);
                 this.columnProvinciaEmpresa = new global::System.Data.DataColumn("ProvinciaEmpresa", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnProvinciaEmpresa);
-                this.columnCodigoPaisEmpresa = new global::System.Data.DataColumn("CodigoPaisEmpresa", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCodigoPaisEmpresa = new global::System.Data.DataColumn("CodigoPaisEmpresa", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCodigoPaisEmpresa);
                 this.columnPaisEmpresa = new global::System.Data.DataColumn("PaisEmpresa", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPaisEmpresa);
