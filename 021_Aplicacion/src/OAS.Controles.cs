@@ -1,0 +1,25 @@
+using Aplicacion.Model;
+using BelteFen;
+
+namespace Aplicacion
+{
+    /// <summary>
+    /// Las listas y búsquedas de nombres que usan los controles de descripción (código y nombre).
+    /// </summary>
+    public static partial class OAS
+    {
+        /// <summary>Los mensajes de documento de la empresa, leídos una vez por sesión.</summary>
+        public static readonly ColeccionCache<MensajeDto> colMensajes =
+            new ColeccionCache<MensajeDto>(() => Uow.Mensaje.GetAll());
+
+        /// <summary>El nombre del operario del código dado, o vacío si no existe.</summary>
+        public static string GetNombreOperario(string codigo)
+        {
+            if (string.IsNullOrWhiteSpace(codigo))
+            {
+                return string.Empty;
+            }
+            return Uow.Operarios.Get(codigo)?.Nombre ?? string.Empty;
+        }
+    }
+}
