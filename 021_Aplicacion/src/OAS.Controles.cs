@@ -1,3 +1,4 @@
+using System.Linq;
 using Aplicacion.Model;
 using BelteFen;
 
@@ -20,6 +21,12 @@ namespace Aplicacion
                 return string.Empty;
             }
             return Uow.Operarios.Get(codigo)?.Nombre ?? string.Empty;
+        }
+
+        /// <summary>La descripción de la máquina, o vacío si no existe.</summary>
+        public static string GetNombreMaquina(string codigo)
+        {
+            return colMaquinas.FirstOrDefault(x => x.Codigo == codigo)?.Descripcion ?? string.Empty;
         }
     }
 }

@@ -99,7 +99,7 @@ namespace Aplicacion.Controls
             // The clause starts with AND, so it is appended to a condition that frmConsulta
             // already builds. For example, a FkCentro of 3 gives "AND Fk_centro=3".
             string whereClausula = FkCentro.HasValue ? string.Format("AND Fk_centro={0}", FkCentro) : string.Empty;
-            Globales.frmConsulta consulta = new Globales.frmConsulta();
+            frmConsulta consulta = new frmConsulta();
             var seleccion = consulta.consulta(new string[] { "Codigo", "Descripcion" }, new string[] { "Código", "Descripcion" }, "Maquinas", whereClausula);
             // Only the code is taken from the selection, at index 0. The name shown beside it
             // comes from Maquina_ValueChanged when the text changes.
