@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Aplicacion.Model;
 using BelteFen;
@@ -27,6 +28,19 @@ namespace Aplicacion
         public static string GetNombreMaquina(string codigo)
         {
             return colMaquinas.FirstOrDefault(x => x.Codigo == codigo)?.Descripcion ?? string.Empty;
+        }
+
+        /// <summary>
+        /// Las configuraciones guardadas de rejillas y cubos de la aplicación que ve el usuario:
+        /// las suyas y las globales. Se leen con CargaColGridsPaneles.
+        /// </summary>
+        public static List<GridsPanelesDto> colGridsPaneles { get; private set; } = new List<GridsPanelesDto>();
+
+        /// <summary>Vuelve a leer del servicio las configuraciones de rejillas y cubos del usuario.</summary>
+        public static void CargaColGridsPaneles()
+        {
+            colGridsPaneles = (Uow.GridsPaneles.GetConfiguraciones("Solrelor", Usuari?.Id_usuario)
+                               ?? Enumerable.Empty<GridsPanelesDto>()).ToList();
         }
     }
 }
