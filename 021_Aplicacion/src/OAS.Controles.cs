@@ -14,6 +14,10 @@ namespace Aplicacion
         public static readonly ColeccionCache<MensajeDto> colMensajes =
             new ColeccionCache<MensajeDto>(() => Uow.Mensaje.GetAll());
 
+        /// <summary>Las operaciones de la empresa, leídas una vez por sesión.</summary>
+        public static readonly ColeccionCache<OperacionesDto> colOperaciones =
+            new ColeccionCache<OperacionesDto>(() => Uow.Operaciones.GetAll());
+
         /// <summary>El nombre del operario del código dado, o vacío si no existe.</summary>
         public static string GetNombreOperario(string codigo)
         {

@@ -1,5 +1,4 @@
 using BelteFen;
-using SolrelorNetCoreDataDTOs;
 using Globales;
 using System;
 using System.Linq;
