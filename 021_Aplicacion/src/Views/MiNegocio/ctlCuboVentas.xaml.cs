@@ -54,7 +54,7 @@ namespace Aplicacion.Views.MiNegocio
         public ctlCuboVentas()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.estNuevo);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
 
             ucCubo.NombreFormulario = "ctlCuboVentas";
             ucCubo.NombreControl = "Cubo_Ventas";
