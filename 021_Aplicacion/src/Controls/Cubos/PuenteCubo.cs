@@ -1,3 +1,4 @@
+using MilaRo.DataModel.Repository;
 using Microsoft.Web.WebView2.Core;
 using System;
 using System.Collections.Generic;
