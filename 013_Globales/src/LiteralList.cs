@@ -66,5 +66,10 @@ namespace Globales
         {
             return this.Any(x => x.Type == TypeLiteralEnum.Warning);
         }
+
+        public bool HasYesNoQuestions()
+        {
+            return this.Any(x => x.Type == TypeLiteralEnum.YesNo);
+        }
     }
 }

@@ -1,6 +1,5 @@
 using BelteFen;
 using Globales;
-using Infragistics.Documents.Report;
 using Infragistics.Windows.Editors;
 using System;
 using System.Collections.Generic;
@@ -49,10 +48,10 @@ namespace Aplicacion
             // The NO button and the question text stay hidden unless the list has yes/no
             // questions.
             btnCancelar.Visibility = Visibility.Hidden;
-            txtErrores.Text = getTextLabel(TextErrors, new List<TypeLiteralEnum>() { TypeLiteralEnum.error }, ref numErrors);
-            txtAdvertencias.Text = getTextLabel(TextWarnings, new List<TypeLiteralEnum>() { TypeLiteralEnum.warning }, ref numWarnings);
-            // yesNoLabel entries are counted, and later listed, together with information.
-            txtInfo.Text = getTextLabel(TextInformation, new List<TypeLiteralEnum>() { TypeLiteralEnum.information, TypeLiteralEnum.yesNoLabel }, ref numInfo);
+            txtErrores.Text = getTextLabel(TextErrors, new List<TypeLiteralEnum>() { TypeLiteralEnum.Error }, ref numErrors);
+            txtAdvertencias.Text = getTextLabel(TextWarnings, new List<TypeLiteralEnum>() { TypeLiteralEnum.Warning }, ref numWarnings);
+            // YesNo entries are counted, and later listed, together with information.
+            txtInfo.Text = getTextLabel(TextInformation, new List<TypeLiteralEnum>() { TypeLiteralEnum.Information, TypeLiteralEnum.YesNo }, ref numInfo);
 
             int numButton = 0;
             numButton = (numErrors > 0) ? numButton + 1 : numButton;
@@ -188,15 +187,15 @@ namespace Aplicacion
             List<Literal> context = new List<Literal>();
             if (showErrors)
             {
-                context.AddRange(_literalList.Where(x => x.Type == TypeLiteralEnum.error).ToList());
+                context.AddRange(_literalList.Where(x => x.Type == TypeLiteralEnum.Error).ToList());
             }
             if (showWarnings)
             {
-                context.AddRange(_literalList.Where(x => x.Type == TypeLiteralEnum.warning).ToList());
+                context.AddRange(_literalList.Where(x => x.Type == TypeLiteralEnum.Warning).ToList());
             }
             if (showInfo)
             {
-                context.AddRange(_literalList.Where(x => x.Type == TypeLiteralEnum.information || x.Type == TypeLiteralEnum.yesNoLabel).ToList());
+                context.AddRange(_literalList.Where(x => x.Type == TypeLiteralEnum.Information || x.Type == TypeLiteralEnum.YesNo).ToList());
             }
 
             return context;

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using CalreNix;
 using Globales;
 
-using OAS;
+using static Aplicacion.OAS;
 
 namespace Aplicacion
 {
