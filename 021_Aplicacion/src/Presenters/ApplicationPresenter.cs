@@ -23,6 +23,9 @@ namespace Aplicacion.Presenters
         private static readonly Dictionary<string, Pantalla> Pantallas = new Dictionary<string, Pantalla>
         {
             { "menu_acerca_de", new Pantalla("Acerca de", () => new Aplicacion.Views.frmAbout()) },
+            // Las novedades se abren y se muestran por sí mismas (Mostrar); no dejan pantalla que abrir.
+            { "menu_novedades_version", new Pantalla("Novedades de versión", () =>
+                { frmNovedadesVersion.Mostrar(null, esModoManual: true, owner: Application.Current.MainWindow); return null; }) },
             { "compras_reto", new Pantalla("Envíos RETO", () => new Aplicacion.Views.ctlRetoEnvios()) },
             { "ventas_reto", new Pantalla("Envíos RETO", () => new Aplicacion.Views.ctlRetoEnvios()) },
         };
@@ -51,6 +54,10 @@ namespace Aplicacion.Presenters
 
             var pantalla = Pantallas[menuName];
             var objeto = pantalla.Crear();
+            if (objeto == null)
+            {
+                return true;
+            }
             if (objeto is Window ventana)
             {
                 ventana.Owner = _principal;
