@@ -21,6 +21,10 @@ namespace Aplicacion
         public static readonly ColsDto<Cuentas_banco_empresaDto> colCuentasBancoEmpresa =
             new ColsDto<Cuentas_banco_empresaDto>(() => Uow.CuentasBancoEmpresa.GetAll());
 
+        // Cuentas contables: contrapartidas de formas de pago, plantillas de asientos y parámetros.
+        public static readonly ColsDto<Asientos_cuentas_contablesDto> colCuentas =
+            new ColsDto<Asientos_cuentas_contablesDto>(() => Uow.Asientos_cuentas_contables.GetAll());
+
         #endregion
 
         #region Series de documentos

@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
 using BelteFen;
@@ -14,7 +15,6 @@ using System.Windows.Input;
 using static Aplicacion.Model.ServicioClase;
 using System.Dynamic;
 using System.ServiceModel;
-using Aplicacion.Services;
 
 namespace Aplicacion.ViewModel
 {

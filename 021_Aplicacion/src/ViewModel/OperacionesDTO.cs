@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using BelteFen;
 using Aplicacion.Model;
-using EntidadesSolrelor;
 using Globales;
 
 namespace Aplicacion.ViewModel

@@ -1,8 +1,6 @@
-using CalreNix.DTOsCache;
 using MilaRo;
 using Aplicacion.Model;
 using AutoMapper;
-using NetColeccion;
 using System;
 
 namespace Aplicacion.ViewModel

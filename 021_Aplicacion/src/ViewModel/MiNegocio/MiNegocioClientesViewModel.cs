@@ -1,9 +1,9 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using BelteFen;
 using CalreNix;
 using Aplicacion.ViewModel.Common;
 using AutoMapper;
 using Globales;
-using Globales.Extensions;
 using Globales.ViewModel;
 using Mapster;
 using System;

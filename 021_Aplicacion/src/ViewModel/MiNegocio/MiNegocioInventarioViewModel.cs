@@ -1,4 +1,3 @@
-using Aplicacion.Utilidades;
 using Aplicacion.ViewModel.Common;
 using Globales.ViewModel;
 using Globales;

@@ -1,6 +1,6 @@
+using GalaSoft.MvvmLight.CommandWpf;
 using BelteFen;
 using CalreNix;
-using MilaRo.Generac;
 using Globales;
 using Globales.ViewModel;
 using System;

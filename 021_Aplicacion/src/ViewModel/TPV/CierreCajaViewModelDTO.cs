@@ -1,7 +1,6 @@
 using Globales;
 using System;
 using System.Collections.ObjectModel;
-using Aplicacion.Util;
 
 namespace Aplicacion.ViewModel.TPV
 {    
