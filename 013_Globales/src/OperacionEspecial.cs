@@ -603,6 +603,11 @@ namespace Globales
     DupTarifasClienteByProveedor = 1500,
     Generar_codigos_reparto_alralia = 1501,
     GetAccionesBySeccion = 1502,
+    // Las operaciones que piden los view models de la J a la Z (ViewModel/), en el bloque 1700-1799.
+    DameAlmacenLibre = 1700,
+    ObtenTiempoDescansoSiSuperaTramo = 1701,
+    Informes_Comerciales_Clientes_VentasClienteArticulo = 1702,
+    VentasClienteArticuloOportunidades = 1703,
     }
 
 }

@@ -242,7 +242,7 @@ namespace Aplicacion.ViewModel
         {
             if (CajasPorPalet != null && _NumeroCajas != null && !Forzar1Palet)
             {
-                _NumeroPalets = CoopFunciones.Redondear(RedondeoEnum.Arriba, (decimal)_NumeroCajas.Value / CajasPorPalet.Value, 0).ToInt();
+                _NumeroPalets = CoopFunciones.Redondear(RedondeoEnum.RedondeoArriba, (decimal)_NumeroCajas.Value / CajasPorPalet.Value, 0).ToInt();
             }
             // A forced single pallet takes priority over the computed count.
             if (Forzar1Palet)
@@ -429,7 +429,7 @@ namespace Aplicacion.ViewModel
                         {
                             return (int)(Tiempo_teorico.ToInt() * Cantidad).Value;
                         }
-                    case (byte)TipoTiempoEnum.Total:
+                    case (byte)TipoTiempoEnum.IndistintoUnidades:
                         {
                             return Tiempo_teorico.Value;
                         }
@@ -928,11 +928,11 @@ namespace Aplicacion.ViewModel
                 _cantidadMarcaje = value;
                 if (UnidadesPorBulto != null && _cantidadMarcaje!= null)
                 {
-                    _NumeroCajas = CoopFunciones.Redondear(RedondeoEnum.Arriba, (_cantidadMarcaje / UnidadesPorBulto).Value, 0).ToInt();
+                    _NumeroCajas = CoopFunciones.Redondear(RedondeoEnum.RedondeoArriba, (_cantidadMarcaje / UnidadesPorBulto).Value, 0).ToInt();
                 }
                 if (CajasPorPalet != null && _cantidadMarcaje != null)
                 {
-                    _NumeroPalets = CoopFunciones.Redondear(RedondeoEnum.Arriba, (decimal)_NumeroCajas.Value / CajasPorPalet.Value, 0).ToInt();
+                    _NumeroPalets = CoopFunciones.Redondear(RedondeoEnum.RedondeoArriba, (decimal)_NumeroCajas.Value / CajasPorPalet.Value, 0).ToInt();
                 }
                 OnPropertyChanged("Cantidad_marcaje");
                 OnPropertyChanged("NumeroPalets");

@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using BelteFen;
+using CalreNix;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using Aplicacion.ViewModel.TPV;
@@ -163,9 +164,9 @@ namespace Aplicacion.ViewModel
 
 
                 cf.NewParameter("Fk_tipo_expediente_tarea_seccion", Seccion.Id.ToString());
-                // Major selects actions whose order is strictly greater than the deleted one, so
+                // GT selects actions whose order is strictly greater than the deleted one, so
                 // the deleted row itself is not renumbered.
-                cf.NewParameter("Orden_accion", (Accio_actual.Orden_accion).ToString(), BelteFen.TipusComparacio.Major);
+                cf.NewParameter("Orden_accion", (Accio_actual.Orden_accion).ToString(), BelteFen.TipusComparacio.GT);
 
                 #endregion
 

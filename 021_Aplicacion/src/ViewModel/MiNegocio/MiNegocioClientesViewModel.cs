@@ -990,7 +990,7 @@ namespace Aplicacion.ViewModel.MiNegocio
 
             // With no selection the persona and article keys are sent as string.Empty instead of
             // null.
-            var dto = new PersonaArticuloYearDTO { Fk_persona = persona?.strCodigo ?? string.Empty, Fk_articulo = articulo?.Codigo ?? string.Empty, Year = sYear, NumberYears = 5 };
+            var dto = new PersonaArticuloYearDTO { Fk_persona = persona?.Codigo ?? string.Empty, Fk_articulo = articulo?.Codigo ?? string.Empty, Year = sYear, NumberYears = 5 };
             var tmp = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.Informes_Comerciales_Clientes_VentasClienteArticulo, new ObjGlobal(dto));
             ListVentasClienteArticuloTotal = null;
             ListVentasClienteArticuloTotal = tmp.DeSerializa<List<VentasMes>>();
@@ -1090,7 +1090,7 @@ namespace Aplicacion.ViewModel.MiNegocio
             var articulo = SelectedArticuloVentasClienteArticulo;
 
 
-            var dto = new PersonaArticuloYearDTO { Fk_persona = persona?.strCodigo ?? string.Empty, Fk_articulo = articulo?.Codigo ?? string.Empty, Year = sYear, NumberYears = 5 };
+            var dto = new PersonaArticuloYearDTO { Fk_persona = persona?.Codigo ?? string.Empty, Fk_articulo = articulo?.Codigo ?? string.Empty, Year = sYear, NumberYears = 5 };
             var tmp = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.Informes_Comerciales_Clientes_VentasClienteArticulo, new ObjGlobal(dto));
             ListVentasClienteArticuloTotal = null;
             ListVentasClienteArticuloTotal = tmp.DeSerializa<List<VentasMes>>();
