@@ -3,9 +3,12 @@
 // There is no Twitter service here: a request token is made locally and its authorization
 // address built as Twitter's; the exchange of the PIN for an access token cannot reach the
 // service, so it answers as TweetSharp does when the exchange fails, with "?" as token and
-// secret.
+// secret. Without the service, the home timeline holds the posts sent through this
+// instance, newest first.
 
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace TweetSharp
 {
@@ -61,6 +64,32 @@ namespace TweetSharp
         {
             this.token = token;
             this.tokenSecret = tokenSecret;
+        }
+
+        private readonly List<TwitterStatus> publicados = new List<TwitterStatus>();
+
+        public TwitterStatus SendTweet(SendTweetOptions options)
+        {
+            if (string.IsNullOrEmpty(options?.Status))
+                throw new ArgumentException("El mensaje está vacío.");
+
+            var status = new TwitterStatus
+            {
+                Id = publicados.Count + 1,
+                Text = options.Status,
+                CreatedDate = DateTime.Now,
+                User = new TwitterUser()
+            };
+            publicados.Add(status);
+            return status;
+        }
+
+        public IEnumerable<TwitterStatus> ListTweetsOnHomeTimeline(ListTweetsOnHomeTimelineOptions options)
+        {
+            IEnumerable<TwitterStatus> linea = publicados.OrderByDescending(x => x.CreatedDate).ThenByDescending(x => x.Id);
+            if (options?.Count != null)
+                linea = linea.Take(options.Count.Value);
+            return linea.ToList();
         }
     }
 }
