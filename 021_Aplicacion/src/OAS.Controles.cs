@@ -47,32 +47,5 @@ namespace Aplicacion
             colGridsPaneles = (Uow.GridsPaneles.GetConfiguraciones("Solrelor", Usuari?.Id_usuario)
                                ?? Enumerable.Empty<GridsPanelesDto>()).ToList();
         }
-
-        /// <summary>
-        /// Las filas de datos de los registros dados, entrando en las agrupaciones: de un
-        /// registro de grupo se toman sus hijos visibles; las filas de datos se dan sin sus
-        /// bandas hijas.
-        /// </summary>
-        public static IEnumerable<DataRecord> GetAllDataRecords(IEnumerable<Record> registros)
-        {
-            if (registros == null)
-            {
-                yield break;
-            }
-            foreach (Record registro in registros)
-            {
-                if (registro is DataRecord fila)
-                {
-                    yield return fila;
-                }
-                else
-                {
-                    foreach (DataRecord hija in GetAllDataRecords(registro.ViewableChildRecords))
-                    {
-                        yield return hija;
-                    }
-                }
-            }
-        }
     }
 }
