@@ -121,7 +121,7 @@ namespace Aplicacion
         }
         void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            Aplicacion.Extensions.XamDataGridExtensores.ImprimirGrid(this.xamDataGrid1, "");
+            this.xamDataGrid1.ImprimirGrid("");
         }
         		
         /// <summary>
@@ -216,7 +216,7 @@ namespace Aplicacion
 
                 _restcolmodel.GetEntity(v1);
 
-                this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Modificando);
+                this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 RefrescaContextos();
             }
         }
@@ -257,7 +257,7 @@ namespace Aplicacion
             _restcolmodel.Entity.Id = Guid.NewGuid();
             _DatoActivo.Aplicacion_dto2 = 0;
 
-            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
 
             RefrescaContextos();
         }

@@ -115,7 +115,7 @@ namespace Aplicacion
 
         void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            XamDataGridExtensores.ImprimirGrid(xamDataGrid1);
+            xamDataGrid1.ImprimirGrid();
         }
 
         void IFormControl.IniciaDatos()
@@ -171,7 +171,7 @@ namespace Aplicacion
                 // An existing record's code is locked while it is shown. NuevoDato unlocks it
                 // again.
                 lngCodigo.IsEnabled = false;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Visualizacion);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
                 Refresca();
                 return;
             }
@@ -217,7 +217,7 @@ namespace Aplicacion
             lngCodigo.IsEnabled = true;
             Refresca();
             lngCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Crear);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
         }
 
 
@@ -315,7 +315,7 @@ namespace Aplicacion
                 {
                     _restColModel.GetEntity(dato);
                     lngCodigo.IsEnabled = false;
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Visualizacion);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
                     Refresca();
                 }
             }

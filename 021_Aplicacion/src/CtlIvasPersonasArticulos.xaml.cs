@@ -187,7 +187,7 @@ namespace Aplicacion
             lngGrupo_persona.IsEnabled = true;
             lngGrupo_articulo.IsEnabled = true;
             lngGrupo_persona.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.BUSCANDO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CARGANDO);
         }
 
         private void BorrarDato()

@@ -7,7 +7,6 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Aplicacion.Model;
 using BelteFen;
-using GlobalesClientes.Forms;
 using Aplicacion.Extensions;
 using Aplicacion.Controls;
 using GlobalesClientes;
@@ -68,7 +67,7 @@ namespace Aplicacion
         void IFormControl.Imprimir(object sender, ExecutedRoutedEventArgs e) => MessageBox.Show("No hay nada que imprimir");
         void IFormControl.ExportarExcel(object sender, ExecutedRoutedEventArgs e) => GlobalesClientes.ExtensoresUtiles.ExportaExcel(xamDataGrid1, OAS.OpcionesExcel);
         void IFormControl.ExportarXPS(object sender, ExecutedRoutedEventArgs e) => GlobalesClientes.ExtensoresUtiles.ExportaXPS(xamDataGrid1);
-        void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e) => Extensions.XamDataGridExtensores.ImprimirGrid(xamDataGrid1, "");
+        void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e) => xamDataGrid1.ImprimirGrid("");
         void IFormControl.IniciaDatos()
         {
             // Both contexts read the model's current Entity and ColDatos at call time.
@@ -105,7 +104,7 @@ namespace Aplicacion
                 txtCodigo.IsEnabled = false;
                 PortesDto d = (PortesDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(d);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ESTADO_EDIT);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 // Rebinding is needed because GetEntity may leave a different Entity instance
                 // behind _DatoActivo.
                 grdCampos.DataContext = _DatoActivo;
@@ -128,7 +127,7 @@ namespace Aplicacion
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ESTADO_ADDNEW);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
         }
 
@@ -136,7 +135,7 @@ namespace Aplicacion
         {
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ESTADO_INICIAL);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
         }
 
         private void BorrarDato()

@@ -55,7 +55,7 @@ namespace Aplicacion
         {
             // Order matters. colDatosModel needs BB, which exists only after InitializeComponent.
             // NuevoDato uses both colDatosModel and grdCampos, so it comes last.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Ninguno;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
             colDatosModel = new Model.RestColModelV2<Articulos_costes_confDto>(BB, OAS.Uow.ArticulosCostesConf);
@@ -264,7 +264,7 @@ namespace Aplicacion
                 var rec = (V_ArticulosCostesConfDto)((DataRecord)this.xamDataGrid1.ActiveRecord).DataItem;
                 Articulos_costes_confDto temp = new Articulos_costes_confDto { Id = rec.Id };
                 colDatosModel.GetEntity(temp);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consulta); //cambiamos al estado consultar
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA); //cambiamos al estado consultar
                 grdCampos.DataContext = _DatoActivo;
             }
         }
@@ -287,14 +287,14 @@ namespace Aplicacion
             // New records get their Id on the client and default to today's date.
             colDatosModel.Entity.Id = Guid.NewGuid();
             colDatosModel.Entity.Fecha_desde = DateTime.Today;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
         }
 
         void NuevoDatoTotal()
         {
             colDatosModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Limpiar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
         }
 
         void BorrarDato()

@@ -1,16 +1,14 @@
 using BelteFen;
 using MilaRo.DataModel;
-using CalreNix.Entities;
-using NordeLin.Properties;
 using Aplicacion.Controls;
 using Aplicacion.Extensions;
-using Aplicacion.Globales;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Aplicacion.Views;
 using ClosedXML.Excel;
 using Globales;
 using Infragistics.Windows.DataPresenter;
+using Infragistics.Windows.DataPresenter.Events;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -280,7 +278,7 @@ namespace Aplicacion
                 filtres.NewParameter("Fk_articulo", entactiva.Fk_articulo);
                 filtres.NewParameter("Fk_empresa", entactiva.Fk_empresa.ToString());
                 _restcolmodel.GetEntity(filtres);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificar);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 RefrescaContextos();
             }
         }
@@ -302,7 +300,7 @@ namespace Aplicacion
             _restcolmodel.NewEntity();
             ucArticulo.lngArticulo.Focus();
             RefrescaContextos();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Crear);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
         }
         private void RefrescaContextos()
         {

@@ -44,7 +44,7 @@ namespace Aplicacion
         #region Constructor y elementos de interface
         public ctlArticulosMaquinas()
         {
-			ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Todo;
+			ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
 			ESTADO.EsMantenimientoSimple = true;
 
 			InitializeComponent();
@@ -168,7 +168,7 @@ namespace Aplicacion
             {
 				Articulos_maquinasDto ActivoNuevo = (Articulos_maquinasDto)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;
 				colDatosModel.GetEntity(ActivoNuevo);
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editar);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 // _DatoActivo reads colDatosModel.Entity each time, so the fields are rebound to
                 // whatever entity the model now holds.
                 grdCampos.DataContext = _DatoActivo;
@@ -196,14 +196,14 @@ namespace Aplicacion
 			// The new entry gets its own Guid before it is saved. NuevoDatoTotal does not do this,
 			// so after Cancelar or a delete the Id stays as NewEntity left it.
 			colDatosModel.Entity.Id = Guid.NewGuid();
-			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
 			grdCampos.DataContext = _DatoActivo;
 		}
 
 		private void NuevoDatoTotal()
 		{
             colDatosModel.NewEntity();
-			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.LimpiaDatos);
+			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NULO);
 		}
 
 		/// <summary>

@@ -240,7 +240,7 @@ namespace Aplicacion
         }
         void xamDataGrid1_RecordActivated(object sender, Infragistics.Windows.DataPresenter.Events.RecordActivatedEventArgs e)
         {
-            if (this.xamDataGrid1.ActiveRecord.EsDataRecord())
+            if (OAS.EsDataRecord(this.xamDataGrid1.ActiveRecord))
             {
                 // The cast to DataRecord happens only after EsDataRecord, which keeps group or
                 // header records out of this path.
@@ -254,7 +254,7 @@ namespace Aplicacion
 
                 // Activating a record always switches the screen to edit mode on the loaded
                 // entity.
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Edit);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
 
                 RefrescaContextos();
             }
@@ -281,7 +281,7 @@ namespace Aplicacion
             this.cboCentro.Focus();
 
             RefrescaContextos();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.New);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
 
         }
 

@@ -81,7 +81,7 @@ namespace Aplicacion
         {
             // This clears the selection, resets the state to Nada and locks the edit fields.
             this.xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nada;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
             this.grdCampos.IsEnabled = false;
         }
 
@@ -168,7 +168,7 @@ namespace Aplicacion
             _restColModel.RefreshColDatosView(this.xamDataGrid1, null);
             this.xamDataGrid1.DataContext = _colDatos;
 
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nada;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
         }
 
         #endregion
@@ -221,7 +221,7 @@ namespace Aplicacion
                         // The fields are rebound because GetEntity replaced the model's entity.
                         grdCampos.DataContext = _DatoActivo;
 
-                        ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Actualizar);
+                        ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                         BB.MostrarEstado("EDITANDO");
                     }
                 }
@@ -251,7 +251,7 @@ namespace Aplicacion
             _DatoActivo.Id = Guid.NewGuid();
 
             RefrescaContextos();
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Insertar);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
 
             BB.MostrarEstado("NUEVO");
         }

@@ -201,7 +201,7 @@ namespace Aplicacion
 
                 _restcolmodel.GetEntity(filtros);
 
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Actualizar);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 // The fields are rebound after GetEntity because _DatoActivo is now a different
                 // object.
                 RefrescaContextos();
@@ -240,7 +240,7 @@ namespace Aplicacion
             // The cursor is put in the article field so a new discount starts there.
             UCArtDescripcion.lngArticulo.Focus();
             RefrescaContextos();
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Insertar);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
         }
 
         private void RefrescaContextos()

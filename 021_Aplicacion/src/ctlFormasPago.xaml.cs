@@ -1,6 +1,4 @@
 using BelteFen;
-using BelteFen.Model;
-using GlobalesClientes.Extensions;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
@@ -189,7 +187,7 @@ namespace Aplicacion
                 // GetEntity replaces the model's entity, so the fields must be pointed at the new
                 // object or they keep showing the previous one.
                 grdCampos.DataContext = _DatoActivo;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editar);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 RefrescaContextos();
             }
         }
@@ -325,7 +323,7 @@ namespace Aplicacion
                 if (OAS.Uow.Formas_de_pago.Exist(filtres))
                 {
                     _restColModel.GetEntity(filtres);
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editar);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 }
             }
         }

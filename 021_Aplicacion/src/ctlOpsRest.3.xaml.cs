@@ -10,7 +10,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Aplicacion.Presentadores;
 
 
 namespace Aplicacion

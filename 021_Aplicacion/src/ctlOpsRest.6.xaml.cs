@@ -16,7 +16,6 @@ using Infragistics.Controls.Editors;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Selection;
-using Seagull.BarTender.Print;
 
 namespace Aplicacion
 {

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using BelteFen;
-using BelteFen.ViewModels;
 using Globales;
 
 namespace Aplicacion

@@ -1,6 +1,5 @@
 using Aplicacion.Controls;
 using Aplicacion.Interfaces;
-using Microsoft.Practices.ServiceLocation;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows;

@@ -6,6 +6,7 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using CalreNix;
 using Globales;
+using GlobalesClientes;
 using System.Windows.Threading;
 using Aplicacion.Interfaces;
 using System.Collections.ObjectModel;
@@ -174,7 +175,7 @@ namespace Aplicacion
         {
             // The active record can be a non-data row such as a group row; only data records carry
             // a Formas_de_pago item, so the cast below is reached only for those.
-            if (((Record)xamDataGrid1.ActiveRecord).EsDataRecord())
+            if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
                 // An existing term's code cannot be edited; NuevoDato is the only place that
                 // re-enables it for a new entry.
@@ -186,7 +187,7 @@ namespace Aplicacion
                 //Refrescar datos
                 Presenter.RefreshEntity(n.Codigo);
                 _DatoActivo.StartTracking();
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editar_registro);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 //Muestra los datos activos en la parte de los campos
                 RefrescaContextos();
             }

@@ -206,7 +206,7 @@ namespace Aplicacion
                 // itself.
                 this._model.RefreshEntity(Dato.Id);
                 //-----------------------------------------------------------------------
-                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.DatoSeleccionado);
+                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 // Rebinding shows whatever Entitat the model holds after the refresh.
                 this.RefrescaContextos();
             }

@@ -9,30 +9,17 @@ using Infragistics.Windows;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Infragistics.Windows.Menus;
-using Infragistics.Windows.Themes;
 using GlobalesClientes;
 using Aplicacion;
 using Aplicacion.Extensions;
 using Aplicacion.Controls;
 using Aplicacion.Interfaces;
 using RestSharp;
-using Aplicacion.Extensions.DTO;
 using System.Xml.Linq;
-using Aplicacion.wpfControls;
 using Globales;
-using GlobalesClientes.Forms;
-using GlobalesClientes.Dialogos;
-using GlobalesClientes.Printing;
-using Aplicacion.wpfControls.FormMasivo;
 using System.Windows.Media.TextFormatting;
-using GlobalesClientes.MasterDetail;
-using GlobalesDatosClientes;
-using Aplicacion.Services;
 using System.Runtime.Remoting.Messaging;
 using static System.Net.Mime.MediaTypeNames;
-using Aplicacion.Windows;
-using GlobalesClientes.Adapters;
 using Aplicacion.Model;
 using Mapster;
 using BelteFen;
@@ -165,7 +152,7 @@ namespace Aplicacion
         /// </summary>
         void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            Extensions.XamDataGridExtensores.ImprimirGrid(xamDataGrid1, "");
+            xamDataGrid1.ImprimirGrid("");
         }
 
         /// <summary>

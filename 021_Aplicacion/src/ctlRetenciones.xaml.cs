@@ -16,12 +16,9 @@ using ClosedXML.Excel;
 using Globales;
 using System.Windows.Threading;
 using Infragistics.Windows.Editors;
-using Aplicacion.Queries;
 using System.Windows.Controls.Primitives;
 using Microsoft.Win32;
 using MilaRo;
-using BelteFen.Queries;
-using Aplicacion.Reports;
 using Infragistics.Documents.Excel;
 
 namespace Aplicacion
@@ -196,7 +193,7 @@ namespace Aplicacion
                 _restColModel.GetEntity(retencion);
 
                 grdCampos.DataContext = _DatoActivo;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Mostrando);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
                 RefrescaContextos();
             }
         }

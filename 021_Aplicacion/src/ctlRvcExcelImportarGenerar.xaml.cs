@@ -12,7 +12,6 @@ using Globales;
 using Aplicacion.SolrelorService;
 using GlobalesClientes;
 using Aplicacion.Extensions;
-using Aplicacion.Queries;
 
 namespace Aplicacion
 {

@@ -1,26 +1,19 @@
 using GlobalesClientes;
 using Globales;
-using Aplicacion.ModelControlesSeguro;
 using BelteFen;
 using MilaRo.RepositoryV2;
-using MilaRo.UOW;
 using Aplicacion;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
-using Aplicacion.PDFs;
-using Aplicacion.Rest;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
-using MyResources;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.PDFs.Peticion_liquidacion;
-using Aplicacion.Seguridad;
 
 namespace Aplicacion
 {
@@ -53,7 +46,7 @@ namespace Aplicacion
 
         public ctlSerieTipoDocParams()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NoActivo; ESTADO.EsMantenimientoSimple = true;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO; ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
 
             // BB is assigned by InitializeComponent, so the model that takes it can only be built
@@ -153,7 +146,7 @@ namespace Aplicacion
         {
             // Only a DataRecord carries a DataItem, so other kinds of active record leave the form
             // as it is.
-            if (xamDataGrid1.ActiveRecord.EsDataRecord())
+            if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
                 // An existing row's document type cannot be changed. The combo is enabled only
                 // when adding a new row.
@@ -164,7 +157,7 @@ namespace Aplicacion
                 // The model loads the entity before the state changes, so the edit state applies
                 // to the selected row.
                 _restColModel.GetEntity(oSelected);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EditandoDatos);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
 
                 grdCampos.DataContext = _DatoActivo;
             }
@@ -190,7 +183,7 @@ namespace Aplicacion
             cboTipoDocumentoGrid.IsEnabled = true;
             cboTipoDocumentoGrid.Focus();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.AnyadiendoDatos);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
 
             grdCampos.DataContext = _DatoActivo;
         }
@@ -200,7 +193,7 @@ namespace Aplicacion
 
             cboTipoDocumentoGrid.IsEnabled = false;
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NoEditandoDatos);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
 
             grdCampos.DataContext = _DatoActivo;
         }

@@ -14,7 +14,6 @@ using System.Windows.Input;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Helpers;
 using Infragistics.Controls.Editors;
 using Globales;
 
@@ -58,7 +57,7 @@ namespace Aplicacion
         /// </summary>
         public ctlSeriesAlbVenta()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NADA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
 
             InitializeComponent();
@@ -150,7 +149,7 @@ namespace Aplicacion
                 Series_albaranes_ventaDto drv = (Series_albaranes_ventaDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 colDatosModel.GetEntity(drv);
 
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.MODIFICANDO);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 // grdCampos is rebound after GetEntity because it keeps whatever object it was
                 // given before.
                 grdCampos.DataContext = _DatoActivo;
@@ -188,7 +187,7 @@ namespace Aplicacion
         {
             colDatosModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONDATOS);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
 
         }
 

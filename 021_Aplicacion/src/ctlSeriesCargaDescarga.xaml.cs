@@ -49,7 +49,7 @@ namespace Aplicacion
 
         public ctlSeriesCargaDescarga()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NADA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
 
             InitializeComponent();
@@ -143,7 +143,7 @@ namespace Aplicacion
                 Series_carga_descargaDto drv = (Series_carga_descargaDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(drv);
 
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.MODIFICANDO);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 // grdCampos is rebound after GetEntity because it keeps whatever object it was
                 // given before.
                 grdCampos.DataContext = _DatoActivo;
@@ -184,7 +184,7 @@ namespace Aplicacion
         {
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONDATOS);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.DataContext = _DatoActivo;
         }
 

@@ -1,11 +1,7 @@
 using Aplicacion.Controls;
 using Aplicacion.Extensions;
-using Aplicacion.Framework;
 using Aplicacion.Model;
 using BelteFen;
-using BelteFen.Developer;
-using BelteFen.Extensions;
-using BelteFen.Funciones;
 using Globales;
 using GlobalesClientes;
 using System;
@@ -31,7 +27,7 @@ namespace Aplicacion
 
         public ctlSeriesCopages()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.SinFlags;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
             // The shared book and movement-type collections are refreshed each time the screen is
@@ -174,7 +170,7 @@ namespace Aplicacion
                 txtCodigo.IsEnabled = false;
                 var datoact = (Series_copagesDto)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(datoact);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificado);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 grdCampos.DataContext = _DatoActivo;
             }
         }
@@ -206,7 +202,7 @@ namespace Aplicacion
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
         }
 
@@ -218,7 +214,7 @@ namespace Aplicacion
         {
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Inicio);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
         }
 
         /// <summary>

@@ -1,9 +1,7 @@
 using Aplicacion.Controls;
 using Aplicacion.Extensions;
-using Aplicacion.Framework;
 using Aplicacion.Model;
 using BelteFen;
-using BelteFen.Developer;
 using Globales;
 using GlobalesClientes;
 using System;
@@ -24,7 +22,7 @@ namespace Aplicacion
 
         public ctlSeriesFacCompra()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.SinFlags;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
             // Created after InitializeComponent, because the model needs the BB instance from the
@@ -136,7 +134,7 @@ namespace Aplicacion
                 txtCodigo.IsEnabled = false;
                 var datoact = (Series_facturas_compraDto)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(datoact);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificado);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 RefrescaContextos();
             }
         }
@@ -173,7 +171,7 @@ namespace Aplicacion
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             RefrescaContextos();
         }
 
@@ -185,7 +183,7 @@ namespace Aplicacion
         {
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Inicio);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
             RefrescaContextos();
         }
 

@@ -21,7 +21,7 @@ namespace Aplicacion
         /// list, so _DatoActivo and _colDatos always read through it and never hold copies.
         /// </summary>
         private RestColModelV2<Series_pedidos_compraDto> _restColModel;        
-        private FlagEstadoMantenimiento ESTADO = new(conVerDatos: true, conConsultas: true, conAcciones: false, verDatos: false, true, true, false);
+        private FlagEstadoMantenimiento ESTADO = new(true, true, false, false, true, true, false);
 
         private string _menuName;
         public string MenuName { 
@@ -43,7 +43,7 @@ namespace Aplicacion
 
         public ctlSeriesPedCompra()
 		{
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicio;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
 
@@ -140,7 +140,7 @@ namespace Aplicacion
                 txtCodigo.IsEnabled = false;
                 Series_pedidos_compraDto art = (Series_pedidos_compraDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(art);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.conConsultas | EnumFlagsEstadoMantenimiento.verDatos);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA | EnumFlagsEstadoMantenimiento.CONSULTA);
                 RefrescaContextos();
             }
         }
@@ -173,7 +173,7 @@ namespace Aplicacion
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.conConsultas);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             RefrescaContextos();
         }
         /// <summary>
@@ -184,7 +184,7 @@ namespace Aplicacion
         {
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.verDatos);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             RefrescaContextos();
         }
         private void BorrarDato()

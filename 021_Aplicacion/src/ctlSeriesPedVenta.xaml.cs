@@ -22,7 +22,7 @@ namespace Aplicacion
         /// </summary>
         private RestColModelV2<Series_pedidos_ventaDto> colDatosModel;
 
-        private FlagEstadoMantenimiento ESTADO = new(conVerDatos: true, conConsultas: true, conAcciones: false, verDatos: false, true, true, false);
+        private FlagEstadoMantenimiento ESTADO = new(true, true, false, false, true, true, false);
 
         private string _menuName;
         public string MenuName
@@ -43,7 +43,7 @@ namespace Aplicacion
 
         public ctlSeriesPedVenta()
 		{
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicio;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
 			// Set here and again in cboSerie_GotFocus, so the combo is bound to the current
@@ -138,7 +138,7 @@ namespace Aplicacion
                 txtCodigo.IsEnabled = false;
                 Series_pedidos_ventaDto art = (Series_pedidos_ventaDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 colDatosModel.GetEntity(art);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.conConsultas | EnumFlagsEstadoMantenimiento.verDatos);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA | EnumFlagsEstadoMantenimiento.CONSULTA);
                 // GetEntity may replace the entity object, so the fields are rebound after it.
                 grdCampos.DataContext = _DatoActivo;
             }
@@ -169,7 +169,7 @@ namespace Aplicacion
             colDatosModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.conConsultas);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.DataContext = _DatoActivo;
         }
         /// <summary>
@@ -179,7 +179,7 @@ namespace Aplicacion
         {
             colDatosModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.verDatos);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.DataContext = _DatoActivo;
         }
         private void BorrarDato()

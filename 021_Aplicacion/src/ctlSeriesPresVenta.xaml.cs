@@ -65,37 +65,37 @@ namespace Aplicacion
 
         #region IFormControl
 
-        void Aplicacion.Interfaces.IFormControl.Guardar(object sender, ExecutedRoutedEventArgs e) { GuardarDato(); }
-        void Aplicacion.Interfaces.IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e) { NuevoDatoTotal(); }
-        void Aplicacion.Interfaces.IFormControl.Nuevo(object sender, ExecutedRoutedEventArgs e) { NuevoDato(); }
-        void Aplicacion.Interfaces.IFormControl.Duplicar(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
-        void Aplicacion.Interfaces.IFormControl.Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
-        void Aplicacion.Interfaces.IFormControl.Borrar(object sender, ExecutedRoutedEventArgs e) { BorrarDato(); }
-        void Aplicacion.Interfaces.IFormControl.Imprimir(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No hay nada que imprimir"); }
-        void Aplicacion.Interfaces.IFormControl.ExportarExcel(object sender, ExecutedRoutedEventArgs e)
+        void IFormControl.Guardar(object sender, ExecutedRoutedEventArgs e) { GuardarDato(); }
+        void IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e) { NuevoDatoTotal(); }
+        void IFormControl.Nuevo(object sender, ExecutedRoutedEventArgs e) { NuevoDato(); }
+        void IFormControl.Duplicar(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
+        void IFormControl.Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
+        void IFormControl.Borrar(object sender, ExecutedRoutedEventArgs e) { BorrarDato(); }
+        void IFormControl.Imprimir(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No hay nada que imprimir"); }
+        void IFormControl.ExportarExcel(object sender, ExecutedRoutedEventArgs e)
         {
             GlobalesClientes.ExtensoresUtiles.ExportaExcel(xamDataGrid1, OAS.OpcionesExcel);
         }
 
-        void Aplicacion.Interfaces.IFormControl.ExportarXPS(object sender, ExecutedRoutedEventArgs e)
+        void IFormControl.ExportarXPS(object sender, ExecutedRoutedEventArgs e)
         {
             GlobalesClientes.ExtensoresUtiles.ExportaXPS(xamDataGrid1);
         }
 
-        void Aplicacion.Interfaces.IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
+        void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
             // Printed with an empty title.
             xamDataGrid1.ImprimirGrid("");
         }
 
-        void Aplicacion.Interfaces.IFormControl.IniciaDatos()
+        void IFormControl.IniciaDatos()
         {
             ConfiguraBarraHerramientas();
             grdCampos.DataContext = _DatoActivo;
             xamDataGrid1.DataContext = _colDatos;
         }
 
-        void Aplicacion.Interfaces.IFormControl.ControlActivado()
+        void IFormControl.ControlActivado()
         {
             // On activation the cursor goes to the search filter and the toolbar state is
             // re-evaluated.
@@ -138,7 +138,7 @@ namespace Aplicacion
                 txtCodigo.IsEnabled = false;
                 Series_presupuestos_ventaDto data = (Series_presupuestos_ventaDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 colDatosModel.GetEntity(data);
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.MOD);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 // Rebound because GetEntity loads the picked row into the model's Entity, and the
                 // fields must show that object.
                 grdCampos.DataContext = _DatoActivo;
@@ -169,7 +169,7 @@ namespace Aplicacion
             colDatosModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NEW);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             // Rebound after NewEntity so the fields show the blank entity instead of the previous
             // one.
             grdCampos.DataContext = _DatoActivo;
@@ -181,7 +181,7 @@ namespace Aplicacion
             // to a new entry.
             colDatosModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTADO);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);
         }
 
         private void BorrarDato()
@@ -275,36 +275,36 @@ namespace Aplicacion
 
         #region IFormControl
 
-        void Aplicacion.Interfaces.IFormControl.Guardar(object sender, ExecutedRoutedEventArgs e) { GuardarDato(); }
-        void Aplicacion.Interfaces.IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e) { NuevoDatoTotal(); }
-        void Aplicacion.Interfaces.IFormControl.Nuevo(object sender, ExecutedRoutedEventArgs e) { NuevoDato(); }
-        void Aplicacion.Interfaces.IFormControl.Duplicar(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
-        void Aplicacion.Interfaces.IFormControl.Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
-        void Aplicacion.Interfaces.IFormControl.Borrar(object sender, ExecutedRoutedEventArgs e) { BorrarDato(); }
-        void Aplicacion.Interfaces.IFormControl.Imprimir(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No hay nada que imprimir"); }
-        void Aplicacion.Interfaces.IFormControl.ExportarExcel(object sender, ExecutedRoutedEventArgs e)
+        void IFormControl.Guardar(object sender, ExecutedRoutedEventArgs e) { GuardarDato(); }
+        void IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e) { NuevoDatoTotal(); }
+        void IFormControl.Nuevo(object sender, ExecutedRoutedEventArgs e) { NuevoDato(); }
+        void IFormControl.Duplicar(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
+        void IFormControl.Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
+        void IFormControl.Borrar(object sender, ExecutedRoutedEventArgs e) { BorrarDato(); }
+        void IFormControl.Imprimir(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No hay nada que imprimir"); }
+        void IFormControl.ExportarExcel(object sender, ExecutedRoutedEventArgs e)
         {
             GlobalesClientes.ExtensoresUtiles.ExportaExcel(xamDataGrid1, OAS.OpcionesExcel);
         }
 
-        void Aplicacion.Interfaces.IFormControl.ExportarXPS(object sender, ExecutedRoutedEventArgs e)
+        void IFormControl.ExportarXPS(object sender, ExecutedRoutedEventArgs e)
         {
             GlobalesClientes.ExtensoresUtiles.ExportaXPS(xamDataGrid1);
         }
 
-        void Aplicacion.Interfaces.IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
+        void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
             xamDataGrid1.ImprimirGrid("");
         }
 
-        void Aplicacion.Interfaces.IFormControl.IniciaDatos()
+        void IFormControl.IniciaDatos()
         {
             ConfiguraBarraHerramientas();
             grdCampos.DataContext = _DatoActivo;
             xamDataGrid1.DataContext = _colDatos;
         }
 
-        void Aplicacion.Interfaces.IFormControl.ControlActivado()
+        void IFormControl.ControlActivado()
         {
             BB.txtFiltro.Focus();
             ESTADO.EstadoCambiado();
@@ -362,7 +362,7 @@ namespace Aplicacion
                 txtCodigo.IsEnabled = false;
                 Series_safataDto data = (Series_safataDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(data);
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.MOD);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 grdCampos.DataContext = _DatoActivo;
             }
 
@@ -389,7 +389,7 @@ namespace Aplicacion
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NEW);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
         }
 
@@ -397,7 +397,7 @@ namespace Aplicacion
         {
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTADO);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);
         }
 
         /// <summary>
@@ -490,35 +490,35 @@ namespace Aplicacion
 
         #region IFormControl
 
-        void Aplicacion.Interfaces.IFormControl.Guardar(object sender, ExecutedRoutedEventArgs e) { GuardarDato(); }
-        void Aplicacion.Interfaces.IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e) { NuevoDatoTotal(); }
-        void Aplicacion.Interfaces.IFormControl.Nuevo(object sender, ExecutedRoutedEventArgs e) { NuevoDato(); }
-        void Aplicacion.Interfaces.IFormControl.Duplicar(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
-        void Aplicacion.Interfaces.IFormControl.Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
-        void Aplicacion.Interfaces.IFormControl.Borrar(object sender, ExecutedRoutedEventArgs e) { BorrarDato(); }
-        void Aplicacion.Interfaces.IFormControl.Imprimir(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No hay nada que imprimir"); }
-        void Aplicacion.Interfaces.IFormControl.ExportarExcel(object sender, ExecutedRoutedEventArgs e)
+        void IFormControl.Guardar(object sender, ExecutedRoutedEventArgs e) { GuardarDato(); }
+        void IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e) { NuevoDatoTotal(); }
+        void IFormControl.Nuevo(object sender, ExecutedRoutedEventArgs e) { NuevoDato(); }
+        void IFormControl.Duplicar(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
+        void IFormControl.Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) { MessageBox.Show("No implementado"); }
+        void IFormControl.Borrar(object sender, ExecutedRoutedEventArgs e) { BorrarDato(); }
+        void IFormControl.Imprimir(object sender, ExecutedRoutedEventArgs e) { MessageBox.Show("No hay nada que imprimir"); }
+        void IFormControl.ExportarExcel(object sender, ExecutedRoutedEventArgs e)
         {
             GlobalesClientes.ExtensoresUtiles.ExportaExcel(xamDataGrid1, OAS.OpcionesExcel);
         }
 
-        void Aplicacion.Interfaces.IFormControl.ExportarXPS(object sender, ExecutedRoutedEventArgs e)
+        void IFormControl.ExportarXPS(object sender, ExecutedRoutedEventArgs e)
         {
             GlobalesClientes.ExtensoresUtiles.ExportaXPS(xamDataGrid1);
         }
 
-        void Aplicacion.Interfaces.IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
+        void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
             xamDataGrid1.ImprimirGrid("");
         }
 
-        void Aplicacion.Interfaces.IFormControl.IniciaDatos()
+        void IFormControl.IniciaDatos()
         {
             grdCampos.DataContext = _DatoActivo;
             xamDataGrid1.DataContext = _colDatos;
         }
 
-        void Aplicacion.Interfaces.IFormControl.ControlActivado()
+        void IFormControl.ControlActivado()
         {
             BB.txtFiltro.Focus();
             ESTADO.EstadoCambiado();
@@ -578,7 +578,7 @@ namespace Aplicacion
                 txtCodigo.IsEnabled = false;
                 Series_traspasosDto data = (Series_traspasosDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(data);
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.MOD);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 grdCampos.DataContext = _DatoActivo;
             }
         }
@@ -602,7 +602,7 @@ namespace Aplicacion
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NEW);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
         }
 
@@ -612,7 +612,7 @@ namespace Aplicacion
             // Rebound here so the fields show the blank entity that NewEntity created.
             grdCampos.DataContext = _DatoActivo;
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTADO);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);
         }
 
         private void BorrarDato()

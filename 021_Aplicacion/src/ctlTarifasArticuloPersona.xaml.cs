@@ -14,7 +14,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Aplicacion.Commands;
 using Globales;
 
 namespace Aplicacion

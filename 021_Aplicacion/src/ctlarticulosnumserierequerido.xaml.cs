@@ -51,7 +51,7 @@ namespace Aplicacion
         /// </summary>
         public ctlArticulosNumSerieRequerido()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Ninguno;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
             colDatosModel = new Aplicacion.Model.RestColModelV2<Art_num_serie_requeridoDto>(BB, OAS.Uow.ArtNumSerieRequerido);
@@ -177,7 +177,7 @@ namespace Aplicacion
                 // before editing.
                 Art_num_serie_requeridoDto resul = new Art_num_serie_requeridoDto() { Id = tmp.Id };
                 colDatosModel.GetEntity(resul);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificando);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 grdCampos.DataContext = _DatoActivo;
             }
         }
@@ -200,7 +200,7 @@ namespace Aplicacion
             // A new entity gets its Id on the client and starts today by default.
             colDatosModel.Entity.Id = Guid.NewGuid();
             colDatosModel.Entity.Fecha_inicio = DateTime.Today;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
         }
         /// <summary>
@@ -210,7 +210,7 @@ namespace Aplicacion
         private void NuevoDatoTotal()
         {
             colDatosModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.SinEntidad);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
         }
 
         private void BorrarDato()

@@ -9,10 +9,9 @@ using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using System.ServiceModel;
-using DataGridLogic;
 using Globales;
+using CalreNix;
 using GlobalesClientes;
-using UnderGrid;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Controls.Editors;
 using Infragistics.Windows.DataPresenter.Events;
@@ -46,8 +45,8 @@ namespace Aplicacion
         /// </summary>
         public ObservableCollection<Paises_gruposDto> paises_grupos = new ObservableCollection<Paises_gruposDto>();
 
-        FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento(SEGURIDAD: true, BUSQUEDA: true, NUEVO: false,
-            EDITAR: false, GRABAR: true, CANCEL: false, BORRAR: false);
+        FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento(true, true, false,
+            false, true, false, false);
 
         public ctlPaises()
         {
@@ -83,7 +82,7 @@ namespace Aplicacion
                 this.txtDescripcion.Focus();
                 // The code of a loaded country is locked. Only Nuevo enables it again.
                 lngCodigo.IsEnabled = false;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDIT | EnumFlagsEstadoMantenimiento.EXPORTAR | EnumFlagsEstadoMantenimiento.NAVIGATING);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO | EnumFlagsEstadoMantenimiento.CONSULTA | EnumFlagsEstadoMantenimiento.CONSULTA);
                 RefrescaContextos();
             }
         }
@@ -107,7 +106,7 @@ namespace Aplicacion
                 if (OAS.Uow.Paises.Exist(filtre))
                 {
                     _restColModel.GetEntity(filtre);
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDIT | EnumFlagsEstadoMantenimiento.EXPORTAR | EnumFlagsEstadoMantenimiento.NAVIGATING);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO | EnumFlagsEstadoMantenimiento.CONSULTA | EnumFlagsEstadoMantenimiento.CONSULTA);
                 }
             }
             // This runs even when nothing matched, so a new entity stays bound to the fields.

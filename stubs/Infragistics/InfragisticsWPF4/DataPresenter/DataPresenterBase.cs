@@ -273,7 +273,17 @@ namespace Infragistics.Windows.DataPresenter
         }
     }
 
-    public class XamDataGrid : DataPresenterBase { }
+    public class XamDataGrid : DataPresenterBase
+    {
+        /// <summary>
+        /// Los ajustes de la vista de rejilla (orientación, etc.); las pantallas lo ponen a null al
+        /// cerrarse para soltar la vista.
+        /// </summary>
+        public GridViewSettings ViewSettings { get; set; } = new GridViewSettings();
+    }
+
+    /// <summary>Ajustes de la vista de rejilla de XamDataGrid.</summary>
+    public class GridViewSettings { }
 
     public class XamTreeGrid : DataPresenterBase { }
 }
