@@ -548,7 +548,7 @@ namespace Aplicacion
 
                 // The window finishes in error style if any row had an incident or the user
                 // cancelled, even when other rows were saved.
-                progreso.Finalizar(resumen, conError: incidencias > 0 || cancelado);
+                progreso.Finalizar(resumen, hayErrores: incidencias > 0 || cancelado);
             }));
         }
 

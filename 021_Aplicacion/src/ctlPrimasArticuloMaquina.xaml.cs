@@ -324,7 +324,7 @@ namespace Aplicacion
             // record bound, nothing is computed.
             if (_DatoActivo?.Personas_por_turno > 0)
             {
-                _DatoActivo.PPH = CoopFunciones.Redondear(RedondeoEnum.Normal,
+                _DatoActivo.PPH = CoopFunciones.Redondear(RedondeoEnum.RedondeoNormal,
                     Globales.Extensores.ToDecimal(_DatoActivo.Produccion_hora) /
                     Globales.Extensores.ToDecimal(_DatoActivo.Personas_por_turno), 2);
             }

@@ -253,7 +253,7 @@ namespace Aplicacion
                        ,Lote = selected.Cells[5].Value.ToString()
                        ,NoHC = noHC
                     };
-                    Globales.ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(Globales.OperacionEspecial.LiberarReservaDeLote, new Globales.ObjGlobal(LoteDTO));
+                    Globales.ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(Globales.OperacionEspecial.LIBERAR_LOTE_RESERVADO, new Globales.ObjGlobal(LoteDTO));
 
                     if (obj.Estado)
                     {
