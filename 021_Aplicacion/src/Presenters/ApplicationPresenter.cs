@@ -53,6 +53,8 @@ namespace Aplicacion.Presenters
             { "tablas_paises", new Pantalla("Países", () => new ctlPaises()) },
             { "tablas_dto_articulo_persona", new Pantalla("Descuentos por artículo y persona", () => new ctlDtosArticuloPersona()) },
             { "tablas_dto_grupos_articulo_persona", new Pantalla("Descuentos por grupo de artículo y persona", () => new ctlDtosGruposArticuloPersona()) },
+            { "tablas_conf_centros_series", new Pantalla("Series por centro", () => new ctlConfCentrosSeries()) },
+            { "primas_articulo_maquina", new Pantalla("Primas por artículo y máquina", () => new ctlPrimasArticuloMaquina()) },
         };
 
         public ApplicationPresenter(frmPrincipal principal)
