@@ -49,7 +49,7 @@ namespace Aplicacion
         /// </summary>
         public CtlTiposMovimientosInmovilizado()
         {
-            _estado.Flag = Globales.EnumFlagsEstadoMantenimiento.SinDatos;
+            _estado.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
             _estado.EsMantenimientoSimple = true;
             InitializeComponent();
             _restColModel = new RestColModelV2<Tipos_mov_inmovilizadoDto>(BB, OAS.Uow.Tipos_mov_inmovilizado);
@@ -121,7 +121,7 @@ namespace Aplicacion
             // the model now holds.
             _restColModel.RefreshColDatos(xamDataGrid1);
             xamDataGrid1.DataContext = ColDatos;
-            _estado.Flag =Globales.EnumFlagsEstadoMantenimiento.Consulta;
+            _estado.Flag =Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void SetVisibilityBB(int nPags, ushort nPag)
@@ -159,7 +159,7 @@ namespace Aplicacion
            _restColModel.GetEntity(dto);          
             // The code can be edited only on a new record, never on one loaded from the grid.
             txtCodigo.IsEnabled = false;
-            _estado.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Modificar);
+            _estado.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
             RefrescaContextos();
         }
 
@@ -182,7 +182,7 @@ namespace Aplicacion
          _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-         _estado.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+         _estado.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             RefrescaContextos();
             
         }
@@ -194,7 +194,7 @@ namespace Aplicacion
         {
          _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-         _estado.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Consulta);
+         _estado.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);
             RefrescaContextos();
         }
         private void BorrarDato()

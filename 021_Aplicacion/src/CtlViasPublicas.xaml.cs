@@ -45,7 +45,7 @@ namespace Aplicacion
         /// </summary>
         public CtlViasPublicas()
         {
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.SinDatos;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
            
 
@@ -108,7 +108,7 @@ namespace Aplicacion
         public void Busqueda()
         {
             _restColModel.RefreshColDatos(xamDataGrid1);
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             grdCampos.IsEnabled = false;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
         }
@@ -141,12 +141,12 @@ namespace Aplicacion
             {
                 // The flag is SoloLectura while the entity loads and is rebound, and ends in
                 // Modificar. Only after that are the fields enabled, with the code locked.
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.SoloLectura;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
                 vias_publicasDto dto = (vias_publicasDto)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                
                 _restColModel.GetEntity(dto);
                 setDataContext();
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Modificar;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
                 grdCampos.IsEnabled = true;
                 txtCodigo.IsEnabled = false;
             }
@@ -183,7 +183,7 @@ namespace Aplicacion
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             // Rebinds directly, since _DatoActivo now returns the entity created by NewEntity.
             grdCampos.DataContext = _DatoActivo;
             grdCampos.IsEnabled = true;
@@ -195,7 +195,7 @@ namespace Aplicacion
             // state.
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Consulta);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.IsEnabled = false;
         }
 

@@ -35,6 +35,9 @@ namespace Aplicacion
         public static readonly ColeccionCache<Ivas_grupos_articulosDto> colIvasGruposArticulos =
             new ColeccionCache<Ivas_grupos_articulosDto>(() => Uow.IvasGruposArticulos.GetAll());
 
+        public static readonly ColeccionCache<Tipos_movimientosDto> colTiposMovimientos =
+            new ColeccionCache<Tipos_movimientosDto>(() => Uow.TiposMovimientos.GetAll());
+
         #endregion
 
         #region Rejillas

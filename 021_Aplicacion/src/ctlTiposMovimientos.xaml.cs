@@ -49,7 +49,7 @@ namespace Aplicacion
 
         public ctlTiposMovimientos()
         {
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Ninguno;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             this.InitializeComponent();
             _restColModel = new Model.RestColModelV2<BelteFen.Tipos_movimientosDto>(BB, OAS.Uow.TiposMovimientos);
@@ -65,14 +65,14 @@ namespace Aplicacion
             // Leaves no row selected, so the fields stay disabled until a row is activated or a
             // new record is started.
             this.xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Cancelar;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
             this.grdCampos.IsEnabled = false;
         }
 
         public void Nuevo(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
             NuevoDato();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             // The code can only be typed for a new record. Activating an existing row disables it
             // again.
             this.txtCodigo.IsEnabled = true;
@@ -108,7 +108,7 @@ namespace Aplicacion
 
         public void ImprimirGrid(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            Extensions.XamDataGridExtensores.ImprimirGrid(xamDataGrid1,"");
+            xamDataGrid1.ImprimirGrid("");
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace Aplicacion
         public void Busqueda()
         {
             _restColModel.RefreshColDatos(this.xamDataGrid1);
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Cancelar;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
             this.grdCampos.IsEnabled = false;
             this.xamDataGrid1.DataContext = _restColModel.ColDatos;
         }
@@ -188,13 +188,13 @@ namespace Aplicacion
                 {
                     // The flag passes through Consulta while the row is loaded and ends as
                     // Editable.
-                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Consulta;
+                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
                     // Here the grid row and the entity share one DTO type, so the row itself is
                     // handed to the model.
                     var dt = (BelteFen.Tipos_movimientosDto)((Infragistics.Windows.DataPresenter.DataRecord)this.xamDataGrid1.ActiveRecord).DataItem;
                     _restColModel.GetEntity(dt);
                     this.grdCampos.DataContext = _DatoActivo;
-                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Editable;
+                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
                     this.txtCodigo.IsEnabled = false;
                     this.grdCampos.IsEnabled = true;
                 }

@@ -55,6 +55,10 @@ namespace Aplicacion.Presenters
             { "tablas_dto_grupos_articulo_persona", new Pantalla("Descuentos por grupo de artículo y persona", () => new ctlDtosGruposArticuloPersona()) },
             { "tablas_conf_centros_series", new Pantalla("Series por centro", () => new ctlConfCentrosSeries()) },
             { "primas_articulo_maquina", new Pantalla("Primas por artículo y máquina", () => new ctlPrimasArticuloMaquina()) },
+            { "tablas_tipos_movimientos", new Pantalla("Tipos de movimientos", () => new ctlTiposMovimientos()) },
+            { "menu_ZENLANIA_tablas_tipos_movimientos", new Pantalla("Tipos de movimientos", () => new ctlTiposMovimientos()) },
+            { "tablas_vias_publicas", new Pantalla("Vías públicas", () => new CtlViasPublicas()) },
+            { "inmo_tipos_movimiento", new Pantalla("Tipos de movimiento de inmovilizado", () => new CtlTiposMovimientosInmovilizado()) },
         };
 
         public ApplicationPresenter(frmPrincipal principal)
