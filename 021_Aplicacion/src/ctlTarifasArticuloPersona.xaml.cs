@@ -120,7 +120,7 @@ namespace Aplicacion
 
         void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            XamDataGridExtensores.ImprimirGrid(xamDataGrid1, "");
+            xamDataGrid1.ImprimirGrid("");
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace Aplicacion
                 CreadorFiltres<Tarifas_articulo_personaDto> filtres = _restcolmodel.GetFiltres();
                 filtres.NewParameter("Id", dt.Id.ToString());
                 _restcolmodel.GetEntity(filtres);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editable);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
 
                 RefrescaContextos();
             }
@@ -320,12 +320,12 @@ namespace Aplicacion
         /// </summary>
         private void btnCopiar_Click(object sender, RoutedEventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(ucPersonaOrigen.PersonaCodigo) || !OAS.ExistePersonaLocal(ucPersonaOrigen.PersonaCodigo))
+            if (string.IsNullOrWhiteSpace(ucPersonaOrigen.PersonaCodigo) || !OAS.ExistePersona(ucPersonaOrigen.PersonaCodigo))
             {
                 MessageBox.Show("La persona origen está en blanco o no existe");
                 return;
             }
-            if (string.IsNullOrWhiteSpace(ucPersonaDestino.PersonaCodigo) || !OAS.ExistePersonaLocal(ucPersonaDestino.PersonaCodigo))
+            if (string.IsNullOrWhiteSpace(ucPersonaDestino.PersonaCodigo) || !OAS.ExistePersona(ucPersonaDestino.PersonaCodigo))
             {
                 MessageBox.Show("La persona destino está en blanco o no existe");
                 return;
