@@ -66,7 +66,7 @@ namespace Aplicacion
         public ctlFirmasDocumentos()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consultar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             Model = new FirmasDocumentosModel();
             // Each completed page raises this; OnClose removes the handler.
             Model.GetWPagCompletedFiltrado += GetWPagCompleted;
@@ -131,7 +131,7 @@ namespace Aplicacion
             // the emptied collection.
             BB.SetVisibilityBB(Model.GetNumRegistrosFiltrado(), 0);
             Model.GetWPagAsyncFiltrado();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             // Rebinds the grid to the model's collection.
             this.xamDataGrid1.DataContext = Model.ColDatos;
         }
@@ -149,7 +149,7 @@ namespace Aplicacion
         void IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
