@@ -35,7 +35,7 @@ namespace Aplicacion
         {
             // The state is set to Modificar before the XAML is built. No radio button starts
             // checked, so no document type is shown until the user picks one.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Modificar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
             InitializeComponent();
 
             // Without the file, _xmlPanelesConfig keeps the empty instance from the field

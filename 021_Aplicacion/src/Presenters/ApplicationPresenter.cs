@@ -52,6 +52,7 @@ namespace Aplicacion.Presenters
             { "tablas_comarcas", new Pantalla("Comarcas", () => new ctlComarcas()) },
             { "tablas_paises", new Pantalla("Países", () => new ctlPaises()) },
             { "tablas_tarifas_articulo_producto", new Pantalla("Tarifas por artículo y persona", () => new ctlTarifasArticuloPersona()) },
+            { "menu_configuracion_paneles", new Pantalla("Configuración de paneles", () => new ctlConfiguracionPaneles()) },
             { "tablas_dto_articulo_persona", new Pantalla("Descuentos por artículo y persona", () => new ctlDtosArticuloPersona()) },
             { "tablas_dto_grupos_articulo_persona", new Pantalla("Descuentos por grupo de artículo y persona", () => new ctlDtosGruposArticuloPersona()) },
             { "tablas_conf_centros_series", new Pantalla("Series por centro", () => new ctlConfCentrosSeries()) },
