@@ -341,7 +341,7 @@ namespace Aplicacion
             oObj.NombreTabla = "Articulos_costes_conf";
             oObj.NumeroCamposClave = 1;
             oObj.CampoClave1 = "Id";
-            oObj.TipoValor1 = TipoValorEnum.Guid;
+            oObj.TipoValor1 = TipoValorEnum.Texto;
 
             Views.frmActualizacionMasiva oLA = new Views.frmActualizacionMasiva();
             oLA.Mostrar(this.xamDataGrid1, oObj);
@@ -364,9 +364,9 @@ namespace Aplicacion
                     btnActualizarPrecioCoste.IsEnabled = true;
                     btnActualizarPrecioCoste.Content = textoOriginal;
                     if (resp.Error)
-                        MessageBox.Show(resp.ToString(TypeLiteralEnum.Literal), "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                        MessageBox.Show(resp.ToString(TypeLiteralEnum.Error), "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                     else
-                        MessageBox.Show(resp.ToString(TypeLiteralEnum.Meaning), "Resultado", MessageBoxButton.OK, MessageBoxImage.Information);
+                        MessageBox.Show(resp.ToString(TypeLiteralEnum.Information), "Resultado", MessageBoxButton.OK, MessageBoxImage.Information);
                 });
             });
         }
@@ -622,9 +622,9 @@ namespace Aplicacion
                         dispatcher.Invoke(() =>
                         {
                             if (respLimpiar.Error)
-                                progreso.AddLog(respLimpiar.ToString(TypeLiteralEnum.Literal), frmProgresoModerno.TipoLog.Error);
+                                progreso.AddLog(respLimpiar.ToString(TypeLiteralEnum.Error), frmProgresoModerno.TipoLog.Error);
                             else
-                                progreso.AddLog(respLimpiar.ToString(TypeLiteralEnum.Meaning).Trim(), frmProgresoModerno.TipoLog.Ok);
+                                progreso.AddLog(respLimpiar.ToString(TypeLiteralEnum.Information).Trim(), frmProgresoModerno.TipoLog.Ok);
                             progreso.Incrementa(1);
                         });
                     }
@@ -666,7 +666,7 @@ namespace Aplicacion
                                 // Invoke. This keeps them on the UI thread and complete by the
                                 // time the summary reads them.
                                 errFilas++;
-                                string detalle = resp.ToString(TypeLiteralEnum.Literal).Trim();
+                                string detalle = resp.ToString(TypeLiteralEnum.Error).Trim();
                                 // The error text falls back from the literal text to the plain
                                 // text and then to a fixed message, so an audit line never has an
                                 // empty reason.
@@ -678,7 +678,7 @@ namespace Aplicacion
                             else
                             {
                                 okFilas++;
-                                string bdOut = resp.ToString(TypeLiteralEnum.Meaning).Trim();
+                                string bdOut = resp.ToString(TypeLiteralEnum.Information).Trim();
                                 if (!string.IsNullOrWhiteSpace(bdOut))
                                     progreso.AddLog($"Fila {numFila}: {bdOut}", frmProgresoModerno.TipoLog.Ok);
                                 // Successful rows are audited as "Nuevo" with the server output as

@@ -252,7 +252,7 @@ namespace Aplicacion
              actMasiva.NombreTabla = "Articulos_maquinas";
         	 actMasiva.NumeroCamposClave = 1;
         	 actMasiva.CampoClave1 = "Id";
-        	 actMasiva.TipoValor1 = BelteFen.TipoValorEnum.STRING;
+        	 actMasiva.TipoValor1 = BelteFen.TipoValorEnum.Texto;
 
 
             Views.frmActualizacionMasiva objfrmBusquedaGenerica = new Views.frmActualizacionMasiva();

@@ -246,7 +246,7 @@ namespace Aplicacion
 			// assigned in NuevoDato.
 			actMasiva.NumeroCamposClave = 1;
 			actMasiva.CampoClave1 = "Id";
-			actMasiva.TipoValor1 = BelteFen.TipoValorEnum.Guid;
+			actMasiva.TipoValor1 = BelteFen.TipoValorEnum.Texto;
 
 			var di = new Views.frmActualizacionMasiva();
 			di.Mostrar(xamDataGrid1, actMasiva);
