@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Linq;
 using System.Collections.Generic;
-using Aplicacion.Util;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.Editors;
 using System;

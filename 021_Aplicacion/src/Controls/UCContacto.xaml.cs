@@ -14,7 +14,6 @@ using Globales;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows;
-using Aplicacion.Validations;
 using Aplicacion.Converters;
 using System.Runtime;
 using Newtonsoft.Json;
@@ -23,7 +22,6 @@ using System.Net.Http.Headers;
 using System.Runtime.CompilerServices;
 using Infragistics.Controls.Editors;
 using Aplicacion.Controls;
-using SolrelorPresentationBaseDTOs;
 
 namespace Aplicacion.Controls
 {

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Aplicacion.ViewModel;
 using Infragistics.Controls.Editors;
-using Infragistics.Windows.Picker;
 
 namespace Aplicacion.Controls
 {

@@ -2,7 +2,6 @@ using Aplicacion.ViewModel;
 using Globales;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.DataPresenter;
-using Infragistics.Windows.DataPresenter.Extensions;
 using System.Windows;
 using System.Windows.Controls;
 using Infragistics.Windows.Editors;

@@ -3,7 +3,6 @@ using Aplicacion.ViewModel;
 using Globales;
 using Infragistics.Windows.DataPresenter;
 using Microsoft.Win32;
-using Seagull.BarTender.Print;
 using System;
 using System.Linq;
 using System.Runtime;

@@ -1,6 +1,5 @@
 using BelteFen;
 using CalreNix;
-using SolrelorUOWCore.Entities;
 using Aplicacion.Extensions;
 using Infragistics.Controls.Editors;
 using System;

@@ -1,6 +1,5 @@
 using BelteFen;
 using DraveFen;
-using SolrelorWCF;
 using Aplicacion.Extensions;
 using Globales;
 using GlobalesClientes;

@@ -4,7 +4,6 @@ using System.Runtime;
 using System.Windows;
 using System.Windows.Controls;
 using BelteFen;
-using Aplicacion.Help.Help_Json;
 using Globales;
 using Aplicacion.ViewModel;
 using GalaSoft.MvvmLight.Command;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;using Aplicacion.Mensajes;
 using System.Windows;
-using Aplicacion.Utilidades;
 
 namespace Aplicacion.FichaArbol
 {

@@ -1,6 +1,4 @@
 using Aplicacion.FichaArbol;
-using Aplicacion.Logica.Administracion;
-using Aplicacion.Utilidades;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using BelteFen;
-using MilaRo.SolrelorServices;
 using Aplicacion.FichaArbol;
 using Globales;
 
