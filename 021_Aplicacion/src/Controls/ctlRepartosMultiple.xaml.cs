@@ -1,4 +1,5 @@
 using BelteFen;
+using CalreNix;
 using DraveFen;
 using Aplicacion.Extensions;
 using Globales;

@@ -71,6 +71,10 @@ namespace DraveFen
                 case RedondeoEnum.RedondeoAbajo:
                     return RoundDown(cantidad, NumDecimales);
 
+                case RedondeoEnum.Truncar:
+                    decimal factor = (decimal)Math.Pow(10, NumDecimales);
+                    return Math.Truncate(cantidad * factor) / factor;
+
                 case RedondeoEnum.RedondeoNormal:
                     // Math.Round with no mode uses banker's rounding (2.345 becomes 2.34), unlike
                     // Round in Extensores, which rounds away from zero.
