@@ -128,4 +128,26 @@ namespace Aplicacion.ViewModel
 
         public List<int> ListCodigosUsers => CodigosMarcados<int>();
     }
+
+    /// <summary>Una finca de la lista de UCFincasTags.</summary>
+    public class FincaNombreViewModel : ColComboViewModel
+    {
+        public FincaNombreViewModel(int codigo, string descripcion) : base(codigo, descripcion) { }
+    }
+
+    public class UCFincasTagsViewModel : ListaMarcableViewModel
+    {
+        public UCFincasTagsViewModel()
+        {
+            Cargar(OAS.colVFincasProductoresDescripciones.Select(f => new FincaNombreViewModel(f.Codigo, f.Descripcion)));
+        }
+
+        public ObservableCollection<ColComboViewModel> ListFincas => Elementos;
+
+        public List<int> ListCodigosFinca
+        {
+            get => CodigosMarcados<int>();
+            set => MarcarCodigos(value);
+        }
+    }
 }
