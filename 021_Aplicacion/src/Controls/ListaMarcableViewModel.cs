@@ -150,4 +150,15 @@ namespace Aplicacion.ViewModel
             set => MarcarCodigos(value);
         }
     }
+
+    /// <summary>Los parámetros de análisis por los que filtra UCParametrosAnalisisFiltro.</summary>
+    public class UCParametrosAnalisisFiltroViewModel : ListaMarcableViewModel
+    {
+        public UCParametrosAnalisisFiltroViewModel()
+        {
+            // La lista de parámetros se lee al entrar en la empresa; antes no hay ninguno.
+            Cargar((OAS.colParametrosAnalisis ?? new List<BelteFen.Parametros_analisisDto>())
+                .Select(p => new ColComboViewModel(p.Codigo, p.Descripcion)));
+        }
+    }
 }
