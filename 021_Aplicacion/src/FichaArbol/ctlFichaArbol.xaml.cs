@@ -33,11 +33,80 @@ namespace Aplicacion.FichaArbol
             if (_vm != null)
             {
                 _vm.MostrarGrupo -= Vm_MostrarGrupo;
+                _vm.PropertyChanged -= Vm_PropertyChanged;
             }
             _vm = e.NewValue as FichaArbolViewModel;
             if (_vm != null)
             {
                 _vm.MostrarGrupo += Vm_MostrarGrupo;
+                _vm.PropertyChanged += Vm_PropertyChanged;
+            }
+            MarcarModoVista();
+        }
+
+        private void Vm_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(FichaArbolViewModel.ModoVista))
+            {
+                MarcarModoVista();
+            }
+        }
+
+        /// <summary>Los botones del modo de vista siguen al view model (el buscador lo vuelve a Todos).</summary>
+        private void MarcarModoVista()
+        {
+            ModoVistaFicha modo = VM?.ModoVista ?? ModoVistaFicha.Todos;
+            _marcandoModoVista = true;
+            rbTodos.IsChecked = modo == ModoVistaFicha.Todos;
+            rbEntradaRapida.IsChecked = modo == ModoVistaFicha.EntradaRapida;
+            rbSoloErrores.IsChecked = modo == ModoVistaFicha.SoloErrores;
+            _marcandoModoVista = false;
+        }
+
+        private bool _marcandoModoVista;
+
+        private void ModoVista_Checked(object sender, RoutedEventArgs e)
+        {
+            // Al copiar el modo del view model a los botones no se le devuelve.
+            if (VM == null || _marcandoModoVista)
+            {
+                return;
+            }
+            VM.ModoVista = sender == rbEntradaRapida ? ModoVistaFicha.EntradaRapida
+                : sender == rbSoloErrores ? ModoVistaFicha.SoloErrores
+                : ModoVistaFicha.Todos;
+        }
+
+        private void BtnDisenar_Click(object sender, RoutedEventArgs e)
+        {
+            if (VM != null)
+            {
+                VM.EnDiseno = true;
+            }
+        }
+
+        private void BtnGuardarDiseno_Click(object sender, RoutedEventArgs e) => VM?.GuardarDiseno();
+
+        private void BtnCancelarDiseno_Click(object sender, RoutedEventArgs e) => VM?.CancelarDiseno();
+
+        /// <summary>Al dejar un texto, o con Intro en uno de una línea, se confirma su valor.</summary>
+        private void Texto_LostFocus(object sender, RoutedEventArgs e) => ConfirmarTexto((TextBox)sender);
+
+        private void Texto_KeyDown(object sender, KeyEventArgs e)
+        {
+            var texto = (TextBox)sender;
+            if (e.Key == Key.Enter && !texto.AcceptsReturn)
+            {
+                ConfirmarTexto(texto);
+            }
+        }
+
+        private static void ConfirmarTexto(TextBox texto)
+        {
+            texto.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
+            if (texto.DataContext is OpcionTexto opcion)
+            {
+                opcion.AlConfirmar?.Invoke(opcion);
             }
         }
 
