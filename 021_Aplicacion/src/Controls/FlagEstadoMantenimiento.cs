@@ -19,7 +19,7 @@ namespace Aplicacion
         {
         }
 
-        public FlagEstadoMantenimiento(bool puedeConsultar, bool puedeNuevoRegistro, bool puedeEditar = true, bool puedeBorrar = true,
+        public FlagEstadoMantenimiento(bool puedeConsultar, bool puedeNuevoRegistro = true, bool puedeEditar = true, bool puedeBorrar = true,
             bool puedeImprimir = true, bool puedeCrearInformes = true, bool puedeCambiarGrid = true)
         {
             PuedeConsultar = puedeConsultar;

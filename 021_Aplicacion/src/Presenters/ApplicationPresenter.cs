@@ -28,6 +28,10 @@ namespace Aplicacion.Presenters
                 { frmNovedadesVersion.Mostrar(null, esModoManual: true, owner: Application.Current.MainWindow); return null; }) },
             { "compras_reto", new Pantalla("Envíos RETO", () => new Aplicacion.Views.ctlRetoEnvios()) },
             { "ventas_reto", new Pantalla("Envíos RETO", () => new Aplicacion.Views.ctlRetoEnvios()) },
+            // La asistencia remota se pide y se vigila por sí misma (Pedir); no deja pantalla que abrir.
+            { "menu_asistencia_remota", new Pantalla("Asistencia remota", () =>
+                { Aplicacion.Views.Asistencia.AsistenciaRemota.Pedir(Application.Current.MainWindow); return null; }) },
+            { "consulta_existencias", new Pantalla("Consulta de existencias", () => new Aplicacion.Views.ctlConsultaProductoLote()) },
         };
 
         public ApplicationPresenter(frmPrincipal principal)

@@ -13,7 +13,6 @@ using Aplicacion.Presenters;
 using Aplicacion.Views;
 using Aplicacion.ViewModel;
 using Aplicacion.Interfaces;
-using Globales.ValidationRules;
 
 
 using BelteFen;
@@ -23,7 +22,6 @@ using Infragistics.Windows.Editors;
 
 using Infragistics.Controls.Editors;
 
-using ApllicationExtensions;
 using Aplicacion.Controls;
 using System.Collections.ObjectModel;
 using Infragistics.Windows.Controls;
@@ -57,7 +55,7 @@ namespace Aplicacion.Views
             // its three grids.
             OASView.principal.btnExportarExcel.IsEnabled = true;
 
-            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.PendienteBusqueda);
+            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
             // The presenter receives this view and is created before InitializeComponent.
             Presenter = new ConsultaProductoLotePresenter(this);
             InitializeComponent();

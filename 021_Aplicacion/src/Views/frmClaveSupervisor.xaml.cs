@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Input;
-using OAS;
+
 
 namespace Aplicacion.Views
 {
@@ -85,7 +85,7 @@ namespace Aplicacion.Views
 
             // The comparison is exact and case-sensitive; an empty password counts as a failed
             // attempt unless the stored password is also empty.
-            if (this.txtClave.Password == ParametrosGenerales.Password_supervisor)
+            if (this.txtClave.Password == OAS.ParametrosGenerales.Password_supervisor)
             {
                 this.DialogResult = true;
                 this.Close();

@@ -387,7 +387,7 @@ namespace Aplicacion.Views.Asistencia
             if (!File.Exists(portable) || HashDe(portable) != hash)
             {
                 string error = null;
-                byte[] bytes = await Task.Run(() => OAS.Uow.Asistencia.DescargarCliente(ref error));
+                byte[] bytes = await Task.Run(() => OAS.Uow.Asistencia.DescargarCliente(out error));
                 if (bytes == null)
                 {
                     return (false, null, $"no se ha podido descargar: {error}");
