@@ -32,6 +32,13 @@ namespace Aplicacion.Presenters
             { "menu_asistencia_remota", new Pantalla("Asistencia remota", () =>
                 { Aplicacion.Views.Asistencia.AsistenciaRemota.Pedir(Application.Current.MainWindow); return null; }) },
             { "consulta_existencias", new Pantalla("Consulta de existencias", () => new Aplicacion.Views.ctlConsultaProductoLote()) },
+            { "menu_cargos", new Pantalla("Cargos", () => new Aplicacion.Views.ctlCargos()) },
+            { "crm_menu_cargos", new Pantalla("Cargos", () => new Aplicacion.Views.ctlCargos()) },
+            { "tablas_categorias_profesionales", new Pantalla("Categorías profesionales", () => new Aplicacion.Views.ctlCategoriasProfesionales()) },
+            { "tablas_clases_grupos_articulos", new Pantalla("Clases de grupos de artículos", () => new Aplicacion.Views.ctlClasesGruposArticulos()) },
+            { "tablas_cuentas_banco_empresa", new Pantalla("Cuentas bancarias de la empresa", () => new Aplicacion.Views.ctlCuentasBancoEmpresa()) },
+            { "tablas_conceptos", new Pantalla("Conceptos", () => new Aplicacion.Views.ctlConceptos()) },
+            { "tablas_conceptos_control_presencia", new Pantalla("Conceptos de control de presencia", () => new Aplicacion.Views.ctlConceptosControlPresencia()) },
         };
 
         public ApplicationPresenter(frmPrincipal principal)

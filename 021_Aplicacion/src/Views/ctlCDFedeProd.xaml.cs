@@ -390,5 +390,10 @@ namespace Aplicacion.Views
         }
 
         #endregion
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
     }
 }

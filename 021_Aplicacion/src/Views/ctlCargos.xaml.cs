@@ -167,14 +167,14 @@ namespace Aplicacion.Views
             // Comprobamos que tenemos registros activos
             if (this.xamDataGrid1.ActiveRecord != null && OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
-                var dato = (CargoDto)xamDataGrid1.ActiveRecord.DataItem;
+                var dato = (CargoDto)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 if (dato != null)
                 {
                     _restColModel.GetEntity(dato);
                     grdCampos.DataContext = _DatoActivo;
                     this.grdCampos.IsEnabled = true;
                     txtCodigo.IsEnabled = false;
-                    ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editando);
+                    ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                     BB.MostrarEstado("EDITANDO");
                 }
             }
@@ -253,7 +253,7 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
 
             this.txtCodigo.Focus();
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
 
             this.grdCampos.IsEnabled = true;
 

@@ -75,7 +75,7 @@ namespace Aplicacion.Views
             // cancelamos la edición
             // indicamos el estado actual
             this.xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Consultando;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             // la grid de campos estará deshabilitada
             this.grdCampos.IsEnabled = false;
         }
@@ -178,7 +178,7 @@ namespace Aplicacion.Views
 
             this.grdCampos.IsEnabled = false;
 
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Consultando;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
 
         }
 
@@ -226,14 +226,14 @@ namespace Aplicacion.Views
             // Comprobamos que tenemos registros activos
             if  (this.xamDataGrid1.ActiveRecord != null && OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Modificando;
-                var data = (Categorias_profesionalesDto)xamDataGrid1.ActiveRecord.DataItem;                
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
+                var data = (Categorias_profesionalesDto)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;                
                 _restColModel.GetEntity(data);
                 setDataContext();
 
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editando);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -249,7 +249,7 @@ namespace Aplicacion.Views
             // account.
             _DatoActivo.Codigo = OAS.colCategoriasProfesionales.GetNumeroLibre<string>("Codigo");
             this.grdCampos.DataContext = _DatoActivo;
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
 
             txtCodigo.IsEnabled = true;
             this.grdCampos.IsEnabled = true;

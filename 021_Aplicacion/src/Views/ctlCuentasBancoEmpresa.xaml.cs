@@ -154,7 +154,7 @@ namespace Aplicacion.Views
         public void Busqueda()
         {
             _restColModel.RefreshColDatos(xamDataGrid1);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Busqueda;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             grdCampos.IsEnabled = false;
 
             xamDataGrid1.DataContext = _restColModel.ColDatos;
@@ -188,13 +188,13 @@ namespace Aplicacion.Views
         {
             if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Edicion;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 // Loading the entity happens under Edicion. ModoEdicion is set only once the form
                 // is bound.
                 Cuentas_banco_empresaDto Dto = (Cuentas_banco_empresaDto)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(Dto);
                 setDataContext();
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.ModoEdicion;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 // The code cannot change on an existing record, because the reconciliation check
                 // looks up the stored row by this code.
                 txtCodigo.IsEnabled = false;
@@ -246,7 +246,7 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             // A new entity is rebound here because NewEntity replaces the object behind
             // _DatoActivo.
             grdCampos.DataContext = _DatoActivo;
@@ -258,7 +258,7 @@ namespace Aplicacion.Views
             // Cancelling discards the edit and goes back to search state with the form disabled.
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Busqueda);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.IsEnabled = false;
         }
 

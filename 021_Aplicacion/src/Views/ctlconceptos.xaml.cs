@@ -1,4 +1,3 @@
-using Aplicacion.Comunes;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
@@ -12,7 +11,6 @@ using Globales;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Aplicacion.Extensions;
-using Infragistics.Windows.Helpers;
 using MilaRo.RepositoryV2;
 using GlobalesClientes;
 
@@ -92,7 +90,7 @@ namespace Aplicacion.Views
             // Returns the screen to the table state with the edit fields locked. The entity held
             // by _restColModel is not touched.
             this.xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.TABLA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             this.BB.MostrarEstado("CONSULTA");
             this.grdCampos.IsEnabled = false;
          }
@@ -173,7 +171,7 @@ namespace Aplicacion.Views
         public void Busqueda()
         {
             _restColModel.RefreshColDatos(xamDataGrid1);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.TABLA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             this.BB.MostrarEstado("CONSULTA");
             this.grdCampos.IsEnabled = false;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
@@ -232,7 +230,7 @@ namespace Aplicacion.Views
             // An existing record's code is locked here. Only NuevoDato and Nuevo enable it again.
             this.txtCodigo.IsEnabled = false;
             this.grdCampos.IsEnabled = true;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDICION);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             this.BB.MostrarEstado("EDITANDO");
         }
         private void Editar(short codigo)
@@ -251,7 +249,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             this._restColModel.NewEntity();
-            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.INSERCION);
+            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             this.grdCampos.DataContext = _DatoActivo;
             this.txtCodigo.IsEnabled = true;
             this.grdCampos.IsEnabled = true;

@@ -1,4 +1,3 @@
-using Aplicacion.Comunes;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
@@ -12,7 +11,6 @@ using Globales;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Aplicacion.Extensions;
-using Infragistics.Windows.Helpers;
 using MilaRo.RepositoryV2;
 using GlobalesClientes;
 
