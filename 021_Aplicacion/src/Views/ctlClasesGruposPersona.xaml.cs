@@ -49,7 +49,7 @@ namespace Aplicacion.Views
 
         public ctlClasesGruposPersona()
         {
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Ninguno;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
             // Created after InitializeComponent because it needs BB, which exists only once the
@@ -75,7 +75,7 @@ namespace Aplicacion.Views
         void IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Seleccion);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.IsEnabled = false;
         }
         void IFormControl.Nuevo(object sender, ExecutedRoutedEventArgs e)
@@ -131,7 +131,7 @@ namespace Aplicacion.Views
         public void Busqueda()
         {
             _restColModel.RefreshColDatos(xamDataGrid1, null);
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Seleccion);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.IsEnabled = false;
             // ColDatos is a plain List with no change notification, so the grid is rebound to show
             // the refreshed list.
@@ -174,7 +174,7 @@ namespace Aplicacion.Views
                 txtCodigo.IsEnabled = false;
                 Clases_grupos_personaDto _local = (Clases_grupos_personaDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(_local);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Edicion);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 // Rebound after GetEntity so the panel shows whatever object Entity now holds.
                 grdCampos.DataContext = _DatoActivo;
                 grdCampos.IsEnabled = true;
@@ -248,7 +248,7 @@ namespace Aplicacion.Views
             txtCodigo.IsEnabled = true;
 
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
 
             // Rebound after NewEntity so the panel edits the new object and not the last one
             // shown.
