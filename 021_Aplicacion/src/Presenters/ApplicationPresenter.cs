@@ -38,6 +38,7 @@ namespace Aplicacion.Presenters
             { "tablas_clases_grupos_articulos", new Pantalla("Clases de grupos de artículos", () => new Aplicacion.Views.ctlClasesGruposArticulos()) },
             { "tablas_cuentas_banco_empresa", new Pantalla("Cuentas bancarias de la empresa", () => new Aplicacion.Views.ctlCuentasBancoEmpresa()) },
             { "tablas_conceptos", new Pantalla("Conceptos", () => new Aplicacion.Views.ctlConceptos()) },
+            { "articulos_tipos_mantenimiento", new Pantalla("Tipos de artículo", () => new Aplicacion.Views.ctlArticulosTipos()) },
             { "tablas_conceptos_control_presencia", new Pantalla("Conceptos de control de presencia", () => new Aplicacion.Views.ctlConceptosControlPresencia()) },
         };
 

@@ -193,7 +193,7 @@ namespace Aplicacion.Views
             if (t == null)
                 return;
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.VerRegistro);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
 
             _restColModel.GetEntity(t);
             // The selection is refreshed after GetEntity because it reads Tipos_op_permitidos from
@@ -207,7 +207,7 @@ namespace Aplicacion.Views
             txtCodigo.IsEnabled = false;
             grdCampos.IsEnabled = true;
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editar_Borrar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             BB.MostrarEstado("EDITANDO");
         }
 
@@ -246,7 +246,7 @@ namespace Aplicacion.Views
             _restColModel.RefreshColDatos(xamDataGrid1);
             xamDataGrid1.DataContext = _restColModel.ColDatos;
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.PuedeNuevo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 
         }
 
@@ -361,7 +361,7 @@ namespace Aplicacion.Views
 
 
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.IsEnabled = true;
             txtCodigo.IsEnabled = true;
         }

@@ -41,17 +41,29 @@ namespace Infragistics.Controls.Editors
     /// <summary>Fila de la lista de un combo: su elemento de datos.</summary>
     public class ComboRow
     {
-        internal ComboRow(object data) { Data = data; }
+        private readonly IList _seleccion;
+        internal ComboRow(object data, IList seleccion) { Data = data; _seleccion = seleccion; }
         public object Data { get; }
-        public bool IsSelected { get; internal set; }
+        /// <summary>Si el elemento está entre los elegidos del combo; cambiarlo lo elige o lo quita.</summary>
+        public bool IsSelected
+        {
+            get => _seleccion != null && _seleccion.Contains(Data);
+            set { if (_seleccion == null || value == IsSelected) return; if (value) _seleccion.Add(Data); else _seleccion.Remove(Data); }
+        }
     }
 
     /// <summary>Elemento de la lista de un combo de una columna.</summary>
     public class ComboEditorItem
     {
-        internal ComboEditorItem(object data) { Data = data; }
+        private readonly IList _seleccion;
+        internal ComboEditorItem(object data, IList seleccion) { Data = data; _seleccion = seleccion; }
         public object Data { get; }
-        public bool IsSelected { get; internal set; }
+        /// <summary>Si el elemento está entre los elegidos del combo; cambiarlo lo elige o lo quita.</summary>
+        public bool IsSelected
+        {
+            get => _seleccion != null && _seleccion.Contains(Data);
+            set { if (_seleccion == null || value == IsSelected) return; if (value) _seleccion.Add(Data); else _seleccion.Remove(Data); }
+        }
     }
 
     public abstract class ComboEditorBase<T, TItemsPanel> : Control where TItemsPanel : Panel
@@ -122,7 +134,10 @@ namespace Infragistics.Controls.Editors
         public string SelectedValuePath { get => (string)GetValue(SelectedValuePathProperty); set => SetValue(SelectedValuePathProperty, value); }
         public object SelectedValue { get => GetValue(SelectedValueProperty); set => SetValue(SelectedValueProperty, value); }
         public CustomValueEnteredActions CustomValueEnteredAction { get; set; }
-        public ItemCollection Items => Lista.Items;
+        /// <summary>Las filas de la lista, cada una con su elemento de datos y si está elegida.</summary>
+        public IList<T> Items => Lista.Items.Cast<object>()
+            .Select(d => (T)Activator.CreateInstance(typeof(T), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { d, SelectedItems }, null))
+            .ToList();
 
         public int SelectedIndex
         {
