@@ -65,6 +65,18 @@ namespace Aplicacion.Presenters
             { "menu_ZENLANIA_tablas_tipos_movimientos", new Pantalla("Tipos de movimientos", () => new ctlTiposMovimientos()) },
             { "tablas_vias_publicas", new Pantalla("Vías públicas", () => new CtlViasPublicas()) },
             { "inmo_tipos_movimiento", new Pantalla("Tipos de movimiento de inmovilizado", () => new CtlTiposMovimientosInmovilizado()) },
+            // La asistencia remota se pide y se vigila por sí misma (Pedir); no deja pantalla que abrir.
+            { "menu_asistencia_remota", new Pantalla("Asistencia remota", () =>
+                { Aplicacion.Views.Asistencia.AsistenciaRemota.Pedir(Application.Current.MainWindow); return null; }) },
+            { "consulta_existencias", new Pantalla("Consulta de existencias", () => new Aplicacion.Views.ctlConsultaProductoLote()) },
+            { "menu_cargos", new Pantalla("Cargos", () => new Aplicacion.Views.ctlCargos()) },
+            { "crm_menu_cargos", new Pantalla("Cargos", () => new Aplicacion.Views.ctlCargos()) },
+            { "tablas_categorias_profesionales", new Pantalla("Categorías profesionales", () => new Aplicacion.Views.ctlCategoriasProfesionales()) },
+            { "tablas_clases_grupos_articulos", new Pantalla("Clases de grupos de artículos", () => new Aplicacion.Views.ctlClasesGruposArticulos()) },
+            { "tablas_cuentas_banco_empresa", new Pantalla("Cuentas bancarias de la empresa", () => new Aplicacion.Views.ctlCuentasBancoEmpresa()) },
+            { "tablas_conceptos", new Pantalla("Conceptos", () => new Aplicacion.Views.ctlConceptos()) },
+            { "articulos_tipos_mantenimiento", new Pantalla("Tipos de artículo", () => new Aplicacion.Views.ctlArticulosTipos()) },
+            { "tablas_conceptos_control_presencia", new Pantalla("Conceptos de control de presencia", () => new Aplicacion.Views.ctlConceptosControlPresencia()) },
         };
 
         public ApplicationPresenter(frmPrincipal principal)
