@@ -77,6 +77,8 @@ namespace Aplicacion
                     refresca = colDenomOrigen.Refresh; cuenta = () => colDenomOrigen.Count; break;
                 case TipoObjeto.Comarca:
                     refresca = colComarcas.Refresh; cuenta = () => colComarcas.Count; break;
+                case TipoObjeto.Asientos_ejercicio_contable:
+                    refresca = colEjercicios.Refresh; cuenta = () => colEjercicios.Count; break;
                 default:
                     return;
             }

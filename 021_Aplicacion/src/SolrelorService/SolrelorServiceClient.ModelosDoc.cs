@@ -1,0 +1,16 @@
+namespace Aplicacion.SolrelorService {
+    /// <summary>
+    /// Lecturas de un registro por su clave que piden los modelos de ejercicios contables y
+    /// documentos; la misma forma que las demás _AutoClose.
+    /// </summary>
+    public partial class SolrelorServiceClient {
+
+        public CalreNix.Asientos_ejercicio_contable Asientos_ejercicio_contable_GetByIdIncludes_AutoClose(short codigo)
+        {
+            Globales.ObjGlobal obj = GetByIdIncludesGlobal(Globales.TipoObjeto.Asientos_ejercicio_contable, new Globales.ObjGlobal(new CalreNix.Asientos_ejercicio_contable { codigo = codigo }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Asientos_ejercicio_contable>(); }
+            return null;
+        }
+    }
+}
