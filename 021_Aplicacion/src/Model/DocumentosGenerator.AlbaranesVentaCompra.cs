@@ -25,7 +25,7 @@ namespace Aplicacion.Model
             PersonasDto persona = OAS.GetPersonaEntity(codigoPersona);
             List<Personas_direccionesDto> direcciones = persona == null
                 ? new List<Personas_direccionesDto>()
-                : OAS.Uow.PersonasDirecciones.GetAllByCodPersona(codigoPersona, false).ToList();
+                : (OAS.Uow.PersonasDirecciones.GetAllByCodPersona(codigoPersona, false) ?? Enumerable.Empty<Personas_direccionesDto>()).ToList();
             ProblemaDireccionFiscal problema = DireccionesDocumentoWpf.CopiarFiscal(doc, persona, direcciones);
             DireccionesDocumentoWpf.CopiarEnvio(doc, direccionEnvio);
             return problema;
