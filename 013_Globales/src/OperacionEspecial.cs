@@ -608,6 +608,8 @@ namespace Globales
     ObtenTiempoDescansoSiSuperaTramo = 1701,
     Informes_Comerciales_Clientes_VentasClienteArticulo = 1702,
     VentasClienteArticuloOportunidades = 1703,
+    // Las operaciones que piden los modelos que quedaban fuera (Model/), en el bloque 1400-1449.
+    OP_GetFichaMarcajesOperarioByCondiciones = 1400,
     }
 
 }

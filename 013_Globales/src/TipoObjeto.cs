@@ -500,6 +500,9 @@ namespace Globales
         V_PedVentaDatosExpedicion,
         V_PedidosVentaEstadoProduccion,
         V_Tarifas_articulo_persona,
-        vias_publicas
+        vias_publicas,
+        // Los que piden los modelos de documentos y mantenimientos que quedaban fuera (Model/).
+        Departamento,
+        ListadoExpedientesVigentes
     }
 }

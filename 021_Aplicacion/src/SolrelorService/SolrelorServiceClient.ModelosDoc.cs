@@ -12,5 +12,13 @@ namespace Aplicacion.SolrelorService {
             if (obj.Estado) { return obj.DeSerializa<CalreNix.Asientos_ejercicio_contable>(); }
             return null;
         }
+
+        public CalreNix.Departamento Departamento_GetById_AutoClose(string Id)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.Departamento, new Globales.ObjGlobal(new CalreNix.Departamento { Id = Id }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Departamento>(); }
+            return null;
+        }
     }
 }
