@@ -1,38 +1,21 @@
 using System;
 using System.Linq;
-using Aplicacion;
 using Aplicacion.Model;
 using CalreNix;
-using Tests.Aplicacion.Base;
 using Xunit;
 
 namespace Tests.Aplicacion.Model
 {
     /// <summary>
     /// El albarán de venta copiado a albarán de compra (DocumentosGenerator.6): serie y número
-    /// propios, líneas, lotes e ivas con claves nuevas, y la dirección fiscal de la ficha.
+    /// propios, líneas, lotes e ivas con claves nuevas, y sin las direcciones del cliente.
     /// </summary>
-    public class AlbaranVentaACompraTests : IDisposable
+    public class AlbaranVentaACompraTests
     {
-        private static readonly Guid Fiscal = Guid.NewGuid();
-        private readonly SesionPrueba _sesion = new SesionPrueba();
-
-        public AlbaranVentaACompraTests()
-        {
-            _sesion.Tablas["Personas/columns"] = "[\"Codigo\"]";
-            _sesion.Tablas["Personas/pks"] = "[\"Codigo\"]";
-            _sesion.Tablas["Personas"] = "[{\"Codigo\":\"P1\",\"Nombre\":\"COOP\"}]";
-            _sesion.Tablas["PersonasDirecciones/GetAllByCodPersona/False"] =
-                "[{\"Codigo\":\"" + Guid.NewGuid() + "\",\"Codigo_persona\":\"P1\",\"Fiscal_habitual\":false}," +
-                "{\"Codigo\":\"" + Fiscal + "\",\"Codigo_persona\":\"P1\",\"Fiscal_habitual\":true,\"Direccion\":\"C/ Mayor 1\"}]";
-        }
-
-        public void Dispose() => _sesion.Dispose();
-
         [Fact]
-        public void El_albaran_de_compra_toma_su_numero_claves_nuevas_y_la_fiscal_de_la_ficha()
+        public void El_albaran_de_compra_toma_su_numero_y_claves_nuevas_sin_las_direcciones_del_cliente()
         {
-            var venta = new Alb_venta { Serie = "AV", Numero = 4, Codigo_persona = "P1", Codigo_direccion_fiscal = Guid.NewGuid() };
+            var venta = new Alb_venta { Serie = "AV", Numero = 4, Codigo_cliente = "C1", Codigo_direccion_fiscal = Guid.NewGuid(), Codigo_direccion_envio = Guid.NewGuid() };
             var linea = new Alb_venta_lineas { Id = Guid.NewGuid(), Serie = "AV", Numero = 4, Linea = 2, Fk_articulo = "A1", Cantidad = 30m };
             linea.Alb_venta_lineas_lotes.Add(new Alb_venta_lineas_lotes { Id = Guid.NewGuid(), fk_Id_linea = linea.Id, Lote = "L7", Almacen = "01", Cantidad = 30m });
             venta.Alb_venta_lineas.Add(linea);
@@ -41,8 +24,9 @@ namespace Tests.Aplicacion.Model
             Alb_compra compra = DocumentosGenerator.CopyAlbaranVentaToAlbaranCompra(venta, "AC", 11);
 
             Assert.Equal(ObjectState.Added, compra.ChangeTracker.State);
-            Assert.Equal(("AC", 11L, "P1"), (compra.Serie, compra.Numero, compra.Codigo_persona));
-            Assert.Equal(Fiscal, compra.Codigo_direccion_fiscal);
+            Assert.Equal(("AC", 11L), (compra.Serie, compra.Numero));
+            Assert.Null(compra.Codigo_direccion_fiscal);
+            Assert.Null(compra.Codigo_direccion_envio);
             var l = compra.Alb_compra_lineas.Single();
             Assert.Equal(("AC", 11L, (short)2, "A1", 30m), (l.Serie, l.Numero, l.Linea, l.Fk_articulo, l.Cantidad));
             Assert.NotEqual(linea.Id, l.Id);
@@ -50,6 +34,7 @@ namespace Tests.Aplicacion.Model
             Assert.Equal(("L7", l.Id, ObjectState.Added), (lote.Lote, lote.fk_Id_linea, lote.ChangeTracker.State));
             var iva = compra.Alb_compra_ivas.Single();
             Assert.Equal(("AC", 11L, (short)3), (iva.Serie, iva.Numero, iva.Codigo_iva));
+            Assert.NotEqual(venta.Alb_venta_ivas.Single().Id, iva.Id);
         }
     }
 }
