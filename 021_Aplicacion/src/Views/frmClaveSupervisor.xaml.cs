@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Input;
-using OAS;
+using static Aplicacion.OAS;
 
 namespace Aplicacion.Views
 {
