@@ -39,7 +39,7 @@ namespace Aplicacion.Model
 
             // The mode is stored as the text of the enum's byte value, so the enum is cast to byte
             // before ToString; an enum value of 2 is compared as "2", not as the member name.
-            if (OAS.ParametrosGeneralesPorPC.Correo_tipo_correo == ((byte)ConstantsSolrelor.EMAIL_SERVICE_MODE.PERSONALIZADO).ToString())
+            if (OAS.ParametrosGeneralesPorPC.Correo_tipo_correo == ((byte)TipoCorreoEnum.SmtpSimple).ToString())
             {
                 if (string.IsNullOrEmpty(parametros.Direccion_correo_saliente))
                 {
@@ -59,7 +59,7 @@ namespace Aplicacion.Model
                 }
             }
 
-            if (OAS.ParametrosGeneralesPorPC.Correo_tipo_correo == ((byte)ConstantsSolrelor.EMAIL_SERVICE_MODE.GOOGLE).ToString())
+            if (OAS.ParametrosGeneralesPorPC.Correo_tipo_correo == ((byte)TipoCorreoEnum.GmailApi).ToString())
             {
                 if (string.IsNullOrEmpty(parametros.Correo_client_id_gmail))
                 {
@@ -71,7 +71,7 @@ namespace Aplicacion.Model
                 }
             }
 
-            if (OAS.ParametrosGeneralesPorPC.Correo_tipo_correo == ((byte)ConstantsSolrelor.EMAIL_SERVICE_MODE.MICROSOFT).ToString())
+            if (OAS.ParametrosGeneralesPorPC.Correo_tipo_correo == ((byte)TipoCorreoEnum.OutlookGraph).ToString())
             {
                 if (string.IsNullOrEmpty(parametros.Correo_client_id_outlook))
                 {
