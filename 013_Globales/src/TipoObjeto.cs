@@ -503,6 +503,7 @@ namespace Globales
         vias_publicas,
         // Los que piden los modelos de documentos y mantenimientos que quedaban fuera (Model/).
         Departamento,
-        ListadoExpedientesVigentes
+        ListadoExpedientesVigentes,
+        TExpediente_sesion
     }
 }

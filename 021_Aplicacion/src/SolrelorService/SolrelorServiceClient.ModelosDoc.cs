@@ -20,5 +20,13 @@ namespace Aplicacion.SolrelorService {
             if (obj.Estado) { return obj.DeSerializa<CalreNix.Departamento>(); }
             return null;
         }
+
+        public CalreNix.Expediente_seccion Expediente_seccion_GetById_AutoClose(short Codigo)
+        {
+            Globales.ObjGlobal obj = GetByIdGlobal(Globales.TipoObjeto.TExpediente_sesion, new Globales.ObjGlobal(new CalreNix.Expediente_seccion { Codigo = Codigo }));
+            if (Cerrar) { Close(); }
+            if (obj.Estado) { return obj.DeSerializa<CalreNix.Expediente_seccion>(); }
+            return null;
+        }
     }
 }
