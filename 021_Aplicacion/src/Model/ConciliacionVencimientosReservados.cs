@@ -23,7 +23,7 @@ namespace Aplicacion.Model
             // Builds the IN list by quoting each id, e.g. two ids give "'id1','id2'".
             string lista = string.Join(",", ids.Select(i => "'" + i.ToString() + "'"));
 
-            System.Data.DataSet ds = BasesDeDatos.GetDataSet(
+            System.Data.DataSet ds = OAS.Uow.BasesDeDatos.GetDataSet(
                 @"SELECT c.Id, c.Fk_cuenta_banco_empresa, c.Fecha_conciliacion, v.serie_documento, v.numero_documento
                 FROM Conciliaciones_bancarias_partidas p
                 JOIN Conciliaciones_bancarias c ON c.Id = p.Fk_conciliacion
