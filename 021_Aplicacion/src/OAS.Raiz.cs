@@ -26,9 +26,6 @@ namespace Aplicacion
         public static readonly ColeccionCache<LibrosDto> ColLibros =
             new ColeccionCache<LibrosDto>(() => Uow.Libros.GetAll());
 
-        public static readonly ColeccionCache<Libros_tipos_movimientosDto> ColLibrosTiposMovimientos =
-            new ColeccionCache<Libros_tipos_movimientosDto>(() => Uow.LibrosTiposMovimientos.GetAll());
-
         public static readonly ColeccionCache<Paises_gruposDto> ColPaisesGrupos =
             new ColeccionCache<Paises_gruposDto>(() => Uow.PaisesGrupos.GetAll());
 
