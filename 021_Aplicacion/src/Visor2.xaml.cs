@@ -18,6 +18,7 @@ using MessageBox = System.Windows.MessageBox;
 using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 using TextBox = System.Windows.Controls.TextBox;
 using Window = System.Windows.Window;
+using Table = CrystalDecisions.CrystalReports.Engine.Table;
 
 namespace Aplicacion
 {

@@ -132,7 +132,7 @@ namespace Aplicacion
             {
                 var mail = new EnviarMail();
                 mail.AddAttachment(pathCompleto);
-                mail.EnviarPopup(OAS.ParametrosGeneralesPorPC.Utilizar_mapi.ToBool(), rep.Name);
+                mail.EnviarPopup(OAS.ParametrosGeneralesPorPC.Utilizar_mapi.ToBool(), rep.Name, "");
             }
         }
 

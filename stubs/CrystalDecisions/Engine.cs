@@ -44,7 +44,15 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         internal readonly List<Table> Lista = new List<Table>();
         public int Count => Lista.Count;
-        public Table this[int index] => Lista[index];
+        /// <summary>La tabla n-ésima del informe; la sustitución no lee el fichero, así que se crea al nombrarla.</summary>
+        public Table this[int index]
+        {
+            get
+            {
+                while (Lista.Count <= index) Lista.Add(new Table { Name = "Tabla" + Lista.Count, Location = "Tabla" + Lista.Count });
+                return Lista[index];
+            }
+        }
         public Table this[string name] => Lista.FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
         public IEnumerator GetEnumerator() => Lista.GetEnumerator();
     }

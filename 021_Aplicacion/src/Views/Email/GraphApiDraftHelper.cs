@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using MimeKit;
 
 namespace Aplicacion.Views.Email
 {
@@ -33,6 +37,40 @@ namespace Aplicacion.Views.Email
                 var datos = Convert.ToBase64String(File.ReadAllBytes(ruta));
                 return m.Groups[1].Value + m.Groups[2].Value + "data:" + TipoMime(ruta) + ";base64," + datos + m.Groups[2].Value;
             });
+        }
+
+        /// <summary>
+        /// Deja el correo como borrador y lo abre en el programa de correo del PC para que el usuario
+        /// lo revise y lo envíe: un mensaje .eml sin enviar (cabecera X-Unsent) con los destinatarios,
+        /// el asunto, el cuerpo (HTML si lo parece, con sus imágenes locales incrustadas) y los adjuntos
+        /// que existen.
+        /// </summary>
+        public static Task CrearBorradorYAbrirAsync(string asunto, string cuerpo, List<string> adjuntos, List<string> para = null,
+            List<string> copia = null, EmailSenderV2 remitente = null)
+        {
+            return Task.Run(() =>
+            {
+                var ruta = CrearBorrador(asunto, cuerpo, adjuntos, para, copia);
+                Process.Start(new ProcessStartInfo(ruta) { UseShellExecute = true });
+            });
+        }
+
+        /// <summary>Escribe el borrador en la carpeta temporal y devuelve su ruta.</summary>
+        internal static string CrearBorrador(string asunto, string cuerpo, List<string> adjuntos, List<string> para, List<string> copia)
+        {
+            var mensaje = new MimeMessage();
+            mensaje.Headers.Add("X-Unsent", "1");
+            para?.ForEach(x => { if (!string.IsNullOrWhiteSpace(x)) mensaje.To.Add(MailboxAddress.Parse(x.Trim())); });
+            copia?.ForEach(x => { if (!string.IsNullOrWhiteSpace(x)) mensaje.Cc.Add(MailboxAddress.Parse(x.Trim())); });
+            mensaje.Subject = asunto ?? "";
+            var cuerpoMime = new BodyBuilder();
+            if (Regex.IsMatch(cuerpo ?? "", "<[a-zA-Z][^>]*>")) cuerpoMime.HtmlBody = ConvertirImagesLocalsABase64(cuerpo);
+            else cuerpoMime.TextBody = cuerpo ?? "";
+            adjuntos?.ForEach(x => { if (File.Exists(x)) cuerpoMime.Attachments.Add(x); });
+            mensaje.Body = cuerpoMime.ToMessageBody();
+            var ruta = Path.Combine(Path.GetTempPath(), "borrador_" + Guid.NewGuid().ToString("N") + ".eml");
+            mensaje.WriteTo(ruta);
+            return ruta;
         }
 
         private static string TipoMime(string ruta)

@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
+using BelteFen;
+using CrystalDecisions.CrystalReports.Engine;
 using Globales;
 
 namespace Aplicacion.Views.Impresion
@@ -40,6 +44,139 @@ namespace Aplicacion.Views.Impresion
                 MessageBox.Show("Error en executar la consola: " + ex.Message);
             }
         }
+
+        // =========================================================================
+        // Informes Crystal
+        // =========================================================================
+
+        /// <summary>Tipo de recibo de vencimientos: el recibo normal o el pagaré de liquidación inmediata.</summary>
+        public enum TipoDocRecibo
+        {
+            Vencimiento,
+            LiquidacionInmediata
+        }
+
+        static string Listado(string nombre) => Funciones.PathAplicacion() + @"Listados\" + nombre;
+
+        /// <summary>Da el valor a la fórmula <paramref name="nombre"/> del informe (o subinforme).</summary>
+        public static void AddFormulaValue(ReportDocument informe, string nombre, string valor)
+        {
+            if (informe == null) return;
+            try
+            {
+                informe.DataDefinition.FormulaFields[nombre].Text = valor;
+            }
+            catch (Exception)
+            {
+                // Un informe sin esa fórmula la ignora.
+            }
+        }
+
+        /// <summary>Datos del subinforme <paramref name="subinforme"/>, si el informe lo tiene.</summary>
+        public static void SetDataSourceSubReport(ReportDocument informe, string subinforme, object datos)
+        {
+            if (informe?.Subreports[subinforme] != null && datos != null)
+                informe.Subreports[subinforme].SetDataSource(datos);
+        }
+
+        /// <summary>
+        /// Salida común: con fichero de salida exporta el PDF allí; si no, imprime o muestra en el visor.
+        /// </summary>
+        static void Salida(ReportLoader loader, bool directo, string nombreImpresora, string ficheroSalida)
+        {
+            if (ficheroSalida.HasValue()) loader.ExtractTo(ficheroSalida);
+            else loader.Imprimir(directo, false, false, nombreImpresora ?? "");
+        }
+
+        /// <summary>
+        /// Albarán de cosecha (informe AlbaranCosecha.rpt con los datos de InformesCosecha/Albaranes):
+        /// impreso, en el visor o exportado a <paramref name="ficheroSalida"/>.
+        /// </summary>
+        public static void Alb_cosecha_imprimir(string serie, long numero, bool directo, bool parametrosPorDefecto, string nombreImpresora = "",
+            string nombrePdf = "", string asunto = "", string ficheroSalida = null, string formRegistryKey = null)
+        {
+            var condicion = new CosechasCondicion { ListaSerieNumero = new List<SerieNumero> { new SerieNumero { Serie = serie, Numero = numero } } };
+            DataSet ds = OAS.Uow.Impresion.GetDataSetInformesCosecha("Albaranes", new List<CosechasCondicion> { condicion });
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                Aplicacion.Extensions.LiteralManager.LiteralList.AddError("No existe el albarán de cosecha " + serie + "/" + numero + ".");
+                return;
+            }
+            var loader = formRegistryKey.HasValue() ? new ReportLoader(formRegistryKey) : new ReportLoader();
+            if (!loader.OpenReport(Listado("AlbaranCosecha.rpt"))) return;
+            loader.SetDataSource(ds);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.NombrePdfEmail = nombrePdf.HasValue() ? nombrePdf : "Albaran_cosecha_" + serie + "-" + numero;
+            loader.AsuntoEmail = asunto.HasValue() ? asunto : "Albarán de cosecha nº " + serie + "- " + numero;
+            if (parametrosPorDefecto || ficheroSalida.HasValue()) loader.RellenaParametrosSinValor();
+            Salida(loader, directo, nombreImpresora, ficheroSalida);
+        }
+
+        /// <summary>Liquidación <paramref name="serie"/>/<paramref name="numero"/>.</summary>
+        public static void ImprimirLiquidaciones(string serie, long numero, string persona, string nombreImpresora, int copias, bool parametrosPorDefecto,
+            ParametrosInformeLiquidacion parametros, string formRegistryKey = "", string nombrePdf = "", string asunto = "", bool directo = false, string ficheroSalida = null)
+        {
+            var condicion = new CosechasCondicion { ListaSerieNumero = new List<SerieNumero> { new SerieNumero { Serie = serie, Numero = numero } } };
+            ImprimirLiquidaciones(new List<CosechasCondicion> { condicion }, persona, nombreImpresora, copias, parametrosPorDefecto, parametros,
+                formRegistryKey, nombrePdf.HasValue() ? nombrePdf : "Liquidacion_" + serie + "-" + numero, asunto.HasValue() ? asunto : "Liquidación nº " + serie + "- " + numero,
+                directo, ficheroSalida);
+        }
+
+        /// <summary>
+        /// Liquidaciones de las condiciones (informe Liquidacion.rpt): las opciones del informe de
+        /// liquidación van como fórmulas; sin opciones, los parámetros toman su valor por defecto.
+        /// </summary>
+        public static void ImprimirLiquidaciones(List<CosechasCondicion> condiciones, string persona, string nombreImpresora, int copias, bool parametrosPorDefecto,
+            ParametrosInformeLiquidacion parametros, string formRegistryKey = "", string nombrePdf = "", string asunto = "", bool directo = false, string ficheroSalida = null)
+        {
+            DataSet ds = OAS.Uow.Impresion.GetDataSetLiquidaciones(condiciones);
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                Aplicacion.Extensions.LiteralManager.LiteralList.AddError("No hay liquidaciones que imprimir.");
+                return;
+            }
+            var loader = formRegistryKey.HasValue() ? new ReportLoader(formRegistryKey) : new ReportLoader();
+            if (!loader.OpenReport(Listado("Liquidacion.rpt"))) return;
+            loader.SetDataSource(ds);
+            loader.CargaParametrosYFormulasGenericas();
+            if (parametros != null)
+            {
+                loader.AddFormulaValue("DetalleLineas", parametros.DetalleLineas ? "true" : "false");
+                loader.AddFormulaValue("MostrarPrecioPorQuilo", parametros.MostrarPrecioPorQuilo ? "true" : "false");
+                loader.AddFormulaValue("MostrarParametrosPenalBonif", parametros.MostrarParametrosPenalBonif ? "true" : "false");
+                loader.AddFormulaValue("PrecioMedio", parametros.PrecioMedio ? "true" : "false");
+                loader.AddFormulaValue("CantidadesAMostrar", ((int)parametros.CantidadesAMostrar).ToString());
+                loader.AddFormulaValue("MostrarDatosFincas", parametros.MostrarDatosFincas ? "true" : "false");
+                loader.AddFormulaValue("NoMostrarQNeta", parametros.NoMostrarQNeta ? "true" : "false");
+            }
+            if (parametrosPorDefecto || ficheroSalida.HasValue()) loader.RellenaParametrosSinValor();
+            if (copias > 1) loader.PrinterSettings.PrinterSettings.Copies = (short)copias;
+            loader.NombrePdfEmail = nombrePdf;
+            loader.AsuntoEmail = asunto;
+            Salida(loader, directo, nombreImpresora, ficheroSalida);
+        }
+
+        /// <summary>
+        /// Recibos de los vencimientos <paramref name="ids"/>: ReciboVencimientos.rpt o, para la
+        /// liquidación inmediata, PagareLiquidacionInmediata.rpt.
+        /// </summary>
+        public static void ReciboVencimientos(TipoDocRecibo tipo, List<Guid> ids, string ficheroSalida = null)
+        {
+            if (ids == null || ids.Count == 0)
+            {
+                Aplicacion.Extensions.LiteralManager.LiteralList.AddError("No hay vencimientos que imprimir.");
+                return;
+            }
+            DataSet ds = OAS.Uow.Impresion.GetDataSetRecibosVencimientos(ids);
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado(InformeRecibo(tipo)))) return;
+            loader.SetDataSource(ds);
+            loader.CargaParametrosYFormulasGenericas();
+            Salida(loader, false, "", ficheroSalida);
+        }
+
+        internal static string InformeRecibo(TipoDocRecibo tipo)
+            => tipo == TipoDocRecibo.LiquidacionInmediata ? "PagareLiquidacionInmediata.rpt" : "ReciboVencimientos.rpt";
 
         static string EscaparArgumento(object valor)
         {
