@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Xml;
 using System.Xml;
@@ -10,6 +11,15 @@ namespace MelvoTro
     /// </summary>
     public static class EmcsIntra
     {
+        /// <summary>
+        /// Errores del borrador intracomunitario (IE815) tal como se enviaría
+        /// (LimpiaObjetoParaEnviar); vacía si es válido. Las reglas, en <see cref="ValidadorBorrador"/>.
+        /// </summary>
+        public static List<string> ValidaObjeto(IntraComunitario.CD815ATypeUG borrador)
+        {
+            return ValidadorBorrador.Errores(borrador?.LimpiaObjetoParaEnviar());
+        }
+
         /// <summary>
         /// Firma el documento con una firma XML envuelta (enveloped): referencia a todo el documento
         /// (URI "") y el elemento Signature se añade al final del elemento raíz.

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace MelvoTro
 {
     /// <summary>
@@ -30,6 +32,15 @@ namespace MelvoTro
         public string env_IE115V2
         {
             get { return "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\"><soapenv:Header/><soapenv:Body>{0}</soapenv:Body></soapenv:Envelope>"; }
+        }
+
+        /// <summary>
+        /// Errores del borrador interno (IE115) tal como se enviaría (LimpiaObjetoParaEnviar); vacía si
+        /// es válido. Las reglas, en <see cref="ValidadorBorrador"/>.
+        /// </summary>
+        public static List<string> ValidaObjeto(Interno.IE115TipoUG borrador)
+        {
+            return ValidadorBorrador.Errores(borrador?.LimpiaObjetoParaEnviar());
         }
     }
 }

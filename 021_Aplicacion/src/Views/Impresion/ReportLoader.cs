@@ -202,12 +202,13 @@ namespace Aplicacion.Views.Impresion
         /// <summary>
         /// Imprime en la impresora (directo, la pedida por nombre, o la de tickets del TPV) o muestra el
         /// informe en el visor, según lo pedido y la configuración de la pantalla. Una pantalla
-        /// configurada para no imprimir no saca nada, salvo con ObviarNoImprimir.
+        /// configurada para no imprimir no saca nada, salvo con ObviarNoImprimir o una impresión
+        /// pedida a la impresora (directa, de tickets o por nombre).
         /// </summary>
         public void Imprimir(bool directo = false, bool impresoraTpv = false, bool alternativaTpv = false, string nombreImpresora = "")
         {
             if (reporte == null) return;
-            if (PrinterSettings.TipoImpresion == TipoImpresionEnum.NoImprimir && !ObviarNoImprimir && !directo && !impresoraTpv) return;
+            if (PrinterSettings.TipoImpresion == TipoImpresionEnum.NoImprimir && !ObviarNoImprimir && !directo && !impresoraTpv && !nombreImpresora.HasValue()) return;
 
             string impresora = ImpresoraDestino(directo, impresoraTpv, alternativaTpv, nombreImpresora);
             if (impresora == null)
