@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using Aplicacion.Integraciones_contables.Generales;
+using CalreNix.ALRALIA_Integracion;
 using CalreNix;
 using BelteFen;
 using Globales;
@@ -45,9 +45,9 @@ namespace Aplicacion.Integraciones_contables.Alralia
 
 			// One account record per distinct account code across all lines. When a code appears
 			// more than once, its first description is used.
-			List<Asientos_cuentas_contables> lstCuentas = (from x in (from x in lstDocs
-																	  from x in x.ListaLineas
-																	  select x).GroupBy(x => x.Cuenta_contable).Select(grup => grup.First())
+			List<Asientos_cuentas_contables> lstCuentas = (from x in (from d in lstDocs
+																	  from l in d.ListaLineas
+																	  select l).GroupBy(x => x.Cuenta_contable).Select(grup => grup.First())
 														   select new Asientos_cuentas_contables()
 														   {
 															   Codigo = x.Cuenta_contable,
@@ -629,11 +629,11 @@ namespace Aplicacion.Integraciones_contables.Alralia
 				// any tax whose amount or base is zero.
 				if (iva.Importe_base.GetValueOrDefault(0) != 0)
 				{
-					listaLineasFichero.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.IVA));
+					listaLineasFichero.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.Iva));
 				}
 				if (iva.Importe_recargo.GetValueOrDefault(0) != 0)
 				{
-					listaLineasFichero.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.RE));
+					listaLineasFichero.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.Recargo));
 				}
 
 				if (iva.Importe_irpf.GetValueOrDefault(0) != 0)
@@ -660,7 +660,7 @@ namespace Aplicacion.Integraciones_contables.Alralia
 			ctaContrapartida = "";
 			switch (tipo)
 			{
-				case TipoImpuestoEnum.IVA:
+				case TipoImpuestoEnum.Iva:
 					importe = iva.Importe_iva.GetValueOrDefault(0);
 					clase = "I";
 					ColCombo ColClaseIva = EnumColecciones.ColClaseIva.FirstOrDefault(x => x.byteCodigo == (int?)iva.Clase_iva);
@@ -688,7 +688,7 @@ namespace Aplicacion.Integraciones_contables.Alralia
 						importe = iva.Importe_iva.GetValueOrDefault(0);
 					}
 					break;
-				case TipoImpuestoEnum.RE:
+				case TipoImpuestoEnum.Recargo:
 					importe = iva.Importe_recargo.GetValueOrDefault(0);
 					clase = "R";
 					subclase = "g";

@@ -4,7 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Text;
 using Globales;
-using Aplicacion.Integraciones_contables.Alralia005050;
+using CalreNix.ALRALIA_Integracion;
 using CalreNix;
 using BelteFen;
 
@@ -1660,19 +1660,19 @@ namespace Aplicacion.Integraciones_contables.Belbeza
                 //Escribimos línea IVA si la base no es 0
                 if (iva.Importe_base.GetValueOrDefault(0) != 0)
                 {
-                    lineaMontada.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.IVA));
+                    lineaMontada.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.Iva));
                 }
 
                 //Escribimos línea Recargo si no es 0
                 if (iva.Importe_recargo.GetValueOrDefault(0) != 0)
                 {
-                    lineaMontada.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.RE));
+                    lineaMontada.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.Recargo));
                 }
 
                 //Escribimos línea IRPF si no es 0
                 if (iva.Importe_irpf.GetValueOrDefault(0) != 0)
                 {
-                    lineaMontada.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.ReIrpf));
+                    lineaMontada.Add(GenerateLineaImpuesto(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, iva, TipoImpuestoEnum.IRPF));
                 }
             }
             return lineaMontada;
@@ -1692,7 +1692,7 @@ namespace Aplicacion.Integraciones_contables.Belbeza
             // Se informa lo que corresponda según el tipo de impuesto
             switch (tipo)
             {
-                case TipoImpuestoEnum.IVA:
+                case TipoImpuestoEnum.Iva:
                     parcialImpuesto = iva.Importe_iva.ToDecimal();
                     ImpuestoCodigoControl = "I";
                     var iCodigo = Globales.EnumColecciones.ColClaseIva.FirstOrDefault(x => x.byteCodigo == iva.Clase_iva);
@@ -1715,14 +1715,14 @@ namespace Aplicacion.Integraciones_contables.Belbeza
                         parcialImpuesto = iva.Importe_iva.ToDecimal();
                     }
                     break;
-                case TipoImpuestoEnum.RE:
+                case TipoImpuestoEnum.Recargo:
                     parcialImpuesto = iva.Importe_recargo.ToDecimal();
                     ImpuestoCodigoControl = "R";
                     ImpuestoClase = "g";
                     ImpuestoPorcentaje = iva.Valor_recargo.ToDecimal();
                     ImpuestoCuenta = iva.Cuenta_re;
                     break;
-                case TipoImpuestoEnum.ReIrpf:
+                case TipoImpuestoEnum.IRPF:
                     parcialImpuesto = iva.Importe_irpf.ToDecimal();
                     ImpuestoCodigoControl = "T";
                     //TIPO RETENCION IRPF
@@ -1752,7 +1752,7 @@ namespace Aplicacion.Integraciones_contables.Belbeza
             cSbLinea.Append(GetFilledString(ImpuestoSubClase, 1));
             // The rate field is 4 characters with 2 decimals.
             cSbLinea.Append(GetFilledDecimalLeft(ImpuestoPorcentaje.ToDecimal(), 4, 2));
-            if (tipo == TipoImpuestoEnum.ReIrpf)
+            if (tipo == TipoImpuestoEnum.IRPF)
             {
                 // IRPF uses its own base. VAT and surcharge use the invoice base.
                 cSbLinea.Append(GetFilledDecimalLeft(iva.Importe_base_irpf.ToDecimal(), 12, 2));  // base imponible

@@ -358,7 +358,7 @@ namespace Aplicacion.Integraciones_contables.Odoo.Api
         /// Lectura con filtro "in" partida en varias consultas de como mucho InChunkSize valores
         /// para no superar el tamaño que admite el servidor. Los valores se deduplican antes de partirlos.
         /// </summary>
-        public async Task<List<JsonElement>> SearchReadInAsync(string model, string field, IEnumerable<object> values, object[] extraDomain, string[] fields, string lang = null)
+        public async Task<List<JsonElement>> SearchReadInAsync(string model, string field, IEnumerable<object> values, object[] domain = null, string[] fields = null, string lang = null)
         {
             // Distinct uses default equality, so boxed numbers of different types (1 and 1L) are
             // not merged.
@@ -369,10 +369,10 @@ namespace Aplicacion.Integraciones_contables.Odoo.Api
                 // Example: 1,200 values give three calls with 500, 500 and 200 values, and the
                 // results are concatenated in that order.
                 var dominio = new List<object> { new object[] { field, "in", list.Skip(i).Take(InChunkSize).ToArray() } };
-                if (extraDomain != null)
+                if (domain != null)
                 {
                     // The extra conditions are joined to the "in" filter with an implicit AND.
-                    dominio.AddRange(extraDomain);
+                    dominio.AddRange(domain);
                 }
                 result.AddRange(OdooJson.Elementos(await SearchReadAsync(model, dominio.ToArray(), fields, 0, lang)));
             }

@@ -1,7 +1,3 @@
-using AplicacionWPF;
-using MiCliente.Compartido;
-using MiCliente.Compartido.Texto;
-using MiCliente.Conexion;
 
 namespace Aplicacion.Integraciones_contables.Odoo.Maestros
 {
