@@ -33,6 +33,7 @@ namespace Aplicacion.Views.Impresion
                 case TipoImpresionBehaviorEnum.DiarioOficial: return new ImpresionDiarioOficialBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetasCompra: return new ImpresionEtiquetasCompraBehavior();
                 case TipoImpresionBehaviorEnum.InformesExpedientes: return new ExpedientesBehavior();
+                case TipoImpresionBehaviorEnum.PagoCuenta: return new ImpresionPagoCuentaBehavior();
                 default:
                     throw new NotSupportedException("No hay impresión del listado " + tipo + ".");
             }
