@@ -28,7 +28,32 @@ namespace Aplicacion.Presenters
                 { frmNovedadesVersion.Mostrar(null, esModoManual: true, owner: Application.Current.MainWindow); return null; }) },
             { "compras_reto", new Pantalla("Envíos RETO", () => new Aplicacion.Views.ctlRetoEnvios()) },
             { "ventas_reto", new Pantalla("Envíos RETO", () => new Aplicacion.Views.ctlRetoEnvios()) },
+            // Views de la L a la Z
+            { "mi_negocio", new Pantalla("Mi negocio", () => new Aplicacion.Views.MiNegocio.ctlMiNegocio()) },
+            { "tablas_previsiones_plantillas_estacionalidad", new Pantalla("Plantillas de estacionalidad",
+                () => new Aplicacion.Views.ctlPrevisionesPlantillasEstacionalidad()) },
+            { "test_r2", new Pantalla("Test R2", () => new Aplicacion.Views.frmTestR2()) },
+            // El tiquet y los tiquets del soporte abren sus propias ventanas tras comprobar que el
+            // soporte está activo.
+            { "menu_tiquet_soporte", new Pantalla("Tiquet de soporte", () => { AbrirTiquetSoporte(); return null; }) },
+            { "menu_mis_tiquets", new Pantalla("Mis tiquets", () =>
+                { Aplicacion.Views.Soporte.frmTiquetSoporte.AbrirMisTiquets(Application.Current.MainWindow); return null; }) },
         };
+
+        /// <summary>
+        /// Abre la ventana del tiquet de soporte, con la pantalla activa como contexto, si el
+        /// soporte está activo (si no, ComprobarSoporte ya ha dicho por qué).
+        /// </summary>
+        private static async void AbrirTiquetSoporte()
+        {
+            var owner = Application.Current.MainWindow;
+            if (!await Aplicacion.Views.Soporte.frmTiquetSoporte.ComprobarSoporte(owner, false))
+            {
+                return;
+            }
+            var activo = (owner as frmPrincipal)?.HostPanel?.Items.OfType<ContentPane>().FirstOrDefault(p => p.IsActivePane);
+            new Aplicacion.Views.Soporte.frmTiquetSoporte(null, activo?.Tag as string, activo?.Header as string) { Owner = owner }.ShowDialog();
+        }
 
         public ApplicationPresenter(frmPrincipal principal)
         {

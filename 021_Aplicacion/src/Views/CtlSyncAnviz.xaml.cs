@@ -249,6 +249,11 @@ namespace Aplicacion.Views
         /// <summary>
         /// The control activado.
         /// </summary>
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void ControlActivado()
         {
 

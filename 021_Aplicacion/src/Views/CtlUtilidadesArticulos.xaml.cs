@@ -1,5 +1,4 @@
 using Aplicacion.Extensions;
-using Aplicacion.Helpers;
 using Aplicacion.Model;
 using Aplicacion.ViewModel;
 using Globales;
@@ -45,6 +44,11 @@ namespace Aplicacion.Views
             OAS.BotonesBarraPrincipal(false, false, false, false, false, false);
             progressBar.Visibility = Visibility.Hidden;
             SetVisibility(false);
+        }
+
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void ControlActivado()

@@ -43,10 +43,10 @@ namespace Aplicacion.Views
             // Other types leave the heading empty.
             switch (tipo)
             {
-                case TipoSerie.Albaran:
+                case TipoSerie.SERIE_ALBARAN_VENTA:
                     lblDocumento.Text = "ALBARANES DE VENTA";
                     break;
-                case TipoSerie.Factura:
+                case TipoSerie.SERIE_FACTURA_VENTA:
                     lblDocumento.Text = "FACTURAS DE VENTA";
                     break;
                 default:

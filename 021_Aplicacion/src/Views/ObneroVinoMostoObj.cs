@@ -1,6 +1,4 @@
 using Globales;
-using Globales.Enumerado;
-using Globales.Enumerados.Varios;
 using System;
 
 namespace Aplicacion.Views

@@ -29,7 +29,7 @@ namespace Aplicacion.Views
 			List<OpMasivoResultadoDto> saltadas = todo.Where(x => !x.Ok).ToList();
 			// Warnings are only gathered for orders that succeeded. For skipped orders, only their
 			// ERROR messages are listed below, so any warnings they carry are not shown.
-			List<OpMasivoResultadoDto> conAviso = todo.Where(x => x.Ok && (x.Mensajes ?? new List<Literal>()).Any(m => m.Type == TypeLiteralEnum.WARNING)).ToList();
+			List<OpMasivoResultadoDto> conAviso = todo.Where(x => x.Ok && (x.Mensajes ?? new List<Literal>()).Any(m => m.Type == TypeLiteralEnum.Warning)).ToList();
 			string frase = hechas==todo.Count
 				? (hechas==1 ? $"La OP se ha {Verbo(hechaSingular)} correctamente." : $"Las {hechas:N0} OP se han {Verbo(hechaPlural)} correctamente.")
 				: $"{hechas:N0} de {todo.Count:N0} OP {(hechas==1 ? hechaSingular : hechaPlural)}; {saltadas.Count:N0} no.";
@@ -38,13 +38,13 @@ namespace Aplicacion.Views
 			Resultado r=new Resultado().Add(Mensaje.InfoModal(frase));
 			foreach (OpMasivoResultadoDto x in saltadas)
 			{
-				List<string> motivos = (x.Mensajes ?? new List<Literal>()).Where(m => m.Type == TypeLiteralEnum.ERROR).Select(m => m.LiteralMessage).ToList();
+				List<string> motivos = (x.Mensajes ?? new List<Literal>()).Where(m => m.Type == TypeLiteralEnum.Error).Select(m => m.LiteralMessage).ToList();
 				// When a skipped order has no error text, a generic reason is shown instead, so
 				// every failure still gets an entry.
 				r.Error(motivos.Count==0 ? "No se ha podido hacer." : string.Join(Environment.NewLine, motivos), Contexto(x));
 			}
 			foreach (OpMasivoResultadoDto x in conAviso)
-				foreach (Literal m in (x.Mensajes ?? new List<Literal>()).Where(m => m.Type == TypeLiteralEnum.WARNING))
+				foreach (Literal m in (x.Mensajes ?? new List<Literal>()).Where(m => m.Type == TypeLiteralEnum.Warning))
 					r.Aviso(m.LiteralMessage, Contexto(x));
 			Dialogos.Mostrar(r, titulo);
 		}

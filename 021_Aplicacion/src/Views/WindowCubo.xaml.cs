@@ -1,5 +1,4 @@
 using Aplicacion.Controls;
-using ControlsUCScan;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows;

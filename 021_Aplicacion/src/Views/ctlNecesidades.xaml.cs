@@ -229,6 +229,11 @@ namespace Aplicacion.Views
         /// All main-bar buttons are switched off; the matching ribbon commands above have empty
         /// bodies.
         /// </summary>
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void ControlActivado()
         {
             OAS.BotonesBarraPrincipal(false, false, false, false, false, false);

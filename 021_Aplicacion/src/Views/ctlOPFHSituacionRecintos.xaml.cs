@@ -8,11 +8,8 @@ using Aplicacion.Model;
 using Aplicacion.Interfaces;
 using Globales;
 using GlobalesClientes;
-using WebEstandar.WpfDobleBuscadorMasivo;
-using WebEstandar.daoServicios;
 using System.Windows.Resources;
 using Aplicacion;
-using Aplicacion.Classes;
 
 namespace Aplicacion.Views
 {

@@ -1,8 +1,6 @@
 using BelteFen;
 
 using Aplicacion.Controls;
-using Aplicacion.Globales;
-using Aplicacion.Objetos;
 using Aplicacion.ViewModel;
 
 using AutoMapper;

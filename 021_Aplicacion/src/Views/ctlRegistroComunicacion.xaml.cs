@@ -8,7 +8,6 @@ using System.Windows.Input;
 using Aplicacion.Interfaces;
 using BelteFen;
 using Aplicacion.Mensajes;
-using Aplicacion.FACe;
 using Globales;
 
 namespace Aplicacion.Views

@@ -1,5 +1,4 @@
 using Aplicacion.Controls;
-using Aplicacion.Globales;
 using Aplicacion.ViewModel;
 
 using System;

@@ -336,6 +336,11 @@ namespace Aplicacion.Views
         {
 
         }
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void ControlActivado()
         {
             OAS.BotonesBarraPrincipal(false, false, false, false, false, false);

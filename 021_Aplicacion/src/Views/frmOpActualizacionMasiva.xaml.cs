@@ -123,7 +123,7 @@ namespace Aplicacion.Views
                 case OpMasivoTipoCampo.Fecha:
                     return new XamDateTimeEditor { Height = 24, Width = 160, HorizontalAlignment = HorizontalAlignment.Left, VerticalContentAlignment = VerticalAlignment.Center, Mask = "{date} {time}" };
 
-                case OpMasivoTipoCampo.Booleano:
+                case OpMasivoTipoCampo.SiNo:
                     return new CheckBox { Content = "Sí", VerticalAlignment = VerticalAlignment.Center };
 
                 case OpMasivoTipoCampo.Lista:
@@ -151,7 +151,7 @@ namespace Aplicacion.Views
                 IsManipulationEnabled = false
             };
             combo.Columns.Add(new Infragistics.Controls.Editors.TextComboColumn { Key = "Codigo", HeaderText = "Código" });
-            if (origen == OpMasivoOrigenLista.LineaOperario)
+            if (origen == OpMasivoOrigenLista.Operarios)
             {
                 combo.DisplayMemberPath = nameof(OperariosDto.Nombre);
                 combo.Columns.Add(new Infragistics.Controls.Editors.TextComboColumn { Key = "Nombre", HeaderText = "Nombre" });
@@ -188,7 +188,7 @@ namespace Aplicacion.Views
 
             switch (campo.Tipo)
             {
-                case OpMasivoTipoCampo.Booleano:
+                case OpMasivoTipoCampo.SiNo:
                     bool si = ((CheckBox)fila.Editor).IsChecked == true;
                     valor = si ? "1" : "0"; texto = si ? "Sí" : "No";
                     return true;
@@ -234,7 +234,7 @@ namespace Aplicacion.Views
 
         private static string DescripcionLista(OpMasivoOrigenLista origen, string codigo)
         {
-            string descripcion = origen == OpMasivoOrigenLista.LineaOperario
+            string descripcion = origen == OpMasivoOrigenLista.Operarios
                 ? OAS.colOperarios?.FirstOrDefault(x => x.Codigo == codigo)?.Nombre
                 : OAS.colMaquinas?.FirstOrDefault(x => x.Codigo == codigo)?.Descripcion;
             // The description is appended as " - " plus the text only when the list has a match.

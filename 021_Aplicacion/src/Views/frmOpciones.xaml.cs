@@ -3,7 +3,6 @@ using System.Windows.Controls;
 
 using BelteFen;
 
-using Aplicacion.ViewModels;
 
 
 namespace Aplicacion.Views

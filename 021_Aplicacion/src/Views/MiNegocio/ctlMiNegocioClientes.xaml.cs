@@ -8,7 +8,6 @@ using Infragistics.Controls.Charts;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Helpers;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,4 +1,3 @@
-using Aplicacion.Clases.CashDro;
 using Aplicacion.Controls.FiltrosPerfil;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
@@ -194,6 +193,11 @@ namespace Aplicacion.Views.TPV
             setDataContext();
             EnableDisableCodigos(true);
             Buscar();
+        }
+
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void ControlActivado() { }

@@ -1,5 +1,3 @@
-using Aplicacion.Helpers.Catalogo;
-using Aplicacion.Helpers.WF;
 using Aplicacion.Mensajes;
 using Infragistics.Controls.Grids;
 using Infragistics.Controls.Grids.Primitives;
