@@ -68,6 +68,14 @@ namespace Aplicacion.Views
             BB.MostrarEstado("NUEVO");
         }
 
+        public void Duplicar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
+        public void Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
         void IFormControl.Borrar(object sender, ExecutedRoutedEventArgs e)
         {
             // NuevoDato runs whether or not DeleteEntity reported errors, so the form always

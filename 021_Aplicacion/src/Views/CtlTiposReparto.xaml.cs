@@ -75,6 +75,14 @@ namespace Aplicacion.Views
         {
             MessageBox.Show("No implementado");
         }
+        public void Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
+        public void Imprimir(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
         public void Borrar(object sender, ExecutedRoutedEventArgs e)
         {
             BorrarDato();

@@ -12,13 +12,9 @@ using BelteFen;
 using Globales;
 using GlobalesClientes;
 using Aplicacion.EventsArgs;
-using Aplicacion.Resources.Ribbon;
 using MilaRo;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Aplicacion.WCFServiceClient;
-using Aplicacion.UserClasses;
-using Evolve.Wpf.Samples;
 using System.Windows.Controls;
 
 namespace Aplicacion.Views

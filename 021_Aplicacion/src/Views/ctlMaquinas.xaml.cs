@@ -100,6 +100,18 @@ namespace Aplicacion.Views
             BB.MostrarEstado("NUEVO");
         }
 
+        public void Duplicar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
+        public void Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
+        public void Imprimir(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
         /// <summary>
         /// Borra el registro activo
         /// </summary>

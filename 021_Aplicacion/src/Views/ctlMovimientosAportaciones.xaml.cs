@@ -11,7 +11,6 @@ using GlobalesClientes;
 using Globales;
 using Aplicacion.Controls;
 using System.ComponentModel;
-using Aplicacion.Class;
 using Infragistics.Windows.Editors;
 using System.Collections.Generic;
 using System.Linq;

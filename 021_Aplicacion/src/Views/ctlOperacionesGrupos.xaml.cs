@@ -1,14 +1,11 @@
 using BelteFen;
 using MilaRo.RepositoryV2;
 using GlobalesClientes;
-using GlobalesClientes.Model;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Aplicacion.Events;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
-using Aplicacion.Resources;
 using System;
 using System.Linq;
 using System.Windows;

@@ -1,11 +1,8 @@
 using BelteFen;
 using CalreNix;
-using NordeLin.Observables;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Presenters;
-using Aplicacion.Services.Adaptadores;
-using Aplicacion.Utilidades.Validaciones;
 using Globales;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;

@@ -17,9 +17,7 @@ using Globales;
 using GlobalesClientes;
 using CalreNix;
 
-using Aplicacion.Globales;
 using Aplicacion.Extensions;
-using Aplicacion.ControlsWPF;
 using Aplicacion.Presenters;
 using Globales;
 using Aplicacion.Interfaces;
@@ -27,8 +25,6 @@ using Aplicacion.Model;
 using System.Windows.Markup;
 using Aplicacion.Controls;
 using BelteFen;
-using MilaRo.ServiceAgro;
-using GlobalesClientes.SessionServicio;
 namespace Aplicacion.Views
 {
     /// <summary>

@@ -3,10 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.AgrocoopService;
-using AgrocoopWPF;
 
-using AgrocoopCommandLibrary;
 using Aplicacion.ViewModel;
 using Aplicacion.Extensions;
 using Infragistics.Windows.DataPresenter;
@@ -16,11 +13,9 @@ using Aplicacion.Interfaces;
 using Aplicacion.Controls;
 using Aplicacion.Model;
 using MilaRo;
-using IgUI;
 using CalreNix;
 using GlobalesClientes;
 using Globales;
-using Aplicacion.Model.Dto;
 using AutoMapper;
 using BelteFen;
 

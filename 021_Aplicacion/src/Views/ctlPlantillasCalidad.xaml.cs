@@ -11,8 +11,6 @@ namespace Aplicacion.Views
 
     using BelteFen;
 
-    using Aplicacion.AppCommands;
-    using Aplicacion.Buscador;
     using Aplicacion.Extensions;
     using Aplicacion.Interfaces;
     using Aplicacion.Model;

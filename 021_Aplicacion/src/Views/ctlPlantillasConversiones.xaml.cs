@@ -5,7 +5,6 @@ using BelteFen;
 using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using PresentationControls;
 using System;
 using System.Dynamic;
 using System.Linq;

@@ -7,7 +7,6 @@ using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
-using PresentationControls;
 using System;
 using System.Dynamic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
-using Aplicacion.JuegosDatos;
 using Aplicacion.Presenters;
 using BelteFen;
 using CalreNix;
@@ -8,21 +7,18 @@ using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
-using Seagull.BarTender.Print;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using AgroUtilidades;
 using Globales;
 using Infragistics.Controls.Editors;
 using Infragistics.Documents.Excel;
 using Aplicacion.Controls;
 using Microsoft.Win32;
 using System.Collections.ObjectModel;
-using Aplicacion.Entity_Framework;
 
 namespace Aplicacion.Views {
 	public partial class ctlPlantillasLiquidacion : UserControl, IMantenimientos, IFormDatos {

@@ -128,6 +128,11 @@ namespace Aplicacion.Views
             }
         }
 
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void ControlActivado()
         {
             AplicaBarra();

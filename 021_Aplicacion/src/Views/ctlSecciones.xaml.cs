@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using Aplicacion.Interfaces;
-using SolrelorData.Datos;
 using Globales;
 using Aplicacion.Extensions;
 using GlobalesClientes;

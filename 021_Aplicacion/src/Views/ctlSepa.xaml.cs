@@ -12,7 +12,6 @@ using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Ribbon;
 using System.Windows.Input;
 using Globales;
-using Aplicacion.Services;
 using GlobalesClientes;
 using Infragistics.Controls.Editors;
 using SelectionChangedEventArgs = Infragistics.Controls.Editors.SelectionChangedEventArgs;

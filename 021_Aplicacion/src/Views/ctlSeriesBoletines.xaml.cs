@@ -3,7 +3,6 @@ using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using BelteFen;
 using MilaRo.RepositoryV2;
-using NordeLin;
 using Globales;
 using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;

@@ -2,7 +2,6 @@ using Aplicacion.Extensions;
 using Globales;
 using Infragistics.Windows.DataPresenter;
 using MilaRo.RepositoryV2;
-using MilaRo.RepositoryV2.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -11,9 +10,7 @@ using System.Windows.Input;
 using BelteFen;
 using MilaRo;
 using Aplicacion.Model;
-using Aplicacion.Services;
 using Aplicacion.Interfaces;
-using Aplicacion.Filters;
 using Aplicacion.Controls;
 
 

@@ -1,6 +1,5 @@
 using System;
 using Aplicacion.Interfaces;
-using Aplicacion.Filters;
 using Aplicacion.Controls;
 using Aplicacion.Extensions;
 using System.Windows;
@@ -9,8 +8,6 @@ using System.Windows.Input;
 using BelteFen;
 using MilaRo;
 using Aplicacion.Model;
-using Aplicacion.Services;
-using MilaRo.RepositoryV2.Repositories;
 using MilaRo.RepositoryV2;
 using Globales;
 using Infragistics.Windows.DataPresenter;

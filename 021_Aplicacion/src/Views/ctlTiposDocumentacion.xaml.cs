@@ -1,6 +1,5 @@
 using BelteFen;
 using MilaRo.RepositoryV2;
-using Aplicacion.Commands;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
@@ -17,8 +16,6 @@ using Aplicacion.Controls;
 using MailKit;
 using System.Linq;
 using System;
-using StaticRoute;
-using LogFormularios;
 
 namespace Aplicacion.Views
 {

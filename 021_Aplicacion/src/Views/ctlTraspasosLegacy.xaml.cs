@@ -4,7 +4,6 @@ using BelteFen;
 using CalreNix;
 using Globales;
 using Aplicacion.EventsArgs;
-using System.ObjectExtensions;
 using System;
 using System.Collections.ObjectModel;
 using System.Data;
@@ -27,7 +26,6 @@ using Aplicacion.Extensions;
 using Aplicacion.Controls;
 using Aplicacion.Interfaces;
 using Infragistics.Windows.DockManager.Events;
-using Aplicacion.Util;
 using Microsoft.Web.WebView2.Wpf;
 using FormSecurityModel = Aplicacion.Model.FormSecurityModel;
 

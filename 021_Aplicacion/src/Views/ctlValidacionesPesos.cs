@@ -14,18 +14,14 @@ using Aplicacion.Interfaces;
 using Infragistics.Documents.Excel;
 using System.ServiceModel;
 using System.Data.SqlClient;
-using Aplicacion.PublicadorService;
 using GlobalesClientes;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Helpers;
 using Globales;
 using Aplicacion.Clases;
 using System.Resources;
 using BelteFen;
-using Aplicacion.Documentos.Pedidos;
 using Aplicacion.Controls;
 using System.Data.SqlTypes;
-using Globales.Exceptions;
 using DocumentFormat.OpenXml.Spreadsheet;
 
 namespace Aplicacion.Views

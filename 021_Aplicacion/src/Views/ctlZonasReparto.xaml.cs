@@ -17,7 +17,6 @@ using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
 
 using GlobalesClientes;
-using GlobalesClientes.Model;
 
 namespace Aplicacion.Views
 {

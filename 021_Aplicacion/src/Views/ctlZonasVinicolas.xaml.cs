@@ -18,7 +18,6 @@ using Infragistics.Windows;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
 
-using GlobalesClientes.Model;
 
 namespace Aplicacion.Views
 {

@@ -17,10 +17,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using static System.Windows.MessageBox;
 using static Aplicacion.Extensions.LiteralManager;
-using static Aplicacion.Extensions.XamDataGridExtensores;
 using static Globales.Extensores;
 using static Globales.EnumFlagsEstadoMantenimiento;
-using static MyAppCommands;
+using static Aplicacion.MyAppCommands;
 using static GlobalesClientes.ExtensoresUtiles;
 
 namespace Aplicacion.Views

@@ -108,6 +108,11 @@ namespace Aplicacion.Views.TPV
                 NuevoDato();
             setDataContext();
         }
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void ControlActivado()
         {
 

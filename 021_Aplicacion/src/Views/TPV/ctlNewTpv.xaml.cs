@@ -17,7 +17,6 @@ using Aplicacion.Model;
 using Aplicacion.ViewModel.TPV;
 using BelteFen;
 using CalreNix;
-using EasySII;
 using Globales;
 using GlobalesClientes;
 using GalaSoft.MvvmLight.Messaging;
@@ -30,7 +29,6 @@ using Mapster;
 using RestSharp;
 using MilaRo;
 using MilaRo.DataModel.Repository;
-using Aplicacion.Views.Mantenimientos;
 
 namespace Aplicacion.Views.TPV
 {
