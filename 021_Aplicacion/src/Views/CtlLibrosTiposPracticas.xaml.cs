@@ -141,7 +141,7 @@ namespace Aplicacion.Views
         {
             _restColModel.RefreshColDatos(xamDataGrid1);
             xamDataGrid1.DataContext = _colDatos;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.POSTGRIDSELECTED;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
         #endregion
 

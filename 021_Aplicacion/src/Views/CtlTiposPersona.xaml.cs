@@ -114,7 +114,7 @@ namespace Aplicacion.Views
         public void Busqueda() {
             _restColModel.RefreshColDatos(this.xamDataGrid1);
             this.xamDataGrid1.DataContext = _colDatos;
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Mantenimiento;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         #endregion
@@ -170,7 +170,7 @@ namespace Aplicacion.Views
                     // rebound after GetEntity loads the selected record.
                     grdCampos.DataContext = _DatoActivo;
                     grdCampos.IsEnabled = true;
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editando);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                     BB.MostrarEstado("EDITANDO");
                 }
 
@@ -185,7 +185,7 @@ namespace Aplicacion.Views
             this.grdCampos.IsEnabled = true;
             this.txtCodigo.Focus();
             this.grdCampos.DataContext = this._DatoActivo;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace Aplicacion.Views
         private void NuevoDatoTotal()
         {
             this._restColModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Mantenimiento);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             this.grdCampos.DataContext = this._DatoActivo;
         }
 

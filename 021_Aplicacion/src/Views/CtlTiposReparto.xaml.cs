@@ -63,7 +63,7 @@ namespace Aplicacion.Views
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Mantenimiento;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             this.grdCampos.IsEnabled = false;
         }
@@ -144,7 +144,7 @@ namespace Aplicacion.Views
                 this.grdCampos.IsEnabled = true;
                 // The code is locked while an existing record is being edited.
                 this.txtCodigo.IsEnabled = false;
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editando);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -156,7 +156,7 @@ namespace Aplicacion.Views
             this.xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(this.xamDataGrid1);
             this.xamDataGrid1.DataContext = _colDatos;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Mantenimiento;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
         }
 
@@ -228,7 +228,7 @@ namespace Aplicacion.Views
             this.grdCampos.IsEnabled = true;
             this.txtCodigo.IsEnabled = true;
             this.txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             BB.MostrarEstado("NUEVO");
         }
 

@@ -102,7 +102,7 @@ namespace Aplicacion.Views
         }
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            XamDataGridExtensores.ImprimirGrid(xamDataGrid1, "");
+            xamDataGrid1.ImprimirGrid("");
         }
         public void Enfoca()
         {
@@ -149,7 +149,7 @@ namespace Aplicacion.Views
             // or a new entry starts.
             _restColModel.RefreshColDatos(xamDataGrid1);
             xamDataGrid1.DataContext = _restColModel.ColDatos;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Visualizando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             grdCampos.IsEnabled = false;
         }
 
@@ -200,14 +200,14 @@ namespace Aplicacion.Views
                 {
                     // The state stays Loading while the entity is fetched and bound. It changes to
                     // Modificando only once the fields show it.
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Loading);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CARGANDO);
                     _restColModel.GetEntity(rDato);
                     setDataContext();
                     // The code of an existing entry cannot be edited. NuevoDato enables the box
                     // again.
                     txtCodigo.IsEnabled = false;
                     grdCampos.IsEnabled = true;
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificando);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                     BB.MostrarEstado("EDITANDO");
                 }
             }
@@ -225,7 +225,7 @@ namespace Aplicacion.Views
         {
             _restColModel.NewEntity();
             setDataContext();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;
             txtCodigo.Focus();

@@ -107,7 +107,7 @@ namespace Aplicacion.Views
         }
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            XamDataGridExtensores.ImprimirGrid(xamDataGrid1, "");
+            xamDataGrid1.ImprimirGrid("");
         }
         public void Enfoca()
         {
@@ -152,7 +152,7 @@ namespace Aplicacion.Views
             _restColModel.RefreshColDatos(xamDataGrid1);
             xamDataGrid1.DataContext = _colDatos;
             // The fields stay enabled here. Only the state flag changes.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Visualizando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void ConfiguraBarraHerramientas()
@@ -200,7 +200,7 @@ namespace Aplicacion.Views
                     // txtCodigo is not disabled, so it keeps whatever state NuevoDato last left it
                     // in.
                     _restColModel.GetEntity(rDato);
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificando);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                     BB.MostrarEstado("EDITANDO");
                     // Needed after GetEntity because _DatoActivo now returns a different object.
                     RefrescaContextos();
@@ -211,7 +211,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             _restColModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;
             txtCodigo.Focus();

@@ -101,7 +101,7 @@ namespace Aplicacion.Views
             this.LineasModel.GetWPagCompletedFiltrado += new Model.BaseModel<V_LiquidacionesTercerosLineas, V_LiquidacionesTercerosLineas>.Proxi_GetWPagCompletedFiltrado(this.GetWPagCompleted);
 
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consultar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
         }
 
         public void Guardar(object sender, ExecutedRoutedEventArgs e)
@@ -212,7 +212,7 @@ namespace Aplicacion.Views
             this.DataGridPrincipal.ActiveRecord = null;
             this.DataGridPrincipalLineas.ActiveRecord = null;
             
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)

@@ -84,7 +84,7 @@ namespace Aplicacion.Views
             // Clearing the active record leaves VISUALIZANDO, which also blocks XML export until a
             // record is activated again.
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.VISOR;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             grdCampos.IsEnabled = false;
         }
 
@@ -192,7 +192,7 @@ namespace Aplicacion.Views
         {
             _restColModel.RefreshColDatos(xamDataGrid1);
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.VISOR;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             grdCampos.IsEnabled = false;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
         }
@@ -244,7 +244,7 @@ namespace Aplicacion.Views
                 MaquinasDto _historial = (MaquinasDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(_historial);
                 setDataContext();
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.VISUALIZANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                 grdCampos.DataContext = _DatoActivo; 
                 // The code of a stored machine cannot be edited; only NuevoDato enables the field.
                 txtCodigo.IsEnabled = false;
@@ -411,7 +411,7 @@ namespace Aplicacion.Views
         {
             // VISUALIZANDO is only set when a grid record is activated, so a new or imported
             // machine that has not been saved yet cannot be exported.
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.VISUALIZANDO || _DatoActivo == null || string.IsNullOrEmpty(_DatoActivo.Codigo))
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA || _DatoActivo == null || string.IsNullOrEmpty(_DatoActivo.Codigo))
             {
                 MessageBox.Show("Seleccione una máquina de la lista para exportarla.", "Exportar máquina",
                                 MessageBoxButton.OK, MessageBoxImage.Asterisk);

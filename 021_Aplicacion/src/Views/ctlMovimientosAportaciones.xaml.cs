@@ -60,7 +60,7 @@ namespace Aplicacion.Views
             VM = new MovimientosAportacionesModel(BB);
 
             ESTADO.PropertyChanged += new PropertyChangedEventHandler(EstadoCambiado);
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Buscando;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
 
             DataContext = VM;
 
@@ -104,7 +104,7 @@ namespace Aplicacion.Views
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
             NuevoDato();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             TabControl1.SelectedIndex = 1;
         }
 
@@ -276,7 +276,7 @@ namespace Aplicacion.Views
             {
                 VM.RefreshEntity(row.Id.ToGuid());
                 ControlesClavesActivados(false);
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 TabControl1.SelectedIndex = 1;
             }
             else
@@ -315,7 +315,7 @@ namespace Aplicacion.Views
             ControlesClavesActivados(true);
 
             VM.NewEntity();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
         }
 
         private void BB_BusquedaClick(object sender, EventArgs e)
@@ -413,15 +413,15 @@ namespace Aplicacion.Views
                     OAS.BotonesBarraPrincipal(true, false, false, false, false, false);
                     break;
 
-                case Globales.EnumFlagsEstadoMantenimiento.Nuevo:
+                case Globales.EnumFlagsEstadoMantenimiento.NUEVO:
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, false);
                     break;
 
-                case Globales.EnumFlagsEstadoMantenimiento.Editando:
+                case Globales.EnumFlagsEstadoMantenimiento.EDITANDO:
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, true);
                     break;
 
-                case Globales.EnumFlagsEstadoMantenimiento.Consultando:
+                case Globales.EnumFlagsEstadoMantenimiento.CONSULTA:
                     break;
 
                 // Any state not handled above falls back to Seleccionado.

@@ -202,19 +202,19 @@ namespace Aplicacion.Views
         {
             if (this.paneVentas.IsActivePane)
             {
-                XamDataGridExtensores.ImprimirGrid(this.DataGridVentas, "");
+                this.DataGridVentas.ImprimirGrid("");
             }
             if (this.paneEstocMinimo.IsActivePane)
             {
-                XamDataGridExtensores.ImprimirGrid(this.DataGridEstocsMinimos, "");
+                this.DataGridEstocsMinimos.ImprimirGrid("");
             }
             if (this.paneProduccion.IsActivePane)
             {
-                XamDataGridExtensores.ImprimirGrid(this.DataGridProduccion, "");
+                this.DataGridProduccion.ImprimirGrid("");
             }
             if (this.paneCompra.IsActivePane)
             {
-                XamDataGridExtensores.ImprimirGrid(this.DataGridCompras, "");
+                this.DataGridCompras.ImprimirGrid("");
             }
         }
         public void Enfoca()

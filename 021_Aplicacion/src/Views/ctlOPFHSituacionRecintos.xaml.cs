@@ -57,7 +57,7 @@ namespace Aplicacion.Views
 
             InitializeComponent();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consulta);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
         }
 
         void IFormControl.IniciaDatos()

@@ -210,7 +210,7 @@ namespace Aplicacion.Views
                 // again.
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDICION);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }

@@ -47,7 +47,7 @@ namespace Aplicacion.Views
             InitializeComponent();
             this.Presenter = new PagosPresenter(this);
             ESTADO.PropertyChanged += EstadoCambiado;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.INACTIVO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
         }
 
         CalreNix.cartera_pagos _DatoActivo { get => Presenter.Entitat; }
@@ -229,7 +229,7 @@ namespace Aplicacion.Views
                 // EDICION is set first because EstadoCambiado leaves the toolbar untouched in that
                 // state. ACTUALIZANDO is set after the entity and fields are loaded, and only then
                 // are the buttons changed.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDICION;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 CalreNix.cartera_pagos entity = ((DataRecord)xamDataGrid1.ActiveRecord).DataItem as CalreNix.cartera_pagos;
                 Presenter.RefreshEntity(entity.id);
                 grdCampos.DataContext = this._DatoActivo;
@@ -372,7 +372,7 @@ namespace Aplicacion.Views
                     //Activamos y desactivamos lo que hay que activar y desactivar..
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, true);
                     break;
-                case EnumFlagsEstadoMantenimiento.EDICION:
+                case EnumFlagsEstadoMantenimiento.EDITANDO:
                     break;
                 default:
                     ESTADO.Flag = EnumFlagsEstadoMantenimiento.ONLINE;

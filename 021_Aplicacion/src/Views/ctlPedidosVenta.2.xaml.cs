@@ -172,7 +172,7 @@ namespace Aplicacion.Views
             // wrong document.
             if (_DatoActivo == null ||
                 _DatoActivo.Codigo_cliente != _fichaFiscalPendiente ||
-                (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Modificando && ESTADO.Flag != EnumFlagsEstadoMantenimiento.Nuevo))
+                (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO && ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO))
             {
                 _fichaFiscalPendiente = null;
                 return;

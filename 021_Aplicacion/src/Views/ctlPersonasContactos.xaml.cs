@@ -54,7 +54,7 @@ namespace Aplicacion.Views
         public ctlPersonasContactos()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NINGUNA);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
 
             // Set after InitializeComponent because the named grids exist only then. Each grid
             // binds DataSource to {Binding}, so this collection is what it shows.
@@ -206,11 +206,11 @@ namespace Aplicacion.Views
         {
             if (TabsGrids.SelectedItem == TabContactos)
             {
-                XamDataGridExtensores.ImprimirGrid(DataGridContactos, "");
+                DataGridContactos.ImprimirGrid("");
             }
             else if (TabsGrids.SelectedItem == TabGridCargos)
             {
-                XamDataGridExtensores.ImprimirGrid(xamDataGridPersonasContactosCargos, "");
+                xamDataGridPersonasContactosCargos.ImprimirGrid("");
             }
         }
 

@@ -61,7 +61,7 @@ namespace Aplicacion.Views
             }
         }
 
-        FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento(esMantenimientoSimple: true);
+        FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento { EsMantenimientoSimple = true };
 
         public ctlPersonasSocios()
         {
@@ -128,7 +128,7 @@ namespace Aplicacion.Views
 
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            XamDataGridExtensores.ImprimirGrid(xamDataGrid1, "");
+            xamDataGrid1.ImprimirGrid("");
         }
 
         #endregion
@@ -186,7 +186,7 @@ namespace Aplicacion.Views
         {
             xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(xamDataGrid1, null);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NINGUNA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
 
             grdCampos.IsEnabled = false;
@@ -244,7 +244,7 @@ namespace Aplicacion.Views
                 txtCodigo.IsReadOnly = true;
                 grdCampos.IsEnabled = true;
                 txtDescripcion.IsReadOnly = true;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDICION_ELEMENTO);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -256,9 +256,9 @@ namespace Aplicacion.Views
         private void RefrescaCabecera()
         {
             if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
-                OAS.BotonesBarraPrincipal(puedeEditar: true, puedeBorrar: true, puedeDuplicar: true, puedeGuardar: false, puedeCancelar: false, puedeExportarDatos: true);
+                OAS.BotonesBarraPrincipal(true, true, true, false, false, true);
             else
-                OAS.BotonesBarraPrincipal(puedeEditar: true, puedeBorrar: false, puedeDuplicar: false, puedeGuardar: false, puedeCancelar: false, puedeExportarDatos: false);
+                OAS.BotonesBarraPrincipal(true, false, false, false, false, false);
                 
         }
 
@@ -272,7 +272,7 @@ namespace Aplicacion.Views
         {
             _restColModel.NewEntity();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ALTA_ELEMENTO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;

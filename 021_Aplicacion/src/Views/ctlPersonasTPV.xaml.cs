@@ -51,7 +51,7 @@ namespace Aplicacion.Views
         {
             InitializeComponent();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NINGUNA);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
             // Set after InitializeComponent so the named grid exists. The grid's DataSource binds
             // to this collection.
             xamDataGridPersonasTPV.DataContext = viewModel.ColDatos;
@@ -159,7 +159,7 @@ namespace Aplicacion.Views
 
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            XamDataGridExtensores.ImprimirGrid(xamDataGridPersonasTPV, "");
+            xamDataGridPersonasTPV.ImprimirGrid("");
         }
 
         public void IniciaDatos()

@@ -97,7 +97,7 @@ namespace Aplicacion.Views
         {
             NuevoDato();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Lectura;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             ComprobarRegistroGrid();
         }
         /// <summary>
@@ -110,7 +110,7 @@ namespace Aplicacion.Views
             {
                 if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
                 {
-                    ESTADO.PuedeEditar();
+                    ESTADO.PuedeEditar(true);
                 }
                 else
                 {
@@ -136,7 +136,7 @@ namespace Aplicacion.Views
                         // NuevoDato leaves Codigo empty and _isNew true, so the copy is saved as a
                         // new template under a code the user types.
                         NuevoDato();
-                        ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+                        ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
                         _fullEntity.Descripcion = dataOrigen.Descripcion;
                         _fullEntity.Fk_articulo = dataOrigen.Fk_articulo;
                         _fullEntity.Fk_persona = dataOrigen.Fk_persona;
@@ -168,7 +168,7 @@ namespace Aplicacion.Views
                         }
                         setDataContext();
                         this.TabGeneral.SelectedIndex = 1;
-                        ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editando);
+                        ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                         // Lets the switch to the template tab be processed before focus is queued
                         // for the code box.
                         Funciones.DoEvents();
@@ -208,7 +208,7 @@ namespace Aplicacion.Views
 
             // EditarPorCodigo falls back to Lectura when GetFull returns nothing. When the
             // template exists, it combines Lectura and Editando.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Nuevo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
             _fullEntity = OAS.Uow.PlantillasCalidad.GetFull(Id);
             _isNew = false;
             if (_DatoActivo != null)
@@ -216,13 +216,13 @@ namespace Aplicacion.Views
                 // The code is the key passed to UpdateFull, so it stays locked while an existing
                 // template is edited.
                 this.txtCodigo.IsEnabled = false;
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Lectura | EnumFlagsEstadoMantenimiento.Editando;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA | EnumFlagsEstadoMantenimiento.EDITANDO;
                 setDataContext();
                 TabGeneral.SelectedIndex = 1;
             }
             else
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Lectura;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             }
 
         }
@@ -293,7 +293,7 @@ namespace Aplicacion.Views
         {
 
             _restColModel.RefreshColDatosView(this.xamDataGrid1);
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Lectura;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
 
         }
 
@@ -311,7 +311,7 @@ namespace Aplicacion.Views
             _fullEntity = new Plantillas_calidadFullDto();
             _fullEntity.Codigo = "";
             _isNew = true;
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editando);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
             txtCodigo.IsEnabled = true;
             DataGridLineas.IsEnabled = true;
             OASView.principal.btnGuardar.IsEnabled = true;

@@ -65,7 +65,7 @@ namespace Aplicacion.Views
         {
             Presenter = new PlantillasConversionesPresenter(this);
             InitializeComponent();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.sinDatos;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
         }
 
         public void Guardar(object sender, ExecutedRoutedEventArgs e)
@@ -78,14 +78,14 @@ namespace Aplicacion.Views
             // Only the selection, the flag and the editable panels are reset; the entity held by
             // the presenter is kept.
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.sinDatos;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             grdCampos.IsEnabled = grdDesglose.IsEnabled = false;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
             NuevoDato();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Nuevo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
         }
 
         public void Duplicar(object sender, ExecutedRoutedEventArgs e)
@@ -169,7 +169,7 @@ namespace Aplicacion.Views
             // ColDatos is the same collection instance.
             xamDataGrid1.DataContext = null;
             xamDataGrid1.DataContext = Presenter.ColDatos;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.sinDatos;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             grdCampos.IsEnabled = grdDesglose.IsEnabled = false;
         }
 
@@ -219,7 +219,7 @@ namespace Aplicacion.Views
             {
                 // BuscaDato covers the load. The flag moves to Mostrar only when the item is a
                 // Plantilla_conversionDto; otherwise it stays at BuscaDato.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.BuscaDato;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                 Plantilla_conversionDto? objrecs = ((DataRecord)xamDataGrid1.ActiveRecord).DataItem as Plantilla_conversionDto;
                 if (objrecs != null)
                 {
@@ -229,7 +229,7 @@ namespace Aplicacion.Views
                     grdCampos.DataContext = _DatoActivo;
                     xamGrdOpciones.DataContext = null;
                     xamGrdOpciones.DataContext = Presenter.Lineas;
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.Mostrar;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                     grdCampos.IsEnabled = grdDesglose.IsEnabled = true;
                     // The code is the template's key, so it stays read-only for an existing
                     // template; only NuevoDato enables it.

@@ -77,7 +77,7 @@ namespace Aplicacion.Views
             // Cancel throws away whatever is in the form and goes back to the Consulta tab.
             NuevoDatoInterno();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.IsBase;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ComprobarRegistroGrid();
         }
         private void ComprobarRegistroGrid()
@@ -112,7 +112,7 @@ namespace Aplicacion.Views
                     if (data != null)
                     {
                         NuevoDatoInterno();
-                        ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.IsEdit);
+                        ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
 
                         _entitat.Descripcion = data.Descripcion;
                         // The copy starts with an empty code, so the user has to type a new one
@@ -142,7 +142,7 @@ namespace Aplicacion.Views
 
                         // The form ends in insert state, even though the copy was built while in
                         // edit state.
-                        ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.IsNew);
+                        ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
                         Funciones.DoEvents();
 
                         PutFocusOnControl(this.txtCodigo);
@@ -178,7 +178,7 @@ namespace Aplicacion.Views
         }
         public void EditarPorCodigo(string Id)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.IsEdit;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
             
 
             var RData = OAS.Uow.PlantillasHomologacion.GetFull(Id);
@@ -196,14 +196,14 @@ namespace Aplicacion.Views
                     // editing.
                     this.txtCodigo.IsEnabled = false;
                    
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.IsBase | EnumFlagsEstadoMantenimiento.IsNew;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO | EnumFlagsEstadoMantenimiento.NUEVO;
                     setDataContext();
                     TabGeneral.SelectedIndex = 1;
 
                     return;
                 }
             // No stored template with that code, so the state goes back to base.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.IsBase;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
            
         }
 
@@ -233,7 +233,7 @@ namespace Aplicacion.Views
         }
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            Extensions.XamDataGridExtensores.ImprimirGrid(xamDataGrid1, "");
+            xamDataGrid1.ImprimirGrid("");
         }
         public void Enfoca()
         {
@@ -274,7 +274,7 @@ namespace Aplicacion.Views
             // A case-insensitive ILike filter on Codigo is added only when the box has text; blank
             // text keeps just the filters of the search model.
             if (!string.IsNullOrWhiteSpace(BB.txtFiltro.Text))
-                filtres.NewParameter(nameof(Plantillas_homologacionDto.Codigo), BB.txtFiltro.Text, TipusComparacio.ILike);
+                filtres.NewParameter(nameof(Plantillas_homologacionDto.Codigo), BB.txtFiltro.Text, TipusComparacio.CO);
 
             _restColModel.RefreshColDatos(xamDataGrid1, filtres);
         }
@@ -298,7 +298,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             NuevoDatoInterno();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.IsNew); // Insert State
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO); // Insert State
             // The code can be typed again here, after EditarPorCodigo had disabled it.
             this.txtCodigo.IsEnabled = true;
             this.DataGridLineas.IsEnabled = true;

@@ -146,7 +146,7 @@ namespace Aplicacion.Views {
 				Presenter.RefreshEntity(tmp.Codigo);
 				grdCampos.DataContext = _DatoActivo;
 				grdCampos.IsEnabled = true;
-				ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editar);
+				ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
 				BB.MostrarEstado("EDITANDO");
 				// A template without a parameter is treated as base price. The flag must be set
 				// before setPrecios, which reads IsPrecioBase to choose between filling the
@@ -164,7 +164,7 @@ namespace Aplicacion.Views {
 			Presenter.BusquedaTotal(BB.txtFiltro.Text);
 			xamDataGrid1.DataContext = _colDatos;
 			// After a search the state is Filtro rather than Nuevo or Editar.
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Filtro;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 		}
 
 		public void ConfiguraBarraHerramientas() {
@@ -310,7 +310,7 @@ namespace Aplicacion.Views {
 			grdCampos.DataContext = null;
 			grdCampos.DataContext = _DatoActivo;
 			cboSeccion.Focus();
-			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
 			grdCampos.IsEnabled = true;
 			// Resetting the flag to tiers must come before setPrecios, for the same reason as when
 			// a record is activated.

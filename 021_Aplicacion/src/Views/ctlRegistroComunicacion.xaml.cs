@@ -116,7 +116,7 @@ namespace Aplicacion.Views
             dteFechaDesdeReg.Value = DateTime.Today.AddMonths(-1);
             dteFechaHastaReg.Value = DateTime.Today;
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             Busqueda();
         }
 

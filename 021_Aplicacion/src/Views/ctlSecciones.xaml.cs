@@ -48,7 +48,7 @@ namespace Aplicacion.Views
 
         public ctlSecciones()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.INICIO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
             _restColModel = new RestColModelV2<SeccionesDto>(BB, OAS.Uow.Secciones);
@@ -169,7 +169,7 @@ namespace Aplicacion.Views
             xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(xamDataGrid1, null);
             xamDataGrid1.DataContext = _colDatos;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.BARRA;            
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;            
         }
 
         public void ConfiguraBarraHerramientas()
@@ -245,7 +245,7 @@ namespace Aplicacion.Views
         {
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.BARRA);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
         }
 
         private void BorrarDato()

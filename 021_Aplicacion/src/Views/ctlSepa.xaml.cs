@@ -163,7 +163,7 @@ namespace Aplicacion.Views
 
 		public void IniciaDatos()
 		{
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
 			Presenter.IniciaDatos();
 			cboSerie.ItemsSource = OAS.ColSeriesDocumentosSepa;
 
@@ -229,7 +229,7 @@ namespace Aplicacion.Views
 		{
 			xamDataGrid1.DataContext = null;
 			Presenter.BusquedaTotal(BB.txtFiltro.Text);
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
 			xamDataGrid1.DataContext = Presenter.ColDatos;
 			grdCampos.IsEnabled = false;
 		}
@@ -252,7 +252,7 @@ namespace Aplicacion.Views
 		private void Editar(long codigo)
 		{
 			Presenter.RefreshEntity(codigo);
-			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editando);
+			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
 			BB.MostrarEstado("EDITANDO");
 			setDataContextAndVisibility();
 
@@ -333,7 +333,7 @@ namespace Aplicacion.Views
 		{
 			_DatoActivo.StopTracking();
 			TabGeneral.SelectedIndex = 0;
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
 			RefrescaPuedeEditar();
 		}
 

@@ -118,14 +118,14 @@ namespace Aplicacion.Views
         {
             // Activation can land on non-data records such as group-by or header rows; only a
             // DataRecord carries a Series_boletinesDto to load.
-            if(xamDataGrid1.ActiveRecord.EsDataRecord())
+            if(OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
                 // The code is locked once a series is loaded for viewing, so an existing series
                 // keeps its code; only NuevoDato unlocks it.
                 txtCodigo.IsEnabled = false;
                 var dto = (Series_boletinesDto) ((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(dto);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ModoConsulta);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
                 grdCampos.DataContext = _DatoActivo;
             }
         }
@@ -147,7 +147,7 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ModoAltaRapida);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
 
         }
@@ -158,7 +158,7 @@ namespace Aplicacion.Views
             // Cancel clears the form into maintenance mode with the code locked, unlike Nuevo,
             // which enables the code for entry.
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ModoMantenimiento);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.DataContext = _DatoActivo;
 
         }

@@ -59,7 +59,7 @@ namespace Aplicacion.Views
         {
             // ESTADO is set up by its field initializer before this constructor runs. Its flags
             // are therefore set before any component exists.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inactivo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
             // BB only exists once InitializeComponent has run, so the model that takes it is built
@@ -142,7 +142,7 @@ namespace Aplicacion.Views
                 Series_calidadDto Item = (Series_calidadDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(Item);
 
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EditandoEnGrid);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 // The field grid is rebound after each entity change so the editors show whatever
                 // object _restColModel.Entity returns now. NuevoDato and NuevoDatoTotal do the
                 // same.
@@ -164,7 +164,7 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
 
         }
@@ -173,7 +173,7 @@ namespace Aplicacion.Views
         {
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ConFiltro);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.DataContext = _DatoActivo;
 
         }

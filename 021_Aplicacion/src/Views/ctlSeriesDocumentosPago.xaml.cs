@@ -123,7 +123,7 @@ namespace Aplicacion.Views
             _restColModel.RefreshColDatos(xamDataGrid1);
             // After a search the state is ConFiltro and the field grid stays disabled until a row
             // is activated or a new entry is started.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ConFiltro;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             grdCampos.IsEnabled = false;
         }
@@ -153,7 +153,7 @@ namespace Aplicacion.Views
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;
                 grdCampos.DataContext = _DatoActivo;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EditandoEnGrid);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
                 grdCampos.DataContext = _DatoActivo;
             }
@@ -162,7 +162,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             _restColModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;
             grdCampos.DataContext = _DatoActivo;

@@ -124,7 +124,7 @@ namespace Aplicacion.Views
             _restColModel.RefreshColDatos(xamDataGrid1);
             // After a search the state is ConFiltro and the field grid is disabled until a row is
             // activated or a new entry is started.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ConFiltro;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             grdCampos.IsEnabled = false;
         }
@@ -176,7 +176,7 @@ namespace Aplicacion.Views
                 // An existing row is being edited, so its code (the key) is locked.
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EditandoEnGrid);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -194,7 +194,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             _restColModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;
             grdCampos.DataContext = _DatoActivo;

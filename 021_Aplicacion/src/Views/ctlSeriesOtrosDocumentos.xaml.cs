@@ -93,7 +93,7 @@ namespace Aplicacion.Views
         }
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            Aplicacion.Extensions.XamDataGridExtensores.ImprimirGrid(this.xamDataGrid1, "");
+            this.xamDataGrid1.ImprimirGrid("");
         }
         #endregion
 
@@ -145,7 +145,7 @@ namespace Aplicacion.Views
 
             _restColModel.RefreshColDatos(this.xamDataGrid1, null);
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.BROWSING;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 
             this.xamDataGrid1.DataContext = _restColModel.ColDatos;
 

@@ -67,7 +67,7 @@ namespace Aplicacion.Views
         public void Imprimir(object sender, ExecutedRoutedEventArgs e) { }
         public void ExportarExcel(object sender, ExecutedRoutedEventArgs e) { ExtensoresUtiles.ExportaExcel(xamDataGrid1, OAS.OpcionesExcel); }
         public void ExportarXPS(object sender, ExecutedRoutedEventArgs e) { ExtensoresUtiles.ExportaXPS(xamDataGrid1); }
-        public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e) { Extensions.XamDataGridExtensores.ImprimirGrid(xamDataGrid1); }
+        public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e) { xamDataGrid1.ImprimirGrid(); }
         #endregion CRUD
         public void Enfoca()
         {
@@ -107,7 +107,7 @@ namespace Aplicacion.Views
             // it is being refilled, then bound again to the updated ColDatos.
             this.xamDataGrid1.DataContext = null;
             this.Model.BusquedaTotal(BB.txtFiltro.Text);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Busqueda;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             // After a search the edit fields stay disabled until a record is activated or a new
             // one is started.
             this.xamDataGrid1.DataContext = this.Model.ColDatos; this.grdCampos.IsEnabled = false;
@@ -158,7 +158,7 @@ namespace Aplicacion.Views
                     // enables it again.
                     this.txtCodigo.IsEnabled = false;
                     this.grdCampos.IsEnabled = true;
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento._ModoEdicion);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                   
                     BB.MostrarEstado("EDITANDO");
                 }
@@ -176,7 +176,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             this.Model.NuevoDato();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento._ModoNuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true; grdCampos.IsEnabled = true;
             this.txtDescripcion.Foco(); 
             setDataContext();

@@ -75,7 +75,7 @@ namespace Aplicacion.Views
         public ctlTiposTerreno()
         {
             InitializeComponent();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NADA;                        //estado inicial del control
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;                        //estado inicial del control
 
             // Built after InitializeComponent because it needs the BB search bar instance.
             _restColModel = new RestColModelV2<Tipos_terrenoDto>(BB, OAS.Uow.TiposTerreno);
@@ -106,7 +106,7 @@ namespace Aplicacion.Views
             // DataContext but is disabled.
             xamDataGrid1.ActiveRecord = null;
 
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NADA;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
             grdCampos.IsEnabled = false;
         }
 
@@ -151,7 +151,7 @@ namespace Aplicacion.Views
 
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            Extensions.XamDataGridExtensores.ImprimirGrid(xamDataGrid1, "");
+            xamDataGrid1.ImprimirGrid("");
         }
 
         public void Enfoca()
@@ -192,7 +192,7 @@ namespace Aplicacion.Views
         {
             _restColModel.RefreshColDatos(xamDataGrid1, null);
 
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NADA;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
             grdCampos.IsEnabled = false;
 
             xamDataGrid1.DataContext = _restColModel.ColDatos;
@@ -240,7 +240,7 @@ namespace Aplicacion.Views
             {
                 // The state passes through DESACTIVADO while the entity is loaded and rebound, and
                 // becomes CONSULTANDO only once the panel shows it.
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.DESACTIVADO;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
 
                 // The grid item is passed as a key; the panel binds to the entity the model
                 // returns, not to the grid row.
@@ -248,7 +248,7 @@ namespace Aplicacion.Views
                 _restColModel.GetEntity(dato);
                 grdCampos.DataContext = _DatoActivo;
                 
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTANDO;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
 
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;

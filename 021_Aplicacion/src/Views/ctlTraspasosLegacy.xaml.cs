@@ -227,7 +227,7 @@ namespace Aplicacion.Views
 		{
 			Presenter.NuevoDato();
 			TabGeneral.SelectedIndex = 0;
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Buscando;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 			ComprobarRegistroGrid();
 			_DatoActivo.PuedeCerrar = true;
 		}
@@ -295,19 +295,19 @@ namespace Aplicacion.Views
 
 		public void EditarPorCodigo(Guid Id)
 		{
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CargandoDatoInicial;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
 			Presenter.RefreshEntitatById(Id);
 			if (_DatoActivo != null)
 			{
 				lngNumero.IsEnabled = false;
-				ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+				ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 				setDataContext();
 				this.BloqueaDesBloqueaCentroDestino();
 				TabGeneral.SelectedIndex = 1;
 			}
 			else
 			{
-				ESTADO.Flag = EnumFlagsEstadoMantenimiento.Buscando;
+				ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 			}
 		}
 
@@ -450,7 +450,7 @@ namespace Aplicacion.Views
 		private void NuevoDato()
 		{
 			Presenter.NuevoDato();
-			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EnNuevo);
+			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
 			lngNumero.IsEnabled = true;
 			this.DataGridDestino.IsEnabled = true;
 			OASView.principal.btnGuardar.IsEnabled = true;
@@ -995,13 +995,13 @@ namespace Aplicacion.Views
 		}
 		void EditarObjeto(string serie, long numero)
 		{
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CargandoDatoInicial;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
 			Presenter.RefreshEntitatBySerieNumero(serie, numero);
 
 			if (_DatoActivo != null)
 			{
 				lngNumero.IsEnabled = false;
-				ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+				ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
 				setDataContext();
 
@@ -1009,7 +1009,7 @@ namespace Aplicacion.Views
 			}
 			else
 			{
-				ESTADO.Flag = EnumFlagsEstadoMantenimiento.Buscando;
+				ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 			}
 		}
 		private void xamDataGrid1_RecordActivated(object sender, Infragistics.Windows.DataPresenter.Events.RecordActivatedEventArgs e)
@@ -1086,7 +1086,7 @@ namespace Aplicacion.Views
 			var selectedItem = m_comboEditor.SelectedItem as BelteFen.Series_traspasosDto;
 			// A free number is asked for only on a new unsaved document and not while a document
 			// is loading, so an existing number is never replaced.
-			if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CargandoDatoInicial && selectedItem != null && _DatoActivo.ChangeTracker.State == CalreNix.ObjectState.Added)
+			if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CARGANDO && selectedItem != null && _DatoActivo.ChangeTracker.State == CalreNix.ObjectState.Added)
 			{
 				Presenter.GetNumeroLibreSeries(selectedItem.Serie, TipoSerie.TraspasoSalida);//hay que pasar serie en lugar de id serie
 			}

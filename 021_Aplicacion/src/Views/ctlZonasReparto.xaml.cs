@@ -170,7 +170,7 @@ namespace Aplicacion.Views
 
             // After a search the fields stay locked until a record is activated or a new entry
             // starts.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ESN;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             this.grdCampos.IsEnabled = false;
         }
 
@@ -215,12 +215,12 @@ namespace Aplicacion.Views
             // Only data records reach the DTO cast; other record kinds are ignored.
             if (xamDataGrid1.ActiveRecord != null && OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.ES;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                 Zonas_repartoDto item = (Zonas_repartoDto)(xamDataGrid1.ActiveRecord as DataRecord).DataItem;
 
                 _restColModel.GetEntity(item);
                 setDataContext();
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EEN;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
                 // The code is locked while an existing record is edited, so its key is not changed
                 // through this form.
@@ -235,7 +235,7 @@ namespace Aplicacion.Views
         {
             _restColModel.NewEntity();
                                
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.N);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
 
             txtCodigo.IsEnabled = true;
             this.grdCampos.IsEnabled = true;

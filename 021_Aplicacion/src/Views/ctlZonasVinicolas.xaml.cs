@@ -126,7 +126,7 @@ namespace Aplicacion.Views
 
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            Aplicacion.Extensions.XamDataGridExtensores.ImprimirGrid(xamDataGrid1, "");            
+            xamDataGrid1.ImprimirGrid("");            
         }        
 
         public void Enfoca()
@@ -189,7 +189,7 @@ namespace Aplicacion.Views
             this.xamDataGrid1.DataContext = _colDatos;            
 
             // Only the state flag changes here; the fields keep whatever enabled state they had.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ESN;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void ConfiguraBarraHerramientas()
@@ -240,7 +240,7 @@ namespace Aplicacion.Views
                 {
                     _restColModel.GetEntity(item);
 
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EEN);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
 
                     BB.MostrarEstado("EDITANDO");
 
@@ -254,7 +254,7 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
 
                                
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.N);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
 
             txtCodigo.IsEnabled = true;
             this.grdCampos.IsEnabled = true;

@@ -108,7 +108,7 @@ namespace Aplicacion.Views
 
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            XamDataGridExtensores.ImprimirGrid(xamDataGrid1, "");
+            xamDataGrid1.ImprimirGrid("");
         }
 
         public void Enfoca()

@@ -109,7 +109,7 @@ namespace Aplicacion.Views
 
         void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            XamDataGridExtensores.ImprimirGrid(xamDataGrid1,"");
+            xamDataGrid1.ImprimirGrid("");
         }
 
         void IFormControl.IniciaDatos()

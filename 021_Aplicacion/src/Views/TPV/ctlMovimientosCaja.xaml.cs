@@ -565,7 +565,7 @@ namespace Aplicacion.Views.TPV
             if (LiteralManager.HasErrors()) MyAppCommands.ShowAllMessages();
 
 
-            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA_OK);
+            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
         }
         private void xamDataGrid1_RecordFilterChanged(object sender, RecordFilterChangedEventArgs e)
         {

@@ -87,7 +87,7 @@ namespace Aplicacion.Views.TPV
         }
         public void ImprimirGrid(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            XamDataGridExtensores.ImprimirGrid(this.xamDataGrid1, "");
+            this.xamDataGrid1.ImprimirGrid("");
         }
         #endregion
         #region operaciones comunes
@@ -179,7 +179,7 @@ namespace Aplicacion.Views.TPV
 
             grdCampos.IsEnabled = true;
 
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Modificacion);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
         }
         #endregion
 

@@ -81,14 +81,14 @@ namespace Aplicacion.Views.TPV
         {
             viewModel = new Aplicacion.ViewModel.TPV.NewTpvViewModel();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consulta);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             // While VeriFactu is active, entering edit mode turns off save, save-and-continue and
             // delete on the main window. The change is queued at Background priority so it runs
             // after the state change has been handled synchronously. That way it overrides any
             // re-enabling done there.
             ESTADO.PropertyChanged += (s, e) =>
             {
-                if (OAS.VeriFactu_ACTIVADO && ESTADO.Flag == EnumFlagsEstadoMantenimiento.Editando)
+                if (OAS.VeriFactu_ACTIVADO && ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO)
                 {
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
@@ -319,7 +319,7 @@ namespace Aplicacion.Views.TPV
 
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             viewModel.setSelectedTab(FacturaSimplificadaTabEnum.Consulta);
         }
 
@@ -615,7 +615,7 @@ namespace Aplicacion.Views.TPV
                         // refunded. With no such series configured, nothing is refundable.
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -635,7 +635,7 @@ namespace Aplicacion.Views.TPV
                         viewModel.RefreshEntity(ent.Serie, ent.Numero);
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -651,7 +651,7 @@ namespace Aplicacion.Views.TPV
                     var ent = (DataGridPrincipal.ActiveRecord as DataRecord).DataItem as V_AlbaranesVentaDto;
                     viewModel.NewFacturaSimplificada();
                     viewModel.RefreshEntityByAlbaran(ent.Serie, ent.Numero.ToLong());
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 }
             }
             else if (TabControlGrids.SelectedItem == TabPrePedidos)
@@ -690,14 +690,14 @@ namespace Aplicacion.Views.TPV
                     {
                         viewModel.NewFacturaSimplificada();
                         viewModel.RefreshEntityByAlbaran(ent.Serie, ent.Numero.ToLong());
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                     }
                     else
                     {
                         viewModel.RefreshEntity(ent.Serie, ent.Numero);
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -723,7 +723,7 @@ namespace Aplicacion.Views.TPV
             // editing.
             TabControl.SelectedIndex = 3;
             Funciones.DoEvents();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
             if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
             {

@@ -273,7 +273,14 @@ namespace Infragistics.Windows.DataPresenter
         }
     }
 
-    public class XamDataGrid : DataPresenterBase { }
+    public class XamDataGrid : DataPresenterBase
+    {
+        /// <summary>Los ajustes de la vista en rejilla (las pantallas los sueltan al cerrarse).</summary>
+        public GridViewSettings ViewSettings { get; set; } = new GridViewSettings();
+    }
+
+    /// <summary>Los ajustes de la vista en rejilla de XamDataGrid.</summary>
+    public class GridViewSettings { }
 
     public class XamTreeGrid : DataPresenterBase { }
 }
