@@ -49,6 +49,12 @@ namespace Aplicacion
         public static readonly ColeccionCache<Zonas_vinicolasDto> ColZonasVinicolas =
             new ColeccionCache<Zonas_vinicolasDto>(() => Uow.ZonasVinicolas.GetAll());
 
+        public static readonly ColeccionCache<Series_otros_documentosDto> colSeriesOtrosDoc =
+            new ColeccionCache<Series_otros_documentosDto>(() => Uow.SeriesOtrosDocumentos.GetAll());
+
+        public static readonly ColeccionCache<Series_liquidaciones_tercerosDto> colSeriesLiquidacionesTerceros =
+            new ColeccionCache<Series_liquidaciones_tercerosDto>(() => Uow.SeriesLiquidacionesTerceros.GetAll());
+
         /// <summary>
         /// Habilita los botones de mantenimiento de la barra principal para el estado de la pantalla
         /// activa: nuevo, editar, borrar, guardar, cancelar e imprimir; duplicar sólo cambia si se da.

@@ -58,6 +58,11 @@ namespace Aplicacion.Presenters
             { "tablas_validacion_control_pesos", new Pantalla("Validaciones de control de pesos", () => new Aplicacion.Views.ctlValidacionesPesos()) },
             { "tablas_zonas_reparto", new Pantalla("Zonas de reparto", () => new Aplicacion.Views.ctlZonasReparto()) },
             { "libros_zonas_vinicolas", new Pantalla("Zonas vinícolas", () => new Aplicacion.Views.ctlZonasVinicolas()) },
+            { "previsiones_comparativa", new Pantalla("Comparativa de previsiones", () => new Aplicacion.Views.ctlPrevisionesComparativa()) },
+            { "previsiones_comparativa_compras", new Pantalla("Comparativa de previsiones", () => new Aplicacion.Views.ctlPrevisionesComparativa()) },
+            { "tablas_num_liquidaciones", new Pantalla("Series de liquidaciones", () => new Aplicacion.Views.ctlSeriesLiquidaciones()) },
+            { "tablas_series_liquidaciones_terceros", new Pantalla("Series de liquidaciones de terceros", () => new Aplicacion.Views.ctlSeriesLiquidacionesTerceros()) },
+            { "tablas_series_otros_documentos", new Pantalla("Series de otros documentos", () => new Aplicacion.Views.ctlSeriesOtrosDocumentos()) },
             // El tiquet y los tiquets del soporte abren sus propias ventanas tras comprobar que el
             // soporte está activo.
             { "menu_tiquet_soporte", new Pantalla("Tiquet de soporte", () => { AbrirTiquetSoporte(); return null; }) },

@@ -39,32 +39,32 @@ namespace Aplicacion.Views
         {
             cboTipo.ItemsSource = new System.Collections.Generic.List<ColCombo>
             {
-                new ColCombo((byte)PrevisionTipoEnum.Ventas, TipoClaveColCombo.byte_, "Ventas"),
-                new ColCombo((byte)PrevisionTipoEnum.Compras, TipoClaveColCombo.byte_, "Compras"),
-                new ColCombo((byte)PrevisionTipoEnum.Cosecha, TipoClaveColCombo.byte_, "Cosecha"),
-                new ColCombo((byte)PrevisionTipoEnum.Produccion, TipoClaveColCombo.byte_, "Producción"),
+                new ColCombo((byte)PrevisionTipoEnum.Ventas, TipoClaveColCombo.TByte, "Ventas"),
+                new ColCombo((byte)PrevisionTipoEnum.Compras, TipoClaveColCombo.TByte, "Compras"),
+                new ColCombo((byte)PrevisionTipoEnum.Cosecha, TipoClaveColCombo.TByte, "Cosecha"),
+                new ColCombo((byte)PrevisionTipoEnum.Produccion, TipoClaveColCombo.TByte, "Producción"),
             };
             cboPeriodo.ItemsSource = new System.Collections.Generic.List<ColCombo>
             {
-                new ColCombo((byte)PrevisionPeriodoEnum.Mes, TipoClaveColCombo.byte_, "Mes"),
-                new ColCombo((byte)PrevisionPeriodoEnum.Trimestre, TipoClaveColCombo.byte_, "Trimestre"),
-                new ColCombo((byte)PrevisionPeriodoEnum.Total, TipoClaveColCombo.byte_, "Total"),
+                new ColCombo((byte)PrevisionPeriodoEnum.Mes, TipoClaveColCombo.TByte, "Mes"),
+                new ColCombo((byte)PrevisionPeriodoEnum.Trimestre, TipoClaveColCombo.TByte, "Trimestre"),
+                new ColCombo((byte)PrevisionPeriodoEnum.Total, TipoClaveColCombo.TByte, "Total"),
             };
             cboAgrupaciones.ItemsSource = new System.Collections.Generic.List<ColCombo>
             {
-                new ColCombo((byte)PrevisionDimensionEnum.Articulo, TipoClaveColCombo.byte_, "Artículo"),
-                new ColCombo((byte)PrevisionDimensionEnum.Persona, TipoClaveColCombo.byte_, "Persona"),
-                new ColCombo((byte)PrevisionDimensionEnum.Centro, TipoClaveColCombo.byte_, "Centro"),
-                new ColCombo((byte)PrevisionDimensionEnum.Cuenta_contable, TipoClaveColCombo.byte_, "Cuenta contable"),
-                new ColCombo((byte)PrevisionDimensionEnum.Seccion, TipoClaveColCombo.byte_, "Sección"),
-                new ColCombo((byte)PrevisionDimensionEnum.Representante, TipoClaveColCombo.byte_, "Representante"),
-                new ColCombo((byte)PrevisionDimensionEnum.Agrupacion_articulo, TipoClaveColCombo.byte_, "Agrupación de artículo"),
-                new ColCombo((byte)PrevisionDimensionEnum.Finca, TipoClaveColCombo.byte_, "Finca"),
-                new ColCombo((byte)PrevisionDimensionEnum.Anada, TipoClaveColCombo.byte_, "Añada"),
-                new ColCombo((byte)PrevisionDimensionEnum.Tipo_seccion, TipoClaveColCombo.byte_, "Tipo de sección"),
-                new ColCombo((byte)PrevisionDimensionEnum.Tipo_articulo, TipoClaveColCombo.byte_, "Tipo de artículo"),
-                new ColCombo((byte)PrevisionDimensionEnum.Codigo_reparto, TipoClaveColCombo.byte_, "Código de reparto"),
-                new ColCombo((byte)PrevisionDimensionEnum.Tipo_reparto, TipoClaveColCombo.byte_, "Tipo de reparto"),
+                new ColCombo((byte)PrevisionDimensionEnum.Articulo, TipoClaveColCombo.TByte, "Artículo"),
+                new ColCombo((byte)PrevisionDimensionEnum.Persona, TipoClaveColCombo.TByte, "Persona"),
+                new ColCombo((byte)PrevisionDimensionEnum.Centro, TipoClaveColCombo.TByte, "Centro"),
+                new ColCombo((byte)PrevisionDimensionEnum.CuentaContable, TipoClaveColCombo.TByte, "Cuenta contable"),
+                new ColCombo((byte)PrevisionDimensionEnum.Seccion, TipoClaveColCombo.TByte, "Sección"),
+                new ColCombo((byte)PrevisionDimensionEnum.Representante, TipoClaveColCombo.TByte, "Representante"),
+                new ColCombo((byte)PrevisionDimensionEnum.AgrupacionArticulo, TipoClaveColCombo.TByte, "Agrupación de artículo"),
+                new ColCombo((byte)PrevisionDimensionEnum.Finca, TipoClaveColCombo.TByte, "Finca"),
+                new ColCombo((byte)PrevisionDimensionEnum.Añada, TipoClaveColCombo.TByte, "Añada"),
+                new ColCombo((byte)PrevisionDimensionEnum.TipoSeccion, TipoClaveColCombo.TByte, "Tipo de sección"),
+                new ColCombo((byte)PrevisionDimensionEnum.TipoArticulo, TipoClaveColCombo.TByte, "Tipo de artículo"),
+                new ColCombo((byte)PrevisionDimensionEnum.CodigoReparto, TipoClaveColCombo.TByte, "Código de reparto"),
+                new ColCombo((byte)PrevisionDimensionEnum.TipoReparto, TipoClaveColCombo.TByte, "Tipo de reparto"),
             };
             cboTipo.Value = (byte)PrevisionTipoEnum.Ventas;
             cboPeriodo.Value = (byte)PrevisionPeriodoEnum.Mes;

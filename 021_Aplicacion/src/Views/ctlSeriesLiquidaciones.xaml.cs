@@ -8,7 +8,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.screens.LiquidacionesScreen;
 using BelteFen;
 using Globales;
 using Infragistics.Windows.DataPresenter;
@@ -79,6 +78,18 @@ namespace Aplicacion.Views
         /// <summary>
         /// The form is left on a blank new entry whether or not the delete reported errors.
         /// </summary>
+        public void Duplicar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
+        public void Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
+        public void Imprimir(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
         public void Borrar(object sender, ExecutedRoutedEventArgs e)
         {
             BorrarDato();
@@ -156,7 +167,7 @@ namespace Aplicacion.Views
 
         public void ConfiguraBarraHerramientas()
         {
-            Aplicacion.Views.MyAppCommands.ConfiguraBarraHerramientas(this);
+            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void SetStringEstado(ushort nPag)
@@ -188,23 +199,11 @@ namespace Aplicacion.Views
         {
             if (OAS.EsDataRecord(this.xamDataGrid1.ActiveRecord))
             {
-                OAS.BotonesBarraPrincipal(
-                    habilitaNuevo: true,
-                    habilitaBorrar: true,
-                    habilitaDuplicar: true,
-                    habilitaDeshacer: false,
-                    habilitaGuardar: false,
-                    habilitaImprimir: true);
+                OAS.BotonesBarraPrincipal(true, true, true, false, false, true);
             }
             else
             {
-                OAS.BotonesBarraPrincipal(
-                    habilitaNuevo: true,
-                    habilitaBorrar: false,
-                    habilitaDuplicar: false,
-                    habilitaDeshacer: false,
-                    habilitaGuardar: false,
-                    habilitaImprimir: false);
+                OAS.BotonesBarraPrincipal(true, false, false, false, false, false);
             }
         }
 
@@ -265,7 +264,7 @@ namespace Aplicacion.Views
             }
 
             // Shows whatever the validation, save or reload steps queued.
-            Aplicacion.Views.MyAppCommands.ShowAllMessages();
+            MyAppCommands.ShowAllMessages();
         }
 
         private void BorrarDato()
@@ -278,7 +277,7 @@ namespace Aplicacion.Views
                 OAS.colSeriesLiquidacion.Refresh();
                 NuevoDato();
             }
-            Aplicacion.Views.MyAppCommands.ShowAllMessages();
+            MyAppCommands.ShowAllMessages();
         }
 
         #endregion

@@ -8,7 +8,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.screens.LiquidacionesScreen;
 using BelteFen;
 using Globales;
 using Infragistics.Windows.DataPresenter;
@@ -78,6 +77,18 @@ namespace Aplicacion.Views
         /// <summary>
         /// The form ends on a blank new entry whether or not the delete succeeded.
         /// </summary>
+        public void Duplicar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
+        public void Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
+        public void Imprimir(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
         public void Borrar(object sender, ExecutedRoutedEventArgs e)
         {
             BorrarDato();
@@ -155,7 +166,7 @@ namespace Aplicacion.Views
 
         public void ConfiguraBarraHerramientas()
         {
-            Aplicacion.Views.MyAppCommands.ConfiguraBarraHerramientas(this);
+            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void SetStringEstado(ushort nPag)
@@ -230,7 +241,7 @@ namespace Aplicacion.Views
             }
 
             // Shows messages from every path.
-            Aplicacion.Views.MyAppCommands.ShowAllMessages();
+            MyAppCommands.ShowAllMessages();
         }
 
         private void BorrarDato()
@@ -243,7 +254,7 @@ namespace Aplicacion.Views
                 OAS.colSeriesLiquidacionesTerceros.Refresh();
                 NuevoDato();
             }
-            Aplicacion.Views.MyAppCommands.ShowAllMessages();
+            MyAppCommands.ShowAllMessages();
         }
 
         #endregion

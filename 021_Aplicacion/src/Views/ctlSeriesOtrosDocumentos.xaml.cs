@@ -8,7 +8,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.screens.LiquidacionesScreen;
 using BelteFen;
 using Globales;
 using Infragistics.Windows.DataPresenter;
@@ -77,6 +76,18 @@ namespace Aplicacion.Views
         /// <summary>
         /// The form ends on a blank new entry regardless of the delete result.
         /// </summary>
+        public void Duplicar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
+        public void Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
+        public void Imprimir(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+
         public void Borrar(object sender, ExecutedRoutedEventArgs e)
         {
             BorrarDato();
@@ -154,7 +165,7 @@ namespace Aplicacion.Views
 
         public void ConfiguraBarraHerramientas()
         {
-            Aplicacion.Views.MyAppCommands.ConfiguraBarraHerramientas(this);
+            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void SetStringEstado(ushort nPag)
@@ -231,7 +242,7 @@ namespace Aplicacion.Views
             }
 
             // Shows messages from every path.
-            Aplicacion.Views.MyAppCommands.ShowAllMessages();
+            MyAppCommands.ShowAllMessages();
         }
 
         private void BorrarDato()
@@ -244,7 +255,7 @@ namespace Aplicacion.Views
                 OAS.colSeriesOtrosDoc.Refresh();
                 NuevoDato();
             }
-            Aplicacion.Views.MyAppCommands.ShowAllMessages();
+            MyAppCommands.ShowAllMessages();
         }
 
         #endregion
