@@ -98,12 +98,12 @@ namespace Aplicacion.Views
 
         public void ExportarExcel(object sender, ExecutedRoutedEventArgs e)
         {
-            ExportaExcel(xamDataGrid1, OAS.OpcionesExcel);
+            xamDataGrid1.ExportaExcel(OAS.OpcionesExcel);
         }
 
         public void ExportarXPS(object sender, ExecutedRoutedEventArgs e)
         {
-            ExportaXPS(xamDataGrid1);
+            xamDataGrid1.ExportaXPS();
         }
 
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
@@ -176,7 +176,7 @@ namespace Aplicacion.Views
                 PrepareNewCampanya();
                 // The code is the key passed to UpdateFull, so it stays locked while editing.
                 txtCodigo.IsEnabled = false;
-                ESTADO.CambiaAEstado(MODIFICA);
+                ESTADO.CambiaAEstado(EDITANDO);
                 BB.MostrarEstado("EDITANDO");
                 setDataContext();
             }            
@@ -218,7 +218,7 @@ namespace Aplicacion.Views
             xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(xamDataGrid1,null);
             xamDataGrid1.DataContext = _colDatos;
-            ESTADO.Flag = CON_DATOS;
+            ESTADO.Flag = CONSULTA;
         }
 
         public void ConfiguraBarraHerramientas()
@@ -262,7 +262,7 @@ namespace Aplicacion.Views
             _fullEntity = new() { Codigo ="" };
             _isNew = true;
             PrepareNewCampanya();
-            ESTADO.CambiaAEstado(INSERCION);
+            ESTADO.CambiaAEstado(NUEVO);
             grdCampos.IsEnabled = true;
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
@@ -275,13 +275,13 @@ namespace Aplicacion.Views
             // non-empty.
             if(string.IsNullOrEmpty(_DatoActivo?.Codigo?.Trim()))
             {
-                LiteralList.AddError("Inserte un código");
+                LiteralManager.LiteralList.AddError("Inserte un código");
                 ShowMessages();
                 return;
             } 
             else if(string.IsNullOrEmpty(_DatoActivo?.Descripcion))
             {
-                LiteralList.AddError("Indique la descripción");
+                LiteralManager.LiteralList.AddError("Indique la descripción");
                 ShowMessages();
                 return;
             }
@@ -295,21 +295,21 @@ namespace Aplicacion.Views
                 parametres.NewParameter(nameof(_DatoActivo.Codigo), _DatoActivo.Codigo);
                 if (OAS.Uow.ZonasVinicolas.Exist(parametres))
                 {
-                    LiteralList.AddError("Ya existe una DO con el código seleccionado");
+                    LiteralManager.LiteralList.AddError("Ya existe una DO con el código seleccionado");
                     ShowMessages();
                     return;
                 }
                 if (OAS.Uow.ZonasVinicolas.CreateFull(_DatoActivo) != null)
-                    LiteralList.Add("Guardado correctamente");
+                    LiteralManager.LiteralList.Add("Guardado correctamente");
                 else
-                    LiteralList.AddError("No se ha podido crear el registro.");
+                    LiteralManager.LiteralList.AddError("No se ha podido crear el registro.");
             }
             else
             {
                 if (OAS.Uow.ZonasVinicolas.UpdateFull(_DatoActivo.Codigo, _DatoActivo))
-                    LiteralList.Add("Guardado correctamente");
+                    LiteralManager.LiteralList.Add("Guardado correctamente");
                 else
-                    LiteralList.AddError("No se ha podido actualizar el registro.");
+                    LiteralManager.LiteralList.AddError("No se ha podido actualizar el registro.");
             }
             
             // HasErrors reflects every message queued above, so any failed check or save skips the
@@ -339,7 +339,7 @@ namespace Aplicacion.Views
             {
                 if (OAS.Uow.ZonasVinicolas.DeleteByCodigo(_DatoActivo.Codigo))
                 {
-                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     OAS.ColZonasVinicolas.Refresh();
                     Busqueda();
                     // After a delete the form returns to insert mode with an empty zone.
@@ -349,7 +349,7 @@ namespace Aplicacion.Views
                 {
                     // A false result from the delete is reported as the zone being referenced by
                     // other records.
-                    LiteralList.AddError("La DO tiene registros que la referencian y no puede ser eliminada");
+                    LiteralManager.LiteralList.AddError("La DO tiene registros que la referencian y no puede ser eliminada");
                 }
             }
             ShowMessages();
@@ -369,12 +369,12 @@ namespace Aplicacion.Views
         {
             if (_DatoActivo == null || string.IsNullOrEmpty(_DatoActivo.Codigo))
             {
-                LiteralList.AddError("Seleccione una zona primero");
+                LiteralManager.LiteralList.AddError("Seleccione una zona primero");
                 return;
             }
             if(_activeCampanya.Fk_campanya == null)
             {
-                LiteralList.AddError("Indique campaña");
+                LiteralManager.LiteralList.AddError("Indique campaña");
                 return;
             }
 
@@ -411,7 +411,7 @@ namespace Aplicacion.Views
                 // sent with the zone on a later save.
                 if (string.IsNullOrEmpty(_DatoActivo.Codigo?.Trim()))
                 {
-                    LiteralList.AddError("Inserte un código de zona primero");
+                    LiteralManager.LiteralList.AddError("Inserte un código de zona primero");
                     return;
                 }
                 var nueva = OAS.Uow.ZonasVinicolas.CreateFull(_DatoActivo);
@@ -429,13 +429,13 @@ namespace Aplicacion.Views
             }
             if (result)
             {
-                LiteralList.Add("Guardado correctamente");
+                LiteralManager.LiteralList.Add("Guardado correctamente");
                 PrepareNewCampanya();
                 // The entity object may have been replaced by the create or reload above, so every
                 // panel is rebound to the new instance.
                 setDataContext();                
             } else
-                LiteralList.AddError("No se ha podido guardar.");
+                LiteralManager.LiteralList.AddError("No se ha podido guardar.");
         }
 
         private void ComprobarZonaCampanya()
@@ -497,12 +497,12 @@ namespace Aplicacion.Views
                 }
                 if (result)
                 {
-                    LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     PrepareNewCampanya();
                     setDataContext();
                 }
                 else
-                    LiteralList.AddError("No se ha podido eliminar la campaña.");
+                    LiteralManager.LiteralList.AddError("No se ha podido eliminar la campaña.");
                 ShowMessages();
 
             }
