@@ -63,6 +63,7 @@ namespace Aplicacion.Presenters
             { "tablas_num_liquidaciones", new Pantalla("Series de liquidaciones", () => new Aplicacion.Views.ctlSeriesLiquidaciones()) },
             { "tablas_series_liquidaciones_terceros", new Pantalla("Series de liquidaciones de terceros", () => new Aplicacion.Views.ctlSeriesLiquidacionesTerceros()) },
             { "tablas_series_otros_documentos", new Pantalla("Series de otros documentos", () => new Aplicacion.Views.ctlSeriesOtrosDocumentos()) },
+            { "tablas_zonas_vinicolas2", new Pantalla("Zonas vinícolas", () => new Aplicacion.Views.ctlZonasVinicolas2()) },
             // El tiquet y los tiquets del soporte abren sus propias ventanas tras comprobar que el
             // soporte está activo.
             { "menu_tiquet_soporte", new Pantalla("Tiquet de soporte", () => { AbrirTiquetSoporte(); return null; }) },
