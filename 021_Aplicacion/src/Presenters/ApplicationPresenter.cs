@@ -64,6 +64,8 @@ namespace Aplicacion.Presenters
             { "tablas_series_liquidaciones_terceros", new Pantalla("Series de liquidaciones de terceros", () => new Aplicacion.Views.ctlSeriesLiquidacionesTerceros()) },
             { "tablas_series_otros_documentos", new Pantalla("Series de otros documentos", () => new Aplicacion.Views.ctlSeriesOtrosDocumentos()) },
             { "tablas_zonas_vinicolas2", new Pantalla("Zonas vinícolas", () => new Aplicacion.Views.ctlZonasVinicolas2()) },
+            { "Libros_tipo_producto", new Pantalla("Tipos de producto", () => new Aplicacion.Views.ctlLibrosTipoProducto()) },
+            { "libros_tablas_tipos_movimientos", new Pantalla("Tipos de movimientos", () => new Aplicacion.Views.ctlLibrosTiposMovimientos()) },
             // El tiquet y los tiquets del soporte abren sus propias ventanas tras comprobar que el
             // soporte está activo.
             { "menu_tiquet_soporte", new Pantalla("Tiquet de soporte", () => { AbrirTiquetSoporte(); return null; }) },
