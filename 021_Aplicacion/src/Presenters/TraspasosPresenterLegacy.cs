@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
+using Aplicacion.Presenters.Base;
 using Aplicacion.EventsArgs;
 using CalreNix;
 using Globales;
