@@ -77,7 +77,65 @@ namespace Aplicacion.Presenters
             { "tablas_conceptos", new Pantalla("Conceptos", () => new Aplicacion.Views.ctlConceptos()) },
             { "articulos_tipos_mantenimiento", new Pantalla("Tipos de artículo", () => new Aplicacion.Views.ctlArticulosTipos()) },
             { "tablas_conceptos_control_presencia", new Pantalla("Conceptos de control de presencia", () => new Aplicacion.Views.ctlConceptosControlPresencia()) },
+            // Views de la L a la Z
+            { "mi_negocio", new Pantalla("Mi negocio", () => new Aplicacion.Views.MiNegocio.ctlMiNegocio()) },
+            { "tablas_previsiones_plantillas_estacionalidad", new Pantalla("Plantillas de estacionalidad",
+                () => new Aplicacion.Views.ctlPrevisionesPlantillasEstacionalidad()) },
+            { "test_r2", new Pantalla("Test R2", () => new Aplicacion.Views.frmTestR2()) },
+            { "libros_tablas_tipos_practicas", new Pantalla("Tipos de prácticas", () => new Aplicacion.Views.ctlLibrosTiposPracticas()) },
+            { "menu_personas_tipos", new Pantalla("Tipos de persona", () => new Aplicacion.Views.ctlTiposPersona()) },
+            { "tablas_tipos_reparto", new Pantalla("Tipos de reparto", () => new Aplicacion.Views.ctlTiposReparto()) },
+            { "tablas_maquinas", new Pantalla("Máquinas", () => new Aplicacion.Views.ctlMaquinas()) },
+            { "menu_ZENLANIA_tablas_maquinas", new Pantalla("Máquinas", () => new Aplicacion.Views.ctlMaquinas()) },
+            { "tablas_motivos_devolucion", new Pantalla("Motivos de devolución", () => new Aplicacion.Views.ctlMotivosDevolucion()) },
+            { "tablas_operaciones", new Pantalla("Operaciones", () => new Aplicacion.Views.ctlOperaciones()) },
+            { "menu_ZENLANIA_tablas_operaciones", new Pantalla("Operaciones", () => new Aplicacion.Views.ctlOperaciones()) },
+            { "tablas_operaciones_grupos", new Pantalla("Grupos de operaciones", () => new Aplicacion.Views.ctlOperacionesGrupos()) },
+            { "menu_ZENLANIA_tablas_operaciones_grupos", new Pantalla("Grupos de operaciones", () => new Aplicacion.Views.ctlOperacionesGrupos()) },
+            { "tablas_param_analisis_tipos", new Pantalla("Tipos de parámetros de análisis", () => new Aplicacion.Views.ctlParamAnalisisTipos()) },
+            { "tablas_plantillas_calidad", new Pantalla("Plantillas de calidad", () => new Aplicacion.Views.ctlPlantillasCalidad()) },
+            { "calidad_plantillas_homologacion", new Pantalla("Plantillas de homologación", () => new Aplicacion.Views.ctlPlantillasHomologacion()) },
+            { "tablas_est_secciones", new Pantalla("Secciones", () => new Aplicacion.Views.ctlSecciones()) },
+            { "tablas_series_boletines", new Pantalla("Series de boletines", () => new Aplicacion.Views.ctlSeriesBoletines()) },
+            { "tablas_series_calidad", new Pantalla("Series de calidad", () => new Aplicacion.Views.ctlSeriesCalidad()) },
+            { "ugcalidad_series_calidad", new Pantalla("Series de calidad", () => new Aplicacion.Views.ctlSeriesCalidad()) },
+            { "tablas_series_documentos_pago", new Pantalla("Series de documentos de pago", () => new Aplicacion.Views.ctlSeriesDocumentosPago()) },
+            { "tablas_series_documentos_sepa", new Pantalla("Series de documentos SEPA", () => new Aplicacion.Views.ctlSeriesDocumentosSepa()) },
+            { "tablas_est_terminales", new Pantalla("Terminales", () => new Aplicacion.Views.ctlTerminalesNT()) },
+            { "tablas_tipo_documentacion", new Pantalla("Tipos de documentación", () => new Aplicacion.Views.ctlTiposDocumentacion()) },
+            { "tablas_tipos_terreno", new Pantalla("Tipos de terreno", () => new Aplicacion.Views.ctlTiposTerreno()) },
+            { "tablas_validacion_control_pesos", new Pantalla("Validaciones de control de pesos", () => new Aplicacion.Views.ctlValidacionesPesos()) },
+            { "tablas_zonas_reparto", new Pantalla("Zonas de reparto", () => new Aplicacion.Views.ctlZonasReparto()) },
+            { "libros_zonas_vinicolas", new Pantalla("Zonas vinícolas", () => new Aplicacion.Views.ctlZonasVinicolas()) },
+            { "previsiones_comparativa", new Pantalla("Comparativa de previsiones", () => new Aplicacion.Views.ctlPrevisionesComparativa()) },
+            { "previsiones_comparativa_compras", new Pantalla("Comparativa de previsiones", () => new Aplicacion.Views.ctlPrevisionesComparativa()) },
+            { "tablas_num_liquidaciones", new Pantalla("Series de liquidaciones", () => new Aplicacion.Views.ctlSeriesLiquidaciones()) },
+            { "tablas_series_liquidaciones_terceros", new Pantalla("Series de liquidaciones de terceros", () => new Aplicacion.Views.ctlSeriesLiquidacionesTerceros()) },
+            { "tablas_series_otros_documentos", new Pantalla("Series de otros documentos", () => new Aplicacion.Views.ctlSeriesOtrosDocumentos()) },
+            { "tablas_zonas_vinicolas2", new Pantalla("Zonas vinícolas", () => new Aplicacion.Views.ctlZonasVinicolas2()) },
+            { "Libros_tipo_producto", new Pantalla("Tipos de producto", () => new Aplicacion.Views.ctlLibrosTipoProducto()) },
+            { "libros_tablas_tipos_movimientos", new Pantalla("Tipos de movimientos", () => new Aplicacion.Views.ctlLibrosTiposMovimientos()) },
+            // El tiquet y los tiquets del soporte abren sus propias ventanas tras comprobar que el
+            // soporte está activo.
+            { "menu_tiquet_soporte", new Pantalla("Tiquet de soporte", () => { AbrirTiquetSoporte(); return null; }) },
+            { "menu_mis_tiquets", new Pantalla("Mis tiquets", () =>
+                { Aplicacion.Views.Soporte.frmTiquetSoporte.AbrirMisTiquets(Application.Current.MainWindow); return null; }) },
         };
+
+        /// <summary>
+        /// Abre la ventana del tiquet de soporte, con la pantalla activa como contexto, si el
+        /// soporte está activo (si no, ComprobarSoporte ya ha dicho por qué).
+        /// </summary>
+        private static async void AbrirTiquetSoporte()
+        {
+            var owner = Application.Current.MainWindow;
+            if (!await Aplicacion.Views.Soporte.frmTiquetSoporte.ComprobarSoporte(owner, false))
+            {
+                return;
+            }
+            var activo = (owner as frmPrincipal)?.HostPanel?.Items.OfType<ContentPane>().FirstOrDefault(p => p.IsActivePane);
+            new Aplicacion.Views.Soporte.frmTiquetSoporte(null, activo?.Tag as string, activo?.Header as string) { Owner = owner }.ShowDialog();
+        }
 
         public ApplicationPresenter(frmPrincipal principal)
         {

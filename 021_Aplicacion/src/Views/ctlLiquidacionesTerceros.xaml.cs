@@ -12,13 +12,9 @@ using BelteFen;
 using Globales;
 using GlobalesClientes;
 using Aplicacion.EventsArgs;
-using Aplicacion.Resources.Ribbon;
 using MilaRo;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Aplicacion.WCFServiceClient;
-using Aplicacion.UserClasses;
-using Evolve.Wpf.Samples;
 using System.Windows.Controls;
 
 namespace Aplicacion.Views
@@ -105,7 +101,7 @@ namespace Aplicacion.Views
             this.LineasModel.GetWPagCompletedFiltrado += new Model.BaseModel<V_LiquidacionesTercerosLineas, V_LiquidacionesTercerosLineas>.Proxi_GetWPagCompletedFiltrado(this.GetWPagCompleted);
 
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consultar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
         }
 
         public void Guardar(object sender, ExecutedRoutedEventArgs e)
@@ -216,7 +212,7 @@ namespace Aplicacion.Views
             this.DataGridPrincipal.ActiveRecord = null;
             this.DataGridPrincipalLineas.ActiveRecord = null;
             
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)

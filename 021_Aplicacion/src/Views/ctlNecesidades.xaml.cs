@@ -202,19 +202,19 @@ namespace Aplicacion.Views
         {
             if (this.paneVentas.IsActivePane)
             {
-                XamDataGridExtensores.ImprimirGrid(this.DataGridVentas, "");
+                this.DataGridVentas.ImprimirGrid("");
             }
             if (this.paneEstocMinimo.IsActivePane)
             {
-                XamDataGridExtensores.ImprimirGrid(this.DataGridEstocsMinimos, "");
+                this.DataGridEstocsMinimos.ImprimirGrid("");
             }
             if (this.paneProduccion.IsActivePane)
             {
-                XamDataGridExtensores.ImprimirGrid(this.DataGridProduccion, "");
+                this.DataGridProduccion.ImprimirGrid("");
             }
             if (this.paneCompra.IsActivePane)
             {
-                XamDataGridExtensores.ImprimirGrid(this.DataGridCompras, "");
+                this.DataGridCompras.ImprimirGrid("");
             }
         }
         public void Enfoca()
@@ -229,6 +229,11 @@ namespace Aplicacion.Views
         /// All main-bar buttons are switched off; the matching ribbon commands above have empty
         /// bodies.
         /// </summary>
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void ControlActivado()
         {
             OAS.BotonesBarraPrincipal(false, false, false, false, false, false);

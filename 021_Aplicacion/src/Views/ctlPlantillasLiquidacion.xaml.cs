@@ -1,6 +1,5 @@
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
-using Aplicacion.JuegosDatos;
 using Aplicacion.Presenters;
 using BelteFen;
 using CalreNix;
@@ -8,21 +7,18 @@ using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
-using Seagull.BarTender.Print;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using AgroUtilidades;
 using Globales;
 using Infragistics.Controls.Editors;
 using Infragistics.Documents.Excel;
 using Aplicacion.Controls;
 using Microsoft.Win32;
 using System.Collections.ObjectModel;
-using Aplicacion.Entity_Framework;
 
 namespace Aplicacion.Views {
 	public partial class ctlPlantillasLiquidacion : UserControl, IMantenimientos, IFormDatos {
@@ -150,7 +146,7 @@ namespace Aplicacion.Views {
 				Presenter.RefreshEntity(tmp.Codigo);
 				grdCampos.DataContext = _DatoActivo;
 				grdCampos.IsEnabled = true;
-				ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editar);
+				ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
 				BB.MostrarEstado("EDITANDO");
 				// A template without a parameter is treated as base price. The flag must be set
 				// before setPrecios, which reads IsPrecioBase to choose between filling the
@@ -168,7 +164,7 @@ namespace Aplicacion.Views {
 			Presenter.BusquedaTotal(BB.txtFiltro.Text);
 			xamDataGrid1.DataContext = _colDatos;
 			// After a search the state is Filtro rather than Nuevo or Editar.
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Filtro;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 		}
 
 		public void ConfiguraBarraHerramientas() {
@@ -314,7 +310,7 @@ namespace Aplicacion.Views {
 			grdCampos.DataContext = null;
 			grdCampos.DataContext = _DatoActivo;
 			cboSeccion.Focus();
-			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
 			grdCampos.IsEnabled = true;
 			// Resetting the flag to tiers must come before setPrecios, for the same reason as when
 			// a record is activated.

@@ -8,7 +8,6 @@ using System.Windows.Input;
 using Aplicacion.Interfaces;
 using BelteFen;
 using Aplicacion.Mensajes;
-using Aplicacion.FACe;
 using Globales;
 
 namespace Aplicacion.Views
@@ -117,7 +116,7 @@ namespace Aplicacion.Views
             dteFechaDesdeReg.Value = DateTime.Today.AddMonths(-1);
             dteFechaHastaReg.Value = DateTime.Today;
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             Busqueda();
         }
 

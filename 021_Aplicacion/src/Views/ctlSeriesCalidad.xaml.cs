@@ -2,7 +2,6 @@ using Aplicacion.Extensions;
 using Globales;
 using Infragistics.Windows.DataPresenter;
 using MilaRo.RepositoryV2;
-using MilaRo.RepositoryV2.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -11,9 +10,7 @@ using System.Windows.Input;
 using BelteFen;
 using MilaRo;
 using Aplicacion.Model;
-using Aplicacion.Services;
 using Aplicacion.Interfaces;
-using Aplicacion.Filters;
 using Aplicacion.Controls;
 
 
@@ -62,7 +59,7 @@ namespace Aplicacion.Views
         {
             // ESTADO is set up by its field initializer before this constructor runs. Its flags
             // are therefore set before any component exists.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inactivo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
             // BB only exists once InitializeComponent has run, so the model that takes it is built
@@ -145,7 +142,7 @@ namespace Aplicacion.Views
                 Series_calidadDto Item = (Series_calidadDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(Item);
 
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EditandoEnGrid);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 // The field grid is rebound after each entity change so the editors show whatever
                 // object _restColModel.Entity returns now. NuevoDato and NuevoDatoTotal do the
                 // same.
@@ -167,7 +164,7 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
 
         }
@@ -176,7 +173,7 @@ namespace Aplicacion.Views
         {
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ConFiltro);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.DataContext = _DatoActivo;
 
         }

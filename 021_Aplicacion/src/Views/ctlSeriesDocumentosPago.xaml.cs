@@ -2,7 +2,6 @@ using Aplicacion.Extensions;
 using Globales;
 using Infragistics.Windows.DataPresenter;
 using MilaRo.RepositoryV2;
-using MilaRo.RepositoryV2.Repositories;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -10,9 +9,7 @@ using System.Windows.Input;
 using BelteFen;
 using MilaRo;
 using Aplicacion.Model;
-using Aplicacion.Services;
 using Aplicacion.Interfaces;
-using Aplicacion.Filters;
 using Aplicacion.Controls;
 
 
@@ -126,7 +123,7 @@ namespace Aplicacion.Views
             _restColModel.RefreshColDatos(xamDataGrid1);
             // After a search the state is ConFiltro and the field grid stays disabled until a row
             // is activated or a new entry is started.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ConFiltro;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             grdCampos.IsEnabled = false;
         }
@@ -156,7 +153,7 @@ namespace Aplicacion.Views
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;
                 grdCampos.DataContext = _DatoActivo;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EditandoEnGrid);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
                 grdCampos.DataContext = _DatoActivo;
             }
@@ -165,7 +162,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             _restColModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;
             grdCampos.DataContext = _DatoActivo;

@@ -87,7 +87,7 @@ namespace Aplicacion.Views.TPV
         }
         public void ImprimirGrid(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            XamDataGridExtensores.ImprimirGrid(this.xamDataGrid1, "");
+            this.xamDataGrid1.ImprimirGrid("");
         }
         #endregion
         #region operaciones comunes
@@ -108,6 +108,11 @@ namespace Aplicacion.Views.TPV
                 NuevoDato();
             setDataContext();
         }
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void ControlActivado()
         {
 
@@ -174,7 +179,7 @@ namespace Aplicacion.Views.TPV
 
             grdCampos.IsEnabled = true;
 
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Modificacion);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
         }
         #endregion
 
