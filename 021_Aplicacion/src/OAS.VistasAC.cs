@@ -39,30 +39,5 @@ namespace Aplicacion
             Key.NumPad0, Key.NumPad1, Key.NumPad2, Key.NumPad3, Key.NumPad4,
             Key.NumPad5, Key.NumPad6, Key.NumPad7, Key.NumPad8, Key.NumPad9,
         };
-
-        /// <summary>
-        /// Habilita los botones de la barra principal según lo que deja hacer la pantalla activa:
-        /// nuevo, editar, borrar, el informe, la exportación de la rejilla y la actualización
-        /// masiva; duplicar, si se da, sigue su propio valor.
-        /// </summary>
-        public static void BotonesBarraPrincipal(bool Nuevo, bool Editar = false, bool Borrar = false,
-            bool Informe = false, bool Exportar = false, bool NuevoMasiva = false, bool? Duplicar = null)
-        {
-            var p = OASView.principal;
-            if (p == null) return;
-            Habilita(p.btnNuevo, Nuevo);
-            Habilita(p.btnEditar, Editar);
-            Habilita(p.btnBorrar, Borrar);
-            Habilita(p.btnImprimirReporte, Informe);
-            Habilita(p.btnImprimirGrid, Exportar);
-            Habilita(p.btnExportarExcel, Exportar);
-            Habilita(p.btnActualizacionMasiva, NuevoMasiva);
-            if (Duplicar.HasValue) Habilita(p.btnDuplicar, Duplicar.Value);
-        }
-
-        private static void Habilita(UIElement boton, bool habilitado)
-        {
-            if (boton != null) boton.IsEnabled = habilitado;
-        }
     }
 }

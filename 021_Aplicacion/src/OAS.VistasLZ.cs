@@ -10,9 +10,6 @@ namespace Aplicacion
     /// </summary>
     public static partial class OAS
     {
-        public static readonly ColeccionCache<Ivas_grupos_articulosDto> colIvasGruposArticulos =
-            new ColeccionCache<Ivas_grupos_articulosDto>(() => Uow.IvasGruposArticulos.GetAll());
-
         public static readonly ColeccionCache<Cat_fitosanitariosDto> ColCatFitosanitarios =
             new ColeccionCache<Cat_fitosanitariosDto>(() => Uow.CatFitosanitarios.GetAll());
 
