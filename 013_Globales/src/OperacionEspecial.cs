@@ -608,6 +608,16 @@ namespace Globales
     ObtenTiempoDescansoSiSuperaTramo = 1701,
     Informes_Comerciales_Clientes_VentasClienteArticulo = 1702,
     VentasClienteArticuloOportunidades = 1703,
+    // Las operaciones que piden los view models de la A a la I (ViewModel/), en el bloque 1900-1999.
+    GetAnalisisGestionComercialRepre = 1900,
+    GetAnalisisGestionComercialCli = 1901,
+    RecuperarSalidasEntradasMesAño = 1902,
+    Genera_Asientos_factura_gasoil = 1903,
+    GetBuzonDocumentoById = 1904,
+    DeleteDocumentosNotInList = 1905,
+    ActualizacionFincasRemplazo = 1906,
+    ActualizacionFincasRemplazoSive = 1907,
+    ActualizacionFincasPorCodigo = 1908,
     }
 
 }

@@ -500,6 +500,7 @@ namespace Globales
         V_PedVentaDatosExpedicion,
         V_PedidosVentaEstadoProduccion,
         V_Tarifas_articulo_persona,
-        vias_publicas
+        vias_publicas,
+        ArticulosEAN
     }
 }

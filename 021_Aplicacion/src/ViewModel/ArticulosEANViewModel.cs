@@ -1,7 +1,5 @@
 using CalreNix;
 
-using Aplicacion.Presenter;
-using Aplicacion.Vista;
 using Globales;
 using System.Collections.ObjectModel;
 using Aplicacion.Model;

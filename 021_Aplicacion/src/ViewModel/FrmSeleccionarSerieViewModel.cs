@@ -84,11 +84,11 @@ namespace Aplicacion.ViewModel
             // Any other type keeps the previous list and notice.
             switch (tipoSerie)
             {
-                case TipoSerie.Pedidosventa:
+                case TipoSerie.SERIE_PEDIDO_VENTA:
                     ListSeries = OAS.colSeriesAlbaranesVenta.Select(x => new SerieDescripcion() { Serie = x.Serie, Descripcion = x.Descripcion }).ToObservableCollection();
                     TextoAviso = @"IMPORTANTE: Si la serie de pedido tiene una serie habitual de albaranes de venta se utilizará dicha serie.En caso de que no haya serie habitual se utilizará la serie indicada en esta pantalla.";
                     break;
-                case TipoSerie.AlbaranesVenta:
+                case TipoSerie.SERIE_ALBARAN_VENTA:
                     ListSeries = OAS.colSeriesFacturasVenta.Select(x => new SerieDescripcion() { Serie = x.Serie, Descripcion = x.Descripcion }).ToObservableCollection();
                     TextoAviso = "IMPORTANTE: Para facturar estos albaranes, la prioridad de la serie será la siguiente.\r\n1-La serie que tenga el cliente configurada en su ficha.\r\n2-La serie configurada en la ficha del centro\r\n3-La serie configurada en la propia serie del albarán de venta\r\n4-La serie configurada en parametros de empresa";
                     break;

@@ -10,6 +10,7 @@ using System.Windows.Input;
 using GalaSoft.MvvmLight.CommandWpf;
 
 using System.Collections.ObjectModel;
+using MvvmHelpers;
 using BelteFen;
 
 namespace Aplicacion.ViewModel

@@ -488,7 +488,7 @@ namespace Aplicacion.ViewModel {
                 // Si no existe ninguna persona con el código o el CIF se crea nueva. 
                 Persona newPersonaToAdd = PersonaFromDataRow(persona);
 
-                ObjGlobal res = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.persona, new ObjGlobal(newPersonaToAdd));
+                ObjGlobal res = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Persona, new ObjGlobal(newPersonaToAdd));
 
                 Application.Current.Dispatcher.Invoke(new Action(() => {
                     MsgSyncPersonas.Add(res.Estado ? string.Format("Añadida persona: {0} - {1}", newPersonaToAdd.Codigo, newPersonaToAdd.Nombre) : string.Format("Error al añadir persona: {0} - {1} ({2})", newPersonaToAdd.Codigo, newPersonaToAdd.Nombre, res.Mensaje));

@@ -5,7 +5,7 @@ using Aplicacion.Extensions;
 using Aplicacion.Model;
 using ClosedXML.Excel;
 using Globales;
-using MyRibbonApp;
+using Aplicacion.Importadores;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -314,7 +314,7 @@ namespace Aplicacion.ViewModel
                         if (!String.IsNullOrEmpty(n)) { dun.Parcela = Convert.ToInt32(row[1].ToString()); }
                         dun.Nif = row[2].ToString();
                         dun.Nom = row[3].ToString();
-                        dun.Elvanor = row[4].ToString();
+                        dun.Riudoms = row[4].ToString();
                         dun.Municipi = row[5].ToString();
                         dun.Poligon = row[6].ToString().Trim();
                         dun.Parcella = row[7].ToString().Trim();

@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.Excel
     // de los de Interop.Excel.cs: interfaces IDispatch con el GUID de la biblioteca de tipos de
     // Excel. Los miembros sin DispId se resuelven por nombre en el Excel que se ejecuta.
 
-    public enum XlPlatform
+    internal enum XlPlatform
     {
         xlMacintosh = 1,
         xlWindows = 2,
@@ -33,13 +33,13 @@ namespace Microsoft.Office.Interop.Excel
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [CoClass(typeof(ApplicationClass))]
     [ComImport()]
-    public interface Application : _Application
+    internal interface Application : _Application
     {
     }
 
     [Guid("00024500-0000-0000-C000-000000000046")]
     [ComImport()]
-    public class ApplicationClass
+    internal class ApplicationClass
     {
     }
 
