@@ -14,6 +14,12 @@ namespace Globales
             return ExtensoresDto.Extensores.IsNullOrEmptyOrWhiteSpace(value);
         }
 
+        /// <summary>string.IsNullOrEmpty, llamado sobre la cadena.</summary>
+        public static bool IsNullOrEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
         public static bool HasValue(this string stg)
         {
             return ExtensoresDto.Extensores.HasValue(stg);

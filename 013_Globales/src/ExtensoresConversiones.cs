@@ -105,7 +105,7 @@ namespace Globales
         /// <summary>
         /// Cuántas cifras tiene la parte entera del número (sin signo); 0 y null tienen 1 y 0.
         /// </summary>
-        public static int NumerosDigitosEnteros(decimal? numero)
+        public static int NumerosDigitosEnteros(this decimal? numero)
         {
             if (numero == null) return 0;
             return decimal.Truncate(Math.Abs(numero.Value)).ToString(CultureInfo.InvariantCulture).Length;
@@ -114,7 +114,7 @@ namespace Globales
         /// <summary>
         /// Cuántas cifras decimales significativas tiene el número (1,250 tiene 2); null tiene 0.
         /// </summary>
-        public static int NumeroDigitosDecimales(decimal? numero)
+        public static int NumeroDigitosDecimales(this decimal? numero)
         {
             if (numero == null) return 0;
             string texto = Math.Abs(numero.Value).ToString(CultureInfo.InvariantCulture);

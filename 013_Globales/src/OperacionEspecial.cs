@@ -618,6 +618,7 @@ namespace Globales
     ActualizacionFincasRemplazo = 1906,
     ActualizacionFincasRemplazoSive = 1907,
     ActualizacionFincasPorCodigo = 1908,
+    CONSULTAR_ALB_LIQ_PERSONA_VARIEDAD = 1909,
     }
 
 }

@@ -13,6 +13,18 @@ namespace Aplicacion
         public static readonly ColeccionCache<Asientos_ejercicio_contableDto> colEjercicios =
             new ColeccionCache<Asientos_ejercicio_contableDto>(() => Uow.AsientosEjercicioContable.GetAll());
 
+        /// <summary>Las clases de grupos de personas (código y descripción).</summary>
+        public static readonly ColsDto<Clases_grupos_personaDto> ColClasesGruposPersona =
+            new ColsDto<Clases_grupos_personaDto>(() => Uow.ClasesGruposPersonas.GetAll());
+
+        /// <summary>Las secciones de la empresa.</summary>
+        public static readonly ColsDto<SeccionesDto> colSecciones =
+            new ColsDto<SeccionesDto>(() => Uow.Secciones.GetAll());
+
+        /// <summary>Las plantillas de conversión de códigos (de artículos, secciones y series).</summary>
+        public static readonly ColsDto<Plantilla_conversionDto> colPlantillasConversion =
+            new ColsDto<Plantilla_conversionDto>(() => Uow.PlantillasConversion.GetAll());
+
         /// <summary>La descripción del artículo de código <paramref name="codigo"/>; vacía si no existe.</summary>
         public static string GetNombreArticulo(string codigo)
         {

@@ -118,8 +118,8 @@ namespace Microsoft.Office.Interop.Excel
         Range Rows { get; }
         Range Columns { get; }
         Range Cells { get; }
-        object Value { get; set; }
-        object Value2 { get; set; }
-        object Text { get; }
+        dynamic Value { get; set; }
+        dynamic Value2 { get; set; }
+        dynamic Text { get; }
     }
 }

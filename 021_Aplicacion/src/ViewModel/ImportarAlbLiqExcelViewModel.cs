@@ -145,7 +145,7 @@ namespace Aplicacion.ViewModel
                 _Serie = value;
                 OnPropertyChanged("Serie");
                 // Changing the series always refreshes Numero with that series' next free number.
-                Numero = Servicio.ProxiGetNumeroLibreSeries(_Serie, TipoSerie.AlbaranesLiq);
+                Numero = Servicio.ProxiGetNumeroLibreSeries(_Serie, TipoSerie.SERIE_ALBARAN_COSECHA);
                 Funciones.SaveSetting("Solrelor", "ImportarAlbLiqExcel", "Serie", _Serie ?? "");
             }
         }
@@ -397,7 +397,7 @@ namespace Aplicacion.ViewModel
             // The template with its lines is loaded only when missing origin codes are to be
             // created. Otherwise p stays an empty Dto that is never read.
             if (CrearCodigoArticuloOrigenPlantilla)
-                p = OAS.Uow.PlantillasConversion.GetWithIncludes(x => x.Codigo == PlantConvArt, x => x.Plantilla_conversion_linea);
+                p = OAS.Uow.PlantillasConversion.GetWithIncludes(PlantConvArt.Value);
             // Validation above guarantees a template is chosen, so Value does not throw.
             var p_l = OAS.Uow.PlantillasConversion.GetLineas(_PlantConvArt.Value);
             // Cargamos el excel
@@ -664,7 +664,7 @@ namespace Aplicacion.ViewModel
                     PBValue = 0;
 
                     // This starting number is replaced after the first successful save.
-                    var numero = Servicio.ProxiGetNumeroLibreSeries(_Serie, TipoSerie.AlbaranesLiq) + 1;
+                    var numero = Servicio.ProxiGetNumeroLibreSeries(_Serie, TipoSerie.SERIE_ALBARAN_COSECHA) + 1;
                     g1 = 0;
                     // Notes are created in reference order, so consecutive numbers follow the
                     // references.
@@ -780,7 +780,7 @@ namespace Aplicacion.ViewModel
                  
                         // The series' last number is updated without waiting for the call to
                         // finish.
-                        Servicio.Proxi.Series_ActualizaUltimoNumeroAsync(TipoSerie.AlbaranesLiq, da.Serie, da.Numero);
+                        Servicio.Proxi.Series_ActualizaUltimoNumeroAsync(TipoSerie.SERIE_ALBARAN_COSECHA, da.Serie, da.Numero);
                     }
                     
                     Estados.Add(string.Format("Se han generado {0} albaranes de cosecha.", n));

@@ -459,7 +459,7 @@ namespace Aplicacion.ViewModel
 
                     if (!resp.Error)
                     {
-                        foreach (var l in resp.LiteralList.Where(x => x.Type == TypeLiteralEnum.Infomation))
+                        foreach (var l in resp.LiteralList.Where(x => x.Type == TypeLiteralEnum.Information))
                             Estados.Add("Exportación de " + maestro.Nombre + ": " + l.LiteralMessage);
                     }
                     else
@@ -639,7 +639,7 @@ namespace Aplicacion.ViewModel
 
                         // Information and Attention literals from a successful batch go both to
                         // the status list and to MensajesInfo, which feeds the closing notice.
-                        foreach (var l in resp.LiteralList.Where(x => x.Type == TypeLiteralEnum.Infomation || x.Type == TypeLiteralEnum.Attention).ToList())
+                        foreach (var l in resp.LiteralList.Where(x => x.Type == TypeLiteralEnum.Information || x.Type == TypeLiteralEnum.Warning).ToList())
                         {
                             Estados.Add(l.LiteralMessage);
                             MensajesInfo.Add(l.LiteralMessage);
@@ -653,7 +653,7 @@ namespace Aplicacion.ViewModel
                         AñadirErrores(resp.LiteralList);
 
                         Errores.Add("Error al importar remesa nº " + remesa);
-                        foreach (var l in resp.LiteralList.Where(x => x.Type == TypeLiteralEnum.Attention).ToList())
+                        foreach (var l in resp.LiteralList.Where(x => x.Type == TypeLiteralEnum.Warning).ToList())
                             Estados.Add(l.LiteralMessage);
                     }
 

@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace Aplicacion.Model
+{
+    /// <summary>
+    /// Abre en Excel una copia temporal de una plantilla, para que quien lo llame rellene sus hojas
+    /// (workBook) y la deje abierta al usuario (app.Visible); la plantilla no se toca.
+    /// </summary>
+    public class ExcelGeneratorGlobal
+    {
+        public Excel.Application app;
+        public Excel.Workbook workBook;
+
+        /// <summary>La copia temporal abierta; vacía hasta AbrirExcelPlantillaEnTemporal.</summary>
+        public string RutaTemporal { get; private set; } = string.Empty;
+
+        /// <summary>
+        /// Copia la plantilla <paramref name="rutaPlantilla"/> a la carpeta temporal (con su misma
+        /// extensión) y la abre en Excel para editarla.
+        /// </summary>
+        public void AbrirExcelPlantillaEnTemporal(string rutaPlantilla)
+        {
+            RutaTemporal = Path.Combine(Path.GetTempPath(),
+                Path.GetFileNameWithoutExtension(rutaPlantilla) + "_" + DateTime.Now.ToString("MM_dd_yyyy_hh_mm_ss") + Path.GetExtension(rutaPlantilla));
+            File.Copy(rutaPlantilla, RutaTemporal, true);
+
+            app = new Excel.Application();
+            workBook = app.Workbooks.Open(RutaTemporal);
+        }
+    }
+}
