@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using CalreNix;
 using Aplicacion.Model;
-using Aplicacion.Presenters.Interface;
+using Aplicacion.Interfaces;
 using System.Windows.Controls;
 
 namespace Aplicacion.Presenters
