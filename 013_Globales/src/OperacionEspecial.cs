@@ -619,6 +619,10 @@ namespace Globales
     ActualizacionFincasRemplazoSive = 1907,
     ActualizacionFincasPorCodigo = 1908,
     CONSULTAR_ALB_LIQ_PERSONA_VARIEDAD = 1909,
+    GetLibrosMovimientosEntradasPendientes = 1910,
+    GetLibrosMovimientosEntradas = 1911,
+    GuardarMovimientoInicioCierreCampaña = 1912,
+    GetArticulosLoteCantidadPorAlmacenInicioCampaña = 1913,
     }
 
 }

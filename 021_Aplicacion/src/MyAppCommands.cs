@@ -26,6 +26,16 @@ namespace Aplicacion
         }
 
         /// <summary>
+        /// Muestra los mensajes que devolvió una operación (con su tipo), con los que ya esperaban
+        /// en la lista global.
+        /// </summary>
+        public static void ShowAllMessages(Globales.LiteralList mensajes)
+        {
+            LiteralManager.LiteralList.AddList(mensajes);
+            ShowAllMessages();
+        }
+
+        /// <summary>
         /// Muestra los mensajes de error dados, con los que ya esperaban en la lista global.
         /// </summary>
         public static void ShowAllMessages(System.Collections.Generic.IEnumerable<string> errores)
