@@ -55,7 +55,7 @@ namespace Aplicacion
         {
             // Order matters. colDatosModel needs BB, which exists only after InitializeComponent.
             // NuevoDato uses both colDatosModel and grdCampos, so it comes last.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Ninguno;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
             colDatosModel = new Model.RestColModelV2<Articulos_costes_confDto>(BB, OAS.Uow.ArticulosCostesConf);
@@ -264,7 +264,7 @@ namespace Aplicacion
                 var rec = (V_ArticulosCostesConfDto)((DataRecord)this.xamDataGrid1.ActiveRecord).DataItem;
                 Articulos_costes_confDto temp = new Articulos_costes_confDto { Id = rec.Id };
                 colDatosModel.GetEntity(temp);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consulta); //cambiamos al estado consultar
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA); //cambiamos al estado consultar
                 grdCampos.DataContext = _DatoActivo;
             }
         }
@@ -287,14 +287,14 @@ namespace Aplicacion
             // New records get their Id on the client and default to today's date.
             colDatosModel.Entity.Id = Guid.NewGuid();
             colDatosModel.Entity.Fecha_desde = DateTime.Today;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
         }
 
         void NuevoDatoTotal()
         {
             colDatosModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Limpiar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
         }
 
         void BorrarDato()
@@ -341,7 +341,7 @@ namespace Aplicacion
             oObj.NombreTabla = "Articulos_costes_conf";
             oObj.NumeroCamposClave = 1;
             oObj.CampoClave1 = "Id";
-            oObj.TipoValor1 = TipoValorEnum.Guid;
+            oObj.TipoValor1 = TipoValorEnum.Texto;
 
             Views.frmActualizacionMasiva oLA = new Views.frmActualizacionMasiva();
             oLA.Mostrar(this.xamDataGrid1, oObj);
@@ -364,9 +364,9 @@ namespace Aplicacion
                     btnActualizarPrecioCoste.IsEnabled = true;
                     btnActualizarPrecioCoste.Content = textoOriginal;
                     if (resp.Error)
-                        MessageBox.Show(resp.ToString(TypeLiteralEnum.Literal), "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                        MessageBox.Show(resp.ToString(TypeLiteralEnum.Error), "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                     else
-                        MessageBox.Show(resp.ToString(TypeLiteralEnum.Meaning), "Resultado", MessageBoxButton.OK, MessageBoxImage.Information);
+                        MessageBox.Show(resp.ToString(TypeLiteralEnum.Information), "Resultado", MessageBoxButton.OK, MessageBoxImage.Information);
                 });
             });
         }
@@ -622,9 +622,9 @@ namespace Aplicacion
                         dispatcher.Invoke(() =>
                         {
                             if (respLimpiar.Error)
-                                progreso.AddLog(respLimpiar.ToString(TypeLiteralEnum.Literal), frmProgresoModerno.TipoLog.Error);
+                                progreso.AddLog(respLimpiar.ToString(TypeLiteralEnum.Error), frmProgresoModerno.TipoLog.Error);
                             else
-                                progreso.AddLog(respLimpiar.ToString(TypeLiteralEnum.Meaning).Trim(), frmProgresoModerno.TipoLog.Ok);
+                                progreso.AddLog(respLimpiar.ToString(TypeLiteralEnum.Information).Trim(), frmProgresoModerno.TipoLog.Ok);
                             progreso.Incrementa(1);
                         });
                     }
@@ -666,7 +666,7 @@ namespace Aplicacion
                                 // Invoke. This keeps them on the UI thread and complete by the
                                 // time the summary reads them.
                                 errFilas++;
-                                string detalle = resp.ToString(TypeLiteralEnum.Literal).Trim();
+                                string detalle = resp.ToString(TypeLiteralEnum.Error).Trim();
                                 // The error text falls back from the literal text to the plain
                                 // text and then to a fixed message, so an audit line never has an
                                 // empty reason.
@@ -678,7 +678,7 @@ namespace Aplicacion
                             else
                             {
                                 okFilas++;
-                                string bdOut = resp.ToString(TypeLiteralEnum.Meaning).Trim();
+                                string bdOut = resp.ToString(TypeLiteralEnum.Information).Trim();
                                 if (!string.IsNullOrWhiteSpace(bdOut))
                                     progreso.AddLog($"Fila {numFila}: {bdOut}", frmProgresoModerno.TipoLog.Ok);
                                 // Successful rows are audited as "Nuevo" with the server output as

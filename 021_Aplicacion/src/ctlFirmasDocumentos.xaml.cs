@@ -1,7 +1,6 @@
 using System.Dynamic;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.Delegates;
 using BelteFen;
 using Aplicacion.EventsArgs;
 using Aplicacion.Extensions;
@@ -67,7 +66,7 @@ namespace Aplicacion
         public ctlFirmasDocumentos()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consultar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             Model = new FirmasDocumentosModel();
             // Each completed page raises this; OnClose removes the handler.
             Model.GetWPagCompletedFiltrado += GetWPagCompleted;
@@ -132,7 +131,7 @@ namespace Aplicacion
             // the emptied collection.
             BB.SetVisibilityBB(Model.GetNumRegistrosFiltrado(), 0);
             Model.GetWPagAsyncFiltrado();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             // Rebinds the grid to the model's collection.
             this.xamDataGrid1.DataContext = Model.ColDatos;
         }
@@ -150,7 +149,7 @@ namespace Aplicacion
         void IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {

@@ -206,7 +206,7 @@ namespace Aplicacion
                 // itself.
                 this._model.RefreshEntity(Dato.Id);
                 //-----------------------------------------------------------------------
-                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.DatoSeleccionado);
+                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 // Rebinding shows whatever Entitat the model holds after the refresh.
                 this.RefrescaContextos();
             }
@@ -324,7 +324,7 @@ namespace Aplicacion
             // record bound, nothing is computed.
             if (_DatoActivo?.Personas_por_turno > 0)
             {
-                _DatoActivo.PPH = CoopFunciones.Redondear(RedondeoEnum.Normal,
+                _DatoActivo.PPH = CoopFunciones.Redondear(RedondeoEnum.RedondeoNormal,
                     Globales.Extensores.ToDecimal(_DatoActivo.Produccion_hora) /
                     Globales.Extensores.ToDecimal(_DatoActivo.Personas_por_turno), 2);
             }

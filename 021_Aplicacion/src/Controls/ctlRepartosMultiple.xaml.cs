@@ -1,6 +1,6 @@
 using BelteFen;
+using CalreNix;
 using DraveFen;
-using SolrelorWCF;
 using Aplicacion.Extensions;
 using Globales;
 using GlobalesClientes;
