@@ -25,10 +25,6 @@ namespace Aplicacion
         public static readonly ColsDto<Plantilla_conversionDto> colPlantillasConversion =
             new ColsDto<Plantilla_conversionDto>(() => Uow.PlantillasConversion.GetAll());
 
-        /// <summary>Los grupos de IVA de los artículos (código y descripción).</summary>
-        public static readonly ColsDto<Ivas_grupos_articulosDto> colIvasGruposArticulos =
-            new ColsDto<Ivas_grupos_articulosDto>(() => Uow.IvasGruposArticulos.GetAll());
-
         /// <summary>Las categorías fitosanitarias (código y descripción).</summary>
         public static readonly ColsDto<Cat_fitosanitariosDto> ColCatFitosanitarios =
             new ColsDto<Cat_fitosanitariosDto>(() => Uow.CatFitosanitarios.GetAll());
