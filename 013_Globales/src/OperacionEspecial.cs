@@ -608,6 +608,8 @@ namespace Globales
     ObtenTiempoDescansoSiSuperaTramo = 1701,
     Informes_Comerciales_Clientes_VentasClienteArticulo = 1702,
     VentasClienteArticuloOportunidades = 1703,
+    // Las operaciones que piden los modelos que quedaban fuera (Model/), en el bloque 1400-1449.
+    OP_GetFichaMarcajesOperarioByCondiciones = 1400,
     // Las operaciones que piden los view models de la A a la I (ViewModel/), en el bloque 1900-1999.
     GetAnalisisGestionComercialRepre = 1900,
     GetAnalisisGestionComercialCli = 1901,

@@ -501,6 +501,10 @@ namespace Globales
         V_PedidosVentaEstadoProduccion,
         V_Tarifas_articulo_persona,
         vias_publicas,
+        // Los que piden los modelos de documentos y mantenimientos que quedaban fuera (Model/).
+        Departamento,
+        ListadoExpedientesVigentes,
+        TExpediente_sesion,
         ArticulosEAN
     }
 }

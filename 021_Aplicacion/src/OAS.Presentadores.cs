@@ -1,4 +1,3 @@
-using System.Linq;
 using Aplicacion.Model;
 using BelteFen;
 
@@ -9,10 +8,6 @@ namespace Aplicacion
     /// </summary>
     public static partial class OAS
     {
-        /// <summary>Los ejercicios contables de la empresa (código y fechas de inicio y fin).</summary>
-        public static readonly ColeccionCache<Asientos_ejercicio_contableDto> colEjercicios =
-            new ColeccionCache<Asientos_ejercicio_contableDto>(() => Uow.AsientosEjercicioContable.GetAll());
-
         /// <summary>Las clases de grupos de personas (código y descripción).</summary>
         public static readonly ColsDto<Clases_grupos_personaDto> ColClasesGruposPersona =
             new ColsDto<Clases_grupos_personaDto>(() => Uow.ClasesGruposPersonas.GetAll());
@@ -28,11 +23,5 @@ namespace Aplicacion
         /// <summary>Las categorías fitosanitarias (código y descripción).</summary>
         public static readonly ColsDto<Cat_fitosanitariosDto> ColCatFitosanitarios =
             new ColsDto<Cat_fitosanitariosDto>(() => Uow.CatFitosanitarios.GetAll());
-
-        /// <summary>La descripción del artículo de código <paramref name="codigo"/>; vacía si no existe.</summary>
-        public static string GetNombreArticulo(string codigo)
-        {
-            return colArticulos.FirstOrDefault(x => x.Codigo == codigo)?.Descripcion ?? string.Empty;
-        }
     }
 }
