@@ -610,6 +610,21 @@ namespace Globales
     VentasClienteArticuloOportunidades = 1703,
     // Las operaciones que piden los modelos que quedaban fuera (Model/), en el bloque 1400-1449.
     OP_GetFichaMarcajesOperarioByCondiciones = 1400,
+    // Las operaciones que piden los view models de la A a la I (ViewModel/), en el bloque 1900-1999.
+    GetAnalisisGestionComercialRepre = 1900,
+    GetAnalisisGestionComercialCli = 1901,
+    RecuperarSalidasEntradasMesAño = 1902,
+    Genera_Asientos_factura_gasoil = 1903,
+    GetBuzonDocumentoById = 1904,
+    DeleteDocumentosNotInList = 1905,
+    ActualizacionFincasRemplazo = 1906,
+    ActualizacionFincasRemplazoSive = 1907,
+    ActualizacionFincasPorCodigo = 1908,
+    CONSULTAR_ALB_LIQ_PERSONA_VARIEDAD = 1909,
+    GetLibrosMovimientosEntradasPendientes = 1910,
+    GetLibrosMovimientosEntradas = 1911,
+    GuardarMovimientoInicioCierreCampaña = 1912,
+    GetArticulosLoteCantidadPorAlmacenInicioCampaña = 1913,
     }
 
 }

@@ -504,6 +504,7 @@ namespace Globales
         // Los que piden los modelos de documentos y mantenimientos que quedaban fuera (Model/).
         Departamento,
         ListadoExpedientesVigentes,
-        TExpediente_sesion
+        TExpediente_sesion,
+        ArticulosEAN
     }
 }
