@@ -176,7 +176,7 @@ namespace Aplicacion.Views
 
             xamDataGrid1.DataContext = _restColModel.ColDatos;
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.VISUALIZACION;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             // After a search the fields are read-only until a row is activated or a new record is
             // started.
             grdCampos.IsEnabled = false;
@@ -227,7 +227,7 @@ namespace Aplicacion.Views
             {
                 if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
                 {
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.MOSTRANDO_DATOS;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 
                     // Safe cast only because EsDataRecord was checked just above; group or summary
                     // rows are skipped.

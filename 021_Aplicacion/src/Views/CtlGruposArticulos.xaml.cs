@@ -175,7 +175,7 @@ namespace Aplicacion.Views
             xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(xamDataGrid1);
 
-            ESTADO.Flag = Flag.Datos;
+            ESTADO.Flag = Flag.CONSULTA;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             grdCampos.IsEnabled = false;
         }
@@ -228,7 +228,7 @@ namespace Aplicacion.Views
       // Only data records carry an Articulos_gruposDto, so the cast below depends on this check.
       if (xamDataGrid1.ActiveRecord != null && OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
       {
-        ESTADO.Flag = Flag.GridClick;
+        ESTADO.Flag = Flag.CONSULTA;
         var datosGrid = (Articulos_gruposDto) ((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
         _restColModel.GetEntity(datosGrid);
         setDataContext();
@@ -236,7 +236,7 @@ namespace Aplicacion.Views
         // the group's articles; only a new record takes a code.
         txtCodigo.IsEnabled = false;
         grdCampos.IsEnabled = true;
-        ESTADO.CambiaAEstado(Flag.Edicion);
+        ESTADO.CambiaAEstado(Flag.EDITANDO);
 
         BB.MostrarEstado("EDITANDO");
         BusquedaArticulosGrupoSeleccionado();
@@ -260,7 +260,7 @@ namespace Aplicacion.Views
     private void NuevoDato()
     {
       _restColModel.NewEntity();
-      ESTADO.CambiaAEstado(Flag.Insercion);
+      ESTADO.CambiaAEstado(Flag.NUEVO);
       txtCodigo.IsEnabled = true;
       grdCampos.IsEnabled = true;
       grdCampos.DataContext = _DatoActivo;

@@ -142,7 +142,7 @@ namespace Aplicacion.Views
             // ColDatos even if it is the same object.
             xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(xamDataGrid1);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             // In consult mode the fields stay read-only until a record is activated or a new one
@@ -191,7 +191,7 @@ namespace Aplicacion.Views
                 // mode.
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Edicion);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -207,7 +207,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             _restColModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Insercion);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;
             setDataContext();

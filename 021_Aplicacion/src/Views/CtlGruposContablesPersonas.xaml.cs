@@ -139,7 +139,7 @@ namespace Aplicacion.Views
         public void Busqueda()
         {
             _restColModel.RefreshColDatos(xamDataGrid1);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             // In consult mode the fields stay read-only until a record is activated or a new one
@@ -188,7 +188,7 @@ namespace Aplicacion.Views
                 // mode.
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Edicion);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -207,7 +207,7 @@ namespace Aplicacion.Views
             // The new entity replaces the active one, so the fields are rebound before the state
             // changes.
             setDataContext();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Insercion);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;
             // Focus goes to the code, which must be filled before saving.

@@ -140,7 +140,7 @@ namespace Aplicacion.Views
             // the refreshed ColDatos.
             xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(xamDataGrid1, null);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.LISTADO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             // In listing mode the fields stay read-only until a record is activated or a new one
             // is started.
@@ -186,7 +186,7 @@ namespace Aplicacion.Views
                     // The code is only editable for a new record.
                     txtCodigo.IsEnabled = false;
                     grdCampos.IsEnabled = true;
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDICION);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                     BB.MostrarEstado("EDITANDO");
                 }
             }
@@ -206,7 +206,7 @@ namespace Aplicacion.Views
         {
             _restColModel.NewEntity();
             grdCampos.DataContext = _restColModel.Entity;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDICION_NUEVO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;
             txtCodigo.Focus();

@@ -175,7 +175,7 @@ namespace Aplicacion.Views
 			xamDataGrid1.DataContext = null;
 			Presenter.BusquedaTotal(BB.txtFiltro.Text);
 			xamDataGrid1.DataContext = _colDatos;
-			ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.BUSCANDO;
+			ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
 		}
 
 		public void ConfiguraBarraHerramientas()

@@ -64,7 +64,7 @@ namespace Aplicacion.Views
         #region Eventos de los BotonesBarraPrincipal
 
         public void Guardar(object sender, ExecutedRoutedEventArgs e) { GuardarDato(); }
-        public void Cancelar(object sender, ExecutedRoutedEventArgs e) { xamDataGrid1.ActiveRecord = null; ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Reposo; grdCampos.IsEnabled = false; }
+        public void Cancelar(object sender, ExecutedRoutedEventArgs e) { xamDataGrid1.ActiveRecord = null; ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO; grdCampos.IsEnabled = false; }
         /// <summary>
         /// The active grid record is cleared after the new entity is bound, so no row stays
         /// selected while creating.
@@ -136,7 +136,7 @@ namespace Aplicacion.Views
             _restColModel.RefreshColDatos(this.xamDataGrid1, null);
             // The grid is rebound after the refresh so it shows the collection ColDatos now holds.
             this.xamDataGrid1.DataContext = _restColModel.ColDatos;
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Reposo;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
         }
         #endregion Acciones
         #region datapresenter
@@ -190,7 +190,7 @@ namespace Aplicacion.Views
                     // editing and unlocked again only in NuevoDato.
                     this.txtCodigo.IsEnabled = false;
                     this.grdCampos.IsEnabled = true;
-                    ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editando);
+                    ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                     BB.MostrarEstado("EDITANDO");
                 }
             }
@@ -203,7 +203,7 @@ namespace Aplicacion.Views
         {
             _restColModel.NewEntity();
             this.grdCampos.DataContext = _DatoActivo;
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Creando);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             this.txtCodigo.IsEnabled = true;
             this.grdCampos.IsEnabled = true;
             this.txtDescripcion.Foco();

@@ -47,7 +47,7 @@ namespace Aplicacion.Views
         public ctlEjercicioContable()
         {
             InitializeComponent();            
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
 
             // This needs BB, so it must come after InitializeComponent.
@@ -68,7 +68,7 @@ namespace Aplicacion.Views
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             grdCampos.IsEnabled = false;
 
@@ -163,7 +163,7 @@ namespace Aplicacion.Views
         {
             _restColModel.RefreshColDatos(xamDataGrid1);
 
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             grdCampos.IsEnabled = false;
         }
@@ -205,12 +205,12 @@ namespace Aplicacion.Views
             {
                 // The flag stays Cargando while the entity and data context are swapped and
                 // becomes Edicion only afterwards.
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Cargando;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
                 var entity = (Asientos_ejercicio_contableDto)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(entity);
                 setDataContext();
 
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Edicion;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
                 BB.MostrarEstado("EDITANDO");
                 // The code identifies the year, so it stays locked while an existing one is
                 // edited.
@@ -241,7 +241,7 @@ namespace Aplicacion.Views
             txtCodigo.IsEnabled = true;
             _isNew = true;
 
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             dteInicio.Focus();
             BB.MostrarEstado("NUEVO");
         }

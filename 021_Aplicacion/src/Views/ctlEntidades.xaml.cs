@@ -162,7 +162,7 @@ namespace Aplicacion.Views
         {
 
             _restColModel.RefreshColDatos(xamDataGrid1);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Buscando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             grdCampos.IsEnabled = false;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
         }
@@ -209,13 +209,13 @@ namespace Aplicacion.Views
             {
                 // The flag is Programatico while the entity is loaded and rebound, then set to
                 // VistaConSeleccion once loading ends.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Programatico;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
                 BelteFen.Entidades_bancariasDto item = (BelteFen.Entidades_bancariasDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
 
                 _restColModel.GetEntity(item);
                 setDataContext();
 
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.VistaConSeleccion;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 
                 // The code can be typed only for a new entity. An existing entity keeps its code.
                 txtCodigo.IsEnabled = false;
@@ -276,7 +276,7 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = true;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             // NewEntity replaces the entity object, so the fields are bound to the new one here.
             grdCampos.DataContext = _DatoActivo; ;
             grdCampos.IsEnabled = true;
@@ -290,7 +290,7 @@ namespace Aplicacion.Views
         {
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Buscando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.IsEnabled = false;
         }
 

@@ -47,7 +47,7 @@ namespace Aplicacion.Views
         private Expediente_tareas_generalesDto _DatoActivo => _restColModel.Entity;
         private List<Expediente_tareas_generalesDto> _colDatos => _restColModel.ColDatos;
 
-        private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento(b1: true, b2: true, b3: false, b4: false, b7: true, b10: false, b11: false);
+        private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento(true, true, false, false, true, false, false);
 
         public ctlExpedienteTareasGenerales()
         {

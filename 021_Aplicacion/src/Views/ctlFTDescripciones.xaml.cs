@@ -146,7 +146,7 @@ namespace Aplicacion.Views
 			// collection.
 			xamDataGrid1.DataContext = null;
 			_restColModel.RefreshColDatos(xamDataGrid1, null);
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.ESTADO_SELECIONAR;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 			xamDataGrid1.DataContext = _restColModel.ColDatos;
 			// Fields stay disabled until a record is activated or a new one starts.
 			grdCampos.IsEnabled = false;
@@ -221,7 +221,7 @@ namespace Aplicacion.Views
 			// The code can be entered only for new descriptions. Existing ones keep theirs.
 			txtCodigo.IsEnabled = false;
 			grdCampos.IsEnabled = true;
-			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ESTADO_EDITANDO);
+			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
 			BB.MostrarEstado("EDITANDO");
 		}
 
@@ -232,7 +232,7 @@ namespace Aplicacion.Views
 			_colDocsDeleted.Clear();
 			_rutaFicheroNuevo = null;
 
-			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ESTADO_INSERTANDO);
+			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
 			txtCodigo.IsEnabled = true;
 			grdCampos.IsEnabled = true;
 			txtCodigo.Focus();
@@ -473,7 +473,7 @@ namespace Aplicacion.Views
 
 						if (!LiteralList.HasErrors())
 						{
-							LiteralList.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.OkOperation);
+							LiteralList.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
 						}
 					}
 				}

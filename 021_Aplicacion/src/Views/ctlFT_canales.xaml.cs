@@ -41,16 +41,7 @@ namespace Aplicacion.Views
         private RestColModelV2<FT_canalesDto> _restcolmodel;
         private FT_canalesDto _DatoActivo { get { return _restcolmodel.Entity; } }
 
-        private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento
-            (
-            esMantenimientoPadre: true,
-            esMantenimientoHijo: true,
-            editandoPadre: false,
-            editandoHijo: false,
-            tulistaEstaLlena: true,
-            editandoFolder: false,
-            esFolder: false
-            );
+        private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento(true, true, false, false, true, false, false);
 
         public ctlFT_canales()
         {
@@ -130,7 +121,7 @@ namespace Aplicacion.Views
             // refreshed ColDatos.
             xamDataGrid1.DataContext = null;
             _restcolmodel.RefreshColDatos(xamDataGrid1);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.esMantenimientoPadre;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             xamDataGrid1.DataContext = _restcolmodel.ColDatos;
             // After a search the form stays disabled until a record is activated or a new one is
             // started.
@@ -180,14 +171,14 @@ namespace Aplicacion.Views
             // An existing record keeps its code. A code can only be typed for a new record.
             txtCodigo.IsEnabled = false;
             grdCampos.IsEnabled = true;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.esMantenimientoHijo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             BB.MostrarEstado("EDITANDO");
         }
         private void NuevoDato()
         {
             _restcolmodel.NewEntity();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.editandoHijo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             txtCodigo.IsEnabled = true;
 
             grdCampos.IsEnabled = true;

@@ -53,7 +53,7 @@ namespace Aplicacion.Views {
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             grdCampos.IsEnabled = false;
         }
@@ -135,7 +135,7 @@ namespace Aplicacion.Views {
                 // The code can only be typed for a new entry. NuevoDato is the one place that
                 // re-enables it.
                 txtCodigo.IsEnabled = false;
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editar);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -146,7 +146,7 @@ namespace Aplicacion.Views {
         {
             _restColModel.RefreshColDatos(xamDataGrid1, null);
             xamDataGrid1.DataContext = _restColModel.ColDatos;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
         }
         #endregion métodos auxiliares
@@ -210,7 +210,7 @@ namespace Aplicacion.Views {
             _restColModel.NewEntity();
             grdCampos.DataContext = _DatoActivo;
             txtCodigo.Focus();
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.IsEnabled = true;
             txtCodigo.IsEnabled = true;
             BB.MostrarEstado("NUEVO");

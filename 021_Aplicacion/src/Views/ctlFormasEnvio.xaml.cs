@@ -145,7 +145,7 @@ namespace Aplicacion.Views
             // ignored.
             if (xamDataGrid1.ActiveRecord == null) return;
             if (!OAS.EsDataRecord(xamDataGrid1.ActiveRecord)) return;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NADAMARCADO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
 
             Formas_envioDto s = (Formas_envioDto)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;
             _restColModel.GetEntity(s);
@@ -154,7 +154,7 @@ namespace Aplicacion.Views
             // NuevoDato.
             txtCodigo.IsEnabled = false;
             grdCampos.IsEnabled = true;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO_EXISTENTE);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             BB.MostrarEstado("EDITANDO");
         }
         #endregion XamDataGrid1

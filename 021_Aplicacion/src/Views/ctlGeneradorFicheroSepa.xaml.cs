@@ -225,7 +225,7 @@ namespace Aplicacion.Views
             cboSerie.IsEnabled = txtNumero.IsEnabled = txtFechaOperacion.IsEnabled = txtFechaValor.IsEnabled = true;
             BB.MostrarEstado("NUEVO");
             Presenter.NuevoDato();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             setDataContextAndVisibility();
             grdCampos.IsEnabled = true;
             TabGeneral.SelectedIndex = 1;
@@ -251,7 +251,7 @@ namespace Aplicacion.Views
         private void Editar(long codigo)
         {
             Presenter.RefreshEntity(codigo);
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             BB.MostrarEstado("EDITANDO");
             setDataContextAndVisibility();
 

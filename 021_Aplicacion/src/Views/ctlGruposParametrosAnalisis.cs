@@ -78,8 +78,8 @@ namespace Aplicacion.Views {
         }
 
         public void ExportarExcel(object sender, ExecutedRoutedEventArgs e) {
-            ExtensoresUtiles.ExportaExcel(xamDataGrid1, this.OAS.OpcionesExcel);
-            ExtensoresUtiles.ExportaExcel(GridArticulos, this.OAS.OpcionesExcel);
+            ExtensoresUtiles.ExportaExcel(xamDataGrid1, OAS.OpcionesExcel);
+            ExtensoresUtiles.ExportaExcel(GridArticulos, OAS.OpcionesExcel);
         }
 
         public void ExportarXPS(object sender, ExecutedRoutedEventArgs e) {
@@ -126,7 +126,7 @@ namespace Aplicacion.Views {
 
         public void Busqueda() {
             _restColModel.RefreshColDatos(xamDataGrid1);
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             grdCampos.IsEnabled = false;
         }
@@ -161,14 +161,14 @@ namespace Aplicacion.Views {
             if (xamDataGrid1.ActiveRecord != null && OAS.EsDataRecord(xamDataGrid1.ActiveRecord)) {
                 // The state passes through Modificando and ends in Editando once the entity is
                 // bound.
-                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificando);
+                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 Param_analisis_gruposDto dato = (Param_analisis_gruposDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(dato);
                 setDataContext();
                 // Codigo is the key for member lookups, so it stays locked on an existing group.
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;
-                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editando);
+                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
                 // Runs after GetEntity so the member query uses the selected group's Codigo.
                 BusquedaArticulosGrupoSeleccionado();
@@ -184,7 +184,7 @@ namespace Aplicacion.Views {
 
         private void NuevoDato() {
             _restColModel.NewEntity();
-            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;
             Globales.Extensores.Foco(txtCodigo);

@@ -156,7 +156,7 @@ namespace Aplicacion.Views
             // state is set.
             this.xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(this.xamDataGrid1);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.DatosVisualizacion;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             grdCampos.IsEnabled = false;
@@ -216,7 +216,7 @@ namespace Aplicacion.Views
            // The member list follows the group just activated.
            BusquedaArticulosGrupoSeleccionado();
          
-           ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITAR);
+           ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             BB.MostrarEstado("EDITANDO");
         }
         

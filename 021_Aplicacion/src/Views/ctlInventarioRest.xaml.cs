@@ -269,7 +269,7 @@ namespace Aplicacion.Views
         {
             _DatoActivo.StopTracking();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             ComprobarRegistroGrid();
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
@@ -372,7 +372,7 @@ namespace Aplicacion.Views
 
         public void IniciaDatos()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             cboSerie.ItemsSource = OAS.colSeriesOtrosDoc;
             cboCentro.ItemsSource = OAS.colCentros;
 
@@ -483,7 +483,7 @@ namespace Aplicacion.Views
 
             Model.NuevoDato();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Insertando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             setDataContext();
             setEnabledDisabled();
 
@@ -515,7 +515,7 @@ namespace Aplicacion.Views
 
             BB.MostrarEstado("NUEVO");
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Insertando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             setDataContext();
             setEnabledDisabled();
 
@@ -555,7 +555,7 @@ namespace Aplicacion.Views
             setDataContext();
             grdCampos.IsEnabled = true;
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             setEnabledDisabled();
             (cboSerie.IsEnabled, txtNumero.IsEnabled, txtFecha.IsEnabled, cboCentro.IsEnabled) = (false, false, false, false);
             // On edit, series, number, date and centre are locked. Series is reopened only when
@@ -713,7 +713,7 @@ namespace Aplicacion.Views
         private void ActualizaBloqueoCentro()
         {
             if (_DatoActivo == null) { return; }
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Insertando) { return; }
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO) { return; }
 
             // The centre can change only while a new document has no lines, because warehouses and
             // stock on the lines depend on it.

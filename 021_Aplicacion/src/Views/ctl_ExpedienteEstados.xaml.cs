@@ -27,7 +27,7 @@ namespace Aplicacion.Views
         RestColModelV2<Expediente_estadosDto> _restColModel;
         private Expediente_estadosDto _DatoActivo { get { return _restColModel.Entity; } }
 
-        private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento(esMantenimientoSimple: true);
+        private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento { EsMantenimientoSimple = true };
         private string _menuName;
 
         public void AplicaSeguridad(string menuName)
@@ -56,7 +56,7 @@ namespace Aplicacion.Views
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.CambiaAEstado(flagsEstado: EnumFlagsEstadoMantenimiento.MantenimientoConectado);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.IsEnabled = false;
         }
 
@@ -143,7 +143,7 @@ namespace Aplicacion.Views
         {
             _restColModel.RefreshColDatos(xamDataGrid1);
 
-            ESTADO.CambiaAEstado(flagsEstado: EnumFlagsEstadoMantenimiento.MantenimientoConectado);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             grdCampos.IsEnabled = false;
 
             xamDataGrid1.DataContext = _restColModel.ColDatos;
@@ -194,7 +194,7 @@ namespace Aplicacion.Views
 
                 grdCampos.IsEnabled = true;
 
-                ESTADO.CambiaAEstado(flagsEstado: EnumFlagsEstadoMantenimiento.MantenimientoConectado | EnumFlagsEstadoMantenimiento.AccesoRegistro);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -213,7 +213,7 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
             _DatoActivo.Codigo = OAS.colExpedienteEstados.GetNumeroLibre<short>(nameof(Expediente_estadosDto.Codigo));
 
-            ESTADO.CambiaAEstado(flagsEstado: EnumFlagsEstadoMantenimiento.NuevoRegistro);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
 
             txtCodigo.IsEnabled = true;
 
