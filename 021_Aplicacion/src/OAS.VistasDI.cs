@@ -28,6 +28,9 @@ namespace Aplicacion
         public static readonly ColeccionCache<Series_otros_documentosDto> colSeriesOtrosDoc =
             new ColeccionCache<Series_otros_documentosDto>(() => Uow.SeriesOtrosDocumentos.GetAll());
 
+        public static readonly ColeccionCache<Personas_gruposDto> ColPersonasGrupos =
+            new ColeccionCache<Personas_gruposDto>(() => Uow.PersonasGrupos.GetAll());
+
         /// <summary>Las series de facturas simplificadas que no están cerradas.</summary>
         public static List<Series_facturas_venta_simplDto> colSeriesFactVentaSimplActivas =>
             colSeriesFactVentaSimpl.Where(s => s.Cerrada != true).ToList();

@@ -1,11 +1,3 @@
-using Aplicacion.Descarga_Formatos;
-using Aplicacion.Helpers;
-using Aplicacion.Infraestructura;
-using Aplicacion.Ventanas;
-using pelneLin.DAL.Core;
-using pelneLin.DAL.Core.Tipos;
-using DataModelo;
-using ExcelUG;
 using Infragistics.Documents.Excel;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;

@@ -7,8 +7,6 @@ using GlobalesClientes;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.DataPresenter;
 using Aplicacion.Model;
-using Aplicacion.Validation;
-using GlobalesCompartidos;
 using Aplicacion.Extensions;
 using MilaRo.RepositoryV2;
 using Aplicacion.Interfaces;
@@ -182,7 +180,7 @@ namespace Aplicacion.Views
         {
             // Only data records are cast to the DTO. A null or non-data active record leaves the
             // form unchanged.
-            if (xamDataGrid1.ActiveRecord != null && xamDataGrid1.ActiveRecord.EsDataRecord())
+            if (xamDataGrid1.ActiveRecord != null && OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
                 Articulos_grupos_contablesDto dr = (Articulos_grupos_contablesDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(dr);
@@ -197,7 +195,7 @@ namespace Aplicacion.Views
         }
         private void RefrescaCabecera()
         {
-            if (xamDataGrid1.ActiveRecord.EsDataRecord())
+            if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
                 OAS.BotonesBarraPrincipal(true, true, true, false, false, true);
             else
                 OAS.BotonesBarraPrincipal(true, false, false, false, false, false);

@@ -9,7 +9,6 @@ using Globales;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.DataPresenter.Events;
-using OfflineAllServerSide;
 using System;
 using System.Linq;
 using System.Windows;

@@ -10,7 +10,6 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
 using BelteFen;
-using Aplicacion.Cache;
 
 namespace Aplicacion.Views
 {

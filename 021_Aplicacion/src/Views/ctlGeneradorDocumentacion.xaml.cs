@@ -1,4 +1,3 @@
-using Aplicacion.Helpers;
 using Aplicacion.Presenters;
 using Globales;
 using System;

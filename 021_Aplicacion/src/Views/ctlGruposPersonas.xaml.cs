@@ -1,5 +1,3 @@
-using Aplicacion.Entites;
-using Aplicacion.GlobalGardelix;
 using Infragistics.Windows.DataPresenter;
 using System;
 using System.Linq;
@@ -7,14 +5,9 @@ using System.Windows;
 using Infragistics.Windows.Ribbon;
 
 using BelteFen;
-using MilaRo.EntitiesCopia;
 using MilaRo.RepositoryV2;
-using Aplicacion.GlobalGardelix.NotCore;
-using Aplicacion.GlobalGardelix.Report;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
-using MilaRo.Model;
-using MilaRo.Entities;
 using Globales;
 using GlobalesClientes;
 using Aplicacion.Extensions;

@@ -1,4 +1,3 @@
-using Aplicacion.Extensions.Databinding;
 using Aplicacion.Interfaces;
 using Aplicacion.Presenters;
 using System;
@@ -11,7 +10,6 @@ using System.Windows.Documents;
 using System.Windows.Forms.Integration;
 using System.Windows.Media.Animation;
 using System.Windows.Input;
-using Aplicacion.Classes;
 using Aplicacion.Extensions;
 
 namespace Aplicacion.Views

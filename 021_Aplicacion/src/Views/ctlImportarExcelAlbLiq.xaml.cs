@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using Globales;
 using Infragistics.Windows.DataPresenter;
-using EntidadesAS.Campañas;
 using Microsoft.Win32;
 
 namespace Aplicacion.Views

@@ -1,7 +1,6 @@
 using Aplicacion.Model;
 using Aplicacion.Views;
 using Infragistics.Documents.Excel;
-using Infragistics.Windows.Helpers;
 using Microsoft.Win32;
 using System.Collections.Generic;
 using System.Windows;

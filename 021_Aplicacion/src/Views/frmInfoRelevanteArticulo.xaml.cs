@@ -4,7 +4,6 @@ using System.Windows.Controls;
 
 using BelteFen;
 
-using Aplicacion.ViewModels;
 
 
 namespace Aplicacion.Views
