@@ -24,18 +24,5 @@ namespace Aplicacion
         {
             Dialogos.Informacion(mensaje);
         }
-
-        /// <summary>
-        /// Muestra los mensajes que devuelve un proceso (con los que ya esperaban en la lista
-        /// global), también los de información.
-        /// </summary>
-        public static void ShowAllMessages(Globales.LiteralList mensajes)
-        {
-            if (mensajes != null)
-            {
-                Aplicacion.Extensions.LiteralManager.LiteralList.AddList(mensajes);
-            }
-            ShowAllMessages(true);
-        }
     }
 }

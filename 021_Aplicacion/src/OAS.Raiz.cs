@@ -32,9 +32,6 @@ namespace Aplicacion
         public static readonly ColeccionCache<Paises_gruposDto> ColPaisesGrupos =
             new ColeccionCache<Paises_gruposDto>(() => Uow.PaisesGrupos.GetAll());
 
-        public static readonly ColeccionCache<Ivas_grupos_articulosDto> colIvasGruposArticulos =
-            new ColeccionCache<Ivas_grupos_articulosDto>(() => Uow.IvasGruposArticulos.GetAll());
-
         #endregion
 
         #region Rejillas

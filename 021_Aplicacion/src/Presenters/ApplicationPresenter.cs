@@ -78,6 +78,12 @@ namespace Aplicacion.Presenters
             { "ventas_num_serie_facturas", new Pantalla("Números de serie en facturas", () => new Aplicacion.Views.ctlEntrarNumeroSerieFacturas()) },
             { "generacion_documentacion", new Pantalla("Generación de documentación", () => new Aplicacion.Views.ctlGeneradorDocumentacion()) },
             { "importador_incidencias", new Pantalla("Importación de incidencias", () => new Aplicacion.Views.ctlImportacionIncidencias()) },
+            { "tablas_eco_divisas", new Pantalla("Divisas", () => new Aplicacion.Views.ctlDivisas()) },
+            { "articulos_estadistica_articulos", new Pantalla("Estadística de artículos", () => new Aplicacion.Views.ctlEstadisticaArticulo()) },
+            { "Gestion_de_stock", new Pantalla("Gestión de stock", () => new Aplicacion.Views.ctlGestionDeStock()) },
+            { "util_importar_AlbLiq_excel", new Pantalla("Importar albaranes de liquidación de Excel", () => new Aplicacion.Views.ctlImportarExcelAlbLiq()) },
+            { "cooperativas_exportaciones_excel", new Pantalla("Exportar albaranes de liquidación a Excel", () => new Aplicacion.Views.ctlExportarExcelAlbLiq()) },
+            { "menu_imp_exp_hioffice", new Pantalla("Importar y exportar HiOffice", () => new Aplicacion.Views.ctlImportarExportarHiOffice()) },
         };
 
         public ApplicationPresenter(frmPrincipal principal)

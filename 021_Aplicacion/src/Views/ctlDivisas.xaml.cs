@@ -260,7 +260,7 @@ namespace Aplicacion.Views
         {
             if (!string.IsNullOrEmpty(txtDivisaCodigo.Text) &&
                 !string.IsNullOrEmpty(txtCambio.Text) &&
-                dateFecha.Value.ToDateTimeNullable().IsFechaValida())
+                dateFecha.Value.ToDateTimeNullable().EsFechaValida())
             {
                 // The destination code must parse as Int16 (-32768 to 32767). The rate uses
                 // Decimal.TryParse, which reads the current culture, so under a Spanish culture
