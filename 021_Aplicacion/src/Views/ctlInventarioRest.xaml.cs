@@ -19,35 +19,26 @@ using Globales;
 using System.IO;
 using System.Windows.Media.Effects;
 using DocumentFormat.OpenXml.Packaging;
-using Aplicacion.Ayudas;
 using ClosedXML.Excel;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
-using Infragistics.DragDrop;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DockManager;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Controls;
-using Infragistics.Windows.Tooltips;
-using CalreNix.SolrelorQueryObject;
-using Aplicacion.Extensions.Fechas;
 using MimeKit;
 using static System.Net.Mime.MediaTypeNames;
 using System.Windows.Media.Animation;
 using GlobalesClientes;
-using ExcelUG;
-using static BelteFen.Enums;
+
 using MilaRo.DataModel.Repository;
 using Newtonsoft.Json;
 using System.Windows.Interop;
-using Aplicacion.Extensions.Colors;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
-using Globales.Extensions;
-using Globales.BarCodeGSIA;
 
 namespace Aplicacion.Views
 {
