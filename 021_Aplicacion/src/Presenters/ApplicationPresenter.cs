@@ -84,6 +84,7 @@ namespace Aplicacion.Presenters
             { "util_importar_AlbLiq_excel", new Pantalla("Importar albaranes de liquidación de Excel", () => new Aplicacion.Views.ctlImportarExcelAlbLiq()) },
             { "cooperativas_exportaciones_excel", new Pantalla("Exportar albaranes de liquidación a Excel", () => new Aplicacion.Views.ctlExportarExcelAlbLiq()) },
             { "menu_imp_exp_hioffice", new Pantalla("Importar y exportar HiOffice", () => new Aplicacion.Views.ctlImportarExportarHiOffice()) },
+            { "ejecutar_sql_editor", new Pantalla("Editor de SQL", () => new Aplicacion.Views.ctlEjecutarSqlEditor()) },
         };
 
         public ApplicationPresenter(frmPrincipal principal)

@@ -11,9 +11,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using BelteFen;
 using MilaRo;
-using Aplicacion.Clases.Globales;
 using Aplicacion.Controls;
-using Aplicacion.Utilidades;
 using ICSharpCode.AvalonEdit.Highlighting;
 using ICSharpCode.AvalonEdit.Search;
 using Infragistics.Windows.DataPresenter;
@@ -47,7 +45,7 @@ namespace Aplicacion.Views
         }
 
         // Origen actual del editor (catálogo, plantilla o libre)
-        private SqlScriptOrigenEnum _origenActual = SqlScriptOrigenEnum.Libre;
+        private SqlScriptOrigenEnum _origenActual = SqlScriptOrigenEnum.AdHoc;
         /// <summary>
         /// Slug for catalog scripts, the template Id as text for templates, and null for free text.
         /// It is sent with every execution and stored as Origen_fabrica when saving.
@@ -286,7 +284,7 @@ SELECT @@VERSION AS Version, DB_NAME() AS BD_actual, GETDATE() AS Hora;
                     MessageBox.Show($"No se pudo cargar el script '{c.Slug}'.", "Error", MessageBoxButton.OK, MessageBoxImage.Warning);
                     return;
                 }
-                CargarScriptEnEditor(detalle.Script, SqlScriptOrigenEnum.Fabrica, c.Slug);
+                CargarScriptEnEditor(detalle.Script, SqlScriptOrigenEnum.Catalogo, c.Slug);
                 lblEstado.Text = $"Script cargado: {c.Categoria}/{c.Nombre}";
             }
             catch (Exception ex)
@@ -382,7 +380,7 @@ SELECT @@VERSION AS Version, DB_NAME() AS BD_actual, GETDATE() AS Hora;
             var dlg = new DialogoNuevaPlantilla();
             // A name is suggested only for factory scripts. GetFileName keeps the part after the
             // last separator, so slug "ventas/resumen" suggests "resumen_v2".
-            if (_origenActual == SqlScriptOrigenEnum.Fabrica && !string.IsNullOrEmpty(_origenReferencia))
+            if (_origenActual == SqlScriptOrigenEnum.Catalogo && !string.IsNullOrEmpty(_origenReferencia))
             {
                 string nombreSugerido = System.IO.Path.GetFileName(_origenReferencia) + "_v2";
                 dlg.SetNombreInicial(nombreSugerido, _origenReferencia);
@@ -398,7 +396,7 @@ SELECT @@VERSION AS Version, DB_NAME() AS BD_actual, GETDATE() AS Hora;
                     Categoria = dlg.CategoriaPlantilla,
                     Descripcion = dlg.DescripcionPlantilla,
                     Script = txtEditor.Text,
-                    Origen_fabrica = _origenActual == SqlScriptOrigenEnum.Fabrica ? _origenReferencia : null
+                    Origen_fabrica = _origenActual == SqlScriptOrigenEnum.Catalogo ? _origenReferencia : null
                 };
                 // A null result is treated as a server rejection, a duplicate name being the
                 // likely case.
@@ -685,7 +683,7 @@ SELECT @@VERSION AS Version, DB_NAME() AS BD_actual, GETDATE() AS Hora;
             _suppressEditorChange = false;
             _declares.Clear();
             expanderParametros.Visibility = Visibility.Collapsed;
-            _origenActual = SqlScriptOrigenEnum.Libre;
+            _origenActual = SqlScriptOrigenEnum.AdHoc;
             _origenReferencia = null;
             lblEstado.Text = "";
             LimpiarTabsResultados();

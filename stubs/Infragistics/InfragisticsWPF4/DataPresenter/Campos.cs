@@ -123,7 +123,16 @@ namespace Infragistics.Windows.DataPresenter
         public bool HasSettings => _settings != null;
         public FieldLayout Owner { get; internal set; }
         public int Index => Owner == null ? -1 : Owner.Fields.IndexOf(this);
-        public bool IsExpandable => DataType != null && DataType != typeof(string) && typeof(System.Collections.IEnumerable).IsAssignableFrom(DataType);
+        private bool? _isExpandable;
+        /// <summary>
+        /// Si el campo se muestra como registros hijos: por defecto, los campos de colecciones (no
+        /// texto); la pantalla puede fijarlo.
+        /// </summary>
+        public bool IsExpandable
+        {
+            get => _isExpandable ?? (DataType != null && DataType != typeof(string) && typeof(System.Collections.IEnumerable).IsAssignableFrom(DataType));
+            set => _isExpandable = value;
+        }
 
         /// <summary>Ruta del valor dentro del elemento de datos.</summary>
         internal virtual string RutaValor => Name;
