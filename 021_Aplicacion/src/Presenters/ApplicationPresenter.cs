@@ -85,6 +85,7 @@ namespace Aplicacion.Presenters
             { "cooperativas_exportaciones_excel", new Pantalla("Exportar albaranes de liquidación a Excel", () => new Aplicacion.Views.ctlExportarExcelAlbLiq()) },
             { "menu_imp_exp_hioffice", new Pantalla("Importar y exportar HiOffice", () => new Aplicacion.Views.ctlImportarExportarHiOffice()) },
             { "ejecutar_sql_editor", new Pantalla("Editor de SQL", () => new Aplicacion.Views.ctlEjecutarSqlEditor()) },
+            { "ventas_generar_ficheros_edi", new Pantalla("Generar ficheros EDI", () => new Aplicacion.Views.ctlGenerarDocumentosSeres()) },
         };
 
         public ApplicationPresenter(frmPrincipal principal)
