@@ -18,5 +18,11 @@ namespace Aplicacion
         {
             Dialogos.Error(mensaje);
         }
+
+        /// <summary>Muestra al usuario un mensaje de información.</summary>
+        public static void ShowInfoMessage(string mensaje)
+        {
+            Dialogos.Informacion(mensaje);
+        }
     }
 }

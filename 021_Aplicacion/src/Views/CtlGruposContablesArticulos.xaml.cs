@@ -7,8 +7,6 @@ using GlobalesClientes;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.DataPresenter;
 using Aplicacion.Model;
-using Aplicacion.Validation;
-using GlobalesCompartidos;
 using Aplicacion.Extensions;
 using MilaRo.RepositoryV2;
 using Aplicacion.Interfaces;
@@ -142,7 +140,7 @@ namespace Aplicacion.Views
             // ColDatos even if it is the same object.
             xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(xamDataGrid1);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             // In consult mode the fields stay read-only until a record is activated or a new one
@@ -182,7 +180,7 @@ namespace Aplicacion.Views
         {
             // Only data records are cast to the DTO. A null or non-data active record leaves the
             // form unchanged.
-            if (xamDataGrid1.ActiveRecord != null && xamDataGrid1.ActiveRecord.EsDataRecord())
+            if (xamDataGrid1.ActiveRecord != null && OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
                 Articulos_grupos_contablesDto dr = (Articulos_grupos_contablesDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 _restColModel.GetEntity(dr);
@@ -191,13 +189,13 @@ namespace Aplicacion.Views
                 // mode.
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Edicion);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
         private void RefrescaCabecera()
         {
-            if (xamDataGrid1.ActiveRecord.EsDataRecord())
+            if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
                 OAS.BotonesBarraPrincipal(true, true, true, false, false, true);
             else
                 OAS.BotonesBarraPrincipal(true, false, false, false, false, false);
@@ -207,7 +205,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             _restColModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Insercion);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;
             setDataContext();

@@ -10,7 +10,6 @@ using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Controls;
 using System.Windows.Media.Effects;
-using Aplicacion.Models;
 using Microsoft.Win32;
 using ClosedXML.Excel;
 using DataTable = System.Data.DataTable;
@@ -21,8 +20,6 @@ using GlobalesClientes;
 using RestSharp;
 using CalreNix;
 using System.Windows.Controls.Primitives;
-using Utilidades;
-using Utilidades.Atributos;
 using System.Windows.Threading;
 using Newtonsoft.Json;
 using MelvoTro;
@@ -175,7 +172,7 @@ namespace Aplicacion.Views
 			xamDataGrid1.DataContext = null;
 			Presenter.BusquedaTotal(BB.txtFiltro.Text);
 			xamDataGrid1.DataContext = _colDatos;
-			ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.BUSCANDO;
+			ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
 		}
 
 		public void ConfiguraBarraHerramientas()
