@@ -25,35 +25,11 @@ namespace Aplicacion
         public static readonly ColeccionCache<Param_analisis_gruposDto> ColParamAnalisisGrupos =
             new ColeccionCache<Param_analisis_gruposDto>(() => Uow.ParamAnalisisGrupos.GetAll());
 
-        public static readonly ColeccionCache<Series_otros_documentosDto> colSeriesOtrosDoc =
-            new ColeccionCache<Series_otros_documentosDto>(() => Uow.SeriesOtrosDocumentos.GetAll());
-
         public static readonly ColeccionCache<Personas_gruposDto> ColPersonasGrupos =
             new ColeccionCache<Personas_gruposDto>(() => Uow.PersonasGrupos.GetAll());
 
         /// <summary>Las series de facturas simplificadas que no están cerradas.</summary>
         public static List<Series_facturas_venta_simplDto> colSeriesFactVentaSimplActivas =>
             colSeriesFactVentaSimpl.Where(s => s.Cerrada != true).ToList();
-    }
-
-    public static class ColeccionCacheNumeroLibre
-    {
-        /// <summary>
-        /// El primer código libre de la colección: el mayor valor de la propiedad dada más uno, o 1
-        /// si la colección está vacía.
-        /// </summary>
-        public static T GetNumeroLibre<T>(this IEnumerable<object> coleccion, string propiedad) where T : struct, IConvertible
-        {
-            long mayor = 0;
-            foreach (var elemento in coleccion)
-            {
-                var valor = elemento?.GetType().GetProperty(propiedad)?.GetValue(elemento);
-                if (valor != null)
-                {
-                    mayor = Math.Max(mayor, Convert.ToInt64(valor));
-                }
-            }
-            return (T)Convert.ChangeType(mayor + 1, typeof(T));
-        }
     }
 }

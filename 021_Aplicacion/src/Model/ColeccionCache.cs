@@ -79,37 +79,6 @@ namespace Aplicacion.Model
             return Datos.Exists(condicion);
         }
 
-        /// <summary>
-        /// El primer código libre de la lista: uno más que el mayor valor numérico de la propiedad
-        /// dada (1 si la lista no tiene ninguno), en el tipo del código. Los valores que no son
-        /// números (códigos de texto con letras) no cuentan.
-        /// </summary>
-        public TCodigo GetNumeroLibre<TCodigo>(string propiedad)
-        {
-            var info = typeof(T).GetProperty(propiedad);
-            if (info == null)
-            {
-                throw new ArgumentException("La lista no tiene la propiedad " + propiedad, nameof(propiedad));
-            }
-            long mayor = 0;
-            foreach (var elemento in this)
-            {
-                var valor = info.GetValue(elemento, null);
-                long numero;
-                if (valor != null && long.TryParse(Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture), out numero) && numero > mayor)
-                {
-                    mayor = numero;
-                }
-            }
-            var libre = mayor + 1;
-            var destino = Nullable.GetUnderlyingType(typeof(TCodigo)) ?? typeof(TCodigo);
-            if (destino == typeof(string))
-            {
-                return (TCodigo)(object)libre.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            }
-            return (TCodigo)Convert.ChangeType(libre, destino, System.Globalization.CultureInfo.InvariantCulture);
-        }
-
         public IEnumerator<T> GetEnumerator()
         {
             // Se recorre una copia, para que un Refresh a la vez no corte el recorrido.
