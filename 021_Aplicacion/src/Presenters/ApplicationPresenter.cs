@@ -73,6 +73,7 @@ namespace Aplicacion.Presenters
             { "crm_menu_cargos", new Pantalla("Cargos", () => new Aplicacion.Views.ctlCargos()) },
             { "tablas_categorias_profesionales", new Pantalla("Categorías profesionales", () => new Aplicacion.Views.ctlCategoriasProfesionales()) },
             { "tablas_clases_grupos_articulos", new Pantalla("Clases de grupos de artículos", () => new Aplicacion.Views.ctlClasesGruposArticulos()) },
+            { "tablas_clases_grupos_personas", new Pantalla("Clases de grupos de personas", () => new Aplicacion.Views.ctlClasesGruposPersona()) },
             { "tablas_cuentas_banco_empresa", new Pantalla("Cuentas bancarias de la empresa", () => new Aplicacion.Views.ctlCuentasBancoEmpresa()) },
             { "tablas_conceptos", new Pantalla("Conceptos", () => new Aplicacion.Views.ctlConceptos()) },
             { "articulos_tipos_mantenimiento", new Pantalla("Tipos de artículo", () => new Aplicacion.Views.ctlArticulosTipos()) },
