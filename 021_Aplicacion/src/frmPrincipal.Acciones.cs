@@ -676,7 +676,20 @@ namespace Aplicacion
 
         private void BtnAvisoCiclico_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
 
-        private void BtnAyudaContextual_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        /// <summary>
+        /// La ayuda del portal de soporte para la pantalla activa, que se busca por la entrada del
+        /// menú que la abrió.
+        /// </summary>
+        private void BtnAyudaContextual_Click(object sender, RoutedEventArgs e)
+        {
+            var clave = Model.AyudaContextual.ClaveDe((PantallaActiva as IFormControl)?.MenuName);
+            if (string.IsNullOrEmpty(clave))
+            {
+                SetEstado("Abra una pantalla para ver su ayuda.");
+                return;
+            }
+            Views.Ayuda.frmAyudaContextual.Abrir(Model.AyudaContextual.RutaDe(clave));
+        }
 
         /// <summary>El tipo de impresión elegido se guarda por usuario.</summary>
         private void cboTipoImpresion_ValueChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
