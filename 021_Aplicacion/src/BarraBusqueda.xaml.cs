@@ -53,51 +53,23 @@ namespace Aplicacion
             }
         }
 
-        /// <summary>
-        /// Value se asigna antes que el rango, de modo que la barra lo ajusta al rango anterior;
-        /// al poner Minimum queda, como mínimo, en min.
-        /// </summary>
         public void IniciaBusqueda(Int64 min, Int64 max)
         {
-            PB.Visibility = Visibility.Visible;
-            PB.Value = min;
-            PB.Minimum = min;
-            PB.Maximum = max;
-            PBEstado.Text = PB.Value.ToString() + " / " + PB.Maximum.ToString();
+            ProgresoBusqueda.Inicia(PB, PBEstado, min, max, btnBuscar, btnCancelar, txtFiltro);
             FLAG_BUSCANDO = true;
-
-            // Mientras busca no se cambia el texto y el botón Cancelar ocupa el sitio de la lupa.
-            txtFiltro.IsEnabled = false;
-            btnBuscar.IsEnabled = false;
-            btnBuscar.Visibility = Visibility.Hidden;
-            btnCancelar.Visibility = Visibility.Visible;
         }
 
         public void CancelarBusqueda()
         {
-            PB.Visibility = Visibility.Hidden;
-            PB.Value = 0;
-            PB.Minimum = 0;
-            PB.Maximum = 0;
-            PBEstado.Text = "";
+            ProgresoBusqueda.Termina(PB, PBEstado, btnBuscar, btnCancelar, txtFiltro);
             FLAG_BUSCANDO = false;
-
-            txtFiltro.IsEnabled = true;
-            btnBuscar.IsEnabled = true;
-            btnBuscar.Visibility = Visibility.Visible;
-            btnCancelar.Visibility = Visibility.Hidden;
         }
 
         public void AvanzaUna()
         {
             if (FLAG_BUSCANDO)
             {
-                // No pasa del máximo: con max 3, una cuarta llamada deja "3 / 3".
-                if (PB.Value + 1 <= PB.Maximum)
-                {
-                    PB.Value = PB.Value + 1;
-                    PBEstado.Text = PB.Value.ToString() + " / " + PB.Maximum.ToString();
-                }
+                ProgresoBusqueda.Avanza(PB, PBEstado);
             }
         }
 
