@@ -7,7 +7,11 @@ using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Aplicacion.Presenters;
+using SolrelorCoreClientUOW.UnidadOT.Planificacion.Maestros;
+using Cyvilix.InformeVarios;
 using BelteFen;
+using BelteFenECO;
+using BelteFenMan.Articulos;
 using CalreNix;
 using Globales;
 using GlobalesClientes;
@@ -15,6 +19,7 @@ using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
+using Infragistics.Windows.Menus;
 namespace Aplicacion
 {
     public partial class ctlArticulos : UserControl, IFormDatos, IFormControlBarraPrincipal, IFormControl, IMantenimientos, IFormControlConMasivo, IActMasiva, IMenuAccesosDirectos, INotifyPropertyChanged

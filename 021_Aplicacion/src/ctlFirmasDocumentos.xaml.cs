@@ -1,6 +1,7 @@
 using System.Dynamic;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Aplicacion.Delegates;
 using BelteFen;
 using Aplicacion.EventsArgs;
 using Aplicacion.Extensions;
@@ -66,7 +67,7 @@ namespace Aplicacion
         public ctlFirmasDocumentos()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consultar);
             Model = new FirmasDocumentosModel();
             // Each completed page raises this; OnClose removes the handler.
             Model.GetWPagCompletedFiltrado += GetWPagCompleted;
@@ -131,7 +132,7 @@ namespace Aplicacion
             // the emptied collection.
             BB.SetVisibilityBB(Model.GetNumRegistrosFiltrado(), 0);
             Model.GetWPagAsyncFiltrado();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
             // Rebinds the grid to the model's collection.
             this.xamDataGrid1.DataContext = Model.ColDatos;
         }
@@ -149,7 +150,7 @@ namespace Aplicacion
         void IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {

@@ -17,6 +17,7 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using Aplicacion.Controls;
 using GalaSoft.MvvmLight.Messaging;
+using static GlobalesClientes.Mensajes;
 using Newtonsoft.Json;
 using RestSharp;
 #endregion
@@ -73,7 +74,7 @@ namespace Aplicacion
         public ctlOPFHActualVsHistorico()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Inicial);
         }
         #endregion
 

@@ -14,9 +14,12 @@ using Aplicacion.Controls;
 using Aplicacion.Interfaces;
 using Aplicacion.Presenters;
 using Infragistics.Windows.DataPresenter.Events;
+using Infragistics.Documents.Report.Layout;
+using Infragistics.Documents.Report.Text;
 using Infragistics.Windows.DataPresenter;
 using DocumentFormat.OpenXml.Presentation;
 using Infragistics.Controls.Menus;
+using Infragistics.Platform.Imaging;
 using Infragistics.Controls.Barcodes;
 
 using CalreNix;

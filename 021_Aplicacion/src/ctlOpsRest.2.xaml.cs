@@ -15,13 +15,20 @@ using Aplicacion.Presenters;
 using Aplicacion.Views;
 using Globales;
 using GlobalesClientes;
+using GlobalesClientes.Firmas;
+using GlobalesWPF;
+using GlobalesWPF.Templates;
+using GlobalesWPF.Underscaffold;
 using Infragistics.Controls.Barcodes;
 using Infragistics.Controls.Editors;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Selection;
+using IPAM;
+using IPAM.Informes;
 using MailKit;
 using Microsoft.Web.WebView2.Core;
+using Seagull.BarTender.Print;
 
 namespace Aplicacion
 {

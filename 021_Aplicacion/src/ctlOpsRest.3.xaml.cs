@@ -10,6 +10,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using Aplicacion.Presentadores;
 
 
 namespace Aplicacion

@@ -16,6 +16,7 @@ using Infragistics.Controls.Editors;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Selection;
+using Seagull.BarTender.Print;
 
 namespace Aplicacion
 {

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using BelteFen;
+using BelteFen.ViewModels;
 using Globales;
 
 namespace Aplicacion

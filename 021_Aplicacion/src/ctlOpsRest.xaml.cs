@@ -1,10 +1,13 @@
 using Aplicacion.Controls;
+using Aplicacion.Controls.Documentos;
 using Aplicacion.Controls.FiltrosPerfil;
+using Aplicacion.Handlers;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Aplicacion.Presenters;
 using BelteFen;
 using Globales;
+using Infragistics.Calculations;
 using Infragistics.Controls.Editors;
 using Infragistics.Documents.Excel;
 using Infragistics.Windows.Editors;

@@ -1,20 +1,27 @@
 using System;
 using System.Data;
 using System.Linq;
+using Aplicacion.Utilidades;
 using Aplicacion;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.Editors;
+using ElteNia.HHPack.MiFuncion;
 using Microsoft.Win32;
 using Infragistics.Windows.DockManager;
 using System.Windows.Forms;
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Input;
+using Aplicacion.FichasAyuda;
 using Aplicacion.Properties;
 using Aplicacion.Interfaces;
 using BelteFen;
+using Aplicacion.GUI;
+using Aplicacion.Globales;
 using Infragistics.Controls.Editors;
+using static Aplicacion.Globales.Funciones;
+using static Aplicacion.Globales.Extensores;
 using static Aplicacion.Extensions.LiteralManager;
 
 namespace Aplicacion

@@ -1,5 +1,6 @@
 using Aplicacion.Controls;
 using Aplicacion.Interfaces;
+using Microsoft.Practices.ServiceLocation;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows;

@@ -12,6 +12,7 @@ using Globales;
 using Aplicacion.SolrelorService;
 using GlobalesClientes;
 using Aplicacion.Extensions;
+using Aplicacion.Queries;
 
 namespace Aplicacion
 {

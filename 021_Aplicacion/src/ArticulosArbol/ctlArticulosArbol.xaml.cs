@@ -514,7 +514,7 @@ namespace Aplicacion.ArticulosArbol
             }
             // The key "" is the root source (the article itself); "Ficha" and "Calculados" match
             // the Fuente values of the catalogue options.
-            VM.ConfigurarFuentes(new Dictionary<string, object> { { "", _ficha?.Articulo }, { "Ficha", _ficha }, { "Calculados", _calculados } });
+            VM.ConfigurarFuentes(alCargar: new Dictionary<string, object> { { "", _ficha?.Articulo }, { "Ficha", _ficha }, { "Calculados", _calculados } });
         }
 
         /// <summary>El PMP y la última compra del artículo, leídos del servidor (uow.ArticulosFicha.DatosCalculados); vacíos si falla.</summary>

@@ -1,9 +1,14 @@
 using BelteFen;
 using CalreNix;
+using SolrelorUOWCore.Entities;
+using Aplicacion.ColeccionSII;
+using Aplicacion.CustomWindows;
 using Aplicacion.Extensions;
+using Aplicacion.IBLL;
 using Aplicacion.Model;
 using GalaSoft.MvvmLight.Ioc;
 using Globales;
+using Globales.Configuracion;
 using Infragistics.Windows;
 using Infragistics.Windows.DataPresenter;
 using System;

@@ -1,4 +1,3 @@
-using BelteFen;
 using System.Collections.Generic;
 using Globales;
 using System.Data;

@@ -122,7 +122,7 @@ namespace Aplicacion.Model
                 }
                 else if (estado.Mensaje == "Concurrencia")
                 {
-                    LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.YesNo);
+                    LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.Pregunta);
                 }
                 else
                 {
@@ -294,7 +294,7 @@ namespace Aplicacion.Model
                 fhw.Close();
                 if (estado.Estado)
                 {
-                    LiteralManager.LiteralList.Add(estado.Mensaje, TypeLiteralEnum.Information);
+                    LiteralManager.LiteralList.Add(estado.Mensaje, TypeLiteralEnum.Informativo);
                     if (ColDatos.Any(x => x.Serie == _Entitat.Serie && x.Numero == _Entitat.Numero))
                     {
                         ColDatos.Remove(ColDatos.First(x => x.Serie == _Entitat.Serie && x.Numero == _Entitat.Numero));
@@ -1208,7 +1208,7 @@ namespace Aplicacion.Model
             ObjGlobal oG = fhw.ProxiOperacionesEspeciales(OperacionEspecial.AnularRestanteVentas, new ObjGlobal(param));
             if (oG.Estado)
             {
-                LiteralManager.LiteralList.Add(oG.Mensaje, TypeLiteralEnum.Information);
+                LiteralManager.LiteralList.Add(oG.Mensaje, TypeLiteralEnum.Informativo);
 
             }
             else

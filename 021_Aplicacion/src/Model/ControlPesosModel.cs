@@ -161,7 +161,7 @@ namespace Aplicacion.Model
                     ObjGlobal oGlobalReturn = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.ControlPesos, oGlobal);
                     if (oGlobalReturn.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Success);
                         RemoveFromList();
                     }
                     else

@@ -1,6 +1,9 @@
 using BelteFen;
+using BelteFen.Generic;
 using Globales;
+using Globales.Entidades;
 using Globales.ViewModel;
+using Sesion;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using CalreNix;
 using Infragistics.Windows.Editors;
 using System.Data.OleDb;
+using Aplicacion.Resources.Controles.Dialogos;
 using System.IO;
 using Globales;
 using System.ServiceModel;

@@ -425,7 +425,7 @@ namespace Aplicacion.Model
                     // and shows a warning instead of failing.
                     LiteralManager.LiteralList.Add(new Literal(
                         string.Format("No se ha podido abrir el pedido abierto {0}/{1} del proveedor {2}: se genera un pedido nuevo.", abierto.Serie, abierto.Numero, proveedor),
-                        TypeLiteralEnum.Warning));
+                        TypeLiteralEnum.EXCLAMATION));
                 }
 
                 documentos.Add(new DocumentoConvertido { Doc = desde });
@@ -609,7 +609,7 @@ namespace Aplicacion.Model
             // and a warning is added. For example, with 10 pending, a request of 15 brings 10.
             LiteralManager.LiteralList.Add(new Literal(
                 string.Format("{0}/{1}, línea {2}: solo quedan {3:0.##} pendientes, se traen esos en vez de {4:0.##}.", origen.Serie, origen.Numero, linea.Linea, pendiente, cantidad),
-                TypeLiteralEnum.Warning));
+                TypeLiteralEnum.EXCLAMATION));
             return pendiente;
         }
 

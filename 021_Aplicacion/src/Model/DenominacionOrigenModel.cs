@@ -253,7 +253,7 @@ namespace Aplicacion.Model
                     ObjGlobal resultado = fhw.ProxiUpdateObjetoGlobal(Tipo, objeto);
                     if (resultado.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.DELETE);
                         // First() throws if the deleted DO is not in _colDatos; the catch below
                         // then reports it and aborts the proxy.
                         var obj = _colDatos.Where(obj => { return obj.Codigo == Entitat.Codigo; }).First();
@@ -261,7 +261,7 @@ namespace Aplicacion.Model
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Error);
+                        LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.ERROR);
                     }
                 }
                 else
@@ -370,7 +370,7 @@ namespace Aplicacion.Model
                 ObjGlobal resultado = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoLimite, objeto);
                 if (resultado.Estado)
                 {
-                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.DELETE);
                     // First() throws if no limit in the list has the same Id; this method has no
                     // try/catch.
                     var obj = _limites.Where(obj => { return obj.Id == Limite.Id; }).First();
@@ -378,7 +378,7 @@ namespace Aplicacion.Model
                 }
                 else
                 {
-                    LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Error);
+                    LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.ERROR);
                 }
             }
         }
@@ -393,7 +393,7 @@ namespace Aplicacion.Model
                 ObjGlobal resultado = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoPliego, objeto);
                 if (resultado.Estado)
                 {
-                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.DELETE);
                     var obj = _pliegos.Where(obj => { return obj.Id == Pliego.Id; }).First();
                     _pliegos.Remove(obj);
                     // Leaves a new blank Pliego ready after a successful delete.
@@ -401,7 +401,7 @@ namespace Aplicacion.Model
                 }
                 else
                 {
-                    LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Error);
+                    LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.ERROR);
                 }
             }
         }

@@ -9,7 +9,9 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using Aplicacion.Extensions;
 using AutoMapper;
+using Globales.Reporting;
 using DocumentFormat.OpenXml.Office2010.Excel;
+using ExcelUG;
 
 namespace Aplicacion.Model
 {

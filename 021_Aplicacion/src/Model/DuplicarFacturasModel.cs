@@ -1,5 +1,6 @@
 using BelteFen;
 using CalreNix;
+using CalreNix.Utils;
 using Aplicacion.Extensions;
 using AutoMapper;
 using Globales;
@@ -103,7 +104,7 @@ namespace Aplicacion.Model
                     // A client whose record is missing is also skipped.
                     if (pf != ProblemaDireccionFiscal.ninguno && (per == null || per.Cliente_generico_tpv != true))
                     {
-                        LiteralManager.LiteralList.Add($"No se duplica la factura: {BelteFen.DireccionesDocumento.Mensaje(pf,cliente,OAS.GetNombrePersona(cliente))}",TypeLiteralEnum.Error);
+                        LiteralManager.LiteralList.Add($"No se duplica la factura: {BelteFen.DireccionesDocumento.Mensaje(pf,cliente,OAS.GetNombrePersona(cliente))}",TypeLiteralEnum.error);
                         continue;
                     }
                     DireccionesDocumentoWpf.CopiarEnvio(doc,dirs.FirstOrDefault(x => x.Envio_habitual));

@@ -5,6 +5,8 @@ using Newtonsoft.Json;
 using Aplicacion.Extensions;
 using System.Collections.ObjectModel;
 using System.Windows;
+using AgrocoopWPF;
+using AgrocoopWPF.Handlers;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.Channels;
@@ -110,13 +112,13 @@ namespace Aplicacion.Model
                     ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(this.Tipo, og);
                     if (res.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information); ;
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.INFO); ;
                         Empresa schm = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                         _colDatos.Remove(schm);
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(res.Mensaje, BelteFen.TypeLiteralEnum.Error);
+                        LiteralManager.LiteralList.Add(res.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
                     }
 
                 }

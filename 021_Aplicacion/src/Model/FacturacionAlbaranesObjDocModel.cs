@@ -6,6 +6,8 @@ using System.Linq;
 using CalreNix;
 using Globales;
 using BelteFen;
+using Infragistics.Documents.Report.Table;
+using Aplicacion.Model.Reports;
 using Aplicacion.Model.FacturacionAlbaranes;
 
 using WindowsForm = System.Windows.Forms;

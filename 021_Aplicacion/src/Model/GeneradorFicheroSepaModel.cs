@@ -149,7 +149,7 @@ namespace Aplicacion.Model
                 gnu.Close();
                 if (objReturn.Estado)
                 {
-                    Aplicacion.Extensions.LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                    Aplicacion.Extensions.LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Correct);
                     Sepa_cabecera entityToRem = _colDatos.Where(x => x.Codigo == Entitat.Codigo).First();
                     _colDatos.Remove(entityToRem);
                 }

@@ -57,7 +57,7 @@ namespace Aplicacion.Model
             var resultado = ProxyServicio.ProxiUpdateObjetoGlobal(Tipo, objeto);
             if (resultado.Estado)
             {
-                LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Information);
+                LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Ok);
 
                 // Match by Codigo, so after a save the edited record either replaces the matching
                 // row's values or is appended once, keeping one row per code.
@@ -98,7 +98,7 @@ namespace Aplicacion.Model
                     var resultado = ProxyServicio.ProxiUpdateObjetoGlobal(Tipo, objeto);
                     if (resultado.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Ok);
                         // First throws if no listed row has this code; the catch below then
                         // reports the error and aborts the proxy.
                         var objEnDatos = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();

@@ -47,7 +47,7 @@ namespace Aplicacion.Model
 
             if (result.Estado)
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Informacion);
 
                 // Rows are matched on Codigo; when there is no match the edited instance is added
                 // as is.
@@ -89,7 +89,7 @@ namespace Aplicacion.Model
             
             if (result.Estado)
             {
-                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
+                LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Informacion);
                 // First throws if no row has this code.
                 var colDatoSelected = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(colDatoSelected);

@@ -1,3 +1,4 @@
+using Aplicacion.Model.Comun;
 using System.Collections.Generic;
 
 namespace Aplicacion.Model

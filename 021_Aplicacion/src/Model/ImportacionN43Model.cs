@@ -1,3 +1,4 @@
+using AgrocoopController;
 using BelteFen;
 using CalreNix;
 using MilaRo.RepositoryV2;

@@ -1,5 +1,10 @@
+using AgrocoopDataAccess;
 using BelteFen;
+using AgrocoopServices;
+using AgrocoopUOW.Clases;
+using AgrocoopUOW.Clases.BBDD;
 using MilaRo;
+using AgroNetCoreDataDTOs;
 using Globales;
 using Newtonsoft.Json;
 using System;

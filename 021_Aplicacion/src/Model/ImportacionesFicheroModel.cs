@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Windows.Documents;
 using System.IO;
+using Solrelor;
 using System.ComponentModel;
 using Globales;
 using BelteFen;

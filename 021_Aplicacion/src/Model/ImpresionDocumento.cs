@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Aplicacion.Extensions;
 using Aplicacion.Views.Impresion;
 using BelteFen;
+using Aplicacion.Views.ImpresionV2;
 using Globales;
 
 namespace Aplicacion.Model;

@@ -258,7 +258,7 @@ namespace Aplicacion.Model
                 }
                 if (resultado.Estado)
                 {
-                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Success);
                     QuitarDeLaLista(_entitat.Id);
                 }
                 else if (resultado.Errores != null && resultado.Errores.Count > 0)

@@ -2,6 +2,7 @@ using BelteFen;
 using CalreNix;
 using MilaRo;
 using Aplicacion.Extensions;
+using Aplicacion.ViewModels;
 using Aplicacion.Views.Impresion;
 using Globales;
 using System;

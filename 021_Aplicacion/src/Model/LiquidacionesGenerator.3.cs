@@ -9,26 +9,39 @@ using DraveFen;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Ribbon;
+using Infragistics.Windows.Data;
 using Infragistics.Controls.Schedules;
 using Infragistics.Documents;
 using Infragistics.Documents.Excel;
 using Infragistics.Windows.Controls;
+using Infragistics.Windows.Documents.Container;
 using Aplicacion.Model;
+using Globales.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Windows.Controls;
 using System.Windows.Input;
+using ClosedXML.Excel;
+using WPFToolkit.Extended.Controls;
 using Infragistics.Controls.Menus;
+using Aplicacion.DataManagerService;
+using Globales.ClasesGlobales.Msg;
+using Globales.ClasesGlobales.Msg.ViewModel;
 using System.IO;
 using BelteFen;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting.Messaging;
+using Globales.ClasesGlobales.Config.ViewModel;
 using System.Data.SqlTypes;
 using Newtonsoft.Json;
 using CalreNix;
 using System.Dynamic;
 
+using Aplicacion.DataManagerAPI;
+using Interop.WIA;
+using Microsoft.Practices.ServiceLocation;
+using System.Web.Services.Description;
 using Google.Apis.Gmail.v1.Data;
 using Google.Apis.Gmail.v1;
 using Google.Apis.Auth.OAuth2;
@@ -41,12 +54,15 @@ using MailKit.Net.Smtp;
 using MailKit.Security;
 using System.Net.Http;
 
+using Globales.Reporting;
 
 using System.ComponentModel.DataAnnotations;
 
 using GalaSoft.MvvmLight;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json.Linq;
+using Globales.Models;
+using BelteFen.UOW;
 using System.Xaml;
 using Globales.ClasesGlobales.Vencimientos;
 

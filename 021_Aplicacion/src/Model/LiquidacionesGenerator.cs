@@ -8,7 +8,7 @@ namespace Aplicacion.Model
 	using System.Windows;
 
 
-	public partial class LiquidacionesGenerator : BaseModel
+	public class LiquidacionesGenerator : BaseModel
 	{
 		/// <summary>
 		/// Fills GeneratorDTO.ListLiquidaciones with corrective copies of listLiqTotal. With

@@ -4,10 +4,13 @@ using System.Data;
 using System.Linq;
 using BelteFen;
 using CalreNix;
+using NordeLin.Modelo;
 using Globales;
 using System.Windows.Controls;
 using System.Collections.Concurrent;
 using System.Windows;
+using MilaRo.Data;
+using MilaRo.Servicio;
 
 namespace Aplicacion.Model
 {
@@ -17,6 +20,7 @@ namespace Aplicacion.Model
         public ProgressBar PB;
         private LiquidacionGeneratorDTO _Generator;
         public LiquidacionGeneratorDTO GeneratorDTO => _Generator ?? (_Generator = new LiquidacionGeneratorDTO());
+        public ServicioClase serv;
 
 
         public bool HasErrors()

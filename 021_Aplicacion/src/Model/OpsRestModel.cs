@@ -364,7 +364,7 @@ namespace Aplicacion.Model
             {
                 LiteralManager.LiteralList.Add(
                     "Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?",
-                    TypeLiteralEnum.YesNo);
+                    TypeLiteralEnum.type_question);
                 return;
             }
 
@@ -500,7 +500,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.Error);
+                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.type_error);
                 return false;
             }
         }
@@ -687,7 +687,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.Error);
+                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.type_error);
             }
         }
 
@@ -703,7 +703,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.Error);
+                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.type_error);
             }
         }
 
@@ -733,7 +733,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.Error);
+                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.type_error);
             }
         }
 
@@ -749,7 +749,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.Error);
+                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.type_error);
             }
         }
 
@@ -1596,7 +1596,7 @@ namespace Aplicacion.Model
                 CargaEstocsArticuloEnComponentes();
             }
             // Arrastro los literales desde la respuesta al LiteralManager 
-            foreach (var l in response.LiteralList.Where(x => x.Type == TypeLiteralEnum.Error || x.Type == TypeLiteralEnum.Error).ToList())
+            foreach (var l in response.LiteralList.Where(x => x.Type == TypeLiteralEnum.type_err_nt || x.Type == TypeLiteralEnum.type_error).ToList())
             {
                 LiteralManager.LiteralList.Add(l.LiteralMessage, l.Type);
             }

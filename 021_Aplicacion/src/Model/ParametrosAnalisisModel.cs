@@ -125,7 +125,7 @@ namespace Aplicacion.Model
                     if (objGlobalSalida.Estado)
                     {
                         Aplicacion.Extensions.LiteralManager.LiteralList.Add(
-                            "La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information);
+                            "La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Success);
                         // First() throws if the deleted code is not in the cached list; the catch
                         // below then reports it and aborts the proxy.
                         var oParametroAnalisis = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();

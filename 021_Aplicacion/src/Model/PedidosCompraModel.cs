@@ -3,6 +3,7 @@ using CalreNix;
 using MilaRo.DataModel;
 using Aplicacion.Extensions;
 using AutoMapper;
+using Entities.Docs;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using Mapster;
@@ -137,7 +138,7 @@ namespace Aplicacion.Model
                     // Any other message is shown as an error, followed by the collected literals.
                     if (objGlobal.Mensaje == "Concurrencia")
                     {
-                        LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.YesNo);
+                        LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.Question);
                     }
                     else
                     {

@@ -1,5 +1,6 @@
 using BelteFen;
 using CalreNix;
+using MilaRo.DataModel.Helpers;
 using Globales;
 using System;
 using System.Collections.Generic;
@@ -270,7 +271,7 @@ namespace Aplicacion.Model
                 }
                 else if (o.Mensaje == "Concurrencia")
                 {
-                    LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", LitTypeEnum.YesNo);
+                    LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", LitTypeEnum.Question);
                 }
                 else
                 {

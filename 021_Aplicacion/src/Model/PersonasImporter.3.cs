@@ -13,7 +13,7 @@ namespace Aplicacion.Model
     /// Loads representatives and then customers from an external database into contact records, and
     /// provides parsing and error helpers.
     /// </summary>
-    internal partial class PersonasImporter
+    internal class PersonasImporter
     {
         private Persona per;
 
@@ -21,11 +21,11 @@ namespace Aplicacion.Model
 
         public List<string> ErrorList;
 
-        private static ServicioClase Servicio
+        private static Aplicacion.ServicioClase Servicio
         {
             get
             {
-                return OAS.Servicio;
+                return Aplicacion.ServicioClase.Servicio;
             }
         }
 
@@ -58,7 +58,7 @@ namespace Aplicacion.Model
                     // An empty tax ID is stored as null rather than as an empty string.
                     this.per.Identificacion = string.IsNullOrEmpty(row["repNif"].ToString()) ? null : row["repNif"].ToString();
                     Globales.ObjGlobal objeto = new Globales.ObjGlobal(this.per);
-                    Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Persona, objeto);
+                    Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Personas, objeto);
                     cont++;
                     // The division cannot be by zero because this runs only when the table has
                     // rows. For example, row 3 of 8 gives 37.5, which is reported as 37.
@@ -168,7 +168,7 @@ namespace Aplicacion.Model
                     dir.Pais = ((mun != null) && (mun.Pais != null) ? mun.Pais.Descripcion : null);
                     mun = null;
                     this.per.Personas_direcciones.Add(dir);
-                    Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Persona, new Globales.ObjGlobal(this.per));
+                    Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Personas, new Globales.ObjGlobal(this.per));
                     cont++;
                     decimal? progreso = cont / tramos * prog;
                     if (progreso.HasValue)

@@ -124,7 +124,7 @@ namespace Aplicacion.Model
                         // A failed save adds its message, plus the inner exception message after
                         // "\r", to ErrorList and does not stop the loop.
                         ObjGlobal retorno = new ObjGlobal(per);
-                        ObjGlobal rOgPer = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Persona, retorno);
+                        ObjGlobal rOgPer = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Personas, retorno);
                         if (!rOgPer.Estado)
                         {
                             string msgErrorPersona = "";
@@ -222,7 +222,7 @@ namespace Aplicacion.Model
                             per.Personas_direcciones.Add(dir);
                         }
                         ObjGlobal retorno = new ObjGlobal(per);
-                        ObjGlobal rOgPer = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Persona, retorno);
+                        ObjGlobal rOgPer = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Personas, retorno);
                         if (!rOgPer.Estado)
                         {
 
@@ -903,7 +903,7 @@ namespace Aplicacion.Model
                     if (modificado)
                     {
                         ObjGlobal retorno = new ObjGlobal(per);
-                        ObjGlobal rOgPer = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Persona, retorno);
+                        ObjGlobal rOgPer = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Personas, retorno);
                         if (!rOgPer.Estado)
                         {
 

@@ -85,7 +85,7 @@ namespace Aplicacion.Model
         // turned into a question for the user.
         if (resultado.Mensaje == "Concurrencia")
         {
-          LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.YesNo);
+          LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.Question);
         }
         else
         {
@@ -211,7 +211,7 @@ namespace Aplicacion.Model
 
         if (res.Estado == true)
         {
-          LiteralManager.LiteralList.Add(res.Mensaje, TypeLiteralEnum.YesNo);
+          LiteralManager.LiteralList.Add(res.Mensaje, TypeLiteralEnum.Confirmacion);
           NuevoDato();
         }
         else

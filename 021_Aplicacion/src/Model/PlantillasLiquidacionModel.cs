@@ -5,8 +5,12 @@ using System.Linq;
 using Aplicacion.Extensions;
 using BelteFen;
 using Globales;
+using Aplicacion.Settings;
 using System.Collections.ObjectModel;
+using System.Data.Objects;
+using System.Data.Objects.DataClasses;
 using System.Windows.Controls;
+using Aplicacion.Classes;
 using System.Data;
 
 namespace Aplicacion.Model {

@@ -29,7 +29,7 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
                 // The shared combo list of shipping terms is rebuilt so that other screens see the
                 // change.
                 OAS.colPortes = OAS.GetColComboUniversal_PONT(TipoObjeto.Porte, false);
@@ -70,7 +70,7 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
                 // First() throws if the deleted record is not in the local list.
                 var matching = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(matching);

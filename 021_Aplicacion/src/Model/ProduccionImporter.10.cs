@@ -472,7 +472,7 @@ namespace Aplicacion.Model {
                             Obj.ActualizaTotalesFactura();
                             objResult = new ObjGlobal(Obj);
 
-                            objResult = this.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.FacturasVenta, objResult);
+                            objResult = this.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.FacturaV, objResult);
 
                             // On failure the service message is recorded, with the inner
                             // exception's message appended when there is one. Only saves that

@@ -1,5 +1,6 @@
 using Globales;
 using System;
+using SolrelorUOW;
 using CalreNix;
 using System.Data;
 using System.Linq;
@@ -43,7 +44,7 @@ namespace Aplicacion.Model
                             if (escandallo != null)
                             {
                                 objGlobal = new ObjGlobal(escandallo);
-                                Servicio.ProxiDeleteObjetoGlobal(TipoObjeto.Escandallo_cabecera, objGlobal);
+                                Servicio.ProxiDeleteObjetoGlobal(TipoObjeto.EscandalloCabecera, objGlobal);
                             }
                             // The finished article and every component must be in
                             // OAS.colArticulos. Otherwise the whole structure is skipped without
@@ -79,7 +80,7 @@ namespace Aplicacion.Model
                             if (articuloOk)
                             {
                                 objGlobal = new ObjGlobal(escandalloCabecera);
-                                ObjGlobal objRec = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Escandallo_cabecera, objGlobal);
+                                ObjGlobal objRec = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.EscandalloCabecera, objGlobal);
                                 if (!objRec.Estado)
                                 {
                                     string e = "";

@@ -1,5 +1,6 @@
 using BelteFen;
 using CalreNix;
+using MilaRo.ServiceReference1;
 using Mapster;
 using System;
 using System.CodeDom;

@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using BelteFen;
 using CalreNix;
+using Aplicacion.View.Localizacion;
 using Globales;
 using Aplicacion.Model;
 using System.Data.SqlTypes;

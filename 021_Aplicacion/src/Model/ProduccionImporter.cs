@@ -1,13 +1,23 @@
 #pragma warning disable CS0108 // El miembro oculta el miembro heredado. falta la nueva palabra clave.
 using BelteFen;
 using CalreNix;
+using CalreNix.RequestEntities;
+using CustoEntities;
+using Aplicacion.Model.PlantillaTrabajador;
 using DocumentFormat.OpenXml.Wordprocessing;
+using ExcelUG;
+using FTSharedLibrary;
 using Globales;
 using Infragistics.Documents.Excel;
+using Infragistics.Documents.Excel.Sorting;
 using Infragistics.Windows.DataPresenter.ExcelExporter;
+using Microsoft.Web.WebView2.Wpf;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using RestSharp;
+using Seagull.BarTender.Print;
+using SendCorreuPlugin;
+using SqlServerCE;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,16 +29,19 @@ using System.Linq;
 using System.Net.Http;
 using System.Runtime.InteropServices;
 using System.Text.Json;
+using System.Web.Services;
 using System.Windows;
+using System.Windows.Controls.DataVisualization;
 using System.Windows.Controls;
 using System.Windows.Shapes;
 using MelvoTro;
+using ClosedXML.Excel;
 using DocumentFormat.OpenXml.Vml.Office;
 
 
 namespace Aplicacion.Model
 {
-    internal partial class ProduccionImporter
+    internal class ProduccionImporter
 	{
 		public ServicioClase _servicio;
 		/// <summary>

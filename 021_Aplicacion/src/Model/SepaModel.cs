@@ -8,10 +8,12 @@ using BelteFen;
 using Aplicacion.Extensions;
 using System.Data;
 using Globales;
+using Aplicacion.Helpers;
 
 using GalaSoft.MvvmLight.Messaging;
 using AutoMapper;
 
+using Melnolix.Entities;
 namespace Aplicacion.Model
 {
     public class SepaModel : BaseModel<Sepa_cabecera, Sepa_cabecera>

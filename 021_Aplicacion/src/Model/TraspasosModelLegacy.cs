@@ -1,4 +1,5 @@
 using Aplicacion.Extensions;
+using Aplicacion.Utils;
 using BelteFen;
 using CalreNix;
 using Globales;
@@ -7,15 +8,16 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using Entities = CalreNix;
 
 namespace Aplicacion.Model
 {
-    class TraspasosModelLegacy : BaseModel< CalreNix.Traspaso, CalreNix.V_Traspasos>
+    class TraspasosModelLegacy : BaseModel< Entities.Traspaso, Entities.V_Traspasos>
     {
         #region Fields
 
-        ObservableCollection<CalreNix.V_Traspasos> _colDatos = new ObservableCollection<CalreNix.V_Traspasos>();
-        CalreNix.Traspaso _Entitat;
+        ObservableCollection<Entities.V_Traspasos> _colDatos = new ObservableCollection<Entities.V_Traspasos>();
+        Entities.Traspaso _Entitat;
         Dictionary<Guid, List<Traspasos_lineas_repartosDto>> _RepartosLineas = new Dictionary<Guid, List<Traspasos_lineas_repartosDto>>();
 
         public ushort _nPag;
@@ -31,7 +33,7 @@ namespace Aplicacion.Model
 
         #region Properties
 
-        public override CalreNix.Traspaso Entitat
+        public override Entities.Traspaso Entitat
         {
             get { return _Entitat; }
         }
@@ -41,7 +43,7 @@ namespace Aplicacion.Model
             get { return Globales.TipoObjeto.V_Traspasos; }
         }
 
-        public override ObservableCollection<CalreNix.V_Traspasos> ColDatos
+        public override ObservableCollection<Entities.V_Traspasos> ColDatos
         {
             get { return _colDatos; }
         }
@@ -134,7 +136,7 @@ namespace Aplicacion.Model
         public bool Guardar()
         {
             Globales.ObjGlobal objG = new Globales.ObjGlobal(Entitat);
-            Globales.ObjGlobal result = gnu.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Traspaso, objG);
+            Globales.ObjGlobal result = gnu.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Traspasos, objG);
             if (result.Estado)
             {
                 // Cost splits and the document's average price are updated only after the server
@@ -157,7 +159,7 @@ namespace Aplicacion.Model
 
         public void NuevoDato()
         {
-            _Entitat = new CalreNix.Traspaso();
+            _Entitat = new Entities.Traspaso();
             _Entitat.Id = Guid.NewGuid();
             _Entitat.Fecha = DateTime.Now;
             _RepartosLineas = new Dictionary<Guid, List<Traspasos_lineas_repartosDto>>();
@@ -169,7 +171,7 @@ namespace Aplicacion.Model
             OAS.ValidaFechaCierreInventario(Entitat.Fecha_llegada, null);
 
             Globales.ObjGlobal objG = new Globales.ObjGlobal(Entitat);
-            Globales.ObjGlobal result = gnu.ProxiDeleteObjetoGlobal(Globales.TipoObjeto.Traspaso, objG);
+            Globales.ObjGlobal result = gnu.ProxiDeleteObjetoGlobal(Globales.TipoObjeto.Traspasos, objG);
             if (result.Estado)
                 LiteralManager.LiteralList.Add(result.Mensaje);
             else
@@ -215,7 +217,7 @@ namespace Aplicacion.Model
         /// </summary>
         /// <param name="lin">Linea del traspaso</param>
         /// <returns>Si no es correcta retorna falso</returns>
-        public bool ValidaLinea(CalreNix.Traspasos_lineas lin)
+        public bool ValidaLinea(Entities.Traspasos_lineas lin)
         {
             if (lin == null)
                 return false;
@@ -268,8 +270,8 @@ namespace Aplicacion.Model
         {
             // Loads the transfer by Id with its includes. It then reloads the cost splits and the
             // lot dates, so any unsaved splits in memory are discarded.
-            var entitat = new CalreNix.Traspaso { Id = id };
-            var resp = gnu.ProxiGetByIdIncludesPersonalizadoGlobal(TipoObjeto.Traspaso, new Globales.ObjGlobal(entitat));
+            var entitat = new Entities.Traspaso { Id = id };
+            var resp = gnu.ProxiGetByIdIncludesPersonalizadoGlobal(TipoObjeto.Traspasos, new Globales.ObjGlobal(entitat));
 
             _Entitat = resp.DeSerializa<Traspaso>();
 
@@ -310,8 +312,8 @@ namespace Aplicacion.Model
         {
             // Unlike RefreshEntitatById, this does not refresh the lot expiry and best-before
             // dates.
-            var entitat = new CalreNix.Traspaso { Fk_serie = serie, Numero = numero };
-            var resp = gnu.ProxiGetByIdIncludesPersonalizadoGlobal(TipoObjeto.Traspaso, new Globales.ObjGlobal(entitat));
+            var entitat = new Entities.Traspaso { Fk_serie = serie, Numero = numero };
+            var resp = gnu.ProxiGetByIdIncludesPersonalizadoGlobal(TipoObjeto.Traspasos, new Globales.ObjGlobal(entitat));
 
             _Entitat = resp.DeSerializa<Traspaso>();
 
@@ -384,7 +386,7 @@ namespace Aplicacion.Model
                 // BorrarDato instead uses the delete call after the inventory-close date check.
                 this._Entitat.MarkAsDeleted();
                 Globales.ObjGlobal objG = new Globales.ObjGlobal(Entitat);
-                Globales.ObjGlobal result = gnu.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Traspaso, objG);
+                Globales.ObjGlobal result = gnu.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Traspasos, objG);
                 if (result.Estado)
                 {
                     LiteralManager.LiteralList.Add(new Literal(result.Mensaje));
@@ -412,7 +414,7 @@ namespace Aplicacion.Model
             nObjG = validateLocal();
             if (nObjG.Estado)
             {
-                nObjG = gnu.ProxiValidaObjetoGlobal(Globales.TipoObjeto.Traspaso, new Globales.ObjGlobal(Entitat));
+                nObjG = gnu.ProxiValidaObjetoGlobal(Globales.TipoObjeto.Traspasos, new Globales.ObjGlobal(Entitat));
                 // The comparison uses calendar days. A date later today does not count as future;
                 // only a date from tomorrow on asks for confirmation.
                 if ((Entitat.Fecha.EsFechaValida() && Entitat.Fecha.ToDateTime().Date > DateTime.Now.Date) ||

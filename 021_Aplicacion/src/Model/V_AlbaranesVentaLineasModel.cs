@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
 
+using Aplicacion.SolrelorApiService;
 
 using CalreNix;
+using Infragistics.Documents.Report.Table;
 using BelteFen;
 
 using Globales;

@@ -1,4 +1,6 @@
 using Aplicacion.FichaArbol;
+using Aplicacion.Logica.Administracion;
+using Aplicacion.Utilidades;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows;

@@ -1,3 +1,5 @@
+using Aplicacion.Arbol;
+using AplicacionWPF.Clases.ListaPersonalizada;
 
 namespace Aplicacion.ParametrosArbol
 {

@@ -3,6 +3,7 @@ using Aplicacion.Presenters;
 using Aplicacion.Interfaces;
 using Aplicacion;
 using Aplicacion.Mensajes;
+using OAS;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,3 +1,4 @@
+using Aplicacion.Globales_Aplicacion;
 using Aplicacion.Model;
 using Globales;
 using System;

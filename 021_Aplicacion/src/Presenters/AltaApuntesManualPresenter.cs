@@ -5,11 +5,11 @@ using CalreNix;
 
 namespace Aplicacion.Presenters
 {
-    class AltaApuntesManualPresenter : BasePresenter<IFormControl>
+    class AltaApuntesManualPresenter : BasePresenter<Aplicacion.Interfaces.IFormControl>
     {
         private AltaApuntesManualModel _model;
 
-        public AltaApuntesManualPresenter(IFormControl view)
+        public AltaApuntesManualPresenter(Aplicacion.Interfaces.IFormControl view)
             : base(view)
         {
             _model = new AltaApuntesManualModel();

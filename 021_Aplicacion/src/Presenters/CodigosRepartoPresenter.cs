@@ -31,7 +31,7 @@ namespace Aplicacion.Presenters
             View.ConfiguraBarraHerramientas();
         }
 
-        void _model_GetWPagCompleted(object sender, Aplicacion.SolrelorService.GetWPagCompletedEventArgs e)
+        void _model_GetWPagCompleted(object sender, Aplicacion.AgrocoopService.GetWPagCompletedEventArgs e)
         {
             View.SetBBValue(_model._nPag);
         }

@@ -100,7 +100,7 @@ namespace Aplicacion.Presenters
             _model.getAccionesByDO(codigoDo);
         }
 
-        void _model_GetWPagCompleted(object sender, Aplicacion.SolrelorService.GetWPagCompletedEventArgs e)
+        void _model_GetWPagCompleted(object sender, Aplicacion.AgrocoopService.GetWPagCompletedEventArgs e)
         {
             View.SetBBValue(_model._nPag);
         }

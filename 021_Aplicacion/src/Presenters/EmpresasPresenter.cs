@@ -1,3 +1,4 @@
+using Aplicacion.Globales_Aplicacion;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using CalreNix;

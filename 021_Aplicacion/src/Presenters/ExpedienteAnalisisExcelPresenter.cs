@@ -1,6 +1,7 @@
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
+using Seagull.BarTender.Print;
 using System;
 using System.Windows;
 

@@ -1,3 +1,4 @@
+using Solrelor.UWP.Views;
 using BelteFen;
 using CalreNix;
 using Aplicacion.SolrelorService;
@@ -5,6 +6,7 @@ using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
+using Seagull.BarTender.Print;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,8 +1,10 @@
+using Solrelor.UWP.Views;
 using BelteFen;
 using CalreNix;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
+using Seagull.BarTender.Print;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -1,8 +1,10 @@
 using BelteFen;
+using Solrelor.UWP.Views;
 using CalreNix;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
+using Seagull.BarTender.Print;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -1,7 +1,11 @@
+using Solrelor.UWP.Views;
 using CalreNix;
+using NordeLin;
+using NordeLin.Configuracion;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
+using Seagull.BarTender.Print;
 using System.Collections.ObjectModel;
 using System.Windows;
 

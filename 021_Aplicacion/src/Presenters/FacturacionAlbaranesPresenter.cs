@@ -3,6 +3,7 @@ using CalreNix;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
+using Seagull.BarTender.Print;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using CalreNix;
 using Aplicacion.Model;
-using Aplicacion.Interfaces;
+using Aplicacion.Presenters.Interface;
 using System.Windows.Controls;
 
 namespace Aplicacion.Presenters

@@ -32,7 +32,7 @@ namespace Aplicacion.Presenters
         /// Runs each time the model finishes fetching a page; it passes the model's current page
         /// number to the view.
         /// </summary>
-        void _model_GetWPagCompleted(object sender, Aplicacion.SolrelorService.GetWPagCompletedEventArgs e)
+        void _model_GetWPagCompleted(object sender, Aplicacion.AgrocoopService.GetWPagCompletedEventArgs e)
         {
             View.SetBBValue(_model._nPag);
         }

@@ -1,7 +1,9 @@
+using Solrelor.UWP.Views;
 using CalreNix;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
+using Seagull.BarTender.Print;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Collections.Generic;

@@ -1,5 +1,6 @@
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
+using Seagull.BarTender.Print;
 using System;
 using System.Collections.Generic;
 

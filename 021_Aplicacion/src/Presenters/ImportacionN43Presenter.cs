@@ -7,11 +7,11 @@ using System.Windows.Controls;
 
 namespace Aplicacion.Presenters
 {
-    class ImportacionN43Presenter: BasePresenter<IFormControl>
+    class ImportacionN43Presenter: BasePresenter<Aplicacion.Interfaces.IFormControl>
     {
         private ImportacionN43Model _model;
 
-        public ImportacionN43Presenter(IFormControl view)
+        public ImportacionN43Presenter(Aplicacion.Interfaces.IFormControl view)
             : base(view)
         {
             _model = new ImportacionN43Model();

@@ -6,6 +6,7 @@ using Aplicacion.Model;
 using BelteFen;
 using Aplicacion.EventsArgs;
 using Microsoft.Practices.ServiceLocation;
+using Infragistics.Windows.Controls.MessageBox;
 using Globales;
 
 namespace Aplicacion.Presenters

@@ -7,6 +7,7 @@ using BelteFen;
 using Globales;
 using System.Windows.Threading;
 using System.Windows.Controls;
+using Infragistics.Windows.Controls.MessageBox;
 
 namespace Aplicacion.Presenters
 {

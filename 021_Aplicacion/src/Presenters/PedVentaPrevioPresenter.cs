@@ -5,7 +5,6 @@ using System.Linq;
 using Aplicacion.Interfaces;
 using System.Collections.ObjectModel;
 using Globales;
-using BelteFen;
 
 namespace Aplicacion.Presenters
 {

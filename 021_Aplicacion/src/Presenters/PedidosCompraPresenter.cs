@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Data;
 
 using Aplicacion.Interfaces;
+using Aplicacion.BaseClasses;
 using Aplicacion.Model;
 
 using Globales;

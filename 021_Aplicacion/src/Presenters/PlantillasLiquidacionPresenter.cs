@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 using Aplicacion.Interfaces;
+using Aplicacion.BaseClasses;
 using Aplicacion.Model;
 
 using CalreNix;
@@ -38,7 +39,7 @@ namespace Aplicacion.Presenters
             _model.GetWPagCompleted += new BaseModel<Plantilla_precios_liquidacion, V_PlantillasPreciosLiquidacion>.Proxi_GetWPagCompleted(_model_GetWPagCompleted);
         }
 
-        void _model_GetWPagCompleted(object sender, SolrelorService.GetWPagCompletedEventArgs e)
+        void _model_GetWPagCompleted(object sender, AgrocoopService.GetWPagCompletedEventArgs e)
         {
             View.SetBBValue(_model._nPag);
         }

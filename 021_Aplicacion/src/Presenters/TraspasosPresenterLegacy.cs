@@ -7,6 +7,7 @@ using Aplicacion.EventsArgs;
 using CalreNix;
 using Globales;
 using BelteFen;
+using NordeLin;
 using System.Collections.ObjectModel;
 using System.Net.Http;
 

@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.CommandWpf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -974,7 +973,7 @@ namespace Aplicacion.ViewModel
                 PBMaximo = ListToImport.Count;
 
                 // Los albaranes se numeran de forma secuencial a partir del primer número libre de la serie
-                long nextNumero = Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeries(Serie, TipoSerie.SERIE_ALBARAN_COSECHA));
+                long nextNumero = Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeries(Serie, TipoSerie.AlbaranCosecha));
                 foreach (AutomatTalvaniaCargaModel Carga in ListToImport)
                 {
                     // The count is shown before the increment. The first load reads "Procesando

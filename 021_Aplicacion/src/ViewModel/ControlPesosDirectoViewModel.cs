@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.CommandWpf;
 using Aplicacion;
 using Aplicacion.Extensions;
 using Aplicacion.Helpers;

@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.CommandWpf;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -11,6 +10,7 @@ using Aplicacion.FiltroBase;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using CalreNix;
+using Aplicacion.View;
 using BelteFen;
 using Aplicacion.ViewModel;
 using System.ComponentModel;

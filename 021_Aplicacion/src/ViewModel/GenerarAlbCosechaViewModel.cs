@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.CommandWpf;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -10,6 +9,8 @@ using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
+using Aplicacion.Reports;
+using Aplicacion.View.Controles;
 using Aplicacion.ViewModel;
 using Globales;
 

@@ -1,10 +1,10 @@
-using GalaSoft.MvvmLight.CommandWpf;
 using System;
 using System.Data;
 using System.Windows;
 using System.Windows.Input;
 using System.ComponentModel;
 using Aplicacion.Model;
+using Aplicacion.View;
 using System.Reflection;
 using CalreNix;
 using System.Collections.ObjectModel;

@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.CommandWpf;
 using Globales;
 using Globales.ViewModel;
 using System.Windows.Input;

@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.CommandWpf;
 using BelteFen;
 using CalreNix;
 using MilaRo.DataModel.Repository;
@@ -12,6 +11,7 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using static Globales.Enums;
 using static Globales.Funciones;
 
 namespace Aplicacion.ViewModel

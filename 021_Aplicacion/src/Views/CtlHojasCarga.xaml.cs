@@ -198,7 +198,7 @@ namespace Aplicacion.Views
         {
             _DatoActivo.StopTracking();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTAR;
 
             this.Model.ClearMovimientosTemporales();
         }
@@ -332,7 +332,7 @@ namespace Aplicacion.Views
         public void IniciaDatos()
         {
             RefrescaContextos();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTAR;
 
             if (!string.IsNullOrEmpty(SerieEditarDirecto))
             {
@@ -544,7 +544,7 @@ namespace Aplicacion.Views
             var o = ((XamMultiColumnComboEditor)sender).SelectedItem as Series_hojas_cargaDto;
             // During loading no new number is requested, and only a new sheet (state Added) gets a
             // free number for the chosen series.
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO && o != null)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITAR_PROCESANDO && o != null)
             {
                 if (_DatoActivo.ChangeTracker.State == ObjectState.Added)  // Cuando se edita uno existente, el nº finalde la hoja de carga no es editable
                 {
@@ -652,7 +652,7 @@ namespace Aplicacion.Views
         {
             // While the flag is EDITAR_PROCESANDO, cboSerie_SelectionChanged and
             // UCDestinatario_PersonaCodigoChangued do not act on the values being loaded.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR_PROCESANDO;
             this.Model.RefreshEntity(Id);
             if (_DatoActivo != null)
             {
@@ -665,7 +665,7 @@ namespace Aplicacion.Views
 
                 // Tracking starts only after the entity is bound and the flag has left
                 // EDITAR_PROCESANDO. The other Editar methods keep the same order.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR;
                 _DatoActivo.StartTracking();
 
                 TabGeneral.SelectedIndex = 1;
@@ -675,18 +675,18 @@ namespace Aplicacion.Views
             }
             else
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTAR;
             }
         }
 
         private void EditarPorSerieNumero(string serie, long numero)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR_PROCESANDO;
             this.Model.RefreshEntity(serie, numero);
             RefrescaContextos();
             ESTADO.EstadoCambiado();
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR;
             _DatoActivo.StartTracking();
 
             TabGeneral.SelectedIndex = 1;
@@ -698,12 +698,12 @@ namespace Aplicacion.Views
 
         private void EditarPorEntidad(Hoja_carga_cabecera entidad)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR_PROCESANDO;
             this.Model.RefreshEntityByEntidad(entidad);
             RefrescaContextos();
             ESTADO.EstadoCambiado();
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR;
             _DatoActivo.StartTracking();
 
             TabGeneral.SelectedIndex = 1;
@@ -1892,7 +1892,7 @@ namespace Aplicacion.Views
 
                 // The default address is not loaded while an existing sheet is loading, so its
                 // stored address is kept.
-                if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO) //Cuando aún se está asignando el valor de entidad
+                if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITAR_PROCESANDO) //Cuando aún se está asignando el valor de entidad
                 {
                     this.Model.GetDestinatarioDireccionPorDefecto();
                 }

@@ -134,7 +134,7 @@ namespace Aplicacion.Views
         {
             NuevoDato();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.estadoPagInicio;
             ComprobarRegistroGrid();
         }
 
@@ -181,10 +181,10 @@ namespace Aplicacion.Views
             {
                 V_PsCalidad selected = (V_PsCalidad)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 var id = selected.Id;
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.estadoEditarRegistro;
                 Model.RefreshNewEntitatByIdIncludes(selected.Id); //get new entity
                 RefrescaDatosDespuesDeEditar();
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.estadoNuevoRegistro;
             }
             else
             {
@@ -209,7 +209,7 @@ namespace Aplicacion.Views
 
         public void EditarPorCodigo(Guid Id)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.estadoEditarRegistro;
             Model.RefreshEntitatById(Id); //get new entity
             RefrescaDatosDespuesDeEditar();
         }
@@ -223,10 +223,10 @@ namespace Aplicacion.Views
                 cboSerie.IsEnabled = true;
                 setDataContext();
                 TabGeneral.SelectedIndex = 1;
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.estadoEditandoRegistro;
             }
             else
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.estadoPagInicio;
         }
 
         private void ImprimirDocumento()
@@ -345,7 +345,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             Model.NuevoDato();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.estadoNuevoRegistro);
             cboSerie.IsEnabled = true;
             lngNumero.IsEnabled = true;
             OASView.principal.btnGuardar.IsEnabled = true;
@@ -577,28 +577,28 @@ namespace Aplicacion.Views
             // The flag is set before loading so the value-changed handlers ignore the binding. It
             // is moved to estadoEditandoRegistro only after setDataContext. Series and number are
             // disabled because they identify the loaded record.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.estadoEditarRegistro;
             Model.RefreshEntitatById(id);
 
             cboSerie.IsEnabled = false;
             lngNumero.IsEnabled = false;
             setDataContext();
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.estadoEditandoRegistro;
             TabGeneral.SelectedIndex = 1;
             DataGridLineasEdicion.UpdateLayout();
         }
 
         private void EditarObjeto(string serie, long numero)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.estadoEditarRegistro;
             Model.RefreshEntitatBySerieNumero(serie, numero);
 
             cboSerie.IsEnabled = false;
             lngNumero.IsEnabled = false;
             setDataContext();
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.estadoEditandoRegistro;
             TabGeneral.SelectedIndex = 1;
             DataGridLineasEdicion.UpdateLayout();
         }
@@ -888,7 +888,7 @@ namespace Aplicacion.Views
         {
             // Same rule as the quantity editors: the escandallo data is not refreshed while an
             // existing record is still being loaded.
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.estadoEditarRegistro)
                 Model.RefrescaDatosDeEscandallo();
         }
 
@@ -932,7 +932,7 @@ namespace Aplicacion.Views
             // Recalculation is skipped while the flag is estadoEditarRegistro. That is the state
             // held while an existing record is being loaded and bound, so binding stored values
             // does not rewrite its lines.
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.estadoEditarRegistro)
                 Model.RecalculaLineas();
         }
 

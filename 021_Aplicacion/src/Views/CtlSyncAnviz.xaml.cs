@@ -249,11 +249,6 @@ namespace Aplicacion.Views
         /// <summary>
         /// The control activado.
         /// </summary>
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void ControlActivado()
         {
 

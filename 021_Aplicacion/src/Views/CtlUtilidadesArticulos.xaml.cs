@@ -1,4 +1,5 @@
 using Aplicacion.Extensions;
+using Aplicacion.Helpers;
 using Aplicacion.Model;
 using Aplicacion.ViewModel;
 using Globales;
@@ -44,11 +45,6 @@ namespace Aplicacion.Views
             OAS.BotonesBarraPrincipal(false, false, false, false, false, false);
             progressBar.Visibility = Visibility.Hidden;
             SetVisibility(false);
-        }
-
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void ControlActivado()

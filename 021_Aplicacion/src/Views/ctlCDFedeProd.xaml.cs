@@ -390,10 +390,5 @@ namespace Aplicacion.Views
         }
 
         #endregion
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
     }
 }

@@ -34,7 +34,7 @@ namespace Aplicacion.Views
         {
             InitializeComponent();
 
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NULO);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.FRESCO);
 
             viewModel.GetWPagCompletedFiltrado += GetWPagCompleted;
 
@@ -167,7 +167,7 @@ namespace Aplicacion.Views
                         viewModel.EntitatActiva = ent;
                         // Moves to EDITAR only when a data item was found; every other path falls
                         // back to FRESCO.
-                        ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
+                        ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITAR);
 
                         this.BB.MostrarEstado("EDITANDO");
 
@@ -175,10 +175,10 @@ namespace Aplicacion.Views
 
                         this.dteFechaValidacion.Fecha = viewModel.EntitatActiva.Data_validacio;
                     }
-                    else ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
+                    else ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.FRESCO);
                 }
             }
-            else ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
+            else ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.FRESCO);
         }
 
         public void ActualizacionMasiva(object sender, ExecutedRoutedEventArgs e)

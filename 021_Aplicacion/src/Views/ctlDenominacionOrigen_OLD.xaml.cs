@@ -10,6 +10,7 @@ using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Controls;
 using System.Windows.Media.Effects;
+using Aplicacion.Models;
 using Microsoft.Win32;
 using ClosedXML.Excel;
 using DataTable = System.Data.DataTable;
@@ -20,6 +21,8 @@ using GlobalesClientes;
 using RestSharp;
 using CalreNix;
 using System.Windows.Controls.Primitives;
+using Utilidades;
+using Utilidades.Atributos;
 using System.Windows.Threading;
 using Newtonsoft.Json;
 using MelvoTro;
@@ -172,7 +175,7 @@ namespace Aplicacion.Views
 			xamDataGrid1.DataContext = null;
 			Presenter.BusquedaTotal(BB.txtFiltro.Text);
 			xamDataGrid1.DataContext = _colDatos;
-			ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+			ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.BUSCANDO;
 		}
 
 		public void ConfiguraBarraHerramientas()

@@ -95,7 +95,7 @@ namespace Aplicacion.Views
             if (PortapapelesLineas.Vacio)
                 motivo = "No hay líneas copiadas: seleccione líneas de un documento y elija «Copiar líneas».";
             else if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.ADD
-                && ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO)
+                && ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDIT)
                 motivo = "Edite el documento para poder pegar líneas.";
             else if (!PortapapelesLineas.MismoCircuito(Tipo))
                 motivo = "Solo se pueden pegar líneas entre documentos de venta o entre documentos de compra.";

@@ -314,7 +314,7 @@ namespace Aplicacion.Views
         {
             // The Cargando flag is set before any data source is assigned, so handlers that watch
             // the state can tell the control is initialising.
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Cargando;
 
             cboSerie.ItemsSource = _perfil.SeriesActivas();
 
@@ -395,7 +395,7 @@ namespace Aplicacion.Views
                 finally { _cargandoDatos = false; }
 
                 RefrescaIndicadorMinimos();
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
                 TabGeneral.SelectedIndex = 1; // Ficha
                 TabFicha.SelectedIndex = 0; // Cabecera
                 cboSerie.Focus();

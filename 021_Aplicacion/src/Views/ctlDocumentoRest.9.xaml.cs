@@ -261,7 +261,7 @@ namespace Aplicacion.Views
             if (_fichaFiscalPendiente == null) return;
 
             // El aviso solo vale para la persona elegida y volviendo de la ficha: a poco que se haya movido por el formulario no se arrastra nada
-            if (doc == null || doc.Codigo_persona != _fichaFiscalPendiente || (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Alta && ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO))
+            if (doc == null || doc.Codigo_persona != _fichaFiscalPendiente || (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Alta && ESTADO.Flag != EnumFlagsEstadoMantenimiento.Modificar))
             {
                 _fichaFiscalPendiente = null;
                 return;

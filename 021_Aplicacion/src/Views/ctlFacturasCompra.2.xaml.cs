@@ -341,7 +341,7 @@ namespace Aplicacion.Views
         {
             // Runs only for a new, unsaved document whose number is editable, while the screen is
             // in an editing state.
-            if (_DatoActivo.Serie.HasValue() && !lngNumero.IsReadOnly && ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.NULO && _DatoActivo.ChangeTracker.State == CalreNix.ObjectState.Added)
+            if (_DatoActivo.Serie.HasValue() && !lngNumero.IsReadOnly && ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Ninguno && _DatoActivo.ChangeTracker.State == CalreNix.ObjectState.Added)
             {
                 ObjGlobal LaSeriePorDefectoConCadena = new ObjGlobal();
                 LaSeriePorDefectoConCadena.Serializa(_DatoActivo.Serie);
@@ -393,7 +393,7 @@ namespace Aplicacion.Views
         {
             // Because saved documents make the number read-only, opening by number works only from
             // a new document being edited.
-            if (Model == null || _DatoActivo == null || lngNumero.IsReadOnly || ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.NULO)
+            if (Model == null || _DatoActivo == null || lngNumero.IsReadOnly || ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Ninguno)
                 return;
 
             long numero = AbrirDocumentoUI.LeeNumero(this.lngNumero);

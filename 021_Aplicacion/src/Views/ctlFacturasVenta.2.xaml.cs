@@ -86,7 +86,7 @@ namespace Aplicacion.Views
         {
             // Focus goes to the search filter only in the initial state, not while a document is
             // being edited.
-            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.NULO)
+            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.Inicio)
             {
                 BB.txtFiltro.Focus();
             }
@@ -269,8 +269,8 @@ namespace Aplicacion.Views
             // belongs to another client, or the screen is not in Nuevo or Modificar. After that, a
             // later activation does not retry for that client.
             if (_DatoActivo == null || _DatoActivo.Codigo_cliente != _fichaFiscalPendiente
-                || (ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO
-                    && ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO))
+                || (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Nuevo
+                    && ESTADO.Flag != EnumFlagsEstadoMantenimiento.Modificar))
             {
                 _fichaFiscalPendiente = null;
                 return;
@@ -304,7 +304,7 @@ namespace Aplicacion.Views
             // Una factura ya comunicada al SII no se puede borrar: sería una contradicción
             // contable (AEAT seguiría declarando una factura que en Solrelor ya no existe).
             // Si hay que anularla, se emite una factura rectificativa
-            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO
+            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.Modificar
                 && _DatoActivo != null && (_DatoActivo.SII_CSV).HasValue())
             {
                 MessageBox.Show(string.Format(

@@ -61,7 +61,7 @@ namespace Aplicacion.Views{
                 RefrescaListaDireccionesPersona();
                 // In query mode only the address list is refreshed, so viewing a stored invoice
                 // does not overwrite its addresses, customer data or VAT.
-                if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
+                if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Consulta)
                 {
                     this.Model.GetPersonasDireccionesPorDefecto();
                     this.Model.CargaDatosPersona();
@@ -332,7 +332,7 @@ namespace Aplicacion.Views{
         {
             // Opening by number is only possible on a new document being edited. A read-only
             // number field or query mode means there is nothing to replace.
-            if (this.Model == null || _DatoActivo == null || lngNumero.IsReadOnly || ESTADO.Flag == EnumFlagsEstadoMantenimiento.CONSULTA)
+            if (this.Model == null || _DatoActivo == null || lngNumero.IsReadOnly || ESTADO.Flag == EnumFlagsEstadoMantenimiento.Consulta)
             {
                 return;
             }
@@ -367,7 +367,7 @@ namespace Aplicacion.Views{
         private void cboFormaPago_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs selectionChangedEventArgs)
         {
             // In query mode the document is not edited, so payment terms are not recalculated.
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Consulta)
             {
                 this.Model.RefrescaCambioFormaPago();
             }
@@ -436,7 +436,7 @@ namespace Aplicacion.Views{
 
         private void dteFecha_LostKeyboardFocus(object sender, System.Windows.Input.KeyboardFocusChangedEventArgs e)
         {
-            if (!dteFecha.IsKeyboardFocusWithin && ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
+            if (!dteFecha.IsKeyboardFocusWithin && ESTADO.Flag != EnumFlagsEstadoMantenimiento.Consulta)
             {
                 //Esto lo hacemos porque sino cuando grabamos una factura nueva 
                 //y la fechas es igual que la del día de hoy, le añadia la diferencia de minutos 
@@ -467,7 +467,7 @@ namespace Aplicacion.Views{
         
         private void cboDireccionEnvio_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
-            if(ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
+            if(ESTADO.Flag != EnumFlagsEstadoMantenimiento.Consulta)
             { 
                 this.Model.RefrescaCambioDirecciones();
             }
@@ -545,7 +545,7 @@ namespace Aplicacion.Views{
 
         private void cboTarifa_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Consulta)
             {
                 if (cboTarifa.SelectedItem != null)
                 {

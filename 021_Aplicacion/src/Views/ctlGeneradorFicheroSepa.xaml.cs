@@ -225,7 +225,7 @@ namespace Aplicacion.Views
             cboSerie.IsEnabled = txtNumero.IsEnabled = txtFechaOperacion.IsEnabled = txtFechaValor.IsEnabled = true;
             BB.MostrarEstado("NUEVO");
             Presenter.NuevoDato();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
             setDataContextAndVisibility();
             grdCampos.IsEnabled = true;
             TabGeneral.SelectedIndex = 1;
@@ -251,7 +251,7 @@ namespace Aplicacion.Views
         private void Editar(long codigo)
         {
             Presenter.RefreshEntity(codigo);
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editando);
             BB.MostrarEstado("EDITANDO");
             setDataContextAndVisibility();
 

@@ -1,3 +1,5 @@
+using Aplicacion.Entites;
+using Aplicacion.GlobalGardelix;
 using Infragistics.Windows.DataPresenter;
 using System;
 using System.Linq;
@@ -5,9 +7,14 @@ using System.Windows;
 using Infragistics.Windows.Ribbon;
 
 using BelteFen;
+using MilaRo.EntitiesCopia;
 using MilaRo.RepositoryV2;
+using Aplicacion.GlobalGardelix.NotCore;
+using Aplicacion.GlobalGardelix.Report;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
+using MilaRo.Model;
+using MilaRo.Entities;
 using Globales;
 using GlobalesClientes;
 using Aplicacion.Extensions;
@@ -149,7 +156,7 @@ namespace Aplicacion.Views
             // state is set.
             this.xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(this.xamDataGrid1);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.DatosVisualizacion;
             BB.MostrarEstado("CONSULTA");
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             grdCampos.IsEnabled = false;
@@ -209,7 +216,7 @@ namespace Aplicacion.Views
            // The member list follows the group just activated.
            BusquedaArticulosGrupoSeleccionado();
          
-           ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
+           ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITAR);
             BB.MostrarEstado("EDITANDO");
         }
         

@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Globales;
 using CalreNix;
+using Aplicacion.Configuration;
 using Aplicacion.Extensions;
 using Aplicacion.ViewModel;
 using Infragistics.Controls.Editors;

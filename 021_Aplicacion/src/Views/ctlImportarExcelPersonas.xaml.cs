@@ -1,6 +1,7 @@
 using Aplicacion.Model;
 using Aplicacion.Views;
 using Infragistics.Documents.Excel;
+using Infragistics.Windows.Helpers;
 using Microsoft.Win32;
 using System.Collections.Generic;
 using System.Windows;

@@ -19,26 +19,35 @@ using Globales;
 using System.IO;
 using System.Windows.Media.Effects;
 using DocumentFormat.OpenXml.Packaging;
+using Aplicacion.Ayudas;
 using ClosedXML.Excel;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
+using Infragistics.DragDrop;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DockManager;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Controls;
+using Infragistics.Windows.Tooltips;
+using CalreNix.SolrelorQueryObject;
+using Aplicacion.Extensions.Fechas;
 using MimeKit;
 using static System.Net.Mime.MediaTypeNames;
 using System.Windows.Media.Animation;
 using GlobalesClientes;
-
+using ExcelUG;
+using static BelteFen.Enums;
 using MilaRo.DataModel.Repository;
 using Newtonsoft.Json;
 using System.Windows.Interop;
+using Aplicacion.Extensions.Colors;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
+using Globales.Extensions;
+using Globales.BarCodeGSIA;
 
 namespace Aplicacion.Views
 {
@@ -260,7 +269,7 @@ namespace Aplicacion.Views
         {
             _DatoActivo.StopTracking();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
             ComprobarRegistroGrid();
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
@@ -363,7 +372,7 @@ namespace Aplicacion.Views
 
         public void IniciaDatos()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
             cboSerie.ItemsSource = OAS.colSeriesOtrosDoc;
             cboCentro.ItemsSource = OAS.colCentros;
 
@@ -474,7 +483,7 @@ namespace Aplicacion.Views
 
             Model.NuevoDato();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Insertando);
             setDataContext();
             setEnabledDisabled();
 
@@ -506,7 +515,7 @@ namespace Aplicacion.Views
 
             BB.MostrarEstado("NUEVO");
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Insertando);
             setDataContext();
             setEnabledDisabled();
 
@@ -546,7 +555,7 @@ namespace Aplicacion.Views
             setDataContext();
             grdCampos.IsEnabled = true;
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificando);
             setEnabledDisabled();
             (cboSerie.IsEnabled, txtNumero.IsEnabled, txtFecha.IsEnabled, cboCentro.IsEnabled) = (false, false, false, false);
             // On edit, series, number, date and centre are locked. Series is reopened only when
@@ -704,7 +713,7 @@ namespace Aplicacion.Views
         private void ActualizaBloqueoCentro()
         {
             if (_DatoActivo == null) { return; }
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO) { return; }
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Insertando) { return; }
 
             // The centre can change only while a new document has no lines, because warehouses and
             // stock on the lines depend on it.

@@ -12,9 +12,13 @@ using BelteFen;
 using Globales;
 using GlobalesClientes;
 using Aplicacion.EventsArgs;
+using Aplicacion.Resources.Ribbon;
 using MilaRo;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
+using Aplicacion.WCFServiceClient;
+using Aplicacion.UserClasses;
+using Evolve.Wpf.Samples;
 using System.Windows.Controls;
 
 namespace Aplicacion.Views
@@ -101,7 +105,7 @@ namespace Aplicacion.Views
             this.LineasModel.GetWPagCompletedFiltrado += new Model.BaseModel<V_LiquidacionesTercerosLineas, V_LiquidacionesTercerosLineas>.Proxi_GetWPagCompletedFiltrado(this.GetWPagCompleted);
 
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consultar);
         }
 
         public void Guardar(object sender, ExecutedRoutedEventArgs e)
@@ -212,7 +216,7 @@ namespace Aplicacion.Views
             this.DataGridPrincipal.ActiveRecord = null;
             this.DataGridPrincipalLineas.ActiveRecord = null;
             
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)

@@ -11,6 +11,7 @@ using GlobalesClientes;
 using Globales;
 using Aplicacion.Controls;
 using System.ComponentModel;
+using Aplicacion.Class;
 using Infragistics.Windows.Editors;
 using System.Collections.Generic;
 using System.Linq;
@@ -60,7 +61,7 @@ namespace Aplicacion.Views
             VM = new MovimientosAportacionesModel(BB);
 
             ESTADO.PropertyChanged += new PropertyChangedEventHandler(EstadoCambiado);
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Buscando;
 
             DataContext = VM;
 
@@ -104,7 +105,7 @@ namespace Aplicacion.Views
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
             NuevoDato();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
             TabControl1.SelectedIndex = 1;
         }
 
@@ -276,7 +277,7 @@ namespace Aplicacion.Views
             {
                 VM.RefreshEntity(row.Id.ToGuid());
                 ControlesClavesActivados(false);
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
                 TabControl1.SelectedIndex = 1;
             }
             else
@@ -315,7 +316,7 @@ namespace Aplicacion.Views
             ControlesClavesActivados(true);
 
             VM.NewEntity();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
         }
 
         private void BB_BusquedaClick(object sender, EventArgs e)
@@ -413,15 +414,15 @@ namespace Aplicacion.Views
                     OAS.BotonesBarraPrincipal(true, false, false, false, false, false);
                     break;
 
-                case Globales.EnumFlagsEstadoMantenimiento.NUEVO:
+                case Globales.EnumFlagsEstadoMantenimiento.Nuevo:
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, false);
                     break;
 
-                case Globales.EnumFlagsEstadoMantenimiento.EDITANDO:
+                case Globales.EnumFlagsEstadoMantenimiento.Editando:
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, true);
                     break;
 
-                case Globales.EnumFlagsEstadoMantenimiento.CONSULTA:
+                case Globales.EnumFlagsEstadoMantenimiento.Consultando:
                     break;
 
                 // Any state not handled above falls back to Seleccionado.

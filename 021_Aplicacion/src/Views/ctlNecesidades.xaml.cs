@@ -202,19 +202,19 @@ namespace Aplicacion.Views
         {
             if (this.paneVentas.IsActivePane)
             {
-                this.DataGridVentas.ImprimirGrid("");
+                XamDataGridExtensores.ImprimirGrid(this.DataGridVentas, "");
             }
             if (this.paneEstocMinimo.IsActivePane)
             {
-                this.DataGridEstocsMinimos.ImprimirGrid("");
+                XamDataGridExtensores.ImprimirGrid(this.DataGridEstocsMinimos, "");
             }
             if (this.paneProduccion.IsActivePane)
             {
-                this.DataGridProduccion.ImprimirGrid("");
+                XamDataGridExtensores.ImprimirGrid(this.DataGridProduccion, "");
             }
             if (this.paneCompra.IsActivePane)
             {
-                this.DataGridCompras.ImprimirGrid("");
+                XamDataGridExtensores.ImprimirGrid(this.DataGridCompras, "");
             }
         }
         public void Enfoca()
@@ -229,11 +229,6 @@ namespace Aplicacion.Views
         /// All main-bar buttons are switched off; the matching ribbon commands above have empty
         /// bodies.
         /// </summary>
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void ControlActivado()
         {
             OAS.BotonesBarraPrincipal(false, false, false, false, false, false);

@@ -8,8 +8,11 @@ using Aplicacion.Model;
 using Aplicacion.Interfaces;
 using Globales;
 using GlobalesClientes;
+using WebEstandar.WpfDobleBuscadorMasivo;
+using WebEstandar.daoServicios;
 using System.Windows.Resources;
 using Aplicacion;
+using Aplicacion.Classes;
 
 namespace Aplicacion.Views
 {
@@ -57,7 +60,7 @@ namespace Aplicacion.Views
 
             InitializeComponent();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consulta);
         }
 
         void IFormControl.IniciaDatos()

@@ -93,7 +93,7 @@ namespace Aplicacion.Views
             // resets must come after it to take effect.
             NuevoDato();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicio;
             ComprobarRegistroGrid();
         }
 
@@ -128,7 +128,7 @@ namespace Aplicacion.Views
                 var id = emcslinea.Id;
                 // The flag is Editando while loading; RefrescaDatosDespuesDeEditar then moves it
                 // to Mostrando, or to Inicio if nothing was loaded.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
                 Model.RefreshNewEntitatByIdIncludes(emcslinea.Id);
                 RefrescaDatosDespuesDeEditar();
             }
@@ -159,7 +159,7 @@ namespace Aplicacion.Views
 
         public void EditarPorCodigo(Guid Id)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
             Model.RefreshEntitatById(Id);
             RefrescaDatosDespuesDeEditar();
         }
@@ -172,11 +172,11 @@ namespace Aplicacion.Views
             {
                 setDataContext();
                 TabGeneral.SelectedIndex = 1;
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Mostrando;
             }
             else
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicio;
             }
         }
         public void Borrar(object sender, ExecutedRoutedEventArgs e)
@@ -270,7 +270,7 @@ namespace Aplicacion.Views
             cboMeses.IsEnabled = true;
             cboCampaña.IsEnabled = true;
             Model.NuevoDato();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Creando);
             OASView.principal.btnGuardar.IsEnabled = true;
             TabGeneral.SelectedIndex = 1;
             setDataContext();
@@ -455,10 +455,10 @@ namespace Aplicacion.Views
 
         private void EditarObjeto(Guid id)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
             Model.RefreshEntitatById(id);
             setDataContext();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Mostrando;
             // Save stays disabled after loading an existing record this way.
             OASView.principal.btnGuardar.IsEnabled = false;
         }

@@ -1,3 +1,4 @@
+using Aplicacion.FlagEstadoControles;
 using Aplicacion.Mensajes;
 using Globales;
 using System;
@@ -5,6 +6,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Windows_Control_Declarations.Base_Forms.Interfaces;
 
 namespace Aplicacion.Views
 {
@@ -106,11 +108,6 @@ namespace Aplicacion.Views
         /// </summary>
         public void Borrar(object sender, ExecutedRoutedEventArgs e) { }
         public void Cancelar(object sender, ExecutedRoutedEventArgs e) { }
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void ControlActivado()
         {
             ESTADO.EstadoCambiado();

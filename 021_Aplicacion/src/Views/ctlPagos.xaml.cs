@@ -1,8 +1,11 @@
 using BelteFen;
 using CalreNix;
+using NordeLin.Observables;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Presenters;
+using Aplicacion.Services.Adaptadores;
+using Aplicacion.Utilidades.Validaciones;
 using Globales;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
@@ -47,7 +50,7 @@ namespace Aplicacion.Views
             InitializeComponent();
             this.Presenter = new PagosPresenter(this);
             ESTADO.PropertyChanged += EstadoCambiado;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.INACTIVO;
         }
 
         CalreNix.cartera_pagos _DatoActivo { get => Presenter.Entitat; }
@@ -229,7 +232,7 @@ namespace Aplicacion.Views
                 // EDICION is set first because EstadoCambiado leaves the toolbar untouched in that
                 // state. ACTUALIZANDO is set after the entity and fields are loaded, and only then
                 // are the buttons changed.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDICION;
                 CalreNix.cartera_pagos entity = ((DataRecord)xamDataGrid1.ActiveRecord).DataItem as CalreNix.cartera_pagos;
                 Presenter.RefreshEntity(entity.id);
                 grdCampos.DataContext = this._DatoActivo;
@@ -372,7 +375,7 @@ namespace Aplicacion.Views
                     //Activamos y desactivamos lo que hay que activar y desactivar..
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, true);
                     break;
-                case EnumFlagsEstadoMantenimiento.EDITANDO:
+                case EnumFlagsEstadoMantenimiento.EDICION:
                     break;
                 default:
                     ESTADO.Flag = EnumFlagsEstadoMantenimiento.ONLINE;

@@ -9,6 +9,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Aplicacion;
 using Aplicacion.Extensions;
+using Aplicacion.Helper;
 using BelteFen;
 using Globales;
 using CalreNix;
@@ -19,12 +20,24 @@ using Microsoft.Win32;
 using Infragistics.Windows.Editors;
 using Aplicacion.Controls;
 using Aplicacion.Model;
+using Globales.Facturae;
 using LiteralesMessageBox = BelteFen.LiteralesMessageBox;
 using MessageBoxResult= BelteFen.MessageBoxResult;
+using ExtensionsLibrario.EVA;
+using CalreNix.EVA;
+using CalreNix.IVA;
 using System.Windows.Markup;
+using CalreNix.Hitos;
+using CalreNix.Cosechas;
 
+using BelteFen.EVA;
+using BelteFen.CopiaCosechas;
+using BelteFen.Precios;
 using System.Runtime.CompilerServices;
+using CalreNix.BuscadoSeleccionados;
+using Aplicacion.Controls.XamDataGridPersonalizada;
 using GlobalesClientes;
+using Globales.Clientes;
 
 namespace Aplicacion.Views
 {

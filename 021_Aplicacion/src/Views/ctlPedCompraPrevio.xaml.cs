@@ -17,7 +17,9 @@ using Globales;
 using GlobalesClientes;
 using CalreNix;
 
+using Aplicacion.Globales;
 using Aplicacion.Extensions;
+using Aplicacion.ControlsWPF;
 using Aplicacion.Presenters;
 using Globales;
 using Aplicacion.Interfaces;
@@ -25,6 +27,8 @@ using Aplicacion.Model;
 using System.Windows.Markup;
 using Aplicacion.Controls;
 using BelteFen;
+using MilaRo.ServiceAgro;
+using GlobalesClientes.SessionServicio;
 namespace Aplicacion.Views
 {
     /// <summary>

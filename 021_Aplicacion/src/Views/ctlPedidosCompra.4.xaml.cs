@@ -40,7 +40,7 @@ namespace Aplicacion.Views
         private void cboSerie_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
             Series_pedidos_compraDto d = (sender as Infragistics.Controls.Editors.XamMultiColumnComboEditor).SelectedItem as Series_pedidos_compraDto;
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.SoloLectura)
             {
                 if (d != null)
                 {
@@ -74,7 +74,7 @@ namespace Aplicacion.Views
 
         private void cboDireccionEnvio_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.SoloLectura)
             {               
                 Model.RefrescaCambioDirecciones();                            
             }
@@ -417,7 +417,7 @@ namespace Aplicacion.Views
                 RefrescaListaDireccionesPersonaDestino();
                 // Default addresses are filled in only when the order can be edited. In read-only
                 // mode the list is still refreshed for display.
-                if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
+                if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.SoloLectura)
                 {
                     Model.GetPersonasDireccionesDestinoPorDefecto();
                 }

@@ -606,7 +606,7 @@ namespace Aplicacion.Views
         private void cboDireccionDestino_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
             // Changes in read-only (Consulta) mode are ignored.
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Consulta)
             {
                 Model.RefrescaCambioDireccionesDestino();
             }

@@ -172,7 +172,7 @@ namespace Aplicacion.Views
             // wrong document.
             if (_DatoActivo == null ||
                 _DatoActivo.Codigo_cliente != _fichaFiscalPendiente ||
-                (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO && ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO))
+                (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Modificando && ESTADO.Flag != EnumFlagsEstadoMantenimiento.Nuevo))
             {
                 _fichaFiscalPendiente = null;
                 return;

@@ -365,7 +365,7 @@ namespace Aplicacion.Views
             _DatoActivo.PuedeCerrar = true;
             TabControl1.SelectedIndex = 0;
             RefrescaClaveYEstado();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NAVEGANDO;
             ComprobarRegistroGrid();
         }
 
@@ -415,7 +415,7 @@ namespace Aplicacion.Views
                 // Only the first selected key is duplicated.
                 var claveDuplicar = listClave?.FirstOrDefault();
                 NuevaLinea(false);
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CARGANDO);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.RECUPERANDO);
                 try
                 {
                     // The selected order is loaded as a new entity. An InvalidOperationException
@@ -428,7 +428,7 @@ namespace Aplicacion.Views
                     MessageBox.Show(ex.Message, "Duplicar pedido", MessageBoxButton.OK,
                         MessageBoxImage.Warning);
                     NuevaLinea(false);
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NAVEGANDO);
                     return;
                 }
 
@@ -465,7 +465,7 @@ namespace Aplicacion.Views
         {
             // The flag stays RECUPERANDO while loading and rebinding. Tracking starts only after
             // that, so values set during loading are not counted as user edits.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.RECUPERANDO;
             Model.RefreshEntitatById(serie, numero);
             //ponemos la linea en nuevo por si se dan casos raros que se quede una linea pendiente de añadir, sin guardar, por ejemplo quedara pendiente de guardar y le damos a beditar uno sin mas, que con el nueva linea no pasara
             NuevaLinea(false);
@@ -485,7 +485,7 @@ namespace Aplicacion.Views
         /// </summary>
         private void EditarObjeto(Ped_venta pedido)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.RECUPERANDO;
             Model.RefreshEntitatByEntitat(pedido);
             //ponemos la linea en nuevo por si se dan casos raros que se quede una linea pendiente de añadir, sin guardar, por ejemplo quedara pendiente de guardar y le damos a beditar uno sin mas, que con el nueva linea no pasara
             NuevaLinea(false);

@@ -3,9 +3,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Aplicacion.AgrocoopService;
 using BelteFen;
 using Aplicacion.ViewModel;
 
+using AgrocoopCommandLibrary;
 using Aplicacion.Extensions;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
@@ -14,6 +16,7 @@ using Aplicacion.Interfaces;
 using Aplicacion.Controls;
 using Aplicacion.Model;
 using MilaRo;
+using IgUI;
 using CalreNix;
 using GlobalesClientes;
 using Globales;
@@ -54,7 +57,7 @@ namespace Aplicacion.Views
         public ctlPersonasContactos()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NINGUNA);
 
             // Set after InitializeComponent because the named grids exist only then. Each grid
             // binds DataSource to {Binding}, so this collection is what it shows.
@@ -206,11 +209,11 @@ namespace Aplicacion.Views
         {
             if (TabsGrids.SelectedItem == TabContactos)
             {
-                DataGridContactos.ImprimirGrid("");
+                XamDataGridExtensores.ImprimirGrid(DataGridContactos, "");
             }
             else if (TabsGrids.SelectedItem == TabGridCargos)
             {
-                xamDataGridPersonasContactosCargos.ImprimirGrid("");
+                XamDataGridExtensores.ImprimirGrid(xamDataGridPersonasContactosCargos, "");
             }
         }
 

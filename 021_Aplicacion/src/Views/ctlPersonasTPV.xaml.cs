@@ -3,9 +3,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Aplicacion.AgrocoopService;
 using BelteFen;
 using Aplicacion.ViewModel;
 
+using AgrocoopCommandLibrary;
 using Aplicacion.Extensions;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
@@ -14,6 +16,7 @@ using Aplicacion.Interfaces;
 using Aplicacion.Controls;
 using Aplicacion.Model;
 using MilaRo;
+using IgUI;
 using CalreNix;
 using GlobalesClientes;
 using Globales;
@@ -51,7 +54,7 @@ namespace Aplicacion.Views
         {
             InitializeComponent();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NINGUNA);
             // Set after InitializeComponent so the named grid exists. The grid's DataSource binds
             // to this collection.
             xamDataGridPersonasTPV.DataContext = viewModel.ColDatos;
@@ -159,7 +162,7 @@ namespace Aplicacion.Views
 
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            xamDataGridPersonasTPV.ImprimirGrid("");
+            XamDataGridExtensores.ImprimirGrid(xamDataGridPersonasTPV, "");
         }
 
         public void IniciaDatos()

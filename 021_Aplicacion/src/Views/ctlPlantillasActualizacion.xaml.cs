@@ -50,7 +50,7 @@ namespace Aplicacion.Views
             // handler runs while the XAML is being loaded.
             Presenter = new PlantillasActualizacionPresenter(this);
             InitializeComponent();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
         }
 
         #region Commands
@@ -72,7 +72,7 @@ namespace Aplicacion.Views
             // returns to the query tab.
             _DatoActivo.StopTracking();
             xamDataGrid1.ActiveRecord = null;
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
@@ -216,7 +216,7 @@ namespace Aplicacion.Views
             if (dataRec == null)
                 return;
 
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Cargando;
 
             var dataItem = dataRec.DataItem as Plantilla_actualizacion;
             if (dataItem == null)
@@ -231,7 +231,7 @@ namespace Aplicacion.Views
 
             // Tracking starts after the entity is loaded and bound, with the state already set to
             // editing.
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
             _DatoActivo.StartTracking();
 
             TabGeneral.SelectedIndex = 1;
@@ -241,7 +241,7 @@ namespace Aplicacion.Views
 
         private void NuevoDato()
         {
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Nuevo;
 
             //seleccionamos la pestaña de datos (antes que todo para que el XamDateTime renderize con normalidad)
             TabGeneral.SelectedIndex = 1;

@@ -5,6 +5,7 @@ using BelteFen;
 using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
+using PresentationControls;
 using System;
 using System.Dynamic;
 using System.Linq;
@@ -65,7 +66,7 @@ namespace Aplicacion.Views
         {
             Presenter = new PlantillasConversionesPresenter(this);
             InitializeComponent();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.sinDatos;
         }
 
         public void Guardar(object sender, ExecutedRoutedEventArgs e)
@@ -78,14 +79,14 @@ namespace Aplicacion.Views
             // Only the selection, the flag and the editable panels are reset; the entity held by
             // the presenter is kept.
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.sinDatos;
             grdCampos.IsEnabled = grdDesglose.IsEnabled = false;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
             NuevoDato();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Nuevo;
         }
 
         public void Duplicar(object sender, ExecutedRoutedEventArgs e)
@@ -169,7 +170,7 @@ namespace Aplicacion.Views
             // ColDatos is the same collection instance.
             xamDataGrid1.DataContext = null;
             xamDataGrid1.DataContext = Presenter.ColDatos;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.sinDatos;
             grdCampos.IsEnabled = grdDesglose.IsEnabled = false;
         }
 
@@ -219,7 +220,7 @@ namespace Aplicacion.Views
             {
                 // BuscaDato covers the load. The flag moves to Mostrar only when the item is a
                 // Plantilla_conversionDto; otherwise it stays at BuscaDato.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.BuscaDato;
                 Plantilla_conversionDto? objrecs = ((DataRecord)xamDataGrid1.ActiveRecord).DataItem as Plantilla_conversionDto;
                 if (objrecs != null)
                 {
@@ -229,7 +230,7 @@ namespace Aplicacion.Views
                     grdCampos.DataContext = _DatoActivo;
                     xamGrdOpciones.DataContext = null;
                     xamGrdOpciones.DataContext = Presenter.Lineas;
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.Mostrar;
                     grdCampos.IsEnabled = grdDesglose.IsEnabled = true;
                     // The code is the template's key, so it stays read-only for an existing
                     // template; only NuevoDato enables it.

@@ -7,6 +7,7 @@ using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
+using PresentationControls;
 using System;
 using System.Dynamic;
 using System.Linq;
@@ -62,7 +63,7 @@ namespace Aplicacion.Views
         public ctlPlantillasExcel()
         {
             InitializeComponent();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.sinDatos;
             // Subscribed for the life of the control; OnClose removes it before closing Model.
             Model.GetWPagCompleted += _model_GetWPagCompleted;
         }
@@ -77,14 +78,14 @@ namespace Aplicacion.Views
             // Pairs with StartTracking in xamDataGrid1_RecordActivated.
             _DatoActivo.StopTracking();
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.sinDatos;
             grdCampos.IsEnabled = grdDesglose.IsEnabled = false;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
             NuevoDato();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Nuevo;
         }
 
         public void Duplicar(object sender, ExecutedRoutedEventArgs e)
@@ -183,7 +184,7 @@ namespace Aplicacion.Views
             // _model_GetWPagCompleted updates the search bar once the page has loaded.
             Model.GetWPagAsync();
             // The flag and panels are reset at once, not when the fetch completes.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.sinDatos;
             grdCampos.IsEnabled = grdDesglose.IsEnabled = false;
         }
 
@@ -229,7 +230,7 @@ namespace Aplicacion.Views
         {
             if (xamDataGrid1.ActiveRecord != null && OAS.EsDataRecord(xamDataGrid1.ActiveRecord) == true)
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.BuscaDato;
                 // Rows in this grid are Plantillas_excel entities, not DTOs. Any other item leaves
                 // the flag at BuscaDato and the panels unchanged.
                 Plantillas_excel? objrecs = ((DataRecord)xamDataGrid1.ActiveRecord).DataItem as Plantillas_excel;
@@ -238,7 +239,7 @@ namespace Aplicacion.Views
                     Model.RefreshEntity(objrecs.Codigo);
                     grdCampos.DataContext = _DatoActivo;
                     xamGrdOpciones.DataContext = _DatoActivo.Plantillas_excel_lineas;
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.Mostrar;
                     // Tracking starts only after the entity is refreshed and bound, and only for
                     // an existing template; NuevoDato does not start it.
                     _DatoActivo.StartTracking();

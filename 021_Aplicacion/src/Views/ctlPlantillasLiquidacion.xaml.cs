@@ -1,5 +1,6 @@
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
+using Aplicacion.JuegosDatos;
 using Aplicacion.Presenters;
 using BelteFen;
 using CalreNix;
@@ -7,18 +8,21 @@ using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
+using Seagull.BarTender.Print;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using AgroUtilidades;
 using Globales;
 using Infragistics.Controls.Editors;
 using Infragistics.Documents.Excel;
 using Aplicacion.Controls;
 using Microsoft.Win32;
 using System.Collections.ObjectModel;
+using Aplicacion.Entity_Framework;
 
 namespace Aplicacion.Views {
 	public partial class ctlPlantillasLiquidacion : UserControl, IMantenimientos, IFormDatos {
@@ -146,7 +150,7 @@ namespace Aplicacion.Views {
 				Presenter.RefreshEntity(tmp.Codigo);
 				grdCampos.DataContext = _DatoActivo;
 				grdCampos.IsEnabled = true;
-				ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
+				ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editar);
 				BB.MostrarEstado("EDITANDO");
 				// A template without a parameter is treated as base price. The flag must be set
 				// before setPrecios, which reads IsPrecioBase to choose between filling the
@@ -164,7 +168,7 @@ namespace Aplicacion.Views {
 			Presenter.BusquedaTotal(BB.txtFiltro.Text);
 			xamDataGrid1.DataContext = _colDatos;
 			// After a search the state is Filtro rather than Nuevo or Editar.
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Filtro;
 		}
 
 		public void ConfiguraBarraHerramientas() {
@@ -310,7 +314,7 @@ namespace Aplicacion.Views {
 			grdCampos.DataContext = null;
 			grdCampos.DataContext = _DatoActivo;
 			cboSeccion.Focus();
-			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
+			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
 			grdCampos.IsEnabled = true;
 			// Resetting the flag to tiers must come before setPrecios, for the same reason as when
 			// a record is activated.

@@ -76,7 +76,7 @@ namespace Aplicacion.Views
             // The grid layout is stored per type, so every type of previsión keeps its own column
             // settings.
             gridLineas.NombreFormal = "PrevisionesVersiones_lineas_" + tipo.ToString();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.SOLO_BUSQUEDA;
 
             // Data is loaded on Loaded and not in the constructor, so the named elements and the
             // grid field layout exist.
@@ -126,11 +126,6 @@ namespace Aplicacion.Views
             {
                 _cargando = false;
             }
-        }
-
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void ControlActivado()
@@ -457,8 +452,8 @@ namespace Aplicacion.Views
             // The toolbar allows editing only inside the ficha of an editable version. The list
             // and read-only versions stay in search mode.
             Globales.EnumFlagsEstadoMantenimiento flag = enFicha && _model.VersionEditable
-                ? Globales.EnumFlagsEstadoMantenimiento.EDITANDO
-                : Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+                ? Globales.EnumFlagsEstadoMantenimiento.EDITANDO_RELACION
+                : Globales.EnumFlagsEstadoMantenimiento.SOLO_BUSQUEDA;
             // Setting the same flag again would not notify, so EstadoCambiado is forced and the
             // bar is repainted after every change of context.
             if (ESTADO.Flag == flag) ESTADO.EstadoCambiado(); else ESTADO.Flag = flag;

@@ -78,7 +78,7 @@ namespace Aplicacion.Views
             this.BarraAnteriorSiguiente.control = this;
 
             // The initial state is set last, after the collections and navigation bar are wired.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
         }
 
         private Aplicacion.Model.RestColModel<BelteFen.V_ProyectosDto> colProyectos;
@@ -213,7 +213,7 @@ namespace Aplicacion.Views
             if (ConfirmarSalirCancelar()) GuardarDato();
 
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
             RefrescaPuedeEditar();
             grdCampos.IsEnabled = false;
         }
@@ -358,7 +358,7 @@ namespace Aplicacion.Views
 
         public void IniciaDatos()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
         }
 
         public void ControlActivado()
@@ -440,7 +440,7 @@ namespace Aplicacion.Views
                     break;
             }
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
             grdCampos.IsEnabled = false;
         }
 

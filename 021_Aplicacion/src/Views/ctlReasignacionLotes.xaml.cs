@@ -4,6 +4,7 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Aplicacion.ViewModel;
 using Aplicacion.Controls;
+using Solrelor.model.Entities;
 
 namespace Aplicacion.Views
 {

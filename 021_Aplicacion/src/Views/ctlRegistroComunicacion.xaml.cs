@@ -8,6 +8,7 @@ using System.Windows.Input;
 using Aplicacion.Interfaces;
 using BelteFen;
 using Aplicacion.Mensajes;
+using Aplicacion.FACe;
 using Globales;
 
 namespace Aplicacion.Views
@@ -116,7 +117,7 @@ namespace Aplicacion.Views
             dteFechaDesdeReg.Value = DateTime.Today.AddMonths(-1);
             dteFechaHastaReg.Value = DateTime.Today;
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
             Busqueda();
         }
 

@@ -9,6 +9,7 @@ using Aplicacion.Views;
 using Aplicacion.Views.Impresion;
 using Aplicacion.Interfaces;
 
+using OAS = Aplicacion.Core.OperativaConApp;
 
 namespace Aplicacion.Views
 {

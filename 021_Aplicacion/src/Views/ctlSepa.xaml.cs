@@ -12,6 +12,7 @@ using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Ribbon;
 using System.Windows.Input;
 using Globales;
+using Aplicacion.Services;
 using GlobalesClientes;
 using Infragistics.Controls.Editors;
 using SelectionChangedEventArgs = Infragistics.Controls.Editors.SelectionChangedEventArgs;
@@ -163,7 +164,7 @@ namespace Aplicacion.Views
 
 		public void IniciaDatos()
 		{
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
 			Presenter.IniciaDatos();
 			cboSerie.ItemsSource = OAS.ColSeriesDocumentosSepa;
 
@@ -229,7 +230,7 @@ namespace Aplicacion.Views
 		{
 			xamDataGrid1.DataContext = null;
 			Presenter.BusquedaTotal(BB.txtFiltro.Text);
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
 			xamDataGrid1.DataContext = Presenter.ColDatos;
 			grdCampos.IsEnabled = false;
 		}
@@ -252,7 +253,7 @@ namespace Aplicacion.Views
 		private void Editar(long codigo)
 		{
 			Presenter.RefreshEntity(codigo);
-			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
+			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editando);
 			BB.MostrarEstado("EDITANDO");
 			setDataContextAndVisibility();
 
@@ -333,7 +334,7 @@ namespace Aplicacion.Views
 		{
 			_DatoActivo.StopTracking();
 			TabGeneral.SelectedIndex = 0;
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
 			RefrescaPuedeEditar();
 		}
 

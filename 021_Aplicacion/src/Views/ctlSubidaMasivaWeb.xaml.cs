@@ -1,4 +1,5 @@
 using Aplicacion.Controls;
+using Aplicacion.Globales;
 using Aplicacion.ViewModel;
 
 using System;

@@ -152,7 +152,7 @@ namespace Aplicacion.Views
             this.xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(this.xamDataGrid1, null);
             // After a search, both edit grids stay disabled until a row is activated.
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EnConsulta;
             BB.MostrarEstado("CONSULTA");
             this.xamDataGrid1.DataContext = _restColModel.ColDatos;
             this.grdCampos.IsEnabled = false;
@@ -202,7 +202,7 @@ namespace Aplicacion.Views
                 this.grdCampos.IsEnabled = true;
 
                 CargarTpv(t.Codigo);
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editando);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -220,7 +220,7 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
             // A new terminal starts with the next free code in the cached terminal list.
             _restColModel.Entity.Codigo = OAS.colTerminales.GetNumeroLibre<Int16>("Codigo");
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Insertando);
             this.txtCodigo.IsEnabled = true;
             this.grdCampos.IsEnabled = true;
 

@@ -4,6 +4,7 @@ using BelteFen;
 using CalreNix;
 using Globales;
 using Aplicacion.EventsArgs;
+using System.ObjectExtensions;
 using System;
 using System.Collections.ObjectModel;
 using System.Data;
@@ -26,6 +27,7 @@ using Aplicacion.Extensions;
 using Aplicacion.Controls;
 using Aplicacion.Interfaces;
 using Infragistics.Windows.DockManager.Events;
+using Aplicacion.Util;
 using Microsoft.Web.WebView2.Wpf;
 using FormSecurityModel = Aplicacion.Model.FormSecurityModel;
 
@@ -227,7 +229,7 @@ namespace Aplicacion.Views
 		{
 			Presenter.NuevoDato();
 			TabGeneral.SelectedIndex = 0;
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Buscando;
 			ComprobarRegistroGrid();
 			_DatoActivo.PuedeCerrar = true;
 		}
@@ -295,19 +297,19 @@ namespace Aplicacion.Views
 
 		public void EditarPorCodigo(Guid Id)
 		{
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CargandoDatoInicial;
 			Presenter.RefreshEntitatById(Id);
 			if (_DatoActivo != null)
 			{
 				lngNumero.IsEnabled = false;
-				ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+				ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
 				setDataContext();
 				this.BloqueaDesBloqueaCentroDestino();
 				TabGeneral.SelectedIndex = 1;
 			}
 			else
 			{
-				ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+				ESTADO.Flag = EnumFlagsEstadoMantenimiento.Buscando;
 			}
 		}
 
@@ -450,7 +452,7 @@ namespace Aplicacion.Views
 		private void NuevoDato()
 		{
 			Presenter.NuevoDato();
-			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
+			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EnNuevo);
 			lngNumero.IsEnabled = true;
 			this.DataGridDestino.IsEnabled = true;
 			OASView.principal.btnGuardar.IsEnabled = true;
@@ -995,13 +997,13 @@ namespace Aplicacion.Views
 		}
 		void EditarObjeto(string serie, long numero)
 		{
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CargandoDatoInicial;
 			Presenter.RefreshEntitatBySerieNumero(serie, numero);
 
 			if (_DatoActivo != null)
 			{
 				lngNumero.IsEnabled = false;
-				ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+				ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
 
 				setDataContext();
 
@@ -1009,7 +1011,7 @@ namespace Aplicacion.Views
 			}
 			else
 			{
-				ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+				ESTADO.Flag = EnumFlagsEstadoMantenimiento.Buscando;
 			}
 		}
 		private void xamDataGrid1_RecordActivated(object sender, Infragistics.Windows.DataPresenter.Events.RecordActivatedEventArgs e)
@@ -1086,7 +1088,7 @@ namespace Aplicacion.Views
 			var selectedItem = m_comboEditor.SelectedItem as BelteFen.Series_traspasosDto;
 			// A free number is asked for only on a new unsaved document and not while a document
 			// is loading, so an existing number is never replaced.
-			if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CARGANDO && selectedItem != null && _DatoActivo.ChangeTracker.State == CalreNix.ObjectState.Added)
+			if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CargandoDatoInicial && selectedItem != null && _DatoActivo.ChangeTracker.State == CalreNix.ObjectState.Added)
 			{
 				Presenter.GetNumeroLibreSeries(selectedItem.Serie, TipoSerie.TraspasoSalida);//hay que pasar serie en lugar de id serie
 			}

@@ -235,7 +235,7 @@ namespace Aplicacion.Views
         {
             Busqueda();
             TabControl1.SelectedIndex = 0;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
         }
 
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
@@ -243,13 +243,13 @@ namespace Aplicacion.Views
             TabControl1.SelectedIndex = 0;
             // Tracking is stopped so the discarded edits are not kept as pending changes.
             _DatoActivo.StopTracking();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
             NuevoVencimiento();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Registro_nuevo;
             TabControl1.SelectedIndex = 1;
         }
 
@@ -263,7 +263,7 @@ namespace Aplicacion.Views
             {
                 V_VencDescDias Regen = (xamDataGrid1.ActiveRecord as DataRecord).DataItem as V_VencDescDias;
 
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Modificando);
 
                 if (!Model.RefreshNewEntitatByIdIncludes(Regen.id))
                 {
@@ -274,7 +274,7 @@ namespace Aplicacion.Views
                 RecordarCuentaEmpresaCargada();
                 grdCampos.DataContext = _DatoActivo;
                 TabControl1.SelectedIndex = 1;
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Registro_nuevo);
             }
         }
 
@@ -511,7 +511,7 @@ namespace Aplicacion.Views
         {
             if (xamDataGrid1.ActiveRecord != null && OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Modificando;
                 V_VencDescDias Regen = (V_VencDescDias)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
 
                 if (!Model.RefreshEntity(Regen.id))
@@ -525,13 +525,13 @@ namespace Aplicacion.Views
                 RefreshColCuentas();
                 RecordarCuentaEmpresaCargada();
                 grdCampos.DataContext = _DatoActivo;
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Detalle;
                 _DatoActivo.StartTracking();
                 TabControl1.SelectedIndex = 1;
             }
             if (xamDataGridLineas.ActiveRecord != null && OAS.EsDataRecord(xamDataGridLineas.ActiveRecord))
             {
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Modificando;
                 V_VencimientosDescripcionesLineas Regen = (V_VencimientosDescripcionesLineas)((DataRecord)xamDataGridLineas.ActiveRecord).DataItem;
 
                 if (!Model.RefreshEntity(Regen.id))
@@ -544,7 +544,7 @@ namespace Aplicacion.Views
                 RefreshColCuentas();
                 RecordarCuentaEmpresaCargada();
                 grdCampos.DataContext = _DatoActivo;
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Detalle;
                 _DatoActivo.StartTracking();
                 TabControl1.SelectedIndex = 1;
             }
@@ -560,7 +560,7 @@ namespace Aplicacion.Views
 
         private void EditarPorId(Guid id)
         {
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Modificando;
             if (!Model.RefreshEntity(id))
             {
                 VencimientoNoEncontrado();
@@ -571,14 +571,14 @@ namespace Aplicacion.Views
             RefreshColCuentas();
             RecordarCuentaEmpresaCargada();
             grdCampos.DataContext = _DatoActivo;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Detalle;
             _DatoActivo.StartTracking();
             TabControl1.SelectedIndex = 1;
         }
 
         private void VencimientoNoEncontrado()
         {
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
             MessageBox.Show("No se ha podido cargar el vencimiento: puede que lo hayan borrado desde otro puesto. Se vuelve a buscar.", "Vencimientos",
                 MessageBoxButton.OK, MessageBoxImage.Asterisk);
             Busqueda();
@@ -611,7 +611,7 @@ namespace Aplicacion.Views
         /// </summary>
         private void cboCuentaEmpresa_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
-            if (_DatoActivo == null || ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.EDITANDO)
+            if (_DatoActivo == null || ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Modificando)
             {
                 return;
             }
@@ -731,23 +731,23 @@ namespace Aplicacion.Views
             OAS.BotonesBarraPrincipalVisibles(true, false, true, true, true, true);
             switch (ESTADO.Flag)
             {
-                case Globales.EnumFlagsEstadoMantenimiento.CONSULTA:
+                case Globales.EnumFlagsEstadoMantenimiento.Navegando:
                     OAS.BotonesBarraPrincipal(true, false, false, false, false, false);
                     break;
-                case Globales.EnumFlagsEstadoMantenimiento.NUEVO:
+                case Globales.EnumFlagsEstadoMantenimiento.Registro_nuevo:
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, false);
                     break;
-                case Globales.EnumFlagsEstadoMantenimiento.CONSULTA:
+                case Globales.EnumFlagsEstadoMantenimiento.Detalle:
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, true);
                     break;
                 // In Modificando the buttons are left as they are, so a load in progress does not
                 // flicker the toolbar.
-                case Globales.EnumFlagsEstadoMantenimiento.EDITANDO:
+                case Globales.EnumFlagsEstadoMantenimiento.Modificando:
                     break;
                 // An unknown state is reset to Navegando, which raises PropertyChanged again and
                 // re-enters this method through the Navegando case.
                 default:
-                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
                     break;
             }
         }
@@ -1144,7 +1144,7 @@ namespace Aplicacion.Views
                 {
                     TabControl1.SelectedIndex = 0;
                     _DatoActivo.StopTracking();
-                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
+                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
                 }
             }
             else

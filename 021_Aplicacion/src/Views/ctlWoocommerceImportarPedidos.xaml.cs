@@ -1,5 +1,8 @@
 #region using
 using BelteFen;
+using Aplicacion.Dialogs;
+using Aplicacion.Modal;
+using Aplicacion.Utils;
 using Aplicacion.ViewModel;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
@@ -7,6 +10,7 @@ using Infragistics.Windows;
 using Infragistics.Windows.DockManager.Events;
 using Infragistics.Windows.DockManager;
 using Bl = Aplicacion.Bl;
+using Aplicacion.Bl;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -118,7 +118,7 @@ namespace Aplicacion.Views
         {
             NuevoDato();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ParaNuevo;
             ComprobarRegistroGrid();
         }
         private void ComprobarRegistroGrid()
@@ -145,7 +145,7 @@ namespace Aplicacion.Views
             {
                 V_Emcs fila = (V_Emcs)(((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem as V_Emcs);
                 Guid _id = fila.Id;
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.ParaEditar;
                 Model.RefreshNewEntitatByIdIncludes(_id);
                 RefrescaDatosDespuesDeEditar();
             }
@@ -171,13 +171,13 @@ namespace Aplicacion.Views
         }
         public void EditarPorCodigo(Guid Id)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ParaEditar;
             Model.RefreshEntitatById(Id);
             RefrescaDatosDespuesDeEditar();
         }
         public void EditarPorARC(string arc)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ParaEditar;
             Model.RefreshEntitatByNumeroEmcs(arc);
             RefrescaDatosDespuesDeEditar();
         }
@@ -193,11 +193,11 @@ namespace Aplicacion.Views
 
                 TabGeneral.SelectedIndex = 1;
 
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
             }
             else
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.ParaNuevo;
             }
 
         }
@@ -310,7 +310,7 @@ namespace Aplicacion.Views
         private void NuevoDato()
         {
             Model.NuevoDato();            
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
             cboCentro.IsEnabled = true;
             cboSerie.IsEnabled = true;
             FENREVELView.principal.btnGuardar.IsEnabled = true;
@@ -510,10 +510,10 @@ namespace Aplicacion.Views
 
         private void EditarObjeto(Guid id)
         {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.ParaEditar;
             Model.RefreshEntitatById(id);
             setDataContext();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
 
             FENREVELView.principal.btnGuardar.IsEnabled = false;
         }
@@ -1478,7 +1478,7 @@ namespace Aplicacion.Views
         private void cboCentro_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
             if (this.Model == null) return;
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.ParaEditar)
             {
                 CentrosDto c = FENREVEL.colCentros.FirstOrDefault(x => x.Codigo == this._DatoActivo.Fk_centro);
                 if (c != null)

@@ -410,7 +410,7 @@ namespace Aplicacion.Views
         private void cboEmpresa_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
             // While searching, the combo acts as a filter and must not touch the active invoice.
-            if (this.ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
+            if (this.ESTADO.Flag != EnumFlagsEstadoMantenimiento.Buscando)
             {
                 // The payment form is reloaded first because the bank account lookup below depends
                 // on Forma_pago.

@@ -109,7 +109,7 @@ namespace Aplicacion.Views
 
         void IFormControl.ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            xamDataGrid1.ImprimirGrid("");
+            XamDataGridExtensores.ImprimirGrid(xamDataGrid1,"");
         }
 
         void IFormControl.IniciaDatos()

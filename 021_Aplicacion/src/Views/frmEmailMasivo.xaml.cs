@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Aplicacion.ViewModel;
 using Globales;
+using GlobalesSolrelor;
 using Infragistics.Windows.DataPresenter;
 using BelteFen;
 using RestSharp;

@@ -7,9 +7,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Markup;
+using Aplicacion.Controls.UCAlert;
 using Globales;
 using BelteFen;
+using CalreNix.QueryFilters;
 using Aplicacion.Extensions;
+using Aplicacion.Helpers;
 using Infragistics.Windows.Editors;
 
 namespace Aplicacion.Views

@@ -3,8 +3,10 @@ using CalreNix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Aplicacion.Model.Tickets;
 using Globales;
 using MilaRo.DataModel.Repository;
+using Repositorios;
 using System.Diagnostics;
 
 namespace Aplicacion.Model.FacturacionAlbaranes

@@ -1,6 +1,6 @@
 using CalreNix;
 using BelteFen;
-using DocumentosGenerator = Aplicacion.Model.DocumentosGenerator;
+using DocumentosGenerator = Aplicacion.Model.Documentos.DocumentosGenerator;
 using System.Linq;
 using System.Collections.Generic;
 

@@ -41,7 +41,7 @@ namespace Aplicacion.Views.TPV {
         FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento();
         public ctlFacturaSimplificada() {
             //Initialization
-            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);
+            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Consultando);
 
             //Usual MVVM light initialization you can see in tutorials.
             InitializeComponent();
@@ -57,7 +57,7 @@ namespace Aplicacion.Views.TPV {
         public void Guardar(object sender, ExecutedRoutedEventArgs e) {
         }
         public void Cancelar(object sender, ExecutedRoutedEventArgs e) {
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
             this.viewModel.setSelectedTab(FacturaSimplificadaTabEnum.Consulta);
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e) {
@@ -104,7 +104,7 @@ namespace Aplicacion.Views.TPV {
             }
             if (estaActiva)
             {
-                this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
+                this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Nuevo;
                 this.viewModel.setSelectedTab(FacturaSimplificadaTabEnum.Entradas);
                 this.setFocusControl(FacturaSimplificadaFocusControlEnum.Articulo);
             }
@@ -163,7 +163,7 @@ namespace Aplicacion.Views.TPV {
                     //Changing state to 3 and not calling ESTADO.EstadoCambiado() because
                     //DataPresenter still doesn't know the new rec created in view model. Just after
                     //we call ESTADO.EstadoCambiado(), the RecordActivate event is fired and it can find the record
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.Modificando;
                 }
             }
         }

@@ -1,3 +1,4 @@
+using Aplicacion.Clases.CashDro;
 using Aplicacion.Controls.FiltrosPerfil;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
@@ -193,11 +194,6 @@ namespace Aplicacion.Views.TPV
             setDataContext();
             EnableDisableCodigos(true);
             Buscar();
-        }
-
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void ControlActivado() { }
@@ -565,7 +561,7 @@ namespace Aplicacion.Views.TPV
             if (LiteralManager.HasErrors()) MyAppCommands.ShowAllMessages();
 
 
-            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
+            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA_OK);
         }
         private void xamDataGrid1_RecordFilterChanged(object sender, RecordFilterChangedEventArgs e)
         {

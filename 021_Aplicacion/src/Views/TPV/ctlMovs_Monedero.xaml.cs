@@ -87,7 +87,7 @@ namespace Aplicacion.Views.TPV
         }
         public void ImprimirGrid(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            this.xamDataGrid1.ImprimirGrid("");
+            XamDataGridExtensores.ImprimirGrid(this.xamDataGrid1, "");
         }
         #endregion
         #region operaciones comunes
@@ -108,11 +108,6 @@ namespace Aplicacion.Views.TPV
                 NuevoDato();
             setDataContext();
         }
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void ControlActivado()
         {
 
@@ -179,7 +174,7 @@ namespace Aplicacion.Views.TPV
 
             grdCampos.IsEnabled = true;
 
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Modificacion);
         }
         #endregion
 

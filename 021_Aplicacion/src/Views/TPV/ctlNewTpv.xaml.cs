@@ -17,6 +17,7 @@ using Aplicacion.Model;
 using Aplicacion.ViewModel.TPV;
 using BelteFen;
 using CalreNix;
+using EasySII;
 using Globales;
 using GlobalesClientes;
 using GalaSoft.MvvmLight.Messaging;
@@ -29,6 +30,7 @@ using Mapster;
 using RestSharp;
 using MilaRo;
 using MilaRo.DataModel.Repository;
+using Aplicacion.Views.Mantenimientos;
 
 namespace Aplicacion.Views.TPV
 {
@@ -81,14 +83,14 @@ namespace Aplicacion.Views.TPV
         {
             viewModel = new Aplicacion.ViewModel.TPV.NewTpvViewModel();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consulta);
             // While VeriFactu is active, entering edit mode turns off save, save-and-continue and
             // delete on the main window. The change is queued at Background priority so it runs
             // after the state change has been handled synchronously. That way it overrides any
             // re-enabling done there.
             ESTADO.PropertyChanged += (s, e) =>
             {
-                if (OAS.VeriFactu_ACTIVADO && ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO)
+                if (OAS.VeriFactu_ACTIVADO && ESTADO.Flag == EnumFlagsEstadoMantenimiento.Editando)
                 {
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
@@ -319,7 +321,7 @@ namespace Aplicacion.Views.TPV
 
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
             viewModel.setSelectedTab(FacturaSimplificadaTabEnum.Consulta);
         }
 
@@ -615,7 +617,7 @@ namespace Aplicacion.Views.TPV
                         // refunded. With no such series configured, nothing is refundable.
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -635,7 +637,7 @@ namespace Aplicacion.Views.TPV
                         viewModel.RefreshEntity(ent.Serie, ent.Numero);
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -651,7 +653,7 @@ namespace Aplicacion.Views.TPV
                     var ent = (DataGridPrincipal.ActiveRecord as DataRecord).DataItem as V_AlbaranesVentaDto;
                     viewModel.NewFacturaSimplificada();
                     viewModel.RefreshEntityByAlbaran(ent.Serie, ent.Numero.ToLong());
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
                 }
             }
             else if (TabControlGrids.SelectedItem == TabPrePedidos)
@@ -690,14 +692,14 @@ namespace Aplicacion.Views.TPV
                     {
                         viewModel.NewFacturaSimplificada();
                         viewModel.RefreshEntityByAlbaran(ent.Serie, ent.Numero.ToLong());
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
                     }
                     else
                     {
                         viewModel.RefreshEntity(ent.Serie, ent.Numero);
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -723,7 +725,7 @@ namespace Aplicacion.Views.TPV
             // editing.
             TabControl.SelectedIndex = 3;
             Funciones.DoEvents();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
 
             if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
             {

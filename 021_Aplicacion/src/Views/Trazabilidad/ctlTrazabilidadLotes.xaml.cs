@@ -49,7 +49,7 @@ namespace Aplicacion.Views.Trazabilidad
 
             // This screen is a query only, so the maintenance state stays read-only and the
             // toolbar actions below do nothing.
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.SoloLectura);
 
             string query = "";
             if (!string.IsNullOrWhiteSpace(articulo))
