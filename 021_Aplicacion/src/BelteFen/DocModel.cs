@@ -1,0 +1,545 @@
+using Aplicacion;
+using Aplicacion.Extensions;
+using Aplicacion.Mensajes;
+using Aplicacion.Model;
+using CalreNix;
+using Globales;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.Json;
+
+namespace BelteFen
+{
+    /// <summary>
+    /// Motor de documentos del cliente: guarda en <see cref="doc"/> el DocDto con el que se trabaja, lo carga, lo valida y lo guarda a
+    /// través del servicio REST (OAS.Uow.Docs), y reúne las reglas de líneas, kits, series y repartos que comparten las pantallas y los
+    /// modelos de documentos.
+    /// </summary>
+    public class DocModel
+    {
+        /// <summary>Documento con el que trabaja el modelo.</summary>
+        public DocDto doc { get; set; } = new DocDto();
+
+        /// <summary>Estado de la DeCA emitida o actualizada en el último guardado (null si no hubo).</summary>
+        public DecaEstadoDto UltimoDecaEstado { get; set; }
+
+        /// <summary>Huella que devolvió la última validación correcta; el guardado la presenta al servidor.</summary>
+        private string _huella;
+
+        /// <summary>Lecturas de artículos, impuestos, repartos y divisas con las que se hidrata el documento.</summary>
+        private readonly DocDatosCliente _datos = new DocDatosCliente();
+
+        #region Carga y guardado
+
+        /// <summary>Documento nuevo y vacío del tipo dado, aún sin serie ni número.</summary>
+        public void NuevoDoc(TipoDoc tipo)
+        {
+            doc = new DocDto
+            {
+                Id = Guid.NewGuid(),
+                Tipo = tipo,
+                Serie = "",
+                Numero = 0,
+                MODIFICACION = false,
+                Fecha_hora = DateTime.Today,
+                Fecha_hora_real = DateTime.Now,
+            };
+            _huella = null;
+        }
+
+        /// <summary>Carga del servidor el documento; si no se puede, el modelo conserva el que tenía.</summary>
+        public Resultado Cargar(TipoDoc tipo, string serie, long numero)
+        {
+            ApiResp resp;
+            try
+            {
+                resp = OAS.Uow.Docs.GetDoc(tipo, serie, numero);
+            }
+            catch (Exception ex)
+            {
+                return Resultado.Desde(ex, string.Format("{0}/{1}", serie, numero));
+            }
+            Resultado r = Resultado.Desde(resp);
+            if (resp == null || resp.Error)
+            {
+                return r;
+            }
+            if (string.IsNullOrEmpty(resp.JsonObject))
+            {
+                return r.Error(string.Format("No existe el documento {0}/{1}.", serie, numero));
+            }
+            DocDto cargado = JsonSerializer.Deserialize<DocDto>(resp.JsonObject);
+            // Un documento leído del servidor ya existe: se guardará como modificación.
+            cargado.MODIFICACION = true;
+            doc = cargado;
+            _huella = null;
+            GetEntitys();
+            return r;
+        }
+
+        /// <summary>Forma antigua de <see cref="Cargar"/>: los mensajes quedan en la lista global.</summary>
+        public bool LoadDoc(TipoDoc tipo, string serie, long numero)
+        {
+            Resultado r = Cargar(tipo, serie, numero);
+            r.VuelcaEnLegado();
+            return r.Ok;
+        }
+
+        /// <summary>¿Existe en el servidor un documento del tipo de <see cref="doc"/> con esa serie y número?</summary>
+        public bool Existe(string serie, long numero)
+        {
+            return OAS.Uow.Docs.ExistDoc(SerieTipoDoc(doc.Tipo), serie, numero);
+        }
+
+        /// <summary>Hidrata lo que el servidor no manda (artículos, impuestos, repartos, divisa e IVAs de las líneas).</summary>
+        public void GetEntitys()
+        {
+            doc.HidrataLoQueFalte(_datos);
+        }
+
+        /// <summary>Opciones de guardado con la validación de estoc pedida.</summary>
+        public static OpcionesGuardadoDto OpcionesEstoc(bool noValidarEstoc, string autorizacionNoValidarEstoc = null)
+        {
+            return new OpcionesGuardadoDto
+            {
+                // Sin validar estoc solo se mantiene la prohibición de vender lo que no hay.
+                ValidacionEstoc = noValidarEstoc ? ValidacionEstoc.SoloNoVenderSinEstoc : ValidacionEstoc.Completa,
+                Autorizacion = noValidarEstoc ? autorizacionNoValidarEstoc : null,
+            };
+        }
+
+        /// <summary>
+        /// Valida el documento en el servidor sin guardarlo. Los mensajes quedan en la lista global; la huella de una validación
+        /// correcta se presenta después al guardar.
+        /// </summary>
+        public bool ValidaDocumento(bool noValidarEstoc, string autorizacionNoValidarEstoc = null)
+        {
+            ApiResp resp = OAS.Uow.Docs.Validar(new GuardarDocPeticion
+            {
+                Documento = doc,
+                Opciones = OpcionesEstoc(noValidarEstoc, autorizacionNoValidarEstoc),
+            });
+            _huella = resp.Error ? null : resp.Huella;
+            if (resp.LiteralList != null)
+            {
+                LiteralManager.LiteralList.AddList(resp.LiteralList);
+            }
+            return !resp.Error;
+        }
+
+        /// <summary>
+        /// Guarda el documento en el servidor. Con éxito, <see cref="doc"/> pasa a ser el documento que devuelve el servidor (con la
+        /// serie y el número que este le haya dado) y <see cref="UltimoDecaEstado"/> la DeCA del guardado.
+        /// </summary>
+        public ApiResp GuardarEnServidor(OpcionesGuardadoDto opciones)
+        {
+            ApiResp resp = OAS.Uow.Docs.Guardar(new GuardarDocPeticion
+            {
+                Documento = doc,
+                Opciones = opciones ?? new OpcionesGuardadoDto(),
+                Huella = _huella,
+            });
+            // La huella sirve para un solo guardado.
+            _huella = null;
+            UltimoDecaEstado = null;
+            if (!resp.Error)
+            {
+                if (!string.IsNullOrEmpty(resp.JsonObject))
+                {
+                    doc = JsonSerializer.Deserialize<DocDto>(resp.JsonObject);
+                    doc.MODIFICACION = true;
+                    GetEntitys();
+                }
+                UltimoDecaEstado = DecaEstadoDesde(resp);
+            }
+            return resp;
+        }
+
+        private static DecaEstadoDto DecaEstadoDesde(ApiResp resp)
+        {
+            if (string.IsNullOrWhiteSpace(resp.JsonObject2))
+            {
+                return null;
+            }
+            try
+            {
+                return JsonSerializer.Deserialize<DecaEstadoDto>(resp.JsonObject2);
+            }
+            catch (JsonException)
+            {
+                // Un guardado sin DeCA legible cuenta como un guardado sin DeCA.
+                return null;
+            }
+        }
+
+        /// <summary>Código de tipo de documento (SerieTipoDoc) con el que el servidor identifica cada tipo.</summary>
+        public static string SerieTipoDoc(TipoDoc tipo)
+        {
+            switch (tipo)
+            {
+                case TipoDoc.ContratosCompra: return "CC";
+                case TipoDoc.Pedidos_compra: return "PC";
+                case TipoDoc.Albaranes_compra: return "AC";
+                case TipoDoc.Facturas_compra: return "FC";
+                case TipoDoc.Presupuestos_venta: return "PR";
+                case TipoDoc.ContratosVenta: return "CV";
+                case TipoDoc.Pedidos_venta: return "PV";
+                case TipoDoc.Albaranes_venta: return "AV";
+                case TipoDoc.Facturas_venta: return "FV";
+                case TipoDoc.Factura_simplificada: return "FS";
+                default: return null;
+            }
+        }
+
+        #endregion
+
+        #region Entidad -> documento
+
+        /// <summary>Tipo de documento de cada entidad de documento del modelo SolrelorModel.</summary>
+        private static readonly Dictionary<Type, TipoDoc> _tiposEntidad = new Dictionary<Type, TipoDoc>
+        {
+            { typeof(Contratos_compra), TipoDoc.ContratosCompra },
+            { typeof(Ped_compra), TipoDoc.Pedidos_compra },
+            { typeof(Alb_compra), TipoDoc.Albaranes_compra },
+            { typeof(Fac_compra), TipoDoc.Facturas_compra },
+            { typeof(Pres_venta), TipoDoc.Presupuestos_venta },
+            { typeof(Ped_venta), TipoDoc.Pedidos_venta },
+            { typeof(Alb_venta), TipoDoc.Albaranes_venta },
+            { typeof(Facturas_venta), TipoDoc.Facturas_venta },
+        };
+
+        /// <summary>
+        /// Copia en <see cref="doc"/> un documento con entidades (cabecera, líneas con sus repartos, lotes e impuestos, pies de IVA e
+        /// impuestos y vencimientos): las propiedades de igual nombre y tipo compatible, y el tercero del documento, que las entidades
+        /// llaman Codigo_cliente. Las filas marcadas para borrar no pasan.
+        /// </summary>
+        public void CopyEntityToDoc(object entidad)
+        {
+            if (entidad == null)
+            {
+                return;
+            }
+            DocDto nuevo = new DocDto();
+            CopiaPropiedades(entidad, nuevo);
+            TipoDoc tipo;
+            nuevo.Tipo = _tiposEntidad.TryGetValue(entidad.GetType(), out tipo) ? tipo : doc.Tipo;
+            string cliente = LeePropiedad(entidad, "Codigo_cliente") as string;
+            if (string.IsNullOrEmpty(nuevo.Codigo_persona) && !string.IsNullOrEmpty(cliente))
+            {
+                nuevo.Codigo_persona = cliente;
+            }
+            IObjectWithChangeTracker seguido = entidad as IObjectWithChangeTracker;
+            // Un documento recién creado en la pantalla se da de alta; el resto se guarda como modificación.
+            nuevo.MODIFICACION = seguido == null ? doc.MODIFICACION : seguido.ChangeTracker.State != ObjectState.Added;
+
+            foreach (object linEntidad in Hijos(entidad, "_lineas"))
+            {
+                Doc_lineasDto linea = new Doc_lineasDto();
+                CopiaPropiedades(linEntidad, linea);
+                if (string.IsNullOrEmpty(linea.Fk_articulo))
+                {
+                    linea.Fk_articulo = LeePropiedad(linEntidad, "Articulo") as string;
+                }
+                CopiaHijos(linEntidad, "_repartos", linea.Docs_repartos);
+                CopiaHijos(linEntidad, "_lotes", linea.Docs_lineas_lotes);
+                CopiaHijos(linEntidad, "_impuestos", linea.Docs_lineas_impuestos);
+                nuevo.Docs_lineas.Add(linea);
+            }
+            CopiaHijos(entidad, "_ivas", nuevo.Docs_ivas);
+            CopiaHijos(entidad, "_impuestos", nuevo.Docs_impuestos);
+            CopiaHijos(entidad, "_vencimientos", nuevo.Docs_vencimientos);
+            doc = nuevo;
+            _huella = null;
+        }
+
+        private static void CopiaHijos<T>(object padre, string sufijo, ICollection<T> destino) where T : new()
+        {
+            foreach (object hijo in Hijos(padre, sufijo))
+            {
+                T dto = new T();
+                CopiaPropiedades(hijo, dto);
+                destino.Add(dto);
+            }
+        }
+
+        /// <summary>Filas vivas de las colecciones de la entidad cuyo nombre acaba en el sufijo (Ped_venta_lineas, ...).</summary>
+        private static IEnumerable<object> Hijos(object padre, string sufijo)
+        {
+            foreach (PropertyInfo p in padre.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!p.Name.EndsWith(sufijo, StringComparison.Ordinal) || p.PropertyType == typeof(string)
+                    || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType) || p.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
+                IEnumerable filas = p.GetValue(padre) as IEnumerable;
+                if (filas == null)
+                {
+                    continue;
+                }
+                foreach (object fila in filas)
+                {
+                    IObjectWithChangeTracker seguida = fila as IObjectWithChangeTracker;
+                    if (seguida != null && seguida.ChangeTracker.State == ObjectState.Deleted)
+                    {
+                        continue;
+                    }
+                    yield return fila;
+                }
+            }
+        }
+
+        private static object LeePropiedad(object origen, string nombre)
+        {
+            PropertyInfo p = origen.GetType().GetProperty(nombre, BindingFlags.Public | BindingFlags.Instance);
+            return p != null && p.CanRead && p.GetIndexParameters().Length == 0 ? p.GetValue(origen) : null;
+        }
+
+        /// <summary>Copia las propiedades de igual nombre cuyo tipo admite el valor (un anulable y su tipo base se admiten entre sí).</summary>
+        private static void CopiaPropiedades(object origen, object destino)
+        {
+            Type tipoOrigen = origen.GetType();
+            foreach (PropertyInfo pd in destino.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!pd.CanWrite || pd.GetSetMethod() == null || pd.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
+                PropertyInfo po = tipoOrigen.GetProperty(pd.Name, BindingFlags.Public | BindingFlags.Instance);
+                if (po == null || !po.CanRead || po.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
+                Type td = Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType;
+                Type to = Nullable.GetUnderlyingType(po.PropertyType) ?? po.PropertyType;
+                if (td != to || !(td.IsValueType || td == typeof(string) || td == typeof(byte[])))
+                {
+                    continue;
+                }
+                object valor = po.GetValue(origen);
+                // Un nulo no cabe en un tipo de valor no anulable: se deja el del destino.
+                if (valor == null && pd.PropertyType.IsValueType && Nullable.GetUnderlyingType(pd.PropertyType) == null)
+                {
+                    continue;
+                }
+                pd.SetValue(destino, valor);
+            }
+        }
+
+        #endregion
+
+        #region Reglas de líneas
+
+        /// <summary>¿Documento de compra?</summary>
+        public static bool EsCompra(TipoDoc tipo)
+        {
+            return DocDto.EsCompraTipo(tipo);
+        }
+
+        /// <summary>Copia profunda de una línea con sus repartos, lotes e impuestos, sin lo hidratado.</summary>
+        public static Doc_lineasDto ClonaLinea(Doc_lineasDto linea)
+        {
+            Doc_lineasDto copia = JsonSerializer.Deserialize<Doc_lineasDto>(JsonSerializer.Serialize(linea));
+            // Lo hidratado no viaja en JSON: la copia comparte las mismas lecturas.
+            copia.ArticuloEty = linea.ArticuloEty;
+            copia.Articulos_impuestosEty = linea.Articulos_impuestosEty?.ToList();
+            return copia;
+        }
+
+        /// <summary>
+        /// Identidad nueva para una línea que pasa a otro documento: Id propio, serie y número del documento y el número de línea dado;
+        /// sus repartos, lotes e impuestos pasan a colgar del Id nuevo.
+        /// </summary>
+        public static void DaIdentidadNueva(Doc_lineasDto linea, string serie, long numero, short numLinea)
+        {
+            linea.Id = Guid.NewGuid();
+            linea.Serie = serie;
+            linea.Numero = numero;
+            linea.Linea = numLinea;
+            foreach (Doc_repartosDto r in linea.Docs_repartos)
+            {
+                r.id = Guid.NewGuid();
+                r.fk_linea = linea.Id;
+            }
+            foreach (Doc_lineas_lotesDto l in linea.Docs_lineas_lotes)
+            {
+                l.Id = Guid.NewGuid();
+                l.fk_Id_linea = linea.Id;
+            }
+            foreach (Doc_lineas_impuestosDto i in linea.Docs_lineas_impuestos)
+            {
+                i.Id = Guid.NewGuid();
+                i.fk_Id_linea = linea.Id;
+            }
+        }
+
+        /// <summary>La línea deja de apuntar al documento del que vino.</summary>
+        public static void QuitaDocumentoAsociado(Doc_lineasDto linea)
+        {
+            linea.Tipo_doc_asociado = null;
+            linea.Serie_doc_asociado = null;
+            linea.Numero_doc_asociado = null;
+            linea.Id_doc_asociado = null;
+        }
+
+        /// <summary>Lo anulado pertenece a la línea de origen: la línea nueva empieza sin anulaciones.</summary>
+        public static void QuitaCantidadesAnuladas(Doc_lineasDto linea)
+        {
+            linea.Cantidad_anulada = null;
+            linea.Anular_restante = false;
+            linea.Aux_cantidad_anulada_lin = null;
+        }
+
+        /// <summary>
+        /// Apunta los componentes de kit a la línea nueva de su cabecera según el mapa (línea antigua -> línea nueva). Un componente
+        /// cuya cabecera no está en el mapa queda como línea suelta.
+        /// </summary>
+        public static void RemapeaKits(IEnumerable<Doc_lineasDto> lineas, IDictionary<short, short> mapa)
+        {
+            foreach (Doc_lineasDto linea in lineas)
+            {
+                if (!linea.Linea_kit.HasValue)
+                {
+                    continue;
+                }
+                short nueva;
+                if (mapa.TryGetValue(linea.Linea_kit.Value, out nueva))
+                {
+                    linea.Linea_kit = nueva;
+                }
+                else
+                {
+                    linea.Linea_kit = null;
+                    linea.Fk_articulo_kit = null;
+                }
+            }
+        }
+
+        /// <summary>Componentes de la ficha del kit (vacía si el artículo no es kit).</summary>
+        public static List<Articulos_kitsDto> ComponentesDeKit(string articulo)
+        {
+            if (string.IsNullOrEmpty(articulo))
+            {
+                return new List<Articulos_kitsDto>();
+            }
+            return OAS.colArticulosKits.Where(k => k.Articulo_kit == articulo).ToList();
+        }
+
+        /// <summary>¿Tiene el artículo componentes de kit en su ficha?</summary>
+        public static bool EsArticuloKit(string articulo)
+        {
+            return !string.IsNullOrEmpty(articulo) && OAS.colArticulosKits.Any(k => k.Articulo_kit == articulo);
+        }
+
+        #endregion
+
+        #region Series
+
+        /// <summary>
+        /// Serie del albarán de venta que sale de un pedido: manda la serie forzada por la serie del pedido; después, por orden, la de la
+        /// persona, la que indica la serie del pedido, la del centro y la de los parámetros generales. Vacía si ninguna da serie.
+        /// </summary>
+        public static string SerieAlbaranDesdePedido(string seriePersona, string seriePedido, int? centro)
+        {
+            Series_pedidos_ventaDto serie = OAS.colSeriesPedidosVenta.FirstOrDefault(s => s.Serie == seriePedido);
+            if ((serie?.Forzar_serie_alb_venta).ToBool() && !string.IsNullOrEmpty(serie.Fk_serie_alb_venta))
+            {
+                return serie.Fk_serie_alb_venta;
+            }
+            string[] fuentes =
+            {
+                seriePersona,
+                serie?.Fk_serie_alb_venta,
+                centro.HasValue ? OAS.colCentros.FirstOrDefault(c => c.Codigo == centro.Value)?.Fk_serie_alb_venta : null,
+                OAS.ParametrosGenerales?.Serie_alb_venta,
+            };
+            return fuentes.FirstOrDefault(s => !string.IsNullOrEmpty(s)) ?? "";
+        }
+
+        #endregion
+
+        #region Repartos
+
+        /// <summary>
+        /// Repartos que da la plantilla de la línea, con sus importes sobre el importe base. El criterio sale de los parámetros
+        /// (Busqueda_plantillas_reparto): por artículo y centro, la configuración de costes vigente a la fecha; por cuenta contable, las
+        /// plantillas de la cuenta o, si la cuenta lo pide, las del centro. Lista vacía si ninguna plantilla corresponde.
+        /// </summary>
+        public static List<Doc_repartosDto> CompruebaPlantillaRepartos(Doc_lineasDto linea, int? fkCentro, DateTime fechaDoc)
+        {
+            List<Doc_repartosDto> repartos = new List<Doc_repartosDto>();
+            short?[] plantillas = PlantillasDeLaLinea(linea, fkCentro, fechaDoc);
+            if (plantillas.All(p => p == null))
+            {
+                return repartos;
+            }
+            List<Plantilla_repartosDto> todas = OAS.Uow.Plantilla_repartos.GetAllIncludes() ?? new List<Plantilla_repartosDto>();
+            foreach (short codigo in plantillas.Where(p => p.HasValue).Select(p => p.Value))
+            {
+                Plantilla_repartosDto plantilla = todas.FirstOrDefault(p => p.Codigo == codigo);
+                if (plantilla == null)
+                {
+                    continue;
+                }
+                List<Plantilla_repartos_desgloseDto> desglose = plantilla.Plantilla_repartos_desglose.OrderBy(d => d.Porcentaje).ToList();
+                decimal[] importes = RepartosCalculo.CalcularImportes(linea.Importe_base.GetValueOrDefault(), desglose.Select(d => (decimal)d.Porcentaje).ToList());
+                for (int i = 0; i < desglose.Count; i++)
+                {
+                    repartos.Add(new Doc_repartosDto
+                    {
+                        id = Guid.NewGuid(),
+                        fk_codigo_reparto = desglose[i].Fk_reparto,
+                        fk_linea = linea.Id,
+                        importe = importes[i],
+                        Porcentaje = desglose[i].Porcentaje,
+                    });
+                }
+            }
+            return repartos;
+        }
+
+        private static short?[] PlantillasDeLaLinea(Doc_lineasDto linea, int? fkCentro, DateTime fechaDoc)
+        {
+            short?[] ninguna = { null, null };
+            if (PlantillasDependenDelArticulo())
+            {
+                if (string.IsNullOrWhiteSpace(linea.Fk_articulo) || !fkCentro.HasValue)
+                {
+                    return ninguna;
+                }
+                Articulos_costes_confDto conf = OAS.Uow.ArticulosCostesConf.GetVigente(linea.Fk_articulo, fkCentro.Value, fechaDoc.Date);
+                return conf == null ? ninguna : new[] { conf.Fk_plantilla_reparto_1, conf.Fk_plantilla_reparto_2 };
+            }
+            if (string.IsNullOrWhiteSpace(linea.Fk_cuenta_contable))
+            {
+                return ninguna;
+            }
+            Asientos_cuentas_contablesDto cuenta = OAS.colCuentas.FirstOrDefault(c => c.Codigo == linea.Fk_cuenta_contable);
+            if (cuenta == null)
+            {
+                return ninguna;
+            }
+            if (cuenta.fk_plantilla1 != null || cuenta.fk_plantilla2 != null)
+            {
+                return new[] { cuenta.fk_plantilla1, cuenta.fk_plantilla2 };
+            }
+            if (cuenta.Asignar_plantilla_centro.ToBool() && fkCentro.HasValue)
+            {
+                CentrosDto centro = OAS.colCentros.FirstOrDefault(c => c.Codigo == fkCentro.Value);
+                return centro == null ? ninguna : new[] { centro.Fk_plantilla1, centro.Fk_plantilla2 };
+            }
+            return ninguna;
+        }
+
+        /// <summary>¿Se buscan las plantillas de reparto por artículo y centro (y no por cuenta contable)?</summary>
+        public static bool PlantillasDependenDelArticulo()
+        {
+            return OAS.ParametrosGenerales?.Busqueda_plantillas_reparto == (byte)CriterioPlantillaRepartoEnum.ArticuloCentro;
+        }
+
+        #endregion
+    }
+}
