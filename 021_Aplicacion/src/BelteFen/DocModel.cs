@@ -270,7 +270,8 @@ namespace BelteFen
         {
             foreach (PropertyInfo p in padre.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (!p.Name.EndsWith(sufijo, StringComparison.Ordinal) || p.PropertyType == typeof(string)
+                // Las entidades repiten algunas colecciones con un alias que empieza por "_" (_Alb_venta_lineas): se leen una vez.
+                if (p.Name.StartsWith("_", StringComparison.Ordinal) || !p.Name.EndsWith(sufijo, StringComparison.Ordinal) || p.PropertyType == typeof(string)
                     || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType) || p.GetIndexParameters().Length > 0)
                 {
                     continue;
