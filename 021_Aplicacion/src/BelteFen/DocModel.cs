@@ -462,6 +462,183 @@ namespace BelteFen
 
         #endregion
 
+        #region Persona del documento
+
+        /// <summary>Direcciones de la persona del documento (la fiscal y las de envío salen de ellas).</summary>
+        public List<Personas_direccionesDto> ListDirecciones { get; private set; } = new List<Personas_direccionesDto>();
+
+        /// <summary>Vuelve a leer las direcciones activas de la persona del documento.</summary>
+        public void RefrescaListaDirecciones()
+        {
+            ListDirecciones = string.IsNullOrEmpty(doc.Codigo_persona)
+                ? new List<Personas_direccionesDto>()
+                : (OAS.Uow.PersonasDirecciones.GetAllByCodPersona(doc.Codigo_persona, false) ?? Enumerable.Empty<Personas_direccionesDto>()).ToList();
+        }
+
+        /// <summary>
+        /// Lee lo que el documento toma de la persona: su ficha, sus direcciones, el dto. de pronto pago y, en venta, la cuenta bancaria
+        /// de cobro de la empresa y (si se piden) sus contactos con carné ROPO.
+        /// </summary>
+        public DatosPersonaDoc ConsultaDatosPersona(string codigo, bool conContactosRopo)
+        {
+            DatosPersonaDoc datos = new DatosPersonaDoc { Codigo = codigo };
+            if (string.IsNullOrEmpty(codigo))
+            {
+                return datos;
+            }
+            datos.Persona = OAS.Uow.Personas.Get(codigo);
+            datos.Direcciones = (OAS.Uow.PersonasDirecciones.GetAllByCodPersona(codigo, false) ?? Enumerable.Empty<Personas_direccionesDto>()).ToList();
+            if (datos.Persona == null)
+            {
+                return datos;
+            }
+            if (EsCompra(doc.Tipo))
+            {
+                datos.DescuentoPp = datos.Persona.Descuento_pp_prov;
+            }
+            else
+            {
+                // La empresa del documento puede llevar su propio dto. de pronto pago y su forma de pago para el cliente.
+                datos.DescuentoPp = (doc.Fk_empresa.HasValue ? OAS.Uow.PersonasEmpresas.ResolverDescuentoPpVenta(codigo, doc.Fk_empresa.Value) : null)
+                    ?? datos.Persona.Descuento_pp;
+                datos.CuentaBancoEmpresa = OAS.Uow.CuentasBancoEmpresa.GetCuentaBancoDocVenta(codigo, doc.Fk_empresa, FormaPagoPersona(datos.Persona));
+            }
+            if (conContactosRopo)
+            {
+                // Contactos de la persona con código ROPO o carné de aplicador, para elegir quién figura en los datos fitosanitarios.
+                var filtro = OAS.Uow.V_Contactos.GetCreadorFiltresView();
+                filtro.NewParameter(nameof(V_ContactosDto.Fk_persona), codigo);
+                datos.ContactosRopo = (OAS.Uow.V_Contactos.GetAllView(filtro) ?? Enumerable.Empty<V_ContactosDto>())
+                    .Where(c => !string.IsNullOrWhiteSpace(c.Codigo_ropo) || !string.IsNullOrWhiteSpace(c.Num_carnet_aplicador)).ToList();
+            }
+            return datos;
+        }
+
+        /// <summary>Forma de pago de la persona en el lado del documento (en venta, la de la empresa del documento si la tiene).</summary>
+        private int? FormaPagoPersona(PersonasDto persona)
+        {
+            if (EsCompra(doc.Tipo))
+            {
+                return persona.Fk_forma_pago_proveedor;
+            }
+            int? deEmpresa = doc.Fk_empresa.HasValue ? OAS.Uow.PersonasEmpresas.ResolverFormaPagoVenta(persona.Codigo, doc.Fk_empresa.Value) : null;
+            return deEmpresa ?? persona.Fk_forma_pago_cliente;
+        }
+
+        /// <summary>
+        /// Pone en el documento los datos de la persona leídos con <see cref="ConsultaDatosPersona"/>: datos fiscales, forma y días de
+        /// pago, tarifa, descuentos, valorado y, en venta, representantes, incoterm y cuenta bancaria de cobro.
+        /// </summary>
+        public void AplicaDatosPersona(DatosPersonaDoc datos)
+        {
+            ListDirecciones = datos?.Direcciones ?? new List<Personas_direccionesDto>();
+            PersonasDto persona = datos?.Persona;
+            ProblemaDireccionFiscal = DireccionesDocumentoWpf.CopiarFiscal(doc, persona, ListDirecciones);
+            if (persona == null)
+            {
+                return;
+            }
+            bool compra = EsCompra(doc.Tipo);
+            doc.Forma_pago = FormaPagoPersona(persona) ?? doc.Forma_pago;
+            doc.Dia_pago1 = compra ? persona.Dia_pago_prov1 : persona.Dia_pago1;
+            doc.Dia_pago2 = compra ? persona.Dia_pago_prov2 : persona.Dia_pago2;
+            doc.Dia_pago3 = compra ? persona.Dia_pago_prov3 : persona.Dia_pago3;
+            doc.Tarifa = compra ? persona.Tarifa_habitual_compras : persona.Tarifa_habitual;
+            doc.Dto_esp = compra ? persona.Descuento_esp_prov : persona.Descuento_esp;
+            doc.Dto_pp = datos.DescuentoPp;
+            if (persona.Divisa.HasValue)
+            {
+                doc.Divisa = persona.Divisa;
+            }
+            switch (doc.Tipo)
+            {
+                case TipoDoc.Pedidos_venta: doc.Valorado = persona.Ped_venta_valorado; break;
+                case TipoDoc.Albaranes_venta: doc.Valorado = persona.Albaran_valorado; break;
+                case TipoDoc.Pedidos_compra: doc.Valorado = persona.Ped_compra_valorado; break;
+            }
+            if (!compra)
+            {
+                doc.Representante1 = persona.Fk_representante1;
+                doc.Representante2 = persona.Fk_representante2;
+                doc.Representante3 = persona.Fk_representante3;
+                doc.Representante4 = persona.Fk_representante4;
+                doc.Representante5 = persona.Fk_representante5;
+                doc.Fk_incoterm = persona.Fk_incoterm;
+                doc.Fk_cuenta_banco_empresa = datos.CuentaBancoEmpresa?.Fk_cuenta_banco_empresa;
+                doc.Fk_cc_contrapartida = datos.CuentaBancoEmpresa?.Fk_cc_contrapartida;
+            }
+        }
+
+        /// <summary>Problema de la dirección fiscal al copiar la persona (falta o hay varias).</summary>
+        public ProblemaDireccionFiscal ProblemaDireccionFiscal { get; private set; }
+
+        /// <summary>Quita del documento lo que venía de la persona: direcciones, datos fiscales y de envío, fitosanitarios y condiciones.</summary>
+        public void LimpiaDatosPersona()
+        {
+            ListDirecciones = new List<Personas_direccionesDto>();
+            DireccionesDocumento.LimpiarFiscal(doc);
+            doc.Codigo_direccion_fiscal = null;
+            DireccionesDocumento.LimpiarEnvio(doc);
+            doc.Codigo_direccion_envio = null;
+            DireccionesDocumento.LimpiarFito(doc);
+            doc.Forma_pago = null;
+            doc.Dia_pago1 = null;
+            doc.Dia_pago2 = null;
+            doc.Dia_pago3 = null;
+            doc.Tarifa = null;
+            doc.Dto_pp = null;
+            doc.Dto_esp = null;
+            doc.Representante1 = null;
+            doc.Representante2 = null;
+            doc.Representante3 = null;
+            doc.Representante4 = null;
+            doc.Representante5 = null;
+            doc.Fk_incoterm = null;
+            doc.Fk_cuenta_banco_empresa = null;
+            doc.Fk_cc_contrapartida = null;
+        }
+
+        /// <summary>Sin dirección de envío elegida, toma la de envío habitual de la persona.</summary>
+        public void GetPersonasDireccionesPorDefecto()
+        {
+            if (doc.Codigo_direccion_envio.HasValue && ListDirecciones.Any(d => d.Codigo == doc.Codigo_direccion_envio.Value))
+            {
+                return;
+            }
+            doc.Codigo_direccion_envio = ListDirecciones.FirstOrDefault(d => d.Envio_habitual && !d.Inactiva)?.Codigo;
+        }
+
+        /// <summary>Copia en el documento los datos de la dirección de envío elegida (o los limpia si no hay ninguna).</summary>
+        public void RefrescaCambioDirecciones()
+        {
+            Personas_direccionesDto envio = doc.Codigo_direccion_envio.HasValue
+                ? ListDirecciones.FirstOrDefault(d => d.Codigo == doc.Codigo_direccion_envio.Value) : null;
+            DireccionesDocumentoWpf.CopiarEnvio(doc, envio);
+        }
+
+        /// <summary>El IVA de la línea pasa a ser el que corresponde a la persona y al lado (compra o venta) del documento.</summary>
+        public void AplicaCondicionesLadoDocumentoALinea(Doc_lineasDto linea)
+        {
+            if (linea.EsTexto || string.IsNullOrEmpty(linea.Fk_articulo) || string.IsNullOrEmpty(doc.Codigo_persona))
+            {
+                return;
+            }
+            IvasDto iva = EsCompra(doc.Tipo)
+                ? OAS.Uow.Ivas.GetByGrupoIvaComprasPersonaArticulo(doc.Codigo_persona, linea.Fk_articulo)
+                : OAS.Uow.Ivas.GetByGrupoIvaVentasPersonaArticulo(doc.Codigo_persona, linea.Fk_articulo);
+            if (iva == null)
+            {
+                return;
+            }
+            linea.Codigo_iva = iva.Codigo;
+            linea.Valor_iva = iva.Pc_iva;
+            linea.Valor_recargo = iva.Pc_re;
+            linea.Valor_irpf = iva.Pc_irpf;
+            linea.Aplicacion_irpf = iva.Aplicacion_irpf;
+        }
+
+        #endregion
+
         #region Repartos
 
         /// <summary>

@@ -27,36 +27,36 @@ namespace Aplicacion.Model
             // ---------- Origen PRESUPUESTO DE VENTA ----------
             new ReglaConversion
             {
-                Origen = TipoDoc.PresupuestoVenta,
-                Destino = TipoDoc.PedidoVenta,
-                TipoSerieDestino = TipoSerie.PedidoVenta,
+                Origen = TipoDoc.Presupuestos_venta,
+                Destino = TipoDoc.Pedidos_venta,
+                TipoSerieDestino = TipoSerie.SERIE_PEDIDO_VENTA,
             },
             new ReglaConversion
             {
-                Origen = TipoDoc.PresupuestoVenta,
-                Destino = TipoDoc.AlbaranVenta,
+                Origen = TipoDoc.Presupuestos_venta,
+                Destino = TipoDoc.Albaranes_venta,
                 TipoSerieDestino = TipoSerie.SERIE_ALBARAN_VENTA,
                 Ajustes = AjusteDestino.DatosFiscalesPersona,
             },
             new ReglaConversion
             {
-                Origen = TipoDoc.PresupuestoVenta,
-                Destino = TipoDoc.FacturaVenta,
-                TipoSerieDestino = TipoSerie.FacturaVenta,
+                Origen = TipoDoc.Presupuestos_venta,
+                Destino = TipoDoc.Facturas_venta,
+                TipoSerieDestino = TipoSerie.SERIE_FACTURA_VENTA,
                 Ajustes = AjusteDestino.DatosFiscalesPersona | AjusteDestino.CuentaBancaria | AjusteDestino.CuentaContable | AjusteDestino.PlantillaRepartos,
             },
 
             // ---------- Origen CONFIRMACIÓN DE VENTA ----------
             new ReglaConversion
             {
-                Origen = TipoDoc.ConfirmacionVenta,
-                Destino = TipoDoc.PedidoVenta,
-                TipoSerieDestino = TipoSerie.PedidoVenta,
+                Origen = TipoDoc.ContratosVenta,
+                Destino = TipoDoc.Pedidos_venta,
+                TipoSerieDestino = TipoSerie.SERIE_PEDIDO_VENTA,
             },
             new ReglaConversion
             {
-                Origen = TipoDoc.ConfirmacionVenta,
-                Destino = TipoDoc.AlbaranVenta,
+                Origen = TipoDoc.ContratosVenta,
+                Destino = TipoDoc.Albaranes_venta,
                 TipoSerieDestino = TipoSerie.SERIE_ALBARAN_VENTA,
                 Ajustes = AjusteDestino.DatosFiscalesPersona,
             },
@@ -66,17 +66,17 @@ namespace Aplicacion.Model
             // persona, la derivada de la serie de origen, la del centro y la de los parámetros generales.
             new ReglaConversion
             {
-                Origen = TipoDoc.PedidoVenta,
-                Destino = TipoDoc.AlbaranVenta,
+                Origen = TipoDoc.Pedidos_venta,
+                Destino = TipoDoc.Albaranes_venta,
                 TipoSerieDestino = TipoSerie.SERIE_ALBARAN_VENTA,
                 FuentesSerie = new[] { FuenteSerie.Persona, FuenteSerie.SerieOrigen, FuenteSerie.Centro, FuenteSerie.ParametrosGenerales },
                 Ajustes = AjusteDestino.DatosFiscalesPersona,
             },
             new ReglaConversion
             {
-                Origen = TipoDoc.PedidoVenta,
-                Destino = TipoDoc.FacturaVenta,
-                TipoSerieDestino = TipoSerie.FacturaVenta,
+                Origen = TipoDoc.Pedidos_venta,
+                Destino = TipoDoc.Facturas_venta,
+                TipoSerieDestino = TipoSerie.SERIE_FACTURA_VENTA,
                 Ajustes = AjusteDestino.DatosFiscalesPersona | AjusteDestino.CuentaBancaria | AjusteDestino.CuentaContable | AjusteDestino.PlantillaRepartos,
             },
 
@@ -85,9 +85,9 @@ namespace Aplicacion.Model
             // Num_fac_igual_num_alb, la misma serie del albarán), la del centro y la de los parámetros generales.
             new ReglaConversion
             {
-                Origen = TipoDoc.AlbaranVenta,
-                Destino = TipoDoc.FacturaVenta,
-                TipoSerieDestino = TipoSerie.FacturaVenta,
+                Origen = TipoDoc.Albaranes_venta,
+                Destino = TipoDoc.Facturas_venta,
+                TipoSerieDestino = TipoSerie.SERIE_FACTURA_VENTA,
                 FuentesSerie = new[] { FuenteSerie.Persona, FuenteSerie.SerieOrigen, FuenteSerie.Centro, FuenteSerie.ParametrosGenerales },
                 Ajustes = AjusteDestino.DatosFiscalesPersona | AjusteDestino.CuentaBancaria | AjusteDestino.CuentaContable | AjusteDestino.PlantillaRepartos,
             },
@@ -95,55 +95,55 @@ namespace Aplicacion.Model
             // ---------- Origen CONFIRMACIÓN DE COMPRA ----------
             new ReglaConversion
             {
-                Origen = TipoDoc.ConfirmacionCompra,
-                Destino = TipoDoc.PedidoCompra,
-                TipoSerieDestino = TipoSerie.PedidoCompra,
+                Origen = TipoDoc.ContratosCompra,
+                Destino = TipoDoc.Pedidos_compra,
+                TipoSerieDestino = TipoSerie.SERIE_PEDIDO_COMPRA,
             },
             new ReglaConversion
             {
-                Origen = TipoDoc.ConfirmacionCompra,
-                Destino = TipoDoc.AlbaranCompra,
+                Origen = TipoDoc.ContratosCompra,
+                Destino = TipoDoc.Albaranes_compra,
                 TipoSerieDestino = TipoSerie.SERIE_ALBARAN_COMPRA,
             },
 
             // ---------- Origen PEDIDO DE COMPRA ----------
             new ReglaConversion
             {
-                Origen = TipoDoc.PedidoCompra,
-                Destino = TipoDoc.AlbaranCompra,
+                Origen = TipoDoc.Pedidos_compra,
+                Destino = TipoDoc.Albaranes_compra,
                 TipoSerieDestino = TipoSerie.SERIE_ALBARAN_COMPRA,
             },
             new ReglaConversion
             {
-                Origen = TipoDoc.PedidoCompra,
-                Destino = TipoDoc.FacturaCompra,
-                TipoSerieDestino = TipoSerie.FacturaCompra,
+                Origen = TipoDoc.Pedidos_compra,
+                Destino = TipoDoc.Facturas_compra,
+                TipoSerieDestino = TipoSerie.SERIE_FACTURA_COMPRA,
                 Ajustes = AjusteDestino.DatosFiscalesPersona | AjusteDestino.CuentaBancaria,
             },
 
             // ---------- Origen ALBARÁN DE COMPRA ----------
             new ReglaConversion
             {
-                Origen = TipoDoc.AlbaranCompra,
-                Destino = TipoDoc.FacturaCompra,
-                TipoSerieDestino = TipoSerie.FacturaCompra,
+                Origen = TipoDoc.Albaranes_compra,
+                Destino = TipoDoc.Facturas_compra,
+                TipoSerieDestino = TipoSerie.SERIE_FACTURA_COMPRA,
                 Ajustes = AjusteDestino.DatosFiscalesPersona | AjusteDestino.CuentaBancaria,
             },
 
             // ---------- Origen ALBARÁN DE COMPRA (paso a venta) ----------
             new ReglaConversion
             {
-                Origen = TipoDoc.AlbaranCompra,
-                Destino = TipoDoc.AlbaranVenta,
+                Origen = TipoDoc.Albaranes_compra,
+                Destino = TipoDoc.Albaranes_venta,
                 TipoSerieDestino = TipoSerie.SERIE_ALBARAN_VENTA,
                 FuentesSerie = new[] { FuenteSerie.Centro, FuenteSerie.ParametrosGenerales },
                 RespetaPendientes = false,
             },
             new ReglaConversion
             {
-                Origen = TipoDoc.AlbaranCompra,
-                Destino = TipoDoc.FacturaVenta,
-                TipoSerieDestino = TipoSerie.FacturaVenta,
+                Origen = TipoDoc.Albaranes_compra,
+                Destino = TipoDoc.Facturas_venta,
+                TipoSerieDestino = TipoSerie.SERIE_FACTURA_VENTA,
                 FuentesSerie = new[] { FuenteSerie.Centro, FuenteSerie.ParametrosGenerales },
                 RespetaPendientes = false,
                 Ajustes = AjusteDestino.CuentaBancaria | AjusteDestino.CuentaContable,
@@ -152,25 +152,25 @@ namespace Aplicacion.Model
             // ---------- Origen VENTA (paso a compra) ----------
             new ReglaConversion
             {
-                Origen = TipoDoc.AlbaranVenta,
-                Destino = TipoDoc.AlbaranCompra,
+                Origen = TipoDoc.Albaranes_venta,
+                Destino = TipoDoc.Albaranes_compra,
                 TipoSerieDestino = TipoSerie.SERIE_ALBARAN_COMPRA,
                 FuentesSerie = new[] { FuenteSerie.Centro, FuenteSerie.ParametrosGenerales },
                 RespetaPendientes = false,
             },
             new ReglaConversion
             {
-                Origen = TipoDoc.PedidoVenta,
-                Destino = TipoDoc.PedidoCompra,
-                TipoSerieDestino = TipoSerie.PedidoCompra,
+                Origen = TipoDoc.Pedidos_venta,
+                Destino = TipoDoc.Pedidos_compra,
+                TipoSerieDestino = TipoSerie.SERIE_PEDIDO_COMPRA,
                 FuentesSerie = new[] { FuenteSerie.Centro, FuenteSerie.ParametrosGenerales },
                 RespetaPendientes = false,
             },
             new ReglaConversion
             {
-                Origen = TipoDoc.PresupuestoVenta,
-                Destino = TipoDoc.PedidoCompra,
-                TipoSerieDestino = TipoSerie.PedidoCompra,
+                Origen = TipoDoc.Presupuestos_venta,
+                Destino = TipoDoc.Pedidos_compra,
+                TipoSerieDestino = TipoSerie.SERIE_PEDIDO_COMPRA,
                 FuentesSerie = new[] { FuenteSerie.Centro, FuenteSerie.ParametrosGenerales },
                 RespetaPendientes = false,
             },
@@ -178,9 +178,9 @@ namespace Aplicacion.Model
             // ---------- Origen TICKET de venta ----------
             new ReglaConversion
             {
-                Origen = TipoDoc.TicketVenta,
-                Destino = TipoDoc.FacturaVenta,
-                TipoSerieDestino = TipoSerie.FacturaVenta,
+                Origen = TipoDoc.Factura_simplificada,
+                Destino = TipoDoc.Facturas_venta,
+                TipoSerieDestino = TipoSerie.SERIE_FACTURA_VENTA,
                 RespetaPendientes = false,
                 Ajustes = AjusteDestino.DatosFiscalesPersona | AjusteDestino.CuentaBancaria | AjusteDestino.CuentaContable | AjusteDestino.PlantillaRepartos
             }
@@ -301,7 +301,7 @@ namespace Aplicacion.Model
         public static string MotivoNoConvertible(DocDto origen, TipoDoc destino)
         {
             // Only sales invoices are checked. Every other destination is always allowed.
-            if (destino != TipoDoc.FacturaVenta) { return null; }
+            if (destino != TipoDoc.Facturas_venta) { return null; }
             // A document with no party has no restriction.
             if (string.IsNullOrEmpty(origen?.Codigo_persona)) { return null; }
 
@@ -321,8 +321,8 @@ namespace Aplicacion.Model
         // true = agrupar las líneas en él, false = generar uno nuevo, null = cancelar la operación entera. Sin delegado se agrupa. </paramref>
         public static List<DocumentoConvertido> ConvertirPedidoVentaEnPedidosCompra(DocDto origen, List<Guid> lineasSeleccionadas = null, Func<PersonasDto, DocDto, DocDto, bool?> decidePedidoAbierto = null)
         {
-            if (origen.Tipo != TipoDoc.PedidoVenta &&
-                origen.Tipo != TipoDoc.PresupuestoVenta)
+            if (origen.Tipo != TipoDoc.Pedidos_venta &&
+                origen.Tipo != TipoDoc.Presupuestos_venta)
             {
                 LiteralManager.LiteralList.AddError("La conversión por proveedor solo aplica a pedidos y presupuestos de venta.");
                 return null;
@@ -370,7 +370,7 @@ namespace Aplicacion.Model
                 // This call passes aplicaLadoDestino false, so the party data is not first cleared
                 // to no party and then rebuilt. It is rebuilt once, on the next line, with the
                 // supplier of this group. A null supplier leaves the party data empty.
-                DocDto desde = Convertir(origen, TipoDoc.PedidoCompra, grupo.Value, false);
+                DocDto desde = Convertir(origen, TipoDoc.Pedidos_compra, grupo.Value, false);
                 if (desde == null) { return null; }
                 PersonasDto personaProveedor = AplicaLadoDestino(desde, proveedor);
                 // Every line of the purchase order records the sales customer as its third party.
@@ -398,7 +398,7 @@ namespace Aplicacion.Model
                 if (abierto != null && !string.IsNullOrEmpty(abierto.Serie))
                 {
                     DocModel datosAbierto = new DocModel();
-                    if (datosAbierto.Cargar(TipoDoc.PedidoCompra, abierto.Serie, abierto.Numero).Ok)
+                    if (datosAbierto.Cargar(TipoDoc.Pedidos_compra, abierto.Serie, abierto.Numero).Ok)
                     {
                         // When no delegate is given, the lines are grouped into the open order. A
                         // null answer from the delegate cancels the whole split, including
@@ -425,7 +425,7 @@ namespace Aplicacion.Model
                     // and shows a warning instead of failing.
                     LiteralManager.LiteralList.Add(new Literal(
                         string.Format("No se ha podido abrir el pedido abierto {0}/{1} del proveedor {2}: se genera un pedido nuevo.", abierto.Serie, abierto.Numero, proveedor),
-                        TypeLiteralEnum.EXCLAMATION));
+                        TypeLiteralEnum.Warning));
                 }
 
                 documentos.Add(new DocumentoConvertido { Doc = desde });
@@ -609,7 +609,7 @@ namespace Aplicacion.Model
             // and a warning is added. For example, with 10 pending, a request of 15 brings 10.
             LiteralManager.LiteralList.Add(new Literal(
                 string.Format("{0}/{1}, línea {2}: solo quedan {3:0.##} pendientes, se traen esos en vez de {4:0.##}.", origen.Serie, origen.Numero, linea.Linea, pendiente, cantidad),
-                TypeLiteralEnum.EXCLAMATION));
+                TypeLiteralEnum.Warning));
             return pendiente;
         }
 
@@ -619,7 +619,7 @@ namespace Aplicacion.Model
             List<Doc_lineasDto> lineasDelOrigen = nuevo.Docs_lineas.ToList();   // Clones profundos del origen, ANTES de vaciar.
             nuevo.Docs_lineas.Clear();
             bool mismaInstancia = DocDto.EsCompraTipo(origen.Tipo) == DocDto.EsCompraTipo(nuevo.Tipo);
-            bool esPedidoCompraDesdeVenta = nuevo.Tipo == TipoDoc.PedidoCompra && (origen.Tipo == TipoDoc.PedidoVenta || origen.Tipo == TipoDoc.PresupuestoVenta);
+            bool esPedidoCompraDesdeVenta = nuevo.Tipo == TipoDoc.Pedidos_compra && (origen.Tipo == TipoDoc.Pedidos_venta || origen.Tipo == TipoDoc.Presupuestos_venta);
             short orden = 1;
 
             var mapaKits = new Dictionary<short, short>();                      // Línea de origen -> línea nueva, para remapear los kits.
@@ -679,15 +679,15 @@ namespace Aplicacion.Model
         {
             switch (tipo)
             {
-                case TipoDoc.PresupuestoVenta: return "PR";
-                case TipoDoc.ConfirmacionVenta: return "CV";
-                case TipoDoc.PedidoVenta: return "PV";
-                case TipoDoc.AlbaranVenta: return "AV";
-                case TipoDoc.FacturaVenta: return "FV";
-                case TipoDoc.ConfirmacionCompra: return "CC";
-                case TipoDoc.PedidoCompra: return "PC";
-                case TipoDoc.AlbaranCompra: return "AC";
-                case TipoDoc.FacturaCompra: return "FC";
+                case TipoDoc.Presupuestos_venta: return "PR";
+                case TipoDoc.ContratosVenta: return "CV";
+                case TipoDoc.Pedidos_venta: return "PV";
+                case TipoDoc.Albaranes_venta: return "AV";
+                case TipoDoc.Facturas_venta: return "FV";
+                case TipoDoc.ContratosCompra: return "CC";
+                case TipoDoc.Pedidos_compra: return "PC";
+                case TipoDoc.Albaranes_compra: return "AC";
+                case TipoDoc.Facturas_compra: return "FC";
                 default: return null;
             }
         }
@@ -702,7 +702,7 @@ namespace Aplicacion.Model
             // In this pair the forced series of the order series comes before the rule's list, so
             // it beats even the customer's own series. Without the forcing flag, the same series
             // is still considered, but only in the SerieOrigen position.
-            if (origen.Tipo == TipoDoc.PedidoVenta && regla.Destino == TipoDoc.AlbaranVenta)
+            if (origen.Tipo == TipoDoc.Pedidos_venta && regla.Destino == TipoDoc.Albaranes_venta)
             {
                 var seriePedido = OAS.colSeriesPedidosVenta.FirstOrDefault(s => s.Serie == origen.Serie);
                 if ((seriePedido?.Forzar_serie_alb_venta).ToBool() && !string.IsNullOrEmpty(seriePedido.Fk_serie_alb_venta))
@@ -741,12 +741,12 @@ namespace Aplicacion.Model
             if (persona == null) { return null; }
             switch (destino)
             {
-                case TipoDoc.PedidoVenta: return persona.Fk_serie_ped_venta;
-                case TipoDoc.AlbaranVenta: return persona.Fk_serie_alb_venta;
-                case TipoDoc.FacturaVenta: return persona.Fk_serie_fac_venta;
-                case TipoDoc.PedidoCompra: return persona.Fk_serie_ped_compra;
-                case TipoDoc.AlbaranCompra: return persona.Fk_serie_alb_compra;
-                case TipoDoc.FacturaCompra: return persona.Fk_serie_fac_compra;
+                case TipoDoc.Pedidos_venta: return persona.Fk_serie_ped_venta;
+                case TipoDoc.Albaranes_venta: return persona.Fk_serie_alb_venta;
+                case TipoDoc.Facturas_venta: return persona.Fk_serie_fac_venta;
+                case TipoDoc.Pedidos_compra: return persona.Fk_serie_ped_compra;
+                case TipoDoc.Albaranes_compra: return persona.Fk_serie_alb_compra;
+                case TipoDoc.Facturas_compra: return persona.Fk_serie_fac_compra;
                 default: return null;
             }
         }
@@ -757,12 +757,12 @@ namespace Aplicacion.Model
             if (centro == null) { return null; }
             switch (destino)
             {
-                case TipoDoc.PedidoVenta: return centro.Fk_serie_ped_venta;
-                case TipoDoc.AlbaranVenta: return centro.Fk_serie_alb_venta;
-                case TipoDoc.FacturaVenta: return centro.Fk_serie_fac_venta;
-                case TipoDoc.PedidoCompra: return centro.Fk_serie_ped_compra;
-                case TipoDoc.AlbaranCompra: return centro.Fk_serie_alb_compra;
-                case TipoDoc.FacturaCompra: return centro.Fk_serie_fac_compra;
+                case TipoDoc.Pedidos_venta: return centro.Fk_serie_ped_venta;
+                case TipoDoc.Albaranes_venta: return centro.Fk_serie_alb_venta;
+                case TipoDoc.Facturas_venta: return centro.Fk_serie_fac_venta;
+                case TipoDoc.Pedidos_compra: return centro.Fk_serie_ped_compra;
+                case TipoDoc.Albaranes_compra: return centro.Fk_serie_alb_compra;
+                case TipoDoc.Facturas_compra: return centro.Fk_serie_fac_compra;
                 default: return null;
             }
         }
@@ -771,12 +771,12 @@ namespace Aplicacion.Model
         // albarán->factura (serie_albaranes_venta.Fk_serie_fac_venta, o la misma del albarán con Num_fac_igual_num_alb).
         private static string SerieForzadaPorLaSerieDeOrigen(DocDto origen, TipoDoc destino)
         {
-            if (origen.Tipo == TipoDoc.PedidoVenta && destino == TipoDoc.AlbaranVenta)
+            if (origen.Tipo == TipoDoc.Pedidos_venta && destino == TipoDoc.Albaranes_venta)
             {
                 Series_pedidos_ventaDto s = OAS.colSeriesPedidosVenta.FirstOrDefault(x => x.Serie == origen.Serie);
                 return s == null ? null : s.Fk_serie_alb_venta;
             }
-            if (origen.Tipo == TipoDoc.AlbaranVenta && destino == TipoDoc.FacturaVenta)
+            if (origen.Tipo == TipoDoc.Albaranes_venta && destino == TipoDoc.Facturas_venta)
             {
                 Series_albaranes_ventaDto s = OAS.colSeriesAlbaranesVenta.FirstOrDefault(x => x.Serie == origen.Serie);
                 if (!string.IsNullOrEmpty(s?.Fk_serie_fac_venta)) { return s.Fk_serie_fac_venta; }
@@ -795,12 +795,12 @@ namespace Aplicacion.Model
             if (p == null) { return null; }
             switch (destino)
             {
-                case TipoDoc.PedidoVenta: return p.Serie_ped_venta;
-                case TipoDoc.AlbaranVenta: return p.Serie_alb_venta;
-                case TipoDoc.FacturaVenta: return p.Serie_facturas_venta;
-                case TipoDoc.PedidoCompra: return p.Serie_ped_compra;
-                case TipoDoc.AlbaranCompra: return p.Serie_alb_compra;
-                case TipoDoc.FacturaCompra: return p.Serie_fac_compra;
+                case TipoDoc.Pedidos_venta: return p.Serie_ped_venta;
+                case TipoDoc.Albaranes_venta: return p.Serie_alb_venta;
+                case TipoDoc.Facturas_venta: return p.Serie_facturas_venta;
+                case TipoDoc.Pedidos_compra: return p.Serie_ped_compra;
+                case TipoDoc.Albaranes_compra: return p.Serie_alb_compra;
+                case TipoDoc.Facturas_compra: return p.Serie_fac_compra;
                 default: return null;
             }
         }
@@ -879,20 +879,20 @@ namespace Aplicacion.Model
 
         private static void AplicaValoradoPersona(DocDto doc)
         {
-            if (doc.Tipo != TipoDoc.PedidoVenta &&
-                doc.Tipo != TipoDoc.AlbaranVenta &&
-                doc.Tipo != TipoDoc.PedidoCompra)
+            if (doc.Tipo != TipoDoc.Pedidos_venta &&
+                doc.Tipo != TipoDoc.Albaranes_venta &&
+                doc.Tipo != TipoDoc.Pedidos_compra)
                 return;
             if (string.IsNullOrEmpty(doc.Codigo_persona)) { return; }
 
             PersonasDto persona = OAS.Uow.Personas.Get(doc.Codigo_persona);
             if (persona == null) { return; }
 
-            if (doc.Tipo == TipoDoc.PedidoVenta)
+            if (doc.Tipo == TipoDoc.Pedidos_venta)
             {
                 doc.Valorado = persona.Ped_venta_valorado;
             }
-            else if (doc.Tipo == TipoDoc.AlbaranVenta)
+            else if (doc.Tipo == TipoDoc.Albaranes_venta)
             {
                 doc.Valorado = persona.Albaran_valorado;
             }
@@ -911,7 +911,7 @@ namespace Aplicacion.Model
 
             // Fiscal data is copied for purchase invoices and for sales invoices, except when the
             // customer is flagged as a generic point-of-sale customer.
-            if ((doc.Tipo == TipoDoc.FacturaVenta && !persona.Cliente_generico_tpv.GetValueOrDefault()) || doc.Tipo == TipoDoc.FacturaCompra)
+            if ((doc.Tipo == TipoDoc.Facturas_venta && !persona.Cliente_generico_tpv.GetValueOrDefault()) || doc.Tipo == TipoDoc.Facturas_compra)
             {
                 IEnumerable<Personas_direccionesDto> direcciones = OAS.Uow.PersonasDirecciones.GetAllByCodPersona(doc.Codigo_persona, false).ToList();
                 DireccionesDocumentoWpf.CopiarFiscal(doc, persona, direcciones);
@@ -919,7 +919,7 @@ namespace Aplicacion.Model
             
             // Phytosanitary data from the party is copied only when all four licence fields are
             // blank, so a licence entered on the document is kept.
-            if ((doc.Tipo == TipoDoc.AlbaranVenta || doc.Tipo == TipoDoc.FacturaVenta || doc.Tipo == TipoDoc.TicketVenta) &&
+            if ((doc.Tipo == TipoDoc.Albaranes_venta || doc.Tipo == TipoDoc.Facturas_venta || doc.Tipo == TipoDoc.Factura_simplificada) &&
                 string.IsNullOrWhiteSpace(doc.Fito_codigo_ropo) &&              // No se pisa un carné ya informado.
                 string.IsNullOrWhiteSpace(doc.Fito_num_carnet_aplicador) &&
                 string.IsNullOrWhiteSpace(doc.Fito_dni_propietario_carnet) &&
