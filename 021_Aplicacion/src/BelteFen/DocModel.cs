@@ -194,6 +194,76 @@ namespace BelteFen
             }
         }
 
+        /// <summary>Tipo de serie de cada tipo de documento; null en los que no tienen serie propia.</summary>
+        public static TipoSerie? GetTipoSerie(TipoDoc tipo)
+        {
+            switch (tipo)
+            {
+                case TipoDoc.ContratosCompra: return TipoSerie.SERIE_CONTRATO_COMPRA;
+                case TipoDoc.Pedidos_compra: return TipoSerie.SERIE_PEDIDO_COMPRA;
+                case TipoDoc.Albaranes_compra: return TipoSerie.SERIE_ALBARAN_COMPRA;
+                case TipoDoc.Facturas_compra: return TipoSerie.SERIE_FACTURA_COMPRA;
+                case TipoDoc.Presupuestos_venta: return TipoSerie.SERIE_PRESUPUESTO_VENTA;
+                case TipoDoc.ContratosVenta: return TipoSerie.SERIE_CONTRATO_VENTA;
+                case TipoDoc.Pedidos_venta: return TipoSerie.SERIE_PEDIDO_VENTA;
+                case TipoDoc.Albaranes_venta: return TipoSerie.SERIE_ALBARAN_VENTA;
+                case TipoDoc.Facturas_venta: return TipoSerie.SERIE_FACTURA_VENTA;
+                case TipoDoc.Factura_simplificada: return TipoSerie.SERIE_FACT_SIMPL;
+                default: return null;
+            }
+        }
+
+        /// <summary>Borra en el servidor el documento guardado, si el servidor admite borrarlo.</summary>
+        public static Resultado Borrar(TipoDoc tipo, string serie, long numero)
+        {
+            DocModel modelo = new DocModel();
+            Resultado carga = modelo.Cargar(tipo, serie, numero);
+            if (!carga.Ok)
+            {
+                return carga;
+            }
+            ApiResp comprobacion = OAS.Uow.Docs.CheckDeleteDoc(modelo.doc);
+            if (comprobacion.Error)
+            {
+                return Resultado.Desde(comprobacion);
+            }
+            return Resultado.Desde(OAS.Uow.Docs.DeleteDoc(modelo.doc));
+        }
+
+        /// <summary>Números de las líneas de artículo (no de texto) del documento tal como está guardado.</summary>
+        public static List<short> LineasDeArticuloGuardadas(TipoDoc tipo, string serie, long numero)
+        {
+            DocModel modelo = new DocModel();
+            Resultado carga = modelo.Cargar(tipo, serie, numero);
+            if (!carga.Ok)
+            {
+                carga.VuelcaEnLegado();
+                return new List<short>();
+            }
+            return modelo.doc.Docs_lineas.Where(l => !l.EsTexto && !string.IsNullOrEmpty(l.Fk_articulo))
+                .OrderBy(l => l.Orden ?? l.Linea).ThenBy(l => l.Linea).Select(l => l.Linea).ToList();
+        }
+
+        /// <summary>Las líneas, impuestos e IVAs llevan su propia copia de la serie y el número de la cabecera: se igualan a ella.</summary>
+        public void ComprobarSeriesNumeros()
+        {
+            foreach (Doc_impuestosDto imp in doc.Docs_impuestos.Where(x => x.Serie != doc.Serie || x.Numero != doc.Numero))
+            {
+                imp.Serie = doc.Serie;
+                imp.Numero = doc.Numero;
+            }
+            foreach (Doc_ivasDto iva in doc.Docs_ivas.Where(x => x.Serie != doc.Serie || x.Numero != doc.Numero))
+            {
+                iva.Serie = doc.Serie;
+                iva.Numero = doc.Numero;
+            }
+            foreach (Doc_lineasDto lin in doc.Docs_lineas.Where(x => x.Serie != doc.Serie || x.Numero != doc.Numero))
+            {
+                lin.Serie = doc.Serie;
+                lin.Numero = doc.Numero;
+            }
+        }
+
         #endregion
 
         #region Entidad -> documento
@@ -682,7 +752,7 @@ namespace BelteFen
         private static short?[] PlantillasDeLaLinea(Doc_lineasDto linea, int? fkCentro, DateTime fechaDoc)
         {
             short?[] ninguna = { null, null };
-            if (PlantillasDependenDelArticulo())
+            if (PlantillasDependenDelArticulo)
             {
                 if (string.IsNullOrWhiteSpace(linea.Fk_articulo) || !fkCentro.HasValue)
                 {
@@ -713,9 +783,9 @@ namespace BelteFen
         }
 
         /// <summary>¿Se buscan las plantillas de reparto por artículo y centro (y no por cuenta contable)?</summary>
-        public static bool PlantillasDependenDelArticulo()
+        public static bool PlantillasDependenDelArticulo
         {
-            return OAS.ParametrosGenerales?.Busqueda_plantillas_reparto == (byte)CriterioPlantillaRepartoEnum.ArticuloCentro;
+            get { return OAS.ParametrosGenerales?.Busqueda_plantillas_reparto == (byte)CriterioPlantillaRepartoEnum.ArticuloCentro; }
         }
 
         #endregion
