@@ -50,6 +50,104 @@ namespace BelteFen
             _huella = null;
         }
 
+        /// <summary>Documento nuevo del tipo dado en la serie, centro y empresa indicados.</summary>
+        public void NuevoDoc(TipoDoc tipo, string serie, int centro, int? empresa)
+        {
+            NuevoDoc(tipo);
+            doc.Serie = serie ?? "";
+            doc.Fk_centro = centro;
+            doc.Fk_empresa = empresa;
+        }
+
+        /// <summary>
+        /// Carga un documento guardado del tipo de <see cref="doc"/> como documento nuevo: conserva su cabecera y sus líneas, pero sin
+        /// identidad (Id, serie y número) ni estados; con esAbono las cantidades e importes cambian de signo.
+        /// </summary>
+        public Resultado CargarComoNuevo(string serie, long numero, bool esAbono = false, bool limpiarDocAsociado = true)
+        {
+            Resultado r = Cargar(doc.Tipo, serie, numero);
+            if (!r.Ok)
+            {
+                return r;
+            }
+            doc.PreparaComoNuevo(esAbono, limpiarDocAsociado);
+            return r;
+        }
+
+        /// <summary>Anula lo que queda por servir del documento (o de una línea) guardado en el servidor.</summary>
+        public Resultado Anular(string serie, long numero, short? linea = null)
+        {
+            return Resultado.Desde(OAS.Uow.Docs.AnularRestante(doc.Tipo, serie, numero, linea));
+        }
+
+        /// <summary>Deshace <see cref="Anular"/> con los mismos datos.</summary>
+        public Resultado Desanular(string serie, long numero, short? linea = null)
+        {
+            return Resultado.Desde(OAS.Uow.Docs.DesAnularRestante(doc.Tipo, serie, numero, linea));
+        }
+
+        /// <summary>Foto del documento tal como se cargó o guardó, para saber después si ha cambiado.</summary>
+        private string _foto;
+        private HashSet<Guid> _idsLineasFoto = new HashSet<Guid>();
+
+        /// <summary>Toma la foto del documento actual: a partir de aquí, cualquier cambio lo deja pendiente de guardar.</summary>
+        public void TakeSnapshot()
+        {
+            _foto = doc == null ? null : JsonSerializer.Serialize(doc);
+            _idsLineasFoto = doc == null ? new HashSet<Guid>() : new HashSet<Guid>(doc.Docs_lineas.Select(l => l.Id));
+        }
+
+        /// <summary>Ids de las líneas que tenía el documento en la última foto (las ya guardadas).</summary>
+        public HashSet<Guid> IdsLineasEnFoto()
+        {
+            return new HashSet<Guid>(_idsLineasFoto);
+        }
+
+        /// <summary>¿Ha cambiado el documento desde la última foto? Las líneas indicadas (p. ej. las vacías) no cuentan.</summary>
+        public bool IsDirty(List<Guid> lineasQueNoCuentan)
+        {
+            if (doc == null)
+            {
+                return false;
+            }
+            DocDto comparado = doc;
+            if (lineasQueNoCuentan != null && lineasQueNoCuentan.Count > 0)
+            {
+                comparado = JsonSerializer.Deserialize<DocDto>(JsonSerializer.Serialize(doc));
+                foreach (Doc_lineasDto linea in comparado.Docs_lineas.Where(l => lineasQueNoCuentan.Contains(l.Id)).ToList())
+                {
+                    comparado.Docs_lineas.Remove(linea);
+                }
+            }
+            return JsonSerializer.Serialize(comparado) != _foto;
+        }
+
+        /// <summary>Valida el documento en el servidor sin guardarlo y devuelve sus mensajes; la huella de una validación correcta se presenta al guardar.</summary>
+        public Resultado Validar(bool noValidarEstoc, string autorizacionNoValidarEstoc = null)
+        {
+            ApiResp resp = OAS.Uow.Docs.Validar(new GuardarDocPeticion
+            {
+                Documento = doc,
+                Opciones = OpcionesEstoc(noValidarEstoc, autorizacionNoValidarEstoc),
+            });
+            _huella = resp.Error ? null : resp.Huella;
+            return Resultado.Desde(resp);
+        }
+
+        /// <summary>Guarda el documento; con éxito devuelve en <paramref name="guardado"/> el tipo, serie y número con que quedó.</summary>
+        public Resultado Guardar(out SerieNumero guardado, bool noValidarEstoc, string autorizacionNoValidarEstoc = null)
+        {
+            ApiResp resp = GuardarEnServidor(OpcionesEstoc(noValidarEstoc, autorizacionNoValidarEstoc));
+            guardado = resp.Error ? null : new SerieNumero
+            {
+                SerieTipoDoc = SerieTipoDoc(doc.Tipo),
+                Serie = doc.Serie,
+                Numero = doc.Numero,
+                CodigoPersona = doc.Codigo_persona,
+            };
+            return Resultado.Desde(resp);
+        }
+
         /// <summary>Carga del servidor el documento; si no se puede, el modelo conserva el que tenía.</summary>
         public Resultado Cargar(TipoDoc tipo, string serie, long numero)
         {
@@ -543,6 +641,27 @@ namespace BelteFen
             ListDirecciones = string.IsNullOrEmpty(doc.Codigo_persona)
                 ? new List<Personas_direccionesDto>()
                 : (OAS.Uow.PersonasDirecciones.GetAllByCodPersona(doc.Codigo_persona, false) ?? Enumerable.Empty<Personas_direccionesDto>()).ToList();
+        }
+
+        /// <summary>Direcciones del destinatario del documento.</summary>
+        public List<Personas_direccionesDto> ListDireccionesDestino { get; private set; } = new List<Personas_direccionesDto>();
+
+        /// <summary>Vuelve a leer las direcciones activas del destinatario.</summary>
+        public void RefrescaListaDireccionesDestino()
+        {
+            ListDireccionesDestino = string.IsNullOrEmpty(doc.Fk_destinatario)
+                ? new List<Personas_direccionesDto>()
+                : (OAS.Uow.PersonasDirecciones.GetAllByCodPersona(doc.Fk_destinatario, false) ?? Enumerable.Empty<Personas_direccionesDto>()).ToList();
+        }
+
+        /// <summary>Sin dirección del destinatario elegida (o con una que no es suya), toma la de envío habitual del destinatario.</summary>
+        public void GetPersonasDireccionesDestinoPorDefecto()
+        {
+            if (doc.Fk_direccion_destinatario.HasValue && ListDireccionesDestino.Any(d => d.Codigo == doc.Fk_direccion_destinatario.Value))
+            {
+                return;
+            }
+            doc.Fk_direccion_destinatario = ListDireccionesDestino.FirstOrDefault(d => d.Envio_habitual && !d.Inactiva)?.Codigo;
         }
 
         /// <summary>

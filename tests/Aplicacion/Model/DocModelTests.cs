@@ -83,5 +83,23 @@ namespace Tests.Aplicacion.Model
             Assert.Equal("L7", l.Docs_lineas_lotes.Single().Lote);
             Assert.Equal((short)3, doc.Docs_ivas.Single().Codigo_iva);
         }
+
+        [Fact]
+        public void El_documento_queda_pendiente_de_guardar_al_cambiar_una_linea_pero_no_por_una_linea_vacia_que_no_cuenta()
+        {
+            var modelo = new DocModel();
+            modelo.NuevoDoc(TipoDoc.Pedidos_venta, "PV", 1, null);
+            var linea = new Doc_lineasDto { Id = Guid.NewGuid(), Serie = "PV", Linea = 1, Fk_articulo = "A1", Cantidad = 3m };
+            modelo.doc.Docs_lineas.Add(linea);
+            modelo.TakeSnapshot();
+
+            var vacia = new Doc_lineasDto { Id = Guid.NewGuid(), Serie = "PV", Linea = 2 };
+            modelo.doc.Docs_lineas.Add(vacia);
+            Assert.False(modelo.IsDirty(new List<Guid> { vacia.Id }));
+            Assert.Equal(new[] { linea.Id }, modelo.IdsLineasEnFoto());
+
+            linea.Cantidad = 4m;
+            Assert.True(modelo.IsDirty(new List<Guid> { vacia.Id }));
+        }
     }
 }
