@@ -587,6 +587,38 @@ namespace BelteFen
             }
         }
 
+        /// <summary>Líneas del documento que son componentes de la cabecera de kit dada.</summary>
+        public List<Doc_lineasDto> ComponentesDe(Doc_lineasDto cabecera)
+        {
+            return doc.Docs_lineas.Where(l => l.EsComponenteKit && l.Linea_kit == cabecera.Linea).ToList();
+        }
+
+        /// <summary>Quita del documento los componentes de la cabecera de kit dada.</summary>
+        public void QuitaComponentes(Doc_lineasDto cabecera)
+        {
+            foreach (Doc_lineasDto componente in ComponentesDe(cabecera))
+            {
+                doc.Docs_lineas.Remove(componente);
+            }
+        }
+
+        /// <summary>Copia de la línea tal como está, para poder devolverla después a este estado.</summary>
+        public Doc_lineasDto CopiaDeLinea(Doc_lineasDto linea)
+        {
+            return ClonaLinea(linea);
+        }
+
+        /// <summary>Devuelve la línea a los valores de una copia tomada con <see cref="CopiaDeLinea"/> (misma línea: conserva su identidad).</summary>
+        public void RestauraLinea(Doc_lineasDto linea, Doc_lineasDto copia)
+        {
+            Guid id = linea.Id;
+            CopiaPropiedades(copia, linea);
+            linea.Id = id;
+            linea.Docs_repartos = copia.Docs_repartos.Select(r => JsonSerializer.Deserialize<Doc_repartosDto>(JsonSerializer.Serialize(r))).ToList();
+            linea.Docs_lineas_lotes = copia.Docs_lineas_lotes.Select(l => JsonSerializer.Deserialize<Doc_lineas_lotesDto>(JsonSerializer.Serialize(l))).ToList();
+            linea.Docs_lineas_impuestos = copia.Docs_lineas_impuestos.Select(i => JsonSerializer.Deserialize<Doc_lineas_impuestosDto>(JsonSerializer.Serialize(i))).ToList();
+        }
+
         /// <summary>Componentes de la ficha del kit (vacía si el artículo no es kit).</summary>
         public static List<Articulos_kitsDto> ComponentesDeKit(string articulo)
         {
@@ -756,6 +788,37 @@ namespace BelteFen
                 doc.Fk_cuenta_banco_empresa = datos.CuentaBancoEmpresa?.Fk_cuenta_banco_empresa;
                 doc.Fk_cc_contrapartida = datos.CuentaBancoEmpresa?.Fk_cc_contrapartida;
             }
+        }
+
+        /// <summary>Con otra empresa en el documento de venta, vuelve a buscar la cuenta bancaria de cobro de la empresa para la persona.</summary>
+        public void RebuscaCuentaEmpresa()
+        {
+            if (EsCompra(doc.Tipo) || string.IsNullOrEmpty(doc.Codigo_persona))
+            {
+                return;
+            }
+            GetCuentaBancoDocVentaResponseDto cuenta = OAS.Uow.CuentasBancoEmpresa.GetCuentaBancoDocVenta(doc.Codigo_persona, doc.Fk_empresa, doc.Forma_pago);
+            doc.Fk_cuenta_banco_empresa = cuenta?.Fk_cuenta_banco_empresa;
+            doc.Fk_cc_contrapartida = cuenta?.Fk_cc_contrapartida;
+        }
+
+        /// <summary>
+        /// Dto. de pronto pago de venta de la persona en la empresa del documento (o el de su ficha). Devuelve si ha cambiado.
+        /// </summary>
+        public bool ResuelveDtoPpEmpresa()
+        {
+            if (EsCompra(doc.Tipo) || string.IsNullOrEmpty(doc.Codigo_persona))
+            {
+                return false;
+            }
+            decimal? dtoPp = (doc.Fk_empresa.HasValue ? OAS.Uow.PersonasEmpresas.ResolverDescuentoPpVenta(doc.Codigo_persona, doc.Fk_empresa.Value) : null)
+                ?? OAS.Uow.Personas.Get(doc.Codigo_persona)?.Descuento_pp;
+            if (dtoPp == doc.Dto_pp)
+            {
+                return false;
+            }
+            doc.Dto_pp = dtoPp;
+            return true;
         }
 
         /// <summary>Problema de la dirección fiscal al copiar la persona (falta o hay varias).</summary>
