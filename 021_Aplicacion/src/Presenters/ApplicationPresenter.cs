@@ -152,6 +152,8 @@ namespace Aplicacion.Presenters
             { "menu_imp_exp_hioffice", new Pantalla("Importar y exportar HiOffice", () => new Aplicacion.Views.ctlImportarExportarHiOffice()) },
             { "ejecutar_sql_editor", new Pantalla("Editor de SQL", () => new Aplicacion.Views.ctlEjecutarSqlEditor()) },
             { "ventas_generar_ficheros_edi", new Pantalla("Generar ficheros EDI", () => new Aplicacion.Views.ctlGenerarDocumentosSeres()) },
+            // viewsaf: pantallas de Views A a F.
+            { "tablas_cuentas_contables", new Pantalla("Cuentas contables", () => new Aplicacion.Views.ctlCuentasContables()) },
         };
 
         /// <summary>

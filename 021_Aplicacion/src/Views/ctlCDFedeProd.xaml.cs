@@ -273,6 +273,11 @@ namespace Aplicacion.Views
         {
         }
 
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void OnClose()
         {
         }

@@ -2,7 +2,6 @@ using BelteFen;
 using MilaRo;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
-using Aplicacion.Util;
 using GlobalesClientes;
 using Globales;
 using Infragistics.Windows.DataPresenter;
@@ -33,11 +32,12 @@ namespace Aplicacion.Views
         Asientos_cuentas_contablesDto _DatoActivo => _restColModel.Entity;
 
         FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento(
-                    PuedeEditar: true,
-                    PuedeInsertar: true,
-                    PuedeBorrar: true,
-                    PuedeExportar: false,
-                    PuedeImprimir: true);
+                    puedeConsultar: true,
+                    puedeEditar: true,
+                    puedeNuevoRegistro: true,
+                    puedeBorrar: true,
+                    puedeCrearInformes: false,
+                    puedeImprimir: true);
 
         public ctlCuentasContables()
         {
@@ -56,7 +56,7 @@ namespace Aplicacion.Views
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.BROWSE;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             grdCampos.IsEnabled = false;
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
@@ -87,7 +87,7 @@ namespace Aplicacion.Views
                 _DatoActivo.fk_plantilla2 = oldAsientoCuentaContableDato.fk_plantilla2;
             }
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NEW);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
             grdCampos.IsEnabled = true;
             txtCodigo.IsEnabled = true;
@@ -168,7 +168,7 @@ namespace Aplicacion.Views
         public void Busqueda()
         {
             _restColModel.RefreshColDatos(xamDataGrid1, null);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.BROWSE;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             grdCampos.IsEnabled = false;
         }
 
@@ -210,16 +210,16 @@ namespace Aplicacion.Views
                 // Only data records hold an account. Other record kinds would fail the cast below.
                 if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
                 {
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.SELECTED;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                     Asientos_cuentas_contablesDto dato = (Asientos_cuentas_contablesDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                     _restColModel.GetEntity(dato);
                     grdCampos.DataContext = _DatoActivo;
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.READY;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                     // The code identifies the record (it is the mass-update key), so it cannot be
                     // changed on an existing account.
                     txtCodigo.IsEnabled = false;
                     grdCampos.IsEnabled = true;
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.READY);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                     ESTADO.RefrescaEstado();
                     BB.MostrarEstado("EDITANDO");
                     // Duplicate is enabled only once a real row is active. Duplicar still returns
@@ -233,28 +233,28 @@ namespace Aplicacion.Views
         {
             if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
-                OAS.BotonesBarraPrincipal(Nuevo: true,
-                                          Editar: true,
-                                          Borrar: true,
-                                          Informe: false,
-                                          Exportar: false,
-                                          NuevoMasiva: true);
+                OAS.BotonesBarraPrincipal(nuevo: true,
+                                          editar: true,
+                                          borrar: true,
+                                          imprimir: false);
+                OASView.principal.btnExportarExcel.IsEnabled = false;
+                OASView.principal.btnActualizacionMasiva.IsEnabled = true;
             }
             else
             {
-                OAS.BotonesBarraPrincipal(Nuevo: true,
-                                          Editar: false,
-                                          Borrar: false,
-                                          Informe: false,
-                                          Exportar: false,
-                                          NuevoMasiva: false);
+                OAS.BotonesBarraPrincipal(nuevo: true,
+                                          editar: false,
+                                          borrar: false,
+                                          imprimir: false);
+                OASView.principal.btnExportarExcel.IsEnabled = false;
+                OASView.principal.btnActualizacionMasiva.IsEnabled = false;
             }
         }
 
         private void NuevoDato()
         {
             _restColModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NEW);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
             grdCampos.IsEnabled = true;
             txtCodigo.IsEnabled = true;
@@ -386,7 +386,7 @@ namespace Aplicacion.Views
             // The table has a single key, Codigo, which is a string.
             actMasiv.NumeroCamposClave = 1;
             actMasiv.CampoClave1 = "Codigo";
-            actMasiv.TipoValor1 = TipoValorEnum.STRING;
+            actMasiv.TipoValor1 = TipoValorEnum.Texto;
             frmActualizacionMasiva fams = new frmActualizacionMasiva();
             fams.Mostrar(xamDataGrid1, actMasiv);
 

@@ -1,4 +1,3 @@
-using SolrelorData;
 using BelteFen;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;

@@ -113,6 +113,11 @@ namespace Aplicacion.Views
 
         }
 
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void OnClose()
         {
             this.DataContext = null;

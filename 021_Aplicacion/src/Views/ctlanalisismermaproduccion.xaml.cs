@@ -492,6 +492,11 @@ namespace Aplicacion.Views
 
 		}
 
+		public void ConfiguraBarraHerramientas()
+		{
+			MyAppCommands.ConfiguraBarraHerramientas(this);
+		}
+
 		public void OnClose()
 		{
 
