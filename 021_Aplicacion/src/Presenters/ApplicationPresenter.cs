@@ -154,6 +154,10 @@ namespace Aplicacion.Presenters
             { "ventas_generar_ficheros_edi", new Pantalla("Generar ficheros EDI", () => new Aplicacion.Views.ctlGenerarDocumentosSeres()) },
             // viewsaf: pantallas de Views A a F.
             { "tablas_cuentas_contables", new Pantalla("Cuentas contables", () => new Aplicacion.Views.ctlCuentasContables()) },
+            { "tablas_eco_codigos_arancelarios", new Pantalla("Códigos arancelarios", () => new Aplicacion.Views.ctlCodigosArancelarios()) },
+            { "tablas_repartos", new Pantalla("Códigos de reparto", () => new Aplicacion.Views.ctlCodigosReparto()) },
+            { "menu_contactos", new Pantalla("Contactos", () => new Aplicacion.Views.ctlContactos()) },
+            { "crm_menu_contactos", new Pantalla("Contactos", () => new Aplicacion.Views.ctlContactos()) },
         };
 
         /// <summary>

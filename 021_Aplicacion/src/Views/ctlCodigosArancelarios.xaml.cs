@@ -14,7 +14,6 @@ using Aplicacion.Interfaces;
 using Aplicacion.Views;
 using Globales;
 using GlobalesClientes;
-using Aplicacion.Mensajeria;
 
 namespace Aplicacion.Views
 {
@@ -221,7 +220,7 @@ namespace Aplicacion.Views
     {
       _restColModel.NewEntity();
       this.grdCampos.DataContext = _DatoActivo;
-      this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.INSERTANDO);
+      this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
       this.txtCodigo.IsEnabled = true;
       this.grdCampos.IsEnabled = true;
       this.txtCodigo.Focus();

@@ -42,8 +42,8 @@ namespace Aplicacion.Views
 
     public ctlCodigosReparto()
     {
-      // The screen starts in INICIO before the XAML loads.
-      ESTADO.Flag = EnumFlagsEstadoMantenimiento.INICIO;
+      // The screen starts in NULO before the XAML loads.
+      ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
       this.ESTADO.EsMantenimientoSimple = true;
       this.InitializeComponent();
       // This must run after InitializeComponent, because BB is created by the XAML load.
@@ -139,9 +139,9 @@ namespace Aplicacion.Views
     {
       if (OAS.EsDataRecord(this.xamDataGrid1.ActiveRecord))
       {
-        // The flag is CONSULTA_EDITAR while the entity loads and the form rebinds. It becomes
+        // The flag is CARGANDO while the entity loads and the form rebinds. It becomes
         // EDITANDO once the form is ready.
-        this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA_EDITAR;
+        this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
         var dato = (Asientos_codigos_repartoDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
         _restColModel.GetEntity(dato);
 
@@ -226,7 +226,7 @@ namespace Aplicacion.Views
       _restColModel.NewEntity();
       this.txtCodigo.IsEnabled = true;
       this.txtCodigo.Focus();
-      this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.INSERTANDO);
+      this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
       this.grdCampos.DataContext = _DatoActivo;
       this.grdCampos.IsEnabled = true;
       this.BB.MostrarEstado("NUEVO");

@@ -150,7 +150,7 @@ namespace Aplicacion.Views
                     _restColModel.GetEntity(ActiveData);
                     grdCampos.DataContext = _DatoActivo;
                     grdCampos.IsEnabled = true;
-                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.editable);
+                    ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                     BB.MostrarEstado("EDITANDO");
                 }
             }
@@ -221,7 +221,7 @@ namespace Aplicacion.Views
         void NuevoDato()
         {
             _restColModel.NewEntity();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.IsEnabled = true;
             grdCampos.DataContext = _DatoActivo;
         }

@@ -94,6 +94,9 @@ namespace Infragistics.Controls.Editors
         public static readonly DependencyProperty IsDropDownOpenProperty = DependencyProperty.Register(
             "IsDropDownOpen", typeof(bool), typeof(ComboEditorBase<T, TItemsPanel>), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((ComboEditorBase<T, TItemsPanel>)d)._popup.IsOpen = (bool)e.NewValue));
 
+        /// <summary>Cierto si el foco del teclado está en el editor o en uno de sus elementos.</summary>
+        public bool IsFocusWithin => IsKeyboardFocusWithin;
+
         protected ComboEditorBase()
         {
             _exterior.Child = _interior;
