@@ -158,6 +158,7 @@ namespace Aplicacion.Presenters
             { "tablas_repartos", new Pantalla("Códigos de reparto", () => new Aplicacion.Views.ctlCodigosReparto()) },
             { "menu_contactos", new Pantalla("Contactos", () => new Aplicacion.Views.ctlContactos()) },
             { "crm_menu_contactos", new Pantalla("Contactos", () => new Aplicacion.Views.ctlContactos()) },
+            { "tablas_est_empresas", new Pantalla("Empresas", () => new Aplicacion.Views.ctlEmpresas()) },
         };
 
         /// <summary>

@@ -196,7 +196,7 @@ namespace Aplicacion.Views {
                 grdCampos.IsEnabled = true;
                 grdCampos2.IsEnabled = true;
                 txtCodigo.IsEnabled = false;
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editando);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
             RefrescaCamposVerifactu();
@@ -315,7 +315,7 @@ namespace Aplicacion.Views {
             // unchecked.
             _DatoActivo.Activo = true;
             txtCodigo.Focus();//Esta línea tiene que estar antes de crear el contexto
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.IsEnabled = true;
             grdCampos2.IsEnabled = true;
             txtCodigo.IsEnabled = true;
