@@ -98,6 +98,10 @@ namespace Microsoft.Office.Interop.Excel
         Range Rows { get; }
         Range Columns { get; }
         void Activate();
+
+        /// <summary>El rango de la referencia dada (por ejemplo "A1:B5" o un nombre definido).</summary>
+        [DispId(197)]
+        Range get_Range(object Cell1, [Optional] object Cell2);
     }
 
     [Guid("00020846-0000-0000-C000-000000000046")]
@@ -121,5 +125,8 @@ namespace Microsoft.Office.Interop.Excel
         dynamic Value { get; set; }
         dynamic Value2 { get; set; }
         dynamic Text { get; }
+
+        /// <summary>La validación de datos del rango (su Formula1 es la lista o la referencia a la lista).</summary>
+        dynamic Validation { get; }
     }
 }

@@ -29,5 +29,26 @@ namespace Aplicacion.Model
             app = new Excel.Application();
             workBook = app.Workbooks.Open(RutaTemporal);
         }
+
+        /// <summary>
+        /// Cierra la copia sin guardar, sale de Excel y suelta sus objetos COM; la copia temporal
+        /// se queda en la carpeta temporal.
+        /// </summary>
+        public void Salir()
+        {
+            if (workBook != null)
+            {
+                workBook.Close(false);
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
+                workBook = null;
+            }
+            if (app != null)
+            {
+                app.DisplayAlerts = false;
+                app.Quit();
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
+                app = null;
+            }
+        }
     }
 }

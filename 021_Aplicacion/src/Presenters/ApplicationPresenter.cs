@@ -159,6 +159,7 @@ namespace Aplicacion.Presenters
             { "menu_contactos", new Pantalla("Contactos", () => new Aplicacion.Views.ctlContactos()) },
             { "crm_menu_contactos", new Pantalla("Contactos", () => new Aplicacion.Views.ctlContactos()) },
             { "tablas_est_empresas", new Pantalla("Empresas", () => new Aplicacion.Views.ctlEmpresas()) },
+            { "utilidades_export_gases_fluorados", new Pantalla("Exportar gases fluorados a Excel", () => new Aplicacion.Views.ctlExportarExcelGasesFluorados()) },
         };
 
         /// <summary>

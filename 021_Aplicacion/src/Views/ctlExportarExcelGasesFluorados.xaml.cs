@@ -371,7 +371,7 @@ namespace Aplicacion.Views
                     // The reference is resolved on this same sheet. If it cannot be resolved
                     // there, the call throws, the catch swallows it, and the raw value is written
                     // instead.
-                    Microsoft.Office.Interop.Excel.Range lista = ws.Range[f1.Substring(1)];
+                    Microsoft.Office.Interop.Excel.Range lista = ws.get_Range(f1.Substring(1));
                     // Both sides are lowercased and accent-stripped before comparing. For example,
                     // "LLEIDA" matches the list entry "Lleida", and "camion" matches "camión".
                     string buscado = QuitarAcentos(valor.ToLowerInvariant());
