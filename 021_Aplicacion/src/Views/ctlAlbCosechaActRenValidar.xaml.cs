@@ -153,11 +153,6 @@ namespace Aplicacion.Views
              
         }
 
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void OnClose()
         {
             

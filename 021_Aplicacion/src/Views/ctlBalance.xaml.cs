@@ -144,11 +144,6 @@ namespace Aplicacion.Views
             OAS.BotonesBarraPrincipal(false, false, false, false, false, false);
         }
 
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void OnClose()
         {
             // Removes the account-selection handler so the grid no longer calls this view once it

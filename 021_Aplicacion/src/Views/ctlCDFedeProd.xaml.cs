@@ -273,11 +273,6 @@ namespace Aplicacion.Views
         {
         }
 
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void OnClose()
         {
         }

@@ -129,11 +129,6 @@ namespace Aplicacion.Views
         public void Nuevo(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         { }
 
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void OnClose()
         { }
         #endregion IFormControlBarraPrincipal IMPLEMENTED

@@ -252,11 +252,6 @@ namespace Aplicacion.Views
         /// <summary>
         /// Limpiando diccionarios, etc.
         /// </summary>
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void OnClose()
         {
             // After this method, Presenter is null. Searching, printing or closing again must not

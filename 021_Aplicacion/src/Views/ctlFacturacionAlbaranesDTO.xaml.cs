@@ -14,7 +14,7 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using System.Windows.Controls.Primitives;
 using Aplicacion.Presenters;
-using Aplicacion.Controls;
+using GlobalesClientes.Controles;
 using Aplicacion.Controls;
 using Aplicacion.Views.Impresion;
 using Aplicacion.Interfaces;
@@ -155,11 +155,6 @@ namespace Aplicacion.Views
         /// invoices. Finish and the button handlers use the presenter, so nothing should call them
         /// after this.
         /// </summary>
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void OnClose()
         {
             this.DataContext = null;

@@ -113,11 +113,6 @@ namespace Aplicacion.Views
 
         }
 
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void OnClose()
         {
             this.DataContext = null;

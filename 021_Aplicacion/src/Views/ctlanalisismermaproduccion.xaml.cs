@@ -492,11 +492,6 @@ namespace Aplicacion.Views
 
 		}
 
-		public void ConfiguraBarraHerramientas()
-		{
-			MyAppCommands.ConfiguraBarraHerramientas(this);
-		}
-
 		public void OnClose()
 		{
 

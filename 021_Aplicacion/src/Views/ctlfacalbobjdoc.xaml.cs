@@ -11,7 +11,7 @@ using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Views.Impresion;
 using Globales;
-using Aplicacion.Controls;
+using GlobalesClientes.Controles;
 using Infragistics.Controls.Editors;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
@@ -133,11 +133,6 @@ namespace Aplicacion.Views
         /// <summary>
         /// Releases the bindings and the model when the control is closed.
         /// </summary>
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         public void OnClose()
         {
             DataContext = null;
