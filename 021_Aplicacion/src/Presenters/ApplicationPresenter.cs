@@ -152,6 +152,14 @@ namespace Aplicacion.Presenters
             { "menu_imp_exp_hioffice", new Pantalla("Importar y exportar HiOffice", () => new Aplicacion.Views.ctlImportarExportarHiOffice()) },
             { "ejecutar_sql_editor", new Pantalla("Editor de SQL", () => new Aplicacion.Views.ctlEjecutarSqlEditor()) },
             { "ventas_generar_ficheros_edi", new Pantalla("Generar ficheros EDI", () => new Aplicacion.Views.ctlGenerarDocumentosSeres()) },
+            // viewsaf: pantallas de Views A a F.
+            { "tablas_cuentas_contables", new Pantalla("Cuentas contables", () => new Aplicacion.Views.ctlCuentasContables()) },
+            { "tablas_eco_codigos_arancelarios", new Pantalla("Códigos arancelarios", () => new Aplicacion.Views.ctlCodigosArancelarios()) },
+            { "tablas_repartos", new Pantalla("Códigos de reparto", () => new Aplicacion.Views.ctlCodigosReparto()) },
+            { "menu_contactos", new Pantalla("Contactos", () => new Aplicacion.Views.ctlContactos()) },
+            { "crm_menu_contactos", new Pantalla("Contactos", () => new Aplicacion.Views.ctlContactos()) },
+            { "tablas_est_empresas", new Pantalla("Empresas", () => new Aplicacion.Views.ctlEmpresas()) },
+            { "utilidades_export_gases_fluorados", new Pantalla("Exportar gases fluorados a Excel", () => new Aplicacion.Views.ctlExportarExcelGasesFluorados()) },
         };
 
         /// <summary>
