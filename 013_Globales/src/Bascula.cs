@@ -69,6 +69,9 @@ namespace Globales
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>Cierto mientras el puerto serie de la báscula está abierto.</summary>
+        public bool PuertoAbierto => _SerialBascula.IsOpen;
+
         public event EventHandler PesoChanged;
         
         private decimal? _peso;

@@ -152,6 +152,10 @@ namespace Aplicacion.Presenters
             { "menu_imp_exp_hioffice", new Pantalla("Importar y exportar HiOffice", () => new Aplicacion.Views.ctlImportarExportarHiOffice()) },
             { "ejecutar_sql_editor", new Pantalla("Editor de SQL", () => new Aplicacion.Views.ctlEjecutarSqlEditor()) },
             { "ventas_generar_ficheros_edi", new Pantalla("Generar ficheros EDI", () => new Aplicacion.Views.ctlGenerarDocumentosSeres()) },
+            // Pantallas de ViewModel y Views/CierreDia: integraciones contables del cierre del día.
+            { "integracion_a3", new Pantalla("Integración contable A3", () => new Aplicacion.Views.CierreDia.ctlIntegracionContableA3()) },
+            { "integracion_belbeza", new Pantalla("Integración contable Belbeza", () => new Aplicacion.Views.CierreDia.ctlIntegracionContableBelbeza()) },
+            { "odoo_exportacion", new Pantalla("Exportación a Odoo", () => new Aplicacion.Views.CierreDia.ctlExportacionOdoo()) },
         };
 
         /// <summary>

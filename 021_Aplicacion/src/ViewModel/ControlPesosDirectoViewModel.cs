@@ -1,6 +1,5 @@
 using Aplicacion;
 using Aplicacion.Extensions;
-using Aplicacion.Helpers;
 using Aplicacion.Model;
 using Aplicacion.ViewModel;
 using CalreNix;
@@ -12,6 +11,7 @@ using System.Linq;
 using System.Windows;
 using CoopFunciones = DraveFen.CoopFunciones;
 using RedondeoEnum = BelteFen.RedondeoEnum;
+using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

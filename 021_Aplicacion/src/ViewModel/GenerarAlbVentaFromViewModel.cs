@@ -12,6 +12,7 @@ using Aplicacion.Model;
 using Aplicacion.Views.Impresion;
 using BelteFen;
 using Globales;
+using GalaSoft.MvvmLight.CommandWpf;
 
 #endregion
 

@@ -1,5 +1,4 @@
 using CalreNix;
-using Aplicacion.Presenter;
 using Globales;
 using System.Collections.ObjectModel;
 using Aplicacion.Model;

@@ -9,7 +9,6 @@ using System.Windows;
 using Infragistics.Documents.Excel;
 using BelteFen;
 using CalreNix;
-using PasswordAgro;
 
 namespace Aplicacion.ViewModel
 {

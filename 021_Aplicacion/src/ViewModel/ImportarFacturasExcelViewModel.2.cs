@@ -1,5 +1,4 @@
 using Aplicacion.Model;
-using Globales.Extensions;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -9,11 +9,9 @@ using System.Security.Policy;
 using BelteFen;
 using CalreNix;
 using Globales;
-using Globales.Abstracts;
-using Globales.Log;
 using System.Security.AccessControl;
 using Aplicacion.Model;
-using static Aplicacion.Model.FacturacionAlbaranes;
+using Aplicacion.Model.FacturacionAlbaranes;
 using System.ServiceModel.Channels;
 
 

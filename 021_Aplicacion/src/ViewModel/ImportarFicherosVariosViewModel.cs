@@ -6,9 +6,7 @@ using BelteFen;
 using System.Collections.Generic;
 using System.Linq;
 using Aplicacion.Servicios;
-using Aplicacion.Modelo;
 using System.Collections.ObjectModel;
-using Aplicacion.Logica;
 using Globales;
 #endregion
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using CalreNix;
 using Globales;
-using Globales.Extensions;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
@@ -13,7 +12,6 @@ using Globales.ViewModel;
 using System.IO;
 using Aplicacion.Extensions;
 using BelteFen;
-using static BelteFen.BelteFen;
 using Application = Microsoft.Office.Interop.Excel.Application;
 
 namespace Aplicacion.ViewModel

@@ -1,4 +1,3 @@
-using Aplicacion.SGAPROD.Controller;
 using BelteFen;
 using ClosedXML.Excel;
 using static Globales.Funciones;

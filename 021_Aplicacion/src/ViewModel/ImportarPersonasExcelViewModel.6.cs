@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Point = Microsoft.Office.Interop.Excel.Point;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;

@@ -15,7 +15,6 @@ using System.Windows;
 using Aplicacion.Extensions;
 using ClosedXML.Excel;
 using System.Runtime.InteropServices;
-using Aplicacion.df;
 using System.Windows.Forms;
 
 namespace Aplicacion.ViewModel

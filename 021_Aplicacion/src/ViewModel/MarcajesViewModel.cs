@@ -13,6 +13,7 @@ using System.Net.Http;
 using System.Windows;
 using Aplicacion.Clases;
 using Aplicacion.Controls;
+using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

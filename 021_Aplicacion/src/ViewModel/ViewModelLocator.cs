@@ -1,8 +1,6 @@
-using Aplicacion.Vista;
 using AutoMapper;
 using GalaSoft.MvvmLight.Ioc;
 using Globales;
-using Microsoft.Practices.ServiceLocation;
 
 namespace Aplicacion.ViewModel
 {

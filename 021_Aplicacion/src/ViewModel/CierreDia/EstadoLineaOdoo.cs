@@ -1,8 +1,4 @@
 using Aplicacion.Integraciones_contables.Odoo;
-using AplicacionWPF;
-using MiCliente.Conexion;
-using MiCliente.Logger;
-using MiCliente.ModeloDatos;
 using System.Text.Json;
 
 namespace Aplicacion.ViewModel.CierreDia

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Text.Json;
 using System.Windows;
 using System.Windows.Input;
+using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel.CierreDia
 {
@@ -305,7 +306,7 @@ namespace Aplicacion.ViewModel.CierreDia
                 }
 
                 linea.Mensaje = resultado.Mensaje;
-                linea.Estado = resultado.Ok ? EstadoLineaOdoo.Correcta : EstadoLineaOdoo.Error;
+                linea.Estado = resultado.Ok ? EstadoLineaOdoo.Ok : EstadoLineaOdoo.Error;
                 // Ok and Accion are counted separately: an Ok result that is neither created nor
                 // updated adds to TotalOk but to neither of the two action counters.
                 if (resultado.Ok) progreso.TotalOk++; else progreso.TotalError++;

@@ -48,8 +48,8 @@ namespace Aplicacion.ViewModel.CierreDia
                 var x = EnumColecciones.colTipoDocumentoIntegrarBelbeza
                     .Where(c => c.strCodigo == "FV")
                     .ToList();
-                x.Add(new ColCombo(TIPO_COBROS_VENCIMIENTOS, TipoClaveColCombo.Alfanumerico, "Cobros de vencimientos"));
-                x.Add(new ColCombo(TIPO_CONTADOS_TPV, TipoClaveColCombo.Alfanumerico, "Contados TPV (factura + cobro)"));
+                x.Add(new ColCombo(TIPO_COBROS_VENCIMIENTOS, TipoClaveColCombo.TString, "Cobros de vencimientos"));
+                x.Add(new ColCombo(TIPO_CONTADOS_TPV, TipoClaveColCombo.TString, "Contados TPV (factura + cobro)"));
                 return x;
             }
         }

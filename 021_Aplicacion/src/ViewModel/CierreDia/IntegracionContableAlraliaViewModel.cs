@@ -104,7 +104,7 @@ namespace Aplicacion.ViewModel.CierreDia
 
                     // The total of 4 matches the four actualizar steps below. The lambda assigns
                     // lista, estado and integracionOk, which are read once the modal closes.
-                    await EjecutarConProgresoModal("Integrando documentos en ALRALIA", 4, $"{colValidar.Count} documentos seleccionados", hasCancel: false, accion: progreso =>
+                    await EjecutarConProgresoModal("Integrando documentos en ALRALIA", 4, $"{colValidar.Count} documentos seleccionados", permitirCancelar: false, trabajo: progreso =>
                     {
                         Action<string, long> actualizar = (texto, n) =>
                         {
@@ -193,7 +193,7 @@ namespace Aplicacion.ViewModel.CierreDia
                             // Headers are matched on "Serie-Numero" built from the original series
                             // and number of each exported document. The table is chosen from the
                             // first document's type.
-                            var strUpdate = "UPDATE " + lista.First().SerieTipoDoc.getTablaCabeceraBySerieTipoDoc() +
+                            var strUpdate = "UPDATE " + Funciones.getTablaCabeceraBySerieTipoDoc(lista.First().SerieTipoDoc) +
                                             " set Fecha_integracion=" + FechaIntegracion.ToDateTime().DTSqlServerHoraMin() +
                                             " WHERE Serie+'-' + CAST(Numero as nvarchar(50)) IN (" + lista.Select(x => x.SerieOriginal + "-" + x.NumeroOriginal)
                                                 .ToList().GetAggregateListSql(false) + ")";

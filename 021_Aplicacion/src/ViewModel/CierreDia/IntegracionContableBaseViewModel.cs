@@ -12,6 +12,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
+using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel.CierreDia
 {
@@ -328,7 +329,7 @@ namespace Aplicacion.ViewModel.CierreDia
                 ListDocumentosIntegrar.Clear(); //Limpiamos antes de empezar, para que en caso de error no se nos muestren datos que no tocan
                 var dto = GetDto();
 
-                ListDocumentosIntegrar.AddRange(FENREVEL.Uow.IntegracionContable.GetDocumentosAIntegrar(dto));
+                ListDocumentosIntegrar.AddRange(OAS.Uow.IntegracionContable.GetDocumentosAIntegrar(dto));
 
                 // Raised explicitly because ListaLineas, ListaIvas and ListaRepartos are computed
                 // from the list and AddRange on the same instance does not notify them.
@@ -401,7 +402,7 @@ namespace Aplicacion.ViewModel.CierreDia
             }).ToList();
             try
             {
-                return FENREVEL.Uow.IntegracionContable.GetListaObjetoParaFichero(colSerieNumero).ToList();
+                return OAS.Uow.IntegracionContable.GetListaObjetoParaFichero(colSerieNumero).ToList();
             }
             catch (Exception ex)
             {
@@ -418,7 +419,7 @@ namespace Aplicacion.ViewModel.CierreDia
             bool permitirCancelar, Action<frmProgresoModerno> trabajo, bool modoSimple = true)
         {
             var progreso = new frmProgresoModerno();
-            var owner = FENREVELView.principal ?? Application.Current?.MainWindow;
+            var owner = OASView.principal ?? Application.Current?.MainWindow;
             // An owner is set only when a loaded window exists and is not the dialog itself. A
             // window cannot own itself, and an unloaded window cannot be an owner.
             if (owner != null && !ReferenceEquals(owner, progreso) && owner.IsLoaded)
@@ -516,7 +517,7 @@ namespace Aplicacion.ViewModel.CierreDia
                                 // The distribution check runs only when the document-level
                                 // validation returned no messages. A document therefore reports
                                 // errors from one stage at most.
-                                var colResultado = FENREVEL.Uow.IntegracionContable.ValidacionDocumento(dtoSerieNumero).ToList();
+                                var colResultado = OAS.Uow.IntegracionContable.ValidacionDocumento(dtoSerieNumero).ToList();
                                 if (colResultado.Any())
                                 {
                                     colResultado.ForEach(e => LiteralManager.LiteralList.AddError(e));
@@ -526,7 +527,7 @@ namespace Aplicacion.ViewModel.CierreDia
                                 {
                                     List<SerieNumero> documentos = new List<SerieNumero>();
                                     documentos.Add(dtoSerieNumero);
-                                    colResultado = FENREVEL.Uow.IntegracionContable.ComprobarRepartos(documentos).ToList();
+                                    colResultado = OAS.Uow.IntegracionContable.ComprobarRepartos(documentos).ToList();
                                     if (colResultado.Any())
                                     {
                                         colResultado.ForEach(e => LiteralManager.LiteralList.AddError(e));
@@ -542,9 +543,9 @@ namespace Aplicacion.ViewModel.CierreDia
                                     // document type. Serie has its single quotes doubled so it can
                                     // sit inside the SQL literal.
                                     if (dtoSerieNumero.SerieTipoDoc == "ASI")
-                                        FENREVEL.Uow.BasesDeDatos.ExecuteSql($"UPDATE {Funciones.getTablaCabeceraBySerieTipoDoc(dtoSerieNumero.SerieTipoDoc)} SET Fecha_validar_integracion={Funciones.DTSqlServer(fechaUpdatear)} WHERE Id='{dtoSerieNumero.Id}'");
+                                        OAS.Uow.BasesDeDatos.ExecuteSql($"UPDATE {Funciones.getTablaCabeceraBySerieTipoDoc(dtoSerieNumero.SerieTipoDoc)} SET Fecha_validar_integracion={Funciones.DTSqlServer(fechaUpdatear)} WHERE Id='{dtoSerieNumero.Id}'");
                                     else
-                                        FENREVEL.Uow.BasesDeDatos.ExecuteSql($"UPDATE {Funciones.getTablaCabeceraBySerieTipoDoc(dtoSerieNumero.SerieTipoDoc)} SET Fecha_validar_integracion={Funciones.DTSqlServer(fechaUpdatear)} WHERE Serie='{dtoSerieNumero.Serie?.Replace("'", "''")}' AND Numero={dtoSerieNumero.Numero}");
+                                        OAS.Uow.BasesDeDatos.ExecuteSql($"UPDATE {Funciones.getTablaCabeceraBySerieTipoDoc(dtoSerieNumero.SerieTipoDoc)} SET Fecha_validar_integracion={Funciones.DTSqlServer(fechaUpdatear)} WHERE Serie='{dtoSerieNumero.Serie?.Replace("'", "''")}' AND Numero={dtoSerieNumero.Numero}");
                                 }
                                 else cuentaIncorrectos++;
 
@@ -659,7 +660,7 @@ namespace Aplicacion.ViewModel.CierreDia
                                 // ValidacionDocumento: 1 recalculates incomplete or zero-amount
                                 // distributions, and 2 deletes and recreates them.
                                 dtoSerieNumero.AuxiliarInt = auxiliarInt;
-                                var colResultado = FENREVEL.Uow.IntegracionContable.ValidacionDocumento(dtoSerieNumero).ToList();
+                                var colResultado = OAS.Uow.IntegracionContable.ValidacionDocumento(dtoSerieNumero).ToList();
                                 if (colResultado.Any())
                                 {
                                     colResultado.ForEach(e => LiteralManager.LiteralList.AddError(e));
@@ -764,9 +765,9 @@ namespace Aplicacion.ViewModel.CierreDia
                                 // Same keying as in validation: Id for ASI, Serie plus Numero for
                                 // every other type.
                                 if (dtoSerieNumero.SerieTipoDoc == "ASI")
-                                    FENREVEL.Uow.BasesDeDatos.ExecuteSql($"UPDATE {Funciones.getTablaCabeceraBySerieTipoDoc(dtoSerieNumero.SerieTipoDoc)} SET Fecha_integracion={Funciones.DTSqlServer(fechaUpdatear)} WHERE Id='{dtoSerieNumero.Id}'");
+                                    OAS.Uow.BasesDeDatos.ExecuteSql($"UPDATE {Funciones.getTablaCabeceraBySerieTipoDoc(dtoSerieNumero.SerieTipoDoc)} SET Fecha_integracion={Funciones.DTSqlServer(fechaUpdatear)} WHERE Id='{dtoSerieNumero.Id}'");
                                 else
-                                    FENREVEL.Uow.BasesDeDatos.ExecuteSql($"UPDATE {Funciones.getTablaCabeceraBySerieTipoDoc(dtoSerieNumero.SerieTipoDoc)} SET Fecha_integracion={Funciones.DTSqlServer(fechaUpdatear)} WHERE Serie='{dtoSerieNumero.Serie?.Replace("'", "''")}' AND Numero={dtoSerieNumero.Numero}");
+                                    OAS.Uow.BasesDeDatos.ExecuteSql($"UPDATE {Funciones.getTablaCabeceraBySerieTipoDoc(dtoSerieNumero.SerieTipoDoc)} SET Fecha_integracion={Funciones.DTSqlServer(fechaUpdatear)} WHERE Serie='{dtoSerieNumero.Serie?.Replace("'", "''")}' AND Numero={dtoSerieNumero.Numero}");
 
                                 progreso.Dispatcher.BeginInvoke(new Action(() =>
                                 {
@@ -811,12 +812,12 @@ namespace Aplicacion.ViewModel.CierreDia
             try
             {
                 oRetorno.Estado = false;
-                ParametrosDto oAlralia = FENREVEL.ParametrosGenerales;
+                ParametrosDto oAlralia = OAS.ParametrosGenerales;
                 string codigo_empresa = oAlralia.alralia_codigo_empresa;
                 EmpresasDto oEmpresa = null;
                 if (EmpresaAgrocoop.HasValue)
                 {
-                    oEmpresa = FENREVEL.colEmpresas.FirstOrDefault(x => x.Codigo == EmpresaAgrocoop);
+                    oEmpresa = OAS.colEmpresas.FirstOrDefault(x => x.Codigo == EmpresaAgrocoop);
                     if (oEmpresa.alralia_codigo_empresa.HasValue())
                     {
                         codigo_empresa = oEmpresa.alralia_codigo_empresa;
@@ -995,7 +996,7 @@ namespace Aplicacion.ViewModel.CierreDia
                         StartInfo =
                         {
                             WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal,
-                            WorkingDirectory = FENREVEL.ParametrosGenerales.alralia_ficheros_daconex,
+                            WorkingDirectory = OAS.ParametrosGenerales.alralia_ficheros_daconex,
                             FileName = nombreFichero + ".bat"
                         }
                     };

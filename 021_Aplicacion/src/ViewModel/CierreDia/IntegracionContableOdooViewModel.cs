@@ -12,6 +12,7 @@ using System.Windows.Input;
 using System.Windows;
 using BelteFen;
 using MilaRo.RepositoryV2;
+using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel.CierreDia
 {
@@ -291,7 +292,7 @@ namespace Aplicacion.ViewModel.CierreDia
             List<DocDto> docs;
             try
             {
-                BelteFen.TipoDoc tipoDoc = esCompra ? BelteFen.TipoDoc.Compra : BelteFen.TipoDoc.Venta;
+                BelteFen.TipoDoc tipoDoc = esCompra ? BelteFen.TipoDoc.Facturas_compra : BelteFen.TipoDoc.Facturas_venta;
                 docs = OAS.Uow.Docs.GetDocsParaFacturar(tipoDoc, seleccionados.Select(x => x.Id).ToList())?.ToList();
             }
             catch (Exception ex)

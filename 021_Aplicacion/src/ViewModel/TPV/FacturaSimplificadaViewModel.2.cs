@@ -1,6 +1,5 @@
 using BelteFen;
 using CalreNix;
-using NordeLin;
 using Globales;
 using Mapster;
 using System;
@@ -9,7 +8,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using Aplicacion.Model;
-using Aplicacion.View;
 namespace Aplicacion.ViewModel.TPV
 {
     public partial class FacturaSimplificadaViewModel : Globales.ViewModel.ViewModelBase

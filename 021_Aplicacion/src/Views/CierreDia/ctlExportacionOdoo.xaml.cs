@@ -1,10 +1,7 @@
 #pragma warning disable CS0108 // member hides inherited member; missing new keyword
 using Aplicacion.Controls;
-using Aplicacion.Helper;
-using Aplicacion.Native;
 using Aplicacion.ViewModel.CierreDia;
 using Aplicacion.Interfaces;
-using Aplicacion.Launcher;
 using BelteFen;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,4 +1,3 @@
-using Aplicacion.Native;
 using Aplicacion.ViewModel.CierreDia;
 using Aplicacion.Interfaces;
 using BelteFen;
@@ -11,8 +10,6 @@ using System.Collections.Generic;
 using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using NordeLin.Logica.Almacen;
-using Aplicacion.BL.Clientes;
 
 
 

@@ -1,13 +1,9 @@
-using SolrelorData;
 using BelteFen;
-using Aplicacion.CodigoComun;
-using Aplicacion.Shell.Forms;
 using Aplicacion.ViewModel.CierreDia;
 using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors.Events;
-using Infragistics.Windows.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,4 +1,3 @@
-using Aplicacion.Clases.CashDro;
 using Aplicacion.Controls.FiltrosPerfil;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
