@@ -245,7 +245,10 @@ namespace Aplicacion.ViewModel.CierreDia
             get { return _ListDocumentosIntegrar; }
             set
             {
+                // The marked count follows the list in use: a new list (another company) takes the handler over.
+                _ListDocumentosIntegrar.ItemPropertyChanged -= CambioPropiedadEnUnItemDeLista;
                 _ListDocumentosIntegrar = value;
+                _ListDocumentosIntegrar.ItemPropertyChanged += CambioPropiedadEnUnItemDeLista;
                 OnPropertyChanged("ListDocumentosIntegrar");
                 OnPropertyChanged("ListaLineas");
                 OnPropertyChanged("ListaIvas");
