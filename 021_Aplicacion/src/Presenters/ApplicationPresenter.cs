@@ -155,6 +155,8 @@ namespace Aplicacion.Presenters
             // Pantallas de ViewModel y Views/CierreDia: integraciones contables del cierre del día.
             { "integracion_a3", new Pantalla("Integración contable A3", () => new Aplicacion.Views.CierreDia.ctlIntegracionContableA3()) },
             { "integracion_belbeza", new Pantalla("Integración contable Belbeza", () => new Aplicacion.Views.CierreDia.ctlIntegracionContableBelbeza()) },
+            { "integracion_alralia_dto", new Pantalla("Integración contable Alralia", () => new Aplicacion.Views.CierreDia.ctlIntegracionContableAlralia()) },
+            { "integracion_odoo", new Pantalla("Integración contable Odoo", () => new Aplicacion.Views.CierreDia.ctlIntegracionContableOdoo()) },
             { "odoo_exportacion", new Pantalla("Exportación a Odoo", () => new Aplicacion.Views.CierreDia.ctlExportacionOdoo()) },
         };
 
