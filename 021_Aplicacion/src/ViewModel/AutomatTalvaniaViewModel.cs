@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Globalization;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

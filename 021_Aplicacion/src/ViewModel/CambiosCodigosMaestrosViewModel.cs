@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Aplicacion.Model;
+using Aplicacion.Data;
 
 using Globales;
 using Infragistics.Windows.Editors;

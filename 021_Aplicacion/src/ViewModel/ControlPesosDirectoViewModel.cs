@@ -1,5 +1,6 @@
 using Aplicacion;
 using Aplicacion.Extensions;
+using Aplicacion.Helpers;
 using Aplicacion.Model;
 using Aplicacion.ViewModel;
 using CalreNix;
@@ -11,7 +12,6 @@ using System.Linq;
 using System.Windows;
 using CoopFunciones = DraveFen.CoopFunciones;
 using RedondeoEnum = BelteFen.RedondeoEnum;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

@@ -6,14 +6,15 @@ using System.Net.NetworkInformation;
 using System.Windows;
 using Aplicacion.SolrelorService;
 using Aplicacion.Extensions;
+using Aplicacion.FiltroBase;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using CalreNix;
+using Aplicacion.View;
 using BelteFen;
 using Aplicacion.ViewModel;
 using System.ComponentModel;
 using Globales;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

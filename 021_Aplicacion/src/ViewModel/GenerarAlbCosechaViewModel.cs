@@ -9,9 +9,10 @@ using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
+using Aplicacion.Reports;
+using Aplicacion.View.Controles;
 using Aplicacion.ViewModel;
 using Globales;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

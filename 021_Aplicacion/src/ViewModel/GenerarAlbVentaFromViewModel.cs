@@ -12,7 +12,6 @@ using Aplicacion.Model;
 using Aplicacion.Views.Impresion;
 using BelteFen;
 using Globales;
-using GalaSoft.MvvmLight.CommandWpf;
 
 #endregion
 

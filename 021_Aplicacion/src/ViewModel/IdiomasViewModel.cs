@@ -1,4 +1,5 @@
 using CalreNix;
+using Aplicacion.Presenter;
 using Globales;
 using System.Collections.ObjectModel;
 using Aplicacion.Model;

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.ComponentModel;
 using Aplicacion.Model;
+using Aplicacion.View;
 using System.Reflection;
 using CalreNix;
 using System.Collections.ObjectModel;
@@ -12,7 +13,6 @@ using System.Collections.Generic;
 using MelvoTro;
 using System.Text;
 using BelteFen;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

@@ -11,10 +11,13 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using ClosedXML.Excel;
+using Globales.ViewModel.CmdCommands;
 using Globales.ViewModel;
+using Aplicacion.Services;
 using CalreNix;
 using MilaRo.RepositoryV2;
 using AutoMapper;
+using Globales.Exceptions;
 using System.IO;
 using System.Windows.Threading;
 #endregion

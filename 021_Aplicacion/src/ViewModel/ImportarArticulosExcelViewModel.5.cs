@@ -9,16 +9,22 @@ using System.Windows.Controls;
 using AW = Infragistics.Windows;
 using ICG = Infragistics.Controls.Grids;
 using IDP = Infragistics.Windows.DataPresenter;
+using IMenus = Infragistics.Windows.Menus;
+using IEmbeddables = Infragistics.Windows.Embeddables;
 using ISC = Infragistics.Controls.Schedules;
 using System.Xml.Serialization;
 using Globales;
+using Aplicacion.Utilidades;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using CalreNix;
 using BelteFen;
 using ClosedXML.Excel;
 using Aplicacion.Extensions;
+using MilaRo.Infrastructure.ContainerGestor;
+using MilaRo.Infrastructure.ApplicationEvents;
 using System.Windows.Media.TextFormatting;
+using Aplicacion.BDGestor;
 
 namespace Aplicacion.ViewModel
 {

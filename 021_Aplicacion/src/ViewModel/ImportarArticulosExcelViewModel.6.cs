@@ -9,6 +9,7 @@ using System.Windows;
 using Infragistics.Documents.Excel;
 using BelteFen;
 using CalreNix;
+using PasswordAgro;
 
 namespace Aplicacion.ViewModel
 {

@@ -1,7 +1,6 @@
 using Globales;
 using Globales.ViewModel;
 using System.Windows.Input;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

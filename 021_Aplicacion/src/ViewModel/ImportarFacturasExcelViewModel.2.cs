@@ -1,4 +1,5 @@
 using Aplicacion.Model;
+using Globales.Extensions;
 using System;
 using System.Collections.Generic;
 using System.IO;

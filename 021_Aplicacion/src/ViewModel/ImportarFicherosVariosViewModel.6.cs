@@ -9,9 +9,11 @@ using System.Security.Policy;
 using BelteFen;
 using CalreNix;
 using Globales;
+using Globales.Abstracts;
+using Globales.Log;
 using System.Security.AccessControl;
 using Aplicacion.Model;
-using Aplicacion.Model.FacturacionAlbaranes;
+using static Aplicacion.Model.FacturacionAlbaranes;
 using System.ServiceModel.Channels;
 
 

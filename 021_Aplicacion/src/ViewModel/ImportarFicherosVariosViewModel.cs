@@ -6,7 +6,9 @@ using BelteFen;
 using System.Collections.Generic;
 using System.Linq;
 using Aplicacion.Servicios;
+using Aplicacion.Modelo;
 using System.Collections.ObjectModel;
+using Aplicacion.Logica;
 using Globales;
 #endregion
 

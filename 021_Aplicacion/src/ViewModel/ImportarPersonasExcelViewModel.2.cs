@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using CalreNix;
 using Globales;
+using Globales.Extensions;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
@@ -12,6 +13,7 @@ using Globales.ViewModel;
 using System.IO;
 using Aplicacion.Extensions;
 using BelteFen;
+using static BelteFen.BelteFen;
 using Application = Microsoft.Office.Interop.Excel.Application;
 
 namespace Aplicacion.ViewModel

@@ -1,3 +1,4 @@
+using Aplicacion.SGAPROD.Controller;
 using BelteFen;
 using ClosedXML.Excel;
 using static Globales.Funciones;

@@ -2,6 +2,7 @@ using Aplicacion.Extensions;
 using CalreNix;
 using MilaRo;
 using Globales;
+using FENREVEL;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

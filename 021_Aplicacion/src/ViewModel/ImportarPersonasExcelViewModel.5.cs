@@ -11,13 +11,16 @@ using Aplicacion.Properties;
 using Aplicacion.Extensions;
 using BelteFen;
 using MilaRo.RepositoryV2;
+using MilaRo.UOW;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.ServiceModel;
 using Aplicacion.Model;
 using Microsoft.Win32;
 using Globales;
+using Excel;
 using System.Windows.Forms;
+using Aplicacion.WS.GetIbanS4Ws;
 using DocumentFormat.OpenXml.Bibliography;
 
 namespace Aplicacion.ViewModel

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using Point = Microsoft.Office.Interop.Excel.Point;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;

@@ -15,6 +15,7 @@ using System.Windows;
 using Aplicacion.Extensions;
 using ClosedXML.Excel;
 using System.Runtime.InteropServices;
+using Aplicacion.df;
 using System.Windows.Forms;
 
 namespace Aplicacion.ViewModel

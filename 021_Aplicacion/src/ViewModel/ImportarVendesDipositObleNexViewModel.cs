@@ -11,8 +11,8 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using static Globales.Enums;
 using static Globales.Funciones;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

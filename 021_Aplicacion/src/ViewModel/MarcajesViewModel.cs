@@ -13,7 +13,6 @@ using System.Net.Http;
 using System.Windows;
 using Aplicacion.Clases;
 using Aplicacion.Controls;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

@@ -1,6 +1,8 @@
+using Aplicacion.Vista;
 using AutoMapper;
 using GalaSoft.MvvmLight.Ioc;
 using Globales;
+using Microsoft.Practices.ServiceLocation;
 
 namespace Aplicacion.ViewModel
 {

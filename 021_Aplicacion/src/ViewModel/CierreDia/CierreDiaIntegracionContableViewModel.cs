@@ -13,7 +13,6 @@ using System.Windows;
 using System.Windows.Input;
 using MessageBox = System.Windows.MessageBox;
 using BelteFen;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel.CierreDia
 {

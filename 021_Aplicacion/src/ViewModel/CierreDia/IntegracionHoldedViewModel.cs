@@ -14,8 +14,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Diagnostics;
 using Aplicacion.Extensions;
+using Aplicacion.HOLDED_Integracion;
 using CalreNix.ALRALIA_Integracion;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel.CierreDia
 {

@@ -1,6 +1,11 @@
 using CalreNix;
+using Agrocoop_WPF.Clases.DataManager;
+using Agrocoop_WPF.Clases.Globales;
+using Agrocoop_WPF.Clases.Impresoras;
 using Globales;
 using Globales.ClasesGlobales.Documentos;
+using Globales.HelperExtensions;
+using Globales.Model.Dtos;
 using Seagull.BarTender.Print;
 using System.Collections.Generic;
 

@@ -1,5 +1,6 @@
 using BelteFen;
 using CalreNix;
+using NordeLin;
 using Globales;
 using Mapster;
 using System;
@@ -8,6 +9,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using Aplicacion.Model;
+using Aplicacion.View;
 namespace Aplicacion.ViewModel.TPV
 {
     public partial class FacturaSimplificadaViewModel : Globales.ViewModel.ViewModelBase

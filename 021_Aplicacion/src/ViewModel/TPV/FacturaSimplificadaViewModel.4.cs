@@ -1,8 +1,13 @@
+using Aplicacion.Clases.CashDro;
+using Aplicacion.Converter;
 using Aplicacion.Model;
+using Aplicacion.Model.Modelo;
+using Aplicacion.ViewModel.UC_ClientesProveedores;
 using Aplicacion.Views.TPV;
 using BelteFen;
 using CalreNix;
 using Globales;
+using Globales.Data.Entity;
 using Globales.ViewModel;
 using GalaSoft.MvvmLight.Messaging;
 using System;

@@ -4,16 +4,20 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Infragistics.Documents.Excel;
 using Globales.ViewModel;
+using Globales.CheckBoxList;
 using System.Linq;
 using System.Windows;
 using System.Security.Permissions;
 using Infragistics.Windows.DataPresenter;
+using Infragistics.Windows.Grids;
+using SolrelorNetCoreDataDTOs;
 using Newtonsoft.Json;
 using System.Text.Json;
 using RestSharp;
 using Mapster;
 using Aplicacion.Views;
 using BelteFen;
+using Globales.ic_rest;
 using OAS = MilaRo.OperacionesComunesAppScope;
 
 namespace Aplicacion.ViewModel.TPV

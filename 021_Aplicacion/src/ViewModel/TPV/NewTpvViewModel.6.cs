@@ -1,6 +1,8 @@
 namespace Aplicacion.ViewModel.TPV
 {
     using BelteFen;
+    using Aplicacion.Clases.CashDro;
+    using Aplicacion.FrmFacturacionSimplificada;
     using Aplicacion.Model;
     using Globales;
     using Globales.ViewModel;

@@ -1,11 +1,15 @@
 using Aplicacion.Extensions;
 using Aplicacion.Mensajes;
+using Aplicacion.Mensajes.Sistema;
 using Aplicacion.Model;
+using Aplicacion.Model.Dominios.Extended.DocExtended;
 using Aplicacion.Views;
+using Aplicacion.Views.DocsBuscadorGenerico;
 using Aplicacion.Views.Impresion;
 using Aplicacion.Views.TPV;
 using BelteFen;
 using Globales;
+using Globales.Enumeradores;
 using Globales.ViewModel;
 using Mapster;
 using System;

@@ -11,21 +11,31 @@ using System.Windows.Documents;
 using Globales.ViewModel;
 using Globales.Extensores;
 using Globales;
+using Globales.Excepciones;
 using Aplicacion;
 using Aplicacion.Clases;
+using Aplicacion.ImpresionDocs;
+using SolrelorNetCoreDataDTOs.Extensores;
+using SolrelorNetCoreDataDTOs.Responses;
+using Aplicacion.Clases.DirDocument;
 using Aplicacion.Model;
 using Aplicacion.Mensajes;
 using CalreNix;
+using SolrelorNetCoreDataDTOs.Models;
+using MilaRo.Models;
 using MilaRo.RepositoryV2;
+using Aplicacion.Hardware.TPV.CashDro;
 using Aplicacion.Properties;
+using Aplicacion.ViewModel.TPV.RelProductos;
 using BelteFen;
+using MilaRo.Queries;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Windows.Threading;
 using System.Windows.Documents.Serialization;
+using Aplicacion.Mensajes.DialogosModales;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Spreadsheet;
-using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel.TPV
 {

@@ -1,3 +1,4 @@
+using Aplicacion.Clases.CashDro;
 using Aplicacion.Controls.FiltrosPerfil;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
