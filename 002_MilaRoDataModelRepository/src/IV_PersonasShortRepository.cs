@@ -16,5 +16,7 @@ namespace MilaRo.DataModel.Repository
 		/// program itself, never text typed by a user.
 		/// </summary>
 		IEnumerable<V_PersonasShortDto> GetWithFilter(string textoFiltro, string sqlAnd);
+		/// <summary>Los datos para combinar con Word de las personas de los códigos dados.</summary>
+		List<PersonaCombinarWordDto> ParaCombinar(List<string> codigosPersona);
 	}
 }

@@ -37,7 +37,7 @@ namespace Aplicacion
 
         /// <summary>
         /// Las configuraciones guardadas de rejillas y cubos de la aplicación que ve el usuario:
-        /// las suyas y las globales. Se leen con CargaColGridsPaneles.
+        /// las suyas y las globales. Se leen con CargaColGridsPaneles, con las favoritas.
         /// </summary>
         public static List<GridsPanelesDto> colGridsPaneles { get; private set; } = new List<GridsPanelesDto>();
 
@@ -46,6 +46,8 @@ namespace Aplicacion
         {
             colGridsPaneles = (Uow.GridsPaneles.GetConfiguraciones("Solrelor", Usuari?.Id_usuario)
                                ?? Enumerable.Empty<GridsPanelesDto>()).ToList();
+            colGridsPanelesFavoritos = (Uow.GridsPaneles.GetFavoritos("Solrelor")
+                                        ?? Enumerable.Empty<GridsPanelesFavoritoDto>()).ToList();
         }
     }
 }

@@ -63,6 +63,7 @@ namespace Microsoft.Office.Interop.Outlook
         Attachments Attachments { get; }
         void Display([Optional] object Modal);
         void Send();
+        void SaveAs(string Path, [Optional] object Type);
     }
 
     [ComImport, Guid("00063034-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

@@ -1,3 +1,6 @@
+using System.Data;
+using System.IO;
+using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Reporting;
 
@@ -22,6 +25,28 @@ namespace Aplicacion.Extensions
                 report.ReportSettings.FileName = titulo;
             }
             report.Print(true, false);
+        }
+
+        /// <summary>
+        /// Combinación de correspondencia con Word: la primera tabla de los datos se guarda como hoja «Hoja1» de
+        /// un libro Excel temporal y se abre un documento de Word con ese libro como origen de datos.
+        /// </summary>
+        public static void ExportarCombinarWord(DataSet datos)
+        {
+            if (datos == null || datos.Tables.Count == 0) return;
+            var fichero = ExtensoresUtiles.getFileName(Path.Combine(Path.GetTempPath(), "CombinarWord.xlsx"));
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                libro.Worksheets.Add(datos.Tables[0], "Hoja1");
+                libro.SaveAs(fichero);
+            }
+
+            object missing = System.Reflection.Missing.Value;
+            object falseValue = false;
+            var wordApp = new Microsoft.Office.Interop.Word.Application();
+            var doc = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
+            wordApp.Visible = true;
+            doc.MailMerge.OpenDataSource(fichero, ref missing, ref falseValue, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
         }
     }
 }

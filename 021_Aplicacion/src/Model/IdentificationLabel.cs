@@ -106,23 +106,23 @@ namespace Aplicacion.Model
             // Types not listed get an empty prefix, which BuildBarcode leaves out of the barcode.
             switch (tipo)
             {
-                case TipoDocumentoEnum.VENTAS_FACTURA: return "FV";
-                case TipoDocumentoEnum.COMPRAS_FACTURA: return "FC";
-                case TipoDocumentoEnum.VENTAS_ALBARAN: return "AV";
-                case TipoDocumentoEnum.COMPRAS_ALBARAN: return "AC";
-                case TipoDocumentoEnum.VENTAS_PEDIDO_CLIENTE: return "PV";
-                case TipoDocumentoEnum.COMPRAS_PEDIDO_PROVEEDOR: return "PC";
-                case TipoDocumentoEnum.VENTAS_PRESUPUESTO: return "PR";
-                case TipoDocumentoEnum.COMPRAS_PRESUPUESTO: return "HC";
-                case TipoDocumentoEnum.ALBARAN: return "AL";
-                case TipoDocumentoEnum.PARTE_SERVICIO: return "PS";
-                case TipoDocumentoEnum.TICKET_PAGO: return "PAG";
-                case TipoDocumentoEnum.ORDEN_PAGO: return "OP";
-                case TipoDocumentoEnum.CONTRATO_COMPRA: return "CC";
-                case TipoDocumentoEnum.FACTURA_SOCIO: return "FS";
-                case TipoDocumentoEnum.CONTRATO_VENTA: return "CV";
-                case TipoDocumentoEnum.LIQUIDACION: return "LIQ";
-                case TipoDocumentoEnum.CALIDAD: return "CAL";
+                case TipoDocumentoEnum.FacturaVenta: return "FV";
+                case TipoDocumentoEnum.FacturaCompra: return "FC";
+                case TipoDocumentoEnum.AlbaranVenta: return "AV";
+                case TipoDocumentoEnum.AlbaranCompra: return "AC";
+                case TipoDocumentoEnum.PedidoVenta: return "PV";
+                case TipoDocumentoEnum.PedidoCompra: return "PC";
+                case TipoDocumentoEnum.PresupuestoVenta: return "PR";
+                case TipoDocumentoEnum.HojaCarga: return "HC";
+                case TipoDocumentoEnum.AlbaranCosecha: return "AL";
+                case TipoDocumentoEnum.Previsiones: return "PS";
+                case TipoDocumentoEnum.PagoCuenta: return "PAG";
+                case TipoDocumentoEnum.Op: return "OP";
+                case TipoDocumentoEnum.ContratoCompra: return "CC";
+                case TipoDocumentoEnum.FacturaSimplificada: return "FS";
+                case TipoDocumentoEnum.ContratoVenta: return "CV";
+                case TipoDocumentoEnum.Liquidacion: return "LIQ";
+                case TipoDocumentoEnum.ParametrosCalidad: return "CAL";
                 default: return "";
             }
         }

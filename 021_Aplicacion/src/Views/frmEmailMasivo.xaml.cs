@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Aplicacion.ViewModel;
 using Globales;
-using GlobalesSolrelor;
 using Infragistics.Windows.DataPresenter;
 using BelteFen;
 using RestSharp;
@@ -28,7 +27,7 @@ namespace Aplicacion.Views
     /// <summary>
     /// Lógica de interacción para frmEmailMasivo.xaml
     /// </summary>
-    public partial class frmEmailMasivo : Window, Globales.IMailMassivo
+    public partial class frmEmailMasivo : Window, IMailMassivo
     {
         private EmailMasivoViewModel _viewModel;
         List<string> files = new List<string>();
@@ -252,7 +251,7 @@ namespace Aplicacion.Views
 
         private void btnBuscarUsuario_Click(object sender, RoutedEventArgs e)
         {
-            var consulta = new frmConsulta().consulta(new string[] { "Codigo", "Username" }, new string[] { "Codigo", "Usuario" }, "Users");
+            var consulta = new frmConsulta().consulta(new string[] { "Codigo", "Username" }, new string[] { "Codigo", "Usuario" }, "Users", "");
             // The lookup returns the code at index 0 and the description at index 1. An empty
             // result clears both boxes.
             this.txtUsuario.Text = (consulta.Any()) ? consulta[0] : string.Empty;
@@ -262,7 +261,7 @@ namespace Aplicacion.Views
 
         private void btnBuscarTipo_Click(object sender, RoutedEventArgs e)
         {
-            var consulta = new frmConsulta().consulta(new string[] { "Codigo", "Descripcion" }, new string[] { "Codigo", "Descripción" }, "Tipo_incidencia");
+            var consulta = new frmConsulta().consulta(new string[] { "Codigo", "Descripcion" }, new string[] { "Codigo", "Descripción" }, "Tipo_incidencia", "");
             this.txtTipoIncidencia.Text = (consulta.Any()) ? consulta[0] : string.Empty;
             this.txtTipoIncidenciaDesc.Text = (consulta.Count() > 1) ? consulta[1] : string.Empty;
             this.txtProyecto.Focus();
@@ -272,7 +271,7 @@ namespace Aplicacion.Views
         private void btnBuscarProyecto_Click(object sender, RoutedEventArgs e)
         {
 
-            string[] consulta = new frmConsulta().consulta(new string[] { "Codigo", "Descripcion", "Cerrado" }, new string[] { "Serie", "Descripción", "Cerrado" }, "Proyecto");
+            string[] consulta = new frmConsulta().consulta(new string[] { "Codigo", "Descripcion", "Cerrado" }, new string[] { "Serie", "Descripción", "Cerrado" }, "Proyecto", "");
             this.txtProyecto.Text = (consulta.Any()) ? consulta[0] : string.Empty;
             this.txtProyectoDesc.Text = (consulta.Count() > 1) ? consulta[1] : string.Empty;
         }
@@ -416,13 +415,13 @@ namespace Aplicacion.Views
                 // Empty recipient lists and an empty attachment list are passed as null rather
                 // than as empty collections.
                 var resultado = await sender.EnviarCorreoAsync(
-                    mailsPara: pmto.Any() ? pmto : null,
-                    mailsCC: pmcc.Any() ? pmcc : null,
+                    listdestinatarios: pmto.Any() ? pmto : null,
+                    listConCopia: pmcc.Any() ? pmcc : null,
                     asunto: this.Asunto.Text,
                     cuerpo: htmlBody,
                     tipoCuerpo: TipoCuerpoCorreo.Html,
-                    urlsAdjuntos: this.files != null && this.files.Any() ? this.files : null,
-                    mailsBcc: pmbcc.Any() ? pmbcc : null);
+                    adjuntos: this.files != null && this.files.Any() ? this.files : null,
+                    listConCopiasOculta: pmbcc.Any() ? pmbcc : null);
 
                 if (resultado.Correcto)
                 {

@@ -220,10 +220,11 @@ namespace Infragistics.Windows.DataPresenter
             var ubicacion = layout.Settings.RecordSelectorLocation != RecordSelectorLocation.Default ? layout.Settings.RecordSelectorLocation : FieldLayoutSettings.RecordSelectorLocation;
             if (ubicacion != RecordSelectorLocation.None)
                 vista.Columns.Add(new GridViewColumn { CellTemplate = new DataTemplate { VisualTree = new FrameworkElementFactory(typeof(RecordSelector)) } });
-            foreach (var f in layout.Fields.Where(f => f.Visibility == Visibility.Visible && !f.IsExpandable))
+            foreach (var f in layout.Fields.Where(f => f.Visibility == Visibility.Visible && !f.IsExpandable)
+                .OrderBy(f => f.ActualPosition.Row).ThenBy(f => f.ActualPosition.Column))
             {
                 var col = new GridViewColumn { Header = new LabelPresenter { Field = f, Content = f.Label ?? f.Name } };
-                double ancho = !double.IsNaN(f.CellWidthResolved) ? f.CellWidthResolved : FieldSettings.CellWidth;
+                double ancho = f.AnchoPersonalizado ?? (!double.IsNaN(f.CellWidthResolved) ? f.CellWidthResolved : FieldSettings.CellWidth);
                 if (!double.IsNaN(ancho)) col.Width = ancho;
                 var celda = new FrameworkElementFactory(typeof(CellValuePresenter));
                 celda.SetValue(CellValuePresenter.FieldProperty, f);

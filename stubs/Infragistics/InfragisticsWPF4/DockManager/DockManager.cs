@@ -195,7 +195,12 @@ namespace Infragistics.Windows.DockManager
         public static readonly DependencyProperty CloseActionProperty = DependencyProperty.Register(
             "CloseAction", typeof(PaneCloseAction), typeof(ContentPane), new FrameworkPropertyMetadata(PaneCloseAction.HidePane));
 
+        public static readonly DependencyProperty TabHeaderProperty = DependencyProperty.Register(
+            "TabHeader", typeof(object), typeof(ContentPane), new FrameworkPropertyMetadata(null));
+
         public bool AllowClose { get => (bool)GetValue(AllowCloseProperty); set => SetValue(AllowCloseProperty, value); }
+        /// <summary>Cabecera del panel en su pestaña.</summary>
+        public object TabHeader { get => GetValue(TabHeaderProperty); set => SetValue(TabHeaderProperty, value); }
         public bool IsActivePane => (bool)GetValue(IsActivePaneProperty);
         public PaneCloseAction CloseAction { get => (PaneCloseAction)GetValue(CloseActionProperty); set => SetValue(CloseActionProperty, value); }
         public bool IsPinned { get; set; } = true;
