@@ -399,6 +399,7 @@ namespace Aplicacion
             var pantalla = e.NewValue?.Content as UserControl;
             barraPrincipalContextual.IsVisible = pantalla != null;
             txtStatusBar.Text = e.NewValue?.Header as string ?? "";
+            RefrescaGridsPantalla(pantalla);
             if (pantalla == null)
             {
                 RefrescaBotonesDisenoCampos(null);
@@ -661,16 +662,6 @@ namespace Aplicacion
         private void btnConvertirAHojaCarga_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
 
         private void btnOrdenProduccion_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
-
-        private void btnRestaurarGridPanel_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
-
-        private void btnGuardarConfGrid_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
-
-        private void btnCargarConfGrid_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
-
-        private void btnBorrarConfGrid_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
-
-        private void cboConfGridPanel_ValueChangued(object sender, RoutedPropertyChangedEventArgs<object> e) => NoDisponible(sender);
 
         private void btnResetPanelesOriginales_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
 

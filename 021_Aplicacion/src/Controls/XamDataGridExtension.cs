@@ -8,6 +8,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
+using BelteFen;
 using Globales;
 
 namespace Aplicacion.Controls
@@ -388,6 +389,51 @@ namespace Aplicacion.Controls
         public static string RemoveSavedLayout(string xml, int indice)
         {
             return DisposicionesGuardadas.Quita(xml, indice);
+        }
+
+        /// <summary>
+        /// Aplica a la rejilla una configuración guardada (su xml ya preparado con PrepareSavedCustomizationsXml y
+        /// sus ajustes propios) y la deja como la configuración con la que se abre.
+        /// </summary>
+        public void AplicaConfiguracionGuardada(GridsPanelesDto conf, string xml)
+        {
+            ClearCustomizations(CustomizationType.All);
+            LoadCustomizations(xml, CustomizationType.All);
+            if (conf.XmlConf != null)
+            {
+                var doc = new System.Xml.XmlDocument();
+                doc.LoadXml(conf.XmlConf);
+                ApplyXmlConf(doc);
+            }
+            NotificaConfiguracionAplicada();
+            GuardaCustomizacionPordefecto();
+        }
+
+        /// <summary>
+        /// Devuelve la rejilla a su diseño original: sin personalizaciones, con todas las columnas visibles y con
+        /// los ajustes que tenía al abrirse (o, si no se guardaron, con los agregados en su sitio original).
+        /// </summary>
+        public void RestauraConfiguracionOriginal()
+        {
+            ClearCustomizations(CustomizationType.All);
+            foreach (var layout in FieldLayouts)
+            {
+                foreach (var f in layout.Fields)
+                    f.Visibility = Visibility.Visible;
+            }
+
+            var original = FicheroConfiguracion(NombreFormal, "_conf_original.xml");
+            if (File.Exists(original))
+            {
+                var doc = new System.Xml.XmlDocument();
+                doc.Load(original);
+                ApplyXmlConf(doc);
+            }
+            else
+            {
+                AplicarPosicionAgregados(PosicionAgregadosGrid.Original);
+            }
+            NotificaConfiguracionAplicada();
         }
 
         private bool _cargada;
