@@ -19,6 +19,10 @@ namespace BelteFen
         public List<string> Errores { get; set; } = new List<string>();
         public string Nif { get; set; }
         public string Nombre { get; set; }
+        /// <summary>Dirección del receptor que informa e.FACT.</summary>
+        public string Direccion { get; set; }
+        /// <summary>La respuesta es simulada (el servicio no ha consultado e.FACT).</summary>
+        public bool Simulado { get; set; }
         public List<EfactDir3Dto> Combinaciones { get; set; } = new List<EfactDir3Dto>();
     }
 

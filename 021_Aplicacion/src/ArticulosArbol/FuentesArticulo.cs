@@ -1,10 +1,4 @@
-using CalreNix.DTOsCache;
-using CalreNix.Modelo;
-using Aplicacion.Arbol;
-using Aplicacion.PrecioVenta;
-using AplicacionWPF;
 using AutoMapper;
-using MiCliente.Conexion;
 using System.Windows.Controls;
 
 namespace Aplicacion.ArticulosArbol

@@ -24,7 +24,7 @@ namespace Aplicacion.ArticulosArbol
             {
                 var ctl = new ctlControlDocumentacion()
                 {
-                    TipoDocumentacion = TipoDocumentacionEnum.DocumentosArticulos,
+                    TipoDocumentacion = TipoDocumentacionEnum.Articulos,
                     Height = 840
                 };
                 // The control may be created before it is shown; syncing again when it becomes

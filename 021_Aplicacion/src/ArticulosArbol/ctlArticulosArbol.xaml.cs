@@ -514,7 +514,7 @@ namespace Aplicacion.ArticulosArbol
             }
             // The key "" is the root source (the article itself); "Ficha" and "Calculados" match
             // the Fuente values of the catalogue options.
-            VM.ConfigurarFuentes(alCargar: new Dictionary<string, object> { { "", _ficha?.Articulo }, { "Ficha", _ficha }, { "Calculados", _calculados } });
+            VM.ConfigurarFuentes(new Dictionary<string, object> { { "", _ficha?.Articulo }, { "Ficha", _ficha }, { "Calculados", _calculados } });
         }
 
         /// <summary>El PMP y la última compra del artículo, leídos del servidor (uow.ArticulosFicha.DatosCalculados); vacíos si falla.</summary>
@@ -679,7 +679,7 @@ namespace Aplicacion.ArticulosArbol
         {
             if (Ocupada || !await PuedeDejarElArticulo()) return;
             var tiposSeccion = _tipoSeccion == TipoArticuloSeccion.Ninguno ? null : Globales.Funciones.TipoArticuloToTipoSeccion(_tipoSeccion);
-            var result = new frmConsulta().ConsultaArticulos(TiposEstadosConsultaArticulosEnum.Mix, false, false, tiposSeccion);
+            var result = new frmConsulta().ConsultaArticulos(TiposEstadosConsultaArticulosEnum.Todos, false, false, tiposSeccion);
             Globales.Funciones.DoEvents();
             if (result != null && result.Any() && !string.IsNullOrEmpty(result[0])) await CargarArticulo(result[0]);
         }
@@ -721,7 +721,7 @@ namespace Aplicacion.ArticulosArbol
         private async void BtnNuevoDuplicando_Click(object sender, RoutedEventArgs e)
         {
             if (Ocupada || _soloLectura || !await PuedeDejarElArticulo()) return;
-            var result = new frmConsulta().ConsultaArticulos(TiposEstadosConsultaArticulosEnum.Mix, false, false, _tipoSeccion == TipoArticuloSeccion.Ninguno ? null : Globales.Funciones.TipoArticuloToTipoSeccion(_tipoSeccion));
+            var result = new frmConsulta().ConsultaArticulos(TiposEstadosConsultaArticulosEnum.Todos, false, false, _tipoSeccion == TipoArticuloSeccion.Ninguno ? null : Globales.Funciones.TipoArticuloToTipoSeccion(_tipoSeccion));
             var codigo = result != null && result.Length > 0 ? result[0] : null;
             if (string.IsNullOrWhiteSpace(codigo)) return;
             // If the load threw, CargarArticulo returns true but leaves the previous form; if that
@@ -1137,14 +1137,14 @@ namespace Aplicacion.ArticulosArbol
 
                 // Example: compra 10, margen 25 → 10 + 10·25/100 = 12.5; with IVA at 21 it adds
                 // 12.5·21/100 = 2.625, so 15.125.
-                decimal tarifa = CoopFunciones.Redondear(RedondeoEnum.ConMatematicaCooperativa, a.Tarifa1_compra.Value + a.Tarifa1_compra.Value * margen.Value / 100, 6);
+                decimal tarifa = CoopFunciones.Redondear(RedondeoEnum.RedondeoNormal, a.Tarifa1_compra.Value + a.Tarifa1_compra.Value * margen.Value / 100, 6);
                 // The parameter is read by name with reflection: "Tarifa{i}_iva_incluido" for i
                 // from 1 to 20; if it does not exist, the ?. gives null and VAT is not added.
                 if (((PropertyInfo)parametros.GetType().GetProperty("Tarifa" + i + "_iva_incluido"))?.GetValue(parametros).ToBool() == true)
                 {
                     // el IVA del grupo de los parámetros con el grupo de IVA de ventas del artículo
                     var iva = OAS.Uow.Ivas.GetByGrupoIvaPersonaArticulo(parametros.Fk_grupo_iva_per_act_auto_tarifa.ToShort(), a.Grupo_iva_emitido.ToShort());
-                    if (iva != null) tarifa += CoopFunciones.Redondear(RedondeoEnum.ConMatematicaCooperativa, tarifa * iva.Pc_iva.ToDecimal() / 100, 6);
+                    if (iva != null) tarifa += CoopFunciones.Redondear(RedondeoEnum.RedondeoNormal, tarifa * iva.Pc_iva.ToDecimal() / 100, 6);
                 }
                 // The value goes through the VM option and not straight to the DTO, so the change
                 // counts as a pending change and is revalidated.

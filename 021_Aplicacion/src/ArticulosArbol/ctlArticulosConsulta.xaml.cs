@@ -249,7 +249,7 @@ namespace Aplicacion.ArticulosArbol
         private async Task<long> Contar()
         {
             // top 0 with the total requested returns only the count, no rows.
-            return (await OAS.Uow.ODataConsultaAsync<V_ArticulosNombreDto>(EntitySet, _filtroEnCurso, select: "Codigo", top: 0, incluirTotal: true, parametros: _parametrosEnCurso)).Total ?? 0;
+            return (await OAS.Uow.ODataConsultaAsync<V_ArticulosNombreDto>(EntitySet, _filtroEnCurso, select: "Codigo", top: 0, count: true, parametrosExtra: _parametrosEnCurso)).Total ?? 0;
         }
 
         private async Task<IEnumerable<V_ArticulosNombreDto>> Pagina(int top, string select, V_ArticulosNombreDto ultimo)
@@ -265,7 +265,7 @@ namespace Aplicacion.ArticulosArbol
                 // cut.
                 filtro = string.IsNullOrEmpty(filtro) ? corte : "(" + filtro + ") and " + corte;
             }
-            return (await OAS.Uow.ODataConsultaAsync<V_ArticulosNombreDto>(EntitySet, filtro, orderBy: "Codigo", select: select, top: top, incluirTotal: false, parametros: _parametrosEnCurso)).Valor;
+            return (await OAS.Uow.ODataConsultaAsync<V_ArticulosNombreDto>(EntitySet, filtro, orderby: "Codigo", select: select, top: top, count: false, parametrosExtra: _parametrosEnCurso)).Valor;
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace Aplicacion.ArticulosArbol
             // call.
             for (int skip = 0; ; skip += 15000)
             {
-                var pagina = await OAS.Uow.ODataConsultaAsync<V_ArticulosNombreDto>(EntitySet, _filtroEnCurso, orderBy: "Codigo", select: "Codigo", top: 15000, skip: skip, incluirTotal: false, parametros: _parametrosEnCurso);
+                var pagina = await OAS.Uow.ODataConsultaAsync<V_ArticulosNombreDto>(EntitySet, _filtroEnCurso, orderby: "Codigo", select: "Codigo", top: 15000, skip: skip, count: false, parametrosExtra: _parametrosEnCurso);
                 codigos.AddRange(pagina.Valor.Select(a => a.Codigo));
                 if (pagina.Valor.Count < 15000) break;
             }

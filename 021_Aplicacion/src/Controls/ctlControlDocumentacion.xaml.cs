@@ -35,7 +35,7 @@ namespace Aplicacion.Controls
         }
 
         public static readonly DependencyProperty TipoDocumentacionProperty = Clave<TipoDocumentacionEnum>(
-            nameof(TipoDocumentacion), TipoDocumentacionEnum.Todos, (vm, v) => vm.TipoDocumentacion = (TipoDocumentacionEnum)v);
+            nameof(TipoDocumentacion), TipoDocumentacionEnum.NoneType, (vm, v) => vm.TipoDocumentacion = (TipoDocumentacionEnum)v);
         public static readonly DependencyProperty Codigo_serieProperty = Clave<string>(
             nameof(Codigo_serie), string.Empty, (vm, v) => vm.Codigo_serie = (string)v);
         /// <summary>
@@ -263,10 +263,10 @@ namespace Aplicacion.Controls
         {
             bool hayFormulario = SubirFicheroVisibility == Visibility.Visible;
             // FormularioGuardado counts as having an entity even when the view-model reports none.
-            bool hayEntidad = viewModel.HayEntidad || TipoDocumentacion == TipoDocumentacionEnum.FormularioGuardado;
+            bool hayEntidad = viewModel.HayEntidad || TipoDocumentacion == TipoDocumentacionEnum.General;
             // Aviso de entidad: solo donde hay formulario y el tipo exige entidad
             txtSinEntidad.Visibility = hayFormulario && !hayEntidad
-                && TipoDocumentacion != TipoDocumentacionEnum.Todos
+                && TipoDocumentacion != TipoDocumentacionEnum.NoneType
                     ? Visibility.Visible : Visibility.Collapsed;
             bool libre = !viewModel.Ocupado;
             // The form needs an entity and no work in progress; the grid only needs no work in

@@ -58,11 +58,11 @@ namespace Aplicacion.ParametrosArbol
                 List<string> copia = string.IsNullOrWhiteSpace(param.Correo_enviar_copia_a) ? null : new List<string> { param.Correo_enviar_copia_a };
                 // Graph takes precedence over MAPI when both flags are set; the flags are compared
                 // as the text of a boolean.
-                var interfaz = param.Utilizar_ms_graph_api == true.ToString() ? InterfazCorreoEnum.OutlookARBORESCENTE : param.Utilizar_mapi == true.ToString() ? InterfazCorreoEnum.OutlookMAPI : InterfazCorreoEnum.Arborescente;
+                var interfaz = param.Utilizar_ms_graph_api == true.ToString() ? InterfazCorreoEnum.VentanaPropia : param.Utilizar_mapi == true.ToString() ? InterfazCorreoEnum.Mapi : InterfazCorreoEnum.OutlookAntiguo;
                 // The Graph path only creates a draft and opens it, so the user still sends it by
                 // hand.
-                if (interfaz == InterfazCorreoEnum.OutlookARBORESCENTE) await Aplicacion.Views.Email.GraphApiDraftHelper.CrearBorradorYAbrirAsync("Mensaje de prueba", "Prueba de envío de email desde Agrocoop", null, dest, copia, OAS.emailSenderV2);
-                else new Globales.Helpers.EnviarMail().EnviarPopup(interfaz == InterfazCorreoEnum.OutlookMAPI, "Mensaje de prueba", "Prueba de envío de email desde Agrocoop", dest, copia, null);
+                if (interfaz == InterfazCorreoEnum.VentanaPropia) await Aplicacion.Views.Email.GraphApiDraftHelper.CrearBorradorYAbrirAsync("Mensaje de prueba", "Prueba de envío de email desde Agrocoop", null, dest, copia, OAS.emailSenderV2);
+                else new Globales.Helpers.EnviarMail().EnviarPopup(interfaz == InterfazCorreoEnum.Mapi, "Mensaje de prueba", "Prueba de envío de email desde Agrocoop", dest, copia, null);
             }
             catch (Exception ex)
             {

@@ -1,6 +1,4 @@
 using Aplicacion.FichaArbol;
-using Aplicacion.Logica.Administracion;
-using Aplicacion.Utilidades;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows;
@@ -80,7 +78,7 @@ namespace Aplicacion.ParametrosArbol
                     Keywords = "ftp sftp ssh protocolo documentacion almacenamiento", Propiedad = "FTP_protocolo",
                     Items = () => new[]
                     {
-                        new bz<byte, string>(0, "FTP"), new bz<byte, string>(1, "SFTP (SSH)")
+                        new BelteFen.ColCombo((byte?)0, BelteFen.TipoClaveColCombo.TByte, "FTP"), new BelteFen.ColCombo((byte?)1, BelteFen.TipoClaveColCombo.TByte, "SFTP (SSH)")
                     } },
                 new OpcionTexto { Seccion = "Conexiones/Documentación",
                     Etiqueta = "Servidor de documentación (sin ftp://)",

@@ -336,7 +336,7 @@ namespace Aplicacion.ParametrosArbol
         }
 
         /// <summary>
-        /// Literales <c>codigo, texto</c> -> lista de <see cref="ColCombo"/> (<c>byteCodigo</c>).
+        /// Literales <c>codigo, texto</c> -> lista de <see cref="ColCombo"/> (<c>strCodigo</c>).
         /// </summary>
         private static ObservableCollection<ColCombo> ListaDeTextos(params string[] codigosYTextos)
         {
@@ -348,9 +348,9 @@ namespace Aplicacion.ParametrosArbol
             // unpaired code is dropped. With an empty array, the result is an empty list.
             for (var i = 0; i + 1 < codigosYTextos.Length; i += 2)
             {
-                // Every item is keyed as byteCodigo. AplicarColumnasPorDefecto relies on this: any
-                // combo whose SelectedValuePath is "byteCodigo" keeps no default columns.
-                lista.Add(new ColCombo(codigosYTextos[i], TipoClaveColCombo.byteCodigo, codigosYTextos[i + 1]));
+                // Every item is keyed by its text code (strCodigo), which the combos read through
+                // SelectedValuePath "strCodigo".
+                lista.Add(new ColCombo(codigosYTextos[i], TipoClaveColCombo.TString, codigosYTextos[i + 1]));
             }
 
             return lista;

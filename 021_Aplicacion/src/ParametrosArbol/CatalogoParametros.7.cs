@@ -212,43 +212,5 @@ namespace Aplicacion.ParametrosArbol
             // "albaran iso referencia documental calidad".
             return new OpcionTexto { Seccion = seccion, Etiqueta = etiqueta, Ayuda = AYUDA_ISO, Keywords = keywords + " iso referencia documental calidad", Propiedad = propiedad };
         }
-
-        // ------ Correo electrónico ------
-
-        private static async void EnviarCorreoDePrueba(ParametrosPorPC param, string destinatario)
-        {
-            // This method is async void, so no caller can observe a failure. Any exception that
-            // escaped would be raised on the WPF dispatcher and could end the application. The
-            // catch turns every failure into a message box instead.
-            try
-            {
-                // param may be null. In that case the subject starts with an empty company name
-                // followed by " - Prueba de envío de correo". The machine name appears in both the
-                // body and the identifier, so tests sent from different PCs can be told apart. For
-                // example, from a PC named CAJA01 the identifier is "prueba_correo_CAJA01".
-                // Guid.Empty is passed because the test message is linked to no record.
-                var peticion = EnvioCorreo.Preparar(destinatario, $"{param?.Descripcion} - Prueba de envío de correo",
-                                                    $"Correo de prueba enviado por la aplicación {AppDatos.descripcionAplicacion} desde el equipo {Environment.MachineName}.",
-                                                    "prueba_correo_" + Environment.MachineName, Guid.Empty);
-                // A failure reported by the mail service comes back through CorreoEnviado and
-                // mensaje rather than as an exception. The branch below handles that path, and the
-                // catch handles only exceptions thrown while preparing or sending.
-                var resultado = await EnvioCorreo.EnviarAsync(peticion, param);
-                // The success message asks the user to check both the recipient's inbox and the
-                // outgoing folder, because a successful send is reported before delivery is known.
-                if (resultado.CorreoEnviado)
-                    MessageBox.Show($"El correo de prueba se ha enviado a '{destinatario}'. Compruébelo en esa bandeja (y en el correo saliente, por si el servidor lo ha dejado ahí).",
-                                    "Prueba de correo", MessageBoxButton.OK, MessageBoxImage.Information);
-                else
-                    MessageBox.Show($"No se ha podido enviar el correo de prueba a '{destinatario}':\r\n{resultado.mensaje}",
-                                    "Prueba de correo", MessageBoxButton.OK, MessageBoxImage.Warning);
-            }
-            catch (Exception ex)
-            {
-                // Only the exception message is shown, not the stack trace or inner exceptions, so
-                // the user sees a short error.
-                MessageBox.Show(ex.Message, "Prueba de correo", MessageBoxButton.OK, MessageBoxImage.Error);
-            }
-        }
     }
 }

@@ -7,13 +7,6 @@ namespace Aplicacion.ParametrosArbol
     // agrupadas en su sección (nodo del árbol).
     public static partial class CatalogoParametros
     {
-        // Aviso habitual para las opciones que lee el portal web directamente de la
-        // base de datos.
-        private const string AYUDA_PORTAL = "Es configuración del portal web de socios: " +
-            "el programa de escritorio no la usa, la lee el portal directamente de la base " +
-            "de datos. Si la cooperativa no tiene el portal en marcha, cambiarla no produce " +
-            "ningún efecto.";
-
         /// <summary>
         /// Builds the options for the "Listados e informes" branch. Every entry's Seccion starts
         /// with "Listados e informes/", and the part after the slash names the subsection: Ventas,

@@ -71,7 +71,7 @@ namespace Aplicacion.ParametrosArbol
                             "actúa en artículos configurados con lote automático o lote por defecto; los " +
                             "de lote manual lo siguen pidiendo.",
                     Keywords = "lote automatico entradas trazabilidad",
-                    Propiedad = nameof(GlobalesApp.Lote_automatico_entradas)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Lote_automatico_entradas)
                 },
                 new OpcionCombo
                 {
@@ -86,7 +86,7 @@ namespace Aplicacion.ParametrosArbol
                             "almacén sin la marca Multilote reutiliza el lote que ya tiene estoc del " +
                             "artículo, y uno sin Multiproducto no deja guardar si tiene estoc de otro artículo.",
                     Keywords = "lote formato automatico plantilla",
-                    Propiedad = nameof(GlobalesApp.Formato_lote_entradas),
+                    Propiedad = nameof(BelteFen.ParametrosDto.Formato_lote_entradas),
                     Items = () => EnumColecciones.ColFormatoLoteAutomatico
                 },
                 new OpcionCombo
@@ -101,7 +101,7 @@ namespace Aplicacion.ParametrosArbol
                             "artículo, y un almacén sin Multiproducto no deja guardar si tiene estoc de " +
                             "otro artículo.",
                     Keywords = "lote formato cosecha bascula almacen numero contador multilote multiproducto",
-                    Propiedad = nameof(GlobalesApp.Formato_lote_entradas_cosecha),
+                    Propiedad = nameof(BelteFen.ParametrosDto.Formato_lote_entradas_cosecha),
                     Items = () => EnumColecciones.ColFormatoLoteAutomatico
                 },
                 new OpcionCheck
@@ -111,7 +111,7 @@ namespace Aplicacion.ParametrosArbol
                     Ayuda = "Habilita el botón de borrar en la consulta de reservas de lote y en la " +
                             "consulta de lotes (F12).",
                     Keywords = "borrar reserva lote f12 desreservar",
-                    Propiedad = nameof(GlobalesApp.Permitir_borrar_reserva_lote)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Permitir_borrar_reserva_lote)
                 },
                 new OpcionCheck
                 {
@@ -122,7 +122,7 @@ namespace Aplicacion.ParametrosArbol
                             "automáticamente. Desactivado, la preselección solo se rehace si la OP ya " +
                             "está lanzada o cerrada parcialmente; en propuesta se borra.",
                     Keywords = "preseleccion lotes automatica op cantidad",
-                    Propiedad = nameof(GlobalesApp.Crear_preseleccion_lotes_auto)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Crear_preseleccion_lotes_auto)
                 },
                 new OpcionCheck
                 {
@@ -132,7 +132,7 @@ namespace Aplicacion.ParametrosArbol
                             "con precio medio 0 dentro de los filtros y pregunta si se quieren revisar " +
                             "antes de continuar.",
                     Keywords = "pmp precio cero lotes inventarios control",
-                    Propiedad = nameof(GlobalesApp.Control_pmp_lote_inventarios)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Control_pmp_lote_inventarios)
                 },
                 new OpcionAlmacen
                 {
@@ -144,7 +144,7 @@ namespace Aplicacion.ParametrosArbol
                             "en las importaciones. Si está vacío, esas consultas de stock avisan de " +
                             "que falta configurarlo.",
                     Keywords = "almacen habitual defecto stock",
-                    Propiedad = nameof(GlobalesApp.Fk_almacen_habitual)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Fk_almacen_habitual)
                 },
                 new OpcionAlmacen
                 {
@@ -153,7 +153,7 @@ namespace Aplicacion.ParametrosArbol
                     Ayuda = "Al empezar un albarán nuevo en báscula, la línea sale ya con este " +
                             "almacén propuesto.",
                     Keywords = "almacen variedad prioritaria bascula",
-                    Propiedad = nameof(GlobalesApp.Fk_almacen_variedad_prioritaria)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Fk_almacen_variedad_prioritaria)
                 },
                 new OpcionCheck
                 {
@@ -163,7 +163,7 @@ namespace Aplicacion.ParametrosArbol
                             "si el almacén se quedará sin existencias, para recordar los procesos " +
                             "pendientes antes de vaciarlo.",
                     Keywords = "almacenes vacios control aviso copages",
-                    Propiedad = nameof(GlobalesApp.Control_almacenes_vacios)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Control_almacenes_vacios)
                 },
                 new OpcionCombo
                 {
@@ -172,7 +172,7 @@ namespace Aplicacion.ParametrosArbol
                     Ayuda = "Plantilla de calidad que se abre por defecto cuando desde un copage se " +
                             "accede al panel de Calidad/Analíticas del almacén.",
                     Keywords = "plantilla analitica calidad almacenes vacios",
-                    Propiedad = nameof(GlobalesApp.Fk_plantilla_almacenes_vacios),
+                    Propiedad = nameof(BelteFen.ParametrosDto.Fk_plantilla_almacenes_vacios),
                     Items = () => OAS.ColPlantillasCalidad,
                     SelectedValuePath = "Codigo",
                     DisplayMemberPath = "Descripcion"
@@ -185,7 +185,7 @@ namespace Aplicacion.ParametrosArbol
                             "automáticamente. Si se deja vacía, el proceso crea y da de alta una serie " +
                             "por defecto la primera vez.",
                     Keywords = "serie inventario ciclico",
-                    Propiedad = nameof(GlobalesApp.Serie_inventario_ciclico),
+                    Propiedad = nameof(BelteFen.ParametrosDto.Serie_inventario_ciclico),
                     Items = () => OAS.colSeriesOtrosDoc,
                     SelectedValuePath = "Serie",
                     DisplayMemberPath = "Descripcion"
@@ -197,7 +197,7 @@ namespace Aplicacion.ParametrosArbol
                     Ayuda = "Número de artículos que entran en cada inventario cíclico que genera el " +
                             "proceso automático.",
                     Keywords = "articulos inventario ciclico numero",
-                    Propiedad = nameof(GlobalesApp.Inventario_ciclico_num_articulos)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Inventario_ciclico_num_articulos)
                 },
                 new OpcionNumero
                 {
@@ -207,7 +207,7 @@ namespace Aplicacion.ParametrosArbol
                             "desviado. Cada artículo puede llevar su propio porcentaje en su ficha, que " +
                             "manda sobre este general.",
                     Keywords = "umbral desviacion porcentaje ciclico",
-                    Propiedad = nameof(GlobalesApp.Inventario_ciclico_umbral_pct)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Inventario_ciclico_umbral_pct)
                 },
                 new OpcionNumero
                 {
@@ -216,7 +216,7 @@ namespace Aplicacion.ParametrosArbol
                     Ayuda = "Cantidad mínima de diferencia para considerar desviado un recuento, junto " +
                             "con el porcentaje de umbral.",
                     Keywords = "cantidad minima desviacion ciclico",
-                    Propiedad = nameof(GlobalesApp.Inventario_ciclico_umbral_cantidad)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Inventario_ciclico_umbral_cantidad)
                 },
                 new OpcionCombo
                 {
@@ -225,7 +225,7 @@ namespace Aplicacion.ParametrosArbol
                     Ayuda = "Elige si los avisos por email de inventarios cíclicos completados se " +
                             "envían uno por inventario (inmediato) o agrupados en un resumen diario.",
                     Keywords = "notificacion email ciclico resumen",
-                    Propiedad = nameof(GlobalesApp.Inventario_ciclico_modo_notificacion),
+                    Propiedad = nameof(BelteFen.ParametrosDto.Inventario_ciclico_modo_notificacion),
                     Items = () => EnumColecciones.ColModoNotificacionInventarioCiclico
                 }
             };
@@ -252,7 +252,7 @@ namespace Aplicacion.ParametrosArbol
                     Ayuda = "Artículo que se propone automáticamente en las líneas nuevas de facturas de " +
                             "compra de acreedores (gastos o servicios sin artículo concreto).",
                     Keywords = "articulo acreedores generico gastos servicios",
-                    Propiedad = nameof(GlobalesApp.Fk_articulo_acreedores_generico)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Fk_articulo_acreedores_generico)
                 },
                 new OpcionCheck
                 {
@@ -262,14 +262,14 @@ namespace Aplicacion.ParametrosArbol
                             "del artículo la descripción, códigos de barras, medidas y pesos de caja y " +
                             "palet de la ficha. Útil si esos datos se mantienen a mano en la ficha.",
                     Keywords = "ficha tecnica ft actualizar articulos",
-                    Propiedad = nameof(GlobalesApp.No_actualitzar_FT_Articulos)
+                    Propiedad = nameof(BelteFen.ParametrosDto.No_actualitzar_FT_Articulos)
                 },
                 new OpcionCheck
                 {
                     Seccion = "Artículos y fichas técnicas",
                     Etiqueta = "No modificar los códigos de barras en las fichas técnicas",
                     Keywords = "codigo barras ficha tecnica ft",
-                    Propiedad = nameof(GlobalesApp.No_modificar_cod_barras_en_ft)
+                    Propiedad = nameof(BelteFen.ParametrosDto.No_modificar_cod_barras_en_ft)
                 },
                 new OpcionCheck
                 {
@@ -279,7 +279,7 @@ namespace Aplicacion.ParametrosArbol
                             "fichas técnicas para los centros que se confirmen, generando las fichas " +
                             "que no existan.",
                     Keywords = "generar ficha tecnica guardar articulo asistente",
-                    Propiedad = nameof(GlobalesApp.Generacion_FT_guardar_art)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Generacion_FT_guardar_art)
                 },
                 new OpcionCheck
                 {
@@ -289,7 +289,7 @@ namespace Aplicacion.ParametrosArbol
                             "automáticamente la ficha técnica correspondiente al artículo y al centro " +
                             "indicado en la orden.",
                     Keywords = "ficha tecnica centro proponer op",
-                    Propiedad = nameof(GlobalesApp.Proponer_ficha_segun_centro)
+                    Propiedad = nameof(BelteFen.ParametrosDto.Proponer_ficha_segun_centro)
                 },
                 new OpcionArticulo
                 {
@@ -298,7 +298,7 @@ namespace Aplicacion.ParametrosArbol
                     Ayuda = "Ningún proceso del programa ni del servicio REST lee esta opción, así que " +
                             "cambiarla no tiene ningún efecto.",
                     Keywords = "articulo envase bigbag habitual obsoleto",
-                    Propiedad = nameof(GlobalesApp.Fk_articulo_envase_habitual_bigbag),
+                    Propiedad = nameof(BelteFen.ParametrosDto.Fk_articulo_envase_habitual_bigbag),
                     EnabledCuando = () => false
                 },
                 new OpcionCombo
@@ -309,7 +309,7 @@ namespace Aplicacion.ParametrosArbol
                             "se usa por defecto: la ficha '0001' del artículo, la del centro habitual, " +
                             "o ninguna.",
                     Keywords = "necesidades simulacion planificacion tipo ficha",
-                    Propiedad = nameof(GlobalesApp.Necesidades_simulacion_tipo_ficha),
+                    Propiedad = nameof(BelteFen.ParametrosDto.Necesidades_simulacion_tipo_ficha),
                     Items = () => EnumColecciones.ColTipoFichaTecnicaNecesidades
                 }
             };

@@ -422,7 +422,7 @@ namespace Aplicacion.ParametrosArbol
                                    Ayuda="Envía un correo de prueba con la configuración indicada arriba, para comprobar que el envío funciona antes de usarlo de verdad.",
                                    Keywords="enviar correo prueba test comprobar conexion",
                                    Accion = AccesoFuente.Accion<Globales.ParametrosPorPC>(
-                                       p => EnviarCorreoDePrueba(p, emailPrueba.Valor as string)) },
+                                       p => EnviarCorreoPrueba(p, emailPrueba.Valor as string)) },
 
                 // ===================== Firma del correo (todo lo necesario: pegar, borrar y previsualizar)
                 new OpcionNota { Seccion="Este equipo/Correo/Firma",
@@ -444,7 +444,7 @@ namespace Aplicacion.ParametrosArbol
                                     Ayuda="Cliente genérico que se carga por defecto al abrir un ticket nuevo. También sirve para no imprimir datos de cliente en el ticket cuando es una venta al contado.",
                                     Keywords="cliente contado tpv generico anonimo" },
                 new OpcionPersona { Seccion="Este equipo/TPV", Etiqueta="Cliente varios/puntual TPV", Propiedad="TPV_cliente_puntual",
-                                    TipoPersona=Globales.TipoPersona.ClientePuntualTPV, Fuente="PorPC",
+                                    TipoPersona=Globales.TipoPersona.ClientePuntual, Fuente="PorPC",
                                     Ayuda="Cliente con la marca «Cliente varios/puntual TPV» con el que este equipo hace las ventas a compradores sin ficha propia en el TPV nuevo: siempre se hace factura y los datos del comprador se guardan en el documento. Lo pone el botón «Cliente puntual» del TPV (Ctrl+F11); con el puntual puesto, el mismo botón pasa a «Cliente contado» y vuelve al cliente de contado. Si no se configura, el equipo no hace ventas puntuales. Conviene que tenga la misma tarifa TPV que el cliente de contado, para que los precios no cambien al pasar de uno a otro.",
                                     Keywords="cliente varios puntual tpv comprador ocasional factura venta puntual" },
             };

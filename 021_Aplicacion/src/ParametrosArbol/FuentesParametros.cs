@@ -1,5 +1,3 @@
-using Aplicacion.Arbol;
-using AplicacionWPF.Clases.ListaPersonalizada;
 
 namespace Aplicacion.ParametrosArbol
 {

@@ -3,7 +3,6 @@ using Aplicacion.Presenters;
 using Aplicacion.Interfaces;
 using Aplicacion;
 using Aplicacion.Mensajes;
-using OAS;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -34,8 +33,8 @@ namespace Aplicacion.ParametrosArbol
 
         public ctlParametrosArbol()
         {
-            // This screen only offers Guardar and Cancelar on the main toolbar.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Guardar | EnumFlagsEstadoMantenimiento.Cancelar;
+            // This screen is always being edited: it only saves or cancels.
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
             InitializeComponent();
             Presenter = new ParametrosPresenter(this);

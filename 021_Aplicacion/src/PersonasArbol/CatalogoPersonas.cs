@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using BelteFen;
-using MilaRo.SolrelorServices;
 using Aplicacion.FichaArbol;
 using Globales;
 
@@ -73,11 +72,11 @@ namespace Aplicacion.PersonasArbol
         {
             switch (tipo)
             {
-                case TipoPersona.Union:
-                case TipoPersona.Comercial:
-                case TipoPersona.Administracion_públic:
-                case TipoPersona.Empresa:
-                case TipoPersona.Usuario:
+                case TipoPersona.Entidades:
+                case TipoPersona.Representante:
+                case TipoPersona.Contacto:
+                case TipoPersona.Trabajador:
+                case TipoPersona.Transportista:
                     // These five types hide the whole free-fields section plus only the Tags
                     // sub-branch of Identificación. The rest of Identificación stays visible.
                     return new List<string> { SecCamposLibres, "Identificación/Tags" };
@@ -325,9 +324,9 @@ namespace Aplicacion.PersonasArbol
             return new List<OpcionFicha>
             {
                 Enumerado(s + "/Tarifas y descuentos", "Tarifa habitual de ventas", "Tarifa_habitual",
-                    () => FENREVEL.colTarifasDesc, "tarifa habitual ventas", null, "Descripcion"),
+                    () => OAS.colTarifasDesc, "tarifa habitual ventas", null, "Descripcion"),
                 Enumerado(s + "/Tarifas y descuentos", "Tarifa en el TPV", "Tarifa_tpv",
-                    () => FENREVEL.colTarifasDesc, "tarifa tpv", null, "Descripcion"),
+                    () => OAS.colTarifasDesc, "tarifa tpv", null, "Descripcion"),
                 Numero(s + "/Tarifas y descuentos", "Tarifa habitual de compras", "Tarifa_habitual_compras",
                     "tarifa habitual compras"),
                 Enumerado(s + "/Tarifas y descuentos", "Tarifa de autoconsumo", "Tarifa_autoconsumo",
@@ -343,22 +342,22 @@ namespace Aplicacion.PersonasArbol
                 Numero(s + "/Tarifas y descuentos", "Descuento por pronto pago como proveedor", "Descuento_pp_prov",
                     "descuento pronto pago proveedor"),
                 Maestro(s + "/Tarifas y descuentos", "Grupo de descuento como cliente", "Fk_grupo_dto_cliente",
-                    () => FENREVEL.ColPerGruposDescuento, "grupo descuento cliente", null, "Codigo", "DisplayValue"),
+                    () => OAS.ColPerGruposDescuento, "grupo descuento cliente", null, "Codigo", "DisplayValue"),
                 Maestro(s + "/Tarifas y descuentos", "Grupo de descuento como proveedor", "Fk_grupo_dto_proveedor",
-                    () => FENREVEL.ColPerGruposDescuento, "grupo descuento proveedor", null, "Codigo", "DisplayValue"),
+                    () => OAS.ColPerGruposDescuento, "grupo descuento proveedor", null, "Codigo", "DisplayValue"),
                 Maestro(s + "/Tarifas y descuentos", "Grupo de comisión cliente / representante", "Fk_grupo_comision_cliente",
-                    () => FENREVEL.ColPerGruposComisiones, "grupo comision cliente representante", null, "Codigo", "DisplayValue"),
+                    () => OAS.ColPerGruposComisiones, "grupo comision cliente representante", null, "Codigo", "DisplayValue"),
                 Maestro(s + "/Tarifas y descuentos", "Grupo de comisión como proveedor", "Fk_grupo_comision_proveedor",
-                    () => FENREVEL.ColPerGruposComisiones, "grupo comision proveedor", null, "Codigo", "DisplayValue"),
+                    () => OAS.ColPerGruposComisiones, "grupo comision proveedor", null, "Codigo", "DisplayValue"),
                 Check(s + "/Tarifas y descuentos", "Descuentos al monedero", "Dtos_monedero", "descuentos monedero tpv"),
 
-                Maestro(s + "/Condiciones", "Idioma", "Fk_idioma", () => FENREVEL.colIdioma, "idioma", null, "Codigo", "Descripcion"),
+                Maestro(s + "/Condiciones", "Idioma", "Fk_idioma", () => OAS.colIdioma, "idioma", null, "Codigo", "Descripcion"),
                 Enumerado(s + "/Condiciones", "Idioma de los informes", "Idioma_reportes",
                     () => EnumColecciones.ColIdiomaReportes, "idioma reportes informes", null, "Descripcion"),
-                Maestro(s + "/Condiciones", "Incoterm", "Fk_incoterm", () => FENREVEL.colIncoterm, "incoterm", null, "Codigo", "Descripcion"),
-                Maestro(s + "/Condiciones", "Divisa", "Divisa", () => FENREVEL.colDivisas, "divisa moneda", null, "Codigo", "Descripcion"),
+                Maestro(s + "/Condiciones", "Incoterm", "Fk_incoterm", () => OAS.colIncoterm, "incoterm", null, "Codigo", "Descripcion"),
+                Maestro(s + "/Condiciones", "Divisa", "Divisa", () => OAS.colDivisas, "divisa moneda", null, "Codigo", "Descripcion"),
                 Maestro(s + "/Condiciones", "Cargo habitual (código de reparto)", "Fk_cargo_habitual",
-                    () => FENREVEL.colCodigosReparto, "cargo habitual codigo reparto", null, "codigo", "descripcion"),
+                    () => OAS.colCodigosReparto, "cargo habitual codigo reparto", null, "codigo", "descripcion"),
                 Numero(s + "/Condiciones", "Cantidad mínima de pedido", "Cantidad_minima_pedido", "cantidad minima pedido"),
                 Numero(s + "/Condiciones", "Importe mínimo de pedido", "Importe_minimo_pedido", "importe minimo pedido"),
                 Numero(s + "/Condiciones", "Días de entrega", "Dias_entrega", "dias entrega"),
@@ -412,7 +411,7 @@ namespace Aplicacion.PersonasArbol
                     Columnas = new List<ColumnaColeccion>
                     {
                         ColumnaCombo(nameof(Personas_grupos_articulosDto.Fk_grupo_articulo), "Grupo de artículos",
-                            320, () => FENREVEL.ColArticulosGrupos, "Codigo", "Descripcion")
+                            320, () => OAS.ColArticulosGrupos, "Codigo", "Descripcion")
                     },
                     ObtenerFilas = f => ((PersonaFichaDto)f).GruposArticulos,
                     NuevaFila = f => new Personas_grupos_articulosDto { Id = Guid.NewGuid(), Fk_persona = CodigoPersona(f) }
@@ -434,48 +433,48 @@ namespace Aplicacion.PersonasArbol
             return new List<OpcionFicha>
             {
                 Persona(SecRepresentantesVisitas + "/Representantes", "Representante 1", "Fk_representante1",
-                    TipoPersona.Comercial, "representante 1 comercial vendedor"),
+                    TipoPersona.Representante, "representante 1 comercial vendedor"),
                 Persona(SecRepresentantesVisitas + "/Representantes", "Representante 2", "Fk_representante2",
-                    TipoPersona.Comercial, "representante 2"),
+                    TipoPersona.Representante, "representante 2"),
                 Persona(SecRepresentantesVisitas + "/Representantes", "Representante 3", "Fk_representante3",
-                    TipoPersona.Comercial, "representante 3"),
+                    TipoPersona.Representante, "representante 3"),
                 Persona(SecRepresentantesVisitas + "/Representantes", "Representante 4", "Fk_representante4",
-                    TipoPersona.Comercial, "representante 4"),
+                    TipoPersona.Representante, "representante 4"),
                 Persona(SecRepresentantesVisitas + "/Representantes", "Representante 5", "Fk_representante5",
-                    TipoPersona.Comercial, "representante 5"),
+                    TipoPersona.Representante, "representante 5"),
                 Persona(SecRepresentantesVisitas + "/Representantes", "Contacto administrativo", "Fk_contacto_admin",
-                    TipoPersona.Particular, "contacto administrativo administracion"),
+                    TipoPersona.Contacto, "contacto administrativo administracion"),
 
                 Multiple(SecRepresentantesVisitas + "/Visita comercial", "Días preferentes de visita",
-                    "Dia_preferente_visita_comercial", () => FENREVEL.ColDiasSemana, "strCodigo", "Descripcion", ",",
+                    "Dia_preferente_visita_comercial", () => OAS.ColDiasSemana, "strCodigo", "Descripcion", ",",
                     "dias preferentes visita comercial"),
                 Numero(SecRepresentantesVisitas + "/Visita comercial", "Frecuencia de visita (días)",
                     "Frecuencia_preferente_visita_comercial", "frecuencia visita comercial dias"),
                 Enumerado(SecRepresentantesVisitas + "/Visita comercial", "Hora preferente 1",
-                    "Hora_preferente_visita_comercial_1", () => FENREVEL.ColHorarios, "hora preferente visita 1", null, "strCodigo"),
+                    "Hora_preferente_visita_comercial_1", () => OAS.ColHorarios, "hora preferente visita 1", null, "strCodigo"),
                 Enumerado(SecRepresentantesVisitas + "/Visita comercial", "Hora preferente 2",
-                    "Hora_preferente_visita_comercial_2", () => FENREVEL.ColHorarios, "hora preferente visita 2", null, "strCodigo"),
+                    "Hora_preferente_visita_comercial_2", () => OAS.ColHorarios, "hora preferente visita 2", null, "strCodigo"),
                 Texto(SecRepresentantesVisitas + "/Visita comercial", "Ampliación del horario",
                     "Ampliacion_horario_visita_comercial", "ampliacion horario visita", null, maxLength: 200),
                 Texto(SecRepresentantesVisitas + "/Visita comercial", "Comentarios de la visita",
                     "Comentarios_visita_comercial", "comentarios visita comercial", null, maxLength: 4000, multilinea: true),
 
                 Multiple(SecRepresentantesVisitas + "/Televenta", "Días preferentes de contacto",
-                    "Dia_preferente_preventa_telf", () => FENREVEL.ColDiasSemana, "strCodigo", "Descripcion", ",",
+                    "Dia_preferente_preventa_telf", () => OAS.ColDiasSemana, "strCodigo", "Descripcion", ",",
                     "dias preferentes contacto televenta preventa telefono"),
                 Numero(SecRepresentantesVisitas + "/Televenta", "Frecuencia de contacto (días)",
                     "Frecuencia_preferente_preventa_telf", "frecuencia contacto televenta dias"),
                 Enumerado(SecRepresentantesVisitas + "/Televenta", "Hora preferente 1",
-                    "Hora_preferente_preventa_telf_1", () => FENREVEL.ColHorarios, "hora preferente televenta 1", null, "strCodigo"),
+                    "Hora_preferente_preventa_telf_1", () => OAS.ColHorarios, "hora preferente televenta 1", null, "strCodigo"),
                 Enumerado(SecRepresentantesVisitas + "/Televenta", "Hora preferente 2",
-                    "Hora_preferente_preventa_telf_2", () => FENREVEL.ColHorarios, "hora preferente televenta 2", null, "strCodigo"),
+                    "Hora_preferente_preventa_telf_2", () => OAS.ColHorarios, "hora preferente televenta 2", null, "strCodigo"),
                 Texto(SecRepresentantesVisitas + "/Televenta", "Ampliación del horario",
                     "Ampliacion_horario_preventa_telf", "ampliacion horario televenta", null, maxLength: 200),
                 Texto(SecRepresentantesVisitas + "/Televenta", "Comentarios de la televenta",
                     "Comentarios_preventa_telf", "comentarios televenta preventa", null, maxLength: 4000, multilinea: true),
 
                 Multiple(SecRepresentantesVisitas + "/Cierre semanal y valoración", "Días de cierre semanal",
-                    "Dias_cierre_semanal", () => FENREVEL.ColDiasSemana, "strCodigo", "Descripcion", ",",
+                    "Dias_cierre_semanal", () => OAS.ColDiasSemana, "strCodigo", "Descripcion", ",",
                     "dias cierre semanal"),
                 Enumerado(SecRepresentantesVisitas + "/Cierre semanal y valoración", "Valoración (1 a 3)",
                     "Valoracion", () => UnoATres, "valoracion", null, "Descripcion"),
@@ -592,7 +591,7 @@ namespace Aplicacion.PersonasArbol
                 {
                     Seccion = SecDirecciones + "/Dirección fiscal en documentos",
                     Etiqueta = "Documentos desde",
-                    Propiedad = nameof(ContextoFichaPersona.DirFiscalDesde),
+                    Propiedad = nameof(AccionesPersona.DirFiscalDesde),
                     Fuente = "Acciones",
                     Keywords = "actualizar direccion fiscal documentos desde",
                     IgnorarEnCambios = true
@@ -601,7 +600,7 @@ namespace Aplicacion.PersonasArbol
                 {
                     Seccion = SecDirecciones + "/Dirección fiscal en documentos",
                     Etiqueta = "Documentos hasta",
-                    Propiedad = nameof(ContextoFichaPersona.DirFiscalHasta),
+                    Propiedad = nameof(AccionesPersona.DirFiscalHasta),
                     Fuente = "Acciones",
                     Keywords = "actualizar direccion fiscal documentos hasta",
                     IgnorarEnCambios = true
@@ -908,7 +907,7 @@ namespace Aplicacion.PersonasArbol
                     {
                         Columna(nameof(Persona_socioDto.Num_socio), "Núm. socio", 90),
                         ColumnaCombo(nameof(Persona_socioDto.Fk_seccion), "Sección", 180,
-                            () => FENREVEL.colSecciones, "Codigo", "Descripcion"),
+                            () => OAS.colSecciones, "Codigo", "Descripcion"),
                         ColumnaCombo(nameof(Persona_socioDto.Tipo_socio), "Tipo", 140,
                             () => EnumColecciones.colTipoSocio, "byteCodigo", "Descripcion"),
                         Columna(nameof(Persona_socioDto.Fk_persona_relacionada), "Persona relacionada", 120),
@@ -961,7 +960,7 @@ namespace Aplicacion.PersonasArbol
                     Columnas = new List<ColumnaColeccion>
                     {
                         ColumnaCombo(nameof(PersonaFichaMarcaDto.Fk_marca), "Marca", 320,
-                            () => FENREVEL.colMarcas, "Codigo", "Descripcion")
+                            () => OAS.colMarcas, "Codigo", "Descripcion")
                     },
                     ObtenerFilas = f => ((PersonaFichaDto)f).Marcas,
                     NuevaFila = f => new PersonaFichaMarcaDto()
@@ -977,7 +976,7 @@ namespace Aplicacion.PersonasArbol
                     Columnas = new List<ColumnaColeccion>
                     {
                         ColumnaCombo(nameof(Persona_certificado_doDto.Fk_do), "Denominación de origen", 260,
-                            () => FENREVEL.colDenomOrigen, "Codigo", "Descripcion"),
+                            () => OAS.colDenomOrigen, "Codigo", "Descripcion"),
                         Columna(nameof(Persona_certificado_doDto.Numero_certificado), "Nº certificado", 160)
                     },
                     ObtenerFilas = f => ((PersonaFichaDto)f).CertificadosDo,
@@ -1112,32 +1111,32 @@ namespace Aplicacion.PersonasArbol
             return new List<OpcionFicha>
             {
                 Maestro(ventas, "Serie de presupuestos de venta", nameof(PersonasDto.Fk_serie_pres_venta),
-                    () => FENREVEL.colSeriesPresupuestosVenta, "serie presupuestos venta", null, "Serie", "Descripcion"),
+                    () => OAS.colSeriesPresupuestosVenta, "serie presupuestos venta", null, "Serie", "Descripcion"),
                 Maestro(ventas, "Serie de pedidos de venta", nameof(PersonasDto.Fk_serie_ped_venta),
-                    () => FENREVEL.colSeriesPedidosVenta, "serie pedidos venta", null, "Serie", "Descripcion"),
+                    () => OAS.colSeriesPedidosVenta, "serie pedidos venta", null, "Serie", "Descripcion"),
                 Maestro(ventas, "Serie de albaranes de venta", nameof(PersonasDto.Fk_serie_alb_venta),
-                    () => FENREVEL.colSeriesAlbaranesVenta, "serie albaranes venta", null, "Serie", "Descripcion"),
+                    () => OAS.colSeriesAlbaranesVenta, "serie albaranes venta", null, "Serie", "Descripcion"),
                 Maestro(ventas, "Serie de facturas de venta", nameof(PersonasDto.Fk_serie_fac_venta),
-                    () => FENREVEL.colSeriesFacturasVenta, "serie facturas venta", null, "Serie", "Descripcion"),
+                    () => OAS.colSeriesFacturasVenta, "serie facturas venta", null, "Serie", "Descripcion"),
                 Check(ventas, "Usar la serie habitual en la facturación automática", nameof(PersonasDto.Usar_serie_habitual_factura_aut),
                     "usar serie habitual factura automatica"),
                 Maestro(ventas, "Serie de facturas simplificadas", nameof(PersonasDto.Fk_serie_fs),
-                    () => FENREVEL.colSeriesFactVentaSimpl, "serie facturas simplificadas fs tpv", "Solo en el cliente genérico de TPV.",
+                    () => OAS.colSeriesFactVentaSimpl, "serie facturas simplificadas fs tpv", "Solo en el cliente genérico de TPV.",
                     "Serie", "Descripcion"),
                 Maestro(ventas, "Serie de simplificadas rectificativas", nameof(PersonasDto.Fk_serie_rec_fs),
-                    () => FENREVEL.colSeriesFactVentaSimpl, "serie facturas simplificadas rectificativas", "Solo en el cliente genérico de TPV.",
+                    () => OAS.colSeriesFactVentaSimpl, "serie facturas simplificadas rectificativas", "Solo en el cliente genérico de TPV.",
                     "Serie", "Descripcion"),
                 Maestro(ventas, "Serie de hojas de carga", nameof(PersonasDto.Fk_serie_hoja_carga),
-                    () => FENREVEL.colSeriesHojasCarga, "serie hojas carga", null, "Serie", "Descripcion"),
+                    () => OAS.colSeriesHojasCarga, "serie hojas carga", null, "Serie", "Descripcion"),
 
                 Maestro(compras, "Serie de pedidos de compra", nameof(PersonasDto.Fk_serie_ped_compra),
-                    () => FENREVEL.colSeriesPedidosCompra, "serie pedidos compra", null, "Serie", "Descripcion"),
+                    () => OAS.colSeriesPedidosCompra, "serie pedidos compra", null, "Serie", "Descripcion"),
                 Maestro(compras, "Serie de albaranes de compra", nameof(PersonasDto.Fk_serie_alb_compra),
-                    () => FENREVEL.colSeriesAlbaranesCompra, "serie albaranes compra", null, "Serie", "Descripcion"),
+                    () => OAS.colSeriesAlbaranesCompra, "serie albaranes compra", null, "Serie", "Descripcion"),
                 Maestro(compras, "Serie de facturas de compra", nameof(PersonasDto.Fk_serie_fac_compra),
-                    () => FENREVEL.colSeriesFacturasCompra, "serie facturas compra", null, "Serie", "Descripcion"),
+                    () => OAS.colSeriesFacturasCompra, "serie facturas compra", null, "Serie", "Descripcion"),
                 Maestro(compras, "Serie de liquidación", nameof(PersonasDto.Fk_serie_liquidacion),
-                    () => FENREVEL.colSeriesLiquidacion, "serie liquidacion", null, "Serie", "Descripcion"),
+                    () => OAS.colSeriesLiquidacion, "serie liquidacion", null, "Serie", "Descripcion"),
 
                 Texto(suFactura, "Serie de su factura", nameof(PersonasDto.Serie_su_factura), "serie su factura proveedor", null, maxLength: 10),
                 Numero(suFactura, "Último número de su factura", nameof(PersonasDto.Ult_num_su_factura), "ultimo numero su factura proveedor"),
@@ -1224,15 +1223,15 @@ namespace Aplicacion.PersonasArbol
             return new List<OpcionFicha>
             {
                 Persona(transporte, "Transportista habitual", nameof(PersonasDto.Fk_transportista_habitual),
-                    TipoPersona.Usuario, "transportista habitual"),
+                    TipoPersona.Transportista, "transportista habitual"),
                 Texto(transporte, "Matrícula habitual", nameof(PersonasDto.Matricula_habitual), "matricula habitual vehiculo", null, maxLength: 20),
                 Texto(transporte, "Nombre del conductor habitual", nameof(PersonasDto.Conductor_nombre_habitual), "conductor nombre habitual", null, maxLength: 100),
                 Texto(transporte, "DNI del conductor habitual", nameof(PersonasDto.Conductor_dni_habitual), "conductor dni habitual", null, maxLength: 20),
-                Maestro(transporte, "Portes", nameof(PersonasDto.Fk_portes), () => FENREVEL.colPortes,
+                Maestro(transporte, "Portes", nameof(PersonasDto.Fk_portes), () => OAS.colPortes,
                     "portes pagados debidos", null, "Codigo", "Descripcion"),
                 Texto(transporte, "Ruta de transporte", nameof(PersonasDto.Ruta_transporte), "ruta transporte reparto", null, maxLength: 50),
                 Persona(transporte, "Transportista agrupado", nameof(PersonasDto.Fk_codigo_transportista_agrupado),
-                    TipoPersona.Usuario, "transportista agrupado agrupacion", "Transportista bajo el que se agrupan las liquidaciones de este."),
+                    TipoPersona.Transportista, "transportista agrupado agrupacion", "Transportista bajo el que se agrupan las liquidaciones de este."),
                 Numero(transporte, "Precio de liquidación del transportista", nameof(PersonasDto.Precio_liquidacion_transportista),
                     "precio liquidacion transportista"),
 
@@ -1281,10 +1280,10 @@ namespace Aplicacion.PersonasArbol
             return new List<OpcionFicha>
             {
                 Maestro(vat, "Grupo de IVA de ventas", nameof(PersonasDto.Grupo_iva_emitido),
-                    () => FENREVEL.colIvasGruposPersonasExpedidos, "grupo iva ventas emitido repercutido",
+                    () => OAS.colIvasGruposPersonasExpedidos, "grupo iva ventas emitido repercutido",
                     "Obligatorio en los clientes.", "Codigo", "DisplayValue"),
                 Maestro(vat, "Grupo de IVA de compras", nameof(PersonasDto.Grupo_iva_recibido),
-                    () => FENREVEL.colIvasGruposPersonasSoportado, "grupo iva compras recibido soportado",
+                    () => OAS.colIvasGruposPersonasSoportado, "grupo iva compras recibido soportado",
                     "Obligatorio en los proveedores.", "Codigo", "DisplayValue"),
                 Check(vat, "IVA con criterio de caja", nameof(PersonasDto.Iva_criterio_caja), "iva criterio caja"),
                 Check(vat, "Forzar un tipo de IVA", nameof(PersonasDto.Forzar_iva), "forzar iva"),
@@ -1293,7 +1292,7 @@ namespace Aplicacion.PersonasArbol
                     Seccion = vat,
                     Etiqueta = "Tipo de IVA forzado",
                     Propiedad = nameof(PersonasDto.Fk_iva_forzado),
-                    Items = () => FENREVEL.colIvasEntidad,
+                    Items = () => OAS.colIvasEntidad,
                     SelectedValuePath = "Codigo",
                     DisplayMemberPath = "DisplayValue",
                     Keywords = "iva forzado tipo",
@@ -1334,10 +1333,10 @@ namespace Aplicacion.PersonasArbol
                 // Cada cuenta se puede crear en el momento: es obligatoria en los clientes y
                 // proveedores, y la persona nueva todavía no tiene ninguna
                 ConAltaCuenta(ctx, Maestro(cuentas, "Cuenta contable de cliente", nameof(PersonasDto.Cuenta_contable_cliente),
-                    () => FENREVEL.colCuentas, "cuenta contable cliente 430", null, "Codigo", "DisplayValue"),
+                    () => OAS.colCuentas, "cuenta contable cliente 430", null, "Codigo", "DisplayValue"),
                     f => CuentaPropuestaCliente(f)),
                 ConAltaCuenta(ctx, Maestro(cuentas, "Cuenta contable de proveedor", nameof(PersonasDto.Cuenta_contable_proveedor),
-                    () => FENREVEL.colCuentas, "cuenta contable proveedor 400 410", null, "Codigo", "DisplayValue"),
+                    () => OAS.colCuentas, "cuenta contable proveedor 400 410", null, "Codigo", "DisplayValue"),
                     f => CuentaPropuestaProveedor(f)),
                 new OpcionAccion
                 {
@@ -1357,23 +1356,23 @@ namespace Aplicacion.PersonasArbol
                     "cuenta contable compras 600", "Sustituye a la del artículo al contabilizar las compras a esta persona.",
                     maxLength: 20),
                 ConAltaCuenta(ctx, Maestro(cuentas, "Cuenta contable de cliente en TPV", nameof(PersonasDto.Fk_c_contable_cliente_tpv),
-                    () => FENREVEL.colCuentas, "cuenta contable cliente tpv", null, "Codigo", "DisplayValue"), f => CuentaPropuestaCliente(f)),
+                    () => OAS.colCuentas, "cuenta contable cliente tpv", null, "Codigo", "DisplayValue"), f => CuentaPropuestaCliente(f)),
                 ConAltaCuenta(ctx, Maestro(cuentas, "Cuenta de efectos pendientes de cliente", nameof(PersonasDto.Fk_cc_efectos_pendientes_cliente),
-                    () => FENREVEL.colCuentas, "cuenta contable efectos pendientes cliente", null, "Codigo", "DisplayValue"),
+                    () => OAS.colCuentas, "cuenta contable efectos pendientes cliente", null, "Codigo", "DisplayValue"),
                     null, efectosPendientes: true),
                 ConAltaCuenta(ctx, Maestro(cuentas, "Cuenta de efectos pendientes de proveedor", nameof(PersonasDto.Fk_cc_efectos_pendientes_proveedor),
-                    () => FENREVEL.colCuentas, "cuenta contable efectos pendientes proveedor", null, "Codigo", "DisplayValue"),
+                    () => OAS.colCuentas, "cuenta contable efectos pendientes proveedor", null, "Codigo", "DisplayValue"),
                     null, efectosPendientes: true),
                 Maestro(cuentas, "Cuenta contable de intereses", nameof(PersonasDto.Fk_cc_intereses),
-                    () => FENREVEL.colCuentas, "cuenta contable intereses", null, "Codigo", "DisplayValue"),
+                    () => OAS.colCuentas, "cuenta contable intereses", null, "Codigo", "DisplayValue"),
                 Fecha(cuentas, "Última liquidación de intereses", nameof(PersonasDto.Fecha_ultima_liq_intereses),
                     "fecha ultima liquidacion intereses"),
                 Maestro(cuentas, "Cuenta de retención después de impuestos", nameof(PersonasDto.Fk_cc_retencion_desp_imp),
-                    () => FENREVEL.colCuentas, "cuenta contable retencion despues impuestos", null, "Codigo", "DisplayValue"),
+                    () => OAS.colCuentas, "cuenta contable retencion despues impuestos", null, "Codigo", "DisplayValue"),
                 Maestro(cuentas, "Grupo contable de ingresos", nameof(PersonasDto.Fk_grupo_cont_ingresos),
-                    () => FENREVEL.ColPerGruposContables, "grupo contable ingresos", null, "Codigo", "Descripcion"),
+                    () => OAS.ColPerGruposContables, "grupo contable ingresos", null, "Codigo", "Descripcion"),
                 Maestro(cuentas, "Grupo contable de gastos", nameof(PersonasDto.Fk_grupo_cont_gastos),
-                    () => FENREVEL.ColPerGruposContables, "grupo contable gastos", null, "Codigo", "Descripcion"),
+                    () => OAS.ColPerGruposContables, "grupo contable gastos", null, "Codigo", "Descripcion"),
 
                 Check(tesoreria, "No incluir en tesorería", nameof(PersonasDto.No_incluir_tesoreria), "no incluir tesoreria"),
                 Texto(tesoreria, "Código de cliente en Alralia", nameof(PersonasDto.Codigo_cliente_alralia),
@@ -1403,7 +1402,7 @@ namespace Aplicacion.PersonasArbol
         {
             // The prefix is chosen by PersonaFichaReglas between the member-client and client
             // prefixes from the general parameters.
-            ParametrosDto p2 = FENREVEL.ParametrosGenerales;
+            ParametrosDto p2 = OAS.ParametrosGenerales;
             return CuentaPropuesta(p, PersonaFichaReglas.PrefijoCuentaCliente(p,
                 p2.Prefijo_cc_socios_cliente, p2.Prefijo_cc_clientes));
         }
@@ -1412,7 +1411,7 @@ namespace Aplicacion.PersonasArbol
         {
             // The supplier prefix is chosen among the members, creditors and suppliers prefixes
             // from the general parameters.
-            ParametrosDto p2 = FENREVEL.ParametrosGenerales;
+            ParametrosDto p2 = OAS.ParametrosGenerales;
             return CuentaPropuesta(p, PersonaFichaReglas.PrefijoCuentaProveedor(p,
                 p2.Prefijo_cc_socios, p2.Prefijo_cc_acreedores, p2.Prefijo_cc_proveedores));
         }
@@ -1426,7 +1425,7 @@ namespace Aplicacion.PersonasArbol
             // The code is padded to the account length from the parameters. A missing length is
             // passed as 0.
             return PersonaFichaReglas.CuentaConPrefijo(p.Codigo, prefijo,
-                FENREVEL.ParametrosGenerales.Digitos_cuentas_contables ?? 0);
+                OAS.ParametrosGenerales.Digitos_cuentas_contables ?? 0);
         }
 
         #endregion
@@ -1449,25 +1448,25 @@ namespace Aplicacion.PersonasArbol
             return new List<OpcionFicha>
             {
                 Maestro(formasPago, "Forma de pago como cliente", nameof(PersonasDto.Fk_forma_pago_cliente),
-                    () => FENREVEL.colFormasPago, "forma pago cliente cobro", null, "Codigo", "Descripcion"),
+                    () => OAS.colFormasPago, "forma pago cliente cobro", null, "Codigo", "Descripcion"),
                 Numero(formasPago, "Día de cobro 1", nameof(PersonasDto.Dia_pago1), "dia cobro pago 1"),
                 Numero(formasPago, "Día de cobro 2", nameof(PersonasDto.Dia_pago2), "dia cobro pago 2"),
                 Numero(formasPago, "Día de cobro 3", nameof(PersonasDto.Dia_pago3), "dia cobro pago 3"),
                 Maestro(formasPago, "Banco habitual para cobros", nameof(PersonasDto.Fk_banco_habitual_cliente),
-                    () => FENREVEL.colCuentasBancoEmpresa, "banco empresa habitual cliente cobros", null, "Codigo", "DisplayValue"),
+                    () => OAS.colCuentasBancoEmpresa, "banco empresa habitual cliente cobros", null, "Codigo", "DisplayValue"),
 
                 Maestro(formasPago, "Forma de pago como proveedor", nameof(PersonasDto.Fk_forma_pago_proveedor),
-                    () => FENREVEL.colFormasPago, "forma pago proveedor", null, "Codigo", "Descripcion"),
+                    () => OAS.colFormasPago, "forma pago proveedor", null, "Codigo", "Descripcion"),
                 Numero(formasPago, "Día de pago 1", nameof(PersonasDto.Dia_pago_prov1), "dia pago proveedor 1"),
                 Numero(formasPago, "Día de pago 2", nameof(PersonasDto.Dia_pago_prov2), "dia pago proveedor 2"),
                 Numero(formasPago, "Día de pago 3", nameof(PersonasDto.Dia_pago_prov3), "dia pago proveedor 3"),
                 Maestro(formasPago, "Banco habitual para pagos", nameof(PersonasDto.Fk_banco_habitual_proveedor),
-                    () => FENREVEL.colCuentasBancoEmpresa, "banco empresa habitual proveedor pagos", null, "Codigo", "DisplayValue"),
+                    () => OAS.colCuentasBancoEmpresa, "banco empresa habitual proveedor pagos", null, "Codigo", "DisplayValue"),
 
                 Maestro(formasPago, "Forma de pago en el TPV", nameof(PersonasDto.Forma_pago_TPV),
-                    () => FENREVEL.colFormasPago, "forma pago tpv", null, "Codigo", "Descripcion"),
+                    () => OAS.colFormasPago, "forma pago tpv", null, "Codigo", "Descripcion"),
                 Maestro(formasPago, "Forma de pago de la liquidación inmediata en báscula", nameof(PersonasDto.Fk_forma_pago_liq_inmediata),
-                    () => FENREVEL.colFormasPago, "forma pago liquidacion inmediata bascula", null, "Codigo", "Descripcion"),
+                    () => OAS.colFormasPago, "forma pago liquidacion inmediata bascula", null, "Codigo", "Descripcion"),
                 Check(formasPago, "No efectuar liquidación inmediata", nameof(PersonasDto.No_efectuar_liq_inmediata),
                     "no efectuar liquidacion inmediata"),
                 Check(formasPago, "No mostrar vencimientos", nameof(PersonasDto.No_mostrar_vencimientos),
@@ -1477,7 +1476,7 @@ namespace Aplicacion.PersonasArbol
                 Fecha(sepa, "Fecha del mandato", nameof(PersonasDto.Fecha_mandato), "fecha mandato sepa"),
 
                 Maestro(riesgo, "Tipo de cobertura (CyC)", nameof(PersonasDto.Fk_tipo_cyc),
-                    () => FENREVEL.ColTiposCyC, "tipo cyc credito caucion cobertura", null, "Codigo", "Descripcion"),
+                    () => OAS.ColTiposCyC, "tipo cyc credito caucion cobertura", null, "Codigo", "Descripcion"),
                 Texto(riesgo, "Código CyC", nameof(PersonasDto.Codigo_cyc), "codigo cyc credito caucion", null, maxLength: 20),
                 Numero(riesgo, "Riesgo concedido", nameof(PersonasDto.Riesgo_concedido), "riesgo concedido importe"),
                 Fecha(riesgo, "Última modificación del riesgo", nameof(PersonasDto.Fecha_cyc_ult_modif),
@@ -1588,7 +1587,7 @@ namespace Aplicacion.PersonasArbol
                     () => TiposIdentificacion, "tipo identificacion nif cif", null),
                 Texto(datos, "Identificación (NIF / CIF)", nameof(PersonasDto.Identificacion), "identificacion nif cif dni documento", null, maxLength: 20),
                 Texto(datos, "VAT (identificación intracomunitaria)", nameof(PersonasDto.Vat), "vat intracomunitario iva europeo", null, maxLength: 20),
-                Maestro(datos, "País", nameof(PersonasDto.Fk_pais), () => FENREVEL.colPaises, "pais nacionalidad", null, "Id_isonum", "DisplayValue"),
+                Maestro(datos, "País", nameof(PersonasDto.Fk_pais), () => OAS.colPaises, "pais nacionalidad", null, "Id_isonum", "DisplayValue"),
                 Enumerado(datos, "Sexo", nameof(PersonasDto.Sexo_codigo), () => EnumColecciones.colSexoPersona, "sexo", null, "Descripcion"),
                 Enumerado(datos, "Estado civil", nameof(PersonasDto.Estado_civil_codigo), () => EnumColecciones.colEstadoCivil,
                     "estado civil", null, "Descripcion"),
@@ -1600,10 +1599,10 @@ namespace Aplicacion.PersonasArbol
                 Texto(datos, "Códigos EAN (separados por ;)", nameof(PersonasDto.Codigos_ean), "codigos ean gln",
                     "Uno o varios, separados por punto y coma.", maxLength: 200),
                 Texto(datos, "Código de barras", nameof(PersonasDto.Codigo_barras), "codigo barras tarjeta", null, maxLength: 50),
-                Maestro(datos, "Tipo de persona", nameof(PersonasDto.Fk_tipo_persona), () => FENREVEL.colPersonasTipos, "tipo persona", null, "Codigo", "Descripcion"),
-                Maestro(datos, "Empresa", nameof(PersonasDto.Fk_empresa), () => FENREVEL.colEmpresas, "empresa", null, "Codigo", "Descripcion"),
-                Maestro(datos, "Centro", nameof(PersonasDto.Fk_Centro), () => FENREVEL.colCentros, "centro", null, "Codigo", "Descripcion"),
-                Maestro(datos, "Operario asociado", nameof(PersonasDto.Fk_operario), () => FENREVEL.colOperarios, "operario trabajador", null, "Codigo", "Nombre"),
+                Maestro(datos, "Tipo de persona", nameof(PersonasDto.Fk_tipo_persona), () => OAS.colPersonasTipos, "tipo persona", null, "Codigo", "Descripcion"),
+                Maestro(datos, "Empresa", nameof(PersonasDto.Fk_empresa), () => OAS.colEmpresas, "empresa", null, "Codigo", "Descripcion"),
+                Maestro(datos, "Centro", nameof(PersonasDto.Fk_Centro), () => OAS.colCentros, "centro", null, "Codigo", "Descripcion"),
+                Maestro(datos, "Operario asociado", nameof(PersonasDto.Fk_operario), () => OAS.colOperarios, "operario trabajador", null, "Codigo", "Nombre"),
                 Check(datos, "Cliente interno", nameof(PersonasDto.Cliente_interno), "cliente interno"),
                 SoloLectura(datos, "Usuario de la última modificación", nameof(PersonasDto.Usuario), "usuario modificacion"),
 
@@ -1624,7 +1623,7 @@ namespace Aplicacion.PersonasArbol
                 Check(clasif, "Cliente varios/puntual TPV", nameof(PersonasDto.Cliente_puntual_tpv), "cliente varios puntual tpv comprador ocasional factura", "Cliente para vender en el TPV nuevo a compradores sin ficha propia: siempre se hace factura y los datos del comprador se guardan en el documento. No puede ser a la vez cliente genérico de TPV."),
                 Check(clasif, "Auditor de expedientes", nameof(PersonasDto.Expedientes_auditor), "expedientes auditor"),
                 Check(clasif, "Auditor master de expedientes", nameof(PersonasDto.Expedientes_auditor_master), "expedientes auditor master"),
-                Maestro(clasif, "Denominación de origen", nameof(PersonasDto.Fk_do), () => FENREVEL.colDenomOrigen, "denominacion origen do", null, "Codigo", "Descripcion"),
+                Maestro(clasif, "Denominación de origen", nameof(PersonasDto.Fk_do), () => OAS.colDenomOrigen, "denominacion origen do", null, "Codigo", "Descripcion"),
 
                 Check(clasifExtra, "Certificador", nameof(PersonasDto.Certificador), "certificador"),
                 Check(clasifExtra, "Constructor", nameof(PersonasDto.Constructor), "constructor"),
@@ -1655,13 +1654,13 @@ namespace Aplicacion.PersonasArbol
                     Columnas = new List<ColumnaColeccion>
                     {
                         ColumnaCombo(nameof(PersonaFichaGrupoDto.Codigo_grupo), "Grupo", 320,
-                            () => FENREVEL.ColPersonasGrupos, "Codigo", "Descripcion"),
+                            () => OAS.ColPersonasGrupos, "Codigo", "Descripcion"),
                         Columna("Clase", "Clase", 100, soloLectura: true)
                     },
                     ObtenerFilas = f => ((PersonaFichaDto)f).Grupos,
                     NuevaFila = f => new PersonaFichaGrupoDto()
                 },
-                Maestro(grupos, "Grupo de persona principal", nameof(PersonasDto.Fk_grupo_persona), () => FENREVEL.ColPersonasGrupos,
+                Maestro(grupos, "Grupo de persona principal", nameof(PersonasDto.Fk_grupo_persona), () => OAS.ColPersonasGrupos,
                     "grupo persona principal fk_grupo_persona",
                     "Grupo que usan las incidencias y las importaciones de pedidos web para clasificar a la persona.",
                     "Codigo", "Descripcion"),
@@ -1672,7 +1671,7 @@ namespace Aplicacion.PersonasArbol
                     Etiqueta = "Tags",
                     Propiedad = nameof(PersonasDto.Tags),
                     Keywords = "tags etiquetas palabras clave",
-                    Sugerencias = () => FENREVEL.Uow.Incidencias.GetTagsDescripciones()
+                    Sugerencias = () => OAS.Uow.Incidencias.GetTagsDescripciones()
                 },
 
                 Texto(SecIdentificacion + "/Notas", "Notas", nameof(PersonasDto.Notas), "notas observaciones", null, maxLength: 4000,
@@ -1686,7 +1685,7 @@ namespace Aplicacion.PersonasArbol
                     Seccion = imagen,
                     Etiqueta = "Imagen de la persona",
                     Fuente = "Ficha",
-                    Propiedad = nameof(PersonasDto.Imagen),
+                    Propiedad = nameof(PersonaFichaDto.Imagen),
                     Keywords = "imagen foto fotografia logo",
                     AnchoPreview = 220,
                     AltoPreview = 160

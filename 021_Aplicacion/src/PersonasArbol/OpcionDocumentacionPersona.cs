@@ -21,7 +21,7 @@ namespace Aplicacion.PersonasArbol
             {
                 var ctl = new ctlControlDocumentacion
                 {
-                    TipoDocumentacion = TipoDocumentacionEnum.Cliente,
+                    TipoDocumentacion = TipoDocumentacionEnum.Clientes,
                     Height = 840d
                 };
                 // Al hacerse visible sincronizamos el documento.

@@ -1548,7 +1548,7 @@ namespace Aplicacion.PersonasArbol
 
             if (resp.HasErrors())
             {
-                Dialogos.Error(resp.ToString(TypeLiteralEnum.Normal), "Actualizar dirección fiscal");
+                Dialogos.Error(resp.ToString(TypeLiteralEnum.Information), "Actualizar dirección fiscal");
                 return;
             }
 

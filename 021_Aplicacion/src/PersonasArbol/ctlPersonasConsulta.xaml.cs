@@ -366,7 +366,7 @@ namespace Aplicacion.PersonasArbol
         {
             // Top 0 with conTotal asks only for the total, with no rows. A missing total is
             // counted as 0.
-            var resultado = await OAS.Uow.ODataConsultaAsync<V_PersonasDto>(EntitySet, _filtroEnCurso, null, "Codigo", 0, conTotal: true, parametros: _parametrosEnCurso);
+            var resultado = await OAS.Uow.ODataConsultaAsync<V_PersonasDto>(EntitySet, _filtroEnCurso, null, "Codigo", 0, count: true, parametrosExtra: _parametrosEnCurso);
             return resultado.Total ?? 0L;
         }
 
@@ -385,7 +385,7 @@ namespace Aplicacion.PersonasArbol
                 // the last term.
                 filtro = string.IsNullOrEmpty(filtro) ? keyset : "(" + filtro + ") and " + keyset;
             }
-            var r = await OAS.Uow.ODataConsultaAsync<V_PersonasDto>(EntitySet, filtro, "Codigo", select, top, parametros: _parametrosEnCurso);
+            var r = await OAS.Uow.ODataConsultaAsync<V_PersonasDto>(EntitySet, filtro, "Codigo", select, top, parametrosExtra: _parametrosEnCurso);
             await RellenarMotivoFiscal(r.Valor);
             return r.Valor;
         }
@@ -403,7 +403,7 @@ namespace Aplicacion.PersonasArbol
             // that comes back empty.
             for (var skip = 0; ; skip += 15000)
             {
-                var r = await OAS.Uow.ODataConsultaAsync<V_PersonasDto>(EntitySet, _filtroEnCurso, "Codigo", "Codigo", 15000, skip, conTotal: false, parametros: _parametrosEnCurso);
+                var r = await OAS.Uow.ODataConsultaAsync<V_PersonasDto>(EntitySet, _filtroEnCurso, "Codigo", "Codigo", 15000, skip, count: false, parametrosExtra: _parametrosEnCurso);
                 codigos.AddRange(r.Valor.Select(p => p.Codigo));
                 if (r.Valor.Count < 15000) { break; }
             }
@@ -534,14 +534,14 @@ namespace Aplicacion.PersonasArbol
             if (activa.Cargando) { motivo = "Espere a que termine de cargar la consulta."; return null; }
             if (ReferenceEquals(activa.Tab, tabReducido) || ReferenceEquals(activa.Tab, tabCompleto))
             {
-                return ObjetivoActMasiva.Desde(activa.Grid, TablaMaestroActMasiva.PersonaFicha,
+                return ObjetivoActMasiva.Desde(activa.Grid, TablaMaestroActMasiva.Personas,
                     ReferenceEquals(activa.Tab, tabReducido) ? "personas" : "personas (todos los campos)", activa.CodigoDe);
             }
             if (ReferenceEquals(activa.Tab, tabDirecciones))
             {
                 // On the addresses tab, the key of each row is the Codigo of the address row, not
                 // the person's code.
-                return ObjetivoActMasiva.Desde(activa.Grid, TablaMaestroActMasiva.DireccionPersona, "direcciones", item =>
+                return ObjetivoActMasiva.Desde(activa.Grid, TablaMaestroActMasiva.PersonasDirecciones, "direcciones", item =>
                     item is V_PersonasDireccionesDto d ? d.Codigo.ToString() : null);
             }
             motivo = "La actualización masiva se hace desde la pestaña «Personas», «Personas (todos los campos)» o «Direcciones».";

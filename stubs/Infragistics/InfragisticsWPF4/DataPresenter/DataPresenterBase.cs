@@ -111,6 +111,12 @@ namespace Infragistics.Windows.DataPresenter
         public DataRecord GetRecordFromDataItem(object dataItem, bool recursive) =>
             dataItem != null && _porElemento.TryGetValue(dataItem, out var r) ? r : null;
 
+        /// <summary>Desplaza la vista hasta la fila del registro.</summary>
+        public void BringRecordIntoView(Record record)
+        {
+            if (record is DataRecord fila && fila.DataItem != null) ScrollIntoView(fila.DataItem);
+        }
+
         private void CambiarOrigen(IEnumerable anterior, IEnumerable nuevo)
         {
             if (anterior is INotifyCollectionChanged a) a.CollectionChanged -= AlCambiarOrigen;
