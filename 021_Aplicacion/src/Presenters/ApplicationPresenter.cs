@@ -152,6 +152,23 @@ namespace Aplicacion.Presenters
             { "menu_imp_exp_hioffice", new Pantalla("Importar y exportar HiOffice", () => new Aplicacion.Views.ctlImportarExportarHiOffice()) },
             { "ejecutar_sql_editor", new Pantalla("Editor de SQL", () => new Aplicacion.Views.ctlEjecutarSqlEditor()) },
             { "ventas_generar_ficheros_edi", new Pantalla("Generar ficheros EDI", () => new Aplicacion.Views.ctlGenerarDocumentosSeres()) },
+            // arboles: las fichas en árbol de artículos, personas y parámetros.
+            { "articulos_todos", new Pantalla("Artículos", () => new Aplicacion.ArticulosArbol.ctlArticulosArbol(Globales.TipoArticuloSeccion.Ninguno)) },
+            { "articulos_bodega", new Pantalla("Artículos de bodega", () => new Aplicacion.ArticulosArbol.ctlArticulosArbol(Globales.TipoArticuloSeccion.Bodega)) },
+            { "articulos_almazara", new Pantalla("Artículos de almazara", () => new Aplicacion.ArticulosArbol.ctlArticulosArbol(Globales.TipoArticuloSeccion.Almazara)) },
+            { "articulos_fruta_dulce", new Pantalla("Artículos de fruta dulce", () => new Aplicacion.ArticulosArbol.ctlArticulosArbol(Globales.TipoArticuloSeccion.FrutaDulce)) },
+            { "articulos_fruta_seca", new Pantalla("Artículos de fruta seca", () => new Aplicacion.ArticulosArbol.ctlArticulosArbol(Globales.TipoArticuloSeccion.FrutaSeca)) },
+            { "articulos_cereales", new Pantalla("Artículos de cereales", () => new Aplicacion.ArticulosArbol.ctlArticulosArbol(Globales.TipoArticuloSeccion.Cereales)) },
+            { "articulos_huerta", new Pantalla("Artículos de huerta", () => new Aplicacion.ArticulosArbol.ctlArticulosArbol(Globales.TipoArticuloSeccion.Huerta)) },
+            { "articulos_suministros", new Pantalla("Artículos de suministros", () => new Aplicacion.ArticulosArbol.ctlArticulosArbol(Globales.TipoArticuloSeccion.Suministros)) },
+            { "tablas_todas_personas", new Pantalla("Personas", () => new Aplicacion.PersonasArbol.ctlPersonasArbol(Globales.TipoPersona.Todos)) },
+            { "tablas_clientes", new Pantalla("Clientes", () => new Aplicacion.PersonasArbol.ctlPersonasArbol(Globales.TipoPersona.Cliente)) },
+            { "tablas_proveedores", new Pantalla("Proveedores", () => new Aplicacion.PersonasArbol.ctlPersonasArbol(Globales.TipoPersona.Proveedor)) },
+            { "tablas_socios", new Pantalla("Socios", () => new Aplicacion.PersonasArbol.ctlPersonasArbol(Globales.TipoPersona.Socio)) },
+            { "tablas_terceros", new Pantalla("Terceros", () => new Aplicacion.PersonasArbol.ctlPersonasArbol(Globales.TipoPersona.Terceros)) },
+            { "tablas_representantes", new Pantalla("Representantes", () => new Aplicacion.PersonasArbol.ctlPersonasArbol(Globales.TipoPersona.Representante)) },
+            { "tablas_transportistas", new Pantalla("Transportistas", () => new Aplicacion.PersonasArbol.ctlPersonasArbol(Globales.TipoPersona.Transportista)) },
+            { "menu_parametros_arbol", new Pantalla("Parámetros generales", () => new Aplicacion.ParametrosArbol.ctlParametrosArbol()) },
         };
 
         /// <summary>
