@@ -1,4 +1,3 @@
-using BelteFen.EntidadesDTO;
 using Globales;
 using System;
 using System.Windows;

@@ -12,7 +12,6 @@ using Globales;
 using Aplicacion.SolrelorService;
 using GlobalesClientes;
 using Aplicacion.Extensions;
-using Aplicacion.Queries;
 
 namespace Aplicacion
 {
@@ -53,7 +52,7 @@ namespace Aplicacion
       {
          InitializeComponent();
          // The screen starts disabled and is only queried through the search bar.
-         ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Deshabilitado);
+         ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
          this.Model = new V_EstadoAlmacenesModel();
             // Each completed page updates the search bar with the model's current page. The
             // handler is removed in OnClose.
@@ -140,7 +139,7 @@ namespace Aplicacion
       {
          TabGeneral.SelectedIndex = 0;
          // Goes back to the first tab and disables the screen again.
-         ESTADO.Flag = EnumFlagsEstadoMantenimiento.Deshabilitado;
+         ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
       }
       #region Alta (IFormControl)
       public void Nuevo(object sender, ExecutedRoutedEventArgs e)

@@ -44,7 +44,7 @@ namespace Aplicacion
         public ctlConsultaAlmacenes()
         {
             InitializeComponent();            
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.ModoDeBusqueda);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
 
             Model = new Model.V_EstadoAlmacenesModel();
             // This handler is removed in OnClose before the model is released.
@@ -134,7 +134,7 @@ namespace Aplicacion
         void IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ModoDeBusqueda;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {

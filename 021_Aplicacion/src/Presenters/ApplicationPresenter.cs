@@ -169,6 +169,8 @@ namespace Aplicacion.Presenters
             { "tablas_representantes", new Pantalla("Representantes", () => new Aplicacion.PersonasArbol.ctlPersonasArbol(Globales.TipoPersona.Representante)) },
             { "tablas_transportistas", new Pantalla("Transportistas", () => new Aplicacion.PersonasArbol.ctlPersonasArbol(Globales.TipoPersona.Transportista)) },
             { "menu_parametros_arbol", new Pantalla("Parámetros generales", () => new Aplicacion.ParametrosArbol.ctlParametrosArbol()) },
+            { "coops_consulta_estado_almacenes", new Pantalla("Estado de los almacenes", () => new ctlConsultaAlmacenes()) },
+            { "cooperativas_importaciones_RVC", new Pantalla("Importar Excel y generar RVC", () => new ctlRvcExcelImportarGenerar()) },
         };
 
         /// <summary>
