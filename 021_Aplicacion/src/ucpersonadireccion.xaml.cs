@@ -407,11 +407,11 @@ private void cboPais_SelectionChanged(object sender, Infragistics.Controls.Edito
             // otherwise it gets null and the description is left as it was.
             switch (Globales.EnumColecciones.colTipoDireccion.FirstOrDefault(x => x.byteCodigo == dFicha.Tipo_direccion)?.byteCodigo)
             {
-                case (byte)Direcciones.Otras: txtDescripcion.Text = "Altres"; break;
-                case (byte)Direcciones.CentroTrabajoPrincipal: txtDescripcion.Text = "Centre de treball principal"; break;
-                case (byte)Direcciones.CentroTrabajo: txtDescripcion.Text = "Centre de treball"; break;
-                case (byte)Direcciones.Almacen: txtDescripcion.Text = "Magatzem"; break;
-                case (byte)Direcciones.Oficinas: txtDescripcion.Text = "Oficines"; break;
+                case (byte)TipoDireccionEnum.Otros: txtDescripcion.Text = "Altres"; break;
+                case (byte)TipoDireccionEnum.CentroTrabajoPrincipal: txtDescripcion.Text = "Centre de treball principal"; break;
+                case (byte)TipoDireccionEnum.CentroTrabajo: txtDescripcion.Text = "Centre de treball"; break;
+                case (byte)TipoDireccionEnum.Almacen: txtDescripcion.Text = "Magatzem"; break;
+                case (byte)TipoDireccionEnum.Oficinas: txtDescripcion.Text = "Oficines"; break;
                 default: break;
             }
         }
