@@ -1,3 +1,4 @@
+using BelteFen.EntidadesDTO;
 using Globales;
 using System;
 using System.Windows;

@@ -9,6 +9,7 @@ using Globales;
 using Aplicacion.Presenters;
 using Aplicacion.Interfaces;
 using Infragistics.Windows.DataPresenter;
+using Aplicacion.PresentersWCF;
 using CalreNix;
 using Aplicacion.Extensions;
 

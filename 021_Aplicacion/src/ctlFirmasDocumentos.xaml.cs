@@ -1,6 +1,7 @@
 using System.Dynamic;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Aplicacion.Delegates;
 using BelteFen;
 using Aplicacion.EventsArgs;
 using Aplicacion.Extensions;

@@ -17,6 +17,7 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using Aplicacion.Controls;
 using GalaSoft.MvvmLight.Messaging;
+using static GlobalesClientes.Mensajes;
 using Newtonsoft.Json;
 using RestSharp;
 #endregion
