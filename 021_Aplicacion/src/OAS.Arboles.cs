@@ -57,7 +57,6 @@ namespace Aplicacion
         public static readonly ColsDto<IdiomasDto> colIdioma = new ColsDto<IdiomasDto>(() => Uow.Idiomas.GetAll());
         public static readonly ColsDto<IncotermDto> colIncoterm = new ColsDto<IncotermDto>(() => Uow.Incoterm.GetAll());
         public static readonly ColsDto<PortesDto> colPortes = new ColsDto<PortesDto>(() => Uow.Portes.GetAll());
-        public static readonly ColsDto<CargoDto> colCargos = new ColsDto<CargoDto>(() => Uow.Cargo.GetAll());
         public static readonly ColsDto<Series_hojas_cargaDto> colSeriesHojasCarga = new ColsDto<Series_hojas_cargaDto>(() => Uow.SeriesHojasCarga.GetAll());
         public static readonly ColsDto<Tipos_mov_inmovilizadoDto> colTiposMovInmovilizado = new ColsDto<Tipos_mov_inmovilizadoDto>(() => Uow.Tipos_mov_inmovilizado.GetAll());
         public static readonly ColsDto<V_PlantillasCalidadDto> ColPlantillasCalidad = new ColsDto<V_PlantillasCalidadDto>(() => Uow.PlantillasCalidad.GetAllView());
@@ -133,10 +132,6 @@ namespace Aplicacion
         {
             return Uow.Asientos_cuentas_contables.Exist(codigo);
         }
-
-        /// <summary>Los kits de artículos (componentes de cada artículo kit).</summary>
-        public static readonly ColeccionCache<Articulos_kitsDto> colArticulosKits =
-            new ColeccionCache<Articulos_kitsDto>(() => Uow.ArticulosKits.GetAll());
 
         /// <summary>
         /// Tras guardar un artículo, pone en la lista de artículos de la sesión sus datos tal como
