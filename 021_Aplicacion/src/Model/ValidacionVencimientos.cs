@@ -95,8 +95,8 @@ namespace Aplicacion.Model
 
         public static bool DocumentoExigeReparto(BelteFen.TipoDoc tipo)
         {
-            return tipo == BelteFen.TipoDoc.FACTU_VENTA
-                || tipo == BelteFen.TipoDoc.ALBARAN_VENTA;
+            return tipo == BelteFen.TipoDoc.Facturas_venta
+                || tipo == BelteFen.TipoDoc.Albaranes_venta;
         }
 
         public static bool RepartoObligatorio(BelteFen.Doc_lineasDto linea, BelteFen.TipoDoc tipo)
