@@ -5,6 +5,7 @@ using System.Linq;
 using Aplicacion.Interfaces;
 using System.Collections.ObjectModel;
 using Globales;
+using BelteFen;
 
 namespace Aplicacion.Presenters
 {
