@@ -5,8 +5,6 @@ using Newtonsoft.Json;
 using Aplicacion.Extensions;
 using System.Collections.ObjectModel;
 using System.Windows;
-using AgrocoopWPF;
-using AgrocoopWPF.Handlers;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.Channels;
@@ -90,7 +88,7 @@ namespace Aplicacion.Model
                     LiteralManager.LiteralList.Add("Guardado correctamente");
                     // The shared company list is replaced with a full reload after each successful
                     // save.
-                    OAS.colEmpresas = fhw.ProxiGetAllGlobal(TipoObjeto.Empresa).DeSerializa<List<Empresa>>();
+                    OAS.colEmpresas.Refresh();
                 }
             }
             catch (Exception ex)
@@ -112,13 +110,13 @@ namespace Aplicacion.Model
                     ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(this.Tipo, og);
                     if (res.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.INFO); ;
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information); ;
                         Empresa schm = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                         _colDatos.Remove(schm);
                     }
                     else
                     {
-                        LiteralManager.LiteralList.Add(res.Mensaje, BelteFen.TypeLiteralEnum.ERROR);
+                        LiteralManager.LiteralList.Add(res.Mensaje, BelteFen.TypeLiteralEnum.Error);
                     }
 
                 }

@@ -127,7 +127,7 @@ namespace Aplicacion.Model {
                 condicion.NumCopias = numCopias;
             }
 
-            DataSet ds = OAS.Servicio.Proxi.GetDatasetByListaClaves(ListadosEnum.ListCosechaSIDUC_DatosFactura, new ObjGlobal(condicion));
+            DataSet ds = OAS.Servicio.Proxi.GetDatasetByCondiciones(ListadosEnum.ListCosechaSIDUC_DatosFactura, new ObjGlobal(condicion));
             if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0) {
                 LiteralManager.LiteralList.AddError("No existe ningún albarán con los criterios especificados");
             }

@@ -91,7 +91,7 @@ namespace Aplicacion.Model
                 }
 
                 ObjGlobal oG = new ObjGlobal(_Entitat);
-                ObjGlobal oGRet = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.PagosCuenta, oG);
+                ObjGlobal oGRet = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Pagos_cuenta, oG);
 
                 if (oGRet.Estado)
                 {
@@ -103,7 +103,7 @@ namespace Aplicacion.Model
                     // number as the last one used in the series.
                     if (Entitat.ChangeTracker.State == ObjectState.Added)
                     {
-                        gnu.Proxi.Series_ActualizaUltimoNumero(TipoSerie.Liquidaciones, Entitat.Fk_serie, Entitat.Numero);
+                        gnu.Proxi.Series_ActualizaUltimoNumero(TipoSerie.SERIE_LIQUIDACION, Entitat.Fk_serie, Entitat.Numero);
                         gnu.Close();
                     }
                 }
@@ -113,7 +113,7 @@ namespace Aplicacion.Model
                     // The user is asked whether to overwrite instead of being shown an error.
                     if (oGRet.Mensaje == "Concurrencia")
                     {
-                        LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.Question);
+                        LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.YesNo);
                     }
                     else
                     {
@@ -150,7 +150,7 @@ namespace Aplicacion.Model
                 // series.
                 if (DarNuevoNumeroSiMantieneSerie == true)
                 {
-                    GetNumeroLibreSeries(_Entitat.Fk_serie, TipoSerie.PagosCuenta);
+                    GetNumeroLibreSeries(_Entitat.Fk_serie, TipoSerie.SERIE_PAGO_A_CUENTA);
                 }
             }
             _Entitat.Tipo = (byte)Globales.TipoEnlaceDocumentos.PagosCuenta;
@@ -162,7 +162,7 @@ namespace Aplicacion.Model
         }
         public void RefreshEntitatById(string serie, Int64 numero)
         {
-            ObjGlobal oGRet = gnu.Proxi.GetByIdIncludesPersonalizadoGlobal(TipoObjeto.PagosCuenta, new ObjGlobal(new Pagos_cuenta { Fk_serie = serie, Numero = numero.ToLong() }));
+            ObjGlobal oGRet = gnu.Proxi.GetByIdIncludesPersonalizadoGlobal(TipoObjeto.Pagos_cuenta, new ObjGlobal(new Pagos_cuenta { Fk_serie = serie, Numero = numero.ToLong() }));
             _Entitat = oGRet.DeSerializa<Pagos_cuenta>();
         }
         /// <summary>
@@ -171,7 +171,7 @@ namespace Aplicacion.Model
         /// </summary>
         public void RefreshNewEntitatByIdIncludes(string serie, Int64 numero, bool abono = false)
         {
-            ObjGlobal oGRet = gnu.Proxi.GetByIdIncludesPersonalizadoGlobal(TipoObjeto.PagosCuenta, new ObjGlobal(new Pagos_cuenta { Fk_serie = serie, Numero = numero.ToLong() }));
+            ObjGlobal oGRet = gnu.Proxi.GetByIdIncludesPersonalizadoGlobal(TipoObjeto.Pagos_cuenta, new ObjGlobal(new Pagos_cuenta { Fk_serie = serie, Numero = numero.ToLong() }));
             _Entitat = oGRet.DeSerializa<Pagos_cuenta>();
             _Entitat.MarkAsAdded();
             _Entitat.Id = 0;
@@ -188,7 +188,7 @@ namespace Aplicacion.Model
         {
             bool relRet = false;
             Pagos_cuenta auxId = new Pagos_cuenta { Fk_serie = serie, Numero = numero };
-            relRet = gnu.Proxi.ExisteByIdGlobal(TipoObjeto.PagosCuenta, new ObjGlobal(auxId));
+            relRet = gnu.Proxi.ExisteByIdGlobal(TipoObjeto.Pagos_cuenta, new ObjGlobal(auxId));
             return relRet;
         }
         public void BorrarDato()
@@ -196,13 +196,13 @@ namespace Aplicacion.Model
             try
             {
                 ObjGlobal oG = new ObjGlobal(Entitat);
-                ObjGlobal oGRet = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.PagosCuenta, oG);
+                ObjGlobal oGRet = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.Pagos_cuenta, oG);
 
                 // The connection is closed before the result is checked.
                 gnu.Close();
                 if (oGRet.Estado)
                 {
-                    LiteralManager.LiteralList.Add(oGRet.Mensaje, TypeLiteralEnum.None);
+                    LiteralManager.LiteralList.Add(oGRet.Mensaje, TypeLiteralEnum.Information);
 
                     // The screen is reset to a blank payment, without keeping the series.
                     NuevoDato();
@@ -278,12 +278,12 @@ namespace Aplicacion.Model
         }
         public ObjGlobal ValidaFactura()
         {
-            ObjGlobal oG = gnu.ProxiValidaObjetoGlobal(TipoObjeto.PagosCuenta, new ObjGlobal(Entitat));
+            ObjGlobal oG = gnu.ProxiValidaObjetoGlobal(TipoObjeto.Pagos_cuenta, new ObjGlobal(Entitat));
             return oG;
         }
         public ObjGlobal ValidaFacturaBorrar()
         {
-            ObjGlobal oG = gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.PagosCuenta, new ObjGlobal(Entitat));
+            ObjGlobal oG = gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.Pagos_cuenta, new ObjGlobal(Entitat));
             return oG;
         }
         public void BorrarDirectoSerieNumero(string serie, Int64 numero)
@@ -294,11 +294,11 @@ namespace Aplicacion.Model
                 ObjGlobal oGRes = new ObjGlobal();
                 Pagos_cuenta fac = new Pagos_cuenta { Fk_serie = serie, Numero = numero };
 
-                ObjGlobal oG = gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.PagosCuenta, new ObjGlobal(fac));
+                ObjGlobal oG = gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.Pagos_cuenta, new ObjGlobal(fac));
                 if (oG.Estado)
                 {
                     oGRes.Serializa(fac);
-                    oGRes = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.PagosCuenta, oGRes);
+                    oGRes = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.Pagos_cuenta, oGRes);
                     gnu.Close();
                     // A successful deletion adds no message; only errors are reported.
                     if (!oGRes.Estado)

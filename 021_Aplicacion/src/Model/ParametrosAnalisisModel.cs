@@ -1,3 +1,5 @@
+using CalreNix;
+using Globales;
 using System.Collections.ObjectModel;
 using System.Linq;
 
@@ -125,7 +127,7 @@ namespace Aplicacion.Model
                     if (objGlobalSalida.Estado)
                     {
                         Aplicacion.Extensions.LiteralManager.LiteralList.Add(
-                            "La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Success);
+                            "La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information);
                         // First() throws if the deleted code is not in the cached list; the catch
                         // below then reports it and aborts the proxy.
                         var oParametroAnalisis = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();

@@ -29,10 +29,10 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // The shared combo list of shipping terms is rebuilt so that other screens see the
                 // change.
-                OAS.colPortes = OAS.GetColComboUniversal_PONT(TipoObjeto.Porte, false);
+                OAS.colPortes.Refresh();
                 var matching = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
                 if (matching == null)            // Es una inserción nueva
                 {
@@ -70,12 +70,12 @@ namespace Aplicacion.Model
             ObjGlobal devuelto = fhw.ProxiUpdateObjetoGlobal(Tipo, objG);
             if (devuelto.Estado)
             {
-                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.SaveOk);
+                LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // First() throws if the deleted record is not in the local list.
                 var matching = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(matching);
                 // The shared list is rebuilt only after the local removal succeeds.
-                OAS.colPortes = OAS.GetColComboUniversal_PONT(TipoObjeto.Porte, false);
+                OAS.colPortes.Refresh();
             }
             else
             {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 
 using Aplicacion.Interfaces;
-using Aplicacion.BaseClasses;
 using Aplicacion.Model;
 
 using CalreNix;
@@ -46,7 +45,7 @@ namespace Aplicacion.Presenters
         /// Raised when an async page fetch ends. It sends the model's current page index to the
         /// view's paging control.
         /// </summary>
-        void _model_GetWPagCompleted(object sender, AgrocoopService.GetWPagCompletedEventArgs e)
+        void _model_GetWPagCompleted(object sender, SolrelorService.GetWPagCompletedEventArgs e)
         {
             View.SetBBValue(_model._nPag);
         }
