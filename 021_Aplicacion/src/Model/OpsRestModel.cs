@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Aplicacion.Extensions;
+using CalreNix;
 using BelteFen;
 using Globales;
 using MilaRo;
@@ -364,7 +365,7 @@ namespace Aplicacion.Model
             {
                 LiteralManager.LiteralList.Add(
                     "Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?",
-                    TypeLiteralEnum.type_question);
+                    TypeLiteralEnum.YesNo);
                 return;
             }
 
@@ -500,7 +501,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.type_error);
+                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.Error);
                 return false;
             }
         }
@@ -687,7 +688,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.type_error);
+                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.Error);
             }
         }
 
@@ -703,7 +704,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.type_error);
+                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.Error);
             }
         }
 
@@ -733,7 +734,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.type_error);
+                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.Error);
             }
         }
 
@@ -749,7 +750,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.type_error);
+                LiteralManager.LiteralList.Add(ex.Message.ToString(), TypeLiteralEnum.Error);
             }
         }
 
@@ -1596,7 +1597,7 @@ namespace Aplicacion.Model
                 CargaEstocsArticuloEnComponentes();
             }
             // Arrastro los literales desde la respuesta al LiteralManager 
-            foreach (var l in response.LiteralList.Where(x => x.Type == TypeLiteralEnum.type_err_nt || x.Type == TypeLiteralEnum.type_error).ToList())
+            foreach (var l in response.LiteralList.Where(x => x.Type == TypeLiteralEnum.Error).ToList())
             {
                 LiteralManager.LiteralList.Add(l.LiteralMessage, l.Type);
             }
@@ -1631,7 +1632,7 @@ namespace Aplicacion.Model
         /// </summary>
         public void CargarLotesTablaTemporal(DateTime fechaCierre, decimal cantidadCierre)
         {
-            if ((Entitat.Estado ?? 0) != ((byte)EstadoOpEnum.Cerrado).ToByte())
+            if ((Entitat.Estado ?? 0) != ((byte)EstadoOpEnum.Cerrada).ToByte())
             {
                 foreach (var fkComp in CierreActivo.LotesReales
                     .GroupBy(x => new { x.Fk_op_componentes }).Select(x => new { x.Key.Fk_op_componentes }))
@@ -1713,7 +1714,7 @@ namespace Aplicacion.Model
         public void CrearLotesReales(DateTime fechaCierre, decimal cantidadCierre)
         {
             var NumEtiqueta = 1;
-            if ((Entitat.Estado ?? 0) != ((byte)EstadoOpEnum.Cerrado).ToByte())
+            if ((Entitat.Estado ?? 0) != ((byte)EstadoOpEnum.Cerrada).ToByte())
             {
                 CierreActivo.LotesReales.Clear();
 
@@ -2107,7 +2108,7 @@ namespace Aplicacion.Model
         {
             var resp = OAS.Uow.Op.BorrarCierre(idCierre);
             var resultado = ActualizaDesdeResp(resp);
-            MyAppCommands.ShowAllMessages(true, LiteralManager.LiteralList);
+            MyAppCommands.ShowAllMessages(true);
             return resultado;
         }
 
