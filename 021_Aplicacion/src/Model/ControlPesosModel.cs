@@ -41,7 +41,7 @@ namespace Aplicacion.Model
         #region Definición de propiedades del objeto
         public override OP_control_pesos_cabecera Entitat => _Entitat;
 
-        public override TipoObjeto Tipo => TipoObjeto.Control_Pesos;
+        public override TipoObjeto Tipo => TipoObjeto.V_OP_control_pesos_cabecera;
 
         public override ObservableCollection<V_OP_control_pesos_cabecera> ColDatos => _colDatos;
 
@@ -130,7 +130,7 @@ namespace Aplicacion.Model
                 if (ValidateEntitat())
                 {
                     ObjGlobal oGlobal = new Globales.ObjGlobal(Entitat);
-                    ObjGlobal oGlobalReturn = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.ControlPesos, oGlobal);
+                    ObjGlobal oGlobalReturn = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.OP_control_pesos_cabecera, oGlobal);
 
                     if (!oGlobalReturn.Estado)
                     {
@@ -158,10 +158,10 @@ namespace Aplicacion.Model
                 {
                     Entitat.MarkAsDeleted();
                     ObjGlobal oGlobal = new Globales.ObjGlobal(Entitat);
-                    ObjGlobal oGlobalReturn = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.ControlPesos, oGlobal);
+                    ObjGlobal oGlobalReturn = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.OP_control_pesos_cabecera, oGlobal);
                     if (oGlobalReturn.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Success);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information);
                         RemoveFromList();
                     }
                     else
@@ -317,7 +317,7 @@ namespace Aplicacion.Model
             try
             {
                 ObjGlobal oGlobal = new Globales.ObjGlobal(linea);
-                ObjGlobal oGlobalReturn = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.ControlPesosLinea, oGlobal);
+                ObjGlobal oGlobalReturn = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.OP_control_pesos_linea, oGlobal);
 
                 if (!oGlobalReturn.Estado)
                 {
@@ -569,7 +569,7 @@ namespace Aplicacion.Model
         public List<OP_control_pesos_cabecera> GetPesosByFechas(DateTime fechaInicio, DateTime fechaFin)
         {
             // The range is sent as a two-item list, start first and then end.
-            return gnu.ProxiOperacionesEspeciales(OperacionEspecial.GetPesosByFechas, new ObjGlobal(new List<DateTime>() { fechaInicio, fechaFin })).DeSerializa<List<OP_control_pesos_cabecera>>();
+            return gnu.ProxiOperacionesEspeciales(OperacionEspecial.GET_PESOS_FECHA_INICIO_FECHA_FIN, new ObjGlobal(new List<DateTime>() { fechaInicio, fechaFin })).DeSerializa<List<OP_control_pesos_cabecera>>();
         }
         #endregion
         #endregion
