@@ -15,6 +15,10 @@ namespace Aplicacion
         public static readonly ColsDto<PortesDto> colPortes =
             new ColsDto<PortesDto>(() => Uow.Portes.GetAll());
 
+        /// <summary>Usuarios del programa (con la persona a la que está ligado cada uno).</summary>
+        public static readonly ColsDto<UsersDto> colUsuarios =
+            new ColsDto<UsersDto>(() => Uow.Users.GetAll());
+
         /// <summary>El artículo completo, leído del servicio.</summary>
         public static ArticulosDto GetArticuloDto(string codigo)
         {

@@ -33,7 +33,7 @@ namespace Aplicacion.Model
 
         public FiltroBusqueda Filtro { get; set; } = new FiltroBusqueda();
 
-        public ColsDto<ProyectoDto> ListProyectos => OAS.colProyectos;
+        public ColsDto<V_ProyectosDto> ListProyectos => OAS.colProyectos;
 
         public ColsDto<Tipo_incidenciaDto> ListTipoIncidencia => OAS.colTiposIncidencia;
 
@@ -258,7 +258,7 @@ namespace Aplicacion.Model
                 }
                 if (resultado.Estado)
                 {
-                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Success);
+                    LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     QuitarDeLaLista(_entitat.Id);
                 }
                 else if (resultado.Errores != null && resultado.Errores.Count > 0)
@@ -371,7 +371,7 @@ namespace Aplicacion.Model
             Tarjetas.Clear();
             try
             {
-                TableroEstadoDto estado = OAS.Uow.Incidencias.GetTablerosEstado();
+                TablerosEstadoDto estado = OAS.Uow.Incidencias.GetTablerosEstado();
                 // Boards are shown only when the server reports them as contracted. A null status
                 // counts as not contracted.
                 TablerosActivo = estado != null && estado.Contratado;
@@ -390,7 +390,7 @@ namespace Aplicacion.Model
                     List<TarjetaConsultaDto> pagina = OAS.Uow.ODataQuery<TarjetaConsultaDto>(
                         "TarjetasConsulta",
                         filter: "Fecha_cierre eq null and Archivada eq false and Id gt " + ultimoId.ToString(CultureInfo.InvariantCulture),
-                        orderBy: "Id",
+                        orderby: "Id",
                         top: 1000).ToList();
                     todas.AddRange(pagina);
                     if (pagina.Count < 1000)
@@ -507,7 +507,7 @@ namespace Aplicacion.Model
 
         private async Task<long> ContarAsync()
         {
-            ODataResponseDto<V_IncidenciasDescripcionesDto> respuesta = await OAS.Uow.ODataConsultaAsync<V_IncidenciasDescripcionesDto>(EntitySet, _filtroEnCurso, null, "Id", 0, null, true, null);
+            MilaRo.DataModel.Repository.ODataResultado<V_IncidenciasDescripcionesDto> respuesta = await OAS.Uow.ODataConsultaAsync<V_IncidenciasDescripcionesDto>(EntitySet, _filtroEnCurso, null, "Id", 0, null, true, null);
             // A response without a total counts as zero rows.
             return respuesta.Total ?? 0L;
         }
@@ -530,7 +530,7 @@ namespace Aplicacion.Model
                 string id = ultimo.Id.ToString(CultureInfo.InvariantCulture);
                 filtro = "(" + filtro + ") and ((Fecha_inicio lt " + fecha + ") or (Fecha_inicio eq " + fecha + " and Id lt " + id + "))";
             }
-            ODataResponseDto<V_IncidenciasDescripcionesDto> respuesta = await OAS.Uow.ODataConsultaAsync<V_IncidenciasDescripcionesDto>(EntitySet, filtro, "Fecha_inicio desc,Id desc", null, top, null, false, null);
+            MilaRo.DataModel.Repository.ODataResultado<V_IncidenciasDescripcionesDto> respuesta = await OAS.Uow.ODataConsultaAsync<V_IncidenciasDescripcionesDto>(EntitySet, filtro, "Fecha_inicio desc,Id desc", null, top, null, false, null);
             return respuesta.Valor;
         }
 
