@@ -818,6 +818,7 @@ namespace Globales
         ImprimirVisor, //Visor
         ImprimirDirecto, //Impresora
         NoImprimir,
+        RemotaPorNombre, //Impresora remota, por su nombre
     }
     public enum TipoImpuestoEnum
     {

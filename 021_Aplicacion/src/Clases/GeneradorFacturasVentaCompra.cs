@@ -39,7 +39,7 @@ namespace Aplicacion.Clases
         {          
             // Writes the PDF to the system temp folder. The caller deletes it after storing or
             // sending it.
-            return ImpresionDocumento.ExportarPdf(TipoDoc.FacturaVenta, documento.Serie, documento.Numero.ToLong(), Path.GetTempPath(), DateTime.Now.ToString("yyyyMMddHHmmss")??"",null , this.ToString());
+            return ImpresionDocumento.ExportarPdf(TipoDoc.Facturas_venta, documento.Serie, documento.Numero.ToLong(), Path.GetTempPath(), DateTime.Now.ToString("yyyyMMddHHmmss")??"",null , this.ToString());
             
         }
 
@@ -101,7 +101,7 @@ namespace Aplicacion.Clases
 
         public string GenerarFicherodoc(SerieNumeroRespDto documento)
         {          
-            return ImpresionDocumento.ExportarPdf(TipoDoc.FacturaCompra, documento.Serie, documento.Numero.ToLong(), Path.GetTempPath(), DateTime.Now.ToString("yyyyMMddHHmmss")??"",null , ToString());
+            return ImpresionDocumento.ExportarPdf(TipoDoc.Facturas_compra, documento.Serie, documento.Numero.ToLong(), Path.GetTempPath(), DateTime.Now.ToString("yyyyMMddHHmmss")??"",null , ToString());
         }
 
         public string GenerarFicherodoc(string cliente, DateTime fecha_inicio, DateTime fecha_fin)

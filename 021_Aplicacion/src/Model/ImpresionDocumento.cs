@@ -14,47 +14,48 @@ public static class ImpresionDocumento
 
     /// <summary>
     /// Maps a document type to the full type name of its list view, used as the registry key by the
-    /// generic printer. Types not listed give an empty string.
+    /// generic printer (written as text: the keys stay the same whether or not the screen is
+    /// built). Types not listed give an empty string.
     /// </summary>
     public static string ClaveRegistro(TipoDoc tipo)
     {
         switch (tipo) {
-            case TipoDoc.PresupuestoVenta: return typeof(Views.ctlPresupuestosVenta).FullName;
-            case TipoDoc.ContratoVenta: return typeof(Views.ctlContratosVenta).FullName;
-            case TipoDoc.PedidoVenta: return typeof(Views.ctlPedidosVenta).FullName;
-            case TipoDoc.AlbaranVenta: return typeof(Views.ctlAlbaranesVenta).FullName;
-            case TipoDoc.FacturaVenta: return typeof(Views.ctlFacturasVenta).FullName;
-            case TipoDoc.ContratoCompra: return typeof(Views.ctlContratosCompra).FullName;
-            case TipoDoc.PedidoCompra: return typeof(Views.ctlPedidosCompra).FullName;
-            case TipoDoc.AlbaranCompra: return typeof(Views.ctlAlbaranesCompra).FullName;
-            case TipoDoc.FacturaCompra: return typeof(Views.ctlFacturasCompra).FullName;
+            case TipoDoc.Presupuestos_venta: return "Aplicacion.Views.ctlPresupuestosVenta";
+            case TipoDoc.ContratosVenta: return "Aplicacion.Views.ctlContratosVenta";
+            case TipoDoc.Pedidos_venta: return "Aplicacion.Views.ctlPedidosVenta";
+            case TipoDoc.Albaranes_venta: return "Aplicacion.Views.ctlAlbaranesVenta";
+            case TipoDoc.Facturas_venta: return "Aplicacion.Views.ctlFacturasVenta";
+            case TipoDoc.ContratosCompra: return "Aplicacion.Views.ctlContratosCompra";
+            case TipoDoc.Pedidos_compra: return "Aplicacion.Views.ctlPedidosCompra";
+            case TipoDoc.Albaranes_compra: return "Aplicacion.Views.ctlAlbaranesCompra";
+            case TipoDoc.Facturas_compra: return "Aplicacion.Views.ctlFacturasCompra";
             default: return "";
         }
     }
 
     /// <summary>
-    /// Maps a two-letter series code to its document type. Unknown codes give Desconocido, which
+    /// Maps a two-letter series code to its document type. Unknown codes give SinAsignar, which
     /// SePuedeImprimir rejects.
     /// </summary>
     public static TipoDoc TipoDe(string serieTipoDoc)
     {
         switch (serieTipoDoc) {
-            case "PR": return TipoDoc.PresupuestoVenta;
-            case "CV": return TipoDoc.ContratoVenta;
-            case "PV": return TipoDoc.PedidoVenta;
-            case "AV": return TipoDoc.AlbaranVenta;
-            case "FV": return TipoDoc.FacturaVenta;
-            case "CC": return TipoDoc.ContratoCompra;
-            case "PC": return TipoDoc.PedidoCompra;
-            case "AC": return TipoDoc.AlbaranCompra;
-            case "FC": return TipoDoc.FacturaCompra;
-            default: return TipoDoc.Desconocido;
+            case "PR": return TipoDoc.Presupuestos_venta;
+            case "CV": return TipoDoc.ContratosVenta;
+            case "PV": return TipoDoc.Pedidos_venta;
+            case "AV": return TipoDoc.Albaranes_venta;
+            case "FV": return TipoDoc.Facturas_venta;
+            case "CC": return TipoDoc.ContratosCompra;
+            case "PC": return TipoDoc.Pedidos_compra;
+            case "AC": return TipoDoc.Albaranes_compra;
+            case "FC": return TipoDoc.Facturas_compra;
+            default: return TipoDoc.SinAsignar;
         }
     }
 
     public static bool SePuedeImprimir(TipoDoc tipo)
     {
-        return tipo != TipoDoc.Desconocido;
+        return tipo != TipoDoc.SinAsignar;
     }
 
     /// <summary>
@@ -90,17 +91,17 @@ public static class ImpresionDocumento
         string clave = Clave(tipo, claveRegistro);
 
         switch (tipo) {
-            case TipoDoc.PedidoVenta: {
+            case TipoDoc.Pedidos_venta: {
                     ok = ImprimePedidoVenta(Uno(serie, numero), clave, opc);
                     break;
                 }
             // Simplified invoices bypass the generic printer and always return true, since the
             // DocPrinter result is not checked.
-            case TipoDoc.FacturaSimplificadaVenta: {
+            case TipoDoc.Factura_simplificada: {
                     DocPrinter.FacturaSimplificada(serie, numero, false);
                     break;
                 }
-            case TipoDoc.AlbaranCompra: {
+            case TipoDoc.Albaranes_compra: {
                     var impresor1 = new ImpresionDocumentoGenerico(clave);
                     ok = impresor1.Imprimir(tipo, serie, numero, opc);
                     // Purchase delivery notes print quality only when the note was printed and
@@ -111,7 +112,7 @@ public static class ImpresionDocumento
                     }
                     break;
                 }
-            case TipoDoc.ContratoVenta: {
+            case TipoDoc.ContratosVenta: {
                     var impresor1 = new ImpresionDocumentoGenerico(clave);
                     ok = impresor1.Imprimir(tipo, serie, numero, opc);
                     if (ok) {
@@ -179,7 +180,7 @@ public static class ImpresionDocumento
         // report is printed. Value 2 with a customer report prints only the customer copy.
         if (tipoImpr != 2 || !hayPerCliente) {
             var impresor1 = new ImpresionDocumentoGenerico(clave);
-            ok = impresor1.Imprimir(TipoDoc.PedidoVenta, documentos, opc);
+            ok = impresor1.Imprimir(TipoDoc.Pedidos_venta, documentos, opc);
         }
         // Lets the UI process pending messages between the two print jobs.
         Funciones.DoEvents();
@@ -192,7 +193,7 @@ public static class ImpresionDocumento
                 var opc2 = opc.Clonar();
                 opc2.InformeParaCliente = true;
                 var impresor2 = new ImpresionDocumentoGenerico(clave);
-                ok &= impresor2.Imprimir(TipoDoc.PedidoVenta, documentos, opc2);
+                ok &= impresor2.Imprimir(TipoDoc.Pedidos_venta, documentos, opc2);
             }
         }
         return ok;
@@ -223,7 +224,7 @@ public static class ImpresionDocumento
         if (opc == null) opc = new OpcionesImpresionDocumento();
         // Mailed sales orders always use the customer report. This writes to the caller's options
         // object when one is passed in, so the change stays visible after the call.
-        if (tipo == TipoDoc.PedidoVenta) {
+        if (tipo == TipoDoc.Pedidos_venta) {
             opc.InformeParaCliente = true;
         }
         var impresor = new ImpresionDocumentoGenerico(Clave(tipo, claveRegistro));

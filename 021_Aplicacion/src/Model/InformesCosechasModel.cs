@@ -1,6 +1,6 @@
 using BelteFen;
 using Aplicacion.Extensions;
-using Aplicacion.Views.Impresion.ImpresionRetenciones;
+using static Aplicacion.Views.Impresion.ImpresionRetenciones;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -175,6 +175,45 @@ namespace Aplicacion.Views.Impresion
             Salida(loader, false, "", ficheroSalida);
         }
 
+        /// <summary>
+        /// Factura simplificada (ticket) <paramref name="serie"/>/<paramref name="numero"/>: los datos del
+        /// servicio de impresión (tipo FS) con el informe FacturaSimplificada.rpt, a la impresora de
+        /// tickets del TPV (la alternativa si se pide).
+        /// </summary>
+        public static void FacturaSimplificada(string serie, long numero, bool impresoraAlternativa, string nombreImpresora = "", string nombrePdf = "", string asunto = "")
+        {
+            DataSet ds = OAS.Uow.Impresion.GetDataSetDocumento(new ImpresionDocumentoRequestDto
+            {
+                TipoDoc = "FS",
+                Documentos = new List<SerieNumero> { new SerieNumero { Serie = serie, Numero = numero } },
+            });
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                Aplicacion.Extensions.LiteralManager.LiteralList.AddError("No existe la factura simplificada " + serie + "/" + numero + ".");
+                return;
+            }
+            FacturaSimplificada(ds, impresoraAlternativa, false, nombreImpresora,
+                nombrePdf.HasValue() ? nombrePdf : "Factura_simplificada_" + serie + "-" + numero,
+                asunto.HasValue() ? asunto : "Factura simplificada nº " + serie + "- " + numero);
+        }
+
+        /// <summary>
+        /// Factura simplificada con los datos ya leídos (los que guarda el TPV al cobrar), a la
+        /// impresora de tickets; sin preguntar parámetros si se piden por defecto.
+        /// </summary>
+        public static void FacturaSimplificada(DataSet datos, bool impresoraAlternativa, bool parametrosPorDefecto = false, string nombreImpresora = "", string nombrePdf = "", string asunto = "")
+        {
+            if (datos == null || datos.Tables.Count == 0) return;
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("FacturaSimplificada.rpt"))) return;
+            loader.SetDataSource(datos);
+            loader.CargaParametrosYFormulasGenericas();
+            if (parametrosPorDefecto) loader.RellenaParametrosSinValor();
+            loader.NombrePdfEmail = nombrePdf;
+            loader.AsuntoEmail = asunto;
+            loader.Imprimir(false, true, impresoraAlternativa, nombreImpresora ?? "");
+        }
+
         internal static string InformeRecibo(TipoDocRecibo tipo)
             => tipo == TipoDocRecibo.LiquidacionInmediata ? "PagareLiquidacionInmediata.rpt" : "ReciboVencimientos.rpt";
 

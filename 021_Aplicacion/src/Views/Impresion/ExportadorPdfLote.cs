@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-using CalreNix.Impresion;
 using Globales;
 
 namespace Aplicacion.Views.Impresion

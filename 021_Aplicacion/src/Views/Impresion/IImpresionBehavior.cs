@@ -37,6 +37,7 @@ namespace Aplicacion.Views.Impresion
         DiarioOficial,
         DiarioRepresentante,
         DiarioVencimientos,
+        EtiquetaPalet4xA6EnA4,
         EtiquetasCompra,
         Facturacion,
         HojaCarga,

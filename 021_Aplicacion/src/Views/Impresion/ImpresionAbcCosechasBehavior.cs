@@ -131,13 +131,13 @@ namespace Aplicacion.Views.Impresion
                 // Any other enum value leaves opcion_liquidados unset.
                 switch(cond.OpcionLiquidados)
                 {
-                    case OpcionLiquidadosEnum.TODOS:
+                    case OpcionLiquidadosEnum.Todos:
                         loader.AddFormulaText("opcion_liquidados", "Opción liquidados definitivamente: TODOS");
                         break;
-                    case OpcionLiquidadosEnum.SOLO_LIQUIDADOS:
+                    case OpcionLiquidadosEnum.Liquidados:
                         loader.AddFormulaText("opcion_liquidados", "Opción liquidados definitivamente: SOLO LIQUIDADOS");
                         break;
-                    case OpcionLiquidadosEnum.SOLO_NO_LIQUIDADOS:
+                    case OpcionLiquidadosEnum.NoLiquidados:
                         loader.AddFormulaText("opcion_liquidados", "Opción liquidados definitivamente: SOLO NO LIQUIDADOS");
                         break;
                 }

@@ -44,15 +44,15 @@ namespace Aplicacion.Views.Impresion
             // that cannot be printed through this class.
             switch (tipo)
             {
-                case TipoDoc.ProformaVenta: return "PR";
-                case TipoDoc.ContratoVenta: return "CV";
-                case TipoDoc.PedidoVenta: return "PV";
-                case TipoDoc.AlbaranVenta: return "AV";
-                case TipoDoc.FacturaVenta: return "FV";
-                case TipoDoc.ContratoCompra: return "CC";
-                case TipoDoc.PedidoCompra: return "PC";
-                case TipoDoc.AlbaranCompra: return "AC";
-                case TipoDoc.FacturaCompra: return "FC";
+                case TipoDoc.Presupuestos_venta: return "PR";
+                case TipoDoc.ContratosVenta: return "CV";
+                case TipoDoc.Pedidos_venta: return "PV";
+                case TipoDoc.Albaranes_venta: return "AV";
+                case TipoDoc.Facturas_venta: return "FV";
+                case TipoDoc.ContratosCompra: return "CC";
+                case TipoDoc.Pedidos_compra: return "PC";
+                case TipoDoc.Albaranes_compra: return "AC";
+                case TipoDoc.Facturas_compra: return "FC";
                 default: return null;
             }
         }
@@ -67,15 +67,15 @@ namespace Aplicacion.Views.Impresion
             string N2 = serie + "- " + numero.ToString();
             switch (tipo)
             {
-                case TipoDoc.ContratoCompra: fichero = "Contrato_compra_" + N; asunto = "Contrato compra nº " + N2; break;
-                case TipoDoc.PedidoCompra: fichero = "Pedido_compra_" + N; asunto = "Pedido de compra nº " + N2; break;
-                case TipoDoc.AlbaranCompra: fichero = "Albaran_compra_" + N; asunto = "Albarán de compra nº " + N2; break;
-                case TipoDoc.FacturaCompra: fichero = "Factura_compra_" + N; asunto = "Factura de compra nº " + N2; break;
-                case TipoDoc.ContratoVenta: fichero = "Contrato_venta_" + N; asunto = "Contrato venta nº " + N2; break;
-                case TipoDoc.ProformaVenta: fichero = "Proforma_venta_" + N; asunto = "Proforma de venta nº " + N2; break;
-                case TipoDoc.PedidoVenta: fichero = "Pedido_venta_" + N; asunto = "Pedido de venta nº " + N2; break;
-                case TipoDoc.AlbaranVenta: fichero = "Albaran_venta_" + N; asunto = "Albarán de venta nº " + N2; break;
-                case TipoDoc.FacturaVenta: fichero = "Factura_venta_" + N; asunto = "Factura de venta nº " + N2; break;
+                case TipoDoc.ContratosCompra: fichero = "Contrato_compra_" + N; asunto = "Contrato compra nº " + N2; break;
+                case TipoDoc.Pedidos_compra: fichero = "Pedido_compra_" + N; asunto = "Pedido de compra nº " + N2; break;
+                case TipoDoc.Albaranes_compra: fichero = "Albaran_compra_" + N; asunto = "Albarán de compra nº " + N2; break;
+                case TipoDoc.Facturas_compra: fichero = "Factura_compra_" + N; asunto = "Factura de compra nº " + N2; break;
+                case TipoDoc.ContratosVenta: fichero = "Contrato_venta_" + N; asunto = "Contrato venta nº " + N2; break;
+                case TipoDoc.Presupuestos_venta: fichero = "Proforma_venta_" + N; asunto = "Proforma de venta nº " + N2; break;
+                case TipoDoc.Pedidos_venta: fichero = "Pedido_venta_" + N; asunto = "Pedido de venta nº " + N2; break;
+                case TipoDoc.Albaranes_venta: fichero = "Albaran_venta_" + N; asunto = "Albarán de venta nº " + N2; break;
+                case TipoDoc.Facturas_venta: fichero = "Factura_venta_" + N; asunto = "Factura de venta nº " + N2; break;
                 default: fichero = "Documento_" + N; asunto = "Documento nº " + N2; break;
             }
         }
@@ -85,15 +85,15 @@ namespace Aplicacion.Views.Impresion
         {
             switch (tipo)
             {
-                case TipoDoc.ContratoCompra: fichero = "Contratos_compra"; asunto = "Contratos de compra"; break;
-                case TipoDoc.PedidoCompra: fichero = "Pedidos_compra"; asunto = "Pedidos de compra"; break;
-                case TipoDoc.AlbaranCompra: fichero = "Albaranes_compra"; asunto = "Albaranes de compra"; break;
-                case TipoDoc.FacturaCompra: fichero = "Facturas_compra"; asunto = "Facturas de compra"; break;
-                case TipoDoc.ContratoVenta: fichero = "Contratos_venta"; asunto = "Contratos de venta"; break;
-                case TipoDoc.ProformaVenta: fichero = "Proformas_venta"; asunto = "Proformas de venta"; break;
-                case TipoDoc.PedidoVenta: fichero = "Pedidos_venta"; asunto = "Pedidos de venta"; break;
-                case TipoDoc.AlbaranVenta: fichero = "Albaranes_venta"; asunto = "Albaranes de venta"; break;
-                case TipoDoc.FacturaVenta: fichero = "Facturas_venta"; asunto = "Facturas de venta"; break;
+                case TipoDoc.ContratosCompra: fichero = "Contratos_compra"; asunto = "Contratos de compra"; break;
+                case TipoDoc.Pedidos_compra: fichero = "Pedidos_compra"; asunto = "Pedidos de compra"; break;
+                case TipoDoc.Albaranes_compra: fichero = "Albaranes_compra"; asunto = "Albaranes de compra"; break;
+                case TipoDoc.Facturas_compra: fichero = "Facturas_compra"; asunto = "Facturas de compra"; break;
+                case TipoDoc.ContratosVenta: fichero = "Contratos_venta"; asunto = "Contratos de venta"; break;
+                case TipoDoc.Presupuestos_venta: fichero = "Proformas_venta"; asunto = "Proformas de venta"; break;
+                case TipoDoc.Pedidos_venta: fichero = "Pedidos_venta"; asunto = "Pedidos de venta"; break;
+                case TipoDoc.Albaranes_venta: fichero = "Albaranes_venta"; asunto = "Albaranes de venta"; break;
+                case TipoDoc.Facturas_venta: fichero = "Facturas_venta"; asunto = "Facturas de venta"; break;
                 default: fichero = "Documentos"; asunto = "Documentos"; break;
             }
         }
@@ -124,42 +124,42 @@ namespace Aplicacion.Views.Impresion
             string honest = null, param = null, porSerieRpt = null;
             switch (tipo)
             {
-                case TipoDoc.ProformaVenta:
+                case TipoDoc.Presupuestos_venta:
                     honest = "PresVenta.rpt"; param = p.rpt_presupuestos_venta; break;
-                case TipoDoc.ContratoVenta:
+                case TipoDoc.ContratosVenta:
                     honest = "ContratosVenta.rpt"; param = p.rpt_contrato_venta;
                     porSerieRpt = OAS.colSeriesContratosVenta.FirstOrDefault(x => x.Serie == serie)?.Report_habitual; break;
-                case TipoDoc.PedidoVenta:
+                case TipoDoc.Pedidos_venta:
                     honest = "PedidosVenta.rpt";
                     // The customer-facing order layout is used only when it is requested and
                     // configured. Otherwise the normal order layout is used.
                     param = opc.InformeParaCliente && p.rpt_pedidos_venta_cliente.HasValue() ? p.rpt_pedidos_venta_cliente : p.rpt_pedidos_venta;
                     break;
-                case TipoDoc.AlbaranVenta:
+                case TipoDoc.Albaranes_venta:
                     // The packing list and TPV ticket layouts are fixed files that ignore the
                     // series and settings configuration. The packing list is checked first.
                     if (opc.PackingList) return Ruta("PackingListAlbaran.rpt");
                     if (opc.ImpresoraTpv) return Ruta("AlbaranVentaTicket.rpt");
                     honest = "AlbaranVenta.rpt"; param = p.rpt_albaranes_venta; break;
-                case TipoDoc.FacturaVenta:
+                case TipoDoc.Facturas_venta:
                     // The invoice summary layout without line detail is fixed and skips the
                     // per-series configuration.
-                    if (opc.TipoInformeFactura == TipoInformeFacVenta.sinDetalleLineasFactura) return Ruta("FacturasVentaResumen.rpt");
+                    if (opc.TipoInformeFactura == TipoInformeFacVenta.Resumida) return Ruta("FacturasVentaResumen.rpt");
                     honest = "FacturasVenta.rpt";
                     param = p.rpt_facturas_venta;
                     // FormatoEstandar skips the series layout, so the layout from general settings
                     // or the built-in one is used.
                     porSerieRpt = opc.FormatoEstandar ? null : OAS.colSeriesFacturasVenta.FirstOrDefault(x => x.Serie == serie)?.Report_habitual;
                     break;
-                case TipoDoc.ContratoCompra:
+                case TipoDoc.ContratosCompra:
                     honest = "ContratosCompra.rpt"; param = p.rpt_contrato_compra;
                     porSerieRpt = OAS.colSeriesContratosCompra.FirstOrDefault(x => x.Serie == serie)?.Report_habitual; break;
-                case TipoDoc.PedidoCompra:
+                case TipoDoc.Pedidos_compra:
                     honest = "PedidosCompra.rpt"; param = p.rpt_pedido_compra;
                     porSerieRpt = OAS.colSeriesPedidosCompra.FirstOrDefault(x => x.Serie == serie)?.Report_habitual; break;
-                case TipoDoc.AlbaranCompra:
+                case TipoDoc.Albaranes_compra:
                     honest = "AlbaranCompra.rpt"; param = p.rpt_albaran_compra; break;
-                case TipoDoc.FacturaCompra:
+                case TipoDoc.Facturas_compra:
                     honest = "FacturaCompra.rpt"; param = p.rpt_facturas_compra; break;
                 default: return null;
             }
@@ -294,7 +294,7 @@ namespace Aplicacion.Views.Impresion
                 Globales.Helpers.EnviarMail em = new Globales.Helpers.EnviarMail();
                 em.AddAttachment(rutaPdf);
                 destinos.ForEach(x => em.addPara(x));
-                em.EnviarPopup(OAS.ParametrosGeneralesPorPC.Utilizar_mapi.ToBool(), asunto);
+                em.EnviarPopup(OAS.ParametrosGeneralesPorPC.Utilizar_mapi.ToBool(), asunto, "");
             }
         }
 
@@ -417,7 +417,7 @@ namespace Aplicacion.Views.Impresion
             // This changes the caller's options object. Imprimir later passes opc.ImpresoraTpv to
             // loader.Imprimir, so an invoice series marked for the TPV printer is sent there even
             // though the caller did not ask for it.
-            if (tipo == TipoDoc.FacturaVenta && serie != null && !opc.FormatoEstandar && (OAS.colSeriesFacturasVenta.FirstOrDefault(x => x.Serie == serie)?.Imprimir_por_impresora_tpv ?? false))
+            if (tipo == TipoDoc.Facturas_venta && serie != null && !opc.FormatoEstandar && (OAS.colSeriesFacturasVenta.FirstOrDefault(x => x.Serie == serie)?.Imprimir_por_impresora_tpv ?? false))
                 opc.ImpresoraTpv = true;
 
             string path = NombreInforme(tipo, serie, opc);
@@ -483,7 +483,7 @@ namespace Aplicacion.Views.Impresion
             {
                 // Purchase delivery notes get explicit defaults: lot, analytic and vintage data
                 // shown, valued, and no auxiliary item.
-                if (tipo == TipoDoc.AlbaranCompra)
+                if (tipo == TipoDoc.Albaranes_compra)
                 {
                     loader.AddParameter("No mostrar datos del lote", false);
                     loader.AddParameter("No mostrar datos analíticos", false);

@@ -54,7 +54,7 @@ namespace Aplicacion.Views.Impresion
 
         private void SetTipo()
         {
-            // Only EN4X6ENA4 sets the report names. A missing or wrong-typed format, or any other
+            // Only HojaHorizontal4EtiquetasPorA4 (four A6 labels on an A4) sets the report names. A missing or wrong-typed format, or any other
             // value, leaves them unchanged.
             if (DictDatos is Dictionary<string, object> &&
                 DictDatos.Keys.Contains(ImpresionEtiquetasBehavior.__KEY_TIPO_INFORME) &&
@@ -63,7 +63,7 @@ namespace Aplicacion.Views.Impresion
                 Tipo = (TipoFormatoEtiquetaPaletEnum)DictDatos[ImpresionEtiquetasBehavior.__KEY_TIPO_INFORME];
                 switch (Tipo)
                 {
-                    case TipoFormatoEtiquetaPaletEnum.EN4X6ENA4:
+                    case TipoFormatoEtiquetaPaletEnum.HojaHorizontal4EtiquetasPorA4:
                         NombreInforme = StringEtqiuetas4xA6EnA4;
                         NamePDF = NombrePdfEtiqueta4xA6EnA4;
                         break;

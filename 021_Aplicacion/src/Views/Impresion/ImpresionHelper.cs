@@ -3,31 +3,19 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 
-using Microsoft.Practices.ServiceLocation;
 
 using CalreNix;
-using SolrelorNetCoreDataDTOs.DTOs;
-using MilaRo.Contracts;
 
-using CalreNix.Impresion;
 using BelteFen;
 
 using ug = Infragistics.Windows;
 using ugReport = Infragistics.Windows.Reporting;
-using Aplicacion.Desktop;
-using Aplicacion.Local;
 
-using Globales.bartenderPrint;
 using Seagull.BarTender.Print;
-using Infragistics.Documents.Report.Report;
-using Infragistics.Documents.Report;
-using Infragistics.Documents.Report.Section;
 using Aplicacion.Views;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using Globales;
-using EmcsMasterData.Utils;
-using static Globales.EmcsRequest;
 
 namespace Aplicacion.Views.Impresion
 {
