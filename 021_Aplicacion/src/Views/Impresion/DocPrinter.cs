@@ -214,6 +214,47 @@ namespace Aplicacion.Views.Impresion
             loader.Imprimir(false, true, impresoraAlternativa, nombreImpresora ?? "");
         }
 
+        /// <summary>
+        /// Carta de portes de los fitosanitarios (RETO) de un documento (<paramref name="serieTipoDoc"/>
+        /// AV, FS o FV): los datos del documento del servicio de impresión con el informe
+        /// CartaPortesFitosanitarios.rpt; con <paramref name="factura"/>, la factura del albarán va en
+        /// la fórmula Factura.
+        /// </summary>
+        public static void ImprimirCartaPortesFitosanitarios(string serieTipoDoc, SerieNumeroDTO documento, SerieNumeroDTO factura = null, string nombreImpresora = null)
+        {
+            if (documento == null) return;
+            DataSet ds = OAS.Uow.Impresion.GetDataSetDocumento(new ImpresionDocumentoRequestDto
+            {
+                TipoDoc = serieTipoDoc,
+                Documentos = new List<SerieNumero> { new SerieNumero { SerieTipoDoc = serieTipoDoc, Serie = documento.Serie, Numero = documento.Numero } },
+            });
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                Aplicacion.Extensions.LiteralManager.LiteralList.AddError("No existe el documento " + serieTipoDoc + " " + documento.Serie + "/" + documento.Numero + " para la carta de portes.");
+                return;
+            }
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("CartaPortesFitosanitarios.rpt"))) return;
+            loader.SetDataSource(ds);
+            foreach (ReportDocument sub in loader.reporte.Subreports) ReportLoader.AsignarTablasPorNombre(sub, ds);
+            loader.CargaParametrosYFormulasGenericas();
+            if (factura != null) loader.AddFormulaText("Factura", factura.Serie + "-" + factura.Numero);
+            loader.RellenaParametrosSinValor();
+            loader.NombrePdfEmail = "Carta_portes_" + documento.Serie + "-" + documento.Numero;
+            loader.Imprimir(false, false, false, nombreImpresora ?? "");
+        }
+
+        /// <summary>Carta de portes de los fitosanitarios de una factura de venta.</summary>
+        public static void ImprimirCartaPortesFitosanitariosFactura(SerieNumeroDTO factura)
+            => ImprimirCartaPortesFitosanitarios("FV", factura);
+
+        /// <summary>
+        /// Los documentos de un albarán de compra (el albarán y, si procede, su calidad), por la
+        /// impresión de documentos; false si no se ha podido imprimir.
+        /// </summary>
+        public static bool ImprimirDocumentosAc(string serie, long numero, OpcionesImpresionDocumento opciones)
+            => Aplicacion.Model.ImpresionDocumento.Imprimir(TipoDoc.Albaranes_compra, serie, numero, opciones ?? new OpcionesImpresionDocumento());
+
         internal static string InformeRecibo(TipoDocRecibo tipo)
             => tipo == TipoDocRecibo.LiquidacionInmediata ? "PagareLiquidacionInmediata.rpt" : "ReciboVencimientos.rpt";
 
