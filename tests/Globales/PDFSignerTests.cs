@@ -13,7 +13,7 @@ namespace Tests.Globales
     public class PDFSignerTests
     {
         // A self-signed test certificate (CN=Cooperativa de prueba, password "clave") in PKCS#12.
-        const string CertificadoPrueba =
+        internal const string CertificadoPrueba =
             "MIIJYQIBAzCCCScGCSqGSIb3DQEHAaCCCRgEggkUMIIJEDCCA8cGCSqGSIb3DQEHBqCCA7gwggO0AgEAMIIDrQYJKoZIhvcNAQcB" +
             "MBwGCiqGSIb3DQEMAQMwDgQIF9CxVj5v/v0CAggAgIIDgGn4uQlMfeyGSPF0H2idAdH3J+YgjnrbkzR4ikycLLKECKBDgBjebg09" +
             "1NXgn6KCH58ot7s86Ei2Kst2J1oGTSOde6TOpwl6O1WuSq39ld3ToEiQRk8hgJwk7+ffsn0y/99UrMjtJzDfdyRyibX6nQ++QNqh" +
