@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using BelteFen;
 using Aplicacion.Presenters;
+using Globales;
 
 namespace Aplicacion.Views.Impresion
 {
