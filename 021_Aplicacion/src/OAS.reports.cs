@@ -30,5 +30,21 @@ namespace Aplicacion
             filtro.NewParameter(nameof(MunicipiosDto.Id), id.Value.ToString());
             return Uow.Municipios.GetEntity(filtro);
         }
+
+        /// <summary>La carpeta temporal del usuario, terminada en separador (se le añade el nombre del fichero).</summary>
+        public static string GetTempPath() => System.IO.Path.GetTempPath();
+
+        /// <summary>
+        /// La ruta con los caracteres que no valen en un nombre de fichero (en su última parte)
+        /// cambiados por '_'.
+        /// </summary>
+        public static string CleanPath(string path)
+        {
+            if (string.IsNullOrEmpty(path)) return path;
+            string carpeta = System.IO.Path.GetDirectoryName(path);
+            string nombre = System.IO.Path.GetFileName(path);
+            foreach (char c in System.IO.Path.GetInvalidFileNameChars()) nombre = nombre.Replace(c, '_');
+            return string.IsNullOrEmpty(carpeta) ? nombre : System.IO.Path.Combine(carpeta, nombre);
+        }
     }
 }
