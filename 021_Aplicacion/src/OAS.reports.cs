@@ -46,5 +46,24 @@ namespace Aplicacion
             foreach (char c in System.IO.Path.GetInvalidFileNameChars()) nombre = nombre.Replace(c, '_');
             return string.IsNullOrEmpty(carpeta) ? nombre : System.IO.Path.Combine(carpeta, nombre);
         }
+
+        /// <summary>
+        /// Los logos con que se imprime un documento de la empresa dada (su ficha); sin empresa (o si
+        /// no existe), los de los parámetros generales.
+        /// </summary>
+        public static EmpresasDto FichaLogos(int? codigoEmpresa)
+        {
+            EmpresasDto empresa = codigoEmpresa.HasValue ? GetEmpresa(codigoEmpresa) : null;
+            if (empresa != null) return empresa;
+            var p = ParametrosGenerales;
+            return p == null ? null : new EmpresasDto { Logo = p.Logo, Logo_largo = p.Logo_largo, Firma = p.Firma };
+        }
+
+        /// <summary>Los logos de la empresa del código escrito como texto (el de los datos de un informe).</summary>
+        public static EmpresasDto FichaLogos(string codigoEmpresa)
+            => FichaLogos(int.TryParse(codigoEmpresa, out int codigo) ? codigo : (int?)null);
+
+        /// <summary>La imagen de la firma que se imprime en los documentos de la empresa (o la de los parámetros generales).</summary>
+        public static byte[] FirmaImpresion(string codigoEmpresa) => FichaLogos(codigoEmpresa)?.Firma;
     }
 }
