@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using Aplicacion;
+using Aplicacion.Clases;
+using BelteFen;
+using Globales;
+using Tests.Aplicacion.Base;
+using Xunit;
+
+namespace Tests.Aplicacion.Informes
+{
+    /// <summary>
+    /// La factura de venta que el buzón de documentos genera (tipo FV): se pide al servicio de
+    /// impresión como documento FV y sale en el PDF del informe FacturasVenta.rpt.
+    /// </summary>
+    public class ImpresionDocumentoTests
+    {
+        static string Comprimir(string texto)
+        {
+            byte[] datos = Encoding.UTF8.GetBytes(texto);
+            using (var ms = new MemoryStream())
+            {
+                ms.Write(BitConverter.GetBytes(datos.Length), 0, 4);
+                using (var gz = new GZipStream(ms, CompressionMode.Compress, true))
+                    gz.Write(datos, 0, datos.Length);
+                return Convert.ToBase64String(ms.ToArray());
+            }
+        }
+
+        [Fact]
+        public void La_factura_de_venta_sale_en_un_PDF_con_los_datos_del_documento_FV()
+        {
+            string informe = Funciones.PathAplicacion() + @"Listados\FacturasVenta.rpt";
+            Directory.CreateDirectory(Path.GetDirectoryName(informe));
+            File.WriteAllText(informe, "");
+            try
+            {
+                using (var sesion = new SesionPrueba())
+                {
+                    OAS.ParametrosGenerales = new ParametrosDto();
+                    sesion.Tablas["Impresion/Documento"] = "{\"Error\":false,\"JsonObject\":\"" + Comprimir("{\"Cabecera\":[{\"Serie\":\"A\",\"Numero\":12}]}") + "\"}";
+
+                    string pdf = new GeneradorFacturasVenta().GenerarFicherodoc(new SerieNumeroRespDto { Serie = "A", Numero = 12 });
+
+                    string texto = Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(pdf));
+                    Assert.Contains("(Tabla Cabecera: 1 filas) Tj", texto);
+                    var peticion = sesion.Servidor.Recibidas.Single(p => p.Ruta == "Impresion/Documento");
+                    Assert.Contains("\"tipoDoc\":\"FV\"", peticion.Cuerpo);
+                    File.Delete(pdf);
+                }
+            }
+            finally
+            {
+                File.Delete(informe);
+            }
+        }
+    }
+}
