@@ -4,7 +4,8 @@ using System.IO.Compression;
 using System.Linq;
 using System.Text;
 using Aplicacion;
-using Aplicacion.Clases;
+using Aplicacion.Model;
+using Aplicacion.Views.Impresion;
 using BelteFen;
 using Globales;
 using Tests.Aplicacion.Base;
@@ -13,7 +14,7 @@ using Xunit;
 namespace Tests.Aplicacion.Informes
 {
     /// <summary>
-    /// La factura de venta que el buzón de documentos genera (tipo FV): se pide al servicio de
+    /// La factura de venta exportada a PDF por la impresión de documentos: se pide al servicio de
     /// impresión como documento FV y sale en el PDF del informe FacturasVenta.rpt.
     /// </summary>
     public class ImpresionDocumentoTests
@@ -43,7 +44,10 @@ namespace Tests.Aplicacion.Informes
                     OAS.ParametrosGenerales = new ParametrosDto();
                     sesion.Tablas["Impresion/Documento"] = "{\"Error\":false,\"JsonObject\":\"" + Comprimir("{\"Cabecera\":[{\"Serie\":\"A\",\"Numero\":12}]}") + "\"}";
 
-                    string pdf = new GeneradorFacturasVenta().GenerarFicherodoc(new SerieNumeroRespDto { Serie = "A", Numero = 12 });
+                    // Full digits are asked for in the options: the keyboard check (Shift held down) reads
+                    // Windows' key state, which this machine lacks.
+                    string pdf = ImpresionDocumento.ExportarPdf(TipoDoc.Facturas_venta, "A", 12, Path.GetTempPath(), "Factura_A-12",
+                        new OpcionesImpresionDocumento { NoRecortarDigitos = true });
 
                     string texto = Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(pdf));
                     Assert.Contains("(Tabla Cabecera: 1 filas) Tj", texto);
