@@ -255,6 +255,42 @@ namespace Aplicacion.Views.Impresion
         public static bool ImprimirDocumentosAc(string serie, long numero, OpcionesImpresionDocumento opciones)
             => Aplicacion.Model.ImpresionDocumento.Imprimir(TipoDoc.Albaranes_compra, serie, numero, opciones ?? new OpcionesImpresionDocumento());
 
+        /// <summary>
+        /// Documento RAEE <paramref name="serie"/>/<paramref name="numero"/> (informe DocumentoRaee.rpt):
+        /// la cabecera en la primera tabla y sus líneas en la segunda. Un documento que no existe es un error.
+        /// </summary>
+        public static void ImprimirDocumentoRaee(string serie, long numero)
+        {
+            Documentos_raeeDto doc = OAS.Uow.DocumentosRaee.GetBySerieNumero(serie, numero);
+            if (doc == null) throw new InvalidOperationException("No existe el documento RAEE " + serie + "/" + numero + ".");
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("DocumentoRaee.rpt"))) return;
+            loader.SetDataSource(new List<Documentos_raeeDto> { doc }, 0);
+            loader.SetDataSource(doc.Lineas, 1);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.NombrePdfEmail = "Documento_RAEE_" + serie + "-" + numero;
+            loader.Imprimir();
+        }
+
+        /// <summary>
+        /// Listado de los documentos RAEE de las series entre las fechas (informe
+        /// ListadoDocumentosRaee.rpt); false si no hay ninguno.
+        /// </summary>
+        public static bool ImprimirListadoDocumentosRaee(List<string> series, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            var filtro = new DocumentosRaeeFiltroDto { FechaInicio = fechaDesde, FechaFin = fechaHasta, Series = series ?? new List<string>() };
+            List<DocumentosRaeeConsultaDto> documentos = OAS.Uow.DocumentosRaee.GetCabeceras(filtro);
+            if (documentos == null || documentos.Count == 0) return false;
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("ListadoDocumentosRaee.rpt"))) return true;
+            loader.SetDataSource(documentos, 0);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.AddFormulaText("Periodo", fechaDesde.ToShortDateString() + " - " + fechaHasta.ToShortDateString());
+            loader.NombrePdfEmail = "Documentos_RAEE";
+            loader.Imprimir();
+            return true;
+        }
+
         internal static string InformeRecibo(TipoDocRecibo tipo)
             => tipo == TipoDocRecibo.LiquidacionInmediata ? "PagareLiquidacionInmediata.rpt" : "ReciboVencimientos.rpt";
 
