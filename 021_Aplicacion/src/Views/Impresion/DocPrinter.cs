@@ -291,6 +291,30 @@ namespace Aplicacion.Views.Impresion
             return true;
         }
 
+        /// <summary>
+        /// Etiquetas numeradas de las cajas (safata) de un cliente, de la <paramref name="desde"/> a la
+        /// <paramref name="hasta"/>: una fila por número (cliente, nombre, número) en la tabla Etiquetas
+        /// del informe EtiquetasSafata.rpt.
+        /// </summary>
+        public static void EtiquetasSafata(string persona, long desde, long hasta)
+        {
+            if (hasta < desde) return;
+            var tabla = new DataTable("Etiquetas");
+            tabla.Columns.Add("Codigo_persona", typeof(string));
+            tabla.Columns.Add("Nombre", typeof(string));
+            tabla.Columns.Add("Numero", typeof(long));
+            string nombre = OAS.GetNombrePersona(persona);
+            for (long n = desde; n <= hasta; n++) tabla.Rows.Add(persona, nombre, n);
+            var ds = new DataSet();
+            ds.Tables.Add(tabla);
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("EtiquetasSafata.rpt"))) return;
+            loader.SetDataSource(ds);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.NombrePdfEmail = "Etiquetas_safata_" + persona + "_" + desde + "-" + hasta;
+            loader.Imprimir();
+        }
+
         internal static string InformeRecibo(TipoDocRecibo tipo)
             => tipo == TipoDocRecibo.LiquidacionInmediata ? "PagareLiquidacionInmediata.rpt" : "ReciboVencimientos.rpt";
 
