@@ -315,6 +315,27 @@ namespace Aplicacion.Views.Impresion
             loader.Imprimir();
         }
 
+        /// <summary>
+        /// Las salidas de aceite a granel de las órdenes de producción y las ventas (las filas que da
+        /// la pantalla) entre las fechas, con el informe SalidasAceiteGranelOpsVentas.rpt.
+        /// </summary>
+        public static void SalidasAceiteGranelOpsVentas(List<CalreNix.V_SalidasAceiteGranelOPVentas> salidas, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            if (salidas == null || salidas.Count == 0)
+            {
+                Aplicacion.Extensions.LiteralManager.LiteralList.AddError("No hay salidas de aceite a granel que imprimir.");
+                return;
+            }
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("SalidasAceiteGranelOpsVentas.rpt"))) return;
+            loader.SetDataSource(salidas, 0);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.AddFormulaText("Fecha_desde", fechaDesde.ToShortDateString());
+            loader.AddFormulaText("Fecha_hasta", fechaHasta.ToShortDateString());
+            loader.NombrePdfEmail = "Salidas_aceite_granel";
+            loader.Imprimir();
+        }
+
         internal static string InformeRecibo(TipoDocRecibo tipo)
             => tipo == TipoDocRecibo.LiquidacionInmediata ? "PagareLiquidacionInmediata.rpt" : "ReciboVencimientos.rpt";
 
