@@ -175,6 +175,167 @@ namespace Aplicacion.Views.Impresion
             Salida(loader, false, "", ficheroSalida);
         }
 
+        /// <summary>
+        /// Factura simplificada (ticket) <paramref name="serie"/>/<paramref name="numero"/>: los datos del
+        /// servicio de impresión (tipo FS) con el informe FacturaSimplificada.rpt, a la impresora de
+        /// tickets del TPV (la alternativa si se pide).
+        /// </summary>
+        public static void FacturaSimplificada(string serie, long numero, bool impresoraAlternativa, string nombreImpresora = "", string nombrePdf = "", string asunto = "")
+        {
+            DataSet ds = OAS.Uow.Impresion.GetDataSetDocumento(new ImpresionDocumentoRequestDto
+            {
+                TipoDoc = "FS",
+                Documentos = new List<SerieNumero> { new SerieNumero { Serie = serie, Numero = numero } },
+            });
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                Aplicacion.Extensions.LiteralManager.LiteralList.AddError("No existe la factura simplificada " + serie + "/" + numero + ".");
+                return;
+            }
+            FacturaSimplificada(ds, impresoraAlternativa, false, nombreImpresora,
+                nombrePdf.HasValue() ? nombrePdf : "Factura_simplificada_" + serie + "-" + numero,
+                asunto.HasValue() ? asunto : "Factura simplificada nº " + serie + "- " + numero);
+        }
+
+        /// <summary>
+        /// Factura simplificada con los datos ya leídos (los que guarda el TPV al cobrar), a la
+        /// impresora de tickets; sin preguntar parámetros si se piden por defecto.
+        /// </summary>
+        public static void FacturaSimplificada(DataSet datos, bool impresoraAlternativa, bool parametrosPorDefecto = false, string nombreImpresora = "", string nombrePdf = "", string asunto = "")
+        {
+            if (datos == null || datos.Tables.Count == 0) return;
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("FacturaSimplificada.rpt"))) return;
+            loader.SetDataSource(datos);
+            loader.CargaParametrosYFormulasGenericas();
+            if (parametrosPorDefecto) loader.RellenaParametrosSinValor();
+            loader.NombrePdfEmail = nombrePdf;
+            loader.AsuntoEmail = asunto;
+            loader.Imprimir(false, true, impresoraAlternativa, nombreImpresora ?? "");
+        }
+
+        /// <summary>
+        /// Carta de portes de los fitosanitarios (RETO) de un documento (<paramref name="serieTipoDoc"/>
+        /// AV, FS o FV): los datos del documento del servicio de impresión con el informe
+        /// CartaPortesFitosanitarios.rpt; con <paramref name="factura"/>, la factura del albarán va en
+        /// la fórmula Factura.
+        /// </summary>
+        public static void ImprimirCartaPortesFitosanitarios(string serieTipoDoc, SerieNumeroDTO documento, SerieNumeroDTO factura = null, string nombreImpresora = null)
+        {
+            if (documento == null) return;
+            DataSet ds = OAS.Uow.Impresion.GetDataSetDocumento(new ImpresionDocumentoRequestDto
+            {
+                TipoDoc = serieTipoDoc,
+                Documentos = new List<SerieNumero> { new SerieNumero { SerieTipoDoc = serieTipoDoc, Serie = documento.Serie, Numero = documento.Numero } },
+            });
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                Aplicacion.Extensions.LiteralManager.LiteralList.AddError("No existe el documento " + serieTipoDoc + " " + documento.Serie + "/" + documento.Numero + " para la carta de portes.");
+                return;
+            }
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("CartaPortesFitosanitarios.rpt"))) return;
+            loader.SetDataSource(ds);
+            foreach (ReportDocument sub in loader.reporte.Subreports) ReportLoader.AsignarTablasPorNombre(sub, ds);
+            loader.CargaParametrosYFormulasGenericas();
+            if (factura != null) loader.AddFormulaText("Factura", factura.Serie + "-" + factura.Numero);
+            loader.RellenaParametrosSinValor();
+            loader.NombrePdfEmail = "Carta_portes_" + documento.Serie + "-" + documento.Numero;
+            loader.Imprimir(false, false, false, nombreImpresora ?? "");
+        }
+
+        /// <summary>Carta de portes de los fitosanitarios de una factura de venta.</summary>
+        public static void ImprimirCartaPortesFitosanitariosFactura(SerieNumeroDTO factura)
+            => ImprimirCartaPortesFitosanitarios("FV", factura);
+
+        /// <summary>
+        /// Los documentos de un albarán de compra (el albarán y, si procede, su calidad), por la
+        /// impresión de documentos; false si no se ha podido imprimir.
+        /// </summary>
+        public static bool ImprimirDocumentosAc(string serie, long numero, OpcionesImpresionDocumento opciones)
+            => Aplicacion.Model.ImpresionDocumento.Imprimir(TipoDoc.Albaranes_compra, serie, numero, opciones ?? new OpcionesImpresionDocumento());
+
+        /// <summary>
+        /// Documento RAEE <paramref name="serie"/>/<paramref name="numero"/> (informe DocumentoRaee.rpt):
+        /// la cabecera en la primera tabla y sus líneas en la segunda. Un documento que no existe es un error.
+        /// </summary>
+        public static void ImprimirDocumentoRaee(string serie, long numero)
+        {
+            Documentos_raeeDto doc = OAS.Uow.DocumentosRaee.GetBySerieNumero(serie, numero);
+            if (doc == null) throw new InvalidOperationException("No existe el documento RAEE " + serie + "/" + numero + ".");
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("DocumentoRaee.rpt"))) return;
+            loader.SetDataSource(new List<Documentos_raeeDto> { doc }, 0);
+            loader.SetDataSource(doc.Lineas, 1);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.NombrePdfEmail = "Documento_RAEE_" + serie + "-" + numero;
+            loader.Imprimir();
+        }
+
+        /// <summary>
+        /// Listado de los documentos RAEE de las series entre las fechas (informe
+        /// ListadoDocumentosRaee.rpt); false si no hay ninguno.
+        /// </summary>
+        public static bool ImprimirListadoDocumentosRaee(List<string> series, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            var filtro = new DocumentosRaeeFiltroDto { FechaInicio = fechaDesde, FechaFin = fechaHasta, Series = series ?? new List<string>() };
+            List<DocumentosRaeeConsultaDto> documentos = OAS.Uow.DocumentosRaee.GetCabeceras(filtro);
+            if (documentos == null || documentos.Count == 0) return false;
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("ListadoDocumentosRaee.rpt"))) return true;
+            loader.SetDataSource(documentos, 0);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.AddFormulaText("Periodo", fechaDesde.ToShortDateString() + " - " + fechaHasta.ToShortDateString());
+            loader.NombrePdfEmail = "Documentos_RAEE";
+            loader.Imprimir();
+            return true;
+        }
+
+        /// <summary>
+        /// Etiquetas numeradas de las cajas (safata) de un cliente, de la <paramref name="desde"/> a la
+        /// <paramref name="hasta"/>: una fila por número (cliente, nombre, número) en la tabla Etiquetas
+        /// del informe EtiquetasSafata.rpt.
+        /// </summary>
+        public static void EtiquetasSafata(string persona, long desde, long hasta)
+        {
+            if (hasta < desde) return;
+            var tabla = new DataTable("Etiquetas");
+            tabla.Columns.Add("Codigo_persona", typeof(string));
+            tabla.Columns.Add("Nombre", typeof(string));
+            tabla.Columns.Add("Numero", typeof(long));
+            string nombre = OAS.GetNombrePersona(persona);
+            for (long n = desde; n <= hasta; n++) tabla.Rows.Add(persona, nombre, n);
+            var ds = new DataSet();
+            ds.Tables.Add(tabla);
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("EtiquetasSafata.rpt"))) return;
+            loader.SetDataSource(ds);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.NombrePdfEmail = "Etiquetas_safata_" + persona + "_" + desde + "-" + hasta;
+            loader.Imprimir();
+        }
+
+        /// <summary>
+        /// Las salidas de aceite a granel de las órdenes de producción y las ventas (las filas que da
+        /// la pantalla) entre las fechas, con el informe SalidasAceiteGranelOpsVentas.rpt.
+        /// </summary>
+        public static void SalidasAceiteGranelOpsVentas(List<CalreNix.V_SalidasAceiteGranelOPVentas> salidas, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            if (salidas == null || salidas.Count == 0)
+            {
+                Aplicacion.Extensions.LiteralManager.LiteralList.AddError("No hay salidas de aceite a granel que imprimir.");
+                return;
+            }
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(Listado("SalidasAceiteGranelOpsVentas.rpt"))) return;
+            loader.SetDataSource(salidas, 0);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.AddFormulaText("Fecha_desde", fechaDesde.ToShortDateString());
+            loader.AddFormulaText("Fecha_hasta", fechaHasta.ToShortDateString());
+            loader.NombrePdfEmail = "Salidas_aceite_granel";
+            loader.Imprimir();
+        }
+
         internal static string InformeRecibo(TipoDocRecibo tipo)
             => tipo == TipoDocRecibo.LiquidacionInmediata ? "PagareLiquidacionInmediata.rpt" : "ReciboVencimientos.rpt";
 
