@@ -11,14 +11,6 @@ namespace Aplicacion
     /// </summary>
     public static partial class OAS
     {
-        /// <summary>Portes de los documentos (combos de portes de pedidos, albaranes y contratos).</summary>
-        public static readonly ColsDto<PortesDto> colPortes =
-            new ColsDto<PortesDto>(() => Uow.Portes.GetAll());
-
-        /// <summary>Usuarios del programa (con la persona a la que está ligado cada uno).</summary>
-        public static readonly ColsDto<UsersDto> colUsuarios =
-            new ColsDto<UsersDto>(() => Uow.Users.GetAll());
-
         /// <summary>El artículo completo, leído del servicio.</summary>
         public static ArticulosDto GetArticuloDto(string codigo)
         {
