@@ -160,6 +160,9 @@ namespace Aplicacion.Presenters
             { "crm_menu_contactos", new Pantalla("Contactos", () => new Aplicacion.Views.ctlContactos()) },
             { "tablas_est_empresas", new Pantalla("Empresas", () => new Aplicacion.Views.ctlEmpresas()) },
             { "utilidades_export_gases_fluorados", new Pantalla("Exportar gases fluorados a Excel", () => new Aplicacion.Views.ctlExportarExcelGasesFluorados()) },
+            // viewsaf2: pantallas de Views A a F, segunda pasada.
+            { "cosecha_consultas_cosechas", new Pantalla("Consultas de cosechas", () => new Aplicacion.Views.ctlConsultasCosechas()) },
+            { "menu_documentos_consulta", new Pantalla("Consulta de documentos", () => new Aplicacion.Views.ctlDocumentacion()) },
         };
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace Aplicacion.Views
 
         public ctlConsultasCosechas()
         {
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.PendienteBusqueda);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
 
             // The view model is created before InitializeComponent and becomes the DataContext
             // right after it.
