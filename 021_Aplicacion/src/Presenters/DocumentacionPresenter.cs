@@ -66,7 +66,7 @@ namespace Aplicacion.Presenters
             {
                 string aviso = OAS.Uow.Documentacion.EliminarConFichero(documento.Codigo);
                 ColDatos.Remove(documento);
-                if (!string.IsNullOrEmpty(aviso)) mensajes.AddError(aviso);
+                if (!string.IsNullOrEmpty(aviso)) mensajes.Add(aviso, TypeLiteralEnum.Warning);
             }
             catch (Exception ex)
             {

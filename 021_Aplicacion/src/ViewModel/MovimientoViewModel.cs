@@ -12,11 +12,5 @@ namespace Aplicacion.ViewModel
         public delegate void Proxi_GetWPagCompletedFiltrado(object sender, BooleanEventArgs e);
 
         public event Proxi_GetWPagCompletedFiltrado GetWPagCompletedFiltrado;
-
-        /// <summary>Avisa a la pantalla del estado de la búsqueda.</summary>
-        protected void OnGetWPagCompletedFiltrado(bool estaBuscando)
-        {
-            GetWPagCompletedFiltrado?.Invoke(this, new BooleanEventArgs(estaBuscando));
-        }
     }
 }
