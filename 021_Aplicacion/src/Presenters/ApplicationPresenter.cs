@@ -185,6 +185,9 @@ namespace Aplicacion.Presenters
             { "menu_parametros_arbol", new Pantalla("Parámetros generales", () => new Aplicacion.ParametrosArbol.ctlParametrosArbol()) },
             { "coops_consulta_estado_almacenes", new Pantalla("Estado de los almacenes", () => new ctlConsultaAlmacenes()) },
             { "cooperativas_importaciones_RVC", new Pantalla("Importar Excel y generar RVC", () => new ctlRvcExcelImportarGenerar()) },
+            // viewsaf2: pantallas de Views A a F, segunda pasada.
+            { "cosecha_consultas_cosechas", new Pantalla("Consultas de cosechas", () => new Aplicacion.Views.ctlConsultasCosechas()) },
+            { "menu_documentos_consulta", new Pantalla("Consulta de documentos", () => new Aplicacion.Views.ctlDocumentacion()) },
         };
 
         /// <summary>
