@@ -625,6 +625,11 @@ namespace Globales
     GetLibrosMovimientosEntradas = 1911,
     GuardarMovimientoInicioCierreCampaña = 1912,
     GetArticulosLoteCantidadPorAlmacenInicioCampaña = 1913,
+    // Las operaciones que piden las pantallas de Views de la G a la Z, en el bloque 2300-2399.
+    GetOneEscandallo_Cabecera = 2300,
+    ReorganizarPersonas = 2301,
+    GetComponentesLotesRealesCierre = 2302,
+    GenerarHistoricoFincas = 2303,
     }
 
 }

@@ -152,6 +152,9 @@ namespace Aplicacion.Presenters
             { "menu_imp_exp_hioffice", new Pantalla("Importar y exportar HiOffice", () => new Aplicacion.Views.ctlImportarExportarHiOffice()) },
             { "ejecutar_sql_editor", new Pantalla("Editor de SQL", () => new Aplicacion.Views.ctlEjecutarSqlEditor()) },
             { "ventas_generar_ficheros_edi", new Pantalla("Generar ficheros EDI", () => new Aplicacion.Views.ctlGenerarDocumentosSeres()) },
+            // Pantallas de Views G a Z: utilidades de producción e importación de fincas del DUN.
+            { "Produccion_utilidades", new Pantalla("Utilidades de producción", () => new Aplicacion.Views.ctlUtilidadesProduccion()) },
+            { "util_importar_fincas_dun_excel", new Pantalla("Importar fincas del DUN de Excel", () => new Aplicacion.Views.ctlImportarExcelFincas()) },
         };
 
         /// <summary>

@@ -3,7 +3,6 @@ using CalreNix;
 using Aplicacion.Model;
 using Aplicacion.Views;
 using Infragistics.Documents.Excel;
-using Infragistics.Windows.Helpers;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

@@ -255,7 +255,7 @@ namespace Aplicacion.Views
         {
             if (obj != null)
             {
-                if (obj.opEspecial == OperacionEspecial.RegenerarVencimientosVenta)
+                if (obj.opEspecial == OperacionEspecial.UTILIDAD_REGENERA_VENC_FAC_VENTA)
                 {
                     if (obj.Estado)
                     {
@@ -272,7 +272,7 @@ namespace Aplicacion.Views
 
             if (obj != null)
             {
-                if (obj.opEspecial == OperacionEspecial.RegenerarVencimientosCompra)
+                if (obj.opEspecial == OperacionEspecial.UTILIDAD_REGENERA_VENC_FAC_COMPRA)
                 {
                     if (obj.Estado)
                     {
@@ -289,7 +289,7 @@ namespace Aplicacion.Views
 
             if (obj != null)
             {
-                if (obj.opEspecial == OperacionEspecial.GenerarRepartosAnalíticos)
+                if (obj.opEspecial == OperacionEspecial.GENERA_REPARTOS_FAC_COMPRA_VENTA)
                 {
                     if (obj.Estado)
                     {
@@ -305,7 +305,7 @@ namespace Aplicacion.Views
 
             if (obj != null)
             {
-                if (obj.opEspecial == OperacionEspecial.RecalcularContaIvasManuales)
+                if (obj.opEspecial == OperacionEspecial.RECALCULO_IVAS_CONTABLES_FAC_COMPRA)
                 {
                     if (obj.Estado)
                     {
@@ -321,7 +321,7 @@ namespace Aplicacion.Views
 
             if (obj != null)
             {
-                if (obj.opEspecial == OperacionEspecial.CrearGruposDtoIncialesAsociarlosAClientes)
+                if (obj.opEspecial == OperacionEspecial.CREAR_GRUPOS_DTO_CLIENTE_Y_ASOCIAR)
                 {
                     if (obj.Estado)
                     {
@@ -369,7 +369,7 @@ namespace Aplicacion.Views
             {
                 long numop = lngNumeroOp.Value.ToLong();
 
-                List<Op_cierres> lista = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GetOpCierresBySerieNumero, new ObjGlobal(new SerieNumero() { Serie = selectSerieOps.Serie, Numero = numop })).DeSerializa<List<Op_cierres>>();
+                List<Op_cierres> lista = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_CIERRES_BY_SERIE_NUMERO_OP, new ObjGlobal(new SerieNumero() { Serie = selectSerieOps.Serie, Numero = numop })).DeSerializa<List<Op_cierres>>();
                 cboCierre.ItemsSource = lista;
             }
         }
@@ -432,7 +432,7 @@ namespace Aplicacion.Views
 
             if (MessageBox.Show("Esta opción cambiará los nuevos datos entradas en estos campos.¿Esta seguro?", "Confirmación", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
-                retorno = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.CambiarCierreCabecera, retorno);
+                retorno = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.OP_CIERRES_CAMBIA_DATOS_CIERRE, retorno);
                 if (retorno.Estado)
                 {
                     MessageBox.Show("Cambio realizado correctamente");
@@ -470,7 +470,7 @@ namespace Aplicacion.Views
             ObjGlobal retorno = new ObjGlobal(cierre);
             if (MessageBox.Show("Esta opción cambiará la fecha de cierre y la entrada del estoc de la fabricación.¿Esta seguro?", "Confirmación", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
-                retorno = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.CambiarFechaCierre, new ObjGlobal(cierre));
+                retorno = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.OP_CIERRES_CAMBIA_FECHA_CIERRE, new ObjGlobal(cierre));
                 if (retorno.Estado)
                 {
                     MessageBox.Show("Cambio realizado correctamente");
@@ -519,7 +519,7 @@ namespace Aplicacion.Views
             retorno.Serializa(cierre);
             if (MessageBox.Show("Esta opción cambiará el lote y/o lote etiqueta del cierre seleccionado.¿Esta seguro?", "Confirmación", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
-                retorno = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.CambiarLoteCierre, new ObjGlobal(cierre));
+                retorno = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.OP_CIERRES_CAMBIA_LOTES, new ObjGlobal(cierre));
                 if (retorno.Estado)
                 {
                     MessageBox.Show("Cambio realizado correctamente");
@@ -585,7 +585,7 @@ namespace Aplicacion.Views
                                 , Lote='{3}'
                                 , Fk_almacen = '{4}'
                            WHERE Id = '{5}'",
-                dblCantidadComp.Value.ToDecimal().DecimalSqlServer(),
+                Funciones.DecimalSqlServer(dblCantidadComp.Value.ToDecimal()),
                 lngEtiqDesde.Value.ToInt(),
                 lngEtiqHasta.Value.ToInt(),
                 TextoSql(txtLoteActualizarComponente.Text),
@@ -605,7 +605,7 @@ namespace Aplicacion.Views
                             {7}
                             {8}
                             AND Cantidad = {9}",
-                dblCantidadComp.Value.ToDecimal().DecimalSqlServer(),
+                Funciones.DecimalSqlServer(dblCantidadComp.Value.ToDecimal()),
                 lngEtiqDesde.Value.ToInt(),
                 lngEtiqHasta.Value.ToInt(),
                 TextoSql(txtLoteActualizarComponente.Text),
@@ -614,7 +614,7 @@ namespace Aplicacion.Views
                 TextoSql(item.Fk_articulo_componente),
                 sqlLote,
                 SqlAlmacen,
-                item.Cantidad.DecimalSqlServer()));
+                Funciones.DecimalSqlServer(item.Cantidad)));
 
 
                 ApiResp respuesta = OAS.Uow.BasesDeDatos.ExecuteSqlPack(sqls);
@@ -645,14 +645,14 @@ namespace Aplicacion.Views
                 OAS.Auditoria_insertar(DateTime.Now,
                                  OAS.Usuari.Id_usuario,
                                  AuditoriaTipoProcesoEnum.OrdenesProduccion,
-                                 TipoObjeto.OP.ToString(),
+                                 TipoObjeto.Op.ToString(),
                                  AuditoriaTipoAccion.Modificación,
                                  "Cambio desde utilidades producción",
                                  descrip,
                                  true,
                                  "OP",
                                  item.Fk_serie,
-                                 item.Numero);
+                                 item.Numero, null);
 
 
                 Aplicacion.Extensions.LiteralManager.LiteralList.AddList(respuesta.LiteralList);
@@ -693,7 +693,7 @@ namespace Aplicacion.Views
                 FechaFin = txtFechaHastaSinLotePermitido.Value.ToDateTimeNullable()
             };
 
-            ObjGlobal retorno = svc.ProxiOperacionesEspeciales(OperacionEspecial.ConsultarComponentesSinLotePermitido, new ObjGlobal(condicion));
+            ObjGlobal retorno = svc.ProxiOperacionesEspeciales(OperacionEspecial.UTILIDAD_GET_V_COMPONENTES_LOTES_REALES_SIN_LOTE_PERMITIDO, new ObjGlobal(condicion));
             if (retorno.Estado)
             {
                 DataGridComponentesSinLotePermitido.DataContext =
@@ -718,14 +718,14 @@ namespace Aplicacion.Views
                 return;
             }
             //2.-Comprobar que hay estoc del artículo con ese lote en ese almacén y que el estoc suma la cantidad requerida en el cierre
-            VEstocLote estoc = svc.Proxi.EstocAFecha(itemSinLotePermitido_Seleccionado.Centro, ucAlmacenSinLotePermitido.AlmacenCodigo, itemSinLotePermitido_Seleccionado.Fk_articulo_componente, txtLoteSinLotePermitido.Text, itemSinLotePermitido_Seleccionado.Fecha_cierre).FirstOrDefault();
+            VEstocLote estoc = svc.Proxi.EstocAFecha(itemSinLotePermitido_Seleccionado.Centro, ucAlmacenSinLotePermitido.AlmacenCodigo, itemSinLotePermitido_Seleccionado.Fk_articulo_componente, txtLoteSinLotePermitido.Text, itemSinLotePermitido_Seleccionado.Fecha_cierre, false, null, null).FirstOrDefault();
             if (estoc != null && estoc.Cantidad >= itemSinLotePermitido_Seleccionado.Cantidad)
             {
                 //Asignamos el lote y el almacén al itemSinLotePermitido_Seleccionado para enviarlo básicamente
                 itemSinLotePermitido_Seleccionado.Fk_almacen = ucAlmacenSinLotePermitido.AlmacenCodigo;
                 itemSinLotePermitido_Seleccionado.Lote = txtLoteSinLotePermitido.Text;
 
-                ObjGlobal retorno = svc.ProxiOperacionesEspeciales(OperacionEspecial.CambiarLoteAlmacenComponenteSinLotePermitido, new ObjGlobal(itemSinLotePermitido_Seleccionado));
+                ObjGlobal retorno = svc.ProxiOperacionesEspeciales(OperacionEspecial.UTILIDAD_SIN_LOTE_PERMITIDO_ACTUALIZA_LOTE_EN_CIERRE_Y_MOVIMIENTO, new ObjGlobal(itemSinLotePermitido_Seleccionado));
                 if (retorno.Estado)
                 {
                     MessageBox.Show("Lote actualizado correctamente.");
@@ -759,7 +759,7 @@ namespace Aplicacion.Views
             }
             frmConsulta fConsulta = new frmConsulta();
 
-            string[] retorna = fConsulta.ConsultaLoteTemporal(TipoSerie.MO, OAS.Usuari.Id_usuario, ucAlmacenSinLotePermitido.txtAlmacen.Text, itemSinLotePermitido_Seleccionado.Fk_articulo_componente, itemSinLotePermitido_Seleccionado.Centro, false, itemSinLotePermitido_Seleccionado.Fecha_cierre.ToDateTime(), null, null);
+            string[] retorna = fConsulta.ConsultaLoteTemporal(TipoSerie.SERIE_OP, OAS.Usuari.Id_usuario, ucAlmacenSinLotePermitido.txtAlmacen.Text, itemSinLotePermitido_Seleccionado.Fk_articulo_componente, itemSinLotePermitido_Seleccionado.Centro, false, itemSinLotePermitido_Seleccionado.Fecha_cierre.ToDateTime(), null, null);
             if (retorna != null && retorna.Any() && retorna[1] != null && retorna[1].ToString() != "")
             {
                 ucAlmacenSinLotePermitido.txtAlmacen.Text = retorna[3].ToString();
@@ -798,7 +798,7 @@ namespace Aplicacion.Views
             if (MessageBox.Show("Esta opción cambiará el lote en toda la aplicación desde la fecha indicada.¿Esta seguro?", "Confirmación", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
                 var svc = new ServicioClase();
-                retorno = svc.ProxiOperacionesEspeciales(OperacionEspecial.CambiarLoteTotal, new ObjGlobal(desdeCambioLote));
+                retorno = svc.ProxiOperacionesEspeciales(OperacionEspecial.UTILIDADES_CAMBIO_LOTE_TOTAL, new ObjGlobal(desdeCambioLote));
                 if (retorno.Estado)
                 {
                     MessageBox.Show("Cambio realizado correctamente");
@@ -1020,14 +1020,14 @@ namespace Aplicacion.Views
                 OAS.Auditoria_insertar(DateTime.Now,
                                  OAS.Usuari.Id_usuario,
                                  AuditoriaTipoProcesoEnum.OrdenesProduccion,
-                                 TipoObjeto.OP.ToString(),
+                                 TipoObjeto.Op.ToString(),
                                  AuditoriaTipoAccion.Modificación,
                                  "Añadir componente desde utilidades producción",
                                  descrip,
                                  true,
                                  "OP",
                                  itemPadre.Fk_serie,
-                                 itemPadre.Numero);
+                                 itemPadre.Numero, null);
 
                 btnBuscarOp_Click(sender, e);
                 Aplicacion.Extensions.LiteralManager.LiteralList.AddList(respuesta.LiteralList);
@@ -1118,14 +1118,14 @@ namespace Aplicacion.Views
             OAS.Auditoria_insertar(DateTime.Now,
                              OAS.Usuari.Id_usuario,
                              AuditoriaTipoProcesoEnum.OrdenesProduccion,
-                             TipoObjeto.OP.ToString(),
+                             TipoObjeto.Op.ToString(),
                              AuditoriaTipoAccion.Eliminación,
                              "Eliminar componente desde utilidades producción",
                              descrip,
                              true,
                              "OP",
                              item.Fk_serie,
-                             item.Numero);
+                             item.Numero, null);
 
             // Recargar el grid para reflejar los cambios
             // Eliminamos el item del DataContext actual para refrescar la visualización
@@ -1195,7 +1195,7 @@ namespace Aplicacion.Views
             }
 
             frmConsulta fConsulta = new frmConsulta();
-            string[] retorna = fConsulta.ConsultaLoteTemporal(TipoSerie.MO, OAS.Usuari.Id_usuario, ucAlmacenCompAñadir.txtAlmacen.Text, ucArticuloCompAñadir.ArticuloCodigo, itemPadre.Centro, false, itemPadre.Fecha_cierre.ToDateTime(), null, null);
+            string[] retorna = fConsulta.ConsultaLoteTemporal(TipoSerie.SERIE_OP, OAS.Usuari.Id_usuario, ucAlmacenCompAñadir.txtAlmacen.Text, ucArticuloCompAñadir.ArticuloCodigo, itemPadre.Centro, false, itemPadre.Fecha_cierre.ToDateTime(), null, null);
             if (retorna != null && retorna.Any() && retorna[1] != null && retorna[1].ToString() != "")
             {
                 ucAlmacenCompAñadir.txtAlmacen.Text = retorna[3].ToString();

@@ -134,7 +134,7 @@ namespace Aplicacion.Views
         public bool MostrarRepartirCantidades(BelteFen.SerieNumero sernum)
         {
             txtTitulo.Text = string.Format("REPARTIR CANTIDADES DEL ALBARÁN {0} - {1}",sernum.Serie, sernum.Numero);
-            TipoOperacion = TipoRepartoCantidadesEnum.Repartir;
+            TipoOperacion = TipoRepartoCantidadesEnum.RepartirCantidades;
             varCorrecto = false;
 
             BelteFen.ApiResp<BelteFen.AlbLiqEstadoValidacionDto> response = OAS.Uow.AlbaranesCosecha.GetEstadoValidacion(sernum.Serie, sernum.Numero);
@@ -147,14 +147,14 @@ namespace Aplicacion.Views
                 return false;
             }
 
-            var cadena = serv.ProxiOperacionesEspeciales(OperacionEspecial.ComprobarRepartoCantidadesAlbaranCosecha, new ObjGlobal(sernum));
+            var cadena = serv.ProxiOperacionesEspeciales(OperacionEspecial.ALB_LIQ_REPARTIR_CANTIDADES_ESTA_REPARTIDO, new ObjGlobal(sernum));
             if (cadena.DeSerializa<bool>() == true)
             {
                 MessageBox.Show(string.Format("El albarán {0}-{1} ya está repartido. Si tiene que modificar alguna cantidad concreta edité el albarán", sernum.Serie, sernum.Numero));
                 return false;
             }
 
-            ObjGlobal obj = serv.ProxiOperacionesEspeciales(OperacionEspecial.GetAlbaranLineaForRepartirCantidades, new ObjGlobal(sernum));
+            ObjGlobal obj = serv.ProxiOperacionesEspeciales(OperacionEspecial.ALB_LIQ_REPARTIR_CANTIDADES_GET_DTO_BY_SERIE_NUMERO_ALB, new ObjGlobal(sernum));
 
             if (!obj.Estado)
             {
@@ -246,7 +246,7 @@ namespace Aplicacion.Views
             ucArticulo.ArticuloCodigo = null;
             dblCantidadBruta.Value = null;
 
-            ObjGlobal obj = serv.ProxiOperacionesEspeciales(OperacionEspecial.GetAlbaranLineaForRepartirCantidades, new ObjGlobal(sernum));
+            ObjGlobal obj = serv.ProxiOperacionesEspeciales(OperacionEspecial.ALB_LIQ_REPARTIR_CANTIDADES_GET_DTO_BY_SERIE_NUMERO_ALB, new ObjGlobal(sernum));
 
             if (!obj.Estado)
             {
@@ -311,7 +311,7 @@ namespace Aplicacion.Views
 
         private void btnAceptar_Click(object sender, RoutedEventArgs e)
         {
-            if (TipoOperacion == TipoRepartoCantidadesEnum.Repartir && dblCantidadRepartida.Value.ToDecimal() != dblCantidadBruta.Value.ToDecimal())
+            if (TipoOperacion == TipoRepartoCantidadesEnum.RepartirCantidades && dblCantidadRepartida.Value.ToDecimal() != dblCantidadBruta.Value.ToDecimal())
             {
                 MessageBox.Show("La cantidad repartida no coincide con la cantidad bruta");
                 return;
@@ -321,7 +321,7 @@ namespace Aplicacion.Views
             // from a price edit.
             obj.string1 = ((byte)TipoOperacion).ToString();
             obj.Serializa<List<DTO_Repartir_albaran>>(ListaLineas);
-            var respuesta = serv.ProxiOperacionesEspeciales(OperacionEspecial.ProcesarRepartirCantidadesAlbaranCosecha, obj);
+            var respuesta = serv.ProxiOperacionesEspeciales(OperacionEspecial.ALB_LIQ_REPARTIR_CANTIDADES_MODIFICAR_PRECIOS, obj);
             if (respuesta.Estado)
             {
                 // Set before the upload so that a failed upload still reports success to the
