@@ -155,6 +155,7 @@ namespace Aplicacion.Presenters
             // Pantallas de Views G a Z: utilidades de producción e importación de fincas del DUN.
             { "Produccion_utilidades", new Pantalla("Utilidades de producción", () => new Aplicacion.Views.ctlUtilidadesProduccion()) },
             { "util_importar_fincas_dun_excel", new Pantalla("Importar fincas del DUN de Excel", () => new Aplicacion.Views.ctlImportarExcelFincas()) },
+            { "idiomas", new Pantalla("Idiomas", () => new Aplicacion.Views.ctlIdiomas()) },
         };
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Aplicacion.CommonModel;
 using Aplicacion.Controls;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
@@ -170,7 +169,7 @@ namespace Aplicacion.Views
 
                 grdCampos.DataContext = _DatoActivo;
 
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.MANTENIMIENTO);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -200,7 +199,7 @@ namespace Aplicacion.Views
             // ColDatos as it stands after the refresh.
             this.xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(xamDataGrid1, null);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NAVEGACION;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             this.xamDataGrid1.DataContext = _restColModel.ColDatos;
             // Fields stay locked in navigation until a row is activated or a new entry is started.
             this.grdCampos.IsEnabled = false;
