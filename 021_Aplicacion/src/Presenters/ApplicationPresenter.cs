@@ -156,6 +156,7 @@ namespace Aplicacion.Presenters
             { "Produccion_utilidades", new Pantalla("Utilidades de producción", () => new Aplicacion.Views.ctlUtilidadesProduccion()) },
             { "util_importar_fincas_dun_excel", new Pantalla("Importar fincas del DUN de Excel", () => new Aplicacion.Views.ctlImportarExcelFincas()) },
             { "idiomas", new Pantalla("Idiomas", () => new Aplicacion.Views.ctlIdiomas()) },
+            { "tablas_tolerancias_control_pesos", new Pantalla("Tolerancias del control de pesos", () => new Aplicacion.Views.ctlToleranciasControlPesos()) },
         };
 
         /// <summary>
