@@ -157,6 +157,7 @@ namespace Aplicacion.Presenters
             { "util_importar_fincas_dun_excel", new Pantalla("Importar fincas del DUN de Excel", () => new Aplicacion.Views.ctlImportarExcelFincas()) },
             { "idiomas", new Pantalla("Idiomas", () => new Aplicacion.Views.ctlIdiomas()) },
             { "tablas_tolerancias_control_pesos", new Pantalla("Tolerancias del control de pesos", () => new Aplicacion.Views.ctlToleranciasControlPesos()) },
+            { "movimientos", new Pantalla("Movimientos", () => new Aplicacion.Views.ctlMovimientos()) },
         };
 
         /// <summary>
