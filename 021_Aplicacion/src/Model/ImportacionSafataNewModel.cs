@@ -1,10 +1,5 @@
-using AgrocoopDataAccess;
 using BelteFen;
-using AgrocoopServices;
-using AgrocoopUOW.Clases;
-using AgrocoopUOW.Clases.BBDD;
 using MilaRo;
-using AgroNetCoreDataDTOs;
 using Globales;
 using Newtonsoft.Json;
 using System;
@@ -137,7 +132,7 @@ namespace Aplicacion.Model
                 NumeroHasta = this.DTO.SafataHasta
             };
 
-            var response = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.ObtenerSafatasDadasEntreFechas, new ObjGlobal(condicion));
+            var response = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_SAFATAS, new ObjGlobal(condicion));
             var list = response.DeSerializa<List<CalreNix.Safata>>();
 
             var total = list.Count;
@@ -171,7 +166,7 @@ namespace Aplicacion.Model
                     safata.Serie,
                     safata.Safata1,
                     safata.Vector,
-                    safata.Fk_persona_agrocoop,
+                    safata.Fk_persona_solrelor,
                     safata.Serie_entrada,
                     safata.Num_entrada);
 
@@ -208,12 +203,12 @@ namespace Aplicacion.Model
                     var resultadoAlbaran = string.Format("{0}-{1}", res.Value.Serie, res.Value.Numero);
                     switch (res.Value.Resultado)
                     {
-                        case ResultadoImportacionSafata.AlbaranCreado:
+                        case ResultadoImportacionSafata.Creado:
                             this.Resultado.Creados++;
                             this.Resultado.Importadas.Add(descripcionSafata + ": albarán " + resultadoAlbaran + " creado.");
                             break;
 
-                        case ResultadoImportacionSafata.AlbaranActualizado:
+                        case ResultadoImportacionSafata.Actualizado:
                             this.Resultado.Actualizados++;
                             this.Resultado.Importadas.Add(descripcionSafata + ": albarán " + resultadoAlbaran + " actualizado.");
                             break;

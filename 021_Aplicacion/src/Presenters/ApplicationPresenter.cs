@@ -158,6 +158,7 @@ namespace Aplicacion.Presenters
             { "idiomas", new Pantalla("Idiomas", () => new Aplicacion.Views.ctlIdiomas()) },
             { "tablas_tolerancias_control_pesos", new Pantalla("Tolerancias del control de pesos", () => new Aplicacion.Views.ctlToleranciasControlPesos()) },
             { "movimientos", new Pantalla("Movimientos", () => new Aplicacion.Views.ctlMovimientos()) },
+            { "importador_safata_new", new Pantalla("Importación de safatas", () => new Aplicacion.Views.ctlImportacionSafataNew()) },
         };
 
         /// <summary>
