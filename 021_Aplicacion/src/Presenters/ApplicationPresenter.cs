@@ -159,6 +159,7 @@ namespace Aplicacion.Presenters
             { "tablas_tolerancias_control_pesos", new Pantalla("Tolerancias del control de pesos", () => new Aplicacion.Views.ctlToleranciasControlPesos()) },
             { "movimientos", new Pantalla("Movimientos", () => new Aplicacion.Views.ctlMovimientos()) },
             { "importador_safata_new", new Pantalla("Importación de safatas", () => new Aplicacion.Views.ctlImportacionSafataNew()) },
+            { "tablas_grupos_articulo_idioma", new Pantalla("Grupos de artículos por idioma", () => new Aplicacion.Views.ctlGruposArticulosDescIdioma()) },
         };
 
         /// <summary>
