@@ -188,6 +188,14 @@ namespace Aplicacion.Presenters
             // viewsaf2: pantallas de Views A a F, segunda pasada.
             { "cosecha_consultas_cosechas", new Pantalla("Consultas de cosechas", () => new Aplicacion.Views.ctlConsultasCosechas()) },
             { "menu_documentos_consulta", new Pantalla("Consulta de documentos", () => new Aplicacion.Views.ctlDocumentacion()) },
+            // Pantallas de Views G a Z: utilidades de producción e importación de fincas del DUN.
+            { "Produccion_utilidades", new Pantalla("Utilidades de producción", () => new Aplicacion.Views.ctlUtilidadesProduccion()) },
+            { "util_importar_fincas_dun_excel", new Pantalla("Importar fincas del DUN de Excel", () => new Aplicacion.Views.ctlImportarExcelFincas()) },
+            { "idiomas", new Pantalla("Idiomas", () => new Aplicacion.Views.ctlIdiomas()) },
+            { "tablas_tolerancias_control_pesos", new Pantalla("Tolerancias del control de pesos", () => new Aplicacion.Views.ctlToleranciasControlPesos()) },
+            { "movimientos", new Pantalla("Movimientos", () => new Aplicacion.Views.ctlMovimientos()) },
+            { "importador_safata_new", new Pantalla("Importación de safatas", () => new Aplicacion.Views.ctlImportacionSafataNew()) },
+            { "tablas_grupos_articulo_idioma", new Pantalla("Grupos de artículos por idioma", () => new Aplicacion.Views.ctlGruposArticulosDescIdioma()) },
         };
 
         /// <summary>
