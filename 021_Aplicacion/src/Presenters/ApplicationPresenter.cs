@@ -196,6 +196,9 @@ namespace Aplicacion.Presenters
             { "movimientos", new Pantalla("Movimientos", () => new Aplicacion.Views.ctlMovimientos()) },
             { "importador_safata_new", new Pantalla("Importación de safatas", () => new Aplicacion.Views.ctlImportacionSafataNew()) },
             { "tablas_grupos_articulo_idioma", new Pantalla("Grupos de artículos por idioma", () => new Aplicacion.Views.ctlGruposArticulosDescIdioma()) },
+            // viewmodels2: pantallas de Views con su view model.
+            { "menu_personas_contactos", new Pantalla("Contactos de personas", () => new Aplicacion.Views.ctlPersonasContactos()) },
+            { "crm_menu_personas_contactos", new Pantalla("Contactos de personas", () => new Aplicacion.Views.ctlPersonasContactos()) },
         };
 
         /// <summary>
