@@ -199,6 +199,7 @@ namespace Aplicacion.Presenters
             // viewmodels2: pantallas de Views con su view model.
             { "menu_personas_contactos", new Pantalla("Contactos de personas", () => new Aplicacion.Views.ctlPersonasContactos()) },
             { "crm_menu_personas_contactos", new Pantalla("Contactos de personas", () => new Aplicacion.Views.ctlPersonasContactos()) },
+            { "menu_clientes_auxiliar_tpv", new Pantalla("Clientes auxiliares del TPV", () => new Aplicacion.Views.ctlPersonasTPV()) },
         };
 
         /// <summary>

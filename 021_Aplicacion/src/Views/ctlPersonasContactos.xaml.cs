@@ -55,7 +55,7 @@ namespace Aplicacion.Views
         public ctlPersonasContactos()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NINGUNA);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
 
             // Set after InitializeComponent because the named grids exist only then. Each grid
             // binds DataSource to {Binding}, so this collection is what it shows.

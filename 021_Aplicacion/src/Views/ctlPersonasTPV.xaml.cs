@@ -3,11 +3,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.AgrocoopService;
+using Aplicacion.SolrelorService;
 using BelteFen;
 using Aplicacion.ViewModel;
 
-using AgrocoopCommandLibrary;
 using Aplicacion.Extensions;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
@@ -16,7 +15,6 @@ using Aplicacion.Interfaces;
 using Aplicacion.Controls;
 using Aplicacion.Model;
 using MilaRo;
-using IgUI;
 using CalreNix;
 using GlobalesClientes;
 using Globales;
@@ -54,7 +52,7 @@ namespace Aplicacion.Views
         {
             InitializeComponent();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NINGUNA);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
             // Set after InitializeComponent so the named grid exists. The grid's DataSource binds
             // to this collection.
             xamDataGridPersonasTPV.DataContext = viewModel.ColDatos;
