@@ -3,11 +3,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.AgrocoopService;
+using Aplicacion.SolrelorService;
 using BelteFen;
 using Aplicacion.ViewModel;
 
-using AgrocoopCommandLibrary;
 using Aplicacion.Extensions;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
@@ -16,7 +15,6 @@ using Aplicacion.Interfaces;
 using Aplicacion.Controls;
 using Aplicacion.Model;
 using MilaRo;
-using IgUI;
 using CalreNix;
 using GlobalesClientes;
 using Globales;
@@ -57,7 +55,7 @@ namespace Aplicacion.Views
         public ctlPersonasContactos()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NINGUNA);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
 
             // Set after InitializeComponent because the named grids exist only then. Each grid
             // binds DataSource to {Binding}, so this collection is what it shows.
