@@ -3,7 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
+using BelteFen;
 using Globales;
+using MilaRo.DataModel.Repository;
 
 namespace Aplicacion.Views
 {
@@ -58,6 +60,48 @@ namespace Aplicacion.Views
                 return true;
             }
             return ShowDialog() == true;
+        }
+
+        /// <summary>
+        /// Pide usuario y contraseña de la aplicación (para firmar) y los comprueba contra el
+        /// servicio sin tocar la sesión abierta. Devuelve el usuario; si se cancela o no son
+        /// correctos, un usuario sin Id_usuario.
+        /// </summary>
+        public UsuarioBeldeDexDto SolicitarUsuarioBeldeDex()
+        {
+            var txtUsuario = new TextBox { Margin = new Thickness(0, 0, 0, 8) };
+            var btnAceptar = new Button { Content = "Aceptar", Width = 80, Margin = new Thickness(0, 0, 8, 0), IsDefault = true };
+            var btnCancelar = new Button { Content = "Cancelar", Width = 80, IsCancel = true };
+            btnAceptar.Click += (s, e) => DialogResult = true;
+
+            var botones = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
+            botones.Children.Add(btnAceptar);
+            botones.Children.Add(btnCancelar);
+
+            var panel = new StackPanel { Margin = new Thickness(12), MinWidth = 300 };
+            panel.Children.Add(new TextBlock { Text = "Usuario:", Margin = new Thickness(0, 0, 0, 4) });
+            panel.Children.Add(txtUsuario);
+            panel.Children.Add(new TextBlock { Text = "Contraseña:", Margin = new Thickness(0, 0, 0, 4) });
+            panel.Children.Add(txtClave);
+            panel.Children.Add(botones);
+            Title = "Usuario y contraseña";
+            Content = panel;
+            Loaded += (s, e) => Keyboard.Focus(txtUsuario);
+
+            var usuario = new UsuarioBeldeDexDto();
+            if (ShowDialog() != true)
+            {
+                return usuario;
+            }
+            var resp = new UnitOfWork().Login(OAS.RestURL, txtUsuario.Text, txtClave.Password);
+            if (resp != null && resp.Error == "" && resp.Usuario != null)
+            {
+                usuario.Id_usuario = resp.Usuario.Id_usuario;
+                usuario.Descripcion = resp.Usuario.Descripcion;
+                usuario.Administrador = resp.Usuario.Administrador;
+                usuario.Supervisor = resp.Usuario.Supervisor;
+            }
+            return usuario;
         }
 
         private void Comprueba()

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -14,6 +14,9 @@ namespace Aplicacion.Presenters
     public class ApplicationPresenter
     {
         private readonly frmPrincipal _principal;
+
+        /// <summary>La entrada del menú que abrió cada tipo de pantalla (MenuName).</summary>
+        private readonly Dictionary<Type, string> EntradaDeTipo = new Dictionary<Type, string>();
 
         /// <summary>
         /// Las pantallas que abren las entradas del menú, por el nombre de la entrada (el Name del
@@ -241,6 +244,7 @@ namespace Aplicacion.Presenters
             {
                 return true;
             }
+            EntradaDeTipo[objeto.GetType()] = menuName;
             if (objeto is Window ventana)
             {
                 ventana.Owner = _principal;
@@ -280,6 +284,26 @@ namespace Aplicacion.Presenters
             _principal.HostPanel.Items.Add(panel);
             panel.Activate();
             return panel;
+        }
+
+        /// <summary>
+        /// La entrada del menú de una pantalla que otra abre por sí misma: la que la pantalla ya
+        /// tiene (IFormControl.MenuName), si no la entrada que abrió por última vez una pantalla de
+        /// su tipo, si no el nombre de su tipo. Con ella se le aplica la seguridad al ponerla en su
+        /// pestaña.
+        /// </summary>
+        public string MenuName(object control)
+        {
+            if (control == null)
+            {
+                return null;
+            }
+            var propia = (control as IFormControl)?.MenuName;
+            if (!string.IsNullOrEmpty(propia))
+            {
+                return propia;
+            }
+            return EntradaDeTipo.TryGetValue(control.GetType(), out var entrada) ? entrada : control.GetType().Name;
         }
 
         /// <summary>Las pantallas abiertas en el área de documentos.</summary>
