@@ -57,7 +57,7 @@ namespace Aplicacion.Views
             dteFechaHasta.Value = DateTime.Today;
             NuevoDato();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.txtFiltro.Focus();
         }
 
@@ -102,7 +102,7 @@ namespace Aplicacion.Views
         {
             NuevoDato();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
@@ -375,7 +375,7 @@ namespace Aplicacion.Views
                 }
                 // The flag moves to LEIDO even when no Doc comes back, while _esNuevo stays as it
                 // was.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.LEIDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                 // Imprimir automáticamente
                 if (res.Doc != null)
                 {
@@ -425,7 +425,7 @@ namespace Aplicacion.Views
                 }
                 NuevoDato();
                 TabGeneral.SelectedIndex = 0;
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                 // The deleted row is removed from the cached result instead of repeating the
                 // search. If it is not in the current result, the grid stays as it is.
                 var encontrado = _colConsulta.FirstOrDefault(x => x.Serie == serie && x.Numero == numero);
@@ -449,11 +449,11 @@ namespace Aplicacion.Views
                 _esNuevo = false;
                 setDataContext();
                 TabGeneral.SelectedIndex = 1;
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.LEIDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             }
             else
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             }
         }
 

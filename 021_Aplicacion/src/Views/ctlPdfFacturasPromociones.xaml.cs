@@ -345,7 +345,7 @@ namespace Aplicacion.Views
 
                     try
                     {
-                        string fichero = Aplicacion.Model.ImpresionDocumento.ExportarPdf(TipoDoc.FacturaV,
+                        string fichero = Aplicacion.Model.ImpresionDocumento.ExportarPdf(TipoDoc.Facturas_venta,
                             facturas[i].Serie, facturas[i].Numero, carpeta,
                             NombreFicheroPdf(facturas[i]), OpcionesPromociones(), ToString());
                         // A null result counts as a failure and is listed by series and number
@@ -391,7 +391,7 @@ namespace Aplicacion.Views
                 Mouse.OverrideCursor = Cursors.Wait;
                 // Preview files go to the user's temp folder under the same name as the batch
                 // export, so a later preview of the same invoice writes to the same path.
-                string fichero = Aplicacion.Model.ImpresionDocumento.ExportarPdf(TipoDoc.FacturaV,
+                string fichero = Aplicacion.Model.ImpresionDocumento.ExportarPdf(TipoDoc.Facturas_venta,
                     factura.Serie, factura.Numero, Path.GetTempPath(),
                     NombreFicheroPdf(factura), OpcionesPromociones(), ToString());
                 if (fichero != null)
@@ -421,7 +421,7 @@ namespace Aplicacion.Views
                 Mouse.OverrideCursor = Cursors.Wait;
                 // The customer code is passed along with the invoice, and the other arguments are
                 // left null.
-                Aplicacion.Model.ImpresionDocumento.EnviarMail(TipoDoc.FacturaV,
+                Aplicacion.Model.ImpresionDocumento.EnviarMail(TipoDoc.Facturas_venta,
                     factura.Serie, factura.Numero, factura.Codigo_cliente,
                     OpcionesPromociones(), null, null, ToString());
             }
@@ -554,7 +554,7 @@ namespace Aplicacion.Views
                     ce.addPara(emailDistribuidor);
                     // The per-PC MAPI parameter decides how the popup sends the mail.
                     ce.EnviarPopup(Globales.Extensores.ToBool(OAS.ParametrosGeneralesPorPC.Utilizar_mapi),
-                        asunto);
+                        asunto, "");
                 }
             }
             catch (Exception ex)

@@ -27,6 +27,11 @@ namespace Aplicacion.Views
             MenuName = menuName;
             ESTADO.AplicaSeguridad(menuName);
         }
+
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
         #endregion
 
         private Presenters.TrazabilidadLibrosPresenter Presenter;

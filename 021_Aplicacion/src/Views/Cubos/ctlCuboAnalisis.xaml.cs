@@ -68,7 +68,7 @@ namespace Aplicacion.Views.Cubos
             _enVentana = enVentana;
             InitializeComponent();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Buscando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CARGANDO);
             // Loaded fires again each time the control is re-attached to the visual tree; Iniciar
             // guards against a second start.
             Loaded += async (s, e) => await Iniciar();
