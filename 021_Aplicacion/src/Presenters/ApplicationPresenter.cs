@@ -199,6 +199,12 @@ namespace Aplicacion.Presenters
             { "movimientos", new Pantalla("Movimientos", () => new Aplicacion.Views.ctlMovimientos()) },
             { "importador_safata_new", new Pantalla("Importación de safatas", () => new Aplicacion.Views.ctlImportacionSafataNew()) },
             { "tablas_grupos_articulo_idioma", new Pantalla("Grupos de artículos por idioma", () => new Aplicacion.Views.ctlGruposArticulosDescIdioma()) },
+            // principal: pantallas que esperaban miembros de frmPrincipal (VerDocumento, AbrirTicketEnTpv).
+            { "Libros_trazabilidad", new Pantalla("Trazabilidad de libros", () => new Aplicacion.Views.ctlTrazabilidadLibros()) },
+            { "ventas_pdf_facturas_promociones", new Pantalla("PDF de facturas de promociones", () => new Aplicacion.Views.ctlPdfFacturasPromociones()) },
+            { "ventas_documentos_raee", new Pantalla("Documentos RAEE", () => new Aplicacion.Views.ctlDocumentosRaee()) },
+            { "mi_negocio_cubos", new Pantalla("Cubo de análisis", () => new Aplicacion.Views.Cubos.ctlCuboAnalisis()) },
+            { "Lectura_codigo_barras", new Pantalla("Lectura de código de barras", () => new frmLecturaCodigoBarras()) },
         };
 
         /// <summary>
