@@ -205,6 +205,7 @@ namespace Aplicacion.Presenters
             { "ventas_documentos_raee", new Pantalla("Documentos RAEE", () => new Aplicacion.Views.ctlDocumentosRaee()) },
             { "mi_negocio_cubos", new Pantalla("Cubo de análisis", () => new Aplicacion.Views.Cubos.ctlCuboAnalisis()) },
             { "Lectura_codigo_barras", new Pantalla("Lectura de código de barras", () => new frmLecturaCodigoBarras()) },
+            { "tablas_grupos_persona", new Pantalla("Grupos de personas", () => new Aplicacion.Views.ctlGruposPersonas()) },
         };
 
         /// <summary>

@@ -1,5 +1,3 @@
-using Aplicacion.Entites;
-using Aplicacion.GlobalGardelix;
 using Infragistics.Windows.DataPresenter;
 using System;
 using System.Linq;
@@ -7,14 +5,9 @@ using System.Windows;
 using Infragistics.Windows.Ribbon;
 
 using BelteFen;
-using MilaRo.EntitiesCopia;
 using MilaRo.RepositoryV2;
-using Aplicacion.GlobalGardelix.NotCore;
-using Aplicacion.GlobalGardelix.Report;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
-using MilaRo.Model;
-using MilaRo.Entities;
 using Globales;
 using GlobalesClientes;
 using Aplicacion.Extensions;
@@ -156,7 +149,7 @@ namespace Aplicacion.Views
             // state is set.
             this.xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(this.xamDataGrid1);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.DatosVisualizacion;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             xamDataGrid1.DataContext = _restColModel.ColDatos;
             grdCampos.IsEnabled = false;
@@ -216,7 +209,7 @@ namespace Aplicacion.Views
            // The member list follows the group just activated.
            BusquedaArticulosGrupoSeleccionado();
          
-           ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITAR);
+           ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             BB.MostrarEstado("EDITANDO");
         }
         
