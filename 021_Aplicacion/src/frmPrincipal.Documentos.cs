@@ -27,8 +27,8 @@ namespace Aplicacion
         /// <summary>Se lanza cuando se registra una visita nueva; la pantalla de presencia se refresca.</summary>
         public event Action<object> NuevaVisitaEvent;
 
-        /// <summary>Avisa a las pantallas abiertas de la visita nueva.</summary>
-        public void AvisaNuevaVisita(object visita)
+        /// <summary>Avisa a las pantallas abiertas de la visita nueva (frmVisitas al guardarla).</summary>
+        public void RaiseNuevaVisita(object visita)
         {
             NuevaVisitaEvent?.Invoke(visita);
         }
