@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -14,6 +14,9 @@ namespace Aplicacion.Presenters
     public class ApplicationPresenter
     {
         private readonly frmPrincipal _principal;
+
+        /// <summary>La entrada del menú que abrió cada tipo de pantalla (MenuName).</summary>
+        private readonly Dictionary<Type, string> EntradaDeTipo = new Dictionary<Type, string>();
 
         /// <summary>
         /// Las pantallas que abren las entradas del menú, por el nombre de la entrada (el Name del
@@ -200,6 +203,13 @@ namespace Aplicacion.Presenters
             { "menu_personas_contactos", new Pantalla("Contactos de personas", () => new Aplicacion.Views.ctlPersonasContactos()) },
             { "crm_menu_personas_contactos", new Pantalla("Contactos de personas", () => new Aplicacion.Views.ctlPersonasContactos()) },
             { "menu_clientes_auxiliar_tpv", new Pantalla("Clientes auxiliares del TPV", () => new Aplicacion.Views.ctlPersonasTPV()) },
+            // principal: pantallas que esperaban miembros de frmPrincipal (VerDocumento, AbrirTicketEnTpv).
+            { "Libros_trazabilidad", new Pantalla("Trazabilidad de libros", () => new Aplicacion.Views.ctlTrazabilidadLibros()) },
+            { "ventas_pdf_facturas_promociones", new Pantalla("PDF de facturas de promociones", () => new Aplicacion.Views.ctlPdfFacturasPromociones()) },
+            { "ventas_documentos_raee", new Pantalla("Documentos RAEE", () => new Aplicacion.Views.ctlDocumentosRaee()) },
+            { "mi_negocio_cubos", new Pantalla("Cubo de análisis", () => new Aplicacion.Views.Cubos.ctlCuboAnalisis()) },
+            { "Lectura_codigo_barras", new Pantalla("Lectura de código de barras", () => new frmLecturaCodigoBarras()) },
+            { "tablas_grupos_persona", new Pantalla("Grupos de personas", () => new Aplicacion.Views.ctlGruposPersonas()) },
         };
 
         /// <summary>
@@ -245,6 +255,7 @@ namespace Aplicacion.Presenters
             {
                 return true;
             }
+            EntradaDeTipo[objeto.GetType()] = menuName;
             if (objeto is Window ventana)
             {
                 ventana.Owner = _principal;
@@ -284,6 +295,26 @@ namespace Aplicacion.Presenters
             _principal.HostPanel.Items.Add(panel);
             panel.Activate();
             return panel;
+        }
+
+        /// <summary>
+        /// La entrada del menú de una pantalla que otra abre por sí misma: la que la pantalla ya
+        /// tiene (IFormControl.MenuName), si no la entrada que abrió por última vez una pantalla de
+        /// su tipo, si no el nombre de su tipo. Con ella se le aplica la seguridad al ponerla en su
+        /// pestaña.
+        /// </summary>
+        public string MenuName(object control)
+        {
+            if (control == null)
+            {
+                return null;
+            }
+            var propia = (control as IFormControl)?.MenuName;
+            if (!string.IsNullOrEmpty(propia))
+            {
+                return propia;
+            }
+            return EntradaDeTipo.TryGetValue(control.GetType(), out var entrada) ? entrada : control.GetType().Name;
         }
 
         /// <summary>Las pantallas abiertas en el área de documentos.</summary>
