@@ -62,19 +62,72 @@ namespace Aplicacion.Model
             AddVencimiento = false;
         }
 
-        public void RefreshEntity(Guid id)
+        /// <summary>
+        /// Número de vencimientos en que Guardar() reparte el importe (1 o menos: uno solo).
+        /// </summary>
+        public int NVencimientos { get; set; }
+
+        /// <summary>
+        /// Meses entre un vencimiento y el siguiente cuando Guardar() reparte el importe.
+        /// </summary>
+        public int Meses { get; set; } = 1;
+
+        /// <summary>
+        /// Carga el vencimiento; false si el servicio no lo encuentra.
+        /// </summary>
+        public bool RefreshEntity(Guid id)
         {
             ObjGlobal respuesta = fhw.ProxiGetByIdIncludesGlobal(TipoObjeto.cartera_vencimientos, new ObjGlobal(new cartera_vencimientos { id = id }));
             if (!respuesta.Estado)
             {
                 LiteralManager.LiteralList.AddError(respuesta.Mensaje);
-                return;
+                return false;
             }
             _Entitat = respuesta.DeSerializa<cartera_vencimientos>();
+            if (_Entitat == null)
+            {
+                return false;
+            }
             _Entitat.StartTracking();
             _vencimientoPendiente = null;
             AddVencimiento = false;
             RefreshColCuentas();
+            return true;
+        }
+
+        /// <summary>
+        /// Carga el vencimiento como uno nuevo (id nuevo, sin cobro) para duplicarlo.
+        /// </summary>
+        public bool RefreshNewEntitatByIdIncludes(Guid id)
+        {
+            if (!RefreshEntity(id))
+            {
+                return false;
+            }
+            _Entitat.MarkAsAdded();
+            _Entitat.id = Guid.NewGuid();
+            _Entitat.importe_cobrado = null;
+            _Entitat.Fecha_cobro_pago = null;
+            _Entitat.Cerrado = false;
+            _Entitat.Fk_sepa_cabecera = null;
+            _Entitat.Numero_asiento = null;
+            _Entitat.Fk_asiento_linea = null;
+            return true;
+        }
+
+        /// <summary>
+        /// Los vencimientos del documento dado (serie y número) en ColDatos.
+        /// </summary>
+        public void getVencimientosDocumento(Globales.ClasesGlobales.Vencimientos.VencimientoDTO venc)
+        {
+            ObjGlobal respuesta = fhw.ProxiOperacionesEspeciales(OperacionEspecial.GET_VENCIMIENTOS_BY_SERIE_DOC, new ObjGlobal(venc));
+            _colDatos.Clear();
+            if (!respuesta.Estado)
+            {
+                LiteralManager.LiteralList.AddError(respuesta.Mensaje);
+                return;
+            }
+            _colDatos.AddRange(respuesta.DeSerializa<List<V_VencimientosDescripciones>>() ?? new List<V_VencimientosDescripciones>());
         }
 
         /// <summary>
@@ -128,33 +181,45 @@ namespace Aplicacion.Model
             {
                 return;
             }
-            var nuevo = new cartera_vencimientos
-            {
-                id = Guid.NewGuid(),
-                cobro_pago = Entitat.cobro_pago,
-                SerieTipoDoc = Entitat.SerieTipoDoc,
-                serie_documento = Entitat.serie_documento,
-                numero_documento = Entitat.numero_documento,
-                fk_persona = Entitat.fk_persona,
-                fecha_documento = Entitat.fecha_documento,
-                fecha_vencimiento = Entitat.fecha_vencimiento,
-                Importe_original = pendiente,
-                importe_vencimiento = pendiente,
-                fk_divisa = Entitat.fk_divisa,
-                fk_forma_pago = Entitat.fk_forma_pago,
-                Fk_cuenta_banco_empresa = Entitat.Fk_cuenta_banco_empresa,
-                Fk_cuenta_cliente = Entitat.Fk_cuenta_cliente,
-                Concepto = Entitat.Concepto,
-                Fk_cc_cliente = Entitat.Fk_cc_cliente,
-                Fk_representante = Entitat.Fk_representante,
-                Grupo_vencimientos = Entitat.Grupo_vencimientos,
-                Fk_empresa = Entitat.Fk_empresa,
-                Fk_venc_origen = Entitat.id
-            };
-            nuevo.MarkAsAdded();
+            var nuevo = CopiaVencimiento(Entitat);
+            nuevo.fecha_vencimiento = Entitat.fecha_vencimiento;
+            nuevo.Importe_original = pendiente;
+            nuevo.importe_vencimiento = pendiente;
+            nuevo.Fk_venc_origen = Entitat.id;
             _vencimientoPendiente = nuevo;
             Entitat.importe_vencimiento = Entitat.importe_cobrado;
             Entitat.Cerrado = true;
+        }
+
+        /// <summary>
+        /// Un vencimiento nuevo (id nuevo, sin importes ni cobro) con los datos de documento, persona y
+        /// forma de pago del dado.
+        /// </summary>
+        private static cartera_vencimientos CopiaVencimiento(cartera_vencimientos origen)
+        {
+            var nuevo = new cartera_vencimientos
+            {
+                id = Guid.NewGuid(),
+                cobro_pago = origen.cobro_pago,
+                SerieTipoDoc = origen.SerieTipoDoc,
+                serie_documento = origen.serie_documento,
+                numero_documento = origen.numero_documento,
+                fk_persona = origen.fk_persona,
+                fecha_documento = origen.fecha_documento,
+                fk_divisa = origen.fk_divisa,
+                fk_forma_pago = origen.fk_forma_pago,
+                observaciones = origen.observaciones,
+                Fk_cuenta_banco_empresa = origen.Fk_cuenta_banco_empresa,
+                Fk_cuenta_cliente = origen.Fk_cuenta_cliente,
+                Concepto = origen.Concepto,
+                Fk_cc_cliente = origen.Fk_cc_cliente,
+                Fk_representante = origen.Fk_representante,
+                Fk_tipo_documentacion = origen.Fk_tipo_documentacion,
+                Grupo_vencimientos = origen.Grupo_vencimientos,
+                Fk_empresa = origen.Fk_empresa
+            };
+            nuevo.MarkAsAdded();
+            return nuevo;
         }
 
         /// <summary>
@@ -185,6 +250,45 @@ namespace Aplicacion.Model
                 _vencimientoPendiente = null;
             }
             AddVencimiento = false;
+        }
+
+        /// <summary>
+        /// Guarda el vencimiento activo; con NVencimientos mayor que 1 reparte su importe en tantos
+        /// vencimientos, cada uno Meses después del anterior (el último lleva el resto del redondeo).
+        /// </summary>
+        public void Guardar()
+        {
+            if (NVencimientos <= 1 || !Entitat.importe_vencimiento.HasValue)
+            {
+                Guardar(false, false);
+                return;
+            }
+            decimal total = Entitat.importe_vencimiento.Value;
+            decimal parte = Math.Round(total / NVencimientos, 2);
+            DateTime primera = Entitat.fecha_vencimiento ?? DateTime.Today;
+            var copias = new List<cartera_vencimientos>();
+            for (int i = 1; i < NVencimientos; i++)
+            {
+                var copia = CopiaVencimiento(Entitat);
+                copia.fecha_vencimiento = primera.AddMonths(i * Meses);
+                copia.importe_vencimiento = copia.Importe_original = i == NVencimientos - 1 ? total - parte * (NVencimientos - 1) : parte;
+                copias.Add(copia);
+            }
+            Entitat.importe_vencimiento = Entitat.Importe_original = parte;
+            Guardar(false, false);
+            if (LiteralManager.HasErrors())
+            {
+                return;
+            }
+            foreach (var copia in copias)
+            {
+                ObjGlobal devuelto = GuardarPorRest(copia);
+                if (!devuelto.Estado)
+                {
+                    LiteralManager.LiteralList.AddError(devuelto.Mensaje);
+                    return;
+                }
+            }
         }
 
         /// <summary>
