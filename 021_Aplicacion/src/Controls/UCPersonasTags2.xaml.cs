@@ -103,7 +103,7 @@ namespace Aplicacion.Controls
         {
 	        ViewModel.CodigoRepresentanteConectado = codigoRepresentante;
 	        ucPersona.CodigoRepresentante = codigoRepresentante;
-	        ucPersona.TipoPersona = TipoPersona.Represen;
+	        ucPersona.TipoPersona = TipoPersona.ClienteAsignadoARepresentante;
         }
 
 		public void SetPersona(string valorCodigo)
@@ -164,7 +164,7 @@ namespace Aplicacion.Controls
 		{
 			// Todas means no restriction, so the inner picker and the view model keep their own
 			// type.
-			if (TipoPersona == TipoPersona.Todas) return;
+			if (TipoPersona == TipoPersona.Todos) return;
 			ucPersona.TipoPersona = TipoPersona;
 			ViewModel.TipoPersona = TipoPersona;
 		}
