@@ -1,5 +1,4 @@
 using Aplicacion.Extensions;
-using Aplicacion.Helpers;
 using Aplicacion.Model;
 using Aplicacion.ViewModel;
 using Globales;
@@ -21,6 +20,11 @@ namespace Aplicacion.Views
     /// </summary>
     public partial class ctlUtilidadesArticulos : IFormControlBarraPrincipal
     {
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         string _menuName;
         /// <summary>
         /// Each change notifies the state flag.

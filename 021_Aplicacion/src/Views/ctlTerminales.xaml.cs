@@ -152,7 +152,7 @@ namespace Aplicacion.Views
             this.xamDataGrid1.DataContext = null;
             _restColModel.RefreshColDatos(this.xamDataGrid1, null);
             // After a search, both edit grids stay disabled until a row is activated.
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EnConsulta;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             this.xamDataGrid1.DataContext = _restColModel.ColDatos;
             this.grdCampos.IsEnabled = false;
@@ -202,7 +202,7 @@ namespace Aplicacion.Views
                 this.grdCampos.IsEnabled = true;
 
                 CargarTpv(t.Codigo);
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Editando);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -220,7 +220,7 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
             // A new terminal starts with the next free code in the cached terminal list.
             _restColModel.Entity.Codigo = OAS.colTerminales.GetNumeroLibre<Int16>("Codigo");
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Insertando);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             this.txtCodigo.IsEnabled = true;
             this.grdCampos.IsEnabled = true;
 
@@ -258,7 +258,7 @@ namespace Aplicacion.Views
                 // refreshing and starting a new one.
                 if (!LiteralManager.HasErrors())
                 {
-                    OAS.colTerminales.Refresh();
+                    OAS.colTerminales = (OAS.Uow.Terminales.GetAll() ?? Enumerable.Empty<TerminalesDto>()).ToList();
                     Busqueda();
                     NuevoDato();
                 }
@@ -272,7 +272,7 @@ namespace Aplicacion.Views
             _restColModel.DeleteEntity();
             if (!LiteralManager.HasErrors())
             {
-                OAS.colTerminales.Refresh();
+                OAS.colTerminales = (OAS.Uow.Terminales.GetAll() ?? Enumerable.Empty<TerminalesDto>()).ToList();
                 Busqueda();
                 NuevoDato();
             }
