@@ -156,7 +156,7 @@ namespace Aplicacion.Views
             var listaDatosUpdate = DataGridRecalculoTarifas.Records.OfType<DataRecord>().Select(dataRecord => dataRecord.DataItem).OfType<DTO_Utilidades_articulo_recalculo_tarifas_venta>().ToList();
 
             var servicioCliente = new ServicioClase();
-            ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.SP_UTILIDADES_ARTICULO_UPDATE_RECALCULO_TARIFAS_VENTA, new ObjGlobal(listaDatosUpdate));
+            ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.UTILIDADES_ARTICULO_RECALCULA_TARIFA_VENTA_UPDATE, new ObjGlobal(listaDatosUpdate));
             servicioCliente.Close();
             if (!obj.Estado)
             {
@@ -207,7 +207,7 @@ namespace Aplicacion.Views
                 SumarAntesDeRedondear = dblSumar.Value.ToDecimal()
             };
             var servicioCliente = new ServicioClase();
-            ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.SP_UTILIDADES_ARTICULO_GET_DATOS_RECALCULO_TARIFAS_VENTA, new ObjGlobal(condicion));
+            ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.UTILIDADES_ARTICULO_RECALCULA_TARIFA_VENTA_GET_DATOS, new ObjGlobal(condicion));
             servicioCliente.Close();
             // Cleared before the result is checked so a failed call leaves no rows from an earlier
             // preview.
@@ -261,7 +261,7 @@ namespace Aplicacion.Views
                 AlbaranesSalida = chkAlbaranesSalida.IsChecked ?? false,
                 OrdenesFabricacion = chkOrdenesFabricacion.IsChecked ?? false
             };
-            datosEstocMax = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.SP_UTILIDADES_ARTICULO_GET_DATOS_ESTOC_MAX, new ObjGlobal(condicion)).DeSerializa<List<ArtEstocMaxDTO>>();
+            datosEstocMax = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.RECALCULO_ESTOC_MAXIMO_GET, new ObjGlobal(condicion)).DeSerializa<List<ArtEstocMaxDTO>>();
             // Counts the span between the two dates, so the 1st to the 31st of a month gives 30
             // days, not 31.
             int numDias = (condicion.FechaFin - condicion.FechaInicio).TotalDays.ToInt();
@@ -365,7 +365,7 @@ namespace Aplicacion.Views
             Dispatcher.Invoke(updatePbDelegate, System.Windows.Threading.DispatcherPriority.Background, new object[] { System.Windows.Controls.Primitives.RangeBase.ValueProperty, actual });
             foreach (ArtEstocMaxDTO datos in datosEstocMax)
             {
-                ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.SP_UTILIDADES_ARTICULO_UPDATE_DATOS_ESTOC_MAX, new ObjGlobal(datos));
+                ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.RECALCULO_ESTOC_MAXIMO_SET, new ObjGlobal(datos));
                 // Products are saved one call at a time. A failure only marks that row, the loop
                 // goes on, and the summary message turns into a warning.
                 datos.Actualizado = obj.DeSerializa<bool>();
