@@ -196,6 +196,9 @@ namespace Aplicacion.Presenters
             { "movimientos", new Pantalla("Movimientos", () => new Aplicacion.Views.ctlMovimientos()) },
             { "importador_safata_new", new Pantalla("Importación de safatas", () => new Aplicacion.Views.ctlImportacionSafataNew()) },
             { "tablas_grupos_articulo_idioma", new Pantalla("Grupos de artículos por idioma", () => new Aplicacion.Views.ctlGruposArticulosDescIdioma()) },
+            // tags: pantallas que esperaban los selectores de personas/artículos y de cuentas contables.
+            { "utilidades_articulos", new Pantalla("Utilidades de artículos", () => new Aplicacion.Views.ctlUtilidadesArticulos()) },
+            { "utilidades_articulos2", new Pantalla("Utilidades de artículos", () => new Aplicacion.Views.ctlUtilidadesArticulos()) },
         };
 
         /// <summary>
