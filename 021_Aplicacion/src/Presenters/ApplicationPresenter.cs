@@ -210,6 +210,9 @@ namespace Aplicacion.Presenters
             { "mi_negocio_cubos", new Pantalla("Cubo de análisis", () => new Aplicacion.Views.Cubos.ctlCuboAnalisis()) },
             { "Lectura_codigo_barras", new Pantalla("Lectura de código de barras", () => new frmLecturaCodigoBarras()) },
             { "tablas_grupos_persona", new Pantalla("Grupos de personas", () => new Aplicacion.Views.ctlGruposPersonas()) },
+            // tags: pantallas que esperaban los selectores de personas/artículos y de cuentas contables.
+            { "utilidades_articulos", new Pantalla("Utilidades de artículos", () => new Aplicacion.Views.ctlUtilidadesArticulos()) },
+            { "utilidades_articulos2", new Pantalla("Utilidades de artículos", () => new Aplicacion.Views.ctlUtilidadesArticulos()) },
         };
 
         /// <summary>
