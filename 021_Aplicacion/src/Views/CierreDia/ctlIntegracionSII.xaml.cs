@@ -26,13 +26,13 @@ namespace Aplicacion.Views.CierreDia
         /// below are empty.
         /// </summary>
         private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento(
-                                                                                 addEnabled: false,
-                                                                                 canDeshacer: false,
-                                                                                 canRehacer: false,
-                                                                                 printEnabled: false,
-                                                                                 editEnabled: false,
-                                                                                 duplicarEnabled: false,
-                                                                                 deleteEnabled: false
+                                                                                 puedeConsultar: false,
+                                                                                 puedeNuevoRegistro: false,
+                                                                                 puedeEditar: false,
+                                                                                 puedeBorrar: false,
+                                                                                 puedeImprimir: false,
+                                                                                 puedeCrearInformes: false,
+                                                                                 puedeCambiarGrid: false
                                                                              );
 
         private EasySIIViewModel Model = new EasySIIViewModel();
@@ -55,7 +55,7 @@ namespace Aplicacion.Views.CierreDia
             // and Razon_social_SII collapse into one entry, while one CIF with two different names
             // gives two entries.
             empresasPresentarSII =
-                FENREVEL.colEmpresas
+                OAS.colEmpresas
                        .Where(e => !string.IsNullOrWhiteSpace(e.CIF_SII))
                        .GroupBy(e => new { e.CIF_SII, e.Razon_social_SII })
                        .Select(g => new SelectorEmpresa { CIF_SII = g.Key.CIF_SII, Razon_social_SII = g.Key.Razon_social_SII })
@@ -243,7 +243,7 @@ namespace Aplicacion.Views.CierreDia
             string razonSocial = empresasPresentarSII.Where(selector => selector.CIF_SII == valorCombo).Select(selector => selector.Razon_social_SII).FirstOrDefault();
             // Takes the certificate serial of the first company record with this CIF. Other
             // records sharing the CIF are not consulted, even if their certificates differ.
-            string numCertAEAT = FENREVEL.colEmpresas.Where(empresa => empresa.CIF_SII == valorCombo).Select(empresa => empresa.Num_serie_cert_aeat).FirstOrDefault();
+            string numCertAEAT = OAS.colEmpresas.Where(empresa => empresa.CIF_SII == valorCombo).Select(empresa => empresa.Num_serie_cert_aeat).FirstOrDefault();
 
             AppState.CifEmpresaSeleccionada = valorCombo;
             AppState.NombreEmpresaSeleccionada = razonSocial;
