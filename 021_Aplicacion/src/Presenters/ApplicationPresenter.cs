@@ -169,8 +169,9 @@ namespace Aplicacion.Presenters
             { "integracion_alralia_dto", new Pantalla("Integración contable Alralia", () => new Aplicacion.Views.CierreDia.ctlIntegracionContableAlralia()) },
             { "integracion_odoo", new Pantalla("Integración contable Odoo", () => new Aplicacion.Views.CierreDia.ctlIntegracionContableOdoo()) },
             { "odoo_exportacion", new Pantalla("Exportación a Odoo", () => new Aplicacion.Views.CierreDia.ctlExportacionOdoo()) },
-            // sii: integración con el SII de la AEAT.
+            // sii: integración con el SII de la AEAT y calendario mensual de operarios.
             { "contabilidad_sii", new Pantalla("Integración SII", () => new Aplicacion.Views.CierreDia.ctlIntegracionSII()) },
+            { "Fichajes_calendario_mes", new Pantalla("Calendario mensual de operarios", () => new Aplicacion.Views.ctlCalendarioOperarioMes()) },
             // arboles: las fichas en árbol de artículos, personas y parámetros.
             { "articulos_todos", new Pantalla("Artículos", () => new Aplicacion.ArticulosArbol.ctlArticulosArbol(Globales.TipoArticuloSeccion.Ninguno)) },
             { "articulos_bodega", new Pantalla("Artículos de bodega", () => new Aplicacion.ArticulosArbol.ctlArticulosArbol(Globales.TipoArticuloSeccion.Bodega)) },

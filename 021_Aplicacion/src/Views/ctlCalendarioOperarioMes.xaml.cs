@@ -197,13 +197,13 @@ namespace Aplicacion.Views
 
         public void ControlActivado()
         {
-            OAS.BotonesBarraPrincipal(mantenimientoInsertar: false,
-                                      mantenimientoEditar:   false,
-                                      mantenimientoBorrar: false,
-                                      mantenimientoCopiar: false,
-                                      mantenimientoGuardar: false,
-                                      mantenimientoAnular: false,
-                                      mantenimientoCancelar: null);
+            OAS.BotonesBarraPrincipal(nuevo: false,
+                                      editar:   false,
+                                      borrar: false,
+                                      duplicar: false,
+                                      guardar: false,
+                                      cancelar: false,
+                                      imprimir: true);
         }
 
         /// <summary>
