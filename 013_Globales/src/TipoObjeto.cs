@@ -505,6 +505,8 @@ namespace Globales
         Departamento,
         ListadoExpedientesVigentes,
         TExpediente_sesion,
-        ArticulosEAN
+        ArticulosEAN,
+        // Los pagos de la cartera (ctlPagos), que sirve cartera_pagosRepository.
+        cartera_pagos
     }
 }

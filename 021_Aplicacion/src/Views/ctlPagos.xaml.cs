@@ -1,11 +1,8 @@
 using BelteFen;
 using CalreNix;
-using NordeLin.Observables;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Presenters;
-using Aplicacion.Services.Adaptadores;
-using Aplicacion.Utilidades.Validaciones;
 using Globales;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
@@ -50,7 +47,7 @@ namespace Aplicacion.Views
             InitializeComponent();
             this.Presenter = new PagosPresenter(this);
             ESTADO.PropertyChanged += EstadoCambiado;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.INACTIVO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
         }
 
         CalreNix.cartera_pagos _DatoActivo { get => Presenter.Entitat; }
@@ -64,11 +61,11 @@ namespace Aplicacion.Views
         private void Cancelar()
         {
             // Returning to the list tab, stopping tracking and clearing the selection happen
-            // before going back to ONLINE.
+            // before going back to CONSULTA.
             TabControl1.SelectedIndex = 0;
             _DatoActivo.StopTracking();
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ONLINE;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
         void IFormControl.Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
@@ -229,15 +226,15 @@ namespace Aplicacion.Views
         {
             if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
-                // EDICION is set first because EstadoCambiado leaves the toolbar untouched in that
-                // state. ACTUALIZANDO is set after the entity and fields are loaded, and only then
+                // CARGANDO is set first because EstadoCambiado leaves the toolbar untouched in that
+                // state. EDITANDO is set after the entity and fields are loaded, and only then
                 // are the buttons changed.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDICION;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
                 CalreNix.cartera_pagos entity = ((DataRecord)xamDataGrid1.ActiveRecord).DataItem as CalreNix.cartera_pagos;
                 Presenter.RefreshEntity(entity.id);
                 grdCampos.DataContext = this._DatoActivo;
                 SetCamposNoBindables();
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.ACTUALIZANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 _DatoActivo.StartTracking();
                 // This must run after the flag leaves NUEVO so that the due-date grid and the
                 // unlink checkbox are locked while editing.
@@ -283,7 +280,7 @@ namespace Aplicacion.Views
         public void ConfiguraBarraHerramientas()
         {
             MyAppCommands.ConfiguraBarraHerramientas(this);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.ONLINE;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void SetVisibilityBB(int nPags, ushort nPag) => BB.SetVisibilityBB(nPags, nPag);
@@ -357,28 +354,28 @@ namespace Aplicacion.Views
         }
 
         /// <summary>
-        /// EDICION keeps the current buttons. Any other unlisted state, such as INACTIVO set in the
-        /// constructor, is forced to ONLINE.
+        /// CARGANDO keeps the current buttons. Any other unlisted state, such as NULO set in the
+        /// constructor, is forced to CONSULTA.
         /// </summary>
         private void EstadoCambiado(object sender, PropertyChangedEventArgs e)
         {
             switch (ESTADO.Flag)
             {
-                case EnumFlagsEstadoMantenimiento.ONLINE:
+                case EnumFlagsEstadoMantenimiento.CONSULTA:
                     OAS.BotonesBarraPrincipal(true, false, false, false, false, false);
                     break;
                 case EnumFlagsEstadoMantenimiento.NUEVO:
                     //Activamos y desactivamos lo que hay que activar y desactivar..
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, false);
                     break;
-                case EnumFlagsEstadoMantenimiento.ACTUALIZANDO:
+                case EnumFlagsEstadoMantenimiento.EDITANDO:
                     //Activamos y desactivamos lo que hay que activar y desactivar..
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, true);
                     break;
-                case EnumFlagsEstadoMantenimiento.EDICION:
+                case EnumFlagsEstadoMantenimiento.CARGANDO:
                     break;
                 default:
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.ONLINE;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                     break;
             }
         }

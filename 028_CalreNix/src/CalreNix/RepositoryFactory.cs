@@ -242,6 +242,10 @@ namespace CalreNix
                 {
                     return new cartera_vencimientosRepository(db, variables);
                 }
+                case TipoObjeto.cartera_pagos:
+                {
+                    return new cartera_pagosRepository(db, variables);
+                }
                 case TipoObjeto.Cierres_caja:
                 {
                     return new Cierres_cajaRepository(db, variables);
