@@ -170,6 +170,7 @@ namespace Aplicacion.Model
                     venc.importe_cobrado = venc.importe_vencimiento;
                     venc.Fecha_cobro_pago = Entitat.fecha_pago ?? DateTime.Today;
                     venc.Cerrado = true;
+                    venc.fk_pago = Entitat.id;
                     venc.cartera_pagos = Entitat;
                     if (vencimientoNuevo != null)
                     {
@@ -236,6 +237,7 @@ namespace Aplicacion.Model
                 venc.importe_cobrado = null;
                 venc.Fecha_cobro_pago = null;
                 venc.Cerrado = false;
+                venc.fk_pago = null;
                 venc.cartera_pagos = null;
                 ObjGlobal liberado = VencimientosModel.GuardarPorRest(venc);
                 if (!liberado.Estado)
