@@ -83,6 +83,22 @@ namespace Aplicacion
             pantalla?.GetType().GetMethod("GetExtractoCuenta", new[] { typeof(string) })?.Invoke(pantalla, new object[] { cuenta });
         }
 
+        /// <summary>
+        /// Abre el mantenimiento de conceptos con el concepto dado (su código); si no es un código,
+        /// el mantenimiento entero.
+        /// </summary>
+        public void GetMantenimientoConcepto(string concepto)
+        {
+            if (short.TryParse(concepto, out short codigo))
+            {
+                Presenter.AgregaControlATabYEnfoca("tablas_conceptos", new Aplicacion.Views.ctlConceptos(codigo), "Conceptos");
+            }
+            else
+            {
+                Presenter.MenuClick("tablas_conceptos");
+            }
+        }
+
         /// <summary>Entrega la opción y su filtro a la pantalla activa (su AccionAccesoDirecto).</summary>
         private void PasaAccesoDirecto(OpcionAccesoDirectoEnum tipoAccion, FiltroAccesoDirecto filtro)
         {

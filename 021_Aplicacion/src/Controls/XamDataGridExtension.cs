@@ -8,6 +8,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
+using Aplicacion.EventsArgs;
 using BelteFen;
 using Globales;
 
@@ -19,8 +20,8 @@ namespace Aplicacion.Controls
     /// </summary>
     public class XamDataGridExtension : XamDataGrid
     {
-        public delegate void CuentaSelectedEventHandler(object sender, string cuenta);
-        public delegate void ConceptoSelectedEventHandler(object sender, string concepto);
+        public delegate void CuentaSelectedEventHandler(object sender, StringEventArgs e);
+        public delegate void ConceptoSelectedEventHandler(object sender, StringEventArgs e);
 
         /// <summary>Se lanza al elegir una cuenta en la rejilla.</summary>
         public event CuentaSelectedEventHandler CuentaSelectedEvent;
@@ -100,13 +101,13 @@ namespace Aplicacion.Controls
         /// <summary>Avisa de la cuenta elegida.</summary>
         protected void OnCuentaSelected(string cuenta)
         {
-            CuentaSelectedEvent?.Invoke(this, cuenta);
+            CuentaSelectedEvent?.Invoke(this, new StringEventArgs(cuenta));
         }
 
         /// <summary>Avisa del concepto elegido.</summary>
         protected void OnConceptoSelected(string concepto)
         {
-            ConceptoSelectedEvent?.Invoke(this, concepto);
+            ConceptoSelectedEvent?.Invoke(this, new StringEventArgs(concepto));
         }
 
         /// <summary>Imprime la rejilla con el diálogo de impresión.</summary>

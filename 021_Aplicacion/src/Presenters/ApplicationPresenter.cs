@@ -213,6 +213,9 @@ namespace Aplicacion.Presenters
             // tags: pantallas que esperaban los selectores de personas/artículos y de cuentas contables.
             { "utilidades_articulos", new Pantalla("Utilidades de artículos", () => new Aplicacion.Views.ctlUtilidadesArticulos()) },
             { "utilidades_articulos2", new Pantalla("Utilidades de artículos", () => new Aplicacion.Views.ctlUtilidadesArticulos()) },
+            // extracto: el extracto de asientos (mayor y diario oficial).
+            { "Cont_mayor", new Pantalla("Mayor", () => new Aplicacion.Views.ctlExtractoAsientos()) },
+            { "Cont_diario", new Pantalla("Diario oficial", () => new Aplicacion.Views.ctlExtractoAsientos()) },
         };
 
         /// <summary>

@@ -1,4 +1,4 @@
-using Solrelor.UWP.Views;
+using Aplicacion.Views;
 using BelteFen;
 using CalreNix;
 using Aplicacion.Interfaces;

@@ -4,14 +4,12 @@ using Aplicacion.Controls;
 using Aplicacion.EventsArgs;
 using Aplicacion.Model;
 using Aplicacion.Presenters;
-using Aplicacion.Seguridad;
 using Aplicacion.Views.Impresion;
 using BelteFen;
 using Globales;
 using GlobalesClientes;
 using Infragistics.Controls.Editors;
 using Infragistics.Windows.DataPresenter;
-using OASViews;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -95,11 +93,11 @@ namespace Aplicacion.Views
             nAsientoHasta = (txtAsientoFin.Value != null && txtAsientoFin.Value != DBNull.Value) ? (int)txtAsientoFin.Value : decimal.MaxValue;
             if (this.rbAlraliaSoloIntegrados.IsChecked.GetValueOrDefault(false))
             {
-                estadoAlralia = EstadoIntegracionAlraliaEnum.Integrado;
+                estadoAlralia = EstadoIntegracionAlraliaEnum.SoloIntegrados;
             }
             else if (this.rbAlraliaSoloPendientes.IsChecked.GetValueOrDefault(false))
             {
-                estadoAlralia = EstadoIntegracionAlraliaEnum.Pendiente;
+                estadoAlralia = EstadoIntegracionAlraliaEnum.SoloPendientes;
             }
             Presenter.GetExtracto(dtDesde, dtHasta, nAsientoDesde, nAsientoHasta, estadoAlralia);
             // Clearing first forces a rebind. Assigning the same collection instance to
@@ -240,6 +238,10 @@ namespace Aplicacion.Views
           
             MyAppCommands.ConfiguraBarraHerramientas(this);
         }
+        /// <summary>
+        /// Habilita los comandos de la barra principal que atiende la pantalla
+        /// </summary>
+        public void ConfiguraBarraHerramientas() { MyAppCommands.ConfiguraBarraHerramientas(this); }
         /// <summary>
         /// Actúa en consecuencia de que este control sea activado o desactivado
         /// en el paquete de controles de la aplicación.
