@@ -29,7 +29,7 @@ namespace Aplicacion.Model
             return _ColDatos.Min(x => x.fecha_cabecera);
         }
 
-        public override TipoObjeto Tipo => TipoObjeto.Contabilidad;
+        public override TipoObjeto Tipo => TipoObjeto.V_AsientosCabecera;
 
         public override ObservableCollection<V_AsientosCabecera> ColDatos => _ColDatos;
         public ObservableCollection<V_AsientosCabecera> _ColDatos = new ObservableCollection<V_AsientosCabecera>();
@@ -140,7 +140,7 @@ namespace Aplicacion.Model
 
         public bool ValidateModificacion()
         {
-            var fechaCierre = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GetFechaCierreContable, null)
+            var fechaCierre = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_CIERRE_ASIENTOS, null)
                 .DeSerializa<DateTime>();
            
             // The check uses <=, so an entry dated on the closing date itself is also rejected.
@@ -270,7 +270,7 @@ namespace Aplicacion.Model
             // Tracking is stopped on the entity being replaced. It is then started on the one
             // loaded from the service.
             Entitat.StopTracking();
-            _Entitat = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.AsientosContabilidadGetUltimoAsiento, new ObjGlobal(dto))
+            _Entitat = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_ASIENTO_CABECERA_BY_FECHA_EJERCICIO_ASIENTO, new ObjGlobal(dto))
                 .DeSerializa<Asientos_cabecera>();
             Servicio.Close();
             Entitat.StartTracking();
@@ -326,12 +326,12 @@ namespace Aplicacion.Model
 
         public int GetNextCodigoAsiento(short codigoEjercicio)
         {
-            return Servicio.ProxiOperacionesEspeciales(OperacionEspecial.AsientosContabilidadGetNumeroAsiento, new ObjGlobal(codigoEjercicio)).DeSerializa<int>();
+            return Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_NEXT_CODIGO_ASIENTO, new ObjGlobal(codigoEjercicio)).DeSerializa<int>();
         }
 
         public int GetNumeroLibreSinContarEjercicio()
         {
-            return Servicio.Proxi.GetNumeroLibre(TipoObjeto.Asientos_Cabecera).ToInt();
+            return Servicio.Proxi.GetNumeroLibre(TipoObjeto.Asientos_cabecera).ToInt();
         }
         
         public Divisa GetDivisa()
@@ -385,7 +385,7 @@ namespace Aplicacion.Model
 
         public void DuplicarAsiento(Guid idCabecera, bool isAbono)
         {
-            var CabeceraAsiento = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.AsientosContabilidadGetAsiento,new ObjGlobal(idCabecera)).DeSerializa<Asientos_cabecera>();
+            var CabeceraAsiento = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.ASIENTOS_GET_BY_ID_INCLUDES_LINEAS_REPARTOS,new ObjGlobal(idCabecera)).DeSerializa<Asientos_cabecera>();
             if (CabeceraAsiento == null)
             {
                 return;

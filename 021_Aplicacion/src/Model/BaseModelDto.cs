@@ -16,7 +16,7 @@ namespace Aplicacion.Model
     public abstract class BaseModelDto<T, K>
     {
         private FiltroBusqueda _filtro;
-        private readonly ServicioClase Servicio = new ServicioClase();
+        protected readonly ServicioClase Servicio = new ServicioClase();
 
         /// <summary>
         /// Index of the next page to ask for. It also tells the handlers to clear ColDatos when it
