@@ -216,6 +216,7 @@ namespace Aplicacion.Presenters
             // extracto: el extracto de asientos (mayor y diario oficial).
             { "Cont_mayor", new Pantalla("Mayor", () => new Aplicacion.Views.ctlExtractoAsientos()) },
             { "Cont_diario", new Pantalla("Diario oficial", () => new Aplicacion.Views.ctlExtractoAsientos()) },
+            { "Cont_balance_sys", new Pantalla("Balance de sumas y saldos", () => new Aplicacion.Views.ctlBalance()) },
         };
 
         /// <summary>

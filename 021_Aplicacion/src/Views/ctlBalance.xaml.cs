@@ -3,7 +3,6 @@ using Aplicacion.Controls;
 using Aplicacion.EventsArgs;
 using Aplicacion.Model;
 using Aplicacion.Presenters;
-using Aplicacion.Utils;
 using Aplicacion.Views.Impresion;
 using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
@@ -105,7 +104,7 @@ namespace Aplicacion.Views
                 Dictionary<string, object> dt = ImpresionBalanceBehavior.GetDictionary(inicioDetalle, finDetalle, inicioAcumulado, finAcumulado, observaciones, Presenter.ColDatos);
 
                 ImpresorDocumentos documentos = new ImpresorDocumentos(TipoImpresionBehaviorEnum.Balance, dt);
-                documentos.Imprimir(false, false, "", false);
+                documentos.Imprimir(false, false, false, "");
             }
         }
 
@@ -138,6 +137,8 @@ namespace Aplicacion.Views
         {
             MyAppCommands.ConfiguraBarraHerramientas(this);
         }
+
+        public void ConfiguraBarraHerramientas() { MyAppCommands.ConfiguraBarraHerramientas(this); }
 
         public void ControlActivado()
         {

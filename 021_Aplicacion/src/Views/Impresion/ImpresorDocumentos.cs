@@ -31,6 +31,7 @@ namespace Aplicacion.Views.Impresion
             switch (tipo)
             {
                 case TipoImpresionBehaviorEnum.AlbaranVenta: return new ImpresionAlbVentaBehavior();
+                case TipoImpresionBehaviorEnum.Balance: return new ImpresionBalanceBehavior();
                 case TipoImpresionBehaviorEnum.DiarioOficial: return new ImpresionDiarioOficialBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetaPalet4xA6EnA4: return new ImpresionEtiquetasBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetasCompra: return new ImpresionEtiquetasCompraBehavior();
