@@ -48,5 +48,6 @@ namespace BelteFen
         public byte? Estado_tpv { get; set; }
         public string Fk_representante1 { get; set; }
         public string Fk_representante2 { get; set; }
+        public byte? Tarifa_autoconsumo { get; set; }
     }
 }

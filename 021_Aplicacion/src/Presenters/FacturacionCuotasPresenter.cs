@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CalreNix;
 using Aplicacion.Model;
-using Aplicacion.Presenters.Interface;
 using System.Windows.Controls;
 
 namespace Aplicacion.Presenters

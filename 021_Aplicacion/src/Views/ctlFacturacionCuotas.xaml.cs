@@ -177,6 +177,11 @@ namespace Aplicacion.Views
         /// <summary>
         /// Se ha activado el control
         /// </summary>
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void ControlActivado()
         {
         }

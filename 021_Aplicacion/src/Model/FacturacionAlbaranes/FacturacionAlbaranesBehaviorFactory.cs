@@ -17,18 +17,18 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                 case Globales.TipoFacturacionEnum.Global:
                     return new FacturacionAlbaranesGlobalBehavior(dto);
 
-                case Globales.TipoFacturacionEnum.PorDireccionEnvio:
+                case Globales.TipoFacturacionEnum.DireccionEnvio:
                     return new FacturacionAlbaranesPorDireccionEnvioBehavior(dto);
 
-                case Globales.TipoFacturacionEnum.PorPedido:
+                case Globales.TipoFacturacionEnum.Pedido:
                     return new FacturacionAlbaranesPorPedidoBehavior(dto);
 
                 // Both per-customer types share one class, which receives the type to tell them
                 // apart.
-                case Globales.TipoFacturacionEnum.PorCliente:
+                case Globales.TipoFacturacionEnum.AlbaranFechaAlbaran:
                     return new FacturacionAlbaranesNormalBehavior(dto, tipo);
 
-                case Globales.TipoFacturacionEnum.Prov_PorCliente:
+                case Globales.TipoFacturacionEnum.AlbaranFechaFactura:
                     return new FacturacionAlbaranesNormalBehavior(dto, tipo);
 
                 // Unlisted types fall back to global invoicing.

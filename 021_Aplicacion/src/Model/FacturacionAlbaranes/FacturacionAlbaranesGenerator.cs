@@ -1,8 +1,6 @@
 using BelteFen;
 using CalreNix;
 using MilaRo.DataModel;
-using MilaRo.DataModel.UnitsOfWork;
-using AppGlobal;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using System;

@@ -3,10 +3,8 @@ using CalreNix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Aplicacion.Model.Tickets;
 using Globales;
 using MilaRo.DataModel.Repository;
-using Repositorios;
 using System.Diagnostics;
 
 namespace Aplicacion.Model.FacturacionAlbaranes
@@ -77,7 +75,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                     if (cabOrden != null && cabOrden != cabecera)
                     {
                         cabecera.Codigo_direccion_envio = cabOrden.Codigo_direccion_envio;
-                        cabOrden.ArrastrarEnvio(cabecera);
+                        BelteFen.DireccionesDocumento.ArrastrarEnvio(cabOrden, cabecera);
                     }
                     cabecera.Codigo_direccion_fiscal = g.Any(x => x.cab.Codigo_direccion_fiscal.HasValue)
                         ? g.First(x => x.cab.Codigo_direccion_fiscal.HasValue).cab.Codigo_direccion_fiscal

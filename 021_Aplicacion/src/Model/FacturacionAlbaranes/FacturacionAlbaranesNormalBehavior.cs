@@ -1,6 +1,7 @@
 using BelteFen;
 using CalreNix;
 using Aplicacion.Model;
+using Globales;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -71,9 +72,9 @@ namespace Aplicacion.Model.FacturacionAlbaranes
 
             foreach (DocDto alb in listAlbCliente)
             {
-                Facturas_venta factura = copyAlbaranVenta(alb, conservarFecha: false, lins: null, recuperarSeries: true);
-                // Copies take a new date, except F_IR, which keeps the note's date.
-                if (TipoFacturacion == Globales.TipoFacturacionEnum.F_IR)
+                Facturas_venta factura = copyAlbaranVenta(alb, false);
+                // Copies take a new date, except AlbaranFechaAlbaran, which keeps the note's date.
+                if (TipoFacturacion == Globales.TipoFacturacionEnum.AlbaranFechaAlbaran)
                 {
                     factura.Fecha_hora = alb.Fecha_hora;
                 }
@@ -114,7 +115,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
 
                 foreach (BelteFen.Relacion_personasDto rel in lisrelaciones)
                 {
-                    Facturas_venta factura = copyAlbaranVenta(alb, conservarFecha: false, lins: null, recuperarSeries: false);
+                    Facturas_venta factura = copyAlbaranVenta(alb, false);
 
                     factura.Codigo_cliente = rel.Fk_persona2;
                     factura.Forma_pago = FormaPago ?? alb.Forma_pago;

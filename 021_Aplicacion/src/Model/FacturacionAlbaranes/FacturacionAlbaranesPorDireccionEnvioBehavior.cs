@@ -71,7 +71,8 @@ namespace Aplicacion.Model.FacturacionAlbaranes
 
                 ActualizaCamposAlbaran(cab, lins);
 
-                Facturas_venta factura = copyAlbaranVenta(cab, conservarFecha: true, lins: null, recuperarSeries: true);
+                Facturas_venta factura = copyAlbaranVenta(cab, false);
+                factura.Fecha_hora = cab.Fecha_hora;
                 if (agruparFp)
                 {
                     AplicaFormasPagoAgrupadas(factura, distintos);

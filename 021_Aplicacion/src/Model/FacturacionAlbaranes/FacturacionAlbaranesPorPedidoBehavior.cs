@@ -1,6 +1,6 @@
 using CalreNix;
 using BelteFen;
-using DocumentosGenerator = Aplicacion.Model.Documentos.DocumentosGenerator;
+using DocumentosGenerator = Aplicacion.Model.DocumentosGenerator;
 using System.Linq;
 using System.Collections.Generic;
 
@@ -44,7 +44,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                 
                 ActualizaCamposAlbaran(CabeceraRef, LineasAlbaranes);
 
-                Facturas_venta facturas = copyAlbaranVenta(CabeceraRef);
+                Facturas_venta facturas = copyAlbaranVenta(CabeceraRef, false);
                 DocumentosGenerator.ActualizaDocumentoParaFacturar(facturas, false, false, Autoconsumos, RebuscarDescuentos, ReBuscarIvas);
                 
                 if (!CumpleImporteMinimo(facturas)) continue;
