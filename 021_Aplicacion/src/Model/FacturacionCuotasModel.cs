@@ -78,7 +78,7 @@ namespace Aplicacion.Model
                 // Only the first free number is fetched. Each produced invoice takes the next one,
                 // and a skipped client consumes no number, e.g. free 120 with client B skipped
                 // gives A=120, C=121.
-                long numeroSerie = OAS.Uow.Docs.GetNumeroLibreSeriesFecha(serieDestino, TipoSerie.FacturaVenta, fechaFactura).ToLong();
+                long numeroSerie = OAS.Uow.Docs.GetNumeroLibreSeriesFecha(serieDestino, TipoSerie.SERIE_FACTURA_VENTA, fechaFactura).ToLong();
                 // Every invoice of the run shares the chosen date with the current time of day.
                 DateTime fechaHoraFactura = fechaFactura.Date.Add(DateTime.Now.TimeOfDay);
 
@@ -144,7 +144,7 @@ namespace Aplicacion.Model
                     List<Personas_direccionesDto> listDirCliente = OAS.Uow.PersonasDirecciones.GetAllByCodPersona(codigoCliente, true).ToList();
 
                     var problemaFiscal = DireccionesDocumentoWpf.CopiarFiscal(factura, persona, listDirCliente);
-                    if (problemaFiscal != ProblemaDireccionFiscal.NO)
+                    if (problemaFiscal != ProblemaDireccionFiscal.Ninguno)
                     {
                         // Generic point-of-sale clients are still billed without a valid tax
                         // address; any other client is skipped.
@@ -205,7 +205,7 @@ namespace Aplicacion.Model
                                 Fecha = fechaHoraFactura,
                                 Fk_persona = codigoCliente,
                                 TarifaIVAIncluido = factura.Tarifa_iva_incluido.ToBool(),
-                                VentaCompra = VentaCompraEnum.Venta,
+                                VentaCompra = VentaCompraEnum.VENTA,
                             };
 
                             datosArticulo = OAS.GetDatosArticuloTPV(datosArticulo);

@@ -213,6 +213,9 @@ namespace Aplicacion.Presenters
             // tags: pantallas que esperaban los selectores de personas/artículos y de cuentas contables.
             { "utilidades_articulos", new Pantalla("Utilidades de artículos", () => new Aplicacion.Views.ctlUtilidadesArticulos()) },
             { "utilidades_articulos2", new Pantalla("Utilidades de artículos", () => new Aplicacion.Views.ctlUtilidadesArticulos()) },
+            // facturacion: facturación de albaranes y de cuotas.
+            { "facturacion_cuotas", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
+            { "facturacion_cuotas_proceso", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
         };
 
         /// <summary>

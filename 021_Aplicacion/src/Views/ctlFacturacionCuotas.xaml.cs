@@ -442,7 +442,7 @@ namespace Aplicacion.Views
                 // The Serie cell shows "series - number", replacing the raw series value.
                 dr.Cells["Serie"].Value = string.Format("{0} - {1}", fv.Serie, fv.Numero);
                 dr.Cells["Centro"].Value = OAS.GetNombreCentro(fv.Fk_centro);
-                dr.Cells["Empresa"].Value = OAS.GetNombreEmpresa(fv.Fk_empresa);
+                dr.Cells["Empresa"].Value = ControlEmpresaSeries.NombreEmpresa(fv.Fk_empresa);
             }
         }
 
@@ -653,7 +653,7 @@ namespace Aplicacion.Views
                         catch (Exception exCuotas)
                         {
                             OAS.LogMessageToFile(string.Format("FACTURACION CUOTAS - AVISO: factura {0}-{1} guardada pero NO se han podido marcar sus cuotas como facturadas: {2}", serie, numeroGuardado, exCuotas.Message));
-                            LiteralManager.LiteralList.Add(string.Format("La factura {0}-{1} se guardó, pero no se pudieron marcar sus cuotas como facturadas. Revise antes de volver a facturar ese cliente.", serie, numeroGuardado), TypeLiteralEnum.Alerta);
+                            LiteralManager.LiteralList.Add(string.Format("La factura {0}-{1} se guardó, pero no se pudieron marcar sus cuotas como facturadas. Revise antes de volver a facturar ese cliente.", serie, numeroGuardado), TypeLiteralEnum.Warning);
                         }
                         // DoEvents lets the UI refresh before moving to the next invoice.
                         Funciones.DoEvents();
@@ -707,7 +707,7 @@ namespace Aplicacion.Views
                 OAS.LogMessageToFile(string.Format("FACTURACION CUOTAS - FIN: {0} generadas correctamente, {1} con error, {2} con problema de Verifactu.", guardadas, errores.Count, noEnviadasAVerifactu));
                 if (noEnviadasAVerifactu > 0)
                 {
-                    LiteralManager.LiteralList.Add(string.Format("{0} factura(s) se han guardado pero NO se han podido enviar a Verifactu o han dado error. Revíselas en el registro Verifactu.", noEnviadasAVerifactu), TypeLiteralEnum.Alerta);
+                    LiteralManager.LiteralList.Add(string.Format("{0} factura(s) se han guardado pero NO se han podido enviar a Verifactu o han dado error. Revíselas en el registro Verifactu.", noEnviadasAVerifactu), TypeLiteralEnum.Warning);
                 }
                 if (errores.Any())
                 {
@@ -750,7 +750,7 @@ namespace Aplicacion.Views
         {
             // Every number is printed under Presenter.SerieDestino, not under the series each
             // invoice was saved with.
-            ImpresionDocumento.Imprimir(TipoDoc.FacturaVenta, Presenter.ListFacturasGeneradas.Select(n => new SerieNumero() { Serie = Presenter.SerieDestino, Numero = n }).ToList(), new OpcionesImpresionDocumento() { ObviarNoImprimir = false }, string.Empty);
+            ImpresionDocumento.Imprimir(TipoDoc.Facturas_venta, Presenter.ListFacturasGeneradas.Select(n => new SerieNumero() { Serie = Presenter.SerieDestino, Numero = n }).ToList(), new OpcionesImpresionDocumento() { ObviarNoImprimir = false }, string.Empty);
         }
 
         #endregion
