@@ -14,6 +14,7 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using System.Windows.Controls.Primitives;
 using Aplicacion.Presenters;
+using GlobalesClientes.Controles;
 using Aplicacion.Controls;
 using Aplicacion.Views.Impresion;
 using Aplicacion.Interfaces;
@@ -23,9 +24,14 @@ using System.Windows.Media.TextFormatting;
 using System.Diagnostics;
 using Infragistics.Controls.Charts;
 using Aplicacion.Extensions;
+using Aplicacion.Helpers;
 using Aplicacion.Model;
 using ClosedXML.Excel;
+using Globales.Interfaces;
+using Globales.Recursos;
 using GlobalesClientes;
+using GlobalesClientes.Interface;
+using GlobalesClientes.Seguridad;
 using Winforms = System.Windows.Forms;
 using Infragistics.Documents.RichText;
 using Infragistics.Windows.Controls;
@@ -131,11 +137,6 @@ namespace Aplicacion.Views
             this.MaxHeight = ActualHeight;
             this.grdLiquidaciones.MaxHeight = ActualHeight;
             this.grdLineasLiquidacion.MaxHeight = ActualHeight - 165;
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
-        public void ConfiguraBarraHerramientas()
-        {
             MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 

@@ -1,6 +1,8 @@
 using BelteFen;
 using CalreNix;
 using MilaRo.DataModel;
+using MilaRo.DataModel.UnitsOfWork;
+using AppGlobal;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using System;
