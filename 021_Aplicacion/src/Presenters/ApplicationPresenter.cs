@@ -220,6 +220,9 @@ namespace Aplicacion.Presenters
             { "Cont_mayor", new Pantalla("Mayor", () => new Aplicacion.Views.ctlExtractoAsientos()) },
             { "Cont_diario", new Pantalla("Diario oficial", () => new Aplicacion.Views.ctlExtractoAsientos()) },
             { "Cont_balance_sys", new Pantalla("Balance de sumas y saldos", () => new Aplicacion.Views.ctlBalance()) },
+            // facturacion: facturación de albaranes y de cuotas.
+            { "facturacion_cuotas", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
+            { "facturacion_cuotas_proceso", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
         };
 
         /// <summary>
