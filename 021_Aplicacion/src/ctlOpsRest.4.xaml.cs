@@ -30,6 +30,8 @@ using Aplicacion.Controles.Fitosanitario;
 using System.Windows.Threading;
 using EasySII.Services;
 using GlobalesClientes.FileSystem;
+using MelvoTro.Services;
+using MelvoTro.Services.Integraciones.TheGrid;
 using Infragistics.Windows.Controls;
 using Aplicacion.Templates.Op.Model;
 using Aplicacion.Mensajes.Pantallas;

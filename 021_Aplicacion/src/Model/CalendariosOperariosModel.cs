@@ -242,7 +242,7 @@ namespace Aplicacion.Model
 
                 if (Return.Estado)
                 {
-                    LiteralManager.LiteralList.Add(Return.Mensaje, TypeLiteralEnum.Information);
+                    LiteralManager.LiteralList.Add(Return.Mensaje, TypeLiteralEnum.Info);
                     // The calendar may not be in the search results, so it is only removed if it
                     // is there.
                     if (ColDatos.Any(x => x.Id == Entitat.Id))

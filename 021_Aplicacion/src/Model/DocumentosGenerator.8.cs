@@ -5,8 +5,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.Configuration;
+using Selectable;
+using DataDTO;
+using OfertasPlanning;
+using CalreNix.Logs;
+using CalreNix.Logs.Entidades;
 using Globales;
 using System.Windows;
+using NordeLin.Views;
+using NordeLin.ViewModel;
 using MilaRo;
 using AutoMapper;
 

@@ -207,7 +207,7 @@ namespace Aplicacion.Model
                 serieAlb = OAS.ParametrosGenerales.Serie_alb_compra;
             }
 
-            long numero = !string.IsNullOrEmpty(serieAlb) ? gnu.ProxiGetNumeroLibreSeries(serieAlb, TipoSerie.SERIE_ALBARAN_COMPRA) : 0;
+            long numero = !string.IsNullOrEmpty(serieAlb) ? gnu.ProxiGetNumeroLibreSeries(serieAlb, TipoSerie.AlbaranCompra) : 0;
 
             Alb_compra ret = CopyPedidoCompraToAlbaranCompra(pedido, serieAlb, numero, estados);
 

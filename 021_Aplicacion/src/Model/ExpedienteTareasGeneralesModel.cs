@@ -71,7 +71,7 @@ namespace Aplicacion.Model
                     ObjGlobal obj = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
                     if (obj.Estado)
                     {
-                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+                        LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
                         CalreNix.Expediente_tareas_generales obj2 = _colDatos.Where<Expediente_tareas_generales>((x) => x.Id == Entitat.Id).First();
 				        _colDatos.Remove(obj2);
                         OAS.CargaColeccionSiEstaVacia(TipoObjeto.ExpedeTareaGeneral, true);

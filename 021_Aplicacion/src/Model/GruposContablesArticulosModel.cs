@@ -45,7 +45,7 @@ internal class GruposContablesArticulosModel : BaseModel<Articulos_grupos_contab
 
         if (objResult.Estado)
         {
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
+            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Info);
             // Matching by code decides between appending a newly saved record and copying the
             // values into the listed one.
             var entitat = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
@@ -81,7 +81,7 @@ internal class GruposContablesArticulosModel : BaseModel<Articulos_grupos_contab
         var objResult = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
         if (objResult.Estado)
         {
-            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Information);
+            LiteralList.Add(objResult.Mensaje, TypeLiteralEnum.Info);
             // First throws if the deleted code is not on the list, and nothing here catches it.
             Articulos_grupos_contables str = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
             _colDatos.Remove(str);

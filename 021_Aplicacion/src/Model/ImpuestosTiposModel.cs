@@ -44,7 +44,7 @@ namespace Aplicacion.Model
             ObjGlobal devolutor = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
             if (devolutor.Estado)
             {
-                LiteralManager.LiteralList.Add(devolutor.Mensaje, TypeLiteralEnum.Information);
+                LiteralManager.LiteralList.Add(devolutor.Mensaje, TypeLiteralEnum.Info);
                 var e = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
                 if (e == null)
                     _colDatos.Add(Entitat);
@@ -79,7 +79,7 @@ namespace Aplicacion.Model
             ObjGlobal devolutor = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
             if (devolutor.Estado)
             {
-                LiteralManager.LiteralList.Add(devolutor.Mensaje, TypeLiteralEnum.Information);
+                LiteralManager.LiteralList.Add(devolutor.Mensaje, TypeLiteralEnum.Info);
                 var e= _colDatos.Where(obj2 => obj2.Codigo == Entitat.Codigo).First();
                 _colDatos.Remove(e);
                 OAS.colImpuestosTipos = OAS.GetColComboUniversal_PONT(TipoObjeto.Impuestos_tipos, false);

@@ -3,6 +3,7 @@ using CalreNix;
 using MilaRo.DataModel;
 using Aplicacion.Extensions;
 using AutoMapper;
+using Entities.Docs;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using Mapster;
@@ -120,7 +121,7 @@ namespace Aplicacion.Model
                     // The previous cancel flag is copied only after a successful save, so
                     // Anular_restante_anterior matches what is now stored.
                     actualizarAnularRestantes();
-                    LiteralManager.LiteralList.AddList(apiResp.LiteralList);
+                    LiteralManager.LiteralList.Add(new LiteralList(apiResp.LiteralList));
                     if (_Entitat.Serie != docModel.doc.Serie)
                     {
                         _Entitat.Serie = docModel.doc.Serie;
@@ -137,7 +138,7 @@ namespace Aplicacion.Model
                     // Any other message is shown as an error, followed by the collected literals.
                     if (objGlobal.Mensaje == "Concurrencia")
                     {
-                        LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.YesNo);
+                        LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.Question);
                     }
                     else
                     {
@@ -219,14 +220,14 @@ namespace Aplicacion.Model
             if (mantenerSerie)
             {
                 _Entitat.Serie = serieActual;
-                GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.SERIE_PEDIDO_COMPRA);
+                GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.Predeterminada);
             }
             else
             {
                 if (OAS.ParametrosGenerales.Serie_ped_compra != null && OAS.ParametrosGenerales.Serie_ped_compra.ToString() != "")
                 {
                     _Entitat.Serie = OAS.ParametrosGenerales.Serie_ped_compra.ToString();
-                    GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.SERIE_PEDIDO_COMPRA);
+                    GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.PedidosCompra);
                 }
             }
             _Entitat.Fecha_hora = DateTime.Now;
@@ -544,12 +545,12 @@ namespace Aplicacion.Model
 
         public ObjGlobal ValidaObjeto()
         {
-            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.Ped_compra, new ObjGlobal(Entitat));
+            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.Ped_Compra, new ObjGlobal(Entitat));
         }
 
         public void CargaFormaPago(string persona)
         {
-            int? forma = gnu.Proxi.Persona_GetFormaPagoByCodigo(persona, false);
+            int? forma = gnu.Proxi.Persona_GetFormaPagoByCodigo(persona);
             gnu.Close();
             Entitat.Forma_pago = forma;
         }
@@ -757,7 +758,7 @@ namespace Aplicacion.Model
 
         public void CargaDatosPersona()
         {
-            _Entitat.Persona = OAS.GetPersonaEntidad(_Entitat.Codigo_persona);
+            _Entitat.Persona = OAS.GetPersonaEntity(_Entitat.Codigo_persona);
             gnu.Close();
 
             ProblemaDireccionFiscal = DireccionesDocumentoWpf.CopiarFiscal(_Entitat, _Entitat.Persona, ListDirecciones);
@@ -871,7 +872,7 @@ namespace Aplicacion.Model
                 serieDestino = OAS.ParametrosGenerales.Serie_fac_compra;
             }
             // With no series found, the number is 0.
-            long numero = !string.IsNullOrEmpty(serieDestino) ? gnu.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_FACTURA_COMPRA) : 0;
+            long numero = !string.IsNullOrEmpty(serieDestino) ? gnu.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.FacturasCompra) : 0;
 
             return DocumentosGenerator.CopyPedidoCompraToFacturaCompra(Entitat, serieDestino, numero, estados);
 
@@ -903,7 +904,7 @@ namespace Aplicacion.Model
             {
                 serieDestino = OAS.ParametrosGenerales.Serie_alb_compra;
             }
-            long numero = !string.IsNullOrEmpty(serieDestino) ? gnu.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_ALBARAN_COMPRA) : 0;
+            long numero = !string.IsNullOrEmpty(serieDestino) ? gnu.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.PedidosCompra) : 0;
 
             Alb_compra albaran = DocumentosGenerator.CopyPedidoCompraToAlbaranCompra(Entitat, serieDestino, numero, estados);
 
@@ -914,7 +915,7 @@ namespace Aplicacion.Model
 
         public bool AnularRestante(string serie, long numero)
         {
-            ApiResp resp = OAS.Uow.Docs.AnularRestante(TipoDoc.Pedidos_compra, serie, numero);
+            ApiResp resp = OAS.Uow.Docs.AnularRestante(TipoDoc.PedidoCompra, serie, numero);
 
             LiteralManager.LiteralList.AddList(resp.LiteralList);
             return !resp.Error;
@@ -922,7 +923,7 @@ namespace Aplicacion.Model
 
         public bool DesAnularRestante(string serie, long numero, short? linea=null)
         {
-            ApiResp resp = OAS.Uow.Docs.DesAnularRestante(TipoDoc.Pedidos_compra, serie, numero,linea);
+            ApiResp resp = OAS.Uow.Docs.DesAnularRestante(TipoDoc.PedidoCompra, serie, numero,linea);
             LiteralManager.LiteralList.AddList(resp.LiteralList);
             return !resp.Error;
         }
@@ -934,7 +935,7 @@ namespace Aplicacion.Model
 
            
 
-            foreach (var linea in OAS.Uow.Docs.GetDocLineasByIds(TipoDoc.ContratosCompra, idsContratos.ToList()))
+            foreach (var linea in OAS.Uow.Docs.GetDocLineasByIds(TipoDoc.ContratoCompra, idsContratos.ToList()))
             {
                 // Contract lines already linked through Id_doc_asociado are skipped, so repeated
                 // calls add no duplicates. Numbers count up from the first free one: free 4 gives

@@ -141,7 +141,7 @@ namespace Aplicacion.Model {
 					ObjGlobal objGlobal = new ObjGlobal(this.Entitat);
 					ObjGlobal respuesta = fhw.ProxiUpdateObjetoGlobal(Tipo, objGlobal);
 					if(respuesta.Estado) {
-						LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
+						LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Info);
 						V_PlantillasPreciosLiquidacion remover;
 						// First() throws when the list has no row with this code; the catch then
 						// reports the error and aborts the proxy.

@@ -288,7 +288,7 @@ namespace Aplicacion.Model
                                                 lin.Id_doc_asociado = linAlbaran.Id;
                                                 lin.Serie_doc_asociado = SerieAlbaran;
                                                 lin.Numero_doc_asociado = numDoc;
-                                                lin.Tipo_doc_asociado = Funciones.TipoSerieASerieTipoDocumento(TipoSerie.SERIE_ALBARAN_COMPRA);
+                                                lin.Tipo_doc_asociado = Funciones.TipoSerieASerieTipoDocumento(TipoSerie.Compra);
                                             }
                                         }
                                         Servicio.Close();

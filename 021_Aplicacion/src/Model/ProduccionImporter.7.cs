@@ -538,7 +538,7 @@ dbo.fact_Venda.g_iva_Venda",itCab["terminal"].ToShort(),itCab["Serie_factura"].T
                                                     itLineaFactura.Id_doc_asociado = linAlb.Id;
                                                     itLineaFactura.Numero_doc_asociado = itLinea["numero_albara"].ToLong();
                                                     itLineaFactura.Serie_doc_asociado = serieAlb;
-                                                    itLineaFactura.Tipo_doc_asociado = Funciones.TipoSerieASerieTipoDocumento(TipoSerie.SERIE_ALBARAN_VENTA);
+                                                    itLineaFactura.Tipo_doc_asociado = Funciones.TipoSerieASerieTipoDocumento(TipoSerie.AlbVenta);
                                                 }
                                             }
 

@@ -50,6 +50,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Threading;
+using MelvoTro.BBDD;
+using MelvoTro.BBDDDTOs.Enumerables;
+using MelvoTro.Enumerables;
 
 namespace Aplicacion.Views
 {

@@ -25,6 +25,7 @@ using Utilidades;
 using Utilidades.Atributos;
 using System.Windows.Threading;
 using Newtonsoft.Json;
+using MelvoTro.Properties;
 using MelvoTro;
 
 

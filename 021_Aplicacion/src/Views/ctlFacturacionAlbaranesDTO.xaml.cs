@@ -525,7 +525,7 @@ namespace Aplicacion.Views
                     // Deletes by the series typed in txtSerie plus the returned numbers. Invoices
                     // saved under another series are not matched by this statement. The single
                     // quotes in the series were doubled above so they stay inside the SQL literal.
-                    string sql = "DELETE FROM Facturas_venta WHERE Serie='" + serie + "' AND Numero IN(" + Funciones.GetAggregateListSql(this.Presenter.ListFacturasGeneradas.Select(x => x.Numero), false) + ")";
+                    string sql = "DELETE FROM Facturas_venta WHERE Serie='" + serie + "' AND Numero IN(" + Funciones.GetAggregateListSql(this.Presenter.ListFacturasGeneradas, false) + ")";
                     servicio.ProxiEjecutarSql(sql);
                 }
 

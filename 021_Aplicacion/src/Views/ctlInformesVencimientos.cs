@@ -14,11 +14,6 @@ namespace Aplicacion.Views
 {
     public partial class ctlInformesVencimientos : UserControl, IFormControl, IFormControlBarraPrincipal
     {
-        public void ConfiguraBarraHerramientas()
-        {
-            MyAppCommands.ConfiguraBarraHerramientas(this);
-        }
-
         private string _menuName;
         public string MenuName
         {

@@ -1,9 +1,11 @@
 using BelteFen;
+using Aplicacion.BaseDatos.UI;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
 using MilaRo;
 using Globales;
 using Infragistics.Controls.Editors;
+using Infragistics.Windows.Controls.Events;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;

@@ -226,7 +226,7 @@ namespace Aplicacion.ViewModel.TPV
 
         private void GenerarAlbaranConfirmar()
         {
-            Messenger.Default.Send<ConfirmationMessage>(new ConfirmationMessage(TypeLiteralEnum.Information, ConfirmationMessageTipoEnum.GenerarAlbaran, "Ha elegido generar albarán. ¿Continuar?"), FocusToken);
+            Messenger.Default.Send<ConfirmationMessage>(new ConfirmationMessage(TypeLiteralEnum.Info, ConfirmationMessageTipoEnum.GenerarAlbaran, "Ha elegido generar albarán. ¿Continuar?"), FocusToken);
         }
 
         public bool ValidarAutoConsumoClienteGenerico()

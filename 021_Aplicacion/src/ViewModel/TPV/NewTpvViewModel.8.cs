@@ -140,7 +140,7 @@ namespace Aplicacion.ViewModel.TPV
 
             // A null or non-positive free number counts as failure, and the return note is not
             // saved.
-            var numeroNuevoAlbaran = OAS.Uow.Docs.GetNumeroLibreSeries(Entitat.Serie, TipoSerie.SERIE_ALBARAN_VENTA);
+            var numeroNuevoAlbaran = OAS.Uow.Docs.GetNumeroLibreSeries(Entitat.Serie, TipoSerie.AlbaranVenta);
             if (numeroNuevoAlbaran == null || numeroNuevoAlbaran.Value <= 0)
             {
                 Dialogos.Error("No se pudo obtener un número libre para la serie de albaranes '" + Entitat.Serie + "'.");
@@ -420,7 +420,7 @@ namespace Aplicacion.ViewModel.TPV
                 bool esModificacion = Entitat.MODIFICACION && _AlbaranEditado_Serie != null && _AlbaranEditado_Numero != null;
                 Entitat.Serie = esModificacion ? _AlbaranEditado_Serie : Aux_serie_alb_venta;
 
-                var numeroNuevoAlbaran = esModificacion ? _AlbaranEditado_Numero : OAS.Uow.Docs.GetNumeroLibreSeries(Entitat.Serie, TipoSerie.SERIE_ALBARAN_VENTA);
+                var numeroNuevoAlbaran = esModificacion ? _AlbaranEditado_Numero : OAS.Uow.Docs.GetNumeroLibreSeries(Entitat.Serie, TipoSerie.AlbaranVenta);
                 if (numeroNuevoAlbaran == null || numeroNuevoAlbaran.Value <= 0)
                 {
                     col_literales.AddError("No se pudo obtener un número libre para la serie de albaranes '" + Entitat.Serie + "'.");

@@ -55,7 +55,7 @@ namespace Aplicacion.Views.Impresion
             loader.SetDataSource(ds);
             if (this.EnviarPorEmail)
             {
-                loader.EnviarMail(TiposDocumento.ESCANDALLO, "", 0, "");
+                loader.EnviarMail(TiposDocumento.Escandallo, "", 0, "");
             }
             else
             {
