@@ -58,16 +58,6 @@ namespace Aplicacion
         }
 
         /// <summary>
-        /// La persona como entidad, para los documentos que la guardan así (Ped_venta.Persona,
-        /// Ped_compra.Persona); null si no existe.
-        /// </summary>
-        public static Persona GetPersonaEntidad(string codigo)
-        {
-            PersonasDto dto = GetPersonaEntity(codigo);
-            return dto == null ? null : Mapster.TypeAdapter.Adapt<Persona>(dto, MapsterConfigClass.MC_Docs);
-        }
-
-        /// <summary>
         /// Descuento por pronto pago de venta del cliente: el de su ficha en la empresa del documento y,
         /// si ésta no da ninguno, el general de la persona.
         /// </summary>
