@@ -49,5 +49,12 @@ namespace BelteFen
         public string Fk_representante1 { get; set; }
         public string Fk_representante2 { get; set; }
         public byte? Tarifa_autoconsumo { get; set; }
+        /// <summary>Datos de la facturación de sus albaranes: si no se le factura, su serie de facturas
+        /// (y si se usa en la facturación automática), el tipo de facturación y la dirección de envío.</summary>
+        public bool? No_facturar { get; set; }
+        public bool Usar_serie_habitual_factura_aut { get; set; }
+        public string Fk_serie_fac_venta { get; set; }
+        public byte? Tipo_facturacion { get; set; }
+        public System.Guid? Envio_codigo { get; set; }
     }
 }

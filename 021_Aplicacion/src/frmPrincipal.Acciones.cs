@@ -643,7 +643,7 @@ namespace Aplicacion
             SetEstado("La acción «" + (sender as FrameworkElement)?.Name + "» no está disponible en esta versión.");
         }
 
-        private void btnPatron_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        private void btnPatron_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IGuardarPatron>(p => p.GuardarPatron());
 
         private void btnConvertirAPedidoProveedor_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
 

@@ -223,6 +223,8 @@ namespace Aplicacion.Presenters
             // facturacion: facturación de albaranes y de cuotas.
             { "facturacion_cuotas", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
             { "facturacion_cuotas_proceso", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
+            // facturas: facturación de albaranes de venta.
+            { "Facturacion_albaranes", new Pantalla("Facturación de albaranes", () => new Aplicacion.Views.ctlFacturacionAlbaranes()) },
         };
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace Aplicacion.Presenters
 
         public void HacerFacturacion(DTO_Filtro_Facturacion_Albaranes filtro)
         {
-            HacerFacturacion(filtro);
+            _model.HacerFacturacion(filtro);
         }
         /// <summary>
         /// Errors and warnings are read separately through GetErroresFacturacion and

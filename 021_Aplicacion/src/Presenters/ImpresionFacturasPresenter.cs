@@ -10,11 +10,11 @@ namespace Aplicacion.Presenters
     /// Presenter for printing invoices. It delegates to ImpresionFacturasModel and returns DataSets
     /// for the report.
     /// </summary>
-    class ImpresionFacturasPresenter : BasePresenter<Aplicacion.Interfaces.IFormControl>
+    class ImpresionFacturasPresenter : BasePresenter<Aplicacion.IFormControl>
     {
         private ImpresionFacturasModel _model;
 
-        public ImpresionFacturasPresenter(Aplicacion.Interfaces.IFormControl view)
+        public ImpresionFacturasPresenter(Aplicacion.IFormControl view)
             : base(view)
         {
             _model = new ImpresionFacturasModel();

@@ -111,6 +111,11 @@ namespace Aplicacion.Views
             MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void ControlActivado()
         {
             OAS.BotonesBarraPrincipal(false, false, false, false, false, false);
@@ -649,7 +654,7 @@ namespace Aplicacion.Views
         private void ImprimirFacturasGeneradas()
         {
             OpcionesImpresionDocumento opcionesForm = new OpcionesImpresionDocumento() { ObviarNoImprimir = false };
-            ImpresionDocumento.Imprimir(TipoDoc.FacturaVenta, Presenter.ListFacturasGeneradas.ToList(), opcionesForm, "");
+            ImpresionDocumento.Imprimir(TipoDoc.Facturas_venta, Presenter.ListFacturasGeneradas.ToList(), opcionesForm, "");
         }
         #endregion
 

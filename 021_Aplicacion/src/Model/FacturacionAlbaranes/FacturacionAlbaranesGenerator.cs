@@ -1,8 +1,6 @@
 using BelteFen;
 using CalreNix;
 using MilaRo.DataModel;
-using MilaRo.DataModel.UnitsOfWork;
-using AppGlobal;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using System;
@@ -236,11 +234,11 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                 long valor = 1;
                 if (NumFactEnum == Globales.NumeracionFacturacionEnum.Libre)
                 {
-                    valor = (OAS.Uow.Docs.GetNumeroLibreSeriesFecha(SerieDefecto, TipoSerie.FacturaVenta, FechaFactura)).ToLong();
+                    valor = (OAS.Uow.Docs.GetNumeroLibreSeriesFecha(SerieDefecto, TipoSerie.SERIE_FACTURA_VENTA, FechaFactura)).ToLong();
                 }
                 if (NumFactEnum == Globales.NumeracionFacturacionEnum.Continuado)
                 {
-                    valor = (OAS.Uow.Docs.GetUltimoContadorMasUnoSeries(SerieDefecto, TipoSerie.FacturaVenta)).ToLong();
+                    valor = (OAS.Uow.Docs.GetUltimoContadorMasUnoSeries(SerieDefecto, TipoSerie.SERIE_FACTURA_VENTA)).ToLong();
                 }
                 // The default series is seeded first. Other series are added once, the first time
                 // a customer uses them. The same dictionary instance is handed to every behaviour,
@@ -308,7 +306,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                         // obtiene los albaranes segun los filtros de busqueda 
                         // (se guarda las idLlinea de ListDocsEstadosPendientes en una lista para pasarlo al metodo)
                         List<Guid> listIdLinea = ListDocsEstadosPendientes.Where(x => x.Codigo_cliente == codigo_cliente).Select(x => x.Id).Distinct().ToList();
-                        var listAlbaranes = OAS.Uow.Docs.GetDocsParaFacturar(TipoDoc.Albaran, listIdLinea).ToList();
+                        var listAlbaranes = OAS.Uow.Docs.GetDocsParaFacturar(TipoDoc.Albaranes_venta, listIdLinea).ToList();
                         if (listAlbaranes.Any())
                         {
                             if (FormaPago == null)
@@ -379,11 +377,11 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                                         long numFactura = 1;
                                         if (NumFactEnum == NumeracionFacturacionEnum.Libre)
                                         {
-                                            numFactura = (OAS.Uow.Docs.GetNumeroLibreSeriesFecha(SerieCliente, TipoSerie.FacturaVenta, FechaFactura)).ToLong();
+                                            numFactura = (OAS.Uow.Docs.GetNumeroLibreSeriesFecha(SerieCliente, TipoSerie.SERIE_FACTURA_VENTA, FechaFactura)).ToLong();
                                         }
                                         if (NumFactEnum == NumeracionFacturacionEnum.Continuado)
                                         {
-                                            numFactura = (OAS.Uow.Docs.GetUltimoContadorMasUnoSeries(SerieCliente, TipoSerie.FacturaVenta)).ToLong();
+                                            numFactura = (OAS.Uow.Docs.GetUltimoContadorMasUnoSeries(SerieCliente, TipoSerie.SERIE_FACTURA_VENTA)).ToLong();
                                         }
                                     DictSeriesNumero.Add(SerieCliente, numFactura);
                                 }
@@ -400,7 +398,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                            Guid? dirEnvio = cliente.Envio_codigo;  
 
                             PersonasDto p = OAS.Uow.Personas.Get(cliente.Codigo);
-                            var direcciones = OAS.Uow.PersonasDirecciones.GetAllByCodPersona(cliente.Codigo).ToList();
+                            var direcciones = OAS.Uow.PersonasDirecciones.GetAllByCodPersona(cliente.Codigo, false).ToList();
                             #region     **RQ6776 Verificar busqueda dirección fiscal + emisión factura 
                             // Generic TPV customers and codes with no person record skip the
                             // fiscal address requirement.
