@@ -9,7 +9,6 @@ using Globales;
 using Aplicacion.Presenters;
 using Aplicacion.Interfaces;
 using Infragistics.Windows.DataPresenter;
-using Aplicacion.PresentersWCF;
 using CalreNix;
 using Aplicacion.Extensions;
 
@@ -82,7 +81,7 @@ namespace Aplicacion
         public ctlFacVentaCliArticulos()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NORMAL);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             Presenter = new FacVentaCliArticulosPresenter(this);
         }
 
@@ -304,7 +303,7 @@ namespace Aplicacion
             _DatoActivo.StopTracking();
             Presenter.NuevoDato();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NORMAL;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         void IFormControl.Duplicar(object sender, ExecutedRoutedEventArgs e)

@@ -225,6 +225,7 @@ namespace Aplicacion.Presenters
             { "facturacion_cuotas_proceso", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
             // facturas: facturación de albaranes de venta.
             { "Facturacion_albaranes", new Pantalla("Facturación de albaranes", () => new Aplicacion.Views.ctlFacturacionAlbaranes()) },
+            { "tablas_ventas_clientes_articulos", new Pantalla("Ventas por cliente y artículo", () => new Aplicacion.ctlFacVentaCliArticulos()) },
         };
 
         /// <summary>

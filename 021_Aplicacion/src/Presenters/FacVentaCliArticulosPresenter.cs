@@ -1,7 +1,4 @@
-using Solrelor.UWP.Views;
 using CalreNix;
-using NordeLin;
-using NordeLin.Configuracion;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Globales;
