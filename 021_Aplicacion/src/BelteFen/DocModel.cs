@@ -468,7 +468,7 @@ namespace BelteFen
         }
 
         /// <summary>Copia las propiedades de igual nombre cuyo tipo admite el valor (un anulable y su tipo base se admiten entre sí).</summary>
-        private static void CopiaPropiedades(object origen, object destino)
+        internal static void CopiaPropiedades(object origen, object destino)
         {
             Type tipoOrigen = origen.GetType();
             foreach (PropertyInfo pd in destino.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))

@@ -91,7 +91,7 @@ namespace Aplicacion.Model
                 return true;
             }
 
-            frmDeca ventana = new frmDeca(comp, comp.PrimeraEmision ? frmDeca.Modo.Emitir : frmDeca.Modo.Modificar);
+            frmDeca ventana = new frmDeca(comp, comp.PrimeraEmision ? frmDeca.Modo.Emision : frmDeca.Modo.Cambios);
             // Closing or cancelling the window returns null or false, so the save is cancelled and
             // aplicar is never called.
             if (ventana.ShowDialog() != true)
@@ -292,7 +292,7 @@ namespace Aplicacion.Model
                     return;
                 }
 
-                if (confImpresion.TipoImpresion == TipoImpresionEnum.Impresora)
+                if (confImpresion.TipoImpresion == TipoImpresionEnum.ImprimirDirecto)
                 {
                     // The print is not awaited, so SacarPdf returns at once. Failures inside
                     // ImprimirDirecto are not caught by the catch below, and ImprimirDirecto falls
@@ -450,7 +450,7 @@ namespace Aplicacion.Model
                     return;
                 }
 
-                if (confImpresion.TipoImpresion == TipoImpresionEnum.Impresora)
+                if (confImpresion.TipoImpresion == TipoImpresionEnum.ImprimirDirecto)
                 {
                     progreso.SetEstado("Enviando a la impresora «" + confImpresion.PrinterSettings.PrinterName + "»…", documentos.Count + 1);
                     // If direct printing fails, the merged PDF is opened so it can still be

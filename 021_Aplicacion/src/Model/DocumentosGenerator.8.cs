@@ -5,15 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.Configuration;
-using Selectable;
-using DataDTO;
-using OfertasPlanning;
-using CalreNix.Logs;
-using CalreNix.Logs.Entidades;
 using Globales;
 using System.Windows;
-using NordeLin.Views;
-using NordeLin.ViewModel;
 using MilaRo;
 using AutoMapper;
 
@@ -53,7 +46,7 @@ namespace Aplicacion.Model
                 }
             }
 
-            obj.Persona = OAS.GetPersonaEntity(obj.Codigo_persona);
+            obj.Persona = OAS.GetPersonaEntidad(obj.Codigo_persona);
 
             foreach (var linea in obj.Fac_compra_lineas)
             {
@@ -107,7 +100,7 @@ namespace Aplicacion.Model
                                     parametros.Cantidad = linea.Cantidad;
                                     parametros.Tarifa = obj.Tarifa;
                                     parametros.Fecha = obj.Fecha_hora.ToDateTime();
-                                    parametros.TipoTarifa = TipoTarifaEnum.Compras;
+                                    parametros.TipoTarifa = TipoTarifaEnum.Compra;
                                     parametros.TarifaIvaIncluido = obj.Tarifa_iva_incluido;
 
                                     PrecioTarifa existe = OAS.Uow.Articulos.GetPrecioArticuloClienteTarifa(parametros);
@@ -130,7 +123,7 @@ namespace Aplicacion.Model
                                     }
                                     else
                                     {
-                                        dto = OAS.Uow.Articulos.GetDescuentoArticuloCliente("FC", linea.Fk_articulo, obj.Codigo_persona, obj.Fecha_hora.ToDateTime(), TipoTarifaEnum.Compras);
+                                        dto = OAS.Uow.Articulos.GetDescuentoArticuloCliente("FC", linea.Fk_articulo, obj.Codigo_persona, obj.Fecha_hora.ToDateTime(), TipoTarifaEnum.Compra);
                                     }
 
                                     if (dto != null)
@@ -233,7 +226,7 @@ namespace Aplicacion.Model
                     parametros.Cantidad = linea.Cantidad;
                     parametros.Tarifa = obj.Tarifa;
                     parametros.Fecha = obj.Fecha_hora.ToDateTime();
-                    parametros.TipoTarifa = TipoTarifaEnum.Compras;
+                    parametros.TipoTarifa = TipoTarifaEnum.Compra;
                     parametros.TarifaIvaIncluido = obj.Tarifa_iva_incluido;
 
                     PrecioTarifa existe = OAS.Uow.Articulos.GetPrecioArticuloClienteTarifa(parametros);

@@ -9,9 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using Aplicacion.Extensions;
 using AutoMapper;
-using Globales.Reporting;
 using DocumentFormat.OpenXml.Office2010.Excel;
-using ExcelUG;
 
 namespace Aplicacion.Model
 {
@@ -140,7 +138,7 @@ namespace Aplicacion.Model
             string serieAlb = BelteFen.DocModel.SerieAlbaranDesdePedido(pedido.Persona?.Fk_serie_alb_venta, pedido.Serie, pedido.Fk_centro);
             V_Personas datosCliente = OAS.GetVPersonaEntity(pedido.Codigo_cliente);
             // When no series resolves, the number stays 0 and no number is reserved.
-            long numero = !string.IsNullOrEmpty(serieAlb) ? gnu.ProxiGetNumeroLibreSeries(serieAlb, TipoSerie.AlbaranVta) : 0;
+            long numero = !string.IsNullOrEmpty(serieAlb) ? gnu.ProxiGetNumeroLibreSeries(serieAlb, TipoSerie.SERIE_ALBARAN_VENTA) : 0;
 
             Alb_venta ret = CopyPedidoVentaToAlbaranVenta(pedido, serieAlb, numero, estados, datosCliente);
 
@@ -207,7 +205,7 @@ namespace Aplicacion.Model
                 serieAlb = OAS.ParametrosGenerales.Serie_alb_compra;
             }
 
-            long numero = !string.IsNullOrEmpty(serieAlb) ? gnu.ProxiGetNumeroLibreSeries(serieAlb, TipoSerie.AlbaranCompra) : 0;
+            long numero = !string.IsNullOrEmpty(serieAlb) ? gnu.ProxiGetNumeroLibreSeries(serieAlb, TipoSerie.SERIE_ALBARAN_COMPRA) : 0;
 
             Alb_compra ret = CopyPedidoCompraToAlbaranCompra(pedido, serieAlb, numero, estados);
 

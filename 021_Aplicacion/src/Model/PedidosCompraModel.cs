@@ -3,7 +3,6 @@ using CalreNix;
 using MilaRo.DataModel;
 using Aplicacion.Extensions;
 using AutoMapper;
-using Entities.Docs;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using Mapster;
@@ -121,7 +120,7 @@ namespace Aplicacion.Model
                     // The previous cancel flag is copied only after a successful save, so
                     // Anular_restante_anterior matches what is now stored.
                     actualizarAnularRestantes();
-                    LiteralManager.LiteralList.Add(new LiteralList(apiResp.LiteralList));
+                    LiteralManager.LiteralList.AddList(apiResp.LiteralList);
                     if (_Entitat.Serie != docModel.doc.Serie)
                     {
                         _Entitat.Serie = docModel.doc.Serie;
@@ -138,7 +137,7 @@ namespace Aplicacion.Model
                     // Any other message is shown as an error, followed by the collected literals.
                     if (objGlobal.Mensaje == "Concurrencia")
                     {
-                        LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.Question);
+                        LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", TypeLiteralEnum.YesNo);
                     }
                     else
                     {
@@ -220,14 +219,14 @@ namespace Aplicacion.Model
             if (mantenerSerie)
             {
                 _Entitat.Serie = serieActual;
-                GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.Predeterminada);
+                GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.SERIE_PEDIDO_COMPRA);
             }
             else
             {
                 if (OAS.ParametrosGenerales.Serie_ped_compra != null && OAS.ParametrosGenerales.Serie_ped_compra.ToString() != "")
                 {
                     _Entitat.Serie = OAS.ParametrosGenerales.Serie_ped_compra.ToString();
-                    GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.PedidosCompra);
+                    GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.SERIE_PEDIDO_COMPRA);
                 }
             }
             _Entitat.Fecha_hora = DateTime.Now;
@@ -250,7 +249,7 @@ namespace Aplicacion.Model
         /// </summary>
         public void RefreshNewEntitatByIdIncludes(string serie, long numero)
         {
-            Ped_compra pedido = gnu.Proxi.Ped_compra_GetByIdIncludeLineas(serie, numero);
+            Ped_compra pedido = gnu.Proxi.Ped_compra_GetByIdIncludeLineas(serie, numero, false);
             gnu.Close();
             _Entitat = pedido;
             _Entitat?.ActualizaTotalesFactura();
@@ -545,12 +544,12 @@ namespace Aplicacion.Model
 
         public ObjGlobal ValidaObjeto()
         {
-            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.Ped_Compra, new ObjGlobal(Entitat));
+            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.Ped_compra, new ObjGlobal(Entitat));
         }
 
         public void CargaFormaPago(string persona)
         {
-            int? forma = gnu.Proxi.Persona_GetFormaPagoByCodigo(persona);
+            int? forma = gnu.Proxi.Persona_GetFormaPagoByCodigo(persona, false);
             gnu.Close();
             Entitat.Forma_pago = forma;
         }
@@ -758,7 +757,7 @@ namespace Aplicacion.Model
 
         public void CargaDatosPersona()
         {
-            _Entitat.Persona = OAS.GetPersonaEntity(_Entitat.Codigo_persona);
+            _Entitat.Persona = OAS.GetPersonaEntidad(_Entitat.Codigo_persona);
             gnu.Close();
 
             ProblemaDireccionFiscal = DireccionesDocumentoWpf.CopiarFiscal(_Entitat, _Entitat.Persona, ListDirecciones);
@@ -872,7 +871,7 @@ namespace Aplicacion.Model
                 serieDestino = OAS.ParametrosGenerales.Serie_fac_compra;
             }
             // With no series found, the number is 0.
-            long numero = !string.IsNullOrEmpty(serieDestino) ? gnu.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.FacturasCompra) : 0;
+            long numero = !string.IsNullOrEmpty(serieDestino) ? gnu.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_FACTURA_COMPRA) : 0;
 
             return DocumentosGenerator.CopyPedidoCompraToFacturaCompra(Entitat, serieDestino, numero, estados);
 
@@ -904,7 +903,7 @@ namespace Aplicacion.Model
             {
                 serieDestino = OAS.ParametrosGenerales.Serie_alb_compra;
             }
-            long numero = !string.IsNullOrEmpty(serieDestino) ? gnu.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.PedidosCompra) : 0;
+            long numero = !string.IsNullOrEmpty(serieDestino) ? gnu.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_ALBARAN_COMPRA) : 0;
 
             Alb_compra albaran = DocumentosGenerator.CopyPedidoCompraToAlbaranCompra(Entitat, serieDestino, numero, estados);
 
@@ -915,7 +914,7 @@ namespace Aplicacion.Model
 
         public bool AnularRestante(string serie, long numero)
         {
-            ApiResp resp = OAS.Uow.Docs.AnularRestante(TipoDoc.PedidoCompra, serie, numero);
+            ApiResp resp = OAS.Uow.Docs.AnularRestante(TipoDoc.Pedidos_compra, serie, numero);
 
             LiteralManager.LiteralList.AddList(resp.LiteralList);
             return !resp.Error;
@@ -923,7 +922,7 @@ namespace Aplicacion.Model
 
         public bool DesAnularRestante(string serie, long numero, short? linea=null)
         {
-            ApiResp resp = OAS.Uow.Docs.DesAnularRestante(TipoDoc.PedidoCompra, serie, numero,linea);
+            ApiResp resp = OAS.Uow.Docs.DesAnularRestante(TipoDoc.Pedidos_compra, serie, numero,linea);
             LiteralManager.LiteralList.AddList(resp.LiteralList);
             return !resp.Error;
         }
@@ -935,7 +934,7 @@ namespace Aplicacion.Model
 
            
 
-            foreach (var linea in OAS.Uow.Docs.GetDocLineasByIds(TipoDoc.ContratoCompra, idsContratos.ToList()))
+            foreach (var linea in OAS.Uow.Docs.GetDocLineasByIds(TipoDoc.ContratosCompra, idsContratos.ToList()))
             {
                 // Contract lines already linked through Id_doc_asociado are skipped, so repeated
                 // calls add no duplicates. Numbers count up from the first free one: free 4 gives

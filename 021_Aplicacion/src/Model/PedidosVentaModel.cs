@@ -1,6 +1,6 @@
 using BelteFen;
 using CalreNix;
-using MilaRo.DataModel.Helpers;
+using MilaRo.DataModel;
 using Globales;
 using System;
 using System.Collections.Generic;
@@ -141,7 +141,7 @@ namespace Aplicacion.Model
                                     Cantidad = nLin.Cantidad,
                                     Tarifa = _Entitat.Tarifa,
                                     Fecha = _Entitat.Fecha_hora.ToDateTime(),
-                                    TipoTarifa = TipoTarifaEnum.Fija,
+                                    TipoTarifa = TipoTarifaEnum.Venta,
                                     TarifaIvaIncluido = _Entitat.Tarifa_iva_incluido
                                 };
                                 PrecioTarifa pTarifa = OAS.Uow.Articulos.GetPrecioArticuloClienteTarifa(dto);
@@ -262,7 +262,7 @@ namespace Aplicacion.Model
                 if (o.Estado)
                 {
                     actualizarAnularRestantes();
-                    LiteralManager.LiteralList.Add(new LiteralList(respEnvio.LiteralList));
+                    LiteralManager.LiteralList.AddList(respEnvio.LiteralList);
                     // The server may store the order under a different series or number than the
                     // one proposed. Both are copied back so later refreshes and saves use the
                     // stored document.
@@ -271,7 +271,7 @@ namespace Aplicacion.Model
                 }
                 else if (o.Mensaje == "Concurrencia")
                 {
-                    LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", LitTypeEnum.Question);
+                    LiteralManager.LiteralList.Add("Alguien modificó el registro después de que usted lo recuperara. ¿Quiere forzar la actualización?", LitTypeEnum.YesNo);
                 }
                 else
                 {
@@ -370,14 +370,14 @@ namespace Aplicacion.Model
             if (mantenerSerie)
             {
                 _Entitat.Serie = serie;
-                GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.PedV);
+                GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.SERIE_PEDIDO_VENTA);
             }
             else
             {
                 if (OAS.ParametrosGenerales.Serie_ped_venta != null && OAS.ParametrosGenerales.Serie_ped_venta != "")
                 {
                     _Entitat.Serie = OAS.ParametrosGenerales.Serie_ped_venta;
-                    GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.PedV);
+                    GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.SERIE_PEDIDO_VENTA);
                 }
             }
             _Entitat.Fecha_hora = DateTime.Now;
@@ -571,7 +571,7 @@ namespace Aplicacion.Model
                 Cantidad = lin.Cantidad,
                 Tarifa = Entitat.Tarifa,
                 Fecha = Entitat.Fecha_hora.ToDateTime(),
-                TipoTarifa = TipoTarifaEnum.Fija,
+                TipoTarifa = TipoTarifaEnum.Venta,
                 TarifaIvaIncluido = Entitat.Tarifa_iva_incluido
             };
             PrecioTarifa pTarifa = OAS.Uow.Articulos.GetPrecioArticuloClienteTarifa(dto);
@@ -602,7 +602,7 @@ namespace Aplicacion.Model
 
         public void AplicaDescuentosArticuloPersona(Ped_venta_lineas lin)
         {
-            DescuentosDTO dto = OAS.Uow.Articulos.GetDescuentoArticuloCliente("PV", lin.Fk_articulo, Entitat.Codigo_cliente, Entitat.Fecha_hora.ToDateTime(), TipoTarifaEnum.Fija);
+            DescuentosDTO dto = OAS.Uow.Articulos.GetDescuentoArticuloCliente("PV", lin.Fk_articulo, Entitat.Codigo_cliente, Entitat.Fecha_hora.ToDateTime(), TipoTarifaEnum.Venta);
             // A result with an empty Id means no discount is defined, and the line keeps its
             // current discount values.
             if (dto != null && dto.Id != Guid.Empty)
@@ -841,14 +841,14 @@ namespace Aplicacion.Model
                    ListDirecciones.FirstOrDefault(x => x.Codigo == envio));
             }
 
-            ProblemaDireccionFiscal = DireccionesDocumentoWpf.CopiarFiscal(_Entitat, OAS.GetPersonaEntity(_Entitat.Codigo_cliente), ListDirecciones);
+            ProblemaDireccionFiscal = DireccionesDocumentoWpf.CopiarFiscal(_Entitat, OAS.GetPersonaEntidad(_Entitat.Codigo_cliente), ListDirecciones);
 
             return ProblemaDireccionFiscal;
         }
 
         public void CargaDatosPersona()
         {
-            _Entitat.Persona = OAS.GetPersonaEntity(_Entitat.Codigo_cliente);
+            _Entitat.Persona = OAS.GetPersonaEntidad(_Entitat.Codigo_cliente);
             ProblemaDireccionFiscal = DireccionesDocumentoWpf.CopiarFiscal(_Entitat, _Entitat.Persona, ListDirecciones);
 
             // Without a customer record, the tariff, discounts, agents and the other fields below
@@ -932,7 +932,7 @@ namespace Aplicacion.Model
         public ObjGlobal UpdateMovimientoTemporal(Movimientos_temporales mt)
         {
             ObjGlobal o = new ObjGlobal(mt);
-            ObjGlobal reply = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.MovimientosTemporales, o);
+            ObjGlobal reply = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Movimientos_temporales, o);
             Servicio.Close();
             return reply;
         }
@@ -982,7 +982,7 @@ namespace Aplicacion.Model
             string serieDestino = DocModel.SerieAlbaranDesdePedido(persona?.Fk_serie_alb_venta, Entitat.Serie, Entitat.Fk_centro);
 
             // Without a destination series the number is left at 0 and no number is requested.
-            long numeroDestino = !string.IsNullOrEmpty(serieDestino) ? Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.Alb_V) : 0;
+            long numeroDestino = !string.IsNullOrEmpty(serieDestino) ? Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_ALBARAN_VENTA) : 0;
              
             Alb_venta albVenta = DocumentosGenerator.CopyPedidoVentaToAlbaranVenta(Entitat, serieDestino, numeroDestino, lEstados, persona);
             DocumentosGenerator.ActualizaDocumentoParaAlbaranar(albVenta);
@@ -1034,7 +1034,7 @@ namespace Aplicacion.Model
                 serieDestino = OAS.ParametrosGenerales.Serie_facturas_venta;
             }
 
-            long numeroDestino = !string.IsNullOrEmpty(serieDestino) ? Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.Fac_V) : 0;
+            long numeroDestino = !string.IsNullOrEmpty(serieDestino) ? Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_FACTURA_VENTA) : 0;
             Facturas_venta facVenta = DocumentosGenerator.CopyPedidoVentaToFacturaVenta(Entitat, serieDestino, numeroDestino, lEstados, persona);
 
             DocumentosGenerator.ActualizaDocumentoParaFacturar(facVenta, false, false, false, false, true, false);
@@ -1080,7 +1080,7 @@ namespace Aplicacion.Model
             {
                 serieDestino = OAS.ParametrosGenerales.Fk_serie_hoja_carga;
             }
-            long numeroDestino = !string.IsNullOrEmpty(serieDestino) ? Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.Hoja_carga_general) : 0;
+            long numeroDestino = !string.IsNullOrEmpty(serieDestino) ? Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_HOJA_CARGA) : 0;
             Hoja_carga_cabecera hoja = DocumentosGenerator.CopyPedidoVentaToHojaCarga(Entitat, serieDestino, numeroDestino, lEstados, lotes);
             return hoja;
         }
@@ -1110,7 +1110,7 @@ namespace Aplicacion.Model
                 bool tercAgrupable = false;
                 if (!string.IsNullOrEmpty(codigoTercero))
                 {
-                    Persona pers = OAS.GetPersonaEntity(codigoTercero);
+                    Persona pers = OAS.GetPersonaEntidad(codigoTercero);
                     Servicio.Close();
                     if (pers != null)
                     {
@@ -1143,7 +1143,7 @@ namespace Aplicacion.Model
                     }
                 }
                 // A new number is requested for each new purchase order, in the same series.
-                long numeroDestino = !string.IsNullOrEmpty(serieDestino) ? Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.PedC) : 0;
+                long numeroDestino = !string.IsNullOrEmpty(serieDestino) ? Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_PEDIDO_COMPRA) : 0;
 
                 resp.Add(DocumentosGenerator.CopyPedidoVentaToPedidoCompra(Entitat, grupoLinPorTercero.ToList(), serieDestino, numeroDestino, codigoTercero, anularDefecto));
             }
@@ -1205,7 +1205,7 @@ namespace Aplicacion.Model
         {
             Int16 lineaInicial = Entitat.GetNumeroLineaLibre();
 
-            List<Contratos_venta_lineas> lineas = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.Contratos_venta_GetPricingInfo, new ObjGlobal(idsContratos)).DeSerializa<List<Contratos_venta_lineas>>();
+            List<Contratos_venta_lineas> lineas = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.CONTRATOS_VENTA_LINEAS_GET_BY_ID, new ObjGlobal(idsContratos)).DeSerializa<List<Contratos_venta_lineas>>();
             foreach (Contratos_venta_lineas linea in lineas)
             {
                 if (Entitat.Ped_venta_lineas.Where(x => x.Id_doc_asociado == linea.Id).Count() <= 0)
@@ -1245,14 +1245,14 @@ namespace Aplicacion.Model
 
         public bool AnularRestante(string serie, long numero, short? linea = null)
         {
-            ApiResp resp = OAS.Uow.Docs.AnularRestante(TipoDoc.Pedido, serie, numero, linea);
+            ApiResp resp = OAS.Uow.Docs.AnularRestante(TipoDoc.Pedidos_venta, serie, numero, linea);
             LiteralManager.LiteralList.AddList(resp.LiteralList);
             return !resp.Error;
         }
 
         public bool DesAnularRestante(string serie, long numero, short? linea = null)
         {
-            ApiResp resp =  OAS.Uow.Docs.DesAnularRestante(TipoDoc.Pedido, serie, numero, linea);
+            ApiResp resp =  OAS.Uow.Docs.DesAnularRestante(TipoDoc.Pedidos_venta, serie, numero, linea);
             LiteralManager.LiteralList.AddList(resp.LiteralList);
             return !resp.Error;
         }

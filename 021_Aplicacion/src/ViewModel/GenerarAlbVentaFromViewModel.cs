@@ -1,5 +1,6 @@
 #region
 
+using GalaSoft.MvvmLight.CommandWpf;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -12,6 +13,7 @@ using Aplicacion.Model;
 using Aplicacion.Views.Impresion;
 using BelteFen;
 using Globales;
+using CalreNix;
 
 #endregion
 
@@ -251,7 +253,7 @@ namespace Aplicacion.ViewModel
             Estados.Add("Buscando albaranes de cosecha");
             // This single call does the whole job on the service side: it finds the receipts and
             // builds the note.
-            var objresultado = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GenerarAlbVentaDesdeLiquidacion, new ObjGlobal(p));
+            var objresultado = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GEN_ALBARANES_SALIDA_FROM_GENERAR_ALBARAN, new ObjGlobal(p));
             if (objresultado.Estado)
             {
                 // On success the result holds the new note's series and number. AuxiliarInt is
@@ -266,7 +268,7 @@ namespace Aplicacion.ViewModel
                 {
                     // With ObviarNoImprimir false, the print is not forced past any no-print
                     // setting.
-                    ImpresionDocumento.Imprimir(TipoDoc.AlbaranSalida, res.Serie, res.Numero, new OpcionesImpresionDocumento { ObviarNoImprimir = false }, this.ToString());
+                    ImpresionDocumento.Imprimir(TipoDoc.Albaranes_venta, res.Serie, res.Numero, new OpcionesImpresionDocumento { ObviarNoImprimir = false }, this.ToString());
                 }
             }
             else
