@@ -672,6 +672,24 @@ namespace Aplicacion.Model
 
         #endregion
 
+        #region Presupuesto a albarán
+
+        /// <summary>
+        /// El iva de cabecera del presupuesto como iva nuevo del albarán, con la serie y el número del
+        /// albarán (como copyPresupuestoIvasToPedidoVentaIvas para el pedido).
+        /// </summary>
+        private static Alb_venta_ivas copyPresupuestoIvasToAlbaranVentaIvas(Pres_venta_ivas iva, string serie, long numero)
+        {
+            Alb_venta_ivas result = CopiaCampos<Alb_venta_ivas>(iva);
+            result.MarkAsAdded();
+            result.Id = Guid.NewGuid();
+            result.Serie = serie;
+            result.Numero = numero;
+            return result;
+        }
+
+        #endregion
+
         #region Pesos
 
         /// <summary>

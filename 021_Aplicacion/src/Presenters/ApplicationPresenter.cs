@@ -223,6 +223,9 @@ namespace Aplicacion.Presenters
             // facturacion: facturación de albaranes y de cuotas.
             { "facturacion_cuotas", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
             { "facturacion_cuotas_proceso", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
+            // pedalb: pedidos, albaranes y hojas de carga (DeCA, albarán de salida desde liquidaciones).
+            { "consulta_deca", new Pantalla("Consulta de DeCA", () => new Aplicacion.Views.ctlDeca()) },
+            { "cosecha_gen_albaranes_venta_from", new Pantalla("Generar albarán de venta desde liquidaciones", () => new Aplicacion.Views.ctlGenerarAlbVentaFrom()) },
         };
 
         /// <summary>
