@@ -56,6 +56,9 @@ namespace Aplicacion.Model
         public static Alb_venta CopyPedidoVentaToAlbaranVenta(Ped_venta src, string serie, long numero, List<V_DocLinEstadosDto> estados, V_Personas persona)
         {
             Alb_venta result = CopiaCampos<Alb_venta>(src);
+            // La serie y el número no pasan del origen: sin serie se quedan sin dar.
+            result.Serie = null;
+            result.Numero = 0;
             if (!string.IsNullOrEmpty(serie))
             {
                 result.Serie = serie;
@@ -158,6 +161,9 @@ namespace Aplicacion.Model
         public static Facturas_venta CopyPedidoVentaToFacturaVenta(Ped_venta src, string serie, long numero, List<V_DocLinEstadosDto> estados, V_Personas persona)
         {
             Facturas_venta result = CopiaCampos<Facturas_venta>(src);
+            // La serie y el número no pasan del origen: sin serie se quedan sin dar.
+            result.Serie = null;
+            result.Numero = 0;
             if (!string.IsNullOrEmpty(serie))
             {
                 result.Serie = serie;
@@ -264,7 +270,6 @@ namespace Aplicacion.Model
             hoja.Fk_incoterm = src.Fk_incoterm;
             hoja.Fk_destinatario = src.Fk_destinatario;
             hoja.Notas = src.Notas_internas;
-            hoja.Estado = 0;
 
             short orden = 1;
             foreach (Ped_venta_lineas linea in src.Ped_venta_lineas.Where(x => !x.EsTexto).OrderBy(x => x.Linea))
@@ -564,6 +569,9 @@ namespace Aplicacion.Model
         public static Alb_compra CopyPedidoCompraToAlbaranCompra(Ped_compra src, string serie, long numero, List<V_DocLinEstadosDto> estados)
         {
             Alb_compra result = CopiaCampos<Alb_compra>(src);
+            // La serie y el número no pasan del origen: sin serie se quedan sin dar.
+            result.Serie = null;
+            result.Numero = 0;
             if (!string.IsNullOrEmpty(serie))
             {
                 result.Serie = serie;
@@ -601,6 +609,9 @@ namespace Aplicacion.Model
         public static Fac_compra CopyPedidoCompraToFacturaCompra(Ped_compra src, string serie, long numero, List<V_DocLinEstadosDto> estados)
         {
             Fac_compra result = CopiaCampos<Fac_compra>(src);
+            // La serie y el número no pasan del origen: sin serie se quedan sin dar.
+            result.Serie = null;
+            result.Numero = 0;
             if (!string.IsNullOrEmpty(serie))
             {
                 result.Serie = serie;
