@@ -226,6 +226,9 @@ namespace Aplicacion.Presenters
             // facturas: facturación de albaranes de venta.
             { "Facturacion_albaranes", new Pantalla("Facturación de albaranes", () => new Aplicacion.Views.ctlFacturacionAlbaranes()) },
             { "tablas_ventas_clientes_articulos", new Pantalla("Ventas por cliente y artículo", () => new Aplicacion.ctlFacVentaCliArticulos()) },
+            // pedalb: pedidos, albaranes y hojas de carga (DeCA, albarán de salida desde liquidaciones).
+            { "consulta_deca", new Pantalla("Consulta de DeCA", () => new Aplicacion.Views.ctlDeca()) },
+            { "cosecha_gen_albaranes_venta_from", new Pantalla("Generar albarán de venta desde liquidaciones", () => new Aplicacion.Views.ctlGenerarAlbVentaFrom()) },
         };
 
         /// <summary>
