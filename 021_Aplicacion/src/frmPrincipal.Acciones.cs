@@ -645,21 +645,21 @@ namespace Aplicacion
 
         private void btnPatron_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
 
-        private void btnConvertirAPedidoProveedor_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        private void btnConvertirAPedidoProveedor_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => p.Convertir(TipoDocumentoEnum.PedidoCompra));
 
-        private void btnConvertirAPedidoCliente_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        private void btnConvertirAPedidoCliente_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => p.Convertir(TipoDocumentoEnum.PedidoVenta));
 
-        private void btnConvertirAAlbaranEntrada_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        private void btnConvertirAAlbaranEntrada_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => p.Convertir(TipoDocumentoEnum.AlbaranCompra));
 
-        private void btnConvertirAAlbaranSalida_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        private void btnConvertirAAlbaranSalida_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => p.Convertir(TipoDocumentoEnum.AlbaranVenta));
 
-        private void btnConvertirAFacturaRecibida_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        private void btnConvertirAFacturaRecibida_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => p.Convertir(TipoDocumentoEnum.FacturaCompra));
 
-        private void btnConvertirAFacturaExpedida_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        private void btnConvertirAFacturaExpedida_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => p.Convertir(TipoDocumentoEnum.FacturaVenta));
 
         private void btnPedAlbFac_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
 
-        private void btnConvertirAHojaCarga_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        private void btnConvertirAHojaCarga_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => p.Convertir(TipoDocumentoEnum.HojaCarga));
 
         private void btnOrdenProduccion_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
 
