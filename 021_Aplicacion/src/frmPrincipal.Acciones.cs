@@ -657,7 +657,7 @@ namespace Aplicacion
 
         private void btnConvertirAFacturaExpedida_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => p.Convertir(TipoDocumentoEnum.FacturaVenta));
 
-        private void btnPedAlbFac_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        private void btnPedAlbFac_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => { var siguiente = Model.ConversorDocumentos.SiguienteEnCadena(p.TipoDocumento); if (siguiente.HasValue) p.Convertir(siguiente.Value); });
 
         private void btnConvertirAHojaCarga_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => p.Convertir(TipoDocumentoEnum.HojaCarga));
 

@@ -674,6 +674,30 @@ namespace Aplicacion.Model
             DocModel.RemapeaKits(nuevo.Docs_lineas, mapaKits);                  // Kits arrastrados remapeados a la nueva línea.
         }
 
+        // Tipos de la barra de botones (TipoDocumentoEnum) y su tipo de documento.
+        private static readonly Dictionary<TipoDocumentoEnum, TipoDoc> _tiposBarra = new Dictionary<TipoDocumentoEnum, TipoDoc>
+        {
+            { TipoDocumentoEnum.PresupuestoVenta, TipoDoc.Presupuestos_venta },
+            { TipoDocumentoEnum.ContratoVenta, TipoDoc.ContratosVenta },
+            { TipoDocumentoEnum.PedidoVenta, TipoDoc.Pedidos_venta },
+            { TipoDocumentoEnum.AlbaranVenta, TipoDoc.Albaranes_venta },
+            { TipoDocumentoEnum.FacturaVenta, TipoDoc.Facturas_venta },
+            { TipoDocumentoEnum.FacturaSimplificada, TipoDoc.Factura_simplificada },
+            { TipoDocumentoEnum.ContratoCompra, TipoDoc.ContratosCompra },
+            { TipoDocumentoEnum.PedidoCompra, TipoDoc.Pedidos_compra },
+            { TipoDocumentoEnum.AlbaranCompra, TipoDoc.Albaranes_compra },
+            { TipoDocumentoEnum.FacturaCompra, TipoDoc.Facturas_compra },
+        };
+
+        /// <summary> El paso siguiente de la cadena presupuesto/pedido -> albarán -> factura (botón PedAlbFac): el primer destino que la
+        /// tabla da al tipo, que es el que continúa el documento en su mismo lado; null si el tipo no se convierte. </summary>
+        public static TipoDocumentoEnum? SiguienteEnCadena(TipoDocumentoEnum tipo)
+        {
+            if (!_tiposBarra.TryGetValue(tipo, out TipoDoc origen)) { return null; }
+            TipoDoc destino = DestinosDe(origen).FirstOrDefault();
+            return _tiposBarra.Where(t => t.Value == destino).Select(t => (TipoDocumentoEnum?)t.Key).FirstOrDefault();
+        }
+
         // Código de tipo de documento que viaja en tipo_doc_asociado.
         public static string SerieTipoDocDe(TipoDoc tipo)
         {

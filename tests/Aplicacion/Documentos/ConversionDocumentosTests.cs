@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json;
+using Globales;
 using Aplicacion;
 using Aplicacion.Model;
 using BelteFen;
@@ -18,7 +19,7 @@ namespace Tests.Aplicacion.Documentos
     public class ConversionDocumentosTests
     {
         [Fact]
-        public void El_pedido_de_venta_se_convierte_en_cada_destino_de_su_perfil_con_lo_pendiente_y_la_serie_del_destino()
+        public void El_pedido_de_venta_se_convierte_en_cada_destino_con_lo_pendiente_y_la_serie_del_destino()
         {
             var servida = Guid.NewGuid();
             var pendiente = Guid.NewGuid();
@@ -54,6 +55,17 @@ namespace Tests.Aplicacion.Documentos
                 Assert.Equal(new decimal?[] { 5m, 8m }, convertidos[TipoDoc.Pedidos_compra].Docs_lineas.Select(l => l.Cantidad));
                 Assert.All(convertidos, c => Assert.Equal(c.Key, c.Value.Tipo));
             }
+        }
+
+        [Fact]
+        public void El_boton_PedAlbFac_lleva_cada_documento_al_siguiente_de_su_cadena()
+        {
+            Assert.Equal(TipoDocumentoEnum.PedidoVenta, ConversorDocumentos.SiguienteEnCadena(TipoDocumentoEnum.PresupuestoVenta));
+            Assert.Equal(TipoDocumentoEnum.AlbaranVenta, ConversorDocumentos.SiguienteEnCadena(TipoDocumentoEnum.PedidoVenta));
+            Assert.Equal(TipoDocumentoEnum.FacturaVenta, ConversorDocumentos.SiguienteEnCadena(TipoDocumentoEnum.AlbaranVenta));
+            Assert.Equal(TipoDocumentoEnum.FacturaCompra, ConversorDocumentos.SiguienteEnCadena(TipoDocumentoEnum.AlbaranCompra));
+            Assert.Null(ConversorDocumentos.SiguienteEnCadena(TipoDocumentoEnum.FacturaVenta));
+            Assert.Null(ConversorDocumentos.SiguienteEnCadena(TipoDocumentoEnum.HojaCarga));
         }
     }
 }
