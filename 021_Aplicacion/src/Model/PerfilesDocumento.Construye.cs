@@ -16,7 +16,7 @@ namespace Aplicacion.Model
     public static partial class PerfilesDocumento
     {
         /// <summary>Clave del perfil de facturas de acreedores (factura de compra sin albarán).</summary>
-        public const string FacturasAcreedores = "Facturas_acreedores";
+        private const string FacturasAcreedores = "Facturas_acreedores";
 
         // Acciones que admite cualquier documento; cada perfil añade las suyas.
         private const AccionesDoc AccionesComunes = AccionesDoc.Firmar | AccionesDoc.FirmarDigitalmente | AccionesDoc.Mailing |
@@ -146,7 +146,7 @@ namespace Aplicacion.Model
         /// destino trae sus pendientes y es él quien se valida e imprime. Un paso de venta a compra
         /// (o al revés) no continúa el documento, que se guarda con su validación e impresión.
         /// </summary>
-        public static bool GuardaSinValidarAlConvertir(TipoDoc origen, TipoDoc destino)
+        private static bool GuardaSinValidarAlConvertir(TipoDoc origen, TipoDoc destino)
         {
             ReglaConversion regla = ConversorDocumentos.Regla(origen, destino);
             return regla != null && regla.RespetaPendientes && DocDto.EsCompraTipo(origen) == DocDto.EsCompraTipo(destino);
