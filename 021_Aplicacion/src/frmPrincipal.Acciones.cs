@@ -661,7 +661,7 @@ namespace Aplicacion
 
         private void btnConvertirAHojaCarga_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
 
-        private void btnOrdenProduccion_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        private void btnOrdenProduccion_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IDocumentoConvertible>(p => p.Convertir(TipoDocumentoEnum.Op));
 
         private void btnResetPanelesOriginales_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
 

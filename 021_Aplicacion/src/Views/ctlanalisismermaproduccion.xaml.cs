@@ -1,7 +1,6 @@
 using Aplicacion.Controls;
 using Aplicacion.EventsArgs;
 using Aplicacion.Extensions;
-using Aplicacion.Globales;
 using Aplicacion.Model;
 using Aplicacion.Views.Impresion;
 using BelteFen;
@@ -20,7 +19,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Data.SqlClient;
-using FENREVELView;
 
 namespace Aplicacion.Views
 {
@@ -399,35 +397,35 @@ namespace Aplicacion.Views
 		{
 			if (this.TabCons.SelectedIndex == (int)ListTabs.Mermas) //Mermas
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridMermas, FENREVEL.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridMermas, OAS.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.Costes) //Coste producción por producto
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridCostes, FENREVEL.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridCostes, OAS.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.CostesOP) //Coste producción por OP
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridCostesOP, FENREVEL.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridCostesOP, OAS.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.ProductividadOp) //Productividad por producto
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridProductividadOp, FENREVEL.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridProductividadOp, OAS.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.ComponentesLotesReales) //Componentes utilizados en OPs
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridComponentesLotesReales, FENREVEL.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridComponentesLotesReales, OAS.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.CierresProductoEtiqueta) //Cierres Producto L/Etiqueta
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridCierresProductoEtiqueta, FENREVEL.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridCierresProductoEtiqueta, OAS.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int) ListTabs.CantidadesMatPrimaSemiGastadas)
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridCantidadesMatPrimaSemi, FENREVEL.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridCantidadesMatPrimaSemi, OAS.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.SAlidasAceiteOpsVentas)
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridSalidasAceiteGranelOpVentas, FENREVEL.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridSalidasAceiteGranelOpVentas, OAS.OpcionesExcel);
 			}
 		}
 		public void ExportarXPS(object sender, ExecutedRoutedEventArgs e)
