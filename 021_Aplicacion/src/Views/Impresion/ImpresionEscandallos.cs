@@ -30,7 +30,7 @@ namespace Aplicacion.Views.Impresion
             // stored.
             if(MessageBox.Show("¿Quiere realizar un cálculo de PMP antes de imprimir?\n Si ya lo ha realizado no es necesario cada vez.", "Recalculo de PMP", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
-                OAS.RecalculoPMP();
+                OAS.Uow.OperacionesEspeciales.RECALCULO_PMP();
             }
             var ds = GetDataSetById(id);
             Imprimir(ds);
@@ -55,7 +55,7 @@ namespace Aplicacion.Views.Impresion
             loader.SetDataSource(ds);
             if (this.EnviarPorEmail)
             {
-                loader.EnviarMail(TiposDocumento.Escandallo, "", 0, "");
+                loader.EnviarMail(TiposDocumento.ESCANDALLO, "", 0, "");
             }
             else
             {
