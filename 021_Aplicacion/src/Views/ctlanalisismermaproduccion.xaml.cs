@@ -1,6 +1,7 @@
 using Aplicacion.Controls;
 using Aplicacion.EventsArgs;
 using Aplicacion.Extensions;
+using Aplicacion.Globales;
 using Aplicacion.Model;
 using Aplicacion.Views.Impresion;
 using BelteFen;
@@ -19,6 +20,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Data.SqlClient;
+using FENREVELView;
 
 namespace Aplicacion.Views
 {
@@ -397,35 +399,35 @@ namespace Aplicacion.Views
 		{
 			if (this.TabCons.SelectedIndex == (int)ListTabs.Mermas) //Mermas
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridMermas, OAS.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridMermas, FENREVEL.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.Costes) //Coste producción por producto
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridCostes, OAS.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridCostes, FENREVEL.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.CostesOP) //Coste producción por OP
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridCostesOP, OAS.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridCostesOP, FENREVEL.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.ProductividadOp) //Productividad por producto
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridProductividadOp, OAS.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridProductividadOp, FENREVEL.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.ComponentesLotesReales) //Componentes utilizados en OPs
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridComponentesLotesReales, OAS.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridComponentesLotesReales, FENREVEL.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.CierresProductoEtiqueta) //Cierres Producto L/Etiqueta
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridCierresProductoEtiqueta, OAS.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridCierresProductoEtiqueta, FENREVEL.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int) ListTabs.CantidadesMatPrimaSemiGastadas)
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridCantidadesMatPrimaSemi, OAS.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridCantidadesMatPrimaSemi, FENREVEL.OpcionesExcel);
 			}
 			else if (this.TabCons.SelectedIndex == (int)ListTabs.SAlidasAceiteOpsVentas)
 			{
-				ExtensoresUtiles.ExportaExcel(DataGridSalidasAceiteGranelOpVentas, OAS.OpcionesExcel);
+				ExtensoresUtiles.ExportaExcel(DataGridSalidasAceiteGranelOpVentas, FENREVEL.OpcionesExcel);
 			}
 		}
 		public void ExportarXPS(object sender, ExecutedRoutedEventArgs e)
