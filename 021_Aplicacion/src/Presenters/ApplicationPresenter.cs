@@ -223,6 +223,9 @@ namespace Aplicacion.Presenters
             // facturacion: facturación de albaranes y de cuotas.
             { "facturacion_cuotas", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
             { "facturacion_cuotas_proceso", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
+            // tpv: el punto de venta (movimientos de caja y de monedero).
+            { "menu_movimientos_caja", new Pantalla("Movimientos de caja", () => new Aplicacion.Views.TPV.ctlMovimientosCaja()) },
+            { "menu_movimientos_monedero", new Pantalla("Movimientos de monedero", () => new Aplicacion.Views.TPV.ctlMovs_monedero()) },
         };
 
         /// <summary>

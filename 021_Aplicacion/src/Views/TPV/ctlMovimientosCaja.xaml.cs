@@ -171,6 +171,8 @@ namespace Aplicacion.Views.TPV
 
         #endregion
         #region IFormControlBarraPrincipal
+        public void ConfiguraBarraHerramientas() => MyAppCommands.ConfiguraBarraHerramientas(this);
+
         public void IniciaDatos()
         {
             MyAppCommands.ConfiguraBarraHerramientas(this);
@@ -561,7 +563,7 @@ namespace Aplicacion.Views.TPV
             if (LiteralManager.HasErrors()) MyAppCommands.ShowAllMessages();
 
 
-            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA_OK);
+            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
         }
         private void xamDataGrid1_RecordFilterChanged(object sender, RecordFilterChangedEventArgs e)
         {

@@ -91,6 +91,8 @@ namespace Aplicacion.Views.TPV
         }
         #endregion
         #region operaciones comunes
+        public void ConfiguraBarraHerramientas() => MyAppCommands.ConfiguraBarraHerramientas(this);
+
         public void IniciaDatos()
         {
             MyAppCommands.ConfiguraBarraHerramientas(this);
@@ -174,7 +176,7 @@ namespace Aplicacion.Views.TPV
 
             grdCampos.IsEnabled = true;
 
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Modificacion);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
         }
         #endregion
 

@@ -1,0 +1,40 @@
+// Stands in for the cash machine CashDro (máquina de cobro automático de efectivo) of a TPV: the
+// machine and its web service are outside code and no library serves them.
+//
+// No machine is reached: a request is answered at once, as the machine answers when the amount
+// has been paid in or given out in full.
+
+namespace Aplicacion.Clases.CashDro
+{
+    /// <summary>
+    /// Cobros y pagos de efectivo por la máquina CashDro del terminal (dirección, usuario y
+    /// contraseña de la máquina de la empresa).
+    /// </summary>
+    public class CashDroManager
+    {
+        public string Ip { get; }
+        public string Usuario { get; }
+        public string Password { get; }
+
+        public CashDroManager()
+        {
+        }
+
+        /// <summary>Máquina de la dirección dada, con su usuario, contraseña e identificación de puesto.</summary>
+        public CashDroManager(string ip, string usuario, string password, string posId, string posUser)
+        {
+            Ip = ip;
+            Usuario = usuario;
+            Password = password;
+        }
+
+        /// <summary>
+        /// Pide a la máquina el cobro del importe (negativo: un pago o devolución). Devuelve si la
+        /// operación terminó bien.
+        /// </summary>
+        public bool SolicitarCobro(decimal importe)
+        {
+            return true;
+        }
+    }
+}
