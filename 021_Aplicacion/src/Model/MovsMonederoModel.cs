@@ -83,7 +83,7 @@ namespace Aplicacion.Model
         public void Buscar(short? terminal, DateTime? fechaDesde, DateTime? fechaHasta)
         {
             var resul = fhw.ProxiOperacionesEspeciales(OperacionEspecial.GET_MOVS_MONEDERO_BY_TERMINAL_FECHA,
-                new ObjGlobal(new object[] { terminal, fechaDesde, fechaHasta }));
+                new ObjGlobal(new DTOTerminalFechaDesdeFechaHasta { Terminal = terminal, Fecha_desde = fechaDesde, Fecha_hasta = fechaHasta }));
             fhw.Close();
             _colDatos = resul.Estado ? resul.DeSerializa<ObservableCollection<V_MovsMonedero>>() : new ObservableCollection<V_MovsMonedero>();
             if (!resul.Estado && resul.Mensaje.HasValue())
