@@ -229,6 +229,9 @@ namespace Aplicacion.Presenters
             // pedalb: pedidos, albaranes y hojas de carga (DeCA, albarán de salida desde liquidaciones).
             { "consulta_deca", new Pantalla("Consulta de DeCA", () => new Aplicacion.Views.ctlDeca()) },
             { "cosecha_gen_albaranes_venta_from", new Pantalla("Generar albarán de venta desde liquidaciones", () => new Aplicacion.Views.ctlGenerarAlbVentaFrom()) },
+            // tpv: el punto de venta (movimientos de caja y de monedero).
+            { "menu_movimientos_caja", new Pantalla("Movimientos de caja", () => new Aplicacion.Views.TPV.ctlMovimientosCaja()) },
+            { "menu_movimientos_monedero", new Pantalla("Movimientos de monedero", () => new Aplicacion.Views.TPV.ctlMovs_monedero()) },
         };
 
         /// <summary>
