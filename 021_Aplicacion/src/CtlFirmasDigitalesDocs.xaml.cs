@@ -11,7 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Aplicacion.EventsArgs;
-using CalreNix.ReportEntities;
 using System.Collections.ObjectModel;
 using Aplicacion.ViewModel;
 using Forms=System.Windows.Forms;

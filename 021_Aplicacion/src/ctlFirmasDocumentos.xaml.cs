@@ -1,7 +1,6 @@
 using System.Dynamic;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.Delegates;
 using BelteFen;
 using Aplicacion.EventsArgs;
 using Aplicacion.Extensions;
@@ -67,7 +66,7 @@ namespace Aplicacion
         public ctlFirmasDocumentos()
         {
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consultar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             Model = new FirmasDocumentosModel();
             // Each completed page raises this; OnClose removes the handler.
             Model.GetWPagCompletedFiltrado += GetWPagCompleted;
@@ -132,7 +131,7 @@ namespace Aplicacion
             // the emptied collection.
             BB.SetVisibilityBB(Model.GetNumRegistrosFiltrado(), 0);
             Model.GetWPagAsyncFiltrado();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             // Rebinds the grid to the model's collection.
             this.xamDataGrid1.DataContext = Model.ColDatos;
         }
@@ -150,7 +149,7 @@ namespace Aplicacion
         void IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
@@ -176,7 +175,7 @@ namespace Aplicacion
                     // Answering No sends nothing to the service.
                     if (MessageBox.Show(string.Format(@"¿Está seguro de eliminar la Firma de  {0} sobre el documento {1} - {2}/{3}?", ent.Usuario, ent.SerieTipoDoc, ent.Serie, ent.Numero), "Confirmación", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                     {
-                        var objRetornado = OAS.Servicio.ProxiDeleteObjetoGlobal(TipoObjeto.RECLAMOCLIENTESVenta, new ObjGlobal(ent));
+                        var objRetornado = OAS.Servicio.ProxiDeleteObjetoGlobal(TipoObjeto.Firmas_documentos, new ObjGlobal(ent));
                         // The service's message is queued as information on success and as an
                         // error otherwise; both are then shown together.
                         if (objRetornado.Estado)
@@ -333,7 +332,7 @@ namespace Aplicacion
         /// </summary>
         private void Liberar(LoteDTO loteDto)
         {
-            var objRetornado = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.OE_Liberar, new ObjGlobal(loteDto));
+            var objRetornado = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.LIBERAR_LOTE_RESERVADO, new ObjGlobal(loteDto));
             if (objRetornado.Estado)
             {
                 if (objRetornado.Mensaje.HasValue() == true)

@@ -2,6 +2,8 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using CalreNix;
+using Globales;
+using Mapster;
 namespace Aplicacion
 {
     /// <summary>
@@ -37,12 +39,12 @@ namespace Aplicacion
         {
             est = new Globales.ObjGlobal();
             var Codigo = Dir.Codigo;
-            OAS.Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.PersonasDirecciones, new Globales.ObjGlobal(Dir));
+            OAS.Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Personas_direcciones, new Globales.ObjGlobal(Dir));
         }
         public bool NuevaDireccion(string CodigoPersona, out Personas_direcciones PerDir, bool bloquearDefectosFiscales = false)
         {
             Dir = new Personas_direcciones();
-            per = OAS.GetPersonaEntity(CodigoPersona);
+            per = OAS.GetPersonaEntity(CodigoPersona)?.Adapt<Persona>();
             // If the person is not found, no dialog is shown and the result is false.
             if (per != null)
             {
@@ -102,7 +104,7 @@ namespace Aplicacion
             // The service reply is kept in est because NuevaDireccion reads est.Estado after
             // ShowDialog returns. Closing the window any other way leaves est as set before the
             // dialog opened.
-            this.est = OAS.Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.PersonasDirecciones, new Globales.ObjGlobal(Dir));
+            this.est = OAS.Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Personas_direcciones, new Globales.ObjGlobal(Dir));
             if (this.est.string1.HasValue())
             {
                 MessageBox.Show(this.est.string1);

@@ -53,7 +53,7 @@ namespace Aplicacion
                 Dir.Codigo = System.Guid.NewGuid();
             }
 
-            OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Direccion, new ObjGlobal(Dir));
+            OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Personas_direcciones, new ObjGlobal(Dir));
 
             this.Close();
         }
