@@ -79,7 +79,7 @@ namespace Aplicacion
             // against the export view model even after TabGeneral is given _DatoActivo.
             this.GridExportar.DataContext = VMExport;
 
-            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Visualizacion);
+            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
 
             Model = new FirmasDigitalesDocsModel();
             // Paging notifications arrive through this handler. It is removed in OnClose before
@@ -164,7 +164,7 @@ namespace Aplicacion
 
             this.Model.GetWPagAsyncFiltrado();
 
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Visualizacion;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             this.xamDataGrid1.DataContext = this.Model.ColDatos;
         }
         #endregion
@@ -187,7 +187,7 @@ namespace Aplicacion
         void IFormControl.Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             this.TabGeneral.SelectedIndex = 0;
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Visualizacion;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
@@ -229,11 +229,11 @@ namespace Aplicacion
                         // as an error otherwise.
                         if (Mensaje.Estado)
                         {
-                            Aplicacion.Extensions.LiteralManager.LiteralList.Add(Mensaje.Mensaje, BelteFen.TypeLiteralEnum.message);
+                            Aplicacion.Extensions.LiteralManager.LiteralList.Add(Mensaje.Mensaje, BelteFen.TypeLiteralEnum.Information);
                         }
                         else
                         {
-                            Aplicacion.Extensions.LiteralManager.LiteralList.Add(Mensaje.Mensaje, BelteFen.TypeLiteralEnum.error);
+                            Aplicacion.Extensions.LiteralManager.LiteralList.Add(Mensaje.Mensaje, BelteFen.TypeLiteralEnum.Error);
                         }
                         MyAppCommands.ShowAllMessages();
                     }
@@ -243,7 +243,7 @@ namespace Aplicacion
             {
                 // Any failure, including one in the service call, is reported as an error message
                 // rather than propagated.
-                Aplicacion.Extensions.LiteralManager.LiteralList.Add(ex.Message, BelteFen.TypeLiteralEnum.error);
+                Aplicacion.Extensions.LiteralManager.LiteralList.Add(ex.Message, BelteFen.TypeLiteralEnum.Error);
                 MyAppCommands.ShowAllMessages();
             }
         }
@@ -387,7 +387,7 @@ namespace Aplicacion
         {
             // On success, a service message, if present, takes precedence over the default text,
             // and the list is reloaded. On failure nothing is reloaded.
-            var objetoServicio = OAS.Servicio.ProxiOperacionesEspeciales(Globales.OperacionEspecial.LiberarReserva, new ObjGlobal(loteDto));
+            var objetoServicio = OAS.Servicio.ProxiOperacionesEspeciales(Globales.OperacionEspecial.LIBERAR_LOTE_RESERVADO, new ObjGlobal(loteDto));
 
             if (objetoServicio.Estado)
             {

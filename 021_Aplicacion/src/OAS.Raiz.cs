@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Input;
 using Aplicacion.Model;
 using BelteFen;
@@ -89,6 +90,56 @@ namespace Aplicacion
             {
                 return false;
             }
+        }
+
+        #endregion
+
+        #region Documentos firmados digitalmente
+
+        /// <summary>
+        /// Abre el PDF firmado digitalmente del documento (tipo de serie, serie y número; la
+        /// identificación, el documento a firmar y la persona lo precisan cuando el documento tiene
+        /// varias firmas). Lo pide al servicio, lo deja en la carpeta temporal y lo abre con el
+        /// visor del sistema. Falso si el documento no tiene firma digital o no se pudo leer.
+        /// </summary>
+        public static bool LanzaDocFirmadoDigitalmente(string serieTipoDoc, string serie, long numero, string identificacion = null,
+            Guid? fkDocFirmar = null, string fkPersona = null)
+        {
+            var firma = LeeDocFirmadoDigitalmente(serieTipoDoc, serie, numero, identificacion, fkDocFirmar, fkPersona);
+            if (firma == null) return false;
+            var fichero = System.IO.Path.Combine(System.IO.Path.GetTempPath(), NombrePdfFirmado(firma));
+            System.IO.File.WriteAllBytes(fichero, firma.pdf);
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(fichero) { UseShellExecute = true });
+            return true;
+        }
+
+        /// <summary>
+        /// La firma digital del documento con su PDF, o null si no la tiene, el servicio da error o
+        /// la firma no trae PDF.
+        /// </summary>
+        public static Firmas_digitales_docsDto LeeDocFirmadoDigitalmente(string serieTipoDoc, string serie, long numero, string identificacion,
+            Guid? fkDocFirmar, string fkPersona)
+        {
+            var respuesta = Uow.OperacionesEspeciales.GetFirmaDigital(new DTO_TipoDocSerieNumero
+            {
+                TipoSerie = serieTipoDoc,
+                Serie = serie,
+                Numero = numero,
+                Identificacion = identificacion,
+                Fk_doc_firmar = fkDocFirmar,
+                Fk_persona = fkPersona
+            });
+            if (respuesta == null || respuesta.Error || respuesta.Value?.pdf == null || respuesta.Value.pdf.Length == 0) return null;
+            return respuesta.Value;
+        }
+
+        /// <summary>El nombre del fichero del PDF firmado: tipo de serie, serie, número e identificación.</summary>
+        public static string NombrePdfFirmado(Firmas_digitales_docsDto firma)
+        {
+            var nombre = string.Join("_", new[] { firma.SerieTipoDoc, firma.Serie, firma.Numero?.ToString(), firma.Identificacion }
+                .Where(x => !string.IsNullOrWhiteSpace(x)));
+            foreach (var invalido in System.IO.Path.GetInvalidFileNameChars()) nombre = nombre.Replace(invalido, '_');
+            return nombre + ".pdf";
         }
 
         #endregion

@@ -223,6 +223,10 @@ namespace Aplicacion.Presenters
             // facturacion: facturación de albaranes y de cuotas.
             { "facturacion_cuotas", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
             { "facturacion_cuotas_proceso", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
+            // raiz: pantallas de la raíz de src (firmas de documentos y documentos firmados digitalmente).
+            { "Firmas_documentos", new Pantalla("Firmas de documentos", () => new ctlFirmasDocumentos()) },
+            { "Firmas_digitales_docs", new Pantalla("Documentos firmados digitalmente", () => new ctlFirmasDigitalesDocs()) },
+            { "Firmas_digitales_docs2", new Pantalla("Documentos firmados digitalmente", () => new ctlFirmasDigitalesDocs()) },
         };
 
         /// <summary>
