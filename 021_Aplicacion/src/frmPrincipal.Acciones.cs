@@ -663,9 +663,28 @@ namespace Aplicacion
 
         private void btnOrdenProduccion_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
 
-        private void btnResetPanelesOriginales_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        /// <summary>
+        /// Vuelve a los paneles originales: borra PaneConfig.xml (lo que edita ctlConfiguracionPaneles)
+        /// y cada pantalla de documentos genera de nuevo su configuración original al abrirse.
+        /// </summary>
+        private void btnResetPanelesOriginales_Click(object sender, RoutedEventArgs e)
+        {
+            var fichero = Funciones.PathAplicacion() + "PaneConfig.xml";
+            if (!File.Exists(fichero) || MessageBox.Show(this, "¿Volver a la configuración original de los paneles?", "Paneles",
+                    MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes) return;
+            File.Delete(fichero);
+            SetEstado("Configuración original de los paneles restaurada: se aplica al abrir cada pantalla.");
+        }
 
-        private void BtnAvisoCiclico_Click(object sender, RoutedEventArgs e) => NoDisponible(sender);
+        /// <summary>El aviso de inventario cíclico: los inventarios cíclicos pendientes del usuario.</summary>
+        private void BtnAvisoCiclico_Click(object sender, RoutedEventArgs e)
+        {
+            var pendientes = OAS.Uow.Inventario.Ciclico_GetPendientes(OAS.Usuari?.Id_usuario);
+            MessageBox.Show(this, pendientes.Count == 0 ? "No tiene inventarios cíclicos pendientes." : "Inventarios cíclicos pendientes:\n" +
+                string.Join("\n", pendientes.Select(p => p.Serie + "/" + p.Numero + " " + p.Desc_centro + ": " +
+                    (p.Num_lineas - p.Num_lineas_contadas) + " de " + p.Num_lineas + " líneas por contar")),
+                "Inventario cíclico", MessageBoxButton.OK, MessageBoxImage.Information);
+        }
 
         /// <summary>
         /// La ayuda del portal de soporte para la pantalla activa, que se busca por la entrada del
