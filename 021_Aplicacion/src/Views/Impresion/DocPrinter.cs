@@ -15,7 +15,7 @@ namespace Aplicacion.Views.Impresion
     /// <summary>
     /// Impresión de documentos y etiquetas desde las pantallas.
     /// </summary>
-    public static class DocPrinter
+    public static partial class DocPrinter
     {
         /// <summary>
         /// Etiqueta de lote (artículo, lote, fecha de envasado, consumo preferente y peso neto),
