@@ -44,7 +44,7 @@ namespace Aplicacion
         public bool NuevaDireccion(string CodigoPersona, out Personas_direcciones PerDir, bool bloquearDefectosFiscales = false)
         {
             Dir = new Personas_direcciones();
-            per = OAS.GetPersonaEntity(CodigoPersona)?.Adapt<Persona>();
+            per = OAS.GetPersonaEntity(CodigoPersona)?.Adapt<Persona>(MapsterConfigClass.MC_Docs);
             // If the person is not found, no dialog is shown and the result is false.
             if (per != null)
             {
