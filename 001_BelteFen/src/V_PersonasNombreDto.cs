@@ -28,6 +28,8 @@ namespace BelteFen
         public string Codigo_secundario { get; set; }
         public string Codigo_externo { get; set; }
         public string Identificacion { get; set; }
+        /// <summary>Marca de selección en pantalla (pagos a cuenta especiales); no viene de la vista.</summary>
+        public bool IsChecked { get; set; }
         public string Codigo_postal { get; set; }
         public string Municipio { get; set; }
         public string Telefono_particular { get; set; }

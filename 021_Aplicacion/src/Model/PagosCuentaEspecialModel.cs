@@ -187,7 +187,7 @@ namespace Aplicacion.Model
 
                 // Every member's check is cleared first. The result then holds only the members
                 // that have selected liquidations.
-                OAS.colPersonasNombre.ForEach(x => x.IsChecked = false);
+                OAS.colPersonasNombre.ToList().ForEach(x => x.IsChecked = false);
 
                 return OAS.colPersonasNombre.Where(x => x.Codigo.HasValue() && personas.Contains(x.Codigo)).ToList();
             }
@@ -207,7 +207,7 @@ namespace Aplicacion.Model
                                 .Select(x => x.Id)
                                 .ToList();
 
-                    PagosDTO.ListContratosCompra = OAS.Uow.Docs.GetDocsByIds(TipoDoc.CC, listIdsContratos);
+                    PagosDTO.ListContratosCompra = OAS.Uow.Docs.GetDocsByIds(TipoDoc.ContratosCompra, listIdsContratos);
                     PagosDTO.ListPersonas = PagosDTO.ListContratosCompra.Select(x => x.Codigo_persona).Distinct().ToList();
                     PagosDTO.ListPreciosContratosCompra = ListArticulosPrecios;
 
@@ -270,7 +270,7 @@ namespace Aplicacion.Model
                         PagosDTO.FechaLimiteLiqProvisional = DateTime.Now;
                     }
 
-                    ObjGlobal og = gnu.ProxiOperacionesEspeciales(Globales.OperacionEspecial.DameLiquidacionesAnterioresYPagosDeCampañaYSeccionHastaFecha, new ObjGlobal(PagosDTO.Fk_seccion, PagosDTO.Fk_campaña, PagosDTO.FechaLimiteLiqProvisional));
+                    ObjGlobal og = gnu.ProxiOperacionesEspeciales(Globales.OperacionEspecial.PAGOS_CUENTA_GET_CANTIDADES_LIQ_Y_PAGOS_PARA_LIMITES, new ObjGlobal(PagosDTO.Fk_seccion, PagosDTO.Fk_campaña, PagosDTO.FechaLimiteLiqProvisional));
 
                     if (!og.Estado)
                     {
@@ -329,7 +329,7 @@ namespace Aplicacion.Model
                     if (PagosDTO.DictPersonasRegimenSS.ContainsKey(pago.Fk_persona))
                     {
                         var regimenSS = PagosDTO.DictPersonasRegimenSS[pago.Fk_persona]?.ToInt();
-                        if (regimenSS == EnumRegimenSS.Agrario.ToInt())
+                        if (regimenSS == ((int)RegimenSSEnum.Reg_agrario))
                         {
                             pago.Fk_serie = PagosDTO.SerieRegAgrario;
                         }
@@ -387,7 +387,7 @@ namespace Aplicacion.Model
                             // A zero net quantity leaves Precio_neto unset instead of dividing by
                             // zero.
                             if (linPago.Cantidad_neta.ToDecimal() != 0)
-                                linPago.Precio_neto = CoopFunciones.Redondear(BelteFen.RedondeoEnum.SegunParametro, linPago.Importe_base.ToDecimal() / linPago.Cantidad_neta.ToDecimal());
+                                linPago.Precio_neto = CoopFunciones.Redondear(BelteFen.RedondeoEnum.RedondeoNormal, linPago.Importe_base.ToDecimal() / linPago.Cantidad_neta.ToDecimal(), 6);
                             linPago.Valor_iva = linContratoCompra.Valor_iva;
                             linPago.Fk_codigo_iva = linContratoCompra.Codigo_iva;
                             // The contract line's IRPF rate replaces the member rate set when the
@@ -400,7 +400,7 @@ namespace Aplicacion.Model
 
                             // For IRPF_antes_IVA the IRPF base excludes IVA, otherwise it includes
                             // it. Example: base 1000, IVA 100 and 2 percent give 20 or 22.
-                            if (pago.Aplicacion_irpf == (int)EnumAplicacionIRPF.IRPF_antes_IVA)
+                            if (pago.Aplicacion_irpf == (int)IrpfTipoAplicacionEnum.AplicarSolo)
                             {
                                 linPago.Importe_base_irpf = linPago.Importe_base;
                             }
@@ -458,7 +458,7 @@ namespace Aplicacion.Model
                                         // The excess is shared in proportion to each line's base
                                         // and rounded to 2 decimals. The zero-base branch avoids
                                         // dividing by zero.
-                                        pagoLinea.Importe_restar_liq = CoopFunciones.Redondear(BelteFen.RedondeoEnum.SegunParametro, (importeACubrir * pagoLinea.Importe_base.ToDecimal()) / pago.Importe_base.ToDecimal(), 2);
+                                        pagoLinea.Importe_restar_liq = CoopFunciones.Redondear(BelteFen.RedondeoEnum.RedondeoNormal, (importeACubrir * pagoLinea.Importe_base.ToDecimal()) / pago.Importe_base.ToDecimal(), 2);
                                     }
                                     else
                                     {
@@ -481,20 +481,20 @@ namespace Aplicacion.Model
                                 // The reduced base is turned back into a unit price and then
                                 // rebuilt as price times gross quantity. The final base can
                                 // therefore differ by a rounding step from the plain subtraction.
-                                pagoLinea.Precio = CoopFunciones.Redondear(BelteFen.RedondeoEnum.SegunParametro, (pagoLinea.Importe_base.ToDecimal() / pagoLinea.Cantidad_bruta.ToDecimal()));
+                                pagoLinea.Precio = CoopFunciones.Redondear(BelteFen.RedondeoEnum.RedondeoNormal, (pagoLinea.Importe_base.ToDecimal() / pagoLinea.Cantidad_bruta.ToDecimal()), 6);
                                 pagoLinea.Importe_base = Math.Round((pagoLinea.Precio * pagoLinea.Cantidad_bruta).ToDecimal(), 2);
 
 
                                 if (pagoLinea.Cantidad_neta.ToDecimal() != 0)
-                                    pagoLinea.Precio_neto = CoopFunciones.Redondear(BelteFen.RedondeoEnum.SegunParametro,
-                                        pagoLinea.Importe_base.ToDecimal() / pagoLinea.Cantidad_neta.ToDecimal());
+                                    pagoLinea.Precio_neto = CoopFunciones.Redondear(BelteFen.RedondeoEnum.RedondeoNormal,
+                                        pagoLinea.Importe_base.ToDecimal() / pagoLinea.Cantidad_neta.ToDecimal(), 6);
 
                                 // IVA, the IRPF base, IRPF and the total are all recomputed from
                                 // the reduced base, in the same order and with the same rules as
                                 // when the line was built.
                                 pagoLinea.Importe_iva = ((pagoLinea.Importe_base * pagoLinea.Valor_iva) / aux).Round((((int?)(divisa.Decimales_importes)).ToInt()));
 
-                                if (pago.Aplicacion_irpf == (int)EnumAplicacionIRPF.IRPF_antes_IVA)
+                                if (pago.Aplicacion_irpf == (int)IrpfTipoAplicacionEnum.AplicarSolo)
                                 {
                                     pagoLinea.Importe_base_irpf = pagoLinea.Importe_base;
                                 }
@@ -661,7 +661,7 @@ namespace Aplicacion.Model
                     if (PagosDTO.DictPersonasRegimenSS.ContainsKey(pago.Fk_persona))
                     {
                         var regimenSS = PagosDTO.DictPersonasRegimenSS[pago.Fk_persona]?.ToInt();
-                        if (regimenSS == EnumRegimenSS.Agrario.ToInt())
+                        if (regimenSS == ((int)RegimenSSEnum.Reg_agrario))
                         {
                             pago.Fk_serie = PagosDTO.SerieRegAgrario;
                         }
@@ -684,11 +684,11 @@ namespace Aplicacion.Model
 
                     // Pc_pago holds the percentage or per-unit value, Num_pagos_dividir holds the
                     // number of splits, and any other type records 100.
-                    if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajeHastaDia || PagosDTO.TipoPago == TipoCalculoPagoSimplificado.ImportePorUnidadLiquidada)
+                    if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajePago || PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajePago_IRPF_IvaIncluido)
                     {
                         pago.Pc_pago = PagosDTO.Valor.ToDecimal();
                     }
-                    else if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.DividirEnTantosPagos)
+                    else if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.NumeroPagos)
                     {
                         pago.Num_pagos_dividir = PagosDTO.Valor.ToShort();
                     }
@@ -710,7 +710,7 @@ namespace Aplicacion.Model
                     // PorcentajeHastaDia takes Valor percent of the pending sums, for example 1000
                     // at 25 gives 250. DividirEnTantosPagos divides by Valor, for example 1000 / 4
                     // gives 250.
-                    if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajeHastaDia)
+                    if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajePago)
                     {
                         linea.Importe_base = Math.Round((grupo.Sum(x => x.Importe_base) * PagosDTO.Valor).ToDecimal() / 100, 2);
                         linea.Importe_iva = Math.Round((grupo.Sum(x => x.Importe_iva) * PagosDTO.Valor).ToDecimal() / 100, 2);
@@ -718,7 +718,7 @@ namespace Aplicacion.Model
                         linea.Importe_ret_despues_imp = Math.Round((grupo.Sum(x => x.Importe_ret_despues_imp) * PagosDTO.Valor).ToDecimal() / 100, 2);
                         linea.Importe_total = Math.Round((grupo.Sum(x => x.importe_vencimiento) * PagosDTO.Valor).ToDecimal() / 100, 2);
                     }
-                    else if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.DividirEnTantosPagos)
+                    else if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.NumeroPagos)
                     {
                         linea.Importe_base = Math.Round((grupo.Sum(x => x.Importe_base) / PagosDTO.Valor).ToDecimal(), 2);
                         linea.Importe_iva = Math.Round((grupo.Sum(x => x.Importe_iva) / PagosDTO.Valor).ToDecimal(), 2);
@@ -746,14 +746,14 @@ namespace Aplicacion.Model
 
                         // ImportePorUnidadLiquidada always applies IRPF on base plus IVA, whatever
                         // the member's Aplicacion_irpf says.
-                        if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.ImportePorUnidadLiquidada)
+                        if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajePago_IRPF_IvaIncluido)
                         {
                             linea.Importe_irpf = (((linea.Importe_base.ToDecimal() + linea.Importe_iva.ToDecimal()) * pago.Valor_irpf) / aux).Round(2);
                             linea.Importe_base_irpf = linea.Importe_base.ToDecimal() + linea.Importe_iva.ToDecimal();
                         }
                         else
                         {
-                            if (pago.Aplicacion_irpf == (int)EnumAplicacionIRPF.IRPF_antes_IVA)
+                            if (pago.Aplicacion_irpf == (int)IrpfTipoAplicacionEnum.AplicarSolo)
                             {
                                 linea.Importe_irpf = ((linea.Importe_base * pago.Valor_irpf) / aux).Round(2);
                                 linea.Importe_base_irpf = linea.Importe_base;
@@ -861,7 +861,7 @@ namespace Aplicacion.Model
                     if (PagosDTO.DictPersonasRegimenSS.ContainsKey(pago.Fk_persona))
                     {
                         var regimenSS = PagosDTO.DictPersonasRegimenSS[pago.Fk_persona]?.ToInt();
-                        if (regimenSS == EnumRegimenSS.Agrario.ToInt())
+                        if (regimenSS == ((int)RegimenSSEnum.Reg_agrario))
                         {
                             pago.Fk_serie = PagosDTO.SerieRegAgrario;
                         }
@@ -881,11 +881,11 @@ namespace Aplicacion.Model
                     pago.Tipo_liquidacion = grupo.Tipo_liquidacion;
                     pago.Fecha_pago = PagosDTO.FechaPago;
                     pago.Texto = PagosDTO.Texto;
-                    if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajeHastaDia || PagosDTO.TipoPago == TipoCalculoPagoSimplificado.ImportePorUnidadLiquidada)
+                    if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajePago || PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajePago_IRPF_IvaIncluido)
                     {
                         pago.Pc_pago = PagosDTO.Valor.ToDecimal();
                     }
-                    else if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.DividirEnTantosPagos)
+                    else if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.NumeroPagos)
                     {
                         pago.Num_pagos_dividir = PagosDTO.Valor.ToShort();
                     }
@@ -911,7 +911,7 @@ namespace Aplicacion.Model
                     // totals. Only the full-amount branch uses the sums of its pending dues.
                     // Example: a base of 2000 at Valor 25 gives 500, and with Valor 4 gives 500 as
                     // well.
-                    if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajeHastaDia)
+                    if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajePago)
                     {
                         linea.Importe_base = Math.Round(grupo.Importe_base * PagosDTO.Valor / 100, 2);
                         linea.Importe_iva = Math.Round(grupo.Importe_iva * PagosDTO.Valor / 100, 2);
@@ -919,7 +919,7 @@ namespace Aplicacion.Model
                         linea.Importe_ret_despues_imp = Math.Round((grupo.Importe_ret_despues_imp * PagosDTO.Valor).ToDecimal() / 100, 2);
                         linea.Importe_total = Math.Round(grupo.Importe_final * PagosDTO.Valor / 100, 2);
                     }
-                    else if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.DividirEnTantosPagos)
+                    else if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.NumeroPagos)
                     {
                         linea.Importe_base = Math.Round(grupo.Importe_base / PagosDTO.Valor, 2);
                         linea.Importe_iva = Math.Round(grupo.Importe_iva / PagosDTO.Valor, 2);
@@ -938,14 +938,14 @@ namespace Aplicacion.Model
                         
                     if (pago.Valor_irpf.ToDecimal() != 0 && linea.Importe_irpf == 0)
                     {
-                        if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.ImportePorUnidadLiquidada)
+                        if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajePago_IRPF_IvaIncluido)
                         {
                             linea.Importe_irpf = (((linea.Importe_base.ToDecimal() + linea.Importe_iva.ToDecimal()) * pago.Valor_irpf) / aux).Round(2);
                             linea.Importe_base_irpf = linea.Importe_base.ToDecimal() + linea.Importe_iva.ToDecimal();
                         }
                         else
                         {
-                            if (pago.Aplicacion_irpf == (int)EnumAplicacionIRPF.IRPF_antes_IVA)
+                            if (pago.Aplicacion_irpf == (int)IrpfTipoAplicacionEnum.AplicarSolo)
                             {
                                 linea.Importe_irpf = ((linea.Importe_base * pago.Valor_irpf) / aux).Round(2);
                                 linea.Importe_base_irpf = linea.Importe_base;
@@ -1044,7 +1044,7 @@ namespace Aplicacion.Model
                     if (PagosDTO.DictPersonasRegimenSS.ContainsKey(pago.Fk_persona))
                     {
                         var regimenSS = PagosDTO.DictPersonasRegimenSS[pago.Fk_persona]?.ToInt();
-                        if (regimenSS == EnumRegimenSS.Agrario.ToInt())
+                        if (regimenSS == ((int)RegimenSSEnum.Reg_agrario))
                         {
                             pago.Fk_serie = PagosDTO.SerieRegAgrario;
                         }
@@ -1083,11 +1083,11 @@ namespace Aplicacion.Model
             /// </summary>
             private void SetImportesPago(Pagos_cuenta pagoCuenta, long idLiquidacion, decimal importeBaseLiquidacion, decimal importeIvaLiquidacion)
             {
-                if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajeHastaDia)
+                if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.PorcentajePago)
                 {
                     pagoCuenta.Importe_base = (importeBaseLiquidacion * PagosDTO.Valor) / 100;
                 }
-                else if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.DividirEnTantosPagos)
+                else if (PagosDTO.TipoPago == TipoCalculoPagoSimplificado.NumeroPagos)
                 {
                     pagoCuenta.Importe_base = importeBaseLiquidacion / PagosDTO.Valor;
                 }

@@ -1,11 +1,9 @@
 using BelteFen;
-using Aplicacion.BaseDatos.UI;
 using Aplicacion.Extensions;
 using Aplicacion.Model;
 using MilaRo;
 using Globales;
 using Infragistics.Controls.Editors;
-using Infragistics.Windows.Controls.Events;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
@@ -146,9 +144,9 @@ namespace Aplicacion.Views
         {
             // The order decides the result. Product prices win over different percentages, and
             // anything else, including no selection, falls back to the default type.
-            if (rbPreciosProducto.IsChecked.HasValue && rbPreciosProducto.IsChecked.Value) return TipoCalculoPago.porPreciosProductoLiquidado;
-            if (rbPorcentajesDiferentes.IsChecked.HasValue && rbPorcentajesDiferentes.IsChecked.Value) return TipoCalculoPago.porPorcentajesDiferentes;
-            return TipoCalculoPago.pordefecto;
+            if (rbPreciosProducto.IsChecked.HasValue && rbPreciosProducto.IsChecked.Value) return TipoCalculoPago.PrecioPorArticulo;
+            if (rbPorcentajesDiferentes.IsChecked.HasValue && rbPorcentajesDiferentes.IsChecked.Value) return TipoCalculoPago.PorcentajePorArticulo;
+            return TipoCalculoPago.PorcentajeTotal;
         }
 
         private void txtSerie_KeyDown_1(object sender, KeyEventArgs e)
@@ -236,7 +234,7 @@ namespace Aplicacion.Views
                 var tipoCalculoPago = GetTipoCalculoPago();
                 // Only these two types open the second step. The overall percentage stays on the
                 // first screen.
-                if (tipoCalculoPago == TipoCalculoPago.porPorcentajesDiferentes || tipoCalculoPago == TipoCalculoPago.porPreciosProductoLiquidado)
+                if (tipoCalculoPago == TipoCalculoPago.PorcentajePorArticulo || tipoCalculoPago == TipoCalculoPago.PrecioPorArticulo)
                 {                 
                     // Both panels share grid row 0, so showing one hides the other. Hidden keeps
                     // the first panel's layout and data for Atrás.
