@@ -211,7 +211,7 @@ namespace Aplicacion
                 // reloads by this Id.
                 this.Model.RefreshEntity(Dato.Id);
                 //-----------------------------------------------------------------------
-                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.DatoSeleccionado);
+                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 //Me aseguro de que el contexto esté actualizado
                 this.RefrescaContextos();
             }
