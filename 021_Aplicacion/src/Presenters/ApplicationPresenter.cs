@@ -225,6 +225,7 @@ namespace Aplicacion.Presenters
             { "facturacion_cuotas_proceso", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
             // liquid: liquidaciones, pagos a cuenta y plantillas de cosecha.
             { "pagos_a_cuenta", new Pantalla("Pagos a cuenta", () => new Aplicacion.Views.ctlPagosCuentaEspecial()) },
+            { "pagos_simplificados", new Pantalla("Pagos simplificados", () => new Aplicacion.Views.ctlPagosSimplificadosLiquidacion()) },
             { "cosecha_plantilla_Alb_liq_sec_camp", new Pantalla("Plantillas de albaranes de cosecha por persona, sección y campaña", () => new ctlPlantillaAlbLiqPerSecCamp()) },
         };
 

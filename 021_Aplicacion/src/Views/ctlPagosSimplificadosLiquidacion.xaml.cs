@@ -9,7 +9,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Aplicacion;
 using Aplicacion.Extensions;
-using Aplicacion.Helper;
 using BelteFen;
 using Globales;
 using CalreNix;
@@ -20,24 +19,10 @@ using Microsoft.Win32;
 using Infragistics.Windows.Editors;
 using Aplicacion.Controls;
 using Aplicacion.Model;
-using Globales.Facturae;
-using LiteralesMessageBox = BelteFen.LiteralesMessageBox;
-using MessageBoxResult= BelteFen.MessageBoxResult;
-using ExtensionsLibrario.EVA;
-using CalreNix.EVA;
-using CalreNix.IVA;
 using System.Windows.Markup;
-using CalreNix.Hitos;
-using CalreNix.Cosechas;
 
-using BelteFen.EVA;
-using BelteFen.CopiaCosechas;
-using BelteFen.Precios;
 using System.Runtime.CompilerServices;
-using CalreNix.BuscadoSeleccionados;
-using Aplicacion.Controls.XamDataGridPersonalizada;
 using GlobalesClientes;
-using Globales.Clientes;
 
 namespace Aplicacion.Views
 {
@@ -401,31 +386,31 @@ namespace Aplicacion.Views
 
                 // Último pago takes precedence over the radio buttons. Otherwise the checked radio
                 // button decides. The buttons share one group, so at most one of them matches.
-                TipoCalculoPagoSimplificado tipoPago = TipoCalculoPagoSimplificado.cUltimoPago;
+                TipoCalculoPagoSimplificado tipoPago = TipoCalculoPagoSimplificado.UltimoPago;
                 if (ultimoPago)
                 {
-                    tipoPago = TipoCalculoPagoSimplificado.cUltimoPago;
+                    tipoPago = TipoCalculoPagoSimplificado.UltimoPago;
                 }
                 else
                 {
                     if (this.rbNumeroPagos.IsChecked.ToBool())
                     {
-                        tipoPago = TipoCalculoPagoSimplificado.cNumeroPagos;
+                        tipoPago = TipoCalculoPagoSimplificado.NumeroPagos;
                     }
 
                     if (this.rbPorcentajePago.IsChecked.ToBool())
                     {
-                        tipoPago = TipoCalculoPagoSimplificado.cPorcentaje;
+                        tipoPago = TipoCalculoPagoSimplificado.PorcentajePago;
                     }
                     if (this.rbPorcentajePagoIvaIncluido.IsChecked.ToBool())
                     {
-                        tipoPago = TipoCalculoPagoSimplificado.cPorcentajeIvaIncluido;
+                        tipoPago = TipoCalculoPagoSimplificado.PorcentajePago_IRPF_IvaIncluido;
                     }
                 }
                 // Only the value of the chosen option is sent. Example: Porcentaje selected with
                 // 25 gives 25, whatever is left in the number-of-payments box.
-                var valorTexto = ultimoPago ? 0 : (tipoPago == TipoCalculoPagoSimplificado.cNumeroPagos) ? numPagos :
-                    (tipoPago == TipoCalculoPagoSimplificado.cPorcentajeIvaIncluido) ? porcentajeIvaIncluido : Porcentaje; //En caso de último pago dejamos 0.
+                var valorTexto = ultimoPago ? 0 : (tipoPago == TipoCalculoPagoSimplificado.NumeroPagos) ? numPagos :
+                    (tipoPago == TipoCalculoPagoSimplificado.PorcentajePago_IRPF_IvaIncluido) ? porcentajeIvaIncluido : Porcentaje; //En caso de último pago dejamos 0.
 
                 int? seccion = null, campaña = null;
                 if (this.cboSeccion.SelectedItem != null)
@@ -592,30 +577,30 @@ namespace Aplicacion.Views
             var seriesRegGeneral = this.cboSerieRegGeneral.SelectedItem as Series_documentos_pagoDto;
             var seriesRegAgrario = this.cboSerieRegAgrario.SelectedItem as Series_documentos_pagoDto;
 
-            TipoCalculoPagoSimplificado tipoPago = TipoCalculoPagoSimplificado.cUltimoPago;
+            TipoCalculoPagoSimplificado tipoPago = TipoCalculoPagoSimplificado.UltimoPago;
             if (ultimoPago)
             {
-                tipoPago = TipoCalculoPagoSimplificado.cUltimoPago;
+                tipoPago = TipoCalculoPagoSimplificado.UltimoPago;
             }
             else
             {
                 if (this.rbNumeroPagos.IsChecked.ToBool())
                 {
-                    tipoPago = TipoCalculoPagoSimplificado.cNumeroPagos;
+                    tipoPago = TipoCalculoPagoSimplificado.NumeroPagos;
                 }
                 if (this.rbPorcentajePago.IsChecked.ToBool())
                 {
-                    tipoPago = TipoCalculoPagoSimplificado.cPorcentaje;
+                    tipoPago = TipoCalculoPagoSimplificado.PorcentajePago;
                 }
                 if (this.rbPorcentajePagoIvaIncluido.IsChecked.ToBool())
                 {
-                    tipoPago = TipoCalculoPagoSimplificado.cPorcentajeIvaIncluido;
+                    tipoPago = TipoCalculoPagoSimplificado.PorcentajePago_IRPF_IvaIncluido;
                 }
             }
             decimal valorTexto;
             if (ultimoPago) { valorTexto = 0; } //En caso de último pago dejamos 0.
-            else if (tipoPago == TipoCalculoPagoSimplificado.cNumeroPagos) { valorTexto = numPagos; }
-            else if (tipoPago == TipoCalculoPagoSimplificado.cPorcentajeIvaIncluido) { valorTexto = porcentajeIvaIncluido; }
+            else if (tipoPago == TipoCalculoPagoSimplificado.NumeroPagos) { valorTexto = numPagos; }
+            else if (tipoPago == TipoCalculoPagoSimplificado.PorcentajePago_IRPF_IvaIncluido) { valorTexto = porcentajeIvaIncluido; }
             else { valorTexto = Porcentaje; }
 
             var texto = this.txtDescripcion.Text;
@@ -1013,12 +998,12 @@ namespace Aplicacion.Views
             var series = (this.cboSerieRegGeneral.SelectedItem as Series_documentos_pagoDto);
             if (series != null)
             {
-                lngNumSerieLiqRegGeneral.Value = OAS.Servicio.ProxiGetNumeroLibreSeries(series.Serie, (TipoSerie)EnumColecciones.TipoSerie.PPC);
+                lngNumSerieLiqRegGeneral.Value = OAS.Servicio.ProxiGetNumeroLibreSeries(series.Serie, TipoSerie.SERIE_PAGO_A_CUENTA);
             }
             series = (this.cboSerieRegAgrario.SelectedItem as Series_documentos_pagoDto);
             if (series != null)
             {
-                lngNumSerieLiqRegAgrario.Value = OAS.Servicio.ProxiGetNumeroLibreSeries(series.Serie, (TipoSerie)EnumColecciones.TipoSerie.PPC);
+                lngNumSerieLiqRegAgrario.Value = OAS.Servicio.ProxiGetNumeroLibreSeries(series.Serie, TipoSerie.SERIE_PAGO_A_CUENTA);
             }
         }
         #endregion

@@ -246,6 +246,11 @@ namespace Infragistics.Windows.DataPresenter
     public class RecordFilterCollection : ObservableCollection<RecordFilter>
     {
         public RecordFilter this[string fieldName] => this.FirstOrDefault(f => f.FieldName == fieldName);
+
+        internal FieldLayout Layout { get; set; }
+
+        /// <summary>Vuelve a evaluar los filtros sobre los registros (p. ej. tras cambiar los datos que miran).</summary>
+        public void Refresh() => Layout?.DataPresenter?.AplicarOrdenYFiltro();
     }
 
     public class SummaryDefinition
@@ -365,7 +370,7 @@ namespace Infragistics.Windows.DataPresenter
             Fields.CollectionChanged += (s, e) => AvisarCambio();
             SortedFields = new FieldSortDescriptionCollection();
             SortedFields.CollectionChanged += (s, e) => DataPresenter?.AvisarOrden(this);
-            RecordFilters = new RecordFilterCollection();
+            RecordFilters = new RecordFilterCollection { Layout = this };
             RecordFilters.CollectionChanged += (s, e) =>
             {
                 if (e.NewItems != null)
