@@ -226,6 +226,8 @@ namespace Aplicacion.Presenters
             // liquid: liquidaciones, pagos a cuenta y plantillas de cosecha.
             { "pagos_a_cuenta", new Pantalla("Pagos a cuenta", () => new Aplicacion.Views.ctlPagosCuentaEspecial()) },
             { "pagos_simplificados", new Pantalla("Pagos simplificados", () => new Aplicacion.Views.ctlPagosSimplificadosLiquidacion()) },
+            { "menu_cosecha_liquidaciones_terceros", new Pantalla("Liquidaciones de terceros", () => new Aplicacion.Views.ctlLiquidacionesTerceros()) },
+            { "Produccion_liq_terceros", new Pantalla("Liquidaciones de terceros", () => new Aplicacion.Views.ctlLiquidacionesTerceros()) },
             { "cosecha_plantilla_Alb_liq_sec_camp", new Pantalla("Plantillas de albaranes de cosecha por persona, sección y campaña", () => new ctlPlantillaAlbLiqPerSecCamp()) },
         };
 

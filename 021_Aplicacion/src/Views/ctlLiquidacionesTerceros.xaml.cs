@@ -12,13 +12,10 @@ using BelteFen;
 using Globales;
 using GlobalesClientes;
 using Aplicacion.EventsArgs;
-using Aplicacion.Resources.Ribbon;
 using MilaRo;
+using Evolve.Wpf.Samples;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Aplicacion.WCFServiceClient;
-using Aplicacion.UserClasses;
-using Evolve.Wpf.Samples;
 using System.Windows.Controls;
 
 namespace Aplicacion.Views
@@ -105,7 +102,7 @@ namespace Aplicacion.Views
             this.LineasModel.GetWPagCompletedFiltrado += new Model.BaseModel<V_LiquidacionesTercerosLineas, V_LiquidacionesTercerosLineas>.Proxi_GetWPagCompletedFiltrado(this.GetWPagCompleted);
 
             InitializeComponent();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consultar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
         }
 
         public void Guardar(object sender, ExecutedRoutedEventArgs e)
@@ -133,13 +130,13 @@ namespace Aplicacion.Views
             {
                 if (this.TabCons.SelectedIndex == 0)
                 {
-                    return TipoGridPrincipalEnum.Cabecera; 
+                    return TipoGridPrincipalEnum.Cabeceras; 
                 }
                 else if (this.TabCons.SelectedIndex == 1)
                 {
                     return TipoGridPrincipalEnum.Lineas;
                 }  
-                return TipoGridPrincipalEnum.Cabecera;
+                return TipoGridPrincipalEnum.Cabeceras;
             }
         }
 
@@ -216,7 +213,7 @@ namespace Aplicacion.Views
             this.DataGridPrincipal.ActiveRecord = null;
             this.DataGridPrincipalLineas.ActiveRecord = null;
             
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
@@ -348,7 +345,7 @@ namespace Aplicacion.Views
         
         public void ExportarExcel(object sender, ExecutedRoutedEventArgs e)
         {
-            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabecera)
+            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 this.DataGridPrincipal.ExportaExcel(OAS.OpcionesExcel);
             }
@@ -365,7 +362,7 @@ namespace Aplicacion.Views
 
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabecera)
+            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 this.DataGridPrincipal.ImprimirGrid("");
             }
@@ -430,7 +427,7 @@ namespace Aplicacion.Views
             // The filter is copied before the old rows are cleared. The record count sets up the
             // search bar before the first page is requested asynchronously. Rows then arrive
             // through GetWPagCompleted.
-            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabecera)
+            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 this.Model.Filtro = this.BB.Filtro;
                 this.Model.ColDatos.Clear();
@@ -562,7 +559,7 @@ namespace Aplicacion.Views
                 DatosActualizacion.CampoClave1 = "Serie";
                 DatosActualizacion.CampoClave2 = "Numero";
                 DatosActualizacion.TipoValor1 = TipoValorEnum.Texto;
-                DatosActualizacion.TipoValor2 = TipoValorEnum.Numero;
+                DatosActualizacion.TipoValor2 = TipoValorEnum.Numerico;
                 frmActualizacionMasiva FormActualizacion = new frmActualizacionMasiva();
                 FormActualizacion.Mostrar(this.DataGridPrincipal, DatosActualizacion);
             }
@@ -624,7 +621,7 @@ namespace Aplicacion.Views
         /// </summary>
         private void ComprobarRegistroGrid()
         {
-            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabecera)
+            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 if (this.DataGridPrincipal.ActiveRecord != null)
                 {
@@ -772,7 +769,7 @@ namespace Aplicacion.Views
                     Numero = this._DatoActivo.Numero
                 };
             }
-            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabecera)
+            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 if (OAS.EsDataRecord(this.DataGridPrincipal.ActiveRecord))
                 {
@@ -837,7 +834,7 @@ namespace Aplicacion.Views
         /// </summary>
         public void SetBBValue(bool EstaBuscando)
         {
-            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabecera)
+            if (this.TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 int NumReg = this.DataGridPrincipal.Records.Count().ToInt();
                 string value = NumReg.ToString() + " registros";
