@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.ComponentModel;
 using Aplicacion.Model;
-using Aplicacion.View;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.Reflection;
 using CalreNix;
 using System.Collections.ObjectModel;
@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using MelvoTro;
 using System.Text;
 using BelteFen;
+using Globales;
 
 namespace Aplicacion.ViewModel
 {
@@ -641,7 +642,7 @@ namespace Aplicacion.ViewModel
 
                         }
                         Globales.ObjGlobal obj = new Globales.ObjGlobal(viewModelAnalisisExterno);
-                        Globales.ObjGlobal res = OAS.Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Analisis_externo, obj);
+                        Globales.ObjGlobal res = OAS.Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.analisi_extern, obj);
                         if (res.Estado)
                         {
                             importados++;
@@ -848,7 +849,7 @@ namespace Aplicacion.ViewModel
                             // Deletion is validated against a stub holding only Serie and Numero.
                             // If validation fails, its messages go to Errores and the note is
                             // skipped.
-                            Globales.ObjGlobal palb = Servicio.ProxiValidaObjetoBorrarGlobal(Globales.TipoObjeto.Albaran_cosecha, new Globales.ObjGlobal(new Alb_liq { Serie = alb.Serie, Numero = alb.Numero }));
+                            Globales.ObjGlobal palb = Servicio.ProxiValidaObjetoBorrarGlobal(Globales.TipoObjeto.Alb_liq, new Globales.ObjGlobal(new Alb_liq { Serie = alb.Serie, Numero = alb.Numero }));
                             if (palb.Estado)
                             {
                                 // Order matters. First, purchase notes linked to this harvest note
@@ -991,7 +992,7 @@ namespace Aplicacion.ViewModel
                                     personaCodigo = line.Codigo_destino;
                             }
 
-                            if (!OAS.ExistePersonaLocal(personaCodigo))
+                            if (!OAS.ExistePersona(personaCodigo))
                             {
                                 // Only runs when the converted code is not yet a local person. The
                                 // person is built from the first supplier row found for the
@@ -1047,7 +1048,7 @@ namespace Aplicacion.ViewModel
                                             personaCodigo = line.Codigo_destino;
                                     }
 
-                                    if (!OAS.ExistePersonaLocal(personaCodigo))
+                                    if (!OAS.ExistePersona(personaCodigo))
                                     {
                                         // Member data is read by cooperative (supplier) code plus
                                         // member code, since member codes are only meaningful
@@ -2096,9 +2097,9 @@ namespace Aplicacion.ViewModel
                                     // 40 gives 1250 × 40 / 100 = 500.00 kg. Rounding each share
                                     // separately means the parts need not add back to the line.
                                     // Three shares of 33.33 on 10 kg give 3.33 each, 9.99 in all.
-                                    otrasPart.Cantidad_bruta = ((linea.Cantidad_bruta * participacionDocumento.Particion) / xml).ToDecimalNullable().Value.Round(2);
+                                    otrasPart.Cantidad_bruta = ((linea.Cantidad_bruta * participacionDocumento.Particion) / xml).ToDecimalNullable().Round(2);
                                     otrasPart.Cantidad_bruta_corregida = otrasPart.Cantidad_bruta;
-                                    otrasPart.Cantidad_neta = ((linea.Cantidad_neta * participacionDocumento.Particion) / xml).ToDecimalNullable().Value.Round(2);
+                                    otrasPart.Cantidad_neta = ((linea.Cantidad_neta * participacionDocumento.Particion) / xml).ToDecimalNullable().Round(2);
                                     otrasPart.Cantidad_neta_corregida = otrasPart.Cantidad_neta;
                                     otrasPart.Liquidat = true;
                                     linea.Alb_liq_lin_part.Add(otrasPart);
@@ -2118,7 +2119,7 @@ namespace Aplicacion.ViewModel
                         Globales.ObjGlobal res = new Globales.ObjGlobal { Estado = false };
                         if (esCorrecto)
                         {
-                            res = Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Albaran_cosecha, obj);
+                            res = Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Alb_liq, obj);
                             Servicio.Close();
                         }
                         if (res.Estado)
