@@ -10,14 +10,12 @@ using System.Data;
 using System.Windows;
 using System.Linq;
 using Infragistics.Windows.Editors;
-using static Aplicacion.ViewModel.TPV.CierreCajaViewModel;
 using System.Resources;
 using System.Reflection;
 using System.Threading;
 using System.Text;
 using Aplicacion.Model;
 using Newtonsoft.Json.Linq;
-using BelteFen.Request;
 
 namespace Aplicacion.Views.Impresion
 {
