@@ -41,7 +41,7 @@ namespace Tests.Aplicacion.Liquidaciones
             modelo.GenerarPagos();
 
             var pagos = modelo.PagosGenerados.Select(p => (p.Serie, p.Numero, p.Pago.Importe_base, p.Pago.Importe_pagar)).ToList();
-            Assert.Equal(new[] { ("PA", 10L, (decimal?)250m, (decimal?)250m), ("PG", 5L, (decimal?)75m, (decimal?)75m), ("PG", 6L, (decimal?)10m, (decimal?)10m) }, pagos);
+            Assert.Equal(new[] { ("PA", 10L, 250m, 250m), ("PG", 5L, 75m, 75m), ("PG", 6L, 10m, 10m) }, pagos);
             Assert.Equal(11, modelo.PagosDTO.DictSeriesNumeroPantalla["PA"]);
             Assert.Equal(7, modelo.PagosDTO.DictSeriesNumeroPantalla["PG"]);
         }
@@ -59,7 +59,7 @@ namespace Tests.Aplicacion.Liquidaciones
 
             modelo.GenerarPagos();
 
-            Assert.Equal(new decimal?[] { 400m, 300m }, modelo.PagosGenerados.Select(p => p.Pago.Importe_base).ToArray());
+            Assert.Equal(new[] { 400m, 300m }, modelo.PagosGenerados.Select(p => p.Pago.Importe_base).ToArray());
         }
     }
 }
