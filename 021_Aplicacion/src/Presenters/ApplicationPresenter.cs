@@ -236,6 +236,12 @@ namespace Aplicacion.Presenters
             { "Firmas_documentos", new Pantalla("Firmas de documentos", () => new ctlFirmasDocumentos()) },
             { "Firmas_digitales_docs", new Pantalla("Documentos firmados digitalmente", () => new ctlFirmasDigitalesDocs()) },
             { "Firmas_digitales_docs2", new Pantalla("Documentos firmados digitalmente", () => new ctlFirmasDigitalesDocs()) },
+            // liquid: liquidaciones, pagos a cuenta y plantillas de cosecha.
+            { "pagos_a_cuenta", new Pantalla("Pagos a cuenta", () => new Aplicacion.Views.ctlPagosCuentaEspecial()) },
+            { "pagos_simplificados", new Pantalla("Pagos simplificados", () => new Aplicacion.Views.ctlPagosSimplificadosLiquidacion()) },
+            { "menu_cosecha_liquidaciones_terceros", new Pantalla("Liquidaciones de terceros", () => new Aplicacion.Views.ctlLiquidacionesTerceros()) },
+            { "Produccion_liq_terceros", new Pantalla("Liquidaciones de terceros", () => new Aplicacion.Views.ctlLiquidacionesTerceros()) },
+            { "cosecha_plantilla_Alb_liq_sec_camp", new Pantalla("Plantillas de albaranes de cosecha por persona, sección y campaña", () => new ctlPlantillaAlbLiqPerSecCamp()) },
         };
 
         /// <summary>
