@@ -410,7 +410,7 @@ namespace Aplicacion.ViewModel
 
                 if (!siguienteNumero.ContainsKey(serie))
                 {
-                    long? primero = OAS.Uow.Docs.GetNumeroLibreSeries(serie, TipoSerie.Fac_Compra);
+                    long? primero = OAS.Uow.Docs.GetNumeroLibreSeries(serie, TipoSerie.SERIE_FACTURA_COMPRA);
                     // Without a starting number nothing more can be numbered: the whole save
                     // stops, including invoices in other series still pending, and the ones
                     // already saved stay as they are.

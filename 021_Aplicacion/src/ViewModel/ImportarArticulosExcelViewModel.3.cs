@@ -80,7 +80,7 @@ namespace Aplicacion.ViewModel
                             if (excelLin.Titular.HasValue()) //(REDMINE 45)
                                 art.Reto_titular = excelLin.Titular;
                             if (ArticuloTieneCambios(art)) //(REDMINE 45) no guarda nada si los datos son idénticos
-                                RegistrarCambios(art, excepEdicionSIA: false, foto);
+                                RegistrarCambios(art, esAlta: false, foto);
 
                             // Pumps the message queue so the window stays responsive and a cancel
                             // request can be registered during the loop.

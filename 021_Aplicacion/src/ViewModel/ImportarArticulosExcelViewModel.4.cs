@@ -11,13 +11,10 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using ClosedXML.Excel;
-using Globales.ViewModel.CmdCommands;
 using Globales.ViewModel;
-using Aplicacion.Services;
 using CalreNix;
 using MilaRo.RepositoryV2;
 using AutoMapper;
-using Globales.Exceptions;
 using System.IO;
 using System.Windows.Threading;
 #endregion
@@ -488,7 +485,7 @@ namespace Aplicacion.ViewModel
                                     if (BorrarImpuestosMismoTipo == true && ImpuestosTipos != null)
                                     {
                                         //borramos lo que hubiera del mismo tipo
-                                        foreach (Articulos_impuestos artImp in art.Articulos_impuestos.Where(x => x.Impuestos.Tipo_impuesto == ImpuestosTipos).ToList())
+                                        foreach (Articulos_impuestos artImp in art.Articulos_impuestos.Where(x => x.Impuesto.Tipo_impuesto == ImpuestosTipos).ToList())
                                         {
                                             art.Articulos_impuestos.Remove(artImp);
                                         }
@@ -520,12 +517,12 @@ namespace Aplicacion.ViewModel
                         {
                             // At most one GTIN-13 is maintained per article: the first existing
                             // one is overwritten, otherwise one is added.
-                            Articulos_codigos_barras gtin13 = art.Articulos_codigos_barras.FirstOrDefault(x => x.Tipo_codigo == (byte)Tipo_codigo_barrasEnum.GTIN_13);
+                            Articulos_codigos_barras gtin13 = art.Articulos_codigos_barras.FirstOrDefault(x => x.Tipo_codigo == (byte)TipoCodigoBarrasEnum.GTIN13);
                             if (gtin13 == null)
                             {
                                 gtin13 = new Articulos_codigos_barras()
                                 {
-                                    Tipo_codigo = (byte)Tipo_codigo_barrasEnum.GTIN_13,
+                                    Tipo_codigo = (byte)TipoCodigoBarrasEnum.GTIN13,
                                     Fk_articulo = art.Codigo
                                 };
                                 art.Articulos_codigos_barras.Add(gtin13);
@@ -681,7 +678,7 @@ namespace Aplicacion.ViewModel
                         }
                         else
                         {
-                            ObjGlobal resultGuardar = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Articulos, new ObjGlobal(art));
+                            ObjGlobal resultGuardar = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Articulo, new ObjGlobal(art));
                             // A failed save adds an incidence but is counted neither as processed
                             // nor as skipped, so processed plus skipped can be fewer than the rows
                             // handled.

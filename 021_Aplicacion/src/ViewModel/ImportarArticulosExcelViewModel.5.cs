@@ -9,22 +9,16 @@ using System.Windows.Controls;
 using AW = Infragistics.Windows;
 using ICG = Infragistics.Controls.Grids;
 using IDP = Infragistics.Windows.DataPresenter;
-using IMenus = Infragistics.Windows.Menus;
-using IEmbeddables = Infragistics.Windows.Embeddables;
 using ISC = Infragistics.Controls.Schedules;
 using System.Xml.Serialization;
 using Globales;
-using Aplicacion.Utilidades;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using CalreNix;
 using BelteFen;
 using ClosedXML.Excel;
 using Aplicacion.Extensions;
-using MilaRo.Infrastructure.ContainerGestor;
-using MilaRo.Infrastructure.ApplicationEvents;
 using System.Windows.Media.TextFormatting;
-using Aplicacion.BDGestor;
 
 namespace Aplicacion.ViewModel
 {
@@ -212,7 +206,7 @@ namespace Aplicacion.ViewModel
                     Fecha_hora = DateTime.Now,
                     Usuario = OAS.Usuari?.Id_usuario ?? OAS.Usuario,
                     Tipo_proceso = (byte)2,
-                    Tipo_objeto = Globales.TipoObjeto.Importación.ToString(),
+                    Tipo_objeto = "Importación",
                     Tipo_accion = (byte)1,
                     Descripcion = "Importación de artículos desde Excel",
                     Observaciones = resumen,

@@ -1,6 +1,7 @@
 using Globales;
 using Globales.ViewModel;
 using System.Windows.Input;
+using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {

@@ -219,7 +219,7 @@ namespace Aplicacion.ViewModel
                 OnPropertyChanged("LibalveRelra");
                 // Changing the book fetches that book's next free number as the new fixed number.
                 // That number then goes through the same state refresh.
-                NumealveRelra = OAS.Uow.Docs.GetNumeroLibreSeries(_LibalveRelra, TipoSerie.FacturaCompra).ToLong();
+                NumealveRelra = OAS.Uow.Docs.GetNumeroLibreSeries(_LibalveRelra, TipoSerie.SERIE_FACTURA_COMPRA).ToLong();
                 Globales.Funciones.SaveSetting("Solrelor", SETTINGS_SECTION, "LibalveRelra", _LibalveRelra ?? "");
                 RefrescaVariablesEstado();
             }
@@ -818,7 +818,7 @@ namespace Aplicacion.ViewModel
                                 // is present. A NIF match replaces the code and lets the row
                                 // continue. Each missing supplier message is added and counted
                                 // only once per import, but every such row is skipped.
-                                if (!OAS.colPersonasNombre.Any(x => x.strCodigo == lin.CodigoProveedor))
+                                if (!OAS.colPersonasNombre.Any(x => x.Codigo == lin.CodigoProveedor))
                                 {
                                     bool bOk = true;
                                     if (lin.Nif != null)
@@ -1063,7 +1063,7 @@ namespace Aplicacion.ViewModel
                             lin.Valor_dto2 = 0;
                             lin.Importe_dto1 = 0;
 
-                            var iva = OAS.GetIvaCompraByCodigosPersonaArticulo(fc.Codigo_persona, lin.Fk_articulo);
+                            var iva = OAS.Uow.Ivas.GetByGrupoIvaComprasPersonaArticulo(fc.Codigo_persona, lin.Fk_articulo);
                             if (iva != null)
                             {
                                 lin.Codigo_iva = iva.Codigo;
@@ -1096,7 +1096,7 @@ namespace Aplicacion.ViewModel
                             // invoices for the same supplier share one instance.
                             if (!dicPer.TryGetValue(fc.Codigo_persona, out Persona per))
                             {
-                                per = OAS.GetPersonaEntity(fc.Codigo_persona);
+                                per = OAS.GetPersonaEntidad(fc.Codigo_persona);
                                 dicPer[fc.Codigo_persona] = per;
                             }
                             fc.Persona = per;

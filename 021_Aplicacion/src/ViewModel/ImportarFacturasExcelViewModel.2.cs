@@ -1,5 +1,4 @@
 using Aplicacion.Model;
-using Globales.Extensions;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -358,8 +357,6 @@ namespace Aplicacion.ViewModel
                     var ArticuloD = OAS.GetArticuloEntity(CodigoArticulo);
                     var ArticuloD2 = OAS.GetArticuloEntity(CodigoArticuloDos);
 
-                    FacturasVentaModel FModel = new FacturasVentaModel();
-
                     foreach (var linExcel in ListFacturasExcel)
                     {
                         Estados.Add(String.Format("Preparando factura {0}-{1}",linExcel.Serie,linExcel.Numero));
@@ -453,7 +450,7 @@ namespace Aplicacion.ViewModel
                                 // The new customer is persisted straight away, before its invoice
                                 // exists, so customers created in a run stay even if the user
                                 // never confirms the invoices.
-                                var objRes2 = OAS.Servicio.Proxi.UpdateObjetoGlobal(Globales.TipoObjeto.Personas, new ObjGlobal(PersonaNueva));
+                                var objRes2 = OAS.Servicio.Proxi.UpdateObjetoGlobal(Globales.TipoObjeto.Persona, new ObjGlobal(PersonaNueva));
                                 if (objRes2.Estado)
                                 {
                                     Persona Pers = objRes2.DeSerializa<Persona>();
@@ -527,7 +524,7 @@ namespace Aplicacion.ViewModel
                         // Invoices whose customer has no usable fiscal address are skipped with an
                         // error. Their number stays unused, which leaves a gap. Generic
                         // point-of-sale customers are let through.
-                        if (Problema != ProblemaDireccionFiscal.NoProblema)
+                        if (Problema != ProblemaDireccionFiscal.Ninguno)
                         {
                             if (persona.Cliente_generico_tpv != true)
                             {
@@ -642,7 +639,7 @@ namespace Aplicacion.ViewModel
                                 continue;
                             }
 
-                            FModel.CompruebaPlantillaRepartos(l, false);
+                            DocumentosGenerator.CompruebaPlantillaRepartos(l, false, Obj.Fk_centro, Obj.Fecha_hora.ToDateTime());
                             l.No_inventariable = true;
                             // The amounts are recalculated after CompruebaPlantillaRepartos, so
                             // anything the distribution template changes is reflected in the line.
@@ -700,7 +697,7 @@ namespace Aplicacion.ViewModel
                                 continue;
                             }
 
-                            FModel.CompruebaPlantillaRepartos(l, false);
+                            DocumentosGenerator.CompruebaPlantillaRepartos(l, false, Obj.Fk_centro, Obj.Fecha_hora.ToDateTime());
                             l.No_inventariable = true;
                             l.ActualizaImportes(Obj.Dto_pp, Obj.Dto_esp, Obj.Divisa1);
                             var Obs = new StringBuilder();

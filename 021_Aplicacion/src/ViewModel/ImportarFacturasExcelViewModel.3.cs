@@ -323,7 +323,7 @@ namespace Aplicacion.ViewModel
                                     // Lookup by client code is tried first. The NIF is used only
                                     // when the code does not match, and a NIF match replaces the
                                     // row's client code.
-                                    if (!OAS.colPersonasNombre.Any(x => x.strCodigo == linExcel.CodigoCliente))
+                                    if (!OAS.colPersonasNombre.Any(x => x.Codigo == linExcel.CodigoCliente))
                                     {
                                         bool blnNoExiste = true;
 
@@ -431,8 +431,6 @@ namespace Aplicacion.ViewModel
                     PBMaximo = ListFacts.Count;
                     PBValue = 0;
 
-                    FacturasVentaModel MainModel = new FacturasVentaModel();
-
                     foreach (FactAux excelFact in ListFacts)
                     {
                         Estados.Add(string.Format("Preparando factura {0}-{1}", excelFact.Serie, excelFact.Numero));
@@ -480,7 +478,7 @@ namespace Aplicacion.ViewModel
 
                         ProblemaDireccionFiscal prob = DireccionesDocumentoWpf.CopiarFiscal(FacVen, persona, direcciones);
 
-                        if (prob != ProblemaDireccionFiscal.Ok)
+                        if (prob != ProblemaDireccionFiscal.Ninguno)
                         {
                             // A problem with the fiscal address is tolerated only for the generic
                             // point-of-sale client. Any other client's invoice is reported and
@@ -619,7 +617,7 @@ namespace Aplicacion.ViewModel
                                 break;
                             }
 
-                            MainModel.CompruebaPlantillaRepartos(lin, false);
+                            DocumentosGenerator.CompruebaPlantillaRepartos(lin, false, FacVen.Fk_centro, Globales.Extensores.ToDateTime(FacVen.Fecha_hora));
                             lin.No_inventariable = true;
 
                             // Amounts are recalculated again after the distribution template

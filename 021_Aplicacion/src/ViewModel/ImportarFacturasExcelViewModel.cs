@@ -190,7 +190,7 @@ namespace Aplicacion.ViewModel
                 // Proposes the next free number for the new series as the starting number. If a
                 // number column is already set, the refresh inside the NumealveRelra setter clears
                 // the proposal at once.
-                this.NumealveRelra = Globales.Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeries(_SerieFactura, TipoSerie.Venta));
+                this.NumealveRelra = Globales.Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeries(_SerieFactura, TipoSerie.SERIE_FACTURA_VENTA));
 
                 Globales.Funciones.SaveSetting("Solrelor", "ImportarFacturasExcel", "SerieFactura", _SerieFactura ?? "");
                 // The flags are already refreshed through NumealveRelra. This second call also

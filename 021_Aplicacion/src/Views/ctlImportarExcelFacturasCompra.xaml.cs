@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Globales;
 using CalreNix;
-using Aplicacion.Configuration;
 using Aplicacion.Extensions;
 using Aplicacion.ViewModel;
 using Infragistics.Controls.Editors;
@@ -537,7 +536,7 @@ namespace Aplicacion.Views
                 // Próximo número de factura (si esta en modo correlativo)
                 if (VM.EsNumeracionCorrelativa && !VM.NotHasLibalveRelra)
                 {
-                    VM.NumealveRelra = OAS.Uow.Docs.GetNumeroLibreSeries(VM.LibalveRelra, TipoSerie.FACTURA_COMPRA).ToLong();
+                    VM.NumealveRelra = OAS.Uow.Docs.GetNumeroLibreSeries(VM.LibalveRelra, TipoSerie.SERIE_FACTURA_COMPRA).ToLong();
                 }
             }
             finally

@@ -406,7 +406,7 @@ public class ImportadorFacturasEvnoria
             fac.Fac_compra_lineas.Add(l);
         }
 
-        fac.Persona = OAS.GetPersonaEntity(fac.Codigo_persona);
+        fac.Persona = OAS.GetPersonaEntidad(fac.Codigo_persona);
         fac.Formas_de_pago = OAS.GetFormaPagoEntity(fac.Forma_pago);
 
         // The company tied to the series, when one exists, overrides the configured company; this
