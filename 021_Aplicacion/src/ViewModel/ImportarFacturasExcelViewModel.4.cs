@@ -28,57 +28,57 @@ namespace Aplicacion.ViewModel
 			// opening.
 			this.FechaFactura = null;
 			this.NumealveRelra = null;
-			// Every setting lives under the same "Agrocoop" / "ImportarFacturasExcel" section, so
+			// Every setting lives under the same "Solrelor" / "ImportarFacturasExcel" section, so
 			// keys must match those used when the layout is saved.
 			this.Tipo_archivo = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "Tipo_archivo", "0")).ToByte();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "Tipo_archivo", "0")).ToByte();
 			this.ColFechaFactura = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColFechaFactura", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColFechaFactura", "")).ToIntNullable();
 			// The ?? "" keeps these code and series properties non-null even if the stored setting
 			// comes back null.
 			this.SerieFactura = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "SerieFactura", "")) ?? "";
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "SerieFactura", "")) ?? "";
 			this.ColSerieFactura = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColSerieFactura", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColSerieFactura", "")).ToIntNullable();
 			this.ColNumealveRelra = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColNumealveRelra", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColNumealveRelra", "")).ToIntNullable();
 			this.ColPersona = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColPersona", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColPersona", "")).ToIntNullable();
 			this.ColArticulo = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColArticulo", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColArticulo", "")).ToIntNullable();
 			this.ColPrecio = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColPrecio", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColPrecio", "")).ToIntNullable();
 			this.ColImporte = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColImporte", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColImporte", "")).ToIntNullable();
 			this.ColCantidad = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColCantidad", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColCantidad", "")).ToIntNullable();
 			this.ColPeso = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColPeso", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColPeso", "")).ToIntNullable();
 			this.ColNif = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColNif", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColNif", "")).ToIntNullable();
 			this.PrimeraFilaDatos = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "PrimeraFilaDatos", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "PrimeraFilaDatos", "")).ToIntNullable();
 			this.ColSuRef = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "ColSuRef", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColSuRef", "")).ToIntNullable();
 			this.CodigoArticulo = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "CodigoArticulo", "")) ?? "";
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "CodigoArticulo", "")) ?? "";
 			this.CodigoArticuloDos = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "CodigoArticuloDos", "")) ?? "";
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "CodigoArticuloDos", "")) ?? "";
 			this.CadaFilaEsUnaFactura = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "CadaFilaEsUnaFactura", "")).ToBool();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "CadaFilaEsUnaFactura", "")).ToBool();
 			this.Titulo = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "Titulo", "")).ToBool();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "Titulo", "")).ToBool();
 			// Periods and the first new customer code are kept as raw strings, with no conversion.
 			this.Periodo1 = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "Periodo1", ""));
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "Periodo1", ""));
 			this.Periodo2 = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "Periodo2", ""));
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "Periodo2", ""));
 			this.PrimerCodigoClienteNuevo = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "PrimerCodigoClienteNuevo", ""));
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "PrimerCodigoClienteNuevo", ""));
 			this.FormaPagoClienteNuevo = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "FormaPagoClienteNuevo", "")).ToIntNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "FormaPagoClienteNuevo", "")).ToIntNullable();
 			this.GrupoIvaVentaClienteNuevo = (
-				Globales.Funciones.GetSetting("Agrocoop", "ImportarFacturasExcel", "GrupoIvaVentaClienteNuevo", "")).ToShortNullable();
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "GrupoIvaVentaClienteNuevo", "")).ToShortNullable();
 
 		}
 
