@@ -197,9 +197,10 @@ namespace Aplicacion.Presenters
             // Pantallas de Views G a Z: utilidades de producción e importación de fincas del DUN.
             { "Produccion_utilidades", new Pantalla("Utilidades de producción", () => new Aplicacion.Views.ctlUtilidadesProduccion()) },
             { "util_importar_fincas_dun_excel", new Pantalla("Importar fincas del DUN de Excel", () => new Aplicacion.Views.ctlImportarExcelFincas()) },
-            // import: importadores de Excel de artículos y de facturas de compra.
+            // import: importadores de Excel de artículos y de facturas de compra, y las plantillas de actualización desde Excel.
             { "util_importar_articulos_excel", new Pantalla("Importar artículos de Excel", () => new Aplicacion.Views.ctlImportarExcelArticulos()) },
             { "util_importar_facturas_compra_excel", new Pantalla("Importar facturas de compra de Excel", () => new Aplicacion.Views.ctlImportarExcelFacturasCompra()) },
+            { "tablas_plantillas_actualizacion", new Pantalla("Plantillas de actualización", () => new Aplicacion.Views.ctlPlantillasActualizacion()) },
             { "idiomas", new Pantalla("Idiomas", () => new Aplicacion.Views.ctlIdiomas()) },
             { "tablas_tolerancias_control_pesos", new Pantalla("Tolerancias del control de pesos", () => new Aplicacion.Views.ctlToleranciasControlPesos()) },
             { "movimientos", new Pantalla("Movimientos", () => new Aplicacion.Views.ctlMovimientos()) },

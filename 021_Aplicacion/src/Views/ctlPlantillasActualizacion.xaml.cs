@@ -50,7 +50,7 @@ namespace Aplicacion.Views
             // handler runs while the XAML is being loaded.
             Presenter = new PlantillasActualizacionPresenter(this);
             InitializeComponent();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         #region Commands
@@ -72,7 +72,7 @@ namespace Aplicacion.Views
             // returns to the query tab.
             _DatoActivo.StopTracking();
             xamDataGrid1.ActiveRecord = null;
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
@@ -196,12 +196,12 @@ namespace Aplicacion.Views
 
         private void RefrescaCabecera()
         {
-            // With a data row active, New, Delete and search are enabled and Edit is not;
+            // With a data row active, New and Delete are enabled and Edit is not;
             // otherwise only New is enabled.
             if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))        //un registro con datos activado
-                OAS.BotonesBarraPrincipal(SiNuevo: true, SiEditar: false, SiBorrar: true, SiGuardar: false, SiCancelar: false, SiLupa: true);
+                OAS.BotonesBarraPrincipal(nuevo: true, editar: false, borrar: true, guardar: false, cancelar: false);
             else
-                OAS.BotonesBarraPrincipal(SiNuevo: true);
+                OAS.BotonesBarraPrincipal(nuevo: true);
         }
 
         private void Editar()
@@ -216,7 +216,7 @@ namespace Aplicacion.Views
             if (dataRec == null)
                 return;
 
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Cargando;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
 
             var dataItem = dataRec.DataItem as Plantilla_actualizacion;
             if (dataItem == null)
@@ -231,7 +231,7 @@ namespace Aplicacion.Views
 
             // Tracking starts after the entity is loaded and bound, with the state already set to
             // editing.
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
             _DatoActivo.StartTracking();
 
             TabGeneral.SelectedIndex = 1;
@@ -241,7 +241,7 @@ namespace Aplicacion.Views
 
         private void NuevoDato()
         {
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Nuevo;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
 
             //seleccionamos la pestaña de datos (antes que todo para que el XamDateTime renderize con normalidad)
             TabGeneral.SelectedIndex = 1;
@@ -254,7 +254,7 @@ namespace Aplicacion.Views
         {
             grid.DataContext = _DatoActivo;
             // The code can only be typed for a new template; an existing one keeps its key.
-            this.txtCodigo.IsEnabled = _DatoActivo.ChangeTracker.State == ObjectState.New;
+            this.txtCodigo.IsEnabled = _DatoActivo.ChangeTracker.State == ObjectState.Added;
         }
 
         private void GuardarDato()
