@@ -9,22 +9,16 @@ using System.Windows.Controls;
 using AW = Infragistics.Windows;
 using ICG = Infragistics.Controls.Grids;
 using IDP = Infragistics.Windows.DataPresenter;
-using IMenus = Infragistics.Windows.Menus;
-using IEmbeddables = Infragistics.Windows.Embeddables;
 using ISC = Infragistics.Controls.Schedules;
 using System.Xml.Serialization;
 using Globales;
-using Aplicacion.Utilidades;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using CalreNix;
 using BelteFen;
 using ClosedXML.Excel;
 using Aplicacion.Extensions;
-using MilaRo.Infrastructure.ContainerGestor;
-using MilaRo.Infrastructure.ApplicationEvents;
 using System.Windows.Media.TextFormatting;
-using Aplicacion.BDGestor;
 
 namespace Aplicacion.ViewModel
 {
@@ -43,70 +37,70 @@ namespace Aplicacion.ViewModel
             // Column positions and fixed values are read once, when the view model is created.
             // Columns default to an empty setting and the flags default to "false", so changed
             // settings take effect only on a new instance.
-            _PrimeraFilaConDatos = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "PrimeraFilaConDatos", "").ToIntNullable();
-            _ColCodigoArticulo = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColCodigoArticulo", "").ToIntNullable();
-            _ColNombreArticulo = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColNombreArticulo", "").ToIntNullable();
-            _ColRegistroFito = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColRegistroFito", "").ToIntNullable();
-            _ColMotivoCancelacion = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColMotivoCancelacion", "").ToIntNullable();
-            _ColFormulado = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColFormulado", "").ToIntNullable();
-            _ColTitular = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTitular", "").ToIntNullable();
-            _ColFechaCaducidad = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColFechaCaducidad", "").ToIntNullable();
-            _ColFechaLimiteVenta = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColFechaLimiteVenta", "").ToIntNullable();
-            _ColFechaLimiteAlmacenamiento = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColFechaLimiteAlmacenamiento", "").ToIntNullable();
-            _ColNombreOficial = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColNombreOficial", "").ToIntNullable();
-            _ColTarifa1 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa1", "").ToIntNullable();
-            _ColTarifa2 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa2", "").ToIntNullable();
-            _ColTarifa3 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa3", "").ToIntNullable();
-            _ColTarifa4 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa4", "").ToIntNullable();
-            _ColTarifa5 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa5", "").ToIntNullable();
-            _ColTarifa6 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa6", "").ToIntNullable();
-            _ColTarifa7 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa7", "").ToIntNullable();
-            _ColTarifa8 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa8", "").ToIntNullable();
-            _ColTarifa9 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa9", "").ToIntNullable();
-            _ColTarifa10 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa10", "").ToIntNullable();
-            _ColTarifa11 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa11", "").ToIntNullable();
-            _ColTarifa12 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa12", "").ToIntNullable();
-            _ColTarifa13 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa13", "").ToIntNullable();
-            _ColTarifa14 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa14", "").ToIntNullable();
-            _ColTarifa15 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa15", "").ToIntNullable();
-            _ColTarifa16 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa16", "").ToIntNullable();
-            _ColTarifa17 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa17", "").ToIntNullable();
-            _ColTarifa18 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa18", "").ToIntNullable();
-            _ColTarifa19 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa19", "").ToIntNullable();
-            _ColTarifa20 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifa20", "").ToIntNullable();
-            _ColTarifaCompra1 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifaCompra1", "").ToIntNullable();
-            _ColTarifaCompra2 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColTarifaCompra2", "").ToIntNullable();
+            _PrimeraFilaConDatos = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "PrimeraFilaConDatos", "").ToIntNullable();
+            _ColCodigoArticulo = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColCodigoArticulo", "").ToIntNullable();
+            _ColNombreArticulo = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColNombreArticulo", "").ToIntNullable();
+            _ColRegistroFito = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColRegistroFito", "").ToIntNullable();
+            _ColMotivoCancelacion = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColMotivoCancelacion", "").ToIntNullable();
+            _ColFormulado = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColFormulado", "").ToIntNullable();
+            _ColTitular = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTitular", "").ToIntNullable();
+            _ColFechaCaducidad = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColFechaCaducidad", "").ToIntNullable();
+            _ColFechaLimiteVenta = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColFechaLimiteVenta", "").ToIntNullable();
+            _ColFechaLimiteAlmacenamiento = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColFechaLimiteAlmacenamiento", "").ToIntNullable();
+            _ColNombreOficial = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColNombreOficial", "").ToIntNullable();
+            _ColTarifa1 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa1", "").ToIntNullable();
+            _ColTarifa2 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa2", "").ToIntNullable();
+            _ColTarifa3 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa3", "").ToIntNullable();
+            _ColTarifa4 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa4", "").ToIntNullable();
+            _ColTarifa5 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa5", "").ToIntNullable();
+            _ColTarifa6 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa6", "").ToIntNullable();
+            _ColTarifa7 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa7", "").ToIntNullable();
+            _ColTarifa8 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa8", "").ToIntNullable();
+            _ColTarifa9 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa9", "").ToIntNullable();
+            _ColTarifa10 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa10", "").ToIntNullable();
+            _ColTarifa11 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa11", "").ToIntNullable();
+            _ColTarifa12 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa12", "").ToIntNullable();
+            _ColTarifa13 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa13", "").ToIntNullable();
+            _ColTarifa14 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa14", "").ToIntNullable();
+            _ColTarifa15 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa15", "").ToIntNullable();
+            _ColTarifa16 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa16", "").ToIntNullable();
+            _ColTarifa17 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa17", "").ToIntNullable();
+            _ColTarifa18 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa18", "").ToIntNullable();
+            _ColTarifa19 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa19", "").ToIntNullable();
+            _ColTarifa20 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifa20", "").ToIntNullable();
+            _ColTarifaCompra1 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifaCompra1", "").ToIntNullable();
+            _ColTarifaCompra2 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColTarifaCompra2", "").ToIntNullable();
             // SobreEscribir and CrearSiNoExiste default to false, so unless configured otherwise,
             // existing values are not overwritten and missing items are not created.
-            _SobreEscribir = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "SobreEscribir", "false").ToBool();
-            _CrearSiNoExiste = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "CrearSiNoExiste", "false").ToBool();
-            _ColGrupoIva = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupoIva", "").ToIntNullable();
-            _ColGrupoIvaCompras = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupoIvaCompras", "").ToIntNullable();
-            _ColGrupoArticulo = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupoArticulo", "").ToIntNullable();
-            _TipoSeccionFijo = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "TipoSeccionFijo", "");
-            _SeleccionLotesComprasFijo = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "SeleccionLotesComprasFijo", "").ToByteNullable();
-            _SeleccionLotesVentasFijo = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "SeleccionLotesVentasFijo", "").ToByteNullable();
-            _SeleccionLotesTpvFijo = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "SeleccionLotesTpvFijo", "").ToByteNullable();
-            _LotePorDefectoFijo = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "LotePorDefectoFijo", "");
-            _CuentaComprasFija = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "CuentaComprasFija", "");
-            _CuentaVentasFija = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "CuentaVentasFija", "");
-            _ColGrupo2 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupo2", "").ToIntNullable();
-            _ColGrupo3 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupo3", "").ToIntNullable();
-            _ColGrupo4 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupo4", "").ToIntNullable();
-            _ColGrupo5 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupo5", "").ToIntNullable();
-            _ColGrupo6 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupo6", "").ToIntNullable();
-            _ColGrupo7 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupo7", "").ToIntNullable();
-            _ColGrupo8 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupo8", "").ToIntNullable();
-            _ColGrupo9 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGrupo9", "").ToIntNullable();
-            _ColGtin13 = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColGtin13", "").ToIntNullable();
-            _ColReferenciaTercero = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColReferenciaTercero", "").ToIntNullable();
-            _ColCodigoSecundario = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColCodigoSecundario", "").ToIntNullable();
-            _ColNotas = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColNotas", "").ToIntNullable();
+            _SobreEscribir = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "SobreEscribir", "false").ToBool();
+            _CrearSiNoExiste = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "CrearSiNoExiste", "false").ToBool();
+            _ColGrupoIva = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupoIva", "").ToIntNullable();
+            _ColGrupoIvaCompras = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupoIvaCompras", "").ToIntNullable();
+            _ColGrupoArticulo = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupoArticulo", "").ToIntNullable();
+            _TipoSeccionFijo = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "TipoSeccionFijo", "");
+            _SeleccionLotesComprasFijo = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "SeleccionLotesComprasFijo", "").ToByteNullable();
+            _SeleccionLotesVentasFijo = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "SeleccionLotesVentasFijo", "").ToByteNullable();
+            _SeleccionLotesTpvFijo = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "SeleccionLotesTpvFijo", "").ToByteNullable();
+            _LotePorDefectoFijo = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "LotePorDefectoFijo", "");
+            _CuentaComprasFija = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "CuentaComprasFija", "");
+            _CuentaVentasFija = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "CuentaVentasFija", "");
+            _ColGrupo2 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupo2", "").ToIntNullable();
+            _ColGrupo3 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupo3", "").ToIntNullable();
+            _ColGrupo4 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupo4", "").ToIntNullable();
+            _ColGrupo5 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupo5", "").ToIntNullable();
+            _ColGrupo6 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupo6", "").ToIntNullable();
+            _ColGrupo7 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupo7", "").ToIntNullable();
+            _ColGrupo8 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupo8", "").ToIntNullable();
+            _ColGrupo9 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGrupo9", "").ToIntNullable();
+            _ColGtin13 = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColGtin13", "").ToIntNullable();
+            _ColReferenciaTercero = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColReferenciaTercero", "").ToIntNullable();
+            _ColCodigoSecundario = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColCodigoSecundario", "").ToIntNullable();
+            _ColNotas = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColNotas", "").ToIntNullable();
             // This flag controls the space removal and 22-character truncation in
             // ComponerCodigoArticulo.
-            _QuitarEspaciosYTruncarCodigo = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "QuitarEspaciosYTruncarCodigo", "false").ToBool();
-            _ColProveedor = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColProveedor", "").ToIntNullable();
-            _ColFamiliaInterno = Funciones.GetSetting("Agrocoop", "ImportarArticulosExcel", "ColFamiliaInterno", "").ToIntNullable();
+            _QuitarEspaciosYTruncarCodigo = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "QuitarEspaciosYTruncarCodigo", "false").ToBool();
+            _ColProveedor = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColProveedor", "").ToIntNullable();
+            _ColFamiliaInterno = Funciones.GetSetting("Solrelor", "ImportarArticulosExcel", "ColFamiliaInterno", "").ToIntNullable();
         }
         string QuitarGuiones(string text)
         {
@@ -212,7 +206,7 @@ namespace Aplicacion.ViewModel
                     Fecha_hora = DateTime.Now,
                     Usuario = OAS.Usuari?.Id_usuario ?? OAS.Usuario,
                     Tipo_proceso = (byte)2,
-                    Tipo_objeto = Globales.TipoObjeto.Importación.ToString(),
+                    Tipo_objeto = "Importación",
                     Tipo_accion = (byte)1,
                     Descripcion = "Importación de artículos desde Excel",
                     Observaciones = resumen,
