@@ -226,6 +226,8 @@ namespace Aplicacion.Presenters
             // facturas: facturación de albaranes de venta.
             { "Facturacion_albaranes", new Pantalla("Facturación de albaranes", () => new Aplicacion.Views.ctlFacturacionAlbaranes()) },
             { "tablas_ventas_clientes_articulos", new Pantalla("Ventas por cliente y artículo", () => new Aplicacion.ctlFacVentaCliArticulos()) },
+            // varios: opciones de la exportación a Excel (colores de cabecera y celdas).
+            { "opciones_exportar", new Pantalla("Opciones de exportación", () => new Aplicacion.Views.ctlOpciones()) },
         };
 
         /// <summary>

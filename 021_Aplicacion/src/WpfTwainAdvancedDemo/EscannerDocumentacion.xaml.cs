@@ -7,6 +7,8 @@ using System.Windows.Media.Imaging;
 using Vintasoft.WpfTwain;
 using Vintasoft.WpfTwain.ImageEncoders;
 using WIA;
+using DeviceManager = WIA.DeviceManager;
+using Device = WIA.Device;
 using Globales;
 
 namespace WpfTwainAdvancedDemo {
