@@ -246,6 +246,8 @@ namespace Aplicacion.Presenters
             { "menu_cosecha_liquidaciones_terceros", new Pantalla("Liquidaciones de terceros", () => new Aplicacion.Views.ctlLiquidacionesTerceros()) },
             { "Produccion_liq_terceros", new Pantalla("Liquidaciones de terceros", () => new Aplicacion.Views.ctlLiquidacionesTerceros()) },
             { "cosecha_plantilla_Alb_liq_sec_camp", new Pantalla("Plantillas de albaranes de cosecha por persona, sección y campaña", () => new ctlPlantillaAlbLiqPerSecCamp()) },
+            // varios: opciones de la exportación a Excel (colores de cabecera y celdas).
+            { "opciones_exportar", new Pantalla("Opciones de exportación", () => new Aplicacion.Views.ctlOpciones()) },
         };
 
         /// <summary>
