@@ -11,16 +11,6 @@ namespace Aplicacion
     /// </summary>
     public static partial class OAS
     {
-        /// <summary>
-        /// La persona como entidad, para los documentos que la guardan así (Fac_compra.Persona,
-        /// Alb_venta.Persona); null si no existe.
-        /// </summary>
-        public static Persona GetPersonaEntidad(string codigo)
-        {
-            PersonasDto dto = GetPersonaEntity(codigo);
-            return dto == null ? null : Mapster.TypeAdapter.Adapt<Persona>(dto, MapsterConfigClass.MC_Docs);
-        }
-
         /// <summary>Cierto si la persona está en la lista de personas cargada en este equipo.</summary>
         public static bool ExistePersonaLocal(string codigo)
         {
@@ -30,10 +20,6 @@ namespace Aplicacion
         /// <summary>IVAs de clase expedida (Clase_iva desde 30; las recibidas van de 0 a 12).</summary>
         public static List<IvasDto> colIvasExpedidos =>
             colIvasEntidad.Where(x => x.Clase_iva.HasValue && x.Clase_iva.Value >= 30).ToList();
-
-        /// <summary>Las series de albaranes de venta que no están cerradas.</summary>
-        public static List<Series_albaranes_ventaDto> colSeriesAlbaranesVentaActivas =>
-            colSeriesAlbaranesVenta.Where(s => s.Cerrada != true).ToList();
 
         /// <summary>Las series de facturas de compra que no están cerradas.</summary>
         public static List<Series_facturas_compraDto> colSeriesFacturasCompraActivas =>

@@ -11,37 +11,8 @@ namespace Aplicacion.Model
     partial class DocumentosGenerator
     {
         /// <summary>
-        /// Aplica a una línea de factura de compra los repartos de la plantilla que le toca según
-        /// artículo, cuenta, centro y fecha (BelteFen.DocModel). Sin plantilla la línea conserva
-        /// los repartos que tenga; con plantilla se sustituyen todos.
-        /// </summary>
-        public static void CompruebaPlantillaRepartos(Fac_compra_lineas linea, int? fkCentro, DateTime fechaDoc)
-        {
-            List<Doc_repartosDto> listRepartos = BelteFen.DocModel.CompruebaPlantillaRepartos(
-                linea.Adapt<Doc_lineasDto>(MapsterConfigClass.MC_Docs), fkCentro, fechaDoc);
-            if (!listRepartos.Any())
-                return;
-
-            for (int i = linea.Fac_compra_repartos.Count - 1; i >= 0; i--)
-            {
-                Fac_compra_repartos anterior = linea.Fac_compra_repartos[i];
-                anterior.MarkAsDeleted();
-                linea.Fac_compra_repartos.Remove(anterior);
-            }
-            foreach (Doc_repartosDto reparto in listRepartos)
-            {
-                linea.Fac_compra_repartos.Add(new Fac_compra_repartos
-                {
-                    id = Guid.NewGuid(),
-                    fk_codigo_reparto = reparto.fk_codigo_reparto,
-                    fk_linea = linea.Id,
-                    importe = reparto.importe,
-                    Porcentaje = reparto.Porcentaje,
-                });
-            }
-        }
-            /// <summary>
-        /// Lo mismo para una línea de factura de venta. Sin forzarRepartos, una línea que ya tiene
+        /// Aplica a una línea de factura de venta los repartos de la plantilla que le toca según
+        /// artículo, cuenta, centro y fecha (BelteFen.DocModel). Sin forzarRepartos, una línea que ya tiene
         /// repartos se deja como está.
         /// </summary>
         public static void CompruebaPlantillaRepartos(Facturas_venta_lineas linea, bool forzarRepartos, int? fkCentro, DateTime fechaDoc)
