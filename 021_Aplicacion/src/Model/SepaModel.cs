@@ -8,15 +8,13 @@ using BelteFen;
 using Aplicacion.Extensions;
 using System.Data;
 using Globales;
-using Aplicacion.Helpers;
 
 using GalaSoft.MvvmLight.Messaging;
 using AutoMapper;
 
-using Melnolix.Entities;
 namespace Aplicacion.Model
 {
-    public class SepaModel : BaseModel<Sepa_cabecera, Sepa_cabecera>
+    internal class SepaModel : BaseModel<Sepa_cabecera, Sepa_cabecera>
     {
 
         #region "Atributs"

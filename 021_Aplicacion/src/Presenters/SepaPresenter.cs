@@ -1,4 +1,3 @@
-using Aplicacion.Globales_Aplicacion;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using CalreNix;

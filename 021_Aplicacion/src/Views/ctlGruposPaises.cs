@@ -52,7 +52,7 @@ namespace Aplicacion.Views {
         public void Cancelar(object sender, ExecutedRoutedEventArgs e) {
             // If RecordActivated fires for this, its null check leaves the form in query mode.
             this.xamDataGrid1.ActiveRecord = null;
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             grdCampos.IsEnabled = false;
         }
@@ -75,8 +75,8 @@ namespace Aplicacion.Views {
         }
 
         public void ExportarExcel(object sender, ExecutedRoutedEventArgs e) {
-            ExtensoresUtiles.ExportaExcel(xamDataGrid1, this.OAS.OpcionesExcel);
-            ExtensoresUtiles.ExportaExcel(GridPaises, this.OAS.OpcionesExcel);
+            ExtensoresUtiles.ExportaExcel(xamDataGrid1, OAS.OpcionesExcel);
+            ExtensoresUtiles.ExportaExcel(GridPaises, OAS.OpcionesExcel);
         }
 
         public void ExportarXPS(object sender, ExecutedRoutedEventArgs e) {
@@ -128,7 +128,7 @@ namespace Aplicacion.Views {
             // Rebinding afterwards picks up ColDatos whether the refresh refilled the collection
             // or replaced it.
             _restColModel.RefreshColDatos(xamDataGrid1);
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             grdCampos.IsEnabled = false;
             xamDataGrid1.DataContext = _restColModel.ColDatos;
@@ -171,7 +171,7 @@ namespace Aplicacion.Views {
                 grdCampos.IsEnabled = true;
                 // Runs after GetEntity so the member query uses the newly selected group's Codigo.
                 BusquedaPaisesGrupoSeleccionado();
-                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editando);
+                this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 BB.MostrarEstado("EDITANDO");
             }
         }
@@ -184,7 +184,7 @@ namespace Aplicacion.Views {
         }
         private void NuevoDato() {
             _restColModel.NewEntity();
-            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            this.ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             grdCampos.DataContext = _DatoActivo;
             txtCodigo.IsEnabled = true;
             grdCampos.IsEnabled = true;

@@ -95,6 +95,8 @@ namespace Aplicacion.Views
                 cboTarifa.ItemsSource = OAS.colTarifasDesc;
         }
 
+        public void ConfiguraBarraHerramientas() => MyAppCommands.ConfiguraBarraHerramientas(this);
+
         public void ControlActivado()
         {
             // All main toolbar buttons are disabled. This screen only produces output through

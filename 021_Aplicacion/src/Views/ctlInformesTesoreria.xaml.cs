@@ -116,6 +116,8 @@ namespace Aplicacion.Views
             
         }
 
+        public void ConfiguraBarraHerramientas() => MyAppCommands.ConfiguraBarraHerramientas(this);
+
         public void ControlActivado()
         {
             

@@ -93,6 +93,8 @@ namespace Aplicacion.Views
         }
 
 
+        public void ConfiguraBarraHerramientas() => MyAppCommands.ConfiguraBarraHerramientas(this);
+
         /// <summary>
         /// All main bar buttons are disabled, since the save, edit and print commands of this
         /// screen do nothing.

@@ -12,7 +12,6 @@ using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Ribbon;
 using System.Windows.Input;
 using Globales;
-using Aplicacion.Services;
 using GlobalesClientes;
 using Infragistics.Controls.Editors;
 using SelectionChangedEventArgs = Infragistics.Controls.Editors.SelectionChangedEventArgs;
@@ -164,7 +163,7 @@ namespace Aplicacion.Views
 
 		public void IniciaDatos()
 		{
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
 			Presenter.IniciaDatos();
 			cboSerie.ItemsSource = OAS.ColSeriesDocumentosSepa;
 
@@ -230,7 +229,7 @@ namespace Aplicacion.Views
 		{
 			xamDataGrid1.DataContext = null;
 			Presenter.BusquedaTotal(BB.txtFiltro.Text);
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
 			xamDataGrid1.DataContext = Presenter.ColDatos;
 			grdCampos.IsEnabled = false;
 		}
@@ -244,7 +243,7 @@ namespace Aplicacion.Views
 			cboSerie.IsEnabled = txtNumero.IsEnabled = txtFechaOperacion.IsEnabled = txtFechaValor.IsEnabled = true;
 			BB.MostrarEstado("NUEVO");
 			Presenter.NuevoDato();
-			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Añadiendo);
+			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
 			setDataContextAndVisibility();
 			grdCampos.IsEnabled = true;
 			TabGeneral.SelectedIndex = 1;
@@ -253,7 +252,7 @@ namespace Aplicacion.Views
 		private void Editar(long codigo)
 		{
 			Presenter.RefreshEntity(codigo);
-			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editando);
+			ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
 			BB.MostrarEstado("EDITANDO");
 			setDataContextAndVisibility();
 
@@ -334,7 +333,7 @@ namespace Aplicacion.Views
 		{
 			_DatoActivo.StopTracking();
 			TabGeneral.SelectedIndex = 0;
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
 			RefrescaPuedeEditar();
 		}
 

@@ -96,7 +96,7 @@ namespace Aplicacion.Views
             Model = new VencimientosModel();
             LineasModel = new VencimientosLineasModel();
             ESTADO.PropertyChanged += EstadoCambiado;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Modo_Facil;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NULO;
             Model.GetWPagCompletedFiltrado += _model_GetWPagCompleted;
             LineasModel.GetWPagCompletedFiltrado += _lineasmodel_GetWPagCompleted;
             cboPeriodicidad.ItemsSource = Periodicidades;
@@ -116,7 +116,7 @@ namespace Aplicacion.Views
             // toolbar reflects the state reached during loading.
             var ctl = new ctlVencimientos();
             ctl.EditarPorId(idVencimiento);
-            OASView.principal.AddPanel("cartera_vencimientos", ctl, "Cartera", true, true);
+            OASView.principal.Presenter.AgregaControlATabYEnfoca("cartera_vencimientos", ctl, "Cartera");
             ctl.ControlActivado();
         }
         public ctlVencimientos(Globales.ClasesGlobales.Vencimientos.VencimientoDTO venc) : this()
@@ -221,7 +221,7 @@ namespace Aplicacion.Views
             Model.NVencimientos = NVencimientos.Value.ToInt();
             if (p != null)
             {
-                Model.Meses = p.Numero;
+                Model.Meses = (int)p.Numero;
             }
             Model.Guardar();
             if (!LiteralManager.HasErrors())
@@ -235,7 +235,7 @@ namespace Aplicacion.Views
         {
             Busqueda();
             TabControl1.SelectedIndex = 0;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
@@ -243,18 +243,18 @@ namespace Aplicacion.Views
             TabControl1.SelectedIndex = 0;
             // Tracking is stopped so the discarded edits are not kept as pending changes.
             _DatoActivo.StopTracking();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
             NuevoVencimiento();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Registro_nuevo;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             TabControl1.SelectedIndex = 1;
         }
 
         /// <summary>
-        /// Loads the active row as a new entity and opens it in the detail tab in Registro_nuevo
+        /// Loads the active row as a new entity and opens it in the detail tab in NUEVO
         /// state, so saving creates a separate instance.
         /// </summary>
         void IFormControl.Duplicar(object sender, ExecutedRoutedEventArgs e)
@@ -263,7 +263,7 @@ namespace Aplicacion.Views
             {
                 V_VencDescDias Regen = (xamDataGrid1.ActiveRecord as DataRecord).DataItem as V_VencDescDias;
 
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Modificando);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CARGANDO);
 
                 if (!Model.RefreshNewEntitatByIdIncludes(Regen.id))
                 {
@@ -274,7 +274,7 @@ namespace Aplicacion.Views
                 RecordarCuentaEmpresaCargada();
                 grdCampos.DataContext = _DatoActivo;
                 TabControl1.SelectedIndex = 1;
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Registro_nuevo);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             }
         }
 
@@ -503,15 +503,15 @@ namespace Aplicacion.Views
         }
 
         /// <summary>
-        /// Modificando is set first so EstadoCambiado leaves the toolbar alone while the record
-        /// loads, and Detalle is set at the end to enable the detail buttons. Tracking starts only
+        /// CARGANDO is set first so EstadoCambiado leaves the toolbar alone while the record
+        /// loads, and EDITANDO is set at the end to enable the detail buttons. Tracking starts only
         /// after the record is loaded and bound.
         /// </summary>
         private void Editar()
         {
             if (xamDataGrid1.ActiveRecord != null && OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Modificando;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
                 V_VencDescDias Regen = (V_VencDescDias)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
 
                 if (!Model.RefreshEntity(Regen.id))
@@ -525,13 +525,13 @@ namespace Aplicacion.Views
                 RefreshColCuentas();
                 RecordarCuentaEmpresaCargada();
                 grdCampos.DataContext = _DatoActivo;
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Detalle;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
                 _DatoActivo.StartTracking();
                 TabControl1.SelectedIndex = 1;
             }
             if (xamDataGridLineas.ActiveRecord != null && OAS.EsDataRecord(xamDataGridLineas.ActiveRecord))
             {
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Modificando;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
                 V_VencimientosDescripcionesLineas Regen = (V_VencimientosDescripcionesLineas)((DataRecord)xamDataGridLineas.ActiveRecord).DataItem;
 
                 if (!Model.RefreshEntity(Regen.id))
@@ -544,7 +544,7 @@ namespace Aplicacion.Views
                 RefreshColCuentas();
                 RecordarCuentaEmpresaCargada();
                 grdCampos.DataContext = _DatoActivo;
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Detalle;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
                 _DatoActivo.StartTracking();
                 TabControl1.SelectedIndex = 1;
             }
@@ -560,7 +560,7 @@ namespace Aplicacion.Views
 
         private void EditarPorId(Guid id)
         {
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Modificando;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
             if (!Model.RefreshEntity(id))
             {
                 VencimientoNoEncontrado();
@@ -571,14 +571,14 @@ namespace Aplicacion.Views
             RefreshColCuentas();
             RecordarCuentaEmpresaCargada();
             grdCampos.DataContext = _DatoActivo;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Detalle;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
             _DatoActivo.StartTracking();
             TabControl1.SelectedIndex = 1;
         }
 
         private void VencimientoNoEncontrado()
         {
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             MessageBox.Show("No se ha podido cargar el vencimiento: puede que lo hayan borrado desde otro puesto. Se vuelve a buscar.", "Vencimientos",
                 MessageBoxButton.OK, MessageBoxImage.Asterisk);
             Busqueda();
@@ -604,14 +604,14 @@ namespace Aplicacion.Views
         }
 
         /// <summary>
-        /// During loading the state is Modificando, so selection changes raised by binding are
+        /// During loading the state is CARGANDO, so selection changes raised by binding are
         /// ignored. Only a real change to a different account than the one recorded at load copies
         /// that account's company onto the record. An account without a company leaves Fk_empresa
         /// unchanged.
         /// </summary>
         private void cboCuentaEmpresa_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
-            if (_DatoActivo == null || ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Modificando)
+            if (_DatoActivo == null || ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.CARGANDO)
             {
                 return;
             }
@@ -660,7 +660,7 @@ namespace Aplicacion.Views
             colDatosDias.Clear();
 
             colDatosModel.RefreshColDatos(15000, null, p);
-            colDatosDias.OptimizedAddRange(colDatosModel.ColDatos.Adapt<ICollection<V_VencDescDias>>(MapsterConfigClassCli.MC_Cli));
+            colDatosDias.AddRange(colDatosModel.ColDatos.Adapt<ICollection<V_VencDescDias>>(MapsterConfigClass.MC_News));
             // Every row is stamped with the search end date from the filter, so rows loaded by the
             // same search share the same FechaFin.
             foreach (var item in colDatosDias)
@@ -731,23 +731,23 @@ namespace Aplicacion.Views
             OAS.BotonesBarraPrincipalVisibles(true, false, true, true, true, true);
             switch (ESTADO.Flag)
             {
-                case Globales.EnumFlagsEstadoMantenimiento.Navegando:
+                case Globales.EnumFlagsEstadoMantenimiento.CONSULTA:
                     OAS.BotonesBarraPrincipal(true, false, false, false, false, false);
                     break;
-                case Globales.EnumFlagsEstadoMantenimiento.Registro_nuevo:
+                case Globales.EnumFlagsEstadoMantenimiento.NUEVO:
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, false);
                     break;
-                case Globales.EnumFlagsEstadoMantenimiento.Detalle:
+                case Globales.EnumFlagsEstadoMantenimiento.EDITANDO:
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, true);
                     break;
-                // In Modificando the buttons are left as they are, so a load in progress does not
+                // In CARGANDO the buttons are left as they are, so a load in progress does not
                 // flicker the toolbar.
-                case Globales.EnumFlagsEstadoMantenimiento.Modificando:
+                case Globales.EnumFlagsEstadoMantenimiento.CARGANDO:
                     break;
-                // An unknown state is reset to Navegando, which raises PropertyChanged again and
-                // re-enters this method through the Navegando case.
+                // An unknown state is reset to CONSULTA, which raises PropertyChanged again and
+                // re-enters this method through the CONSULTA case.
                 default:
-                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
+                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
                     break;
             }
         }
@@ -901,7 +901,7 @@ namespace Aplicacion.Views
         /// </summary>
         private void ObtenerSepaYCargarCbo(string serie)
         {
-            var respuesta = OAS.Servicio.ProxiOperacionesEspeciales(Globales.OperacionEspecial.ObtenerSepaPorVencimientoSerie,
+            var respuesta = OAS.Servicio.ProxiOperacionesEspeciales(Globales.OperacionEspecial.GET_NUMEROS_SEPA_BY_SERIE,
                 new Globales.ObjGlobal(serie));
             this.NumerosSepa = respuesta.DeSerializa<List<Sepa_cabecera>>();
             cboNumerosSepa.ItemsSource = NumerosSepa;
@@ -985,10 +985,10 @@ namespace Aplicacion.Views
                 }
             }
             // This check looks at every visible row of the grid, not the selection, and that same
-            // set is duplicated below. Only Previsión and Proforma rows pass silently; any other
+            // set is duplicated below. Only payment and collection forecasts pass silently; any other
             // type asks for confirmation.
             if (xamDataGrid1.ViewableRecords.OfType<DataRecord>().Select(dataRecord => dataRecord.DataItem).OfType<V_VencDescDias>().Where(x =>
-                x.cobro_pago != (byte)Globales.TipoFacturacion.Previsión && x.cobro_pago != (byte)Globales.TipoFacturacion.Proforma).Any())
+                x.cobro_pago != (byte)TipoVencimientoCobroPagoEnum.PrevisionPago && x.cobro_pago != (byte)TipoVencimientoCobroPagoEnum.PrevisionCobro).Any())
             {
                 if (MessageBox.Show("Ha seleccionado registros que no son previsiones. El proceso de duplicación solo está pensado para las previsiones. ¿Desea continuar?", "Duplicación de tarifas",
                     MessageBoxButton.OKCancel, MessageBoxImage.Question, MessageBoxResult.Cancel) == MessageBoxResult.Cancel)
@@ -1060,7 +1060,7 @@ namespace Aplicacion.Views
                 // 220, while the fixed branch gives 200 + 10 = 210. A null importe_vencimiento
                 // stays null, because lifted decimal arithmetic yields null.
                 const int IVA = 100;
-                if (cboTipoIncremento.Value.ToByte() == Globales.TipoIncremento.Porcentaje.ToInt())
+                if (cboTipoIncremento.Value.ToByte() == Globales.TipoDtoEnum.Porcentaje.ToInt())
                 {
                     en.Importe_original = (Es.Importe_original * dblValor.Value.ToDecimal()) / IVA + Es.Importe_original;
                     en.importe_vencimiento = (Es.importe_vencimiento * dblValor.Value.ToDecimal()) / IVA + Es.importe_vencimiento;
@@ -1133,7 +1133,7 @@ namespace Aplicacion.Views
 
             // Audit and confirmation happen only when the service reports success. On failure its
             // message goes to the shared message list. The dialog closes either way.
-            var respuesta = servicio.ProxiOperacionesEspeciales(Globales.OperacionEspecial.Separar_vencimiento, new Globales.ObjGlobal(dto));
+            var respuesta = servicio.ProxiOperacionesEspeciales(Globales.OperacionEspecial.VENCIMIENTOS_SEPARAR_VENCIMIENTO, new Globales.ObjGlobal(dto));
             if (respuesta.Estado)
             {
                 AuditoriaVencimientosHelper.RegistrarDivision(_DatoActivo, dto.importe_vencimiento, dto.fecha_vencimiento, dto.fk_forma_pago, "Separar vencimiento en 2");
@@ -1144,7 +1144,7 @@ namespace Aplicacion.Views
                 {
                     TabControl1.SelectedIndex = 0;
                     _DatoActivo.StopTracking();
-                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
+                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
                 }
             }
             else
