@@ -161,7 +161,7 @@ namespace Aplicacion.Views
                 // picks between the plain and the by-account listing.
                 var repParam = ImpresionDiarioVencimientosBehavior.GetDictionary(Presenter.FacturacionCondiciones, paramDiario, ListadosEnum.DiarioVencimientos);
                 ImpresorDocumentos impresor = new ImpresorDocumentos(Impresion.TipoImpresionBehaviorEnum.DiarioVencimientos, repParam);
-                impresor.Imprimir(false, false, "", false);
+                impresor.Imprimir(false, false, false, "");
             }
             if (rbDiarioVencimientosCuentaPersona.IsChecked.GetValueOrDefault(false))
             {
@@ -176,7 +176,7 @@ namespace Aplicacion.Views
                 };
                 var repParam = ImpresionDiarioVencimientosBehavior.GetDictionary(Presenter.FacturacionCondiciones, paramDiario, ListadosEnum.DiarioVencimientosCuentaCliente);
                 ImpresorDocumentos impresor = new ImpresorDocumentos(Impresion.TipoImpresionBehaviorEnum.DiarioVencimientos, repParam);
-                impresor.Imprimir(false, false, "", false);
+                impresor.Imprimir(false, false, false, "");
             }
             if (rbReciboVencimientos.IsChecked.GetValueOrDefault(false))
             {
@@ -264,19 +264,19 @@ namespace Aplicacion.Views
             }
             bool sinDocumento = chkSinDocumento.IsChecked.GetValueOrDefault(false);
             // Cobros or Pagos narrow the type. Otherwise every due date is kept.
-            TipoVencimientoCobroPagoEnum tipo = TipoVencimientoCobroPagoEnum.TODOS;
+            TipoVencimientoCobroPagoEnum tipo = TipoVencimientoCobroPagoEnum.Todos;
             if (rbTipoCobros.IsChecked.GetValueOrDefault(false))
             {
-                tipo = TipoVencimientoCobroPagoEnum.COBROS;
+                tipo = TipoVencimientoCobroPagoEnum.Cobro;
             }
             else if (rbTipoPagos.IsChecked.GetValueOrDefault(false))
             {
-                tipo = TipoVencimientoCobroPagoEnum.PAGOS;
+                tipo = TipoVencimientoCobroPagoEnum.Pago;
             }
-            TipoVencimientoEnum estado = TipoVencimientoEnum.TODOS;
+            TipoVencimientoEnum estado = TipoVencimientoEnum.Todos;
             if (rbVencimientosPendientes.IsChecked.GetValueOrDefault(false))
             {
-                estado = TipoVencimientoEnum.PENDIENTES;
+                estado = TipoVencimientoEnum.Pendientes;
             }
 
             var cond = GetCondicion(fechaDesde, fechaHasta, formasPago, clientes, representantes, tiposSeries, sinDocumento, tipo, estado, Funciones.FechaConHoraMinima(fechaDocumentoDesde), Funciones.FechaConHoraMaxima(fechaDocumentoHasta));

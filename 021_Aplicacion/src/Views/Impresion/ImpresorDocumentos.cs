@@ -33,6 +33,7 @@ namespace Aplicacion.Views.Impresion
                 case TipoImpresionBehaviorEnum.AlbaranVenta: return new ImpresionAlbVentaBehavior();
                 case TipoImpresionBehaviorEnum.Balance: return new ImpresionBalanceBehavior();
                 case TipoImpresionBehaviorEnum.DiarioOficial: return new ImpresionDiarioOficialBehavior();
+                case TipoImpresionBehaviorEnum.DiarioVencimientos: return new ImpresionDiarioVencimientosBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetaPalet4xA6EnA4: return new ImpresionEtiquetasBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetasCompra: return new ImpresionEtiquetasCompraBehavior();
                 case TipoImpresionBehaviorEnum.InformesExpedientes: return new ExpedientesBehavior();
