@@ -11,6 +11,7 @@ using Globales;
 
 using GalaSoft.MvvmLight.Messaging;
 using AutoMapper;
+using Mapster;
 
 namespace Aplicacion.Model
 {
@@ -32,7 +33,7 @@ namespace Aplicacion.Model
         }
         public override TipoObjeto Tipo
         {
-            get { return TipoObjeto.CabeceraSepa; }
+            get { return TipoObjeto.Sepa_cabecera; }
         }
         public override ObservableCollection<Sepa_cabecera> ColDatos
         {
@@ -56,7 +57,7 @@ namespace Aplicacion.Model
             // ordering account there.
             if ((OAS.colCuentasBancoEmpresa == null) || !OAS.colCuentasBancoEmpresa.Any())
             {
-                OAS.CargaColeccionSiEstaVacia(TipoObjeto.CuentasBancoEmpresa, false);
+                OAS.CargaColeccionSiEstaVacia(TipoObjeto.cuentas_banco_empresa, false);
             }
         }
         #endregion;
@@ -178,7 +179,7 @@ namespace Aplicacion.Model
                 }
                 else
                 {
-                    LiteralManager.LiteralList.Add(respuesta.Mensaje, TypeLiteralEnum.ERROR);
+                    LiteralManager.LiteralList.Add(respuesta.Mensaje, TypeLiteralEnum.Error);
                 }
             }
             catch (Exception ex)
@@ -189,7 +190,7 @@ namespace Aplicacion.Model
         }
         public void GetNumeroLibreSeries()
         {
-            Entitat.Numero = fhw.ProxiGetNumeroLibreSeries(Entitat.Serie, TipoSerie.CarteraVencimientosSepaSeries);
+            Entitat.Numero = fhw.ProxiGetNumeroLibreSeries(Entitat.Serie, TipoSerie.SERIE_DOCUMENTOS_SEPA);
             fhw.Close();
         }
 
@@ -259,15 +260,15 @@ namespace Aplicacion.Model
                         //Si se solicita descontar el irpf, trataremos los importes
                         if (DescontarIrpf && VencNuevo.Fk_codigo_iva.HasValue)
                         {
-                            Iva ivaEncontrado = OAS.colIvasEntidad.FirstOrDefault(x => x.Codigo == VencNuevo.Fk_codigo_iva);
+                            IvasDto ivaEncontrado = OAS.colIvasEntidad.FirstOrDefault(x => x.Codigo == VencNuevo.Fk_codigo_iva);
 
                             // The new receivable's base is scaled by the collected share. Example:
                             // base 100, due 121, collecting 60.50 gives base 50.
                             VencNuevo.Importe_base = (VencNuevo.Importe_base * VencNuevo.importe_vencimiento) / it.importe_vencimiento;
-                            Divisa Divisa = OAS.colDivisas.FirstOrDefault(x => x.Codigo == VencNuevo.fk_divisa);
+                            DivisasDto Divisa = OAS.colDivisas.FirstOrDefault(x => x.Codigo == VencNuevo.fk_divisa);
                             if (Divisa == null)
                             {
-                                Divisa = new Divisa();
+                                Divisa = new DivisasDto();
                                 Divisa.Decimales_importes = 2;
                                 Divisa.Decimales_precio = 6;
                                 Divisa.Decimales_total_doc = 2;
@@ -362,19 +363,19 @@ namespace Aplicacion.Model
                 var ClientesDistinct = ClientesSelect.Distinct();
                 var ClientesList = ClientesDistinct.ToList();
                 ObjGlobal objClientesList = new ObjGlobal(ClientesList);
-                List<Personas_cuentas> Cuentas = fhw.ProxiOperacionesEspeciales(OperacionEspecial.Personas_Cuentas_GetByIds, objClientesList).DeSerializa<List<Personas_cuentas>>();
+                List<Personas_cuentasDto> Cuentas = OAS.Uow.Personas_cuentas.GetByIds(ClientesList)?.ToList() ?? new List<Personas_cuentasDto>();
 
                 var clientesId = Entitat.cartera_vencimientos.Select(x => x.fk_persona).Distinct().ToList();
                 List<V_Personas> ListPersonas = fhw.Proxi.V_Personas_GetByIds(clientesId);
                 fhw.Close();
                 ObjGlobal objSepaPreimpresos = new ObjGlobal(clientesId);
-                Dictionary<string, List<Personas_direcciones>> DictDirecciones = fhw.ProxiOperacionesEspeciales(OperacionEspecial.Personas_Direcciones_GetDictionaryFromIds, objSepaPreimpresos).DeSerializa<Dictionary<string, List<Personas_direcciones>>>();
+                Dictionary<string, List<Personas_direcciones>> DictDirecciones = fhw.ProxiOperacionesEspeciales(OperacionEspecial.GET_PERSONAS_DIRECCIONES_BY_PERSONAS, objSepaPreimpresos).DeSerializa<Dictionary<string, List<Personas_direcciones>>>();
                 Cuentas_banco_empresa CuentaBancoEmpresa = Entitat.Cuentas_banco_empresa;
                 // If the header has no loaded company account, it is looked up by
                 // Fk_cuenta_ordenante in the cached collection.
                 if (CuentaBancoEmpresa == null)
                 {
-                    CuentaBancoEmpresa = OAS.colCuentasBancoEmpresa.FirstOrDefault(x => x.Codigo == Entitat.Fk_cuenta_ordenante);
+                    CuentaBancoEmpresa = OAS.colCuentasBancoEmpresa.FirstOrDefault(x => x.Codigo == Entitat.Fk_cuenta_ordenante)?.Adapt<Cuentas_banco_empresa>(MapsterConfigClass.MC_News);
                 }
 
                 var validate = validateGenerarFichero(Cuentas, ListPersonas, DictDirecciones);
@@ -388,7 +389,7 @@ namespace Aplicacion.Model
                         Entitat.Nombre_archivo = generador.NombreFichero;
                         // The file content comes back in Tag and is stored in a record keyed by
                         // this header's code.
-                        Sepa_archivo_csb archivoCsb = new Sepa_archivo_csb() { Fk_sepa_cabecera = Entitat.Codigo };
+                        Sepa_archivo_csb archivoCsb = new Sepa_archivo_csb() { Fk_sepa_cabecera = (int)Entitat.Codigo };
                         archivoCsb.Archivo = respuestaFichero.Tag;
                         Entitat.Sepa_archivo_csb = archivoCsb;
                         ObjGlobal SepaEntity = new ObjGlobal(Entitat);
@@ -428,12 +429,12 @@ namespace Aplicacion.Model
         /// Gathers every problem at once instead of stopping at the first, so the user sees them
         /// all together.
         /// </summary>
-        private LiteralList validateGenerarFichero(List<Personas_cuentas> cuentas, List<V_Personas> ListPersonas, Dictionary<string, List<Personas_direcciones>> DictDirecciones)
+        private LiteralList validateGenerarFichero(List<Personas_cuentasDto> cuentas, List<V_Personas> ListPersonas, Dictionary<string, List<Personas_direcciones>> DictDirecciones)
         {
             Cuentas_banco_empresa CuentaBancoEmpresa = Entitat.Cuentas_banco_empresa;
             if (CuentaBancoEmpresa == null)
             {
-                CuentaBancoEmpresa = OAS.colCuentasBancoEmpresa.FirstOrDefault(x => x.Codigo == Entitat.Fk_cuenta_ordenante);
+                CuentaBancoEmpresa = OAS.colCuentasBancoEmpresa.FirstOrDefault(x => x.Codigo == Entitat.Fk_cuenta_ordenante)?.Adapt<Cuentas_banco_empresa>(MapsterConfigClass.MC_News);
             }
 
             Globales.LiteralList Literales = new LiteralList();
@@ -463,10 +464,10 @@ namespace Aplicacion.Model
                 else
                 {
                     //Chequeamos sus cuentas banco y entidades
-                    Personas_cuentas cuentaCliente = cuentas.FirstOrDefault(x => x.Codigo == vencimiento.Fk_cuenta_cliente);
+                    Personas_cuentasDto cuentaCliente = cuentas.FirstOrDefault(x => x.Codigo == vencimiento.Fk_cuenta_cliente);
                     // The BIC from the account itself is used first; when that is blank, the BIC
                     // of its bank entity is used.
-                    if (string.IsNullOrEmpty(cuentaCliente.Bic.IsNullOrEmptyOrWhiteSpace() ? cuentaCliente.Entidades_bancarias.Bic : cuentaCliente.Bic))
+                    if (string.IsNullOrEmpty(cuentaCliente.Bic.IsNullOrEmptyOrWhiteSpace() ? cuentaCliente.Entidad_Bic : cuentaCliente.Bic))
                     {
                         Literales.AddError(string.Format("La cuenta de cliente o de la entidad del cliente especificada para el vencimiento con Serie {0} y número {1} no tiene Swift especificados", vencimiento.serie_documento, vencimiento.numero_documento));
                     }

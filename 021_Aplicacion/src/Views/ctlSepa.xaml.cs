@@ -69,8 +69,7 @@ namespace Aplicacion.Views
 		public ctlSepa()
 		{
 			Presenter = new SepaPresenter(this);
-			OAS.CargaColeccionSiEstaVacia(TipoObjeto.SerieDocumentosSepa, false);
-			OAS.CargaColeccionSiEstaVacia(TipoObjeto.TipoDocumentoProrrateo, false);
+			OAS.CargaColeccionSiEstaVacia(TipoObjeto.Series_documentos_sepa, false);
 			InitializeComponent();
 		}
 
@@ -408,8 +407,8 @@ namespace Aplicacion.Views
 		private void btnGenerarDocumento_Click(object sender, RoutedEventArgs e)
 		{
 			// When no grouping is chosen, or the chosen entry has no code, the grouping defaults
-			// to PorCliente.
-			TipoAgrupacionFicheroSepa agrupacion = TipoAgrupacionFicheroSepa.PorCliente;
+			// to NoAgrupar.
+			TipoAgrupacionFicheroSepa agrupacion = TipoAgrupacionFicheroSepa.NoAgrupar;
 			var item = cboTipoAgrupacion.SelectedItem as ColCombo;
 
 			if (item != null)
@@ -488,9 +487,9 @@ namespace Aplicacion.Views
 				list.AddError("El fichero debe tener al menos un vencimiento");
 			}
 
-			// Negative amounts are only accepted when the grouping is not PorCliente. Any other
+			// Negative amounts are only accepted when the grouping is not NoAgrupar. Any other
 			// grouping with negatives passes this check.
-			if (this._DatoActivo.cartera_vencimientos.Any(x => x.importe_vencimiento < 0) && agrupar == TipoAgrupacionFicheroSepa.PorCliente)
+			if (this._DatoActivo.cartera_vencimientos.Any(x => x.importe_vencimiento < 0) && agrupar == TipoAgrupacionFicheroSepa.NoAgrupar)
 			{
 				list.AddError("Solo se puede generar fichero con importes negativos con la opción agrupar por cliente/cuenta");
 			}
@@ -515,12 +514,11 @@ namespace Aplicacion.Views
 			if (_DatoActivo.Tipo_documento != null)
 			{
 				xamDataGridVencimientos.DataContext = null;
-				// Informe and Baja documents list payables. Every other document type lists
-				// receivables. Only pending due dates are ever offered.
+				// Payment (transfer) documents list payables. Every other document type lists
+				// receivables. Only due dates pending collection or payment are ever offered.
 				var vtoTipo = TipoVencimientoCobroPagoEnum.Cobro;
 				FiltroBusqueda filtro = new FiltroBusqueda();
-				if (this._DatoActivo.Tipo_documento == (int)TipoDocumentoSepa.InformeDomiciliaciones ||
-				    this._DatoActivo.Tipo_documento == (int)TipoDocumentoSepa.BajaDomiciliaciones)
+				if (this._DatoActivo.Tipo_documento == (int)TipoDocumentoSepa.SepaCoreVencimientosPagar)
 				{
 					vtoTipo = TipoVencimientoCobroPagoEnum.Pago;
 				}
@@ -529,7 +527,7 @@ namespace Aplicacion.Views
 				filtro.FechaFin = dteFechaHasta.Value.ToDateTimeNullable();
 				filtro.TipoVencimientos = (byte)vtoTipo;
 				filtro.Persona = UcPersona.PersonaCodigo;
-				filtro.EstadoVencimientos = (byte)EstadoVencimientosEnum.Pendiente;
+				filtro.EstadoVencimientos = (byte)TipoVencimientoEnum.PendientesCobroPago;
 				Presenter.BusquedaVencimientos(filtro);
 				xamDataGridVencimientos.DataContext = Presenter.ColDatosVencimientos;
 			}

@@ -103,6 +103,8 @@ namespace Infragistics.Windows.DataPresenter
     {
         public Visibility VisibilityResolved => IsFilteredOut == true ? Visibility.Collapsed : Visibility;
         public int NestingDepth => ParentRecord == null ? 0 : ParentRecord.NestingDepth + 1;
+        /// <summary>Cierto si el registro es de datos (no una cabecera de grupo ni de resumen).</summary>
+        public bool IsDataRecord => this is DataRecord;
     }
 
     public partial class DataRecord
