@@ -37,19 +37,10 @@ namespace Aplicacion.Model
         /// <summary>Nombre del fichero generado: serie y número de la remesa.</summary>
         public string NombreFichero { get; private set; }
 
-        /// <summary>Nombre del acreedor u ordenante; por defecto, la empresa de parámetros generales.</summary>
-        public string NombreEmpresa { get; set; }
-
-        /// <summary>Identificador SEPA del acreedor; por defecto, el de parámetros generales.</summary>
-        public string IdAcreedor { get; set; }
-
-        /// <summary>Momento de creación del fichero (la hora de la máquina si no se da).</summary>
-        public DateTime? FechaCreacion { get; set; }
-
         /// <summary>
         /// Una orden del fichero: los vencimientos que se cobran o pagan juntos contra una cuenta.
         /// </summary>
-        public class Orden
+        private class Orden
         {
             public string EndToEndId { get; set; }
             public string CodigoPersona { get; set; }
@@ -93,7 +84,7 @@ namespace Aplicacion.Model
         /// Las órdenes de la remesa: un vencimiento del sentido contrario a la remesa (un pago en una
         /// remesa de cobros, o al revés) resta; con agrupación se suman por cuenta de cliente.
         /// </summary>
-        public List<Orden> Ordenes(bool cobros)
+        private List<Orden> Ordenes(bool cobros)
         {
             byte sentido = cobros ? (byte)1 : (byte)0;
             var sueltas = Entitat.cartera_vencimientos.Select(v => new Orden
@@ -211,7 +202,7 @@ namespace Aplicacion.Model
         {
             var cabecera = new XElement(ns + "GrpHdr",
                 new XElement(ns + "MsgId", MsgId()),
-                new XElement(ns + "CreDtTm", (FechaCreacion ?? DateTime.Now).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)),
+                new XElement(ns + "CreDtTm", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)),
                 new XElement(ns + "NbOfTxs", ordenes.Count),
                 new XElement(ns + "CtrlSum", Importe(ordenes.Sum(x => x.Importe))),
                 new XElement(ns + "InitgPty",
@@ -228,12 +219,12 @@ namespace Aplicacion.Model
 
         private string Empresa()
         {
-            return NombreEmpresa ?? OAS.ParametrosGenerales?.Descripcion ?? string.Empty;
+            return OAS.ParametrosGenerales?.Descripcion ?? string.Empty;
         }
 
         private string Acreedor()
         {
-            return IdAcreedor ?? OAS.ParametrosGenerales?.Sepa_id_acreedor ?? string.Empty;
+            return OAS.ParametrosGenerales?.Sepa_id_acreedor ?? string.Empty;
         }
 
         private Personas_cuentasDto CuentaDe(Orden orden)
