@@ -37,6 +37,7 @@ namespace Aplicacion.Views.Impresion
                 case TipoImpresionBehaviorEnum.EtiquetaPalet4xA6EnA4: return new ImpresionEtiquetasBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetasCompra: return new ImpresionEtiquetasCompraBehavior();
                 case TipoImpresionBehaviorEnum.InformesExpedientes: return new ExpedientesBehavior();
+                case TipoImpresionBehaviorEnum.InformesArticulo: return new ImpresionInformesArticuloBehavior();
                 case TipoImpresionBehaviorEnum.PagoCuenta: return new ImpresionPagoCuentaBehavior();
                 default:
                     throw new NotSupportedException("No hay impresión del listado " + tipo + ".");
