@@ -2,6 +2,7 @@ using BelteFen;
 using Aplicacion.Extensions;
 using Aplicacion.Views.Email;
 using Aplicacion.Views.Impresion;
+using Solrelor.Utilidades.Enumerados;
 using Globales;
 using MMLib.Extensions;
 using System;

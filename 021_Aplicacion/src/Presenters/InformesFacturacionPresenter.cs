@@ -10,6 +10,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Threading;
 using System.Windows.Controls;
+using Infragistics.Windows.Controls.MessageBox;
 
 namespace Aplicacion.Presenters
 {

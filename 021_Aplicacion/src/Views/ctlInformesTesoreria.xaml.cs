@@ -116,8 +116,6 @@ namespace Aplicacion.Views
             
         }
 
-        public void ConfiguraBarraHerramientas() => MyAppCommands.ConfiguraBarraHerramientas(this);
-
         public void ControlActivado()
         {
             
