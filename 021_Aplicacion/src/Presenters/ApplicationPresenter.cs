@@ -223,9 +223,10 @@ namespace Aplicacion.Presenters
             // facturacion: facturación de albaranes y de cuotas.
             { "facturacion_cuotas", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
             { "facturacion_cuotas_proceso", new Pantalla("Facturación de cuotas", () => new Aplicacion.Views.ctlFacturacionCuotas()) },
-            // tesoreria: cartera e informes de vencimientos, remesas SEPA, informes de artículos, grupos de países e importación del inmovilizado.
+            // tesoreria: cartera, informes de vencimientos y previsión de tesorería, remesas SEPA, informes de artículos, grupos de países e importación del inmovilizado.
             { "cartera_vencimientos", new Pantalla("Cartera", () => new Aplicacion.Views.ctlVencimientos()) },
             { "tesoreria_informes", new Pantalla("Informes de vencimientos", () => new Aplicacion.Views.ctlInformesVencimientos()) },
+            { "tesoreria_informes_prevision", new Pantalla("Previsión de tesorería", () => new Aplicacion.Views.ctlInformesTesoreria()) },
             { "generacion_ficheros_sepa", new Pantalla("Generación de ficheros SEPA", () => new Aplicacion.Views.ctlSepa()) },
             { "articulos_informes_articulo", new Pantalla("Informes de artículos", () => new Aplicacion.Views.ctlInformesArticulo()) },
             { "tablas_paises_grupos", new Pantalla("Grupos de países", () => new Aplicacion.Views.ctlGruposPaises()) },

@@ -116,6 +116,8 @@ namespace Aplicacion.Views
             
         }
 
+        public void ConfiguraBarraHerramientas() => MyAppCommands.ConfiguraBarraHerramientas(this);
+
         public void ControlActivado()
         {
             
@@ -420,7 +422,7 @@ namespace Aplicacion.Views
             if (xamDataGridDetallePrevision.ActiveDataItem is VencimientoDTO)
             {
                 ctlVencimientos control = new ctlVencimientos(xamDataGridDetallePrevision.ActiveDataItem as VencimientoDTO);
-                OASView.principal.AddPanel("cartera_vencimientos", control, "Cartera", false, true);
+                OASView.principal.Presenter.AgregaControlATabYEnfoca("cartera_vencimientos", control, "Cartera");
                 // The control is activated only after it has been added as a panel.
                 control.ControlActivado();
             }

@@ -14,7 +14,7 @@ namespace Infragistics.Windows.DataPresenter
 {
     public enum AllowFieldHiding { Default, Never, ViaFieldChooserOnly, Always }
     public enum LabelClickAction { Default, Nothing, SelectField, SortByOneFieldOnly, SortByMultipleFields, SortByOneFieldOnlyTriState, SortByMultipleFieldsTriState }
-    public enum FieldBindingType { Default, Binding, BindingPath, Unbound }
+    public enum BindingType { Default, UseAlternateBinding, UseNodeValueBinding, Unbound }
     public enum GroupByAreaLocation { Default, None, AboveDataArea, BelowDataArea }
 
     /// <summary>Ajustes de presentación y edición de un campo (o de todos los campos de una rejilla).</summary>
@@ -113,10 +113,11 @@ namespace Infragistics.Windows.DataPresenter
         public Field() { }
         public Field(string name) { Name = name; }
         public Field(string name, Type dataType) { Name = name; DataType = dataType; }
+        public Field(string name, object label) { Name = name; Label = label; }
 
         public Type DataType { get; set; }
         public object Tag { get; set; }
-        public FieldBindingType BindingType { get; set; }
+        public BindingType BindingType { get; set; }
         public bool? AllowEdit { get => Settings.AllowEdit; set => Settings.AllowEdit = value; }
         public FieldLength? Width { get; set; }
         public FieldSettings Settings { get => _settings ?? (_settings = new FieldSettings()); set => _settings = value; }
@@ -178,7 +179,8 @@ namespace Infragistics.Windows.DataPresenter
         public UnboundField() { }
         public BindingBase Binding { get; set; }
         public PropertyPath BindingPath { get; set; }
-        internal override string RutaValor => BindingPath?.Path ?? (Binding as Binding)?.Path?.Path ?? Name;
+        internal override string RutaValor => (BindingType == BindingType.UseAlternateBinding ? (AlternateBinding as Binding)?.Path?.Path : null)
+            ?? BindingPath?.Path ?? (Binding as Binding)?.Path?.Path ?? Name;
     }
 
     public class TextField : Field { }
