@@ -248,6 +248,14 @@ namespace Aplicacion.Presenters
             { "cosecha_plantilla_Alb_liq_sec_camp", new Pantalla("Plantillas de albaranes de cosecha por persona, sección y campaña", () => new ctlPlantillaAlbLiqPerSecCamp()) },
             // varios: opciones de la exportación a Excel (colores de cabecera y celdas).
             { "opciones_exportar", new Pantalla("Opciones de exportación", () => new Aplicacion.Views.ctlOpciones()) },
+            // tesoreria: cartera, informes de vencimientos y previsión de tesorería, remesas SEPA, informes de artículos, grupos de países e importación del inmovilizado.
+            { "cartera_vencimientos", new Pantalla("Cartera", () => new Aplicacion.Views.ctlVencimientos()) },
+            { "tesoreria_informes", new Pantalla("Informes de vencimientos", () => new Aplicacion.Views.ctlInformesVencimientos()) },
+            { "tesoreria_informes_prevision", new Pantalla("Previsión de tesorería", () => new Aplicacion.Views.ctlInformesTesoreria()) },
+            { "generacion_ficheros_sepa", new Pantalla("Generación de ficheros SEPA", () => new Aplicacion.Views.ctlSepa()) },
+            { "articulos_informes_articulo", new Pantalla("Informes de artículos", () => new Aplicacion.Views.ctlInformesArticulo()) },
+            { "tablas_paises_grupos", new Pantalla("Grupos de países", () => new Aplicacion.Views.ctlGruposPaises()) },
+            { "inmo_proceso_importacion", new Pantalla("Importación de inmovilizado", () => new Aplicacion.Views.ctlImportarInmovilizado()) },
         };
 
         /// <summary>
