@@ -28,12 +28,6 @@ namespace Aplicacion
             principal.btnImprimirReporte.Visibility = imprimir ? Visibility.Visible : Visibility.Collapsed;
         }
 
-        /// <summary>Cierto si hay una persona con el código dado.</summary>
-        public static bool ExistePersonaLocal(string codigo)
-        {
-            return !string.IsNullOrWhiteSpace(codigo) && Uow.Personas.Exist(codigo);
-        }
-
         /// <summary>
         /// Abre el cuadro de mando de Power BI del nombre dado (BI\nombre.pbix en la carpeta del
         /// programa), que lee los datos que la pantalla acaba de exportar a Temp.
