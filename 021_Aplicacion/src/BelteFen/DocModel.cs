@@ -370,6 +370,7 @@ namespace BelteFen
         private static readonly Dictionary<Type, TipoDoc> _tiposEntidad = new Dictionary<Type, TipoDoc>
         {
             { typeof(Contratos_compra), TipoDoc.ContratosCompra },
+            { typeof(Contratos_venta), TipoDoc.ContratosVenta },
             { typeof(Ped_compra), TipoDoc.Pedidos_compra },
             { typeof(Alb_compra), TipoDoc.Albaranes_compra },
             { typeof(Fac_compra), TipoDoc.Facturas_compra },

@@ -11,7 +11,8 @@ namespace Aplicacion.Model.MovimientosTemporales
     {
         PedidosVenta,
         AlbaranesVenta,
-        HojasCarga
+        HojasCarga,
+        ContratosVenta
     }
 
     /// <summary>

@@ -24,6 +24,9 @@ namespace Aplicacion.Model.MovimientosTemporales
                 case TipoMovimientoTemporalBehaviorEnum.HojasCarga:
                     _behavior = new MovimientoTemporalHojaCargaBehavior();
                     break;
+                case TipoMovimientoTemporalBehaviorEnum.ContratosVenta:
+                    _behavior = new MovimientoTemporalContratoVentaBehavior();
+                    break;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(tipo), tipo, "No hay movimientos temporales para este tipo de documento");
             }
