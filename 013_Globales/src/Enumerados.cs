@@ -442,6 +442,17 @@ namespace Globales
     {
         Campaña_Socio_Articulo_Importe, //De columnas del grid: entidad,campaña,socio,nombre socio,id artículo, descripción artículo, material de envase, importe
     }
+    /// <summary>Tipo de mensaje que las pantallas de control de pesos muestran al operario.</summary>
+    public enum Msgs
+    {
+        Info,
+        Information,
+        Normal,
+        Mensaje,
+        Warning,
+        Error,
+        Fatal
+    }
     public enum TipoControlPesosEnum
     {
         Clasico,

@@ -1,12 +1,13 @@
 using Aplicacion;
 using Aplicacion.Extensions;
-using Aplicacion.Helpers;
+
 using Aplicacion.Model;
 using Aplicacion.ViewModel;
 using CalreNix;
 using Globales;
 using Infragistics.Windows.DataPresenter;
 using System;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -745,7 +746,7 @@ namespace Aplicacion.ViewModel
             // The scale comes from the per-PC parameters. The Op setter below runs SetValidacion,
             // and Contextos builds a fresh line collection.
             _Entitat = new CalreNix.OP_control_pesos_cabecera() { Id = Guid.NewGuid(), Fecha = DateTime.Now, Fk_maquina = OAS.ParametrosGeneralesPorPC.Maquina };
-            Entitat.Tipo_control = (Byte)TipoControlPeso.PesoDirecto;
+            Entitat.Tipo_control = (Byte)TipoControlPesosEnum.CollarinDirectoStudentV2;
             Op = new CalreNix.Op();
             IdBotella = "";
             SerieAñadir = "";
@@ -804,7 +805,7 @@ namespace Aplicacion.ViewModel
         private void ErrorPesoSuperior(CalreNix.OP_control_pesos_linea pesada)
         {
             string[] mensajes = { "El últimpo peso introducido supera el límite superior teórico. ¿Qué desas hacer?\nCancelar: No guardar último peso.\nContinuar: guardar último peso." };
-            frmLiterals form = new frmLiterals(mensajes.ToLiteralList());
+            frmLiterals form = new frmLiterals(new LiteralList(mensajes.Select(m => new Literal(m))));
             // Cancel deactivates the line. Continuing keeps it active.
             form.CancelEvent += (a, b) => { pesada.Activa = false; };
             form.ShowDialog();
@@ -1187,7 +1188,7 @@ namespace Aplicacion.ViewModel
                     // to two decimals. Example: 750 g at 3 % → 22.50 g. Without Porcentaje, Gramos
                     // is used as it is. The result is stored on the cached band row and handed to
                     // the line collection, which judges each bottle with it.
-                    _toleranciaActual.Tolerancia = _toleranciaActual.Porcentaje == null ? _toleranciaActual.Gramos : CoopFunciones.Redondear(RedondeoEnum.HastaSegundoDecimal, ((pesoNetoArticulo * _toleranciaActual.Porcentaje) / 100).ToDecimal(), 2);
+                    _toleranciaActual.Tolerancia = _toleranciaActual.Porcentaje == null ? _toleranciaActual.Gramos : CoopFunciones.Redondear(RedondeoEnum.RedondeoNormal, ((pesoNetoArticulo * _toleranciaActual.Porcentaje) / 100).ToDecimal(), 2);
                     //Setear tolerancia real
                     this.ColLineas.ToleranciaActual = _toleranciaActual;
                 }
@@ -1234,7 +1235,7 @@ namespace Aplicacion.ViewModel
         /// Método para refrescar muchas propiedades de golpe y no hacer tantas inecesarias desde la vista.
         /// </summary>
         /// <param name="properties">Lista de cadenas con las propiedades a refrescar</param>
-        public void RaisePropertiesChanged(string[] properties)
+        public void RaisePropertiesChanged(params string[] properties)
         {
             foreach (string prop in properties)
             {
@@ -1283,7 +1284,7 @@ namespace Aplicacion.ViewModel
                     this.Mensaje("Identificador de botella incorrecto.", Globales.Msgs.Error, true, false);
                 return;
             }
-            if (Peso.IsNullOrEmptyOrZero())
+            if ((Peso ?? 0) == 0)
             {
                 if (Mensaje != null)
                     this.Mensaje("Peso en blanco o igual a 0. Indique un peso", Globales.Msgs.Error, true, false);
@@ -1437,6 +1438,58 @@ namespace Aplicacion.ViewModel
                 SetValidacion();
                 RaisePropertiesChanged(new string[] { "UltimaPesada", "ColLineasActivas", "PesosLineas", "ColLineasActivas", "Entitat", "ColLineas", "RelacionErrores", "Tarando", "NoTarando" });
             }
+        }
+
+        /// <summary>
+        /// Completa las muestras que faltan con pesadas generadas dentro de los márgenes de las
+        /// pesadas correctas ya hechas (tara y peso neto entre su mínimo y su máximo), pesando cada
+        /// botella como el operario: primero la tara y después el peso bruto.
+        /// </summary>
+        public void GeneraPesadasRestantes()
+        {
+            var correctas = ColLineas.Where(x => x.Es_muestra == true && x.Activa == true && x.Tara != null && x.Peso_neto != null && x.Apto == true).ToList();
+            if (!correctas.Any() || ValidacionActual == null) return;
+            decimal taraMin = correctas.Min(x => x.Tara.Value), taraMax = correctas.Max(x => x.Tara.Value);
+            decimal netoMin = correctas.Min(x => x.Peso_neto.Value), netoMax = correctas.Max(x => x.Peso_neto.Value);
+            var azar = new Random();
+            int restantes = ValidacionActual.Muestras_acumuladas.GetValueOrDefault() - _colLineas.PesadasConTodosLosPesos;
+            ErroresGenerarAutomatico = false;
+            for (int i = 0; i < restantes && !ErroresGenerarAutomatico; i++)
+            {
+                decimal tara = Math.Round(taraMin + (decimal)azar.NextDouble() * (taraMax - taraMin), 3);
+                decimal neto = Math.Round(netoMin + (decimal)azar.NextDouble() * (netoMax - netoMin), 3);
+                IdBotella = "G" + (ColLineas.Count + 1);
+                Peso = tara;
+                AddPesada();
+                Peso = tara + neto;
+                AddPesada();
+            }
+            IdBotella = null;
+            Peso = null;
+        }
+
+        /// <summary>
+        /// Lleva las pesadas activas a la fecha y hora de control de la cabecera: la primera a esa
+        /// hora y las demás con el mismo intervalo que tenían respecto a la primera.
+        /// </summary>
+        public void ActualizaFechasHorasPesadas()
+        {
+            if (Entitat.Fecha == null) return;
+            var pesadas = ColLineasActivas.OrderBy(x => x.Fecha_control).ToList();
+            DateTime? primera = pesadas.FirstOrDefault()?.Fecha_control;
+            foreach (var pesada in pesadas)
+            {
+                pesada.Fecha_control = Entitat.Fecha.Value + (pesada.Fecha_control - primera ?? TimeSpan.Zero);
+                var og = gnu.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.OP_control_pesos_linea, new Globales.ObjGlobal(pesada));
+                if (!og.Estado)
+                {
+                    og.LiteralList.AddError(og.Mensaje);
+                    MyAppCommands.ShowAllMessages(og.LiteralList);
+                    return;
+                }
+                pesada.MarkAsUnchanged();
+            }
+            RaisePropertiesChanged("ColLineas", "ColLineasActivas");
         }
 
         /// <summary>Asigna un resultado obtenido a las líneas</summary>

@@ -1,4 +1,5 @@
 using System;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -6,11 +7,11 @@ using System.Net.NetworkInformation;
 using System.Windows;
 using Aplicacion.SolrelorService;
 using Aplicacion.Extensions;
-using Aplicacion.FiltroBase;
+
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using CalreNix;
-using Aplicacion.View;
+
 using BelteFen;
 using Aplicacion.ViewModel;
 using System.ComponentModel;
@@ -440,7 +441,7 @@ namespace Aplicacion.ViewModel
                 MyAppCommands.ShowMessages();
                 return;
             }
-            var result = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Control_pesos_cabecera, new ObjGlobal(Entitat));
+            var result = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.OP_control_pesos_cabecera, new ObjGlobal(Entitat));
             if (result.Estado)
             {
                 // The entity is replaced by the copy the server returns. The new copy is marked
@@ -459,7 +460,7 @@ namespace Aplicacion.ViewModel
         public void GuardarPesada(OP_control_pesos_linea pesada)
         {
             var objGlobal = new ObjGlobal(pesada);
-            var resultObj = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Control_pesos_linea, objGlobal);
+            var resultObj = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.OP_control_pesos_linea, objGlobal);
             if(resultObj.Estado)
             {
                 // The completion test runs after every successful save. Once the count is reached,
@@ -631,7 +632,7 @@ namespace Aplicacion.ViewModel
 
                 pesada.Activa = false;
                 ObjGlobal oG = new ObjGlobal(pesada);
-                var resultObj = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Control_pesos_linea, oG);
+                var resultObj = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.OP_control_pesos_linea, oG);
                 if (resultObj.Estado)
                     ColLineas.FirstOrDefault(x => x.Id == id).Activa = false;
 
@@ -682,7 +683,7 @@ namespace Aplicacion.ViewModel
 
             pesada.Activa = false;
             ObjGlobal oG = new ObjGlobal(pesada);
-            var resultObj = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Control_pesos_linea, oG);
+            var resultObj = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.OP_control_pesos_linea, oG);
             if (resultObj.Estado)
                 ColLineas.FirstOrDefault(x => x.Id == id).Activa = false;
 
@@ -695,7 +696,7 @@ namespace Aplicacion.ViewModel
             // Setting Fecha_cierre makes Cerrado true and ends both weighing modes.
             Entitat.Fecha_cierre = DateTime.Now;
             Entitat.Correcta = valida;
-            OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Control_pesos_cabecera, new ObjGlobal(Entitat));
+            OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.OP_control_pesos_cabecera, new ObjGlobal(Entitat));
             RaisePropertiesChanged(new string[] { nameof(Tarando), nameof(NoTarando), nameof(Cerrado) });
         }
 

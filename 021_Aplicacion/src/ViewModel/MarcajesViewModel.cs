@@ -4,6 +4,7 @@ using Globales;
 using GlobalesClientes;
 using Newtonsoft.Json;
 using System;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

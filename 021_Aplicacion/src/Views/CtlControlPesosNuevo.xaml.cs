@@ -66,14 +66,14 @@ namespace Aplicacion.Views
         #endregion
 
         Aplicacion.ViewModel.ControlPesosDirectoViewModel _viewModel;
-        Globales.TipoControlPesosEnum tipoControl = Globales.TipoControlPesosEnum.directo;
+        Globales.TipoControlPesosEnum tipoControl = Globales.TipoControlPesosEnum.CollarinDirectoStudentV2;
         FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento();
 
         #region Constructor
         public CtlControlPesosDirecto()
         {
             //inicialmente los controles están desactivados
-            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.consulta);
+            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);
 
             try
             {
@@ -203,13 +203,13 @@ namespace Aplicacion.Views
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             this.Tabs.SelectedIndex = this.Tabs.Items.IndexOf(this.TabGrid);
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.consulta;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             ESTADO.PuedeEditar(false);
 
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.creando;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             ESTADO.PuedeEditar(false);
 
             _viewModel.Nuevo();
@@ -226,9 +226,9 @@ namespace Aplicacion.Views
             if (!_viewModel.Cerrado)
             {
                 // The creando flag is set only for headers the view model reports as not closed.
-                this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.creando;
+                this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             }
-            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.consultaDetall);
+            ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
 
             this.Tabs.SelectedIndex = this.Tabs.Items.IndexOf(this.TabFormulari);
             // The header loaded by Editar may have a different article, so the nominal weight and
@@ -262,7 +262,7 @@ namespace Aplicacion.Views
             }
             if (idCabecera != Guid.Empty)
             {
-                DocPrinter.InformePesosOp(null, null, idCabecera, null, TipoControlPesosEnum.directo);
+                DocPrinter.InformePesosOp(null, null, idCabecera, null, TipoControlPesosEnum.CollarinDirectoStudentV2);
             }
         }
         public void ExportarExcel(object sender, ExecutedRoutedEventArgs e)
@@ -585,7 +585,7 @@ namespace Aplicacion.Views
                 || string.IsNullOrEmpty(OAS.ParametrosGeneralesPorPC.Bascula_OP_Bits_Segundo)
                 || string.IsNullOrEmpty(OAS.ParametrosGeneralesPorPC.Bascula_OP_Paridad))
             {
-                MyAppCommands.ShowAllMessages(new LiteralList { new Literal("Indique los parámetros de la báscula en la pantalla de parámetros generales", TypeLiteralEnum.AlertaPopup) });
+                MyAppCommands.ShowAllMessages(new LiteralList { new Literal("Indique los parámetros de la báscula en la pantalla de parámetros generales", TypeLiteralEnum.Warning) });
                 return false;
             }
 
@@ -603,7 +603,7 @@ namespace Aplicacion.Views
             }
             if (!isPortOpened)
             {
-                MyAppCommands.ShowAllMessages(new LiteralList { new Literal("El puerto indicado no está abierto", TypeLiteralEnum.AlertaPopup) });
+                MyAppCommands.ShowAllMessages(new LiteralList { new Literal("El puerto indicado no está abierto", TypeLiteralEnum.Warning) });
                 return false;
             }
 
@@ -660,11 +660,11 @@ namespace Aplicacion.Views
             // header.
             if (_viewModel.Operario == null)
             {
-                literales.Add(new Literal("Seleccionar operario", TypeLiteralEnum.AlertaPopup));
+                literales.Add(new Literal("Seleccionar operario", TypeLiteralEnum.Warning));
             }
             if (_viewModel.Entitat?.Cantidad == null)
             {
-                literales.Add(new Literal("Indicar cantidad", TypeLiteralEnum.AlertaPopup));
+                literales.Add(new Literal("Indicar cantidad", TypeLiteralEnum.Warning));
 
             }
             if (literales.Any())
@@ -821,7 +821,7 @@ namespace Aplicacion.Views
             oActMasiva.NombreTabla = "V_OP_control_pesos_cabecera";
             oActMasiva.NumeroCamposClave = 1;
             oActMasiva.CampoClave1 = "Id";
-            oActMasiva.TipoValor1 = BelteFen.TipoValorEnum.Guid;
+            oActMasiva.TipoValor1 = BelteFen.TipoValorEnum.Texto;
             frmActualizacionMasiva frmActMasiva = new frmActualizacionMasiva();
             frmActMasiva.Mostrar(this.OPCcontrolPesos, oActMasiva);
 

@@ -58,14 +58,14 @@ namespace Aplicacion.Views
         string MSGT_PESO_INCORRECTO = "Peso incorrecto.";
         string MSGT_PESADA_INVALIDA = "Se ha superado el máximo de errores permitidos.";
         string MSGT_PESADA_VALIDA = "Se ha completado el proceso de validación correctamente.";
-        private Globales.TipoControlPesosEnum tipoControl = TipoControlPesosEnum.CONTROL_PESOS;
+        private Globales.TipoControlPesosEnum tipoControl = TipoControlPesosEnum.Student;
 		private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento();
 
         private ControlPesosStudentViewModel _viewModel;
 
         public CtlControlPesosStudent()
         {
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Visualizar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
 			
             try
             {
@@ -204,7 +204,7 @@ namespace Aplicacion.Views
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             Tabs.SelectedIndex = Tabs.Items.IndexOf(TabGrid);
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.Visualizar;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 			ESTADO.PuedeEditar(false);
         }
 
@@ -214,7 +214,7 @@ namespace Aplicacion.Views
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Insertar;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
             ESTADO.PuedeEditar(false);
             _viewModel.Nuevo();
             Tabs.SelectedIndex = Tabs.Items.IndexOf(TabFormulari);
@@ -238,9 +238,9 @@ namespace Aplicacion.Views
             _viewModel.Editar();
             if (!_viewModel.Cerrado)
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Insertar;    
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;    
             }
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificar);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             Tabs.SelectedIndex = Tabs.Items.IndexOf(TabFormulari);
             // Reloads the nominal weight and S from the article, so an edited record uses the
             // article's current values.
@@ -259,7 +259,7 @@ namespace Aplicacion.Views
                 if (MessageBox.Show(msg, "Confirmar", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                 {
                         var objGlobal = new ObjGlobal(_viewModel.ColDatosActive);
-                        OAS.Servicio.ProxiDeleteObjetoGlobal(TipoObjeto.OPControlPesos, objGlobal);
+                        OAS.Servicio.ProxiDeleteObjetoGlobal(TipoObjeto.OP_control_pesos_cabecera, objGlobal);
                 }
             }
         }
@@ -328,7 +328,7 @@ namespace Aplicacion.Views
             actM.NombreTabla = "V_OP_control_pesos_cabecera";
             actM.NumeroCamposClave = 1;
             actM.CampoClave1 = "Id";
-            actM.TipoValor1 = BelteFen.TipoValorEnum.GUID;
+            actM.TipoValor1 = BelteFen.TipoValorEnum.Texto;
             frmActualizacionMasiva modal = new frmActualizacionMasiva();
             modal.Mostrar(this.OPCcontrolPesos, actM);
         }

@@ -3,7 +3,6 @@ using Aplicacion.ViewModel;
 using CalreNix;
 using Globales;
 using GlobalesClientes;
-using GlobalMaqComun;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
 using System;
@@ -16,7 +15,6 @@ using System.Data;
 using System.Windows.Threading;
 using System.Threading;
 using System.Threading.Tasks;
-using Interop.WIA;
 using System.Windows.Controls;
 using System.IO.Ports;
 using System.Text.RegularExpressions;
@@ -55,7 +53,7 @@ namespace Aplicacion.Views
         private const string MSGT_PESO_INCORRECTO = "Peso incorecto.";
         private const string MSGT_PESADA_INVALIDA = "Se ha superado el máximo de errores permitidos.";
         private const string MSGT_PESADA_VALIDA = "Se ha completado el proceso de validación correctamente.";
-        private Globales.TipoControlPesosEnum tipoControl = Globales.TipoControlPesosEnum.OrdenProduccion;
+        private Globales.TipoControlPesosEnum tipoControl = Globales.TipoControlPesosEnum.Student;
         private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento();
         private ControlPesosStudentViewModel _viewModel;
 
@@ -63,7 +61,7 @@ namespace Aplicacion.Views
         #region Constructor
         public CtlControlPesosStudentGenerador()
         {
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.BusquedaInicial;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
 
             try
             {
@@ -163,7 +161,7 @@ namespace Aplicacion.Views
 
         public void Nuevo(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             _viewModel.Nuevo();
             Tabs.SelectedIndex = Tabs.Items.IndexOf(TabFormulari);
             SetMsg(Msgs.MsgInfo, MSG_INICIAL);
@@ -177,7 +175,7 @@ namespace Aplicacion.Views
         public void Editar(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
             _viewModel.Editar();
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             Tabs.SelectedIndex = Tabs.Items.IndexOf(TabFormulari);
         }
 
@@ -466,7 +464,7 @@ namespace Aplicacion.Views
             // generateSerialPortBascula parses or compares each of them.
             if (string.IsNullOrEmpty(OAS.ParametrosGeneralesPorPC.Bascula_OP_PuertoCOM) || string.IsNullOrEmpty(OAS.ParametrosGeneralesPorPC.Bascula_OP_Bits_Datos) || string.IsNullOrEmpty(OAS.ParametrosGeneralesPorPC.Bascula_OP_Bits_Parada) || string.IsNullOrEmpty(OAS.ParametrosGeneralesPorPC.Bascula_OP_Bits_Segundo) || string.IsNullOrEmpty(OAS.ParametrosGeneralesPorPC.Bascula_OP_Paridad))
             {
-                MyAppCommands.ShowAllMessages(new Globales.LiteralList() { new BelteFen.Literal("Indique los parámetros de la báscula en la pantalla de parámetros generales", BelteFen.TypeLiteralEnum.ERROR) });
+                MyAppCommands.ShowAllMessages(new Globales.LiteralList() { new BelteFen.Literal("Indique los parámetros de la báscula en la pantalla de parámetros generales", BelteFen.TypeLiteralEnum.Error) });
                 return false;
             }
 
@@ -487,7 +485,7 @@ namespace Aplicacion.Views
 
             if (!puertoOk)
             {
-                MyAppCommands.ShowAllMessages(new Globales.LiteralList() { new BelteFen.Literal("El puerto indicado no está abierto", BelteFen.TypeLiteralEnum.ERROR) });
+                MyAppCommands.ShowAllMessages(new Globales.LiteralList() { new BelteFen.Literal("El puerto indicado no está abierto", BelteFen.TypeLiteralEnum.Error) });
                 return false;
             }
 

@@ -336,6 +336,40 @@ namespace Aplicacion.Views.Impresion
             loader.Imprimir();
         }
 
+        /// <summary>
+        /// Informe de control de pesos de las órdenes de producción (ControlPesos.rpt, a través de
+        /// ControlPesosBehavior): con <paramref name="idCabecera"/> el control de esa cabecera, apto
+        /// si la cabecera es correcta; sin ella, los controles entre las fechas. Los controles de
+        /// tipo Student y directo imprimen las muestras; el clásico, las pesadas.
+        /// </summary>
+        public static void InformePesosOp(DateTime? fechaDesde = null, DateTime? fechaHasta = null, Guid? idCabecera = null,
+            string nombreImpresora = null, TipoControlPesosEnum tipoControl = TipoControlPesosEnum.Clasico)
+        {
+            var tipo = tipoControl == TipoControlPesosEnum.Clasico ? Aplicacion.Model.TipoControlPesosPantallaEnum.PesadaPalet : Aplicacion.Model.TipoControlPesosPantallaEnum.Muestras;
+            Dictionary<string, object> datos;
+            if (idCabecera.HasValue && idCabecera.Value != Guid.Empty)
+            {
+                var cabecera = OAS.Servicio.Proxi.OP_control_pesos_cabecera_GetByIdIncludes_AutoClose(idCabecera.Value);
+                if (cabecera == null)
+                {
+                    Aplicacion.Extensions.LiteralManager.LiteralList.AddError("No existe el control de pesos.");
+                    return;
+                }
+                datos = ControlPesosBehavior.GetDictionary(tipo, cabecera, cabecera.Correcta ?? false);
+            }
+            else datos = ControlPesosBehavior.GetDictionary(tipo, fechaDesde, fechaHasta);
+
+            var behavior = new ControlPesosBehavior();
+            if (!(behavior.GetDatos(datos) is List<System.Collections.IEnumerable> tablas)) return;
+            var loader = new ReportLoader();
+            if (!loader.OpenReport(behavior.NombreInforme)) return;
+            loader.SetDataSource(tablas[0], 0);
+            loader.SetDataSource(tablas[1], 1);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.NombrePdfEmail = behavior.NamePDF;
+            loader.Imprimir(false, false, false, nombreImpresora ?? "");
+        }
+
         internal static string InformeRecibo(TipoDocRecibo tipo)
             => tipo == TipoDocRecibo.LiquidacionInmediata ? "PagareLiquidacionInmediata.rpt" : "ReciboVencimientos.rpt";
 

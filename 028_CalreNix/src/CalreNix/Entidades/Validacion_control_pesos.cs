@@ -61,7 +61,7 @@ namespace CalreNix
         private short? _orden;
 
         [DataMember]
-        public string Muestras_acumuladas
+        public int? Muestras_acumuladas
         {
             get { return _muestras_acumuladas; }
             set
@@ -73,10 +73,10 @@ namespace CalreNix
                 }
             }
         }
-        private string _muestras_acumuladas;
+        private int? _muestras_acumuladas;
 
         [DataMember]
-        public string Criterio_aceptacion
+        public int? Criterio_aceptacion
         {
             get { return _criterio_aceptacion; }
             set
@@ -88,7 +88,7 @@ namespace CalreNix
                 }
             }
         }
-        private string _criterio_aceptacion;
+        private int? _criterio_aceptacion;
 
         [DataMember]
         public decimal? Cantidad_lote_hasta
@@ -106,7 +106,7 @@ namespace CalreNix
         private decimal? _cantidad_lote_hasta;
 
         [DataMember]
-        public string Criterio_rechazo
+        public int? Criterio_rechazo
         {
             get { return _criterio_rechazo; }
             set
@@ -118,10 +118,10 @@ namespace CalreNix
                 }
             }
         }
-        private string _criterio_rechazo;
+        private int? _criterio_rechazo;
 
         [DataMember]
-        public string Valor_t_raiz
+        public decimal? Valor_t_raiz
         {
             get { return _valor_t_raiz; }
             set
@@ -133,7 +133,7 @@ namespace CalreNix
                 }
             }
         }
-        private string _valor_t_raiz;
+        private decimal? _valor_t_raiz;
 
         #endregion
 
