@@ -317,8 +317,8 @@ namespace Aplicacion.Model
                               ?? new List<Articulos_codigos_barrasDto>();
                 // The GTIN sent by the server wins. Otherwise the first EAN13 barcode of the
                 // article is used, and an empty string if there is none.
-                string ean13 = palet.GTIN13 ?? codigos.FirstOrDefault(x => x.Tipo_codigo == (int)CodigosDeBarras.EAN13 || x.Tipo_codigo == (int)CodigosDeBarras.TDMEAN13)?.Codigo ?? "";
-                string ean14Codigo = palet.GTIN14 ?? codigos.FirstOrDefault(x => x.Tipo_codigo == (int)CodigosDeBarras.EAN14 || x.Tipo_codigo == (int)CodigosDeBarras.TDMEAN14)?.Codigo ?? "";
+                string ean13 = palet.GTIN13 ?? codigos.FirstOrDefault(x => x.Tipo_codigo == (int)TipoCodigoBarrasEnum.GTIN13 || x.Tipo_codigo == (int)TipoCodigoBarrasEnum.UPC13)?.Codigo ?? "";
+                string ean14Codigo = palet.GTIN14 ?? codigos.FirstOrDefault(x => x.Tipo_codigo == (int)TipoCodigoBarrasEnum.GTIN14 || x.Tipo_codigo == (int)TipoCodigoBarrasEnum.UPC14)?.Codigo ?? "";
 
                 numeroPalet++;
                 // Each palet produces etiquetasPorPalet identical rows, which gives one printed

@@ -199,6 +199,11 @@ namespace Aplicacion.Presenters
             { "util_importar_fincas_dun_excel", new Pantalla("Importar fincas del DUN de Excel", () => new Aplicacion.Views.ctlImportarExcelFincas()) },
             { "idiomas", new Pantalla("Idiomas", () => new Aplicacion.Views.ctlIdiomas()) },
             { "tablas_tolerancias_control_pesos", new Pantalla("Tolerancias del control de pesos", () => new Aplicacion.Views.ctlToleranciasControlPesos()) },
+            // pesos: control de pesos directo, Student y su generador.
+            { "control_pesos_directo", new Pantalla("Control de pesos directo", () => new Aplicacion.Views.CtlControlPesosDirecto()) },
+            { "control_pesos", new Pantalla("Control de pesos", () => new Aplicacion.Views.CtlControlPesosStudent()) },
+            { "control_pesos_student_generator", new Pantalla("Generador de control de pesos", () => new Aplicacion.Views.CtlControlPesosStudentGenerador()) },
+            { "control_pesos_generator", new Pantalla("Generador de control de pesos", () => new Aplicacion.Views.CtlControlPesosStudentGenerador()) },
             { "movimientos", new Pantalla("Movimientos", () => new Aplicacion.Views.ctlMovimientos()) },
             { "importador_safata_new", new Pantalla("Importación de safatas", () => new Aplicacion.Views.ctlImportacionSafataNew()) },
             { "tablas_grupos_articulo_idioma", new Pantalla("Grupos de artículos por idioma", () => new Aplicacion.Views.ctlGruposArticulosDescIdioma()) },

@@ -805,7 +805,7 @@ namespace Aplicacion.ViewModel
         private void ErrorPesoSuperior(CalreNix.OP_control_pesos_linea pesada)
         {
             string[] mensajes = { "El últimpo peso introducido supera el límite superior teórico. ¿Qué desas hacer?\nCancelar: No guardar último peso.\nContinuar: guardar último peso." };
-            frmLiterals form = new frmLiterals(new LiteralList(mensajes.Select(m => new Literal(m))));
+            frmLiterals form = new frmLiterals(new LiteralList(mensajes.Select(m => new BelteFen.Literal(m))));
             // Cancel deactivates the line. Continuing keeps it active.
             form.CancelEvent += (a, b) => { pesada.Activa = false; };
             form.ShowDialog();

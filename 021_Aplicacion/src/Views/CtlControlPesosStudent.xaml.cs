@@ -60,6 +60,8 @@ namespace Aplicacion.Views
         string MSGT_PESADA_VALIDA = "Se ha completado el proceso de validación correctamente.";
         private Globales.TipoControlPesosEnum tipoControl = TipoControlPesosEnum.Student;
 		private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento();
+		/// <summary>El estado del mantenimiento, para que la rejilla muestre el botón Borrar solo a quien puede borrar.</summary>
+		public FlagEstadoMantenimiento EstadoMantenimiento => ESTADO;
 
         private ControlPesosStudentViewModel _viewModel;
 

@@ -1,12 +1,3 @@
-using Aplicacion.Resources.BarTender;
-using Aplicacion.Resources.Helpers;
-using Aplicacion.Resources.Localization;
-using Aplicacion.Resources.WebServices;
-using Aplicacion.Utils;
-using SolrelorNetCoreDataDTOs.DTO;
-using Aplicacion.Vistas;
-using MilaRo.Repository;
-using Cultivos;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,6 +1,5 @@
 using CalreNix;
 using Aplicacion.Extensions;
-using Aplicacion.Globales;
 using Aplicacion.Model;
 using Globales;
 using System;
@@ -77,10 +76,10 @@ namespace Aplicacion.Views.Impresion
                     // KEY_TIPO is cast without a check, so it must hold a
                     // TipoControlPesosPantallaEnum here.
                     TipoControlPesosPantallaEnum tipo = (TipoControlPesosPantallaEnum)DictDatos[__KEY_TIPO];
-                    var data = Model.GetPesosByFechas(fecdesde, fechast);
+                    var pesos = Model.GetPesosByFechas(fecdesde, fechast);
                     // Range reports always mark the control as apto.
-                    var dataCabecera = GenerateListCabeceraFromObject(data, tipo, true);
-                    var dataLinea = GenerateListLineasFromObject(data, tipo);
+                    var dataCabecera = GenerateListCabeceraFromObject(pesos, tipo, true);
+                    var dataLinea = GenerateListLineasFromObject(pesos, tipo);
                     // An empty result still returns two empty lists; the error is only recorded
                     // for display.
                     if (!dataCabecera.Any())
