@@ -51,7 +51,7 @@ internal class SalidasBasculaModel
         var lstDirs = OAS.Uow.PersonasDirecciones.GetAllByCodPersona(_Doc.Codigo_cliente, false);
         if (lstDirs != null)
         {
-            foreach (var dir in lstDirs) ColDirecciones.Add(dir);
+            ColDirecciones.AddRange(lstDirs);
         }
         // The usual shipping address has priority. With none marked, a single address is chosen
         // automatically, and with several the field stays empty.

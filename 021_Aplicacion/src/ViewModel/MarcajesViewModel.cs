@@ -4,7 +4,6 @@ using Globales;
 using GlobalesClientes;
 using Newtonsoft.Json;
 using System;
-using GalaSoft.MvvmLight.CommandWpf;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
