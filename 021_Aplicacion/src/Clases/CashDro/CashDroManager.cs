@@ -1,8 +1,8 @@
 // Stands in for the cash machine CashDro (máquina de cobro automático de efectivo) of a TPV: the
 // machine and its web service are outside code and no library serves them.
 //
-// No machine is reached: a request is answered at once, as the machine answers when the amount
-// has been paid in or given out in full.
+// No machine is behind it: a request fails at once, as it does when the machine can't be reached,
+// and the screen saves nothing.
 
 namespace Aplicacion.Clases.CashDro
 {
@@ -34,7 +34,7 @@ namespace Aplicacion.Clases.CashDro
         /// </summary>
         public bool SolicitarCobro(decimal importe)
         {
-            return true;
+            return false;
         }
     }
 }
