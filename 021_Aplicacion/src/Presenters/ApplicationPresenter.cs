@@ -261,6 +261,8 @@ namespace Aplicacion.Presenters
             { "articulos_informes_articulo", new Pantalla("Informes de artículos", () => new Aplicacion.Views.ctlInformesArticulo()) },
             { "tablas_paises_grupos", new Pantalla("Grupos de países", () => new Aplicacion.Views.ctlGruposPaises()) },
             { "inmo_proceso_importacion", new Pantalla("Importación de inmovilizado", () => new Aplicacion.Views.ctlImportarInmovilizado()) },
+            // anviz: sincronización de los terminales de fichaje Anviz (marcajes y operarios).
+            { "Sync_Anviz", new Pantalla("Sincronización de terminales Anviz", () => new Aplicacion.Views.ctlSyncAnviz()) },
         };
 
         /// <summary>

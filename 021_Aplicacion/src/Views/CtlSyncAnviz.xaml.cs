@@ -464,7 +464,7 @@ namespace Aplicacion.Views
                 return;
             }
 
-            var retorno = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.ImportarFichajesAnviz, new ObjGlobal(lReg));
+            var retorno = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.IMPORTAR_TERMINAL_ANVIZ, new ObjGlobal(lReg));
             if (retorno.Estado)
             {
                 // Records are marked as read only after the service reports success. A failed
