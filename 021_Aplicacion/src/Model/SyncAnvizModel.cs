@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using BelteFen;
 using AnvizDemo;
+using CalreNix;
 using Globales;
 using static Globales.Funciones;
 using System.ComponentModel;

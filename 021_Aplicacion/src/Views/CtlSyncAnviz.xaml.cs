@@ -11,6 +11,7 @@ using Infragistics.Windows.DataPresenter.Events;
 using Aplicacion.Model;
 using System.Collections.ObjectModel;
 using Aplicacion.Extensions;
+using AnvizDemo;
 
 namespace Aplicacion.Views
 {
@@ -254,6 +255,10 @@ namespace Aplicacion.Views
 
         }
         #endregion
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
         #region IFormEventos Membros
         /// <summary>
         /// Implementación de la interface IFormEventos, recibe evento al cerrar la pestaña del tabbedtool.
