@@ -14,26 +14,16 @@ using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using BelteFen;
-using BelteFen.ViewModels;
 using CalreNix;
 using Aplicacion.Clases;
 using Aplicacion.Extensions;
-using Aplicacion.GESTION.Modelos.Costes;
-using Aplicacion.modelos.Documentos;
-using Aplicacion.Modelos;
-using Aplicacion.Modelos.Componentes;
-using Aplicacion.Modelos.Controlados;
-using Aplicacion.Modelos.Documentos;
-using Aplicacion.Modelos.fichas_tecnicas;
-using Aplicacion.Modelos.Produccion;
-using Aplicacion.Modelos.Produccion.Partidas;
-using Aplicacion.Modelos.Ubicacion;
-using Aplicacion.Services.Documentos;
 using Aplicacion.Views.Impresion;
-using Aplicacion.Views.Impresion.Resumen;
 using Globales;
 using Infragistics.Windows.DataPresenter;
 
+using Aplicacion.Interfaces;
+using Aplicacion.Model;
+using GlobalesClientes;
 namespace Aplicacion
 {
     /// <summary>

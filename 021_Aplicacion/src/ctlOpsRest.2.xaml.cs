@@ -15,17 +15,11 @@ using Aplicacion.Presenters;
 using Aplicacion.Views;
 using Globales;
 using GlobalesClientes;
-using GlobalesClientes.Firmas;
-using GlobalesWPF;
-using GlobalesWPF.Templates;
-using GlobalesWPF.Underscaffold;
 using Infragistics.Controls.Barcodes;
 using Infragistics.Controls.Editors;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Selection;
-using IPAM;
-using IPAM.Informes;
 using MailKit;
 using Microsoft.Web.WebView2.Core;
 using Seagull.BarTender.Print;
@@ -42,7 +36,7 @@ namespace Aplicacion
         /// is loaded for editing once the presenter, query and field layout are set up, because
         /// EditarPorSerieNumero relies on all three.
         /// </summary>
-        public ctlOpsRest(Globales.TipoPantllaOpOZenlania tipo = Globales.TipoPantllaOpOZenlania.OP, string serie = null, long? numero = null)
+        public ctlOpsRest(Globales.TipoPantllaOpOZenlania tipo = Globales.TipoPantllaOpOZenlania.Ordenes_produccion, string serie = null, long? numero = null)
         {
             InitializeComponent();
 
@@ -116,7 +110,7 @@ namespace Aplicacion
         /// </summary>
         public ctlOpsRest(string Serie, long Numero, short Linea) :
         
-        this(Globales.TipoPantllaOpOZenlania.OP)
+        this(Globales.TipoPantllaOpOZenlania.Ordenes_produccion)
         {
             // Only stored here, because the presenter and grid are not ready to take a new order
             // yet. IniciaDatos reads the three values and calls CreacionOpDesdePedido.

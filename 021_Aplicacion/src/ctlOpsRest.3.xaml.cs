@@ -10,9 +10,9 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Aplicacion.Presentadores;
 
 
+using BelteFen;
 namespace Aplicacion
 {    /// <summary>
      /// Lógica de interacción para ctlOpsRest.xaml
@@ -277,11 +277,11 @@ namespace Aplicacion
         public void ImprimirOpLanzada(string serie, long numero)
         {
             Aplicacion.Views.Impresion.ImpresionOp Imprimir = new Aplicacion.Views.Impresion.ImpresionOp(this.ToString());
-            if (tipoOpOZenlania == TipoPantllaOpOZenlania.OP)
+            if (tipoOpOZenlania == TipoPantllaOpOZenlania.Ordenes_produccion)
             {
                 Imprimir.ImprimirOpLanzada(serie, numero);
             }
-            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.ZENLANIA)
+            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
             {
                 Imprimir.ImprimirOpZenlania(serie, numero);
             }
@@ -290,11 +290,11 @@ namespace Aplicacion
         public void ImprimirOpPropuesta(string serie, long numero)
         {
             Aplicacion.Views.Impresion.ImpresionOp Imprimir = new Aplicacion.Views.Impresion.ImpresionOp(this.ToString());
-            if (tipoOpOZenlania == TipoPantllaOpOZenlania.OP)
+            if (tipoOpOZenlania == TipoPantllaOpOZenlania.Ordenes_produccion)
             {
                 Imprimir.ImprimirOpPropuesta(serie, numero);
             }
-            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.ZENLANIA)
+            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
             {
                 Imprimir.ImprimirOpZenlania(serie, numero);
             }
@@ -304,11 +304,11 @@ namespace Aplicacion
         public void ImprimirOpCerrada(string serie, long numero)
         {
             Aplicacion.Views.Impresion.ImpresionOp Imprimir = new Aplicacion.Views.Impresion.ImpresionOp(this.ToString());
-            if (tipoOpOZenlania == TipoPantllaOpOZenlania.OP)
+            if (tipoOpOZenlania == TipoPantllaOpOZenlania.Ordenes_produccion)
             {
                 Imprimir.ImprimirOpCerrada(serie, numero);
             }
-            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.ZENLANIA)
+            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
             {
                 Imprimir.ImprimirOpZenlania(serie, numero);
             }
@@ -415,7 +415,7 @@ namespace Aplicacion
 
             if (serieNumero != null)
             {
-                if (tipoOpOZenlania == TipoPantllaOpOZenlania.ZENLANIA)
+                if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
                 {
                     language.ImprimirOpZenlania(serieNumero.Serie, serieNumero.Numero);
                     return;

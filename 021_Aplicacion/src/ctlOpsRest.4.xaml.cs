@@ -4,52 +4,29 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.Classes;
 using Globales;
-using Globales.Presenter;
-using Aplicacion.Controles.CAE;
-using Aplicacion.Controles.ART;
-using Aplicacion.Controles.Componentes;
 using BelteFen;
-using BelteFen.Components;
 using Aplicacion.Mensajes;
 using GlobalesClientes;
 using Aplicacion.Interfaces;
-using Aplicacion.Lib.util;
-using Aplicacion.Model.ExportarOPs;
-using Aplicacion.Controles.BCPmodal;
 using Aplicacion.Model;
 using Infragistics.Windows.DataPresenter;
-using Aplicacion.Lib;
 using System.Windows.Media.TextFormatting;
 using Aplicacion.Extensions;
 using Infragistics.Controls.Editors.Primitives;
 using System.Windows.Media.Animation;
 using Infragistics.Windows.DataPresenter.Events;
-using Aplicacion.Controles.Fitosanitario;
 using System.Windows.Threading;
-using EasySII.Services;
-using GlobalesClientes.FileSystem;
-using MelvoTro.Services;
-using MelvoTro.Services.Integraciones.TheGrid;
 using Infragistics.Windows.Controls;
-using Aplicacion.Templates.Op.Model;
-using Aplicacion.Mensajes.Pantallas;
-using Aplicacion.Mensajes.Pantallas.Op;
-using Aplicacion.Model.Op;
-using Aplicacion.Interfaces.Presenters.Op;
 using Globales.Helpers;
-using Aplicacion.Controles.Clientes;
 using Infragistics.Controls.Editors;
-using BelteFen.Valorados;
-using Aplicacion.Interfaces.Presenters.ST;
 
 namespace Aplicacion
 {
     /// <summary>
     /// Lógica de interacción para ctlOpsRest.xaml
     /// </summary>
-    public partial class ctlOpsRest : UserControl, Aplicacion.Interfaces.IOps, Aplicacion.Interfaces.IMantenimientosPagFiltrado, Aplicacion.Interfaces.IFormDatos, IFormControlBarraPrincipal, IFormControl, GlobalesClientes.IMenuAccesosDirectos, IBotonPowerBI, IFirmar, IFirmarDigitalmente, IExportarPdftoPath, Aplicacion.Model.IProgresoConsulta, Aplicacion.Interfaces.IFormLayoutCampos
+    public partial class ctlOpsRest : UserControl, IOps, Aplicacion.Interfaces.IMantenimientosPagFiltrado, Aplicacion.Interfaces.IFormDatos, IFormControlBarraPrincipal, IFormControl, GlobalesClientes.IMenuAccesosDirectos, IBotonPowerBI, IFirmar, IFirmarDigitalmente, IExportarPdftoPath, Aplicacion.Model.IProgresoConsulta, Aplicacion.Interfaces.IFormLayoutCampos
     {
 
         /// <summary>

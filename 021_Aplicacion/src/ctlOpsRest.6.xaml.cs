@@ -18,6 +18,7 @@ using Infragistics.Windows.Editors;
 using Infragistics.Windows.Selection;
 using Seagull.BarTender.Print;
 
+using GlobalesClientes;
 namespace Aplicacion
 {
     /// <summary>

@@ -20,9 +20,7 @@ using Aplicacion.Extensions; //LiteralManager
 
 using Aplicacion.Interfaces;
 using Aplicacion.Presenters;
-using Aplicacion.DTOSieweb;
 using Aplicacion.Model;
-using Aplicacion.Services;
 using Aplicacion.Views;
 
 

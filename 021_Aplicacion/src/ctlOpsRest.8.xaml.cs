@@ -10,9 +10,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media.Effects;
 using BelteFen;
-using SolrelorNetCoreDataDTOs;
 using Globales;
-using Globales.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
@@ -20,6 +18,7 @@ using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Aplicacion.Presenters;
 
+using GlobalesClientes;
 namespace Aplicacion
 {
     /// <summary>

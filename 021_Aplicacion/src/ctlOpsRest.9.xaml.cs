@@ -12,6 +12,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
+using Globales;
 namespace Aplicacion
 {
     public partial class ctlOpsRest :

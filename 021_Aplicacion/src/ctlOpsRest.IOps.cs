@@ -5,9 +5,11 @@ using System.Windows;
 using System.Windows.Controls;
 
 using BelteFen;
-using BelteFen.ViewModels;
 using Globales;
 
+using Aplicacion.Interfaces;
+using Aplicacion.Model;
+using GlobalesClientes;
 namespace Aplicacion
 {
 	public partial class ctlOpsRest : UserControl, IOps, IFormControlBarraPrincipal, IMenuAccesosDirectos, IBotonPowerBI, IFirmar, IFirmarDigitalmente, IMantenimientosPagFiltrado, IExportarPdftoPath, Aplicacion.Model.IProgresoConsulta, IFormDatos, IFormLayoutCampos

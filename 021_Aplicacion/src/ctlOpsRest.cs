@@ -14,6 +14,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
+using Aplicacion.Interfaces;
+using Aplicacion.Model;
+using GlobalesClientes;
 namespace Aplicacion
 {
     public partial class ctlOpsRest

@@ -1,13 +1,10 @@
 using Aplicacion.Controls;
-using Aplicacion.Controls.Documentos;
 using Aplicacion.Controls.FiltrosPerfil;
-using Aplicacion.Handlers;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Aplicacion.Presenters;
 using BelteFen;
 using Globales;
-using Infragistics.Calculations;
 using Infragistics.Controls.Editors;
 using Infragistics.Documents.Excel;
 using Infragistics.Windows.Editors;
@@ -21,6 +18,7 @@ using ClosedXML.Excel;
 using System.Windows;
 using System.Windows.Controls;
 
+using GlobalesClientes;
 namespace Aplicacion
 {
     /// <summary>

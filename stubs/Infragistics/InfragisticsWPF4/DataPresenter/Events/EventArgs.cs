@@ -166,3 +166,10 @@ namespace Infragistics.Windows.DataPresenter.Events
         public bool Cancel { get; set; }
     }
 }
+
+namespace Infragistics.Windows.DataPresenter.Events
+{
+    /// <summary>Argumentos de los eventos FieldGroupExpanded/FieldGroupCollapsed de la rejilla.</summary>
+    public class FieldGroupExpandedEventArgs : RoutedEventArgs { }
+    public class FieldGroupCollapsedEventArgs : RoutedEventArgs { }
+}
