@@ -38,7 +38,7 @@ namespace Aplicacion
                     // record types such as group rows are dropped before the state check.
                     List<V_OpConsultaDto> items1 = xamDataGrid1.SelectedItems.OfType<DataRecord>().Select(dataRecord => dataRecord.DataItem).OfType<V_OpConsultaDto>().ToList();
                     filtroOperaciones = new FiltroAccesoDirecto();
-                    filtroOperaciones.ListaSerieNumero = items1.Where(x => x.Estado == (int)OpEstado.Propuesta).Select(x => new SerieNumero() { Serie = x.Fk_serie, Numero = x.Numero }).ToList();
+                    filtroOperaciones.ListaSerieNumero = items1.Where(x => x.Estado == (int)EstadoOpEnum.Creada).Select(x => new SerieNumero() { Serie = x.Fk_serie, Numero = x.Numero }).ToList();
                     // The event fires only when every selected OP is in PROPUESTA state: a mixed
                     // selection gives two lists of different length and is rejected as a whole,
                     // and an empty selection is rejected too.
@@ -106,13 +106,13 @@ namespace Aplicacion
                     // range as in the time-records shortcut.
                     filtroOperaciones.FechaFin = _DatoActivo.Fecha_caducidad;
 
-                    filtroOperaciones.EtiquetasOrigenDoc = EtiquetasPaletsTipoDocumento.OP;
+                    filtroOperaciones.EtiquetasOrigenDoc = EtiquetasPaletsTipoDocumento.OrdenFabricacion;
                     // Km0 articles get the 9x6_5 barcode label variant; all others get 9x6.
                     if (art != null && art.Km0.ToBool())
-                        filtroOperaciones.EtiquetasTipoEtiqueta = TipoFormatoEtiquetasPaletsCajasOtrosEnum.CodigoBarrasCliente9x6_5;
+                        filtroOperaciones.EtiquetasTipoEtiqueta = TipoFormatoEtiquetasPaletsCajasOtrosEnum.ESTANDARD_CAJA_GS1_Km0_Mallorca;
                     else
-                        filtroOperaciones.EtiquetasTipoEtiqueta = TipoFormatoEtiquetasPaletsCajasOtrosEnum.CodigoBarrasCliente9x6;
-                    filtroOperaciones.EtiquetasPaletsCajasOtros = EtiquetasPaletsCajasOtrosEnum.Palets;
+                        filtroOperaciones.EtiquetasTipoEtiqueta = TipoFormatoEtiquetasPaletsCajasOtrosEnum.ESTANDARD_CAJA_GS1_HojaVertical8EtiquetasPorA4;
+                    filtroOperaciones.EtiquetasPaletsCajasOtros = EtiquetasPaletsCajasOtrosEnum.PALET;
                     lanzarEvento = true;
                     break;
                 case OpcionAccesoDirectoEnum.Imprimir_documento_firmado:
@@ -157,7 +157,7 @@ namespace Aplicacion
         {
             // Preselected lots can only be cleared while the OP is unsaved (no state yet) or still
             // a proposal; in any other state the click does nothing.
-            if (_DatoActivo.Estado == null || _DatoActivo.Estado == (byte)OpEstado.Propuesta)
+            if (_DatoActivo.Estado == null || _DatoActivo.Estado == (byte)EstadoOpEnum.Creada)
             {
                 Presenter.BorrarPreseleccionLotes(No_Mat_ni_eno);
 
@@ -227,7 +227,7 @@ namespace Aplicacion
         {
             // A lot is only proposed for a new OP being edited that already has both a series and
             // a non-zero number, so a lot saved earlier is never overwritten.
-            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.Modificando && _DatoActivo.Numero != 0 && _DatoActivo.Fk_serie.HasValue() && _DatoActivo.EsNueva)
+            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO && _DatoActivo.Numero != 0 && _DatoActivo.Fk_serie.HasValue() && _DatoActivo.EsNueva)
             {
                 string prefijo = "";
 
@@ -235,20 +235,20 @@ namespace Aplicacion
                 // falls to default and leaves the lot unchanged.
                 switch ((TipoPropuestaLoteOp)OAS.ParametrosGenerales.Formato_propuesta_lote_cierre_op)
                 {
-                    case TipoPropuestaLoteOp.TipoOp_PuntoSerieNumero:
+                    case TipoPropuestaLoteOp.TipoDocSerieBarraNumero:
                         // Example: series A and number 15 give the lot "OPA/15".
                         _DatoActivo.Lote = "OP" + _DatoActivo.Fk_serie + "/" + _DatoActivo.Numero.ToString();
                         break;
-                    case TipoPropuestaLoteOp.TipoOp_SerieNumero:
+                    case TipoPropuestaLoteOp.SerieBarraNumero:
                         _DatoActivo.Lote = _DatoActivo.Fk_serie + "/" + _DatoActivo.Numero.ToString();
                         break;
-                    case TipoPropuestaLoteOp.TipoOp_Lote:
+                    case TipoPropuestaLoteOp.TipoOpBarraNumero:
                         // If the OP type has no matching code, the prefix is null and the lot is
                         // just the number.
                         prefijo = Globales.EnumColecciones.ColTipoOp.FirstOrDefault(x => x.byteCodigo == _DatoActivo.Tipo_op)?.strCodigo;
                         _DatoActivo.Lote = prefijo + _DatoActivo.Numero;
                         break;
-                    case TipoPropuestaLoteOp.TipoOp_L_Numero:
+                    case TipoPropuestaLoteOp.L_NumeroOp_Secuencia:
                         prefijo = Globales.EnumColecciones.ColTipoOp.FirstOrDefault(x => x.byteCodigo == _DatoActivo.Tipo_op)?.strCodigo;
                         // Example: number 15 gives "L15"; the prefix looked up just above does not
                         // appear in this result.
@@ -330,10 +330,10 @@ namespace Aplicacion
                         {
                             Aplicacion.Views.Impresion.DocPrinter.FichaTecnica(true, $"{tipo.Fk_ficha_tecnica}");
 
-                            var ctlp = new ctlControlDocumentacion() { TipoDocumentacion = TipoDocumentacionEnum.ProdFichasTecnicas };
+                            var ctlp = new ctlControlDocumentacion() { TipoDocumentacion = TipoDocumentacionEnum.FichaTecnicaImagen };
                             ctlp.viewModel.Fk_articulo = tipo.Fk_ficha_tecnica;
 
-                            var ctlf = new ctlControlDocumentacion() { TipoDocumentacion = TipoDocumentacionEnum.FichasTecnicas, SerieTipoDoc = "FTD" };
+                            var ctlf = new ctlControlDocumentacion() { TipoDocumentacion = TipoDocumentacionEnum.FichaTecnica, SerieTipoDoc = "FTD" };
                             ctlf.viewModel.Fk_articulo = tipo.Fk_ficha_tecnica;
 
                             // The documents of both kinds are opened through ctlp's view model.
@@ -380,7 +380,7 @@ namespace Aplicacion
 
                             // If the OP can still take closures after the delete, the form goes
                             // straight to entering a new partial closure.
-                            if (_DatoActivo.Estado == (byte)OpEstado.Lanzada || _DatoActivo.Estado == (byte)OpEstado.CerradaParcialmente)
+                            if (_DatoActivo.Estado == (byte)EstadoOpEnum.Lanzada || _DatoActivo.Estado == (byte)EstadoOpEnum.CerradaParcial)
                             {
                                 MuestraPanel(paneCierres);
                                 NuevoCierreParcial();
@@ -400,7 +400,7 @@ namespace Aplicacion
             if (OAS.ParametrosGenerales.Control_borrar_op_lanzamiento_password.ToBool() && !new frmContraseñaControl().SolicitarContraseñaControl())
                 return;
 
-            if (_DatoActivo.Estado == (byte)OpEstado.Lanzada)
+            if (_DatoActivo.Estado == (byte)EstadoOpEnum.Lanzada)
             {
                 if (MessageBox.Show("Se anulara el lanzamiento y quedará en estado PROPUESTA.\n¿Está seguro?",
                     "Borrar lanzamiento", MessageBoxButton.YesNo) == MessageBoxResult.Yes)

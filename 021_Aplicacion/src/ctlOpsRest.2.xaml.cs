@@ -41,7 +41,7 @@ namespace Aplicacion
             InitializeComponent();
 
             tipoOpOZenlania = tipo;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.BUSCANDO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
             this.Presenter = new OpsRestPresenter(this);
 
             IniciarConsulta();
@@ -52,7 +52,7 @@ namespace Aplicacion
             // not attached to the source order.
             this.Presenter.Duplicated += () =>
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.VISUALIZANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                 if (PanelDocumentacion != null)
                 {
                     PanelDocumentacion.Codigo_unique = Presenter.Op.Id;
@@ -314,7 +314,7 @@ namespace Aplicacion
             this.TabGeneral.SelectedIndex = 1;
             MuestraPanel(paneCabecera);
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CREANDO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             RefrescaActivaDesactiva();
             CierreActivoBloquearDesbloquear(true);
             // This may disable the centre combo for the user. Focus is chosen afterwards, so it
@@ -347,7 +347,7 @@ namespace Aplicacion
         {
             this.Presenter.NuevoObjeto();
             this.TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.BUSCANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             Refresca();
         }
 
@@ -384,7 +384,7 @@ namespace Aplicacion
                 {
                     this.Presenter.DuplicarById(nuevoObj.Id);
                 }
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CREANDO);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
                 ActualizaPropuestaLote();
             }
             setCursor(0);
@@ -515,7 +515,7 @@ namespace Aplicacion
         {
             // The labels button appears only for closed orders. Its colour and text show whether
             // the order may be used to generate labels.
-            if (Globales.Extensores.ToInt(this._DatoActivo.Estado) == (int)BelteFen.EnumOpEstado.CERRADO)
+            if (Globales.Extensores.ToInt(this._DatoActivo.Estado) == (int)BelteFen.EstadoOpEnum.Cerrada)
             {
                 btnVisibleEtiquetas.Visibility = Visibility.Visible;
 
@@ -550,13 +550,13 @@ namespace Aplicacion
             {
                 Refresca();
 
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.VISUALIZANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                 RefrescaCalidadUC();
                 this.TabGeneral.SelectedIndex = 1;
             }
             else
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.BUSCANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             }
             RefrescaContextos();
             GetDatosEtiquetasPorArticuloOFichaTecnica();

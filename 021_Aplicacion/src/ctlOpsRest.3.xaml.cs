@@ -132,7 +132,7 @@ namespace Aplicacion
 
                     switch ((BelteFen.EstadoOpEnum)_DatoActivo.Estado.Value)
                     {
-                        case BelteFen.EstadoOpEnum.Propuesta:
+                        case BelteFen.EstadoOpEnum.Creada:
                             OASView.principal.btnCerrarOp.IsEnabled = false;
                             OASView.principal.btnLanzarOp.IsEnabled = true;
                             OASView.principal.btnCrearOp.IsEnabled = true;
@@ -149,7 +149,7 @@ namespace Aplicacion
                             OASView.principal.btnCrearOp.IsEnabled = true;
                             break;
 
-                        case BelteFen.EstadoOpEnum.Parcial:
+                        case BelteFen.EstadoOpEnum.CerradaParcial:
                             dblCantidad.IsEnabled = true;
                             PuedeEditarDataGridComponentes(false);
                             PuedeEditarDataGridComponentesLotes(false);
@@ -177,7 +177,7 @@ namespace Aplicacion
                 }
             }
             // Protección para no tener botones que nunca se desactivan.
-            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.Visualizar)
+            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.CONSULTA)
             {
                 OASView.principal.btnCerrarOp.IsEnabled = false;
                 OASView.principal.btnLanzarOp.IsEnabled = false;
@@ -426,7 +426,7 @@ namespace Aplicacion
                     {
                         switch ((BelteFen.EstadoOpEnum)estadoOP.Value)
                         {
-                            case BelteFen.EstadoOpEnum.Propuesta:
+                            case BelteFen.EstadoOpEnum.Creada:
                                 language.ImprimirOpPropuesta(serieNumero.Serie, serieNumero.Numero);
                                 return;
 
@@ -435,8 +435,7 @@ namespace Aplicacion
                                 return;
 
                             case BelteFen.EstadoOpEnum.Cerrada:
-                            case BelteFen.EstadoOpEnum.CerradaDesdeApp:
-                            case BelteFen.EstadoOpEnum.Parcial:
+                            case BelteFen.EstadoOpEnum.CerradaParcial:
                                 language.ImprimirOpCerrada(serieNumero.Serie, serieNumero.Numero);
                                 return;
 
@@ -545,13 +544,13 @@ namespace Aplicacion
         private void cboSerie_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs selectionChangedEventArgs)
         {
             BelteFen.Series_opDto serieSeleccionada = (BelteFen.Series_opDto)((Infragistics.Controls.Editors.XamMultiColumnComboEditor)(sender)).SelectedItem;
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Modificar)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO)
             {
                 if (serieSeleccionada != null)
                 {
-                    if (_DatoActivo.EsNueva || _DatoActivo.Estado == (int)BelteFen.EstadoOpEnum.Propuesta)
+                    if (_DatoActivo.EsNueva || _DatoActivo.Estado == (int)BelteFen.EstadoOpEnum.Creada)
                     {
-                        Presenter.GetNumeroLibreSeries(serieSeleccionada.Serie, BelteFen.TipoSerie.OP);
+                        Presenter.GetNumeroLibreSeries(serieSeleccionada.Serie, BelteFen.TipoSerie.SERIE_OP);
                         RefrescaCalidadUC();
                         ActualizaPropuestaLote();
                         btnBorrarPreseleccionLotes_Click(null, null);

@@ -157,7 +157,7 @@ namespace Aplicacion
             // Runs only once focus has fully left the number editor, not when it moves between
             // parts of the editor. In Nuevo state, no lookup of an existing order is made.
             if (!lngNumero.IsKeyboardFocusWithin)
-                if (ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Nuevo)
+                if (ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.NUEVO)
                 {
                     // Typing the series and number of an existing order switches the screen to
                     // edit that order.

@@ -252,7 +252,7 @@ namespace Aplicacion
         private TipoFormatoEtiquetasPaletsCajasOtrosEnum TipoEtiquetaPaletSeleccionada()
         {
             // With no format chosen, the standard 100x150 pallet label is used.
-            if (cboFormatoEtiquetaPalet.SelectedItem == null) return TipoFormatoEtiquetasPaletsCajasOtrosEnum.palet100x150_standard;
+            if (cboFormatoEtiquetaPalet.SelectedItem == null) return TipoFormatoEtiquetasPaletsCajasOtrosEnum.ESTANDARD_PaletsGS1_128_HojaVertical1EtiquetasPorA4;
             return (TipoFormatoEtiquetasPaletsCajasOtrosEnum)((cboFormatoEtiquetaPalet.SelectedItem as ColCombo).byteCodigo.Value);
         }
         #endregion

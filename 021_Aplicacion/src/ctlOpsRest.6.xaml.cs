@@ -331,7 +331,7 @@ namespace Aplicacion
                 {
                     // The suggestion rounds up so that a part box still gets a label, e.g. 100
                     // units at 12 per box gives 9 labels.
-                    lngCantidadEtiquetasCaja.Value = DraveFen.CoopFunciones.Redondear(RedondeoEnum.eMayor, (_DatoActivo.Cantidad / cantidadEnBulto.Value).ToDecimal(), 0);
+                    lngCantidadEtiquetasCaja.Value = DraveFen.CoopFunciones.Redondear(RedondeoEnum.RedondeoArriba, (_DatoActivo.Cantidad / cantidadEnBulto.Value).ToDecimal(), 0);
                 }
                 else
                 {

@@ -354,7 +354,7 @@ namespace Aplicacion
 				return;
 			}
 			frmConsulta con = new frmConsulta();
-			string[] ret = con.ConsultaLoteTemporal(TipoSerie.OpAlmacen, OAS.Usuari.Id_usuario
+			string[] ret = con.ConsultaLoteTemporal(TipoSerie.SERIE_OP, OAS.Usuari.Id_usuario
 				, LoteToAdd.Fk_almacen, LoteToAdd.Fk_articulo_componente== null ? "" : LoteToAdd.Fk_articulo_componente
 				, ((OpDto)_DatoActivo).Fk_centro, false,System.DateTime.Now, null);
             // The lookup returns values by position: 1 article, 3 warehouse, 5 lot, 6 lot label, 7

@@ -49,14 +49,14 @@ namespace Aplicacion
 		{
 			// In a nested call, the state is left alone, so only the outermost call saves and
 			// restores it.
-			if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.layout)
+			if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.CARGANDO)
 			{
 				// Hay una recolocación en marcha: la original es la que devuelve el estado.
 				recolocar();
 				return;
 			}
 			var anterior = ESTADO.Flag;
-			ESTADO.Flag = EnumFlagsEstadoMantenimiento.layout;
+			ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
 			try
 			{
 				recolocar();
@@ -69,7 +69,7 @@ namespace Aplicacion
 				{
 					// The state is restored only if it is still "layout". A state set by something
 					// else in the meantime is kept.
-					if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.layout)
+					if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.CARGANDO)
 						ESTADO.Flag = anterior;
 				}), System.Windows.Threading.DispatcherPriority.ContextIdle);
 			}

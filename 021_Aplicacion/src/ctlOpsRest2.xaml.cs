@@ -97,7 +97,7 @@ namespace Aplicacion
             // This event also fires when focus moves between parts of the editor, so the work runs
             // only once focus has really left it. It does not run in view mode, and it does not
             // run when the order is not in proposal state.
-            if (!dblCantidad.IsKeyboardFocusWithin && ESTADO.Flag != EnumFlagsEstadoMantenimiento.Visualizaicon && ComprobacionModificarComponentes())
+            if (!dblCantidad.IsKeyboardFocusWithin && ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA && ComprobacionModificarComponentes())
             {
                 // Components are rebuilt only when the quantity actually changed since the last
                 // time focus left.
@@ -150,7 +150,7 @@ namespace Aplicacion
             // An order with no state yet is treated as editable.
             if (_DatoActivo.Estado != null)
             {
-                if (_DatoActivo.Estado != (int)EnumEstadosOp.PROPUESTA)
+                if (_DatoActivo.Estado != (int)EstadoOpEnum.Creada)
                 {
                     MessageBox.Show("Para recalcular los componentes y componentes lotes la OP debe estar en estado de PROPUESTA.\nUtilize la opción de anular lanzamiento si quiere recalcular/modificar componentes");
                     Estado = false;
@@ -189,7 +189,7 @@ namespace Aplicacion
         {
             // Warehouses in cancelled state are excluded, and a null state counts as 0. The site
             // filter is added only when the order has a site greater than zero.
-            string filtro = String.Format("AND ISNULL(Estado_almacen,0)<>{0}", (byte)EnumEstadoCalendarios.Cancelado);
+            string filtro = String.Format("AND ISNULL(Estado_almacen,0)<>{0}", (byte)Constantes.ESTADO_ALMACEN.BAJA);
             if (_DatoActivo != null && _DatoActivo.Fk_centro > 0)
                 filtro += String.Format(" AND Fk_centro={0}", _DatoActivo.Fk_centro);
             return filtro;
@@ -231,7 +231,7 @@ namespace Aplicacion
 
             Op_componentes_lotesDto fila = (Op_componentes_lotesDto)((sender as FrameworkElement).DataContext as DataRecord).DataItem;
             var consulta = new frmConsulta();
-            var arr = consulta.ConsultaLoteTemporal(TipoSerie.Orden_produccion, OAS.Usuari.Id_usuario, fila.Fk_almacen, fila.Fk_articulo_componente, _DatoActivo.Fk_centro, true);
+            var arr = consulta.ConsultaLoteTemporal(TipoSerie.SERIE_OP, OAS.Usuari.Id_usuario, fila.Fk_almacen, fila.Fk_articulo_componente, _DatoActivo.Fk_centro, true);
             if (arr != null && arr.Any() && arr[1] != null && arr[1].ToString() != "")
             {
                 // The lot's warehouse is checked against the order's site before anything on the
@@ -281,7 +281,7 @@ namespace Aplicacion
             Op_componentes_lotes_realDto fila = (Op_componentes_lotes_realDto)((sender as FrameworkElement).DataContext as DataRecord).DataItem;
             var consulta = new frmConsulta();
             // The lot search for a closure is limited by the closure date.
-            var arr = consulta.ConsultaLoteTemporal(TipoSerie.Orden_produccion, OAS.Usuari.Id_usuario, fila.Fk_almacen, fila.Fk_articulo_componente, _DatoActivo.Fk_centro, true, CierreActivo.Fecha.ToDateTime());
+            var arr = consulta.ConsultaLoteTemporal(TipoSerie.SERIE_OP, OAS.Usuari.Id_usuario, fila.Fk_almacen, fila.Fk_articulo_componente, _DatoActivo.Fk_centro, true, CierreActivo.Fecha.ToDateTime());
             if (arr != null && arr.Any() && arr[1] != null && arr[1].ToString() != "")
             {
                 if (!AlmacenDelCentroOp(arr[3].ToString(), string.Format("Componente orden {0}", fila.Orden))) return;
@@ -408,7 +408,7 @@ namespace Aplicacion
                 }
             }
 
-            if (OAS.ParametrosGenerales.Formato_propuesta_lote_cierre_op == (byte)Formato_propuesta_lote_cierre_op.OP_numero_op_guion_numero_cierre)
+            if (OAS.ParametrosGenerales.Formato_propuesta_lote_cierre_op == (byte)TipoPropuestaLoteOp.L_NumeroOp_Secuencia)
             {
                 int numeroCierreAux = 1;
                 if (_DatoActivo.Op_cierres.Any())

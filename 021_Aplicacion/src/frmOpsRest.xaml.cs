@@ -1,4 +1,4 @@
-using BelteFen;
+﻿using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
 using Infragistics.Controls.Editors;
@@ -198,19 +198,14 @@ namespace Aplicacion
                 else
                     switch ((EstadoOpEnum)((OpDto)_DatoActivo).Estado.Value)
                     {
-                        case EstadoOpEnum.CreadaProvisional:
-                            MuestraPanel(paneComponentes);
-                            break;
-                        case EstadoOpEnum.Propuesta:
+                        case EstadoOpEnum.Creada:
                             if (((OpDto)_DatoActivo).Fecha_propuesta.HasValue)
                                 MuestraPanel(paneLotes);
+                            else
+                                MuestraPanel(paneComponentes);
                             break;
-                        case EstadoOpEnum.CreadaDefinitiva:
-                            MuestraPanel(paneCierres);
-                            break;
-                        case EstadoOpEnum.Iniciada:
-                            MuestraPanel(paneCierres);
-                            break;
+                        case EstadoOpEnum.Lanzada:
+                        case EstadoOpEnum.CerradaParcial:
                         case EstadoOpEnum.Cerrada:
                             MuestraPanel(paneCierres);
                             break;
@@ -475,7 +470,7 @@ namespace Aplicacion
             {
                 MessageBox.Show("La cantidad del cierre se cambió en el ultimo momento sin recalcular.\n" +
                     "Se recalcularán los componentes, revise antes de cerrar.");
-                OAS.Auditoria_insertar(DateTime.Now, OAS.Usuari.Id_usuario, AuditoriaTipoProcesoEnum.Saltarse_controles_del_sistema, TipoObjeto.frmOpsRest.ToString(),
+                OAS.Auditoria_insertar(DateTime.Now, OAS.Usuari.Id_usuario, AuditoriaTipoProcesoEnum.Saltarse_controles_del_sistema, TipoObjeto.Op.ToString(),
                     AuditoriaTipoAccion.actualizacion, $"Se cambió la cantidad de la OP {((OpDto)_DatoActivo).Fk_serie} - {((OpDto)_DatoActivo).Numero} y sin tabular se hizo cerrar para que cuele...aunque ya está controlado.xD");
                 CierreActivo.Cantidad = dblCantidadCierre.Value.ToDecimal();
                 RefrescaLotesRealesPorNuevoCierre();
