@@ -15,6 +15,9 @@ namespace Infragistics.Windows.Editors
         private bool _sincronizando;
         private bool _edicionCancelada;
 
+        /// <summary>El editor o algo dentro de él tiene el foco del teclado.</summary>
+        public bool IsFocusWithin => IsKeyboardFocusWithin;
+
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(
             "Value", typeof(object), typeof(ValueEditor),
             new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged, null, false, UpdateSourceTrigger.PropertyChanged));
