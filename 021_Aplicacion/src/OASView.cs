@@ -7,5 +7,8 @@ namespace Aplicacion
     public static class OASView
     {
         public static frmPrincipal principal;
+
+        /// <summary>Pone el artículo en la barra de consulta rápida de la ventana principal.</summary>
+        public static void SetArticuloEnBarraRapida(string articulo) => principal?.ConsultaDirectaSetArticulo(articulo);
     }
 }

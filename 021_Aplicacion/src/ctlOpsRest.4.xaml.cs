@@ -87,9 +87,9 @@ namespace Aplicacion
             if (LVParciales.SelectedItem == null) return;
             CierreActivoBloquearDesbloquear(true);
 
-            // The active close is built from Copy() of the list item, whereas the double-click
+            // The active close is built from a copy of the list item, whereas the double-click
             // handler assigns the item itself.
-            CierreActivo = (BelteFen.Op_cierresDto)LVParciales.SelectedItem.Copy();
+            CierreActivo = Mapster.TypeAdapter.Adapt<BelteFen.Op_cierresDto>(LVParciales.SelectedItem);
             CargaLotesRealesDelCierreActivo();
             RefrescaContextos();
             Presenter.CargaFechasCaducidadYPreferenteEnGrids();

@@ -471,7 +471,8 @@ namespace Aplicacion
                 MessageBox.Show("La cantidad del cierre se cambió en el ultimo momento sin recalcular.\n" +
                     "Se recalcularán los componentes, revise antes de cerrar.");
                 OAS.Auditoria_insertar(DateTime.Now, OAS.Usuari.Id_usuario, AuditoriaTipoProcesoEnum.Saltarse_controles_del_sistema, TipoObjeto.Op.ToString(),
-                    AuditoriaTipoAccion.actualizacion, $"Se cambió la cantidad de la OP {((OpDto)_DatoActivo).Fk_serie} - {((OpDto)_DatoActivo).Numero} y sin tabular se hizo cerrar para que cuele...aunque ya está controlado.xD");
+                    AuditoriaTipoAccion.actualizacion, $"Se cambió la cantidad de la OP {((OpDto)_DatoActivo).Fk_serie} - {((OpDto)_DatoActivo).Numero} y sin tabular se hizo cerrar para que cuele...aunque ya está controlado.xD",
+                    "", true, null, ((OpDto)_DatoActivo).Fk_serie, ((OpDto)_DatoActivo).Numero, null);
                 CierreActivo.Cantidad = dblCantidadCierre.Value.ToDecimal();
                 RefrescaLotesRealesPorNuevoCierre();
                 return;

@@ -732,6 +732,24 @@ namespace Aplicacion
             }
         }
 
+        /// <summary>Pone el artículo en la consulta directa de la ventana.</summary>
+        public void ConsultaDirectaSetArticulo(string articulo)
+        {
+            ucConsultaDirecta.setArticulo(articulo);
+        }
+
+        /// <summary>
+        /// Abre la pantalla en una pestaña del área de documentos con su entrada del menú. Sin
+        /// seleccionarla, la pestaña activa antes sigue activa.
+        /// </summary>
+        public ContentPane AddPanel(string menuName, UserControl control, string titulo, bool selectPanel = true, bool IsMaximized = false)
+        {
+            var anterior = Host.ActiveDocument;
+            var panel = Presenter.AgregaControlATabYEnfoca(menuName, control, titulo);
+            if (!selectPanel) anterior?.Activate();
+            return panel;
+        }
+
         #endregion
     }
 }
