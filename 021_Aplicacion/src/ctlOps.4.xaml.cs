@@ -275,10 +275,9 @@ namespace Aplicacion
                 return;
             }
 
-            // The sales order is opened in its own tab using the series and number returned by the
-            // lookup.
-            var tab = new ctlPedidosVenta(resp.Value.Serie, resp.Value.Numero);
-            OASView.principal.Presenter.AgregaControlATabYEnfoca(OASView.principal.Presenter.MenuName(tab), tab, "Ped. venta (desde Op)", false);
+            // The sales order is opened in the sales order screen using the series and number
+            // returned by the lookup.
+            OASView.principal.VerDocumento(new FiltroAccesoDirecto { SerieTipoDoc = "PV", Serie = resp.Value.Serie, Numero = resp.Value.Numero });
 
         }
 

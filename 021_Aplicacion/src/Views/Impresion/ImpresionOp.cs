@@ -42,6 +42,24 @@ namespace Aplicacion.Views.Impresion
         /// <summary>Imprime el lanzamiento de cada orden de la lista, una tras otra.</summary>
         public void ImprimirOpsLanzadas(List<Guid> ids) => ImprimirVarias(INFORME_OP_LANZADA, ids);
 
+        /// <summary>
+        /// Exporta a PDF en el fichero el informe del estado de la orden: propuesta si está creada,
+        /// lanzamiento si está lanzada, y el de cierre si está cerrada (parcial o del todo).
+        /// </summary>
+        public void ExportarOp(string serie, long numero, string fichero)
+        {
+            var op = OAS.Uow.Op.GetFull(serie, numero);
+            string informe;
+            switch ((EstadoOpEnum?)op?.Estado)
+            {
+                case EstadoOpEnum.Lanzada: informe = INFORME_OP_LANZADA; break;
+                case EstadoOpEnum.CerradaParcial:
+                case EstadoOpEnum.Cerrada: informe = INFORME_OP_CERRADA; break;
+                default: informe = INFORME_OP_PROPUESTA; break;
+            }
+            Imprimir(informe, op, serie, numero, fichero);
+        }
+
         private void ImprimirVarias(string informe, List<Guid> ids)
         {
             foreach (var id in ids ?? new List<Guid>())
@@ -52,10 +70,10 @@ namespace Aplicacion.Views.Impresion
         }
 
         /// <summary>
-        /// Abre el informe con los datos de la orden. Una orden que no existe se anota como error
+        /// Abre el informe con los datos de la orden, o lo exporta a PDF en el fichero de salida. Una orden que no existe se anota como error
         /// (LiteralManager) y no se imprime.
         /// </summary>
-        private void Imprimir(string informe, OpDoc op, string serie, long numero)
+        private void Imprimir(string informe, OpDoc op, string serie, long numero, string ficheroSalida = null)
         {
             if (op == null)
             {
@@ -73,7 +91,8 @@ namespace Aplicacion.Views.Impresion
             loader.CargaParametrosYFormulasGenericas();
             loader.NombrePdfEmail = "OP_" + op.Fk_serie + "-" + op.Numero;
             loader.AsuntoEmail = "Orden de producción nº " + op.Fk_serie + "-" + op.Numero;
-            loader.Imprimir();
+            if (ficheroSalida.HasValue()) loader.ExtractTo(ficheroSalida);
+            else loader.Imprimir();
         }
     }
 }
