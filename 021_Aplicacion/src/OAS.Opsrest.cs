@@ -63,6 +63,20 @@ namespace Aplicacion
                 MyAppCommands.ShowAllMessages();
         }
 
+        /// <summary>
+        /// Imprime las etiquetas de palets del DataSet (tablas Logo y EtiquetasPalets) con el informe
+        /// del formato elegido, Listados\EtiquetasPalets_FORMATO.rpt.
+        /// </summary>
+        public static void ImprimirEtiquetasPalets(System.Data.DataSet dsEtiquetas, TipoFormatoEtiquetasPaletsCajasOtrosEnum formato, string formRegistryKey)
+        {
+            var loader = new ReportLoader(formRegistryKey ?? "");
+            if (!loader.OpenReport(Funciones.PathAplicacion() + @"Listados\EtiquetasPalets_" + formato + ".rpt")) return;
+            loader.SetDataSource(dsEtiquetas);
+            loader.CargaParametrosYFormulasGenericas();
+            loader.RellenaParametrosSinValor();
+            loader.Imprimir();
+        }
+
         /// <summary>Descripción de la ficha técnica; vacía si el código no es de ninguna ficha.</summary>
         public static string GetNombreFichaTecnica(string codigo)
         {

@@ -1,4 +1,3 @@
-using Aplicacion.Funcionalidad;
 using BelteFen;
 using Globales;
 using Microsoft.Win32;
@@ -11,9 +10,7 @@ using System.Net.Mail;
 using System.Windows;
 using System.ServiceModel.Configuration;
 using System.ServiceModel.Channels;
-using Aplicacion.Report;
 using System.Text.Json;
-using Aplicacion.GestionIncidencias;
 using System.Text.Json.Serialization;
 
 namespace Aplicacion.Model
