@@ -314,7 +314,7 @@ namespace Aplicacion
                     if (OASView.principal.btnCrearOp.Visibility == Visibility.Visible)
                     {
                         var existingTab = new ctlFT_Articulos(tipo.Fk_ficha_tecnica);
-                        OASView.principal.Presenter.AgregaControlATabYEnfoca(OASView.principal.Presenter.MenuName(existingTab), existingTab, "Fichas técnicas artículos", true);
+                        OASView.principal.AddPanel(OASView.principal.Presenter.MenuName(existingTab), existingTab, "Fichas técnicas artículos", true);
                         // DoEvents lets each tab change render before the next selection, so the
                         // images tab ends up as the one selected.
                         existingTab.TabControl1.SelectedIndex = 1;

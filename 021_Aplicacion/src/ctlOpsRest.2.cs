@@ -136,10 +136,11 @@ namespace Aplicacion
 			if (System.Windows.MessageBox.Show("¿Quiere hacer un nuevo cierre y recuperar las cargas de lotes que se han realizado en la aplicación?", "Confirmación", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
 			{
 				// The order matters here. The new partial closure must exist before its quantity
-				// is set and its lots are refreshed and loaded.
+				// is set and its lots are refreshed and loaded. The quantity is the one shown in
+				// the closure editor, which the temporary-table load also reads.
 				NuevoCierreParcial();
 
-				CierreActivo.Cantidad = 894;
+				CierreActivo.Cantidad = dblCantidadCierre.Value.ToDecimal();
 				RefrescaLotesRealesPorNuevoCierre();
 
 				CargarLotesTablaTemporal();

@@ -211,7 +211,7 @@ namespace Aplicacion.Controls
 
             if (OAS.FichasTecnicasActivadas)
             {
-                OASView.principal.Presenter.AgregaControlATabYEnfoca
+                OASView.principal.AddPanel
                     (OASView.principal.Presenter.MenuName("ctlFT_Articulos"), new ctlFT_Articulos(Codigo), "Fichas técnicas artículos", false);
             }
             else

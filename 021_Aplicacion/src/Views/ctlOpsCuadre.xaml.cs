@@ -1,4 +1,3 @@
-using Aplicacion.FlagEstadoControles;
 using Aplicacion.Mensajes;
 using Globales;
 using System;
@@ -6,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Windows_Control_Declarations.Base_Forms.Interfaces;
 
 namespace Aplicacion.Views
 {
@@ -24,6 +22,11 @@ namespace Aplicacion.Views
                 // Any change of menu name refreshes the control state flags.
                 ESTADO.EstadoCambiado();
             }
+        }
+
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void AplicaSeguridad(string menuName)
@@ -48,7 +51,7 @@ namespace Aplicacion.Views
             dtDesde.Value = new DateTime(DateTime.Today.Year, 1, 1);
             dtHasta.Value = DateTime.Today;
             OAS.BotonesBarraPrincipalVisibles(false, false, false, false, false, false);
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.DefaultSinNuevo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         private void btnBuscar_Click(object sender, RoutedEventArgs e)
@@ -99,8 +102,8 @@ namespace Aplicacion.Views
             // A double-click with no activated data row, such as on an empty grid, opens nothing.
             if (_filaActiva == null)
                 return;
-            var control = new ctlOpsRest(TipoPantllaOpOZenlania.Nueva, _filaActiva.Serie, _filaActiva.Numero);
-            OASView.principal.Presenter.AgregaControlATabYEnfoca(
+            var control = new ctlOpsRest(TipoPantllaOpOZenlania.Ordenes_produccion, _filaActiva.Serie, _filaActiva.Numero);
+            OASView.principal.AddPanel(
                 OASView.principal.Presenter.MenuName(control), control, "OP (nueva)", false);
         }
         /// <summary>
