@@ -197,8 +197,17 @@ namespace Aplicacion.Presenters
             // Pantallas de Views G a Z: utilidades de producción e importación de fincas del DUN.
             { "Produccion_utilidades", new Pantalla("Utilidades de producción", () => new Aplicacion.Views.ctlUtilidadesProduccion()) },
             { "util_importar_fincas_dun_excel", new Pantalla("Importar fincas del DUN de Excel", () => new Aplicacion.Views.ctlImportarExcelFincas()) },
+            // import: importadores de Excel de artículos y de facturas de compra, y las plantillas de actualización desde Excel.
+            { "util_importar_articulos_excel", new Pantalla("Importar artículos de Excel", () => new Aplicacion.Views.ctlImportarExcelArticulos()) },
+            { "util_importar_facturas_compra_excel", new Pantalla("Importar facturas de compra de Excel", () => new Aplicacion.Views.ctlImportarExcelFacturasCompra()) },
+            { "tablas_plantillas_actualizacion", new Pantalla("Plantillas de actualización", () => new Aplicacion.Views.ctlPlantillasActualizacion()) },
             { "idiomas", new Pantalla("Idiomas", () => new Aplicacion.Views.ctlIdiomas()) },
             { "tablas_tolerancias_control_pesos", new Pantalla("Tolerancias del control de pesos", () => new Aplicacion.Views.ctlToleranciasControlPesos()) },
+            // pesos: control de pesos directo, Student y su generador.
+            { "control_pesos_directo", new Pantalla("Control de pesos directo", () => new Aplicacion.Views.CtlControlPesosDirecto()) },
+            { "control_pesos", new Pantalla("Control de pesos", () => new Aplicacion.Views.CtlControlPesosStudent()) },
+            { "control_pesos_student_generator", new Pantalla("Generador de control de pesos", () => new Aplicacion.Views.CtlControlPesosStudentGenerador()) },
+            { "control_pesos_generator", new Pantalla("Generador de control de pesos", () => new Aplicacion.Views.CtlControlPesosStudentGenerador()) },
             { "movimientos", new Pantalla("Movimientos", () => new Aplicacion.Views.ctlMovimientos()) },
             { "importador_safata_new", new Pantalla("Importación de safatas", () => new Aplicacion.Views.ctlImportacionSafataNew()) },
             { "tablas_grupos_articulo_idioma", new Pantalla("Grupos de artículos por idioma", () => new Aplicacion.Views.ctlGruposArticulosDescIdioma()) },
@@ -236,6 +245,22 @@ namespace Aplicacion.Presenters
             { "Firmas_documentos", new Pantalla("Firmas de documentos", () => new ctlFirmasDocumentos()) },
             { "Firmas_digitales_docs", new Pantalla("Documentos firmados digitalmente", () => new ctlFirmasDigitalesDocs()) },
             { "Firmas_digitales_docs2", new Pantalla("Documentos firmados digitalmente", () => new ctlFirmasDigitalesDocs()) },
+            // liquid: liquidaciones, pagos a cuenta y plantillas de cosecha.
+            { "pagos_a_cuenta", new Pantalla("Pagos a cuenta", () => new Aplicacion.Views.ctlPagosCuentaEspecial()) },
+            { "pagos_simplificados", new Pantalla("Pagos simplificados", () => new Aplicacion.Views.ctlPagosSimplificadosLiquidacion()) },
+            { "menu_cosecha_liquidaciones_terceros", new Pantalla("Liquidaciones de terceros", () => new Aplicacion.Views.ctlLiquidacionesTerceros()) },
+            { "Produccion_liq_terceros", new Pantalla("Liquidaciones de terceros", () => new Aplicacion.Views.ctlLiquidacionesTerceros()) },
+            { "cosecha_plantilla_Alb_liq_sec_camp", new Pantalla("Plantillas de albaranes de cosecha por persona, sección y campaña", () => new ctlPlantillaAlbLiqPerSecCamp()) },
+            // varios: opciones de la exportación a Excel (colores de cabecera y celdas).
+            { "opciones_exportar", new Pantalla("Opciones de exportación", () => new Aplicacion.Views.ctlOpciones()) },
+            // tesoreria: cartera, informes de vencimientos y previsión de tesorería, remesas SEPA, informes de artículos, grupos de países e importación del inmovilizado.
+            { "cartera_vencimientos", new Pantalla("Cartera", () => new Aplicacion.Views.ctlVencimientos()) },
+            { "tesoreria_informes", new Pantalla("Informes de vencimientos", () => new Aplicacion.Views.ctlInformesVencimientos()) },
+            { "tesoreria_informes_prevision", new Pantalla("Previsión de tesorería", () => new Aplicacion.Views.ctlInformesTesoreria()) },
+            { "generacion_ficheros_sepa", new Pantalla("Generación de ficheros SEPA", () => new Aplicacion.Views.ctlSepa()) },
+            { "articulos_informes_articulo", new Pantalla("Informes de artículos", () => new Aplicacion.Views.ctlInformesArticulo()) },
+            { "tablas_paises_grupos", new Pantalla("Grupos de países", () => new Aplicacion.Views.ctlGruposPaises()) },
+            { "inmo_proceso_importacion", new Pantalla("Importación de inmovilizado", () => new Aplicacion.Views.ctlImportarInmovilizado()) },
         };
 
         /// <summary>
