@@ -77,23 +77,6 @@ namespace Aplicacion
             loader.Imprimir();
         }
 
-        /// <summary>
-        /// Abre en Power BI la plantilla <paramref name="plantilla"/> (PowerBI\plantilla.pbit de la
-        /// carpeta de la aplicación), que lee los libros de Excel que la pantalla ha dejado en Temp.
-        /// Sin la plantilla lo avisa.
-        /// </summary>
-        public static void CargarBI(string plantilla)
-        {
-            var fichero = Path.Combine(Funciones.PathAplicacion(), "PowerBI", plantilla + ".pbit");
-            if (!File.Exists(fichero))
-            {
-                LiteralManager.LiteralList.AddError("No existe la plantilla de Power BI " + fichero + ".");
-                MyAppCommands.ShowAllMessages();
-                return;
-            }
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(fichero) { UseShellExecute = true });
-        }
-
         /// <summary>Descripción de la ficha técnica; vacía si el código no es de ninguna ficha.</summary>
         public static string GetNombreFichaTecnica(string codigo)
         {

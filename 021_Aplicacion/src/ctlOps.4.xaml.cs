@@ -76,7 +76,8 @@ namespace Aplicacion
                     {
                         // The book entry is created directly here, and lanzarEvento stays false,
                         // so the main window gets no action for this shortcut.
-                        OAS.PasarDocumentoALibros("OP", serieNumeroSelected.Serie, serieNumeroSelected.Numero.ToLong(), null);
+                        // El paso de documentos a libros no tiene en esta versión operación del servicio: se dice.
+                        MessageBox.Show("El paso de la orden " + serieNumeroSelected.Serie + "-" + serieNumeroSelected.Numero + " a libros no está disponible en esta versión.");
                         lanzarEvento = false;
                     }
                     break;
@@ -313,15 +314,9 @@ namespace Aplicacion
                     // opening the sheet maintenance tab and printing with its documents.
                     if (OASView.principal.btnCrearOp.Visibility == Visibility.Visible)
                     {
-                        var existingTab = new ctlFT_Articulos(tipo.Fk_ficha_tecnica);
-                        OASView.principal.AddPanel(OASView.principal.Presenter.MenuName(existingTab), existingTab, "Fichas técnicas artículos", true);
-                        // DoEvents lets each tab change render before the next selection, so the
-                        // images tab ends up as the one selected.
-                        existingTab.TabControl1.SelectedIndex = 1;
-                        Funciones.DoEvents();
-                        existingTab.tabDatos.SelectedItem = existingTab.tabImagenes;
-                        Funciones.DoEvents();
-                        Funciones.DoEvents();
+                        // La pantalla de fichas técnicas se abre por su entrada del menú; sin pantalla en esta versión se dice.
+                        if (!OASView.principal.Presenter.MenuClick("articulos_fichas_tecnicas"))
+                            MessageBox.Show("La pantalla de fichas técnicas de artículos no está disponible en esta versión.");
                     }
                     else
                     {
@@ -536,11 +531,16 @@ namespace Aplicacion
         private void AccesoLotesArticulo_ConGranelFiltrado_Click(object sender, RoutedEventArgs e)
         {
 
-            var tab = new ctlLotes();
-            OASView.principal.AddPanel("gestion_lotes", tab, "Lotes", false, true);
+            // La gestión de lotes se abre por su entrada del menú; sin pantalla en esta versión se dice.
+            if (!OASView.principal.Presenter.MenuClick("gestion_lotes"))
+            {
+                MessageBox.Show("La gestión de lotes no está disponible en esta versión.");
+                return;
+            }
             // DoEvents lets the new panel load before the search by article and bulk lot runs.
             Funciones.DoEvents();
-            tab.BuscarPorArticuloGranel(_DatoActivo.Fk_articulo, _DatoActivo.Lote_granel);
+            var tab = OASView.principal.Presenter.PantallasAbiertas().LastOrDefault();
+            tab?.GetType().GetMethod("BuscarPorArticuloGranel")?.Invoke(tab, new object[] { _DatoActivo.Fk_articulo, _DatoActivo.Lote_granel });
         }
     }
 }

@@ -194,7 +194,7 @@ namespace Aplicacion
             {
                 return;
             }
-            UCCalidad.RefrescaCalidad(_DatoActivo.Doc_Calidad, "OP", uCArticuloDescripcion1.ArticuloCodigo, UCCliente.PersonaCodigo, _DatoActivo.Fk_serie, _DatoActivo.Numero, _DatoActivo.Fk_centro, _DatoActivo.Fecha);
+            UCCalidad.RefrescaCalidad(_DatoActivo.Doc_Calidad, "OP", new System.Collections.Generic.List<string> { uCArticuloDescripcion1.ArticuloCodigo }, UCCliente.PersonaCodigo, _DatoActivo.Fk_serie, _DatoActivo.Numero, _DatoActivo.Fk_centro, _DatoActivo.Fecha);
         }
 
         private void PasaCalidadAlDocumento()

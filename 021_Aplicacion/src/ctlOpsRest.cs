@@ -449,13 +449,17 @@ namespace Aplicacion
 
         private void btnPedidoVentaAsignarClick(object sender, RoutedEventArgs e)
         {
-            var frm = new FrmAñadirDocumento(UCCliente.PersonaCodigo, "OP", null, _DatoActivo.Fk_articulo);
-            frm.ShowDialog();
+            // El selector de líneas de pedidos de venta (FrmAñadirDocumento) no está en esta versión: se dice.
+            MessageBox.Show("La selección de líneas de pedidos de venta no está disponible en esta versión.");
+        }
 
-            // Only the first selected sales line is linked; any further selections are ignored.
-            if (frm.ListPedidosSelected.Any())
+        /// <summary>
+        /// Enlaza la orden con la línea de pedido de venta elegida en el selector (de las elegidas, la primera).
+        /// </summary>
+        private void EnlazaLineaPedidoVenta(Guid idLinea)
+        {
             {
-                var pedido = OAS.Uow.Op.PedidoEnlazado(frm.ListPedidosSelected.FirstOrDefault());
+                var pedido = OAS.Uow.Op.PedidoEnlazado(idLinea);
                 // A null value is treated like an error, so the link fields are left untouched and
                 // the returned messages are shown.
                 if (pedido.Error || pedido.Value == null)

@@ -211,8 +211,9 @@ namespace Aplicacion.Controls
 
             if (OAS.FichasTecnicasActivadas)
             {
-                OASView.principal.AddPanel
-                    (OASView.principal.Presenter.MenuName("ctlFT_Articulos"), new ctlFT_Articulos(Codigo), "Fichas técnicas artículos", false);
+                // La pantalla de fichas técnicas se abre por su entrada del menú; sin pantalla en esta versión se dice.
+                if (!OASView.principal.Presenter.MenuClick("articulos_fichas_tecnicas"))
+                    MessageBox.Show("La pantalla de fichas técnicas de artículos no está disponible en esta versión.");
             }
             else
                 MessageBox.Show("Fichas técnicas desactivadas. Contacte con Soporte Ejemplo");
