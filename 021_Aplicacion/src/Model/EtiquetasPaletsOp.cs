@@ -21,9 +21,9 @@ namespace Aplicacion.Model
         /// Returns one Logo row and numEtiquetasPorPalet EtiquetasPalets rows per palet, in list
         /// order.
         /// </summary>
-        public static DataSets.DSEtiquetasPalets GeneraDataSet(List<PaletsDto> listaPalets, int numEtiquetasPorPalet, bool sustituirLogoPorClientePalet = false)
+        public static DSEtiquetasPalets GeneraDataSet(List<PaletsDto> listaPalets, int numEtiquetasPorPalet, bool sustituirLogoPorClientePalet = false)
         {
-            DataSets.DSEtiquetasPalets dsEtiquetasPalets = new DataSets.DSEtiquetasPalets();
+            DSEtiquetasPalets dsEtiquetasPalets = new DSEtiquetasPalets();
 
             //Cargamos los logos
             DataRow drLogo = dsEtiquetasPalets.Tables["Logo"].NewRow();

@@ -196,6 +196,11 @@ namespace Aplicacion.Presenters
             { "menu_documentos_consulta", new Pantalla("Consulta de documentos", () => new Aplicacion.Views.ctlDocumentacion()) },
             // Pantallas de Views G a Z: utilidades de producción e importación de fincas del DUN.
             { "Produccion_utilidades", new Pantalla("Utilidades de producción", () => new Aplicacion.Views.ctlUtilidadesProduccion()) },
+            // opsrest: las órdenes de producción (ctlOpsRest, también en su modo de órdenes de trabajo) y su cuadre.
+            { "ordenes_produccion", new Pantalla("Órdenes de producción", () => new ctlOpsRest()) },
+            { "ordenes_produccion_rest", new Pantalla("Órdenes de producción", () => new ctlOpsRest()) },
+            { "menu_ZENLANIA_ordenes_trabajo", new Pantalla("Órdenes de trabajo", () => new ctlOpsRest(Globales.TipoPantllaOpOZenlania.Zenlania)) },
+            { "ordenes_produccion_cuadre", new Pantalla("Cuadre de órdenes de producción", () => new Aplicacion.Views.ctlOpsCuadre()) },
             { "util_importar_fincas_dun_excel", new Pantalla("Importar fincas del DUN de Excel", () => new Aplicacion.Views.ctlImportarExcelFincas()) },
             // import: importadores de Excel de artículos y de facturas de compra, y las plantillas de actualización desde Excel.
             { "util_importar_articulos_excel", new Pantalla("Importar artículos de Excel", () => new Aplicacion.Views.ctlImportarExcelArticulos()) },
