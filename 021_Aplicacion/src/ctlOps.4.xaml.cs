@@ -38,7 +38,7 @@ namespace Aplicacion
                     // record types such as group rows are dropped before the state check.
                     List<V_OpConsultaDto> items1 = xamDataGrid1.SelectedItems.OfType<DataRecord>().Select(dataRecord => dataRecord.DataItem).OfType<V_OpConsultaDto>().ToList();
                     filtroOperaciones = new FiltroAccesoDirecto();
-                    filtroOperaciones.ListaSerieNumero = items1.Where(x => x.Estado == (int)OpEstado.Propuesta).Select(x => new SerieNumero() { Serie = x.Fk_serie, Numero = x.Numero }).ToList();
+                    filtroOperaciones.ListaSerieNumero = items1.Where(x => x.Estado == (int)EstadoOpEnum.Creada).Select(x => new SerieNumero() { Serie = x.Fk_serie, Numero = x.Numero }).ToList();
                     // The event fires only when every selected OP is in PROPUESTA state: a mixed
                     // selection gives two lists of different length and is rejected as a whole,
                     // and an empty selection is rejected too.
@@ -76,7 +76,8 @@ namespace Aplicacion
                     {
                         // The book entry is created directly here, and lanzarEvento stays false,
                         // so the main window gets no action for this shortcut.
-                        OAS.PasarDocumentoALibros("OP", serieNumeroSelected.Serie, serieNumeroSelected.Numero.ToLong(), null);
+                        // El paso de documentos a libros no tiene en esta versión operación del servicio: se dice.
+                        MessageBox.Show("El paso de la orden " + serieNumeroSelected.Serie + "-" + serieNumeroSelected.Numero + " a libros no está disponible en esta versión.");
                         lanzarEvento = false;
                     }
                     break;
@@ -106,13 +107,13 @@ namespace Aplicacion
                     // range as in the time-records shortcut.
                     filtroOperaciones.FechaFin = _DatoActivo.Fecha_caducidad;
 
-                    filtroOperaciones.EtiquetasOrigenDoc = EtiquetasPaletsTipoDocumento.OP;
+                    filtroOperaciones.EtiquetasOrigenDoc = EtiquetasPaletsTipoDocumento.OrdenFabricacion;
                     // Km0 articles get the 9x6_5 barcode label variant; all others get 9x6.
                     if (art != null && art.Km0.ToBool())
-                        filtroOperaciones.EtiquetasTipoEtiqueta = TipoFormatoEtiquetasPaletsCajasOtrosEnum.CodigoBarrasCliente9x6_5;
+                        filtroOperaciones.EtiquetasTipoEtiqueta = TipoFormatoEtiquetasPaletsCajasOtrosEnum.ESTANDARD_CAJA_GS1_Km0_Mallorca;
                     else
-                        filtroOperaciones.EtiquetasTipoEtiqueta = TipoFormatoEtiquetasPaletsCajasOtrosEnum.CodigoBarrasCliente9x6;
-                    filtroOperaciones.EtiquetasPaletsCajasOtros = EtiquetasPaletsCajasOtrosEnum.Palets;
+                        filtroOperaciones.EtiquetasTipoEtiqueta = TipoFormatoEtiquetasPaletsCajasOtrosEnum.ESTANDARD_CAJA_GS1_HojaVertical8EtiquetasPorA4;
+                    filtroOperaciones.EtiquetasPaletsCajasOtros = EtiquetasPaletsCajasOtrosEnum.PALET;
                     lanzarEvento = true;
                     break;
                 case OpcionAccesoDirectoEnum.Imprimir_documento_firmado:
@@ -157,7 +158,7 @@ namespace Aplicacion
         {
             // Preselected lots can only be cleared while the OP is unsaved (no state yet) or still
             // a proposal; in any other state the click does nothing.
-            if (_DatoActivo.Estado == null || _DatoActivo.Estado == (byte)OpEstado.Propuesta)
+            if (_DatoActivo.Estado == null || _DatoActivo.Estado == (byte)EstadoOpEnum.Creada)
             {
                 Presenter.BorrarPreseleccionLotes(No_Mat_ni_eno);
 
@@ -227,7 +228,7 @@ namespace Aplicacion
         {
             // A lot is only proposed for a new OP being edited that already has both a series and
             // a non-zero number, so a lot saved earlier is never overwritten.
-            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.Modificando && _DatoActivo.Numero != 0 && _DatoActivo.Fk_serie.HasValue() && _DatoActivo.EsNueva)
+            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO && _DatoActivo.Numero != 0 && _DatoActivo.Fk_serie.HasValue() && _DatoActivo.EsNueva)
             {
                 string prefijo = "";
 
@@ -235,20 +236,20 @@ namespace Aplicacion
                 // falls to default and leaves the lot unchanged.
                 switch ((TipoPropuestaLoteOp)OAS.ParametrosGenerales.Formato_propuesta_lote_cierre_op)
                 {
-                    case TipoPropuestaLoteOp.TipoOp_PuntoSerieNumero:
+                    case TipoPropuestaLoteOp.TipoDocSerieBarraNumero:
                         // Example: series A and number 15 give the lot "OPA/15".
                         _DatoActivo.Lote = "OP" + _DatoActivo.Fk_serie + "/" + _DatoActivo.Numero.ToString();
                         break;
-                    case TipoPropuestaLoteOp.TipoOp_SerieNumero:
+                    case TipoPropuestaLoteOp.SerieBarraNumero:
                         _DatoActivo.Lote = _DatoActivo.Fk_serie + "/" + _DatoActivo.Numero.ToString();
                         break;
-                    case TipoPropuestaLoteOp.TipoOp_Lote:
+                    case TipoPropuestaLoteOp.TipoOpBarraNumero:
                         // If the OP type has no matching code, the prefix is null and the lot is
                         // just the number.
                         prefijo = Globales.EnumColecciones.ColTipoOp.FirstOrDefault(x => x.byteCodigo == _DatoActivo.Tipo_op)?.strCodigo;
                         _DatoActivo.Lote = prefijo + _DatoActivo.Numero;
                         break;
-                    case TipoPropuestaLoteOp.TipoOp_L_Numero:
+                    case TipoPropuestaLoteOp.L_NumeroOp_Secuencia:
                         prefijo = Globales.EnumColecciones.ColTipoOp.FirstOrDefault(x => x.byteCodigo == _DatoActivo.Tipo_op)?.strCodigo;
                         // Example: number 15 gives "L15"; the prefix looked up just above does not
                         // appear in this result.
@@ -275,10 +276,9 @@ namespace Aplicacion
                 return;
             }
 
-            // The sales order is opened in its own tab using the series and number returned by the
-            // lookup.
-            var tab = new ctlPedidosVenta(resp.Value.Serie, resp.Value.Numero);
-            OASView.principal.Presenter.AgregaControlATabYEnfoca(OASView.principal.Presenter.MenuName(tab), tab, "Ped. venta (desde Op)", false);
+            // The sales order is opened in the sales order screen using the series and number
+            // returned by the lookup.
+            OASView.principal.VerDocumento(new FiltroAccesoDirecto { SerieTipoDoc = "PV", Serie = resp.Value.Serie, Numero = resp.Value.Numero });
 
         }
 
@@ -314,15 +314,9 @@ namespace Aplicacion
                     // opening the sheet maintenance tab and printing with its documents.
                     if (OASView.principal.btnCrearOp.Visibility == Visibility.Visible)
                     {
-                        var existingTab = new ctlFT_Articulos(tipo.Fk_ficha_tecnica);
-                        OASView.principal.Presenter.AgregaControlATabYEnfoca(OASView.principal.Presenter.MenuName(existingTab), existingTab, "Fichas técnicas artículos", true);
-                        // DoEvents lets each tab change render before the next selection, so the
-                        // images tab ends up as the one selected.
-                        existingTab.TabControl1.SelectedIndex = 1;
-                        Funciones.DoEvents();
-                        existingTab.tabDatos.SelectedItem = existingTab.tabImagenes;
-                        Funciones.DoEvents();
-                        Funciones.DoEvents();
+                        // La pantalla de fichas técnicas se abre por su entrada del menú; sin pantalla en esta versión se dice.
+                        if (!OASView.principal.Presenter.MenuClick("articulos_fichas_tecnicas"))
+                            MessageBox.Show("La pantalla de fichas técnicas de artículos no está disponible en esta versión.");
                     }
                     else
                     {
@@ -330,10 +324,10 @@ namespace Aplicacion
                         {
                             Aplicacion.Views.Impresion.DocPrinter.FichaTecnica(true, $"{tipo.Fk_ficha_tecnica}");
 
-                            var ctlp = new ctlControlDocumentacion() { TipoDocumentacion = TipoDocumentacionEnum.ProdFichasTecnicas };
+                            var ctlp = new ctlControlDocumentacion() { TipoDocumentacion = TipoDocumentacionEnum.FichaTecnicaImagen };
                             ctlp.viewModel.Fk_articulo = tipo.Fk_ficha_tecnica;
 
-                            var ctlf = new ctlControlDocumentacion() { TipoDocumentacion = TipoDocumentacionEnum.FichasTecnicas, SerieTipoDoc = "FTD" };
+                            var ctlf = new ctlControlDocumentacion() { TipoDocumentacion = TipoDocumentacionEnum.FichaTecnica, SerieTipoDoc = "FTD" };
                             ctlf.viewModel.Fk_articulo = tipo.Fk_ficha_tecnica;
 
                             // The documents of both kinds are opened through ctlp's view model.
@@ -380,7 +374,7 @@ namespace Aplicacion
 
                             // If the OP can still take closures after the delete, the form goes
                             // straight to entering a new partial closure.
-                            if (_DatoActivo.Estado == (byte)OpEstado.Lanzada || _DatoActivo.Estado == (byte)OpEstado.CerradaParcialmente)
+                            if (_DatoActivo.Estado == (byte)EstadoOpEnum.Lanzada || _DatoActivo.Estado == (byte)EstadoOpEnum.CerradaParcial)
                             {
                                 MuestraPanel(paneCierres);
                                 NuevoCierreParcial();
@@ -400,7 +394,7 @@ namespace Aplicacion
             if (OAS.ParametrosGenerales.Control_borrar_op_lanzamiento_password.ToBool() && !new frmContraseñaControl().SolicitarContraseñaControl())
                 return;
 
-            if (_DatoActivo.Estado == (byte)OpEstado.Lanzada)
+            if (_DatoActivo.Estado == (byte)EstadoOpEnum.Lanzada)
             {
                 if (MessageBox.Show("Se anulara el lanzamiento y quedará en estado PROPUESTA.\n¿Está seguro?",
                     "Borrar lanzamiento", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
@@ -537,11 +531,16 @@ namespace Aplicacion
         private void AccesoLotesArticulo_ConGranelFiltrado_Click(object sender, RoutedEventArgs e)
         {
 
-            var tab = new ctlLotes();
-            OASView.principal.AddPanel("gestion_lotes", tab, "Lotes", false, true);
+            // La gestión de lotes se abre por su entrada del menú; sin pantalla en esta versión se dice.
+            if (!OASView.principal.Presenter.MenuClick("gestion_lotes"))
+            {
+                MessageBox.Show("La gestión de lotes no está disponible en esta versión.");
+                return;
+            }
             // DoEvents lets the new panel load before the search by article and bulk lot runs.
             Funciones.DoEvents();
-            tab.BuscarPorArticuloGranel(_DatoActivo.Fk_articulo, _DatoActivo.Lote_granel);
+            var tab = OASView.principal.Presenter.PantallasAbiertas().LastOrDefault();
+            tab?.GetType().GetMethod("BuscarPorArticuloGranel")?.Invoke(tab, new object[] { _DatoActivo.Fk_articulo, _DatoActivo.Lote_granel });
         }
     }
 }

@@ -14,26 +14,16 @@ using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using BelteFen;
-using BelteFen.ViewModels;
 using CalreNix;
 using Aplicacion.Clases;
 using Aplicacion.Extensions;
-using Aplicacion.GESTION.Modelos.Costes;
-using Aplicacion.modelos.Documentos;
-using Aplicacion.Modelos;
-using Aplicacion.Modelos.Componentes;
-using Aplicacion.Modelos.Controlados;
-using Aplicacion.Modelos.Documentos;
-using Aplicacion.Modelos.fichas_tecnicas;
-using Aplicacion.Modelos.Produccion;
-using Aplicacion.Modelos.Produccion.Partidas;
-using Aplicacion.Modelos.Ubicacion;
-using Aplicacion.Services.Documentos;
 using Aplicacion.Views.Impresion;
-using Aplicacion.Views.Impresion.Resumen;
 using Globales;
 using Infragistics.Windows.DataPresenter;
 
+using Aplicacion.Interfaces;
+using Aplicacion.Model;
+using GlobalesClientes;
 namespace Aplicacion
 {
     /// <summary>
@@ -146,10 +136,11 @@ namespace Aplicacion
 			if (System.Windows.MessageBox.Show("¿Quiere hacer un nuevo cierre y recuperar las cargas de lotes que se han realizado en la aplicación?", "Confirmación", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
 			{
 				// The order matters here. The new partial closure must exist before its quantity
-				// is set and its lots are refreshed and loaded.
+				// is set and its lots are refreshed and loaded. The quantity is the one shown in
+				// the closure editor, which the temporary-table load also reads.
 				NuevoCierreParcial();
 
-				CierreActivo.Cantidad = 894;
+				CierreActivo.Cantidad = dblCantidadCierre.Value.ToDecimal();
 				RefrescaLotesRealesPorNuevoCierre();
 
 				CargarLotesTablaTemporal();

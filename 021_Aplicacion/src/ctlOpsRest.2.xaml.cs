@@ -15,17 +15,11 @@ using Aplicacion.Presenters;
 using Aplicacion.Views;
 using Globales;
 using GlobalesClientes;
-using GlobalesClientes.Firmas;
-using GlobalesWPF;
-using GlobalesWPF.Templates;
-using GlobalesWPF.Underscaffold;
 using Infragistics.Controls.Barcodes;
 using Infragistics.Controls.Editors;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Selection;
-using IPAM;
-using IPAM.Informes;
 using MailKit;
 using Microsoft.Web.WebView2.Core;
 using Seagull.BarTender.Print;
@@ -42,12 +36,12 @@ namespace Aplicacion
         /// is loaded for editing once the presenter, query and field layout are set up, because
         /// EditarPorSerieNumero relies on all three.
         /// </summary>
-        public ctlOpsRest(Globales.TipoPantllaOpOZenlania tipo = Globales.TipoPantllaOpOZenlania.OP, string serie = null, long? numero = null)
+        public ctlOpsRest(Globales.TipoPantllaOpOZenlania tipo = Globales.TipoPantllaOpOZenlania.Ordenes_produccion, string serie = null, long? numero = null)
         {
             InitializeComponent();
 
             tipoOpOZenlania = tipo;
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.BUSCANDO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
             this.Presenter = new OpsRestPresenter(this);
 
             IniciarConsulta();
@@ -58,7 +52,7 @@ namespace Aplicacion
             // not attached to the source order.
             this.Presenter.Duplicated += () =>
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.VISUALIZANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                 if (PanelDocumentacion != null)
                 {
                     PanelDocumentacion.Codigo_unique = Presenter.Op.Id;
@@ -116,7 +110,7 @@ namespace Aplicacion
         /// </summary>
         public ctlOpsRest(string Serie, long Numero, short Linea) :
         
-        this(Globales.TipoPantllaOpOZenlania.OP)
+        this(Globales.TipoPantllaOpOZenlania.Ordenes_produccion)
         {
             // Only stored here, because the presenter and grid are not ready to take a new order
             // yet. IniciaDatos reads the three values and calls CreacionOpDesdePedido.
@@ -320,7 +314,7 @@ namespace Aplicacion
             this.TabGeneral.SelectedIndex = 1;
             MuestraPanel(paneCabecera);
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CREANDO);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             RefrescaActivaDesactiva();
             CierreActivoBloquearDesbloquear(true);
             // This may disable the centre combo for the user. Focus is chosen afterwards, so it
@@ -353,7 +347,7 @@ namespace Aplicacion
         {
             this.Presenter.NuevoObjeto();
             this.TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.BUSCANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             Refresca();
         }
 
@@ -390,7 +384,7 @@ namespace Aplicacion
                 {
                     this.Presenter.DuplicarById(nuevoObj.Id);
                 }
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CREANDO);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
                 ActualizaPropuestaLote();
             }
             setCursor(0);
@@ -521,7 +515,7 @@ namespace Aplicacion
         {
             // The labels button appears only for closed orders. Its colour and text show whether
             // the order may be used to generate labels.
-            if (Globales.Extensores.ToInt(this._DatoActivo.Estado) == (int)BelteFen.EnumOpEstado.CERRADO)
+            if (Globales.Extensores.ToInt(this._DatoActivo.Estado) == (int)BelteFen.EstadoOpEnum.Cerrada)
             {
                 btnVisibleEtiquetas.Visibility = Visibility.Visible;
 
@@ -556,13 +550,13 @@ namespace Aplicacion
             {
                 Refresca();
 
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.VISUALIZANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                 RefrescaCalidadUC();
                 this.TabGeneral.SelectedIndex = 1;
             }
             else
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.BUSCANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             }
             RefrescaContextos();
             GetDatosEtiquetasPorArticuloOFichaTecnica();

@@ -4,52 +4,29 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.Classes;
 using Globales;
-using Globales.Presenter;
-using Aplicacion.Controles.CAE;
-using Aplicacion.Controles.ART;
-using Aplicacion.Controles.Componentes;
 using BelteFen;
-using BelteFen.Components;
 using Aplicacion.Mensajes;
 using GlobalesClientes;
 using Aplicacion.Interfaces;
-using Aplicacion.Lib.util;
-using Aplicacion.Model.ExportarOPs;
-using Aplicacion.Controles.BCPmodal;
 using Aplicacion.Model;
 using Infragistics.Windows.DataPresenter;
-using Aplicacion.Lib;
 using System.Windows.Media.TextFormatting;
 using Aplicacion.Extensions;
 using Infragistics.Controls.Editors.Primitives;
 using System.Windows.Media.Animation;
 using Infragistics.Windows.DataPresenter.Events;
-using Aplicacion.Controles.Fitosanitario;
 using System.Windows.Threading;
-using EasySII.Services;
-using GlobalesClientes.FileSystem;
-using MelvoTro.Services;
-using MelvoTro.Services.Integraciones.TheGrid;
 using Infragistics.Windows.Controls;
-using Aplicacion.Templates.Op.Model;
-using Aplicacion.Mensajes.Pantallas;
-using Aplicacion.Mensajes.Pantallas.Op;
-using Aplicacion.Model.Op;
-using Aplicacion.Interfaces.Presenters.Op;
 using Globales.Helpers;
-using Aplicacion.Controles.Clientes;
 using Infragistics.Controls.Editors;
-using BelteFen.Valorados;
-using Aplicacion.Interfaces.Presenters.ST;
 
 namespace Aplicacion
 {
     /// <summary>
     /// Lógica de interacción para ctlOpsRest.xaml
     /// </summary>
-    public partial class ctlOpsRest : UserControl, Aplicacion.Interfaces.IOps, Aplicacion.Interfaces.IMantenimientosPagFiltrado, Aplicacion.Interfaces.IFormDatos, IFormControlBarraPrincipal, IFormControl, GlobalesClientes.IMenuAccesosDirectos, IBotonPowerBI, IFirmar, IFirmarDigitalmente, IExportarPdftoPath, Aplicacion.Model.IProgresoConsulta, Aplicacion.Interfaces.IFormLayoutCampos
+    public partial class ctlOpsRest : UserControl, IOps, Aplicacion.Interfaces.IMantenimientosPagFiltrado, Aplicacion.Interfaces.IFormDatos, IFormControlBarraPrincipal, IFormControl, GlobalesClientes.IMenuAccesosDirectos, IBotonPowerBI, IFirmar, IFirmarDigitalmente, IExportarPdftoPath, Aplicacion.Model.IProgresoConsulta, Aplicacion.Interfaces.IFormLayoutCampos
     {
 
         /// <summary>
@@ -110,9 +87,9 @@ namespace Aplicacion
             if (LVParciales.SelectedItem == null) return;
             CierreActivoBloquearDesbloquear(true);
 
-            // The active close is built from Copy() of the list item, whereas the double-click
+            // The active close is built from a copy of the list item, whereas the double-click
             // handler assigns the item itself.
-            CierreActivo = (BelteFen.Op_cierresDto)LVParciales.SelectedItem.Copy();
+            CierreActivo = Mapster.TypeAdapter.Adapt<BelteFen.Op_cierresDto>(LVParciales.SelectedItem);
             CargaLotesRealesDelCierreActivo();
             RefrescaContextos();
             Presenter.CargaFechasCaducidadYPreferenteEnGrids();
@@ -180,7 +157,7 @@ namespace Aplicacion
             // Runs only once focus has fully left the number editor, not when it moves between
             // parts of the editor. In Nuevo state, no lookup of an existing order is made.
             if (!lngNumero.IsKeyboardFocusWithin)
-                if (ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Nuevo)
+                if (ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.NUEVO)
                 {
                     // Typing the series and number of an existing order switches the screen to
                     // edit that order.

@@ -1,7 +1,6 @@
 using BelteFen;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
-using Aplicacion.Observer;
 using Aplicacion.Presenters;
 using Globales;
 using Infragistics.Windows.Controls;
@@ -11,24 +10,18 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using ExcelUG;
 using System.Data;
 using System.Data.OleDb;
 using Microsoft.Win32;
 using Infragistics.Windows.Editors;
 using Aplicacion.Model;
-using Vintasoft.Twain;
 using System.Collections.Concurrent;
 using GlobalesClientes;
 using Aplicacion.Controls;
 using System.Drawing.Imaging;
 using Infragistics.Windows.Reporting;
-using RestSharp.Validation;
-using System.Printing;
 using System.Windows.Documents;
 using System.Web;
-using Infragistics.Printing;
-using Infragistics.Windows.DataPresenter.Excel;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Documents.Excel;
 using Microsoft.Web.WebView2.Core;
@@ -40,22 +33,16 @@ using DocumentFormat.OpenXml.Drawing;
 using System.Windows.Media.TextFormatting;
 using System.Windows.Media.Media3D;
 using DocumentFormat.OpenXml.ExtendedProperties;
-using Aplicacion.Controls.DTOs;
 using EasySII;
 using MelvoTro;
-using System.Web.Services.Description;
 using Google.Apis.Gmail.v1;
-using static Google.Apis.Gmail.v1.UsersResource.ThreadsResource.ListRequest;
 using DocumentFormat.OpenXml.Drawing.Wordprocessing;
-using MilaRo.DTOs.Resp;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Seagull.BarTender.Print;
 using DocumentFormat.OpenXml.Presentation;
 using System.Windows.Controls.Primitives;
 using Infragistics;
-using Vintasoft.Twain.Standard;
 using MimeKit;
-using Infragistics.Windows.Themes;
 
 namespace Aplicacion
 {
@@ -265,7 +252,7 @@ namespace Aplicacion
         private TipoFormatoEtiquetasPaletsCajasOtrosEnum TipoEtiquetaPaletSeleccionada()
         {
             // With no format chosen, the standard 100x150 pallet label is used.
-            if (cboFormatoEtiquetaPalet.SelectedItem == null) return TipoFormatoEtiquetasPaletsCajasOtrosEnum.palet100x150_standard;
+            if (cboFormatoEtiquetaPalet.SelectedItem == null) return TipoFormatoEtiquetasPaletsCajasOtrosEnum.ESTANDARD_PaletsGS1_128_HojaVertical1EtiquetasPorA4;
             return (TipoFormatoEtiquetasPaletsCajasOtrosEnum)((cboFormatoEtiquetaPalet.SelectedItem as ColCombo).byteCodigo.Value);
         }
         #endregion

@@ -20,9 +20,7 @@ using Aplicacion.Extensions; //LiteralManager
 
 using Aplicacion.Interfaces;
 using Aplicacion.Presenters;
-using Aplicacion.DTOSieweb;
 using Aplicacion.Model;
-using Aplicacion.Services;
 using Aplicacion.Views;
 
 
@@ -333,9 +331,9 @@ namespace Aplicacion
 				V_OpConsultaDto dato = ((DataRecord)xamDataGrid1.ActiveRecord).DataItem as V_OpConsultaDto;
 				if (dato.Id != Guid.Empty)
 				{					
-					// The returned object is disposed right away, so nothing from the signing
-					// session is kept.
-					OAS.FirmaDigitalmenteDocumento(true, "OP", dato.Fk_serie, dato.Numero, 0, "", "", null, null, null, null, true).Dispose();
+					// La firma con tableta digital no tiene en esta versión operación que la capture y la guarde:
+					// se dice en lugar de firmar.
+					MessageBox.Show("La firma digital de documentos no está disponible en esta versión.", "Firma digital", MessageBoxButton.OK, MessageBoxImage.Information);
 					return;
 				}
 			}
@@ -356,7 +354,7 @@ namespace Aplicacion
 				return;
 			}
 			frmConsulta con = new frmConsulta();
-			string[] ret = con.ConsultaLoteTemporal(TipoSerie.OpAlmacen, OAS.Usuari.Id_usuario
+			string[] ret = con.ConsultaLoteTemporal(TipoSerie.SERIE_OP, OAS.Usuari.Id_usuario
 				, LoteToAdd.Fk_almacen, LoteToAdd.Fk_articulo_componente== null ? "" : LoteToAdd.Fk_articulo_componente
 				, ((OpDto)_DatoActivo).Fk_centro, false,System.DateTime.Now, null);
             // The lookup returns values by position: 1 article, 3 warehouse, 5 lot, 6 lot label, 7

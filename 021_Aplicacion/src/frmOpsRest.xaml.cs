@@ -1,10 +1,9 @@
-using BelteFen;
+﻿using BelteFen;
 using CalreNix;
 using Aplicacion.Extensions;
 using Infragistics.Controls.Editors;
 using Infragistics.Windows.Editors;
 using ClosedXML.Excel;
-using Aplicacion.Security;
 using Infragistics.Documents.Excel;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
@@ -16,12 +15,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using UnitOfWork;
-using Aplicacion.Classes;
 using Infragistics.Windows.Controls;
 using Aplicacion.Interfaces;
 using System.Windows.Threading;
-using Aplicacion.Validaciones;
 using System.Windows.Forms;
 using Globales;
 using GlobalesClientes;
@@ -202,19 +198,14 @@ namespace Aplicacion
                 else
                     switch ((EstadoOpEnum)((OpDto)_DatoActivo).Estado.Value)
                     {
-                        case EstadoOpEnum.CreadaProvisional:
-                            MuestraPanel(paneComponentes);
-                            break;
-                        case EstadoOpEnum.Propuesta:
+                        case EstadoOpEnum.Creada:
                             if (((OpDto)_DatoActivo).Fecha_propuesta.HasValue)
                                 MuestraPanel(paneLotes);
+                            else
+                                MuestraPanel(paneComponentes);
                             break;
-                        case EstadoOpEnum.CreadaDefinitiva:
-                            MuestraPanel(paneCierres);
-                            break;
-                        case EstadoOpEnum.Iniciada:
-                            MuestraPanel(paneCierres);
-                            break;
+                        case EstadoOpEnum.Lanzada:
+                        case EstadoOpEnum.CerradaParcial:
                         case EstadoOpEnum.Cerrada:
                             MuestraPanel(paneCierres);
                             break;
@@ -479,8 +470,9 @@ namespace Aplicacion
             {
                 MessageBox.Show("La cantidad del cierre se cambió en el ultimo momento sin recalcular.\n" +
                     "Se recalcularán los componentes, revise antes de cerrar.");
-                OAS.Auditoria_insertar(DateTime.Now, OAS.Usuari.Id_usuario, AuditoriaTipoProcesoEnum.Saltarse_controles_del_sistema, TipoObjeto.frmOpsRest.ToString(),
-                    AuditoriaTipoAccion.actualizacion, $"Se cambió la cantidad de la OP {((OpDto)_DatoActivo).Fk_serie} - {((OpDto)_DatoActivo).Numero} y sin tabular se hizo cerrar para que cuele...aunque ya está controlado.xD");
+                OAS.Auditoria_insertar(DateTime.Now, OAS.Usuari.Id_usuario, AuditoriaTipoProcesoEnum.Saltarse_controles_del_sistema, TipoObjeto.Op.ToString(),
+                    AuditoriaTipoAccion.actualizacion, $"Se cambió la cantidad de la OP {((OpDto)_DatoActivo).Fk_serie} - {((OpDto)_DatoActivo).Numero} y sin tabular se hizo cerrar para que cuele...aunque ya está controlado.xD",
+                    "", true, null, ((OpDto)_DatoActivo).Fk_serie, ((OpDto)_DatoActivo).Numero, null);
                 CierreActivo.Cantidad = dblCantidadCierre.Value.ToDecimal();
                 RefrescaLotesRealesPorNuevoCierre();
                 return;

@@ -1,4 +1,3 @@
-using Aplicacion.Funcionalidad;
 using BelteFen;
 using Globales;
 using Microsoft.Win32;
@@ -11,9 +10,7 @@ using System.Net.Mail;
 using System.Windows;
 using System.ServiceModel.Configuration;
 using System.ServiceModel.Channels;
-using Aplicacion.Report;
 using System.Text.Json;
-using Aplicacion.GestionIncidencias;
 using System.Text.Json.Serialization;
 
 namespace Aplicacion.Model
@@ -24,9 +21,9 @@ namespace Aplicacion.Model
         /// Returns one Logo row and numEtiquetasPorPalet EtiquetasPalets rows per palet, in list
         /// order.
         /// </summary>
-        public static DataSets.DSEtiquetasPalets GeneraDataSet(List<PaletsDto> listaPalets, int numEtiquetasPorPalet, bool sustituirLogoPorClientePalet = false)
+        public static DSEtiquetasPalets GeneraDataSet(List<PaletsDto> listaPalets, int numEtiquetasPorPalet, bool sustituirLogoPorClientePalet = false)
         {
-            DataSets.DSEtiquetasPalets dsEtiquetasPalets = new DataSets.DSEtiquetasPalets();
+            DSEtiquetasPalets dsEtiquetasPalets = new DSEtiquetasPalets();
 
             //Cargamos los logos
             DataRow drLogo = dsEtiquetasPalets.Tables["Logo"].NewRow();
