@@ -362,6 +362,75 @@ namespace BelteFen
             }
         }
 
+        /// <summary>Copia profunda de un documento con sus líneas, IVAs e impuestos; lo hidratado se vuelve a leer en la copia.</summary>
+        public DocDto CopiaDelDoc(DocDto origen)
+        {
+            if (origen == null)
+            {
+                return null;
+            }
+            DocDto copia = JsonSerializer.Deserialize<DocDto>(JsonSerializer.Serialize(origen));
+            copia.HidrataLoQueFalte(_datos);
+            return copia;
+        }
+
+        /// <summary>
+        /// Convierte el documento copiado de un patrón en una factura de venta nueva con la serie, número, fecha y empresa dados: la
+        /// dirección fiscal y la cuenta de cobro salen de la persona; la forma de pago dada (o la del patrón, o la de la persona); con
+        /// preciosTarifa, las líneas toman el precio de la tarifa habitual del cliente y se recalculan los importes.
+        /// </summary>
+        public void PreparaFacturaDesdePatron(string serie, long numero, DateTime fecha, int? empresa, bool preciosTarifa, int? formaPago)
+        {
+            doc.Tipo = TipoDoc.Facturas_venta;
+            doc.PreparaComoNuevo(false);
+            doc.Serie = serie;
+            doc.Numero = numero;
+            doc.Fecha_hora = fecha;
+            doc.Fk_empresa = empresa;
+            _huella = null;
+            short numLinea = 0;
+            foreach (Doc_lineasDto linea in doc.Docs_lineas.OrderBy(l => l.Linea))
+            {
+                DaIdentidadNueva(linea, serie, numero, ++numLinea);
+            }
+            ComprobarSeriesNumeros();
+
+            DatosPersonaDoc datos = ConsultaDatosPersona(doc.Codigo_persona, false);
+            ListDirecciones = datos.Direcciones ?? new List<Personas_direccionesDto>();
+            ProblemaDireccionFiscal = DireccionesDocumentoWpf.CopiarFiscal(doc, datos.Persona, ListDirecciones);
+            doc.Forma_pago = formaPago ?? doc.Forma_pago ?? (datos.Persona != null ? FormaPagoPersona(datos.Persona) : null);
+            RebuscaCuentaEmpresa();
+            GetEntitys();
+            if (!preciosTarifa || datos.Persona == null)
+            {
+                return;
+            }
+            doc.Tarifa = datos.Persona.Tarifa_habitual;
+            foreach (Doc_lineasDto linea in doc.Docs_lineas.Where(l => !l.EsTexto && !string.IsNullOrEmpty(l.Fk_articulo)))
+            {
+                var precio = OAS.Uow.Articulos.GetPrecioArticuloClienteTarifa(new GetPrecioArticuloClienteTarifaDto
+                {
+                    Articulo = linea.Fk_articulo,
+                    Cliente = doc.Codigo_persona,
+                    Representante = doc.Representante1,
+                    Cantidad = linea.Cantidad,
+                    Tarifa = doc.Tarifa,
+                    Fecha = fecha,
+                    TipoTarifa = TipoTarifaEnum.Venta,
+                    TarifaIvaIncluido = doc.Tarifa_iva_incluido
+                });
+                // Sin precio de tarifa, la línea conserva el del patrón.
+                if (precio != null)
+                {
+                    linea.Precio_bruto = precio.Precio;
+                    linea.Precio_tarifa = precio.Precio;
+                    linea.Tarifa_iva_incluido = precio.TarifaIvaIncluido.ToBool();
+                    linea.PVP = precio.Precio;
+                }
+            }
+            doc.RecalculaImportes();
+        }
+
         #endregion
 
         #region Entidad -> documento

@@ -25,12 +25,12 @@ namespace Aplicacion.Model
       IEnumerable<PatronFacturarDto> Patrones = OAS.Uow.Patron.GetPatronesAFacturar(filtro.SeriesOrigen, filtro.Clientes, filtro.Fecha);
       if (Patrones == null || !Patrones.Any())
       {
-        Extensions.LiteralManager.LiteralList.Add(Literales.NoHanGeneradoFacturasMotivo, BelteFen.TypeLiteralEnum.informacion);
-        Extensions.LiteralManager.LiteralList.Add(Literales.PosiblesCausas, BelteFen.TypeLiteralEnum.informacion);
-        Extensions.LiteralManager.LiteralList.Add("- " + Literales.ClienteNoSeleccionado, BelteFen.TypeLiteralEnum.informacion);
-        Extensions.LiteralManager.LiteralList.Add("- " + Literales.FechaFueraDeRango, BelteFen.TypeLiteralEnum.informacion);
-        Extensions.LiteralManager.LiteralList.Add("- " + Literales.YaFacturado, BelteFen.TypeLiteralEnum.informacion);
-        Extensions.LiteralManager.LiteralList.Add("- " + "La serie del contrato no está seleccionada. Si filtra por serie, debe seleccionar la serie del contrato.", BelteFen.TypeLiteralEnum.informacion);
+        Extensions.LiteralManager.LiteralList.Add(Literales.NoHanGeneradoFacturasMotivo, BelteFen.TypeLiteralEnum.Information);
+        Extensions.LiteralManager.LiteralList.Add(Literales.PosiblesCausas, BelteFen.TypeLiteralEnum.Information);
+        Extensions.LiteralManager.LiteralList.Add("- " + Literales.ClienteNoSeleccionado, BelteFen.TypeLiteralEnum.Information);
+        Extensions.LiteralManager.LiteralList.Add("- " + Literales.FechaFueraDeRango, BelteFen.TypeLiteralEnum.Information);
+        Extensions.LiteralManager.LiteralList.Add("- " + Literales.YaFacturado, BelteFen.TypeLiteralEnum.Information);
+        Extensions.LiteralManager.LiteralList.Add("- " + "La serie del contrato no está seleccionada. Si filtra por serie, debe seleccionar la serie del contrato.", BelteFen.TypeLiteralEnum.Information);
         return false;
       }
       try
@@ -62,8 +62,7 @@ namespace Aplicacion.Model
           // 122.
           if (!diccNumeros.ContainsKey(serie))
           {
-            diccNumeros[serie] = ((BelteFen.DtoBasics.NumeroLibreSeriesFecha)
-                OAS.Uow.Docs.GetNumeroLibreSeriesFecha(serie, BelteFen.TipoSerie.venta, filtro.Fecha)).ToLong();
+            diccNumeros[serie] = OAS.Uow.Docs.GetNumeroLibreSeriesFecha(serie, BelteFen.TipoSerie.SERIE_FACTURA_VENTA, filtro.Fecha).ToLong();
           }
 
           var numero = diccNumeros[serie];
@@ -81,7 +80,7 @@ namespace Aplicacion.Model
             if (!esClienteGenerico)
             {
               Extensions.LiteralManager.LiteralList.Add($"No se factura el patrón {item.Codigo}: {DireccionesDocumento.Mensaje(modelFactura.ProblemaDireccionFiscal, modelFactura.doc.Codigo_persona, OAS.GetNombrePersona(modelFactura.doc.Codigo_persona))}",
-                BelteFen.TypeLiteralEnum.advertencia);
+                BelteFen.TypeLiteralEnum.Warning);
               // A skipped template does not use up a number, because the counter only advances
               // after an invoice is added.
               continue;
