@@ -25,12 +25,15 @@ namespace Aplicacion
         static MapsterConfigClass()
         {
             // Un patrón de facturación se copia como documento: el cliente, las líneas, los IVAs y los impuestos llevan otros nombres.
+            // Una lista que el patrón no trae (null) deja la lista vacía del documento.
             MC_Docs.NewConfig<PatronFacturarDto, DocDto>()
+                .IgnoreNullValues(true)
                 .Map(d => d.Codigo_persona, s => s.Codigo_cliente)
                 .Map(d => d.Docs_lineas, s => s.Patron_lineas)
                 .Map(d => d.Docs_ivas, s => s.Patron_ivas)
                 .Map(d => d.Docs_impuestos, s => s.Patron_impuestos);
             MC_Docs.NewConfig<Patron_lineasFacturarDto, Doc_lineasDto>()
+                .IgnoreNullValues(true)
                 .Map(d => d.Fk_articulo, s => s.Articulo)
                 .Map(d => d.Fk_articulo_kit, s => s.Articulo_kit)
                 .Map(d => d.Valor_recargo, s => s.Valor_recar)
