@@ -5,11 +5,11 @@ using CalreNix;
 
 namespace Aplicacion.Presenters
 {
-    class AltaApuntesManualPresenter : BasePresenter<Aplicacion.Interfaces.IFormControl>
+    class AltaApuntesManualPresenter : BasePresenter<Aplicacion.IFormControl>
     {
         private AltaApuntesManualModel _model;
 
-        public AltaApuntesManualPresenter(Aplicacion.Interfaces.IFormControl view)
+        public AltaApuntesManualPresenter(Aplicacion.IFormControl view)
             : base(view)
         {
             _model = new AltaApuntesManualModel();

@@ -7,7 +7,6 @@ using BelteFen;
 using Globales;
 using System.Windows.Threading;
 using System.Windows.Controls;
-using Infragistics.Windows.Controls.MessageBox;
 
 namespace Aplicacion.Presenters
 {

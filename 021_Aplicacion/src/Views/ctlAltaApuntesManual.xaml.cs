@@ -1,5 +1,4 @@
 using Aplicacion.Extensions;
-using Aplicacion.Helpers;
 using Aplicacion.Presenters;
 using BelteFen;
 using CalreNix;

@@ -11,7 +11,6 @@ using GlobalesClientes;
 using Globales;
 using Aplicacion.Controls;
 using System.ComponentModel;
-using Aplicacion.Class;
 using Infragistics.Windows.Editors;
 using System.Collections.Generic;
 using System.Linq;
@@ -61,7 +60,7 @@ namespace Aplicacion.Views
             VM = new MovimientosAportacionesModel(BB);
 
             ESTADO.PropertyChanged += new PropertyChangedEventHandler(EstadoCambiado);
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Buscando;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
 
             DataContext = VM;
 
@@ -92,20 +91,20 @@ namespace Aplicacion.Views
             Busqueda();
             // Index 0 is the Consulta page and index 1 the Datos page.
             TabControl1.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Seleccionado;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             TabControl1.SelectedIndex = 0;
             VM.Entitat = null;
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Seleccionado;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
             NuevoDato();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             TabControl1.SelectedIndex = 1;
         }
 
@@ -277,7 +276,7 @@ namespace Aplicacion.Views
             {
                 VM.RefreshEntity(row.Id.ToGuid());
                 ControlesClavesActivados(false);
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 TabControl1.SelectedIndex = 1;
             }
             else
@@ -316,7 +315,7 @@ namespace Aplicacion.Views
             ControlesClavesActivados(true);
 
             VM.NewEntity();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
         }
 
         private void BB_BusquedaClick(object sender, EventArgs e)
@@ -410,24 +409,24 @@ namespace Aplicacion.Views
 
             switch (ESTADO.Flag)
             {
-                case Globales.EnumFlagsEstadoMantenimiento.Seleccionado:
+                case Globales.EnumFlagsEstadoMantenimiento.CONSULTA:
                     OAS.BotonesBarraPrincipal(true, false, false, false, false, false);
                     break;
 
-                case Globales.EnumFlagsEstadoMantenimiento.Nuevo:
+                case Globales.EnumFlagsEstadoMantenimiento.NUEVO:
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, false);
                     break;
 
-                case Globales.EnumFlagsEstadoMantenimiento.Editando:
+                case Globales.EnumFlagsEstadoMantenimiento.EDITANDO:
                     OAS.BotonesBarraPrincipal(false, false, false, true, true, true);
                     break;
 
-                case Globales.EnumFlagsEstadoMantenimiento.Consultando:
+                case Globales.EnumFlagsEstadoMantenimiento.NULO:
                     break;
 
                 // Any state not handled above falls back to Seleccionado.
                 default:
-                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Seleccionado;
+                    ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
                     break;
             }
         }
