@@ -268,6 +268,13 @@ namespace Aplicacion.Presenters
             { "inmo_proceso_importacion", new Pantalla("Importación de inmovilizado", () => new Aplicacion.Views.ctlImportarInmovilizado()) },
             // anviz: sincronización de los terminales de fichaje Anviz (marcajes y operarios).
             { "Sync_Anviz", new Pantalla("Sincronización de terminales Anviz", () => new Aplicacion.Views.ctlSyncAnviz()) },
+            // contab: los estados financieros sobre una plantilla de Excel, el alta de apuntes desde los movimientos N43 y las aportaciones al capital.
+            { "Cont_balance_situacion", new Pantalla("Balance de situación", () => new Aplicacion.Views.ctlInformes()) },
+            { "Cont_perdidas_ganancias", new Pantalla("Pérdidas y ganancias", () => new Aplicacion.Views.ctlInformes()) },
+            { "Cont_estados_flujos_efectivo", new Pantalla("Estado de flujos de efectivo", () => new Aplicacion.Views.ctlInformes()) },
+            { "Cont_entrada_asientos", new Pantalla("Alta manual de apuntes", () => new Aplicacion.Views.ctlAltaApuntesManual()) },
+            { "Cont_importacion_n43", new Pantalla("Alta automática de apuntes N43", () => new Aplicacion.Views.ctlAltaApuntesAutomatica()) },
+            { "ug_aportaciones", new Pantalla("Aportaciones al capital", () => new Aplicacion.Views.ctlMovimientosAportaciones()) },
         };
 
         /// <summary>
