@@ -65,7 +65,12 @@ namespace Aplicacion.Model
         public void GenerateAsientosN43(V_MovimientosN43Descripciones movimiento, List<V_VencimientosDescripciones> listPagos, string contrapartida, DateTime fechaAsiento, short idpunteo, bool automatico)
         {
             var errores = new List<string>();
-            if (movimiento != null && fechaAsiento == DateTime.MinValue)
+            if (movimiento == null)
+            {
+                LiteralManager.LiteralList.AddError("Seleccione el movimiento N43 a contabilizar.");
+                return;
+            }
+            if (fechaAsiento == DateTime.MinValue)
                 fechaAsiento = (movimiento.Fecha_operacion ?? DateTime.Today).Date;
             if (!string.IsNullOrEmpty(contrapartida) && !OAS.colCuentas.Any(x => x.Codigo == contrapartida))
                 errores.Add("No existe la cuenta contable " + contrapartida + ".");
