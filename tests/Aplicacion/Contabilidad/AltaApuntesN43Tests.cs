@@ -57,7 +57,7 @@ namespace Tests.Aplicacion.Contabilidad
             Assert.Null(asiento.Asientos_linea.First().id_punteo);
 
             Assert.Null(AltaApuntesManualModel.ConstruyeAsiento(Movimiento("1", 50), new List<V_VencimientosDescripciones>(), "", DateTime.Today, 0, false, errores));
-            Assert.Equal(new[] { "Indique la cuenta contable de la diferencia de 50,00 entre el movimiento y los vencimientos." }.Select(x => x.Replace("50,00", 50m.ToString("N2"))), errores);
+            Assert.Equal(new[] { $"Indique la cuenta contable de la diferencia de {50m:N2} entre el movimiento y los vencimientos." }, errores);
         }
 
         [Fact]
