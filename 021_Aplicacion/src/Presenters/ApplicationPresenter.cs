@@ -335,7 +335,7 @@ namespace Aplicacion.Presenters
 
         /// <summary>
         /// Pone la pantalla en una pestaña nueva del área de documentos y la activa. La pantalla
-        /// recibe su entrada del menú (AplicaSeguridad); al cerrar la pestaña se le pregunta si se
+        /// recibe su entrada del menú (AplicaSeguridad) y carga sus datos (IniciaDatos); al cerrar la pestaña se le pregunta si se
         /// puede cerrar (IPuedeCerrarFormulario) y se le avisa (OnClose).
         /// </summary>
         public ContentPane AgregaControlATabYEnfoca(string menuName, UserControl control, string titulo)
@@ -357,6 +357,7 @@ namespace Aplicacion.Presenters
             panel.Closed += (s, e) => (control as IFormControl)?.OnClose();
 
             (control as IFormControl)?.AplicaSeguridad(menuName);
+            (control as IFormControl)?.IniciaDatos();
             _principal.HostPanel.Items.Add(panel);
             panel.Activate();
             return panel;
