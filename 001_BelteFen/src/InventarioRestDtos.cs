@@ -40,6 +40,8 @@ namespace BelteFen
     public class InventarioSituacionParams
     {
         public List<int> Centros { get; set; } = new List<int>();
+        /// <summary>Códigos de artículo concretos; vacía si no se filtra por artículo.</summary>
+        public List<string> Articulos { get; set; } = new List<string>();
         public string ArticuloEmpiezaPor { get; set; }
         public short? Fk_articulo_tipo { get; set; }
         public List<int> GruposArticulo { get; set; } = new List<int>();

@@ -983,4 +983,13 @@ namespace Globales
         Albaran_compra,
         Albaran_venta
     }
+    /// <summary>
+    /// Formato del fichero de líneas que se carga en un inventario (CSV del lector o Excel); son
+    /// los códigos del combo de tipo de archivo de ctlInventarioRest.
+    /// </summary>
+    public enum TipoArchivoInventario : byte
+    {
+        csv = 1,
+        xlsx = 2
+    }
 }

@@ -665,7 +665,7 @@ namespace Aplicacion.Model
 			}
 		}
 
-		public Inventario_linea NuevaLineaSinEstoc(string codigoArticulo, string codigoAlmacen, string lote, decimal cantidad, string lote_etiqueta, int? añada, string observaciones, decimal? precio, DateTime? fecha_consumo_pref, DateTime? fecha_caducidad, string fk_cliente, string fk_proveedor, DateTime? fecha_alta_lote)
+		public Inventario_linea NuevaLineaSinEstoc(string codigoArticulo, string codigoAlmacen, string lote, decimal cantidad, string lote_etiqueta = null, int? añada = null, string observaciones = null, decimal? precio = null, DateTime? fecha_consumo_pref = null, DateTime? fecha_caducidad = null, string fk_cliente = null, string fk_proveedor = null, DateTime? fecha_alta_lote = null)
 		{
 			var inventario_linea = new Inventario_linea
 			{

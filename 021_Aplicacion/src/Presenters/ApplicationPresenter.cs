@@ -11,7 +11,7 @@ namespace Aplicacion.Presenters
     /// Presenter de frmPrincipal: abre la pantalla de cada entrada del menú y pone las pantallas
     /// en pestañas del área de documentos.
     /// </summary>
-    public class ApplicationPresenter
+    public partial class ApplicationPresenter
     {
         private readonly frmPrincipal _principal;
 
@@ -268,6 +268,10 @@ namespace Aplicacion.Presenters
             { "inmo_proceso_importacion", new Pantalla("Importación de inmovilizado", () => new Aplicacion.Views.ctlImportarInmovilizado()) },
             // anviz: sincronización de los terminales de fichaje Anviz (marcajes y operarios).
             { "Sync_Anviz", new Pantalla("Sincronización de terminales Anviz", () => new Aplicacion.Views.ctlSyncAnviz()) },
+            // inventario: los documentos de inventario (gestión y actualización) y la situación del inventario.
+            { "gestion_inventario", new Pantalla("Inventarios", () => new Aplicacion.Views.ctlInventarioRest()) },
+            { "gestion_inventario_rest", new Pantalla("Inventarios", () => new Aplicacion.Views.ctlInventarioRest()) },
+            { "inventario_situacion_extracto", new Pantalla("Situación del inventario", () => new Aplicacion.Views.ctlInventarioSituacion()) },
         };
 
         /// <summary>

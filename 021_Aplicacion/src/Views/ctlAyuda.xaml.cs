@@ -7,7 +7,6 @@ using Globales;
 using GlobalesClientes;
 using Aplicacion.Controls;
 using System.Windows.Forms.Integration;
-using FontAwesome;
 using System.Net;
 using System.IO;
 using System.Diagnostics;

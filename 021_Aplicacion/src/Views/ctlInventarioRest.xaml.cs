@@ -19,35 +19,26 @@ using Globales;
 using System.IO;
 using System.Windows.Media.Effects;
 using DocumentFormat.OpenXml.Packaging;
-using Aplicacion.Ayudas;
 using ClosedXML.Excel;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
-using Infragistics.DragDrop;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DockManager;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Controls;
-using Infragistics.Windows.Tooltips;
-using CalreNix.SolrelorQueryObject;
-using Aplicacion.Extensions.Fechas;
 using MimeKit;
 using static System.Net.Mime.MediaTypeNames;
 using System.Windows.Media.Animation;
 using GlobalesClientes;
-using ExcelUG;
-using static BelteFen.Enums;
+
 using MilaRo.DataModel.Repository;
 using Newtonsoft.Json;
 using System.Windows.Interop;
-using Aplicacion.Extensions.Colors;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
-using Globales.Extensions;
-using Globales.BarCodeGSIA;
 
 namespace Aplicacion.Views
 {
@@ -94,11 +85,11 @@ namespace Aplicacion.Views
             {
                 if (TabCons.SelectedIndex == 0)
                 {
-                    return TipoGridPrincipalEnum.InventarioCabecera;
+                    return TipoGridPrincipalEnum.Cabeceras;
                 }
                 else if (TabCons.SelectedIndex == 1)
                 {
-                    return TipoGridPrincipalEnum.V_InventarioLineas;
+                    return TipoGridPrincipalEnum.Lineas;
                 }
                 return null;
             }
@@ -142,8 +133,7 @@ namespace Aplicacion.Views
 
 
         private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento(
-            blnImprimir: false, blnNuevo: true, blnBorrar: true, blnBuscar: true,
-            blnDuplicar: true, blnExportar: true, blnGuardar: false);
+            puedeImprimir: false, puedeNuevoRegistro: true, puedeBorrar: true, puedeConsultar: true);
 
         public ctlInventarioRest(string serie = null, long? numero = null)
         {
@@ -269,7 +259,7 @@ namespace Aplicacion.Views
         {
             _DatoActivo.StopTracking();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             ComprobarRegistroGrid();
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
@@ -372,7 +362,7 @@ namespace Aplicacion.Views
 
         public void IniciaDatos()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             cboSerie.ItemsSource = OAS.colSeriesOtrosDoc;
             cboCentro.ItemsSource = OAS.colCentros;
 
@@ -420,14 +410,14 @@ namespace Aplicacion.Views
 
         public void Busqueda()
         {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.InventarioCabecera)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 Model.Filtro = this.BB.Filtro;
                 Model.ColDatos.Clear();
                 BB.SetVisibilityBB(Model.GetNumRegistrosFiltrado(), 0);
                 Model.GetWPagAsyncFiltrado();
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.V_InventarioLineas)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 LineasModel.Filtro = this.BB.Filtro;
                 LineasModel.ColDatos.Clear();
@@ -483,7 +473,7 @@ namespace Aplicacion.Views
 
             Model.NuevoDato();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Insertando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             setDataContext();
             setEnabledDisabled();
 
@@ -515,7 +505,7 @@ namespace Aplicacion.Views
 
             BB.MostrarEstado("NUEVO");
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Insertando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             setDataContext();
             setEnabledDisabled();
 
@@ -555,7 +545,7 @@ namespace Aplicacion.Views
             setDataContext();
             grdCampos.IsEnabled = true;
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Modificando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             setEnabledDisabled();
             (cboSerie.IsEnabled, txtNumero.IsEnabled, txtFecha.IsEnabled, cboCentro.IsEnabled) = (false, false, false, false);
             // On edit, series, number, date and centre are locked. Series is reopened only when
@@ -648,7 +638,7 @@ namespace Aplicacion.Views
                         Model.MarcaRegistroYBorraMovimientos();
                         if (!LiteralManager.HasErrors())
                         {
-                            MyAppCommands.ShowAllMessages(true, LiteralManager.LiteralList);
+                            MyAppCommands.ShowAllMessages(true);
                             Busqueda();
                             NuevoDato();
                         }
@@ -713,7 +703,7 @@ namespace Aplicacion.Views
         private void ActualizaBloqueoCentro()
         {
             if (_DatoActivo == null) { return; }
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Insertando) { return; }
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO) { return; }
 
             // The centre can change only while a new document has no lines, because warehouses and
             // stock on the lines depend on it.
@@ -1092,7 +1082,7 @@ namespace Aplicacion.Views
                     codigoAlmacen = p.strCodigo;
                 }
                 frmConsulta f = new frmConsulta();
-                string[] campos = f.ConsultaLoteTemporal(TipoSerie.Inventario, OAS.Usuari.Id_usuario, codigoAlmacen, lote, ((CentrosDto)cboCentro.SelectedItem).Codigo, false, _DatoActivo.Fecha);
+                string[] campos = f.ConsultaLoteTemporal(TipoSerie.SERIE_INVENTARIO, OAS.Usuari.Id_usuario, codigoAlmacen, lote, ((CentrosDto)cboCentro.SelectedItem).Codigo, false, _DatoActivo.Fecha);
                 if (campos != null && campos.Any())
                 {
                     if (campos.Count() >= 1 && campos[1] != null && campos[1] != string.Empty)
@@ -1182,7 +1172,7 @@ namespace Aplicacion.Views
 
         private SerieNumero GetSerieNumeroGridSelectedSegunTab()
         {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.InventarioCabecera)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 if (OAS.EsDataRecord(DataGridPrincipal.ActiveRecord))
                 {
@@ -1197,7 +1187,7 @@ namespace Aplicacion.Views
                 }
                 return null;
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.V_InventarioLineas)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 if (OAS.EsDataRecord(DataGridPrincipalLineas.ActiveRecord))
                 {
@@ -1213,7 +1203,7 @@ namespace Aplicacion.Views
         }
         private Guid GetIdGridSelectedSegunTab()
         {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.InventarioCabecera)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 if (OAS.EsDataRecord(DataGridPrincipal.ActiveRecord))
                 {
@@ -1225,7 +1215,7 @@ namespace Aplicacion.Views
                     return Guid.Empty;
                 }
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.V_InventarioLineas)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 if (OAS.EsDataRecord(DataGridPrincipalLineas.ActiveRecord))
                 {
@@ -1243,7 +1233,7 @@ namespace Aplicacion.Views
         }
         public void SetBBValue(bool EstaBuscando)
         {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.InventarioCabecera)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 // The record count is cast to ushort, so a count above 65535 wraps around.
                 ushort records = (ushort)this.DataGridPrincipal.Records.Count();
@@ -1260,7 +1250,7 @@ namespace Aplicacion.Views
                     OASView.principal.StartStopWait(false);
                 }
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.V_InventarioLineas)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 Int32 records = DataGridPrincipalLineas.Records.Count().ToInt();
                 string strRegistros = records.ToString() + " registros";
@@ -1598,11 +1588,11 @@ namespace Aplicacion.Views
                     f.Cantidad,
                     f.LoteEtiqueta,
                     f.Anada,
-                    "",
-                    f.Precio,
-                    f.FechaCaducidad,
-                    f.ConsumoPref,
                     f.Observaciones,
+                    f.Precio,
+                    f.ConsumoPref,
+                    f.FechaCaducidad,
+                    null,
                     f.Proveedor,
                     f.Fecha_alta_lote
                     );
@@ -2307,9 +2297,9 @@ namespace Aplicacion.Views
                         LiteralManager.LiteralList.AddError($"Se han producido errores al actualizar el inventario {inv.Serie} / {inv.Numero}");
                         foreach (string er in listaErrores)
                         {
-                            LiteralManager.LiteralList._literalList.Add(new Literal(er, TypeLiteralEnum.Error));
+                            LiteralManager.LiteralList.Add(new Literal(er, TypeLiteralEnum.Error));
                         }
-                        LiteralManager.LiteralList._literalList.Add(new Literal("-------------------------------------------------------------------------", TypeLiteralEnum.Error));
+                        LiteralManager.LiteralList.Add(new Literal("-------------------------------------------------------------------------", TypeLiteralEnum.Error));
                     }
                 }
 

@@ -310,7 +310,7 @@ namespace Aplicacion.Views
                 var tipo = ImpresionDocumento.TipoDe(linea.SerieTipoDoc);
                 // Uses the profile route only when the series type maps to a known type that has a
                 // profile; everything else goes through the filter route.
-                if (tipo != TipoDoc.Ninguno && PerfilesDocumento.Get(tipo) != null)
+                if (tipo != TipoDoc.SinAsignar && PerfilesDocumento.Get(tipo) != null)
                 {
                     // Documentos con perfil: se abren por tipo, serie y número a través del presentador principal.
                     OASView.principal.Presenter.AbreDocumentoRest(tipo, linea.Serie, linea.Numero.Value);

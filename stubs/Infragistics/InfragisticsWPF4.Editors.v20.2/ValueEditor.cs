@@ -64,7 +64,7 @@ namespace Infragistics.Windows.Editors
 
         public bool IsInEditMode { get; private set; }
 
-        internal object OriginalValue { get; private set; }
+        public object OriginalValue { get; private set; }
 
         public string DisplayText => Text;
 
