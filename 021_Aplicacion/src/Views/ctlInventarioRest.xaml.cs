@@ -33,7 +33,6 @@ using MimeKit;
 using static System.Net.Mime.MediaTypeNames;
 using System.Windows.Media.Animation;
 using GlobalesClientes;
-
 using MilaRo.DataModel.Repository;
 using Newtonsoft.Json;
 using System.Windows.Interop;
