@@ -11,7 +11,7 @@ namespace Aplicacion.Presenters
     /// Presenter de frmPrincipal: abre la pantalla de cada entrada del menú y pone las pantallas
     /// en pestañas del área de documentos.
     /// </summary>
-    public class ApplicationPresenter
+    public partial class ApplicationPresenter
     {
         private readonly frmPrincipal _principal;
 
@@ -275,6 +275,10 @@ namespace Aplicacion.Presenters
             { "Cont_entrada_asientos", new Pantalla("Alta manual de apuntes", () => new Aplicacion.Views.ctlAltaApuntesManual()) },
             { "Cont_importacion_n43", new Pantalla("Alta automática de apuntes N43", () => new Aplicacion.Views.ctlAltaApuntesAutomatica()) },
             { "ug_aportaciones", new Pantalla("Aportaciones al capital", () => new Aplicacion.Views.ctlMovimientosAportaciones()) },
+            // inventario: los documentos de inventario (gestión y actualización) y la situación del inventario.
+            { "gestion_inventario", new Pantalla("Inventarios", () => new Aplicacion.Views.ctlInventarioRest()) },
+            { "gestion_inventario_rest", new Pantalla("Inventarios", () => new Aplicacion.Views.ctlInventarioRest()) },
+            { "inventario_situacion_extracto", new Pantalla("Situación del inventario", () => new Aplicacion.Views.ctlInventarioSituacion()) },
         };
 
         /// <summary>
