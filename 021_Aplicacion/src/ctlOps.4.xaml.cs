@@ -76,8 +76,7 @@ namespace Aplicacion
                     {
                         // The book entry is created directly here, and lanzarEvento stays false,
                         // so the main window gets no action for this shortcut.
-                        // El paso de documentos a libros no tiene en esta versión operación del servicio: se dice.
-                        MessageBox.Show("El paso de la orden " + serieNumeroSelected.Serie + "-" + serieNumeroSelected.Numero + " a libros no está disponible en esta versión.");
+                        OAS.PasarDocumentoALibros("OP", serieNumeroSelected.Serie, serieNumeroSelected.Numero.ToLong(), null);
                         lanzarEvento = false;
                     }
                     break;

@@ -331,9 +331,9 @@ namespace Aplicacion
 				V_OpConsultaDto dato = ((DataRecord)xamDataGrid1.ActiveRecord).DataItem as V_OpConsultaDto;
 				if (dato.Id != Guid.Empty)
 				{					
-					// La firma con tableta digital no tiene en esta versión operación que la capture y la guarde:
-					// se dice en lugar de firmar.
-					MessageBox.Show("La firma digital de documentos no está disponible en esta versión.", "Firma digital", MessageBoxButton.OK, MessageBoxImage.Information);
+					// The returned object is disposed right away, so nothing from the signing
+					// session is kept.
+					OAS.FirmaDigitalmenteDocumento(true, "OP", dato.Fk_serie, dato.Numero, 0, "", "", null, null, null, null, true).Dispose();
 					return;
 				}
 			}

@@ -1260,7 +1260,7 @@ namespace BelteFen
 		/// repriced. Promotion lines keep their prices. Without a person nothing is repriced and
 		/// the result is 0.
 		/// </summary>
-		private int RecalculaTarifaLineas(IDocDatosSucesos datos)
+		public int RecalculaTarifaLineas(IDocDatosSucesos datos)
 		{
 			if (string.IsNullOrEmpty(this.Codigo_persona))
 			{

@@ -18,7 +18,7 @@ namespace BelteFen
     /// través del servicio REST (OAS.Uow.Docs), y reúne las reglas de líneas, kits, series y repartos que comparten las pantallas y los
     /// modelos de documentos.
     /// </summary>
-    public class DocModel
+    public partial class DocModel
     {
         /// <summary>Documento con el que trabaja el modelo.</summary>
         public DocDto doc { get; set; } = new DocDto();
@@ -835,6 +835,7 @@ namespace BelteFen
             doc.Dia_pago2 = compra ? persona.Dia_pago_prov2 : persona.Dia_pago2;
             doc.Dia_pago3 = compra ? persona.Dia_pago_prov3 : persona.Dia_pago3;
             doc.Tarifa = compra ? persona.Tarifa_habitual_compras : persona.Tarifa_habitual;
+            AplicaMarcaIvaDeTarifa();
             doc.Dto_esp = compra ? persona.Descuento_esp_prov : persona.Descuento_esp;
             doc.Dto_pp = datos.DescuentoPp;
             if (persona.Divisa.HasValue)

@@ -2,30 +2,31 @@ using Aplicacion.Extensions;
 using Aplicacion.Model;
 using Globales;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 
 namespace Aplicacion.Views.Impresion
 {
     /// <summary>
-    /// Prints transport documents from a server-built DataSet through a Crystal Reports template.
+    /// Prints transport documents (their rows of the V_DocTransporte view) through a Crystal Reports template.
     /// </summary>
     public static class ImpresionTransporte
     {
-        static ServicioClase Servicio = new ServicioClase();
-
         /// <summary>
-        /// listaLong holds the document ids sent to the server; olis picks the DocTransporteOli.rpt
+        /// listaLong holds the numbers of the transport documents; olis picks the DocTransporteOli.rpt
         /// template over DocTransporte.rpt.
         /// </summary>
         public static void ImprimirDocumentosTransporte(List<long> listaLong, bool olis = false)
         {
             System.Data.DataSet dsInformes = null;
-            var r = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.documentoTransporte, new ObjGlobal(listaLong));
+            // Los datos del informe son las filas de la vista V_DocTransporte de los documentos pedidos.
+            var documentos = (listaLong ?? new List<long>()).Distinct().Select(n => OAS.Uow.V_DocTransporte.Get(n.ToString())).Where(d => d != null).ToList();
 
-            // On failure nothing is printed; the server's messages are queued and shown instead.
-            if (r.Estado == true)
+            // Without any of the documents nothing is printed; the error is queued and shown instead.
+            if (documentos.Any())
             {
-                dsInformes = r.DeSerializa<System.Data.DataSet>();
+                dsInformes = new System.Data.DataSet();
+                dsInformes.Tables.Add(documentos.ToDataTable("V_DocTransporte"));
                 ReportLoader r_loaderInf = new ReportLoader();
                 string path = Funciones.PathAplicacion() + "Listados\\" + "DocTransporte.rpt";
                 if(olis)
@@ -46,7 +47,7 @@ namespace Aplicacion.Views.Impresion
             }
             else
             {
-                LiteralManager.LiteralList.AddList(r.LiteralList);
+                LiteralManager.LiteralList.AddError("No existen los documentos de transporte " + string.Join(", ", listaLong ?? new List<long>()) + ".");
                 MyAppCommands.ShowAllMessages();
             }
             
