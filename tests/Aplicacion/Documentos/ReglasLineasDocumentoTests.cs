@@ -13,9 +13,9 @@ using Xunit;
 namespace Tests.Aplicacion.Documentos
 {
     /// <summary>
-    /// Las reglas de líneas que la pantalla de documentos pide al motor (BelteFen.DocModel) y la ponderación tras guardar: los
-    /// componentes de kit siguen a su línea, el recálculo de tarifa de las líneas, la marca de IVA incluido de la tarifa y la
-    /// ponderación del precio del documento guardado.
+    /// Las reglas de líneas que la pantalla de documentos pide al motor (BelteFen.DocModel) y a OAS: los componentes de kit siguen
+    /// a su línea, el recálculo de tarifa de las líneas, la marca de IVA incluido de la tarifa, el cambio de artículo en una línea,
+    /// el lote automático de compras y la ponderación del precio del documento guardado.
     /// </summary>
     public class ReglasLineasDocumentoTests
     {
@@ -159,6 +159,77 @@ namespace Tests.Aplicacion.Documentos
             finally
             {
                 OAS.ParametrosGenerales = null;
+            }
+        }
+
+        private static DocModel AlbaranConLineaCambiada(out Doc_lineasDto linea)
+        {
+            var modelo = new DocModel { doc = new DocDto { Tipo = TipoDoc.Albaranes_venta, Serie = "AV", Numero = 9 } };
+            linea = new Doc_lineasDto { Id = Guid.NewGuid(), Linea = 1, Fk_articulo = "B2", Articulo_descripcion = "Anterior", Cantidad = 2m,
+                Precio_bruto = 9m, Valor_dto1 = 5m, Fk_cuenta_contable = "70000001" };
+            modelo.doc.Docs_lineas.Add(linea);
+            return modelo;
+        }
+
+        private static SesionPrueba SesionConArticuloNuevo()
+        {
+            var sesion = new SesionPrueba();
+            sesion.Tablas["Articulos/DatosParaDocumento"] = JsonSerializer.Serialize(new RespuestaArticulosParaDocumento
+            {
+                Articulos = { new ArticuloDocDto { Codigo = "B2", Descripcion = "Nuevo" } },
+            });
+            sesion.Tablas["Series_facturas_venta"] = "[]";
+            OAS.colSeriesFacturasVenta.Refresh();
+            return sesion;
+        }
+
+        [Fact]
+        public void Al_cambiar_el_articulo_la_linea_limpia_precio_descuentos_y_cuenta_y_toma_los_del_nuevo()
+        {
+            using (SesionConArticuloNuevo())
+            {
+                DocModel modelo = AlbaranConLineaCambiada(out Doc_lineasDto linea);
+
+                Assert.True(modelo.CambioArticuloEnLineaExistente(linea, false).Ok);
+
+                Assert.Equal("Nuevo", linea.Articulo_descripcion);
+                Assert.Equal(0m, linea.Precio_bruto.GetValueOrDefault());   // Sin persona no hay tarifa que lo dé.
+                Assert.Equal(0m, linea.Valor_dto1.GetValueOrDefault());
+                Assert.Null(linea.Fk_cuenta_contable);                      // La ficha nueva no tiene cuenta de ventas.
+            }
+        }
+
+        [Fact]
+        public void Conservando_los_datos_la_linea_solo_toma_la_ficha_y_la_descripcion_del_articulo_nuevo()
+        {
+            using (SesionConArticuloNuevo())
+            {
+                DocModel modelo = AlbaranConLineaCambiada(out Doc_lineasDto linea);
+
+                Assert.True(modelo.CambioArticuloEnLineaExistente(linea, true).Ok);
+
+                Assert.Equal(("Nuevo", "B2"), (linea.Articulo_descripcion, linea.ArticuloEty.Codigo));
+                Assert.Equal((9m, 5m, "70000001"), (linea.Precio_bruto.Value, linea.Valor_dto1.Value, linea.Fk_cuenta_contable));
+            }
+        }
+
+        [Fact]
+        public void El_lote_automatico_de_compras_sigue_el_formato_de_los_parametros_y_el_manual_no_se_propone()
+        {
+            using (var sesion = new SesionPrueba())
+            {
+                sesion.Tablas["ArticulosNombre/view"] = JsonSerializer.Serialize(new[]
+                {
+                    new ArticulosNombreDto { Codigo = "A1", Seleccion_lotes_compras = (byte)TipoSeleccionLotesComprasEnum.Automatica, Almacen_habitual = "01" },
+                    new ArticulosNombreDto { Codigo = "M1", Seleccion_lotes_compras = (byte)TipoSeleccionLotesComprasEnum.Manual, Almacen_habitual = "01" },
+                });
+                OAS.colArticulos.Refresh();
+                OAS.ParametrosGenerales = new ParametrosDto { Lote_automatico_entradas = true, Formato_lote_entradas = (byte)FormatoLoteAutomaticoEnum.SerieNumero };
+
+                LineaLoteGenerica lote = OAS.LoteAutomaticoCompras(1, "A", "15", "A1", new DateTime(2026, 8, 5), 30m);
+
+                Assert.Equal(("A/15", "01", 30m), (lote.Lote, lote.Almacen, lote.Cantidad));
+                Assert.Null(OAS.LoteAutomaticoCompras(1, "A", "15", "M1", new DateTime(2026, 8, 5), 30m));
             }
         }
 
