@@ -62,6 +62,34 @@ namespace Tests.Aplicacion.Documentos
         }
 
         [Fact]
+        public void El_componente_que_falta_se_crea_tras_el_kit_a_precio_cero_como_promocion()
+        {
+            using (var sesion = SesionConKitK1())
+            {
+                sesion.Tablas["ArticulosKits"] = JsonSerializer.Serialize(new[]
+                {
+                    new Articulos_kitsDto { Articulo_kit = "K1", Articulo_hijo = "H1", Unidades = 2m },
+                    new Articulos_kitsDto { Articulo_kit = "K1", Articulo_hijo = "H2", Unidades = 1m, Precio = 7m },
+                });
+                sesion.Tablas["Articulos/DatosParaDocumento"] = JsonSerializer.Serialize(new RespuestaArticulosParaDocumento
+                {
+                    Articulos = { new ArticuloDocDto { Codigo = "K1" }, new ArticuloDocDto { Codigo = "H1" }, new ArticuloDocDto { Codigo = "H2", Descripcion = "Tapón" } },
+                });
+                sesion.Tablas["Series_facturas_venta"] = "[]";
+                OAS.colArticulosKits.Refresh();
+                OAS.colSeriesFacturasVenta.Refresh();
+                DocModel modelo = AlbaranConKit(out Doc_lineasDto kit, out _, out _);
+
+                Doc_lineasDto h2 = modelo.SincronizaKit(kit, true).Single(c => c.Fk_articulo == "H2");
+
+                Assert.Contains(h2, modelo.doc.Docs_lineas);
+                Assert.Equal(((short)3, (short?)1, "K1", 3m), (h2.Linea, h2.Linea_kit, h2.Fk_articulo_kit, h2.Cantidad.Value));
+                Assert.Equal(("Tapón", true, 0m), (h2.Articulo_descripcion, h2.Promocion, h2.Precio_bruto.Value));
+                Assert.Empty(new ValidacionKits(true).Valida(modelo.doc));
+            }
+        }
+
+        [Fact]
         public void Sin_desglose_de_kits_el_kit_se_queda_sin_componentes()
         {
             using (SesionConKitK1())
