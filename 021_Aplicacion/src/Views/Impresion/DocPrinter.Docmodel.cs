@@ -45,8 +45,9 @@ namespace Aplicacion.Views.Impresion
         }
 
         /// <summary>
-        /// Etiquetas de estantería de los artículos del documento (el servidor da los del albarán de compra), con la plantilla de
-        /// etiquetas de estantería de los parámetros o, sin ella, la del informe de artículos; un código de barras por artículo.
+        /// Etiquetas de estantería de los artículos del documento (el servidor da los del albarán de compra; los de otros tipos salen
+        /// de las líneas del documento guardado), con la plantilla de etiquetas de estantería de los parámetros o, sin ella, la del
+        /// informe de artículos; un código de barras por artículo.
         /// </summary>
         public static void ImprimirEtiquetasEstanteria(SerieNumero documento)
         {
@@ -57,6 +58,10 @@ namespace Aplicacion.Views.Impresion
             ObjGlobal respuesta = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.DOCUMENTO_GET_LISTA_ARTICULOS, new ObjGlobal(documento));
             List<string> articulos = respuesta != null && respuesta.Estado ? respuesta.DeSerializa<List<string>>() : null;
             if (articulos == null || articulos.Count == 0)
+            {
+                articulos = ArticulosDelDocumento(documento);
+            }
+            if (articulos.Count == 0)
             {
                 Dialogos.Aviso("El documento no tiene artículos de los que imprimir etiquetas de estantería.", "Etiquetas de estantería");
                 return;
@@ -75,6 +80,18 @@ namespace Aplicacion.Views.Impresion
             loader.CargaParametrosYFormulasGenericas();
             loader.NombrePdfEmail = "Etiquetas_estanteria_" + documento.Serie + "-" + documento.Numero;
             loader.Imprimir();
+        }
+
+        /// <summary>Artículos de las líneas del documento guardado, leído del servidor (los tipos que la operación no atiende).</summary>
+        private static List<string> ArticulosDelDocumento(SerieNumero documento)
+        {
+            TipoDoc? tipo = System.Enum.GetValues(typeof(TipoDoc)).Cast<TipoDoc?>().FirstOrDefault(t => DocModel.SerieTipoDoc(t.Value) == documento.SerieTipoDoc);
+            var modelo = new DocModel();
+            if (tipo == null || !modelo.Cargar(tipo.Value, documento.Serie, documento.Numero).Ok)
+            {
+                return new List<string>();
+            }
+            return modelo.doc.Docs_lineas.Where(l => !l.EsTexto && !string.IsNullOrEmpty(l.Fk_articulo)).Select(l => l.Fk_articulo).Distinct().ToList();
         }
     }
 }
