@@ -1,19 +1,15 @@
 using Aplicacion;
 using Aplicacion.Mensajes;
-using Aplicacion.Model;
-using CalreNix;
 using Globales;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace BelteFen
 {
     /// <summary>
-    /// Reglas del motor de documentos que usa la pantalla de documentos al editar líneas y cabecera (cambio de artículo en una
-    /// línea, componentes de kit, recálculo de tarifa, marca de IVA incluido de la tarifa, líneas pegadas, la huella de validación)
-    /// y las que usa el TPV al facturar (serie de facturas, conversión a factura de venta, documento a entidad).
+    /// Reglas del motor de documentos que usa la pantalla de documentos al editar líneas y cabecera: cambio de artículo en una
+    /// línea, componentes de kit, recálculo de tarifa, marca de IVA incluido de la tarifa, líneas pegadas y la huella de validación.
     /// </summary>
     public partial class DocModel
     {
@@ -210,139 +206,6 @@ namespace BelteFen
             }
             var propiedad = typeof(ParametrosDto).GetProperty(compra ? $"Tarifa{tarifa}_compra_iva_incluido" : $"Tarifa{tarifa}_iva_incluido");
             return propiedad == null ? (bool?)null : ((bool?)propiedad.GetValue(parametros)).GetValueOrDefault();
-        }
-
-        #endregion
-
-        #region Facturas desde el TPV
-
-        /// <summary>
-        /// Serie de facturas de venta para facturar un documento de venta: la elegida si se da; si no, por este orden, la de la
-        /// persona (con <paramref name="usarSeriePersona"/>), la del centro, la que indica la serie del albarán de venta y la de los
-        /// parámetros generales. <paramref name="deParametros"/> dice si es la de los parámetros (no hay otra configurada). Null si
-        /// ninguna fuente da una serie de facturas de venta existente.
-        /// </summary>
-        public Series_facturas_ventaDto GetSerieFacturaVenta(bool usarSeriePersona, int? centro, string serieAlbaranVenta, string persona,
-            string serieElegida, out bool deParametros)
-        {
-            string[] fuentes =
-            {
-                serieElegida,
-                usarSeriePersona && !string.IsNullOrEmpty(persona) ? OAS.Uow.Personas.Get(persona)?.Fk_serie_fac_venta : null,
-                centro.HasValue ? OAS.colCentros.FirstOrDefault(c => c.Codigo == centro.Value)?.Fk_serie_fac_venta : null,
-                string.IsNullOrEmpty(serieAlbaranVenta) ? null : OAS.colSeriesAlbaranesVenta.FirstOrDefault(s => s.Serie == serieAlbaranVenta)?.Fk_serie_fac_venta,
-            };
-            string serie = fuentes.FirstOrDefault(f => !string.IsNullOrEmpty(f));
-            deParametros = serie == null;
-            serie = serie ?? OAS.ParametrosGenerales?.Serie_facturas_venta;
-            return string.IsNullOrEmpty(serie) ? null : OAS.colSeriesFacturasVenta.FirstOrDefault(s => s.Serie == serie);
-        }
-
-        /// <summary>
-        /// Factura de venta nueva del albarán de venta de <see cref="doc"/> (con lo pendiente de sus líneas, como la conversión de
-        /// documentos); con <paramref name="serie"/>, en esa serie. Null si no se puede convertir (los motivos quedan en la lista de
-        /// mensajes).
-        /// </summary>
-        public DocDto ConvertNewAlbVentaToNewFacVenta(bool aplicaLadoDestino = true, string serie = "")
-        {
-            return ConvierteEnFacturaVenta(aplicaLadoDestino, serie);
-        }
-
-        /// <summary>Factura de venta nueva de la factura simplificada (ticket) de <see cref="doc"/>; con <paramref name="serie"/>, en esa serie.</summary>
-        public DocDto ConvertNewFacSimplToNewFacVenta(bool aplicaLadoDestino = true, string serie = "")
-        {
-            return ConvierteEnFacturaVenta(aplicaLadoDestino, serie);
-        }
-
-        private DocDto ConvierteEnFacturaVenta(bool aplicaLadoDestino, string serie)
-        {
-            DocDto factura = ConversorDocumentos.Convertir(doc, TipoDoc.Facturas_venta, null, aplicaLadoDestino);
-            if (factura == null || string.IsNullOrEmpty(serie))
-            {
-                return factura;
-            }
-            DocModel modelo = new DocModel { doc = factura };
-            factura.Serie = serie;
-            modelo.ComprobarSeriesNumeros();
-            return factura;
-        }
-
-        /// <summary>
-        /// Entidad de documento <typeparamref name="T"/> (Facturas_venta, Alb_venta...) con los datos del documento: lo contrario de
-        /// <see cref="CopyEntityToDoc"/>. Cabecera, líneas con sus repartos, lotes e impuestos, pies de IVA e impuestos y
-        /// vencimientos pasan por nombre; la persona va a Codigo_cliente si la entidad lo tiene. Todas quedan en el estado dado.
-        /// </summary>
-        public T CopyDocToEntity<T>(DocDto origen, ObjectState estado) where T : class, new()
-        {
-            if (origen == null)
-            {
-                return null;
-            }
-            T entidad = new T();
-            CopiaPropiedades(origen, entidad);
-            PropertyInfo cliente = typeof(T).GetProperty("Codigo_cliente", BindingFlags.Public | BindingFlags.Instance);
-            if (cliente != null && cliente.CanWrite && cliente.PropertyType == typeof(string) && cliente.GetValue(entidad) == null)
-            {
-                cliente.SetValue(entidad, origen.Codigo_persona);
-            }
-            foreach (Doc_lineasDto linea in origen.Docs_lineas)
-            {
-                object linEntidad = NuevoHijo(entidad, "_lineas", linea, estado);
-                if (linEntidad == null)
-                {
-                    break;
-                }
-                PropertyInfo articulo = linEntidad.GetType().GetProperty("Articulo", BindingFlags.Public | BindingFlags.Instance);
-                if (articulo != null && articulo.CanWrite && articulo.PropertyType == typeof(string) && articulo.GetValue(linEntidad) == null)
-                {
-                    articulo.SetValue(linEntidad, linea.Fk_articulo);
-                }
-                foreach (Doc_repartosDto r in linea.Docs_repartos) NuevoHijo(linEntidad, "_repartos", r, estado);
-                foreach (Doc_lineas_lotesDto l in linea.Docs_lineas_lotes) NuevoHijo(linEntidad, "_lotes", l, estado);
-                foreach (Doc_lineas_impuestosDto i in linea.Docs_lineas_impuestos) NuevoHijo(linEntidad, "_impuestos", i, estado);
-            }
-            foreach (Doc_ivasDto iva in origen.Docs_ivas) NuevoHijo(entidad, "_ivas", iva, estado);
-            foreach (Doc_impuestosDto imp in origen.Docs_impuestos) NuevoHijo(entidad, "_impuestos", imp, estado);
-            foreach (Doc_vencimientosDto v in origen.Docs_vencimientos) NuevoHijo(entidad, "_vencimientos", v, estado);
-            MarcaEstado(entidad, estado);
-            return entidad;
-        }
-
-        /// <summary>Fila nueva, copia del dto, en la colección de la entidad cuyo nombre acaba en el sufijo; null si no la tiene.</summary>
-        private static object NuevoHijo(object padre, string sufijo, object dto, ObjectState estado)
-        {
-            foreach (PropertyInfo p in padre.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if (p.Name.StartsWith("_", StringComparison.Ordinal) || !p.Name.EndsWith(sufijo, StringComparison.Ordinal) || !p.PropertyType.IsGenericType
-                    || p.GetIndexParameters().Length > 0)
-                {
-                    continue;
-                }
-                Type tipoFila = p.PropertyType.GetGenericArguments()[0];
-                object coleccion = p.GetValue(padre);
-                MethodInfo añadir = coleccion?.GetType().GetMethod("Add", new[] { tipoFila });
-                if (añadir == null || tipoFila.GetConstructor(Type.EmptyTypes) == null)
-                {
-                    continue;
-                }
-                object fila = Activator.CreateInstance(tipoFila);
-                CopiaPropiedades(dto, fila);
-                MarcaEstado(fila, estado);
-                añadir.Invoke(coleccion, new[] { fila });
-                return fila;
-            }
-            return null;
-        }
-
-        private static void MarcaEstado(object entidad, ObjectState estado)
-        {
-            IObjectWithChangeTracker seguida = entidad as IObjectWithChangeTracker;
-            if (seguida == null)
-            {
-                return;
-            }
-            seguida.ChangeTracker.ChangeTrackingEnabled = true;
-            seguida.ChangeTracker.State = estado;
         }
 
         #endregion

@@ -15,7 +15,7 @@ namespace Tests.Aplicacion.Documentos
     /// <summary>
     /// Las reglas de líneas que la pantalla de documentos pide al motor (BelteFen.DocModel) y a OAS: los componentes de kit siguen
     /// a su línea, el recálculo de tarifa de las líneas, la marca de IVA incluido de la tarifa, el cambio de artículo en una línea,
-    /// el lote automático de compras, la serie de la factura del TPV y la ponderación del precio del documento guardado.
+    /// el lote automático de compras y la ponderación del precio del documento guardado.
     /// </summary>
     public class ReglasLineasDocumentoTests
     {
@@ -258,31 +258,6 @@ namespace Tests.Aplicacion.Documentos
 
                 Assert.Equal(("A/15", "01", 30m), (lote.Lote, lote.Almacen, lote.Cantidad));
                 Assert.Null(OAS.LoteAutomaticoCompras(1, "A", "15", "M1", new DateTime(2026, 8, 5), 30m));
-            }
-        }
-
-        [Fact]
-        public void La_serie_de_la_factura_del_tpv_es_la_del_centro_antes_que_la_del_albaran_y_la_de_los_parametros()
-        {
-            using (var sesion = new SesionPrueba())
-            {
-                sesion.Tablas["Centros"] = JsonSerializer.Serialize(new[] { new CentrosDto { Codigo = 1, Fk_serie_fac_venta = "FC" }, new CentrosDto { Codigo = 2 } });
-                sesion.Tablas["Series_albaranes_venta"] = JsonSerializer.Serialize(new[] { new Series_albaranes_ventaDto { Serie = "AT", Fk_serie_fac_venta = "FA" } });
-                sesion.Tablas["Series_facturas_venta"] = JsonSerializer.Serialize(new[]
-                {
-                    new Series_facturas_ventaDto { Serie = "FC" }, new Series_facturas_ventaDto { Serie = "FA" }, new Series_facturas_ventaDto { Serie = "FP" },
-                });
-                OAS.colCentros.Refresh();
-                OAS.colSeriesAlbaranesVenta.Refresh();
-                OAS.colSeriesFacturasVenta.Refresh();
-                OAS.ParametrosGenerales = new ParametrosDto { Serie_facturas_venta = "FP" };
-                var modelo = new DocModel();
-
-                Assert.Equal("FC", modelo.GetSerieFacturaVenta(false, 1, "AT", null, "", out bool deParametros).Serie);
-                Assert.False(deParametros);
-                Assert.Equal("FA", modelo.GetSerieFacturaVenta(false, 2, "AT", null, "", out _).Serie);
-                Assert.Equal("FP", modelo.GetSerieFacturaVenta(false, 2, "", null, "", out deParametros).Serie);
-                Assert.True(deParametros);
             }
         }
 
