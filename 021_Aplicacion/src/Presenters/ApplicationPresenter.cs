@@ -275,6 +275,8 @@ namespace Aplicacion.Presenters
             { "Cont_entrada_asientos", new Pantalla("Alta manual de apuntes", () => new Aplicacion.Views.ctlAltaApuntesManual()) },
             { "Cont_importacion_n43", new Pantalla("Alta automática de apuntes N43", () => new Aplicacion.Views.ctlAltaApuntesAutomatica()) },
             { "ug_aportaciones", new Pantalla("Aportaciones al capital", () => new Aplicacion.Views.ctlMovimientosAportaciones()) },
+            // entradas: el asiento de la facturación de gasoil (Genera_Asientos_factura_gasoil, con la bonificación a Hacienda).
+            { "Gasoil_generar_asientos", new Pantalla("Generar asientos de facturas de gasoil", () => new Aplicacion.Views.ctlGenerarAsientosFacturas()) },
         };
 
         /// <summary>
