@@ -279,6 +279,8 @@ namespace Aplicacion.Presenters
             { "gestion_inventario", new Pantalla("Inventarios", () => new Aplicacion.Views.ctlInventarioRest()) },
             { "gestion_inventario_rest", new Pantalla("Inventarios", () => new Aplicacion.Views.ctlInventarioRest()) },
             { "inventario_situacion_extracto", new Pantalla("Situación del inventario", () => new Aplicacion.Views.ctlInventarioSituacion()) },
+            // entradas: el asiento de la facturación de gasoil (Genera_Asientos_factura_gasoil, con la bonificación a Hacienda).
+            { "Gasoil_generar_asientos", new Pantalla("Generar asientos de facturas de gasoil", () => new Aplicacion.Views.ctlGenerarAsientosFacturas()) },
         };
 
         /// <summary>
