@@ -774,6 +774,8 @@ namespace Globales
         VARIOS,
         DatosExpedicion,
         PersonasCuentas,
+        /// <summary>Las líneas por día (el diario de líneas) de los contratos de venta.</summary>
+        LineasDiario,
         /// <summary>
         /// Ninguno is pinned to 99, so members added before it keep counting from 10 without
         /// touching it.

@@ -196,7 +196,7 @@ namespace Aplicacion.Model
         /// <summary>Relee las líneas de pedidos pendientes de cargar del centro de la hoja.</summary>
         public void RefreshLineasPedidosPendientes()
         {
-            List<LineaPedidoViewModel> lineas = fhw.ProxiOperacionesEspeciales(OperacionEspecial.GET_LINEAS_PEDIDOS_ESTADO_HOJA_CARGA, new ObjGlobal(Entitat.Fk_centro))
+            List<LineaPedidoViewModel> lineas = fhw.ProxiOperacionesEspeciales(OperacionEspecial.GET_LINEAS_PEDIDOS_PENDIENTES, new ObjGlobal(Entitat.Fk_centro))
                 .DeSerializa<List<LineaPedidoViewModel>>();
             fhw.Close();
             LineasPedidosPendientes.Clear();
@@ -566,6 +566,21 @@ namespace Aplicacion.Model
             List<SerieNumero> facturas = GenerarFacturasDesdeListaAlbaranes(albaranes, OAS.ParametrosGenerales.Serie_facturas_venta);
             MyAppCommands.ShowAllMessages();
             return facturas;
+        }
+
+        /// <summary>Imprime las marcas de palets (modelo 1) de los albaranes generados desde la hoja.</summary>
+        public void ImprimirMarcasPalets()
+        {
+            List<SerieNumero> albaranes = OAS.Uow.Docs.GetAlbaranesHojaCarga(Entitat.Serie, Entitat.Numero);
+            if (albaranes == null || !albaranes.Any())
+            {
+                LiteralManager.LiteralList.AddError($"La hoja de carga {Entitat.Serie}/{Entitat.Numero} no tiene albaranes generados");
+            }
+            foreach (SerieNumero alb in albaranes ?? new List<SerieNumero>())
+            {
+                new Views.Impresion.ImpresionMarcasPalets().ImprimirMarcasPaletsMod1_DeAlbVenta(alb.Serie, alb.Numero);
+            }
+            MyAppCommands.ShowAllMessages();
         }
 
         #endregion

@@ -55,9 +55,9 @@ namespace Aplicacion.Views
             get
             {
                 if (TabCons.SelectedIndex == 0)
-                    return TipoGridPrincipalEnum.CABECERA;
+                    return TipoGridPrincipalEnum.Cabeceras;
                 if (TabCons.SelectedIndex == 1)
-                    return TipoGridPrincipalEnum.LINEAS;
+                    return TipoGridPrincipalEnum.Lineas;
                 return null;
             }
         }
@@ -198,7 +198,7 @@ namespace Aplicacion.Views
         {
             _DatoActivo.StopTracking();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTAR;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 
             this.Model.ClearMovimientosTemporales();
         }
@@ -280,7 +280,7 @@ namespace Aplicacion.Views
             }
             else
             {
-                imp.EnviarMail(TiposDocumento.HojaCarga, serie, numero, persona);
+                imp.EnviarMail(TiposDocumento.HOJA_CARGA, serie, numero, persona);
             }
         }
 
@@ -289,11 +289,11 @@ namespace Aplicacion.Views
         /// </summary>
         public void ExportarExcel(object sender, ExecutedRoutedEventArgs e)
         {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.CABECERA)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 DataGridPrincipal.ExportaExcel(OAS.OpcionesExcel);
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.LINEAS)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 DataGridPrincipalLineas.ExportaExcel(OAS.OpcionesExcel);
             }
@@ -304,11 +304,11 @@ namespace Aplicacion.Views
         /// </summary>
         public void ExportarXPS(object sender, ExecutedRoutedEventArgs e)
         {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.CABECERA)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 DataGridPrincipal.ExportaXPS();
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.LINEAS)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 DataGridPrincipalLineas.ExportaXPS();
             }
@@ -319,11 +319,11 @@ namespace Aplicacion.Views
         /// </summary>
         public void ImprimirGrid(object sender, ExecutedRoutedEventArgs e)
         {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.CABECERA)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 DataGridPrincipal.ImprimirGrid();
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.LINEAS)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 DataGridPrincipalLineas.ImprimirGrid();
             }
@@ -332,7 +332,7 @@ namespace Aplicacion.Views
         public void IniciaDatos()
         {
             RefrescaContextos();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTAR;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
 
             if (!string.IsNullOrEmpty(SerieEditarDirecto))
             {
@@ -404,7 +404,7 @@ namespace Aplicacion.Views
             // The count comes from the grid of the selected tab, whichever model raised the event.
             // While pages arrive the progress bar is updated; at the end the grid is sorted and
             // the wait cursor stops.
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.CABECERA)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 int registros = DataGridPrincipal.Records.Count().ToInt();
                 string str = registros + " registros";
@@ -422,7 +422,7 @@ namespace Aplicacion.Views
                     OASView.principal.StartStopWait(false);
                 }
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.LINEAS)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 int registros = DataGridPrincipalLineas.Records.Count().ToInt();
                 string str = registros + " registros";
@@ -449,7 +449,7 @@ namespace Aplicacion.Views
 
         public void Busqueda()
         {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.CABECERA)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 this.Model.Filtro = this.BB.Filtro;
                 // The collection is emptied before counting and the asynchronous fetch, so pages
@@ -458,7 +458,7 @@ namespace Aplicacion.Views
                 this.BB.SetVisibilityBB(this.Model.GetNumRegistrosFiltrado());
                 this.Model.GetWPagAsyncFiltrado();
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.LINEAS)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 this.LineasModel.Filtro = this.BB.Filtro;
                 this.LineasModel.ColDatos.Clear();
@@ -471,7 +471,7 @@ namespace Aplicacion.Views
 
         private SerieNumero GetSerieNumeroGridSelectedSegunTab()
         {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.CABECERA)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 if (OAS.EsDataRecord(DataGridPrincipal.ActiveRecord))
                 {
@@ -490,7 +490,7 @@ namespace Aplicacion.Views
                         return null;
                 }
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.LINEAS)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 if (OAS.EsDataRecord(DataGridPrincipalLineas.ActiveRecord))
                 {
@@ -544,7 +544,7 @@ namespace Aplicacion.Views
             var o = ((XamMultiColumnComboEditor)sender).SelectedItem as Series_hojas_cargaDto;
             // During loading no new number is requested, and only a new sheet (state Added) gets a
             // free number for the chosen series.
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITAR_PROCESANDO && o != null)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CARGANDO && o != null)
             {
                 if (_DatoActivo.ChangeTracker.State == ObjectState.Added)  // Cuando se edita uno existente, el nº finalde la hoja de carga no es editable
                 {
@@ -606,7 +606,7 @@ namespace Aplicacion.Views
         {
             if (GetSerieNumeroGridSelectedSegunTab() != null)
             {
-                ESTADO.PuedeEditar();
+                ESTADO.PuedeEditar(true);
 
                 OASView.principal.btnPatron.IsEnabled = true;             
             }
@@ -650,9 +650,9 @@ namespace Aplicacion.Views
 
         public void EditarPorCodigo(Guid Id)
         {
-            // While the flag is EDITAR_PROCESANDO, cboSerie_SelectionChanged and
+            // While the flag is CARGANDO, cboSerie_SelectionChanged and
             // UCDestinatario_PersonaCodigoChangued do not act on the values being loaded.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR_PROCESANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
             this.Model.RefreshEntity(Id);
             if (_DatoActivo != null)
             {
@@ -664,8 +664,8 @@ namespace Aplicacion.Views
                 ESTADO.EstadoCambiado();
 
                 // Tracking starts only after the entity is bound and the flag has left
-                // EDITAR_PROCESANDO. The other Editar methods keep the same order.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR;
+                // CARGANDO. The other Editar methods keep the same order.
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 _DatoActivo.StartTracking();
 
                 TabGeneral.SelectedIndex = 1;
@@ -675,18 +675,18 @@ namespace Aplicacion.Views
             }
             else
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTAR;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             }
         }
 
         private void EditarPorSerieNumero(string serie, long numero)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR_PROCESANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
             this.Model.RefreshEntity(serie, numero);
             RefrescaContextos();
             ESTADO.EstadoCambiado();
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
             _DatoActivo.StartTracking();
 
             TabGeneral.SelectedIndex = 1;
@@ -698,12 +698,12 @@ namespace Aplicacion.Views
 
         private void EditarPorEntidad(Hoja_carga_cabecera entidad)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR_PROCESANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
             this.Model.RefreshEntityByEntidad(entidad);
             RefrescaContextos();
             ESTADO.EstadoCambiado();
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITAR;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
             _DatoActivo.StartTracking();
 
             TabGeneral.SelectedIndex = 1;
@@ -797,7 +797,7 @@ namespace Aplicacion.Views
                     // are passed on, so the lookup can count lots already assigned on this sheet.
                     IEnumerable<Hoja_carga_linea> lineasParaMostrarBusquedaLotes = _DatoActivo.Hoja_carga_linea.Concat(linea != null && !_DatoActivo.Hoja_carga_linea.Any(x => x.Id == linea.Id) ? (new Hoja_carga_linea[] { linea }) : (new Hoja_carga_linea[] { }));
 
-                    string[] retorno = con.ConsultaLoteTemporal(TipoSerie.Hojas_Carga, OAS.Usuari.Id_usuario, linea.Fk_almacen, linea.Fk_articulo, (int?)_DatoActivo.Fk_centro, false, null,
+                    string[] retorno = con.ConsultaLoteTemporal(TipoSerie.SERIE_HOJA_CARGA, OAS.Usuari.Id_usuario, linea.Fk_almacen, linea.Fk_articulo, (int?)_DatoActivo.Fk_centro, false, null,
                                         new SerieNumero() { SerieTipoDoc = "HC", Serie = _DatoActivo.Serie, Numero = _DatoActivo.Numero },
                                         lineasParaMostrarBusquedaLotes.Where(l => !string.IsNullOrEmpty(l.Lote)).Select(l => new ArticuloLoteCantidadDTO() { Articulo = l.Fk_articulo, Centro = _DatoActivo.Fk_centro, Almacen = l.Fk_almacen, Lote = l.Lote, Cantidad = l.Cantidad }).ToList());
 
@@ -823,12 +823,12 @@ namespace Aplicacion.Views
                         //sumamos la cantidad al disponible ya que esta línea no aumentará la cantidad            
                         {
                             LoteDocDTO loteDoc = new LoteDocDTO() { SerieTipoDoc = "HC", Serie = _DatoActivo.Serie, Numero = _DatoActivo.Numero, Articulo = linea.Fk_articulo, Lote = linea.Lote };
-                            cantidad_de_lotes_en_HCs_sin_contar_las_editables = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.CantidadDeUnLoteEnOtrasHojasDeCargaIgnorandoLasEditables, new Globales.ObjGlobal(loteDoc)).DeSerializa<decimal>();
+                            cantidad_de_lotes_en_HCs_sin_contar_las_editables = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_Q_RESERVADA_DOC, new Globales.ObjGlobal(loteDoc)).DeSerializa<decimal>();
                         }
 
                         {
                             LoteDocDTO loteDoc = new LoteDocDTO() { SerieTipoDoc = "PV", Serie = linea.Serie_pedido, Numero = linea.Numero_pedido.ToLong(), Articulo = linea.Fk_articulo, Lote = linea.Lote };
-                            cantidad_de_lotes_en_pedidos_menos_HCs = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.CantidadDeUnLoteEnOtrasHojasDeCargaIgnorandoLasEditables, new Globales.ObjGlobal(loteDoc)).DeSerializa<decimal>();
+                            cantidad_de_lotes_en_pedidos_menos_HCs = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_Q_RESERVADA_DOC, new Globales.ObjGlobal(loteDoc)).DeSerializa<decimal>();
                         }
 
                         // Available quantity is the lot stock from the lookup row, plus the two
@@ -954,7 +954,7 @@ namespace Aplicacion.Views
                 if (seriePorDefecto.IsNullOrEmptyOrWhiteSpace())
                 {
                     //Pedir serie
-                    FrmSeleccionarSerie frm = new FrmSeleccionarSerie(TipoSerie.Albaranes_Venta, OAS.ParametrosGenerales.Serie_alb_venta_hoja_carga) { ShowInTaskbar = true, Topmost = true };
+                    FrmSeleccionarSerie frm = new FrmSeleccionarSerie(TipoSerie.SERIE_ALBARAN_VENTA, OAS.ParametrosGenerales.Serie_alb_venta_hoja_carga) { ShowInTaskbar = true, Topmost = true };
                     frm.ShowDialog();
                     seriePorDefecto = frm.Serie;
                     frm.OnClose();
@@ -1009,7 +1009,7 @@ namespace Aplicacion.Views
             var po = new Globales.Impresion.PrinterSettingsObject("Solrelor", ClaveImpresion);
             po.GetValuesFromRegistry();
             // When printing is set to "No imprimir", this returns before anything is printed.
-            if (po.TipoImpresion == TipoImpresionEnum.ImprimirNada)
+            if (po.TipoImpresion == TipoImpresionEnum.NoImprimir)
             {
                 Dialogos.Aviso("La impresión de esta pantalla está en «No imprimir»: elija «Pantalla» o «Impresora» en «Resultado» para sacar los albaranes.",
                     "Hojas de carga");
@@ -1044,7 +1044,7 @@ namespace Aplicacion.Views
                     // appended in their original order. Example: sheet order A2, A1 and list A1,
                     // A2, A9 gives A2, A1, A9. When the read fails, the list is used as given.
                     var orig = orden == null ? listSerieNumeroAlbaranes : orden.Where(o => listSerieNumeroAlbaranes.Any(l => l.Serie == o.Serie && l.Numero == o.Numero)).Concat(listSerieNumeroAlbaranes.Where(l => !orden.Any(o => (o.Serie == l.Serie && o.Numero == l.Numero)))).ToList();
-                    Aplicacion.Model.DecaUI.ImprimirConDeca(TipoDoc.AlbaranVenta, "AV", orig, ClaveImpresion, Window.GetWindow(this),
+                    Aplicacion.Model.DecaUI.ImprimirConDeca(TipoDoc.Albaranes_venta, "AV", orig, ClaveImpresion, Window.GetWindow(this),
                         $"Albaranes_hoja_{_DatoActivo?.Serie}-{_DatoActivo?.Numero}");
                 }));
             }
@@ -1056,7 +1056,7 @@ namespace Aplicacion.Views
                 {
                     foreach (var albaran in listSerieNumeroAlbaranes)
                     {
-                        Aplicacion.Model.ImpresionDocumento.Imprimir(TipoDoc.AlbaranVenta, albaran.Serie, albaran.Numero,
+                        Aplicacion.Model.ImpresionDocumento.Imprimir(TipoDoc.Albaranes_venta, albaran.Serie, albaran.Numero,
                             new Aplicacion.Views.Impresion.OpcionesImpresionDocumento() { ObviarNoImprimir = false }, ClaveImpresion);
                     }
                 }
@@ -1064,12 +1064,12 @@ namespace Aplicacion.Views
                 {
                     if (!enviarPorEmail)
                     {
-                        Aplicacion.Model.ImpresionDocumento.Imprimir(TipoDoc.AlbaranVenta, listSerieNumeroAlbaranes,
+                        Aplicacion.Model.ImpresionDocumento.Imprimir(TipoDoc.Albaranes_venta, listSerieNumeroAlbaranes,
                             new Aplicacion.Views.Impresion.OpcionesImpresionDocumento() { ObviarNoImprimir = false }, ClaveImpresion);
                     }
                     else
                     {
-                        Aplicacion.Model.ImpresionDocumento.EnviarMail(TipoDoc.AlbaranVenta, listSerieNumeroAlbaranes, "",
+                        Aplicacion.Model.ImpresionDocumento.EnviarMail(TipoDoc.Albaranes_venta, listSerieNumeroAlbaranes, "",
                                 new Aplicacion.Views.Impresion.OpcionesImpresionDocumento() { ObviarNoImprimir = false },
                                 $"Albaran_venta_Hoja_carga-{_DatoActivo.Serie}-{_DatoActivo.Numero}",
                                 $"Albarán de venta nº Hoja_carga-{_DatoActivo.Serie}- {_DatoActivo.Numero}"
@@ -1090,7 +1090,7 @@ namespace Aplicacion.Views
 
         private void ImprimirFacturas(List<SerieNumero> listNumerosFacturas)
         {
-            ImpresionDocumento.Imprimir(TipoDoc.Factura, listNumerosFacturas,
+            ImpresionDocumento.Imprimir(TipoDoc.Facturas_venta, listNumerosFacturas,
                 new Aplicacion.Views.Impresion.OpcionesImpresionDocumento() { ObviarNoImprimir = false }, ClaveImpresion);
         }
 
@@ -1364,8 +1364,8 @@ namespace Aplicacion.Views
                     filtroAccesoDirecto.Serie = serie;
                     filtroAccesoDirecto.Numero = numero;
                     filtroAccesoDirecto.EtiquetasOrigenDoc = EtiquetasPaletsTipoDocumento.HojaCarga;
-                    filtroAccesoDirecto.EtiquetasPaletsCajasOtros = EtiquetasPaletsCajasOtrosEnum.PALETS;
-                    filtroAccesoDirecto.EtiquetasTipoEtiqueta = TipoFormatoEtiquetasPaletsCajasOtrosEnum.MED;
+                    filtroAccesoDirecto.EtiquetasPaletsCajasOtros = EtiquetasPaletsCajasOtrosEnum.PALET;
+                    filtroAccesoDirecto.EtiquetasTipoEtiqueta = TipoFormatoEtiquetasPaletsCajasOtrosEnum.PALET_MARCAS;
                     enviarLAction = true;
                     break;
                 case GlobalesClientes.OpcionAccesoDirectoEnum.HojaPreparacion:
@@ -1443,7 +1443,7 @@ namespace Aplicacion.Views
 
             // This is a service call on every edit of a line linked to an order line. Only
             // promotion lines are limited by the check below.
-            LineaPedidoEstadoHojaCarga p = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.EstadoHojaCargaDeLaLineaDePedido, new Globales.ObjGlobal(linP)).DeSerializa<LineaPedidoEstadoHojaCarga>();
+            LineaPedidoEstadoHojaCarga p = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_LINEAS_PEDIDOS_ESTADO_HOJA_CARGA, new Globales.ObjGlobal(linP)).DeSerializa<LineaPedidoEstadoHojaCarga>();
 
             if (p == null)
                 return;
@@ -1504,7 +1504,7 @@ namespace Aplicacion.Views
             {
                 List<LineaFicheroAragones> lineaFichAragones = new List<LineaFicheroAragones>();
 
-                ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GeneracionFicheroAragonesDesdeHojaCarga, new Globales.ObjGlobal(this._DatoActivo.Id));
+                ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_LINEAS_FICHERO_ARAGONES_BY_HOJA_CARGA, new Globales.ObjGlobal(this._DatoActivo.Id));
 
                 if (obj.Estado)
                 {
@@ -1525,7 +1525,7 @@ namespace Aplicacion.Views
             {
                 List<LineaFicheroRedur> lineFichAragones = new List<LineaFicheroRedur>();
 
-                ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GeneracionFicheroRedurDesdeHojaCarga, new Globales.ObjGlobal(this._DatoActivo.Id));
+                ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_LINEAS_FICHERO_REDUR_BY_HOJA_CARGA, new Globales.ObjGlobal(this._DatoActivo.Id));
 
                 if (obj.Estado)
                 {
@@ -1668,7 +1668,7 @@ namespace Aplicacion.Views
                 MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
                 //Pedir serie albaranes
-                FrmSeleccionarSerie frm = new FrmSeleccionarSerie(TipoSerie.Albaranes_Venta, OAS.ParametrosGenerales.Serie_alb_venta_hoja_carga);
+                FrmSeleccionarSerie frm = new FrmSeleccionarSerie(TipoSerie.SERIE_ALBARAN_VENTA, OAS.ParametrosGenerales.Serie_alb_venta_hoja_carga);
                 frm.ShowDialog();
 
                 // Both series are asked for before anything is saved, so cancelling either dialog
@@ -1681,7 +1681,7 @@ namespace Aplicacion.Views
                 frm.OnClose();
 
                 //Pedir serie de facturas
-                frm = new FrmSeleccionarSerie(TipoSerie.Facturas_Venta, OAS.ParametrosGenerales.Serie_facturas_venta);
+                frm = new FrmSeleccionarSerie(TipoSerie.SERIE_FACTURA_VENTA, OAS.ParametrosGenerales.Serie_facturas_venta);
                 frm.ShowDialog();
 
                 if (frm.ViewModel.Cancelado)
@@ -1833,7 +1833,7 @@ namespace Aplicacion.Views
 
         private void LiberarLote(LoteDTO loteDTO)
         {
-            var obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.LiberarLote, new ObjGlobal(loteDTO));
+            var obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.LIBERAR_LOTE_RESERVADO, new ObjGlobal(loteDTO));
 
             if (obj.Estado)
             {
@@ -1873,7 +1873,7 @@ namespace Aplicacion.Views
 
         private void btnReImprimirAlbaranesEmail_Click(object sender, RoutedEventArgs e)
         {
-            ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GetSerieNumerosAlbaranHoja,
+            ObjGlobal obj = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.ALB_VENTA_GET_LISTA_SERIE_NUMERO_BY_HOJA_CARGA,
                       new ObjGlobal(new SerieNumero() { Serie = this._DatoActivo.Serie, Numero = this._DatoActivo.Numero }));
 
             if (obj.Estado)
@@ -1892,7 +1892,7 @@ namespace Aplicacion.Views
 
                 // The default address is not loaded while an existing sheet is loading, so its
                 // stored address is kept.
-                if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITAR_PROCESANDO) //Cuando aún se está asignando el valor de entidad
+                if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CARGANDO) //Cuando aún se está asignando el valor de entidad
                 {
                     this.Model.GetDestinatarioDireccionPorDefecto();
                 }
@@ -1925,7 +1925,7 @@ namespace Aplicacion.Views
             {
                 OASView.SetStatusBar("Imprimiendo hoja de carga");
                 var imp = new ImpresorDocumentos(TipoImpresionBehaviorEnum.HojaCarga, ImpresionHojaCargaBehavior.GetDictionary(fila.Serie, fila.Numero), "Solrelor", this.ToString());
-                imp.Imprimir(false, false, imp.PrinterSettings.PrinterSettings.PrinterName, false);
+                imp.Imprimir(false, false, false, imp.Loader.PrinterSettings.PrinterSettings.PrinterName);
                 // Single quotes in Serie are doubled to stay inside the SQL literal. Exactly one
                 // row must be updated for the sheet to count as printed.
                 if (OAS.Uow.BasesDeDatos.ExecuteSql($"UPDATE Hoja_carga_cabecera SET Impreso=1 FROM Hoja_carga_cabecera WHERE Serie='{fila.Serie.Replace("'", "''")}' AND Numero={fila.Numero}") != 1)

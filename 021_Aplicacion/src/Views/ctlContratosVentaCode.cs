@@ -51,7 +51,7 @@ namespace Aplicacion.Views {
             ESTADO.AplicaSeguridad(menuName);
         }
 
-        public Globales.TipoDocumentoEnum TipoDocumento => Globales.TipoDocumentoEnum.ContratosVenta;
+        public Globales.TipoDocumentoEnum TipoDocumento => Globales.TipoDocumentoEnum.ContratoVenta;
 
 
         #endregion
@@ -59,7 +59,7 @@ namespace Aplicacion.Views {
 
         public ctlContratosVenta(string serie = null, long? numero = null, CalreNix.Contratos_venta pedido = null, Globales.NecesidadesProductosLinea lineanecesidades = null) {
             InitializeComponent();
-            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Consulta);           
+            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);           
             this.Model = new ContratosVentaModel();
             this.colDatosModel = new RestColModel<ContratosVentaDto>(this.BB, OAS.Uow.ContratosVenta);
             this.colDatosLineasModel = new RestColModel<ContratosVentaLineasDto>(this.BB, OAS.Uow.ContratosVentaLineas);
@@ -355,11 +355,11 @@ namespace Aplicacion.Views {
 
         public void Busqueda() {
             FiltroBusquedaServicio filtroBusquedaServicio = BB.Filtro.ToFiltroBusquedaServicio();
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabecera) {
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras) {
                 colDatosModel.RefreshColDatos(15000, DataGridPrincipal, filtroBusquedaServicio);
-            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.Linea) {
+            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas) {
                 colDatosLineasModel.RefreshColDatos(15000, DataGridPrincipalLineas, filtroBusquedaServicio);
-            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.LineaDiario) {
+            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.LineasDiario) {
                 colDatosLineasDiarioModel.RefreshColDatos(15000, DataGridPrincipalLineasDiario, filtroBusquedaServicio);
             } 
         }
@@ -479,7 +479,7 @@ namespace Aplicacion.Views {
             _DatoActivo.PuedeCerrar = true;
             this.TabControl1.SelectedIndex = 0;
             this.RefrescaClaveYEstado();
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Consulta;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             ComprobarRegistroGrid();
         }
 
@@ -488,7 +488,7 @@ namespace Aplicacion.Views {
             NuevaLinea(false);
             OAS.ComboCentroActivaDesactivaValor(cboCentro);
             this.RefrescaContextos();
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Nuevo;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             // The currency defaults to the one in the general parameters.
             cboDivisa.SelectedItem = OAS.colDivisas.FirstOrDefault(x => x.Codigo == (OAS.ParametrosGenerales.Divisa ?? null));
             this.TabControl1.SelectedIndex = 1;
@@ -502,14 +502,14 @@ namespace Aplicacion.Views {
                 NuevaLinea(false);
                 // The selected contract is loaded as a copy under the loading state, then switched
                 // to Nuevo so it saves as a new contract.
-                this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Duplicar);
+                this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CARGANDO);
                 Model.RefreshNewEntitatByIdIncludes(reg.Serie,Convert.ToInt32(reg.Numero));
                 this.RefrescaContextos();
 
                 this.TabControl1.SelectedIndex = 1;
                 PutFocusOnControl(cboSerie);
 
-                this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+                this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             } else {
                 ESTADO.PuedeEditar(false);
             }
@@ -552,20 +552,20 @@ namespace Aplicacion.Views {
         }
 
         private void EditarObjeto(string serie, long numero) {
-            // Duplicar is used here as a "loading" state. The SelectionChanged and
+            // CARGANDO is the "loading" state. The SelectionChanged and
             // LostKeyboardFocus handlers for serie, customer, tarifa, address, company and bultos
             // skip their recalculations while it is set. Without it, loading a stored contract
             // would overwrite its saved numbers, discounts and addresses.
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Duplicar;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
             this.Model.RefreshEntitatById(serie, numero);
             this.NuevaLinea(false);
             RefrescaListaDireccionesPersona();
             this.RefrescaContextos();
             // Pending binding and SelectionChanged events are processed here, while the state is
-            // still Duplicar, so they run under the loading rule before the state becomes
+            // still CARGANDO, so they run under the loading rule before the state becomes
             // Editando.
             Globales.Funciones.DoEvents();
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Editando;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
             
             _DatoActivo.StartTracking();
             this.RefrescaClaveYEstado();
@@ -575,13 +575,13 @@ namespace Aplicacion.Views {
 
 
         private void EditarObjeto(CalreNix.Contratos_venta contrato) {
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Duplicar;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
             this.Model.RefreshEntitatByEntitat(contrato);
             this.NuevaLinea(false);
             RefrescaListaDireccionesPersona();
             this.RefrescaContextos();
             Globales.Funciones.DoEvents();
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Editando;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
 
             _DatoActivo.StartTracking();
             this.RefrescaClaveYEstado();
@@ -730,8 +730,8 @@ namespace Aplicacion.Views {
             }
 
             var persona = _DatoActivo;
-            var hayDocumento = ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Nuevo
-                || ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Editando;
+            var hayDocumento = ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.NUEVO
+                || ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
 
             // Si el usuario cambió de cliente o salió sin hacer nada, no deja pita.
             if (persona == null || persona.Codigo_persona != _fichaFiscalPendiente || !hayDocumento) {
@@ -1064,8 +1064,8 @@ namespace Aplicacion.Views {
             var serieSeleccionada = (sender as Infragistics.Controls.Editors.XamMultiColumnComboEditor)?.SelectedItem as Series_contratos_ventaDto;
             // Only a new contract outside the loading state takes the next free number of the
             // chosen serie. The new key is copied to lines already entered.
-            if (this.ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Duplicar && serieSeleccionada != null && this._DatoActivo.ChangeTracker.State == ObjectState.Added) {
-                this.Model.GetNumeroLibreSeries(serieSeleccionada.Serie, TipoSerie.ContratoVenta);
+            if (this.ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.CARGANDO && serieSeleccionada != null && this._DatoActivo.ChangeTracker.State == ObjectState.Added) {
+                this.Model.GetNumeroLibreSeries(serieSeleccionada.Serie, TipoSerie.SERIE_CONTRATO_VENTA);
                 for (int i = 0; i < _DatoActivo.Contratos_venta_lineas.Count; i++) {
                     _DatoActivo.Contratos_venta_lineas[i].Serie = _DatoActivo.Serie;
                     _DatoActivo.Contratos_venta_lineas[i].Numero = _DatoActivo.Numero;
@@ -1095,7 +1095,7 @@ namespace Aplicacion.Views {
         private void UCCliente_PersonaCodigoChangued(object sender, EventArgs e) {
             if (UCCliente.lngPersona.Value != null && OAS.ExistePersonaLocal((UCCliente.lngPersona.Value).ToString())) {
                 RefrescaListaDireccionesPersona();
-                if (this.ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Duplicar) {
+                if (this.ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.CARGANDO) {
                     Model.GetPersonasDireccionesPorDefecto();
                     Model.CargaDatosPersona();
                     ComprobarDireccionFiscal();
@@ -1169,7 +1169,7 @@ namespace Aplicacion.Views {
             if (buscaLineaActiva && _LineaActiva != null && !_LineaActiva.Fk_articulo.IsNullOrEmptyOrWhiteSpace()) {
                 OAS.AplicarComisionesALinea(_LineaActiva, _DatoActivo.Codigo_persona, _LineaActiva.Fk_articulo, _DatoActivo.Representante1,
                     _DatoActivo.Representante2, _DatoActivo.Representante3, _DatoActivo.Representante4, _DatoActivo.Representante5,
-                    Globales.VentaCompraEnum.Ventas, _DatoActivo.Fk_empresa);
+                    Globales.VentaCompraEnum.VENTA, _DatoActivo.Fk_empresa);
 
                 _LineaActiva.ActualizaImportes(_DatoActivo.Dto_pp, _DatoActivo.Dto_esp, _DatoActivo.Divisa1);
             }
@@ -1181,7 +1181,7 @@ namespace Aplicacion.Views {
                     if (!_DatoActivo.Codigo_persona.IsNullOrEmptyOrWhiteSpace() && !linea.Fk_articulo.IsNullOrEmptyOrWhiteSpace()) {
                         OAS.AplicarComisionesALinea(linea, _DatoActivo.Codigo_persona, linea.Fk_articulo, _DatoActivo.Representante1,
                             _DatoActivo.Representante2, _DatoActivo.Representante3, _DatoActivo.Representante4, _DatoActivo.Representante5,
-                            Globales.VentaCompraEnum.Ventas, _DatoActivo.Fk_empresa);
+                            Globales.VentaCompraEnum.VENTA, _DatoActivo.Fk_empresa);
 
                         linea.ActualizaImportes(_DatoActivo.Dto_pp, _DatoActivo.Dto_esp, _DatoActivo.Divisa1);
                     }
@@ -1196,7 +1196,7 @@ namespace Aplicacion.Views {
             
             if(this.xamDataGridLineas.ActiveDataItem is Contratos_venta_lineas) {
                 var linea = this.xamDataGridLineas.ActiveDataItem as Contratos_venta_lineas;
-                if (Globales.FuncionesUI.PreguntaBorrarLinea(linea.Linea + " / " + linea.Fk_articulo + " / Cantidad: " + linea.Cantidad)) {
+                if (Aplicacion.Mensajes.Dialogos.Pregunta("¿Borrar la línea " + linea.Linea + " / " + linea.Fk_articulo + " / Cantidad: " + linea.Cantidad + "?", "Borrar línea")) {
                     // The line is removed by Id in the model. The grid is rebound, and any line in
                     // the editor is discarded for a blank one.
                     Model.DeleteLinea(linea.Id);
@@ -1302,7 +1302,7 @@ namespace Aplicacion.Views {
         private void ImprimirDocumento(string serie, long numero, bool enviarPorEmail = false, string persona = "", bool obviarNoImprimir = false) {
             if (!enviarPorEmail) {
                 ImpresionDocumento.Imprimir(
-                    BelteFen.TipoDoc.CV,
+                    BelteFen.TipoDoc.ContratosVenta,
                     serie,
                     numero,
                     new OpcionesImpresionDocumento { ObviarNoImprimir = obviarNoImprimir },
@@ -1311,7 +1311,7 @@ namespace Aplicacion.Views {
             } else {
 
                 ImpresionDocumento.EnviarMail(
-                    BelteFen.TipoDoc.CV,
+                    BelteFen.TipoDoc.ContratosVenta,
                     serie,
                     numero,
                     persona,
@@ -1510,7 +1510,7 @@ namespace Aplicacion.Views {
         private void AbrirDocumentoPorNumero() {
             // Opening by number is offered only for a new contract whose number is still editable,
             // and never while loading.
-            if (_DatoActivo == null || lngNumero.IsReadOnly || ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Duplicar) {
+            if (_DatoActivo == null || lngNumero.IsReadOnly || ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.CARGANDO) {
                 return;
             }
 
@@ -1657,7 +1657,7 @@ namespace Aplicacion.Views {
                 return;
             }
 
-            if (ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Duplicar) {
+            if (ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.CARGANDO) {
                 return;
             }
 
@@ -1669,7 +1669,7 @@ namespace Aplicacion.Views {
                 return;
             }
 
-            if (ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Duplicar) {
+            if (ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.CARGANDO) {
                 return;
             }
 
@@ -1732,7 +1732,7 @@ namespace Aplicacion.Views {
         }
 
         private void RecalculoCantidadPorCambioBultos() {
-            if (ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Duplicar) {
+            if (ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.CARGANDO) {
                 var articulo = OAS.colArticulos.FirstOrDefault(x => x.Codigo == _LineaActiva.Fk_articulo);
                 if (articulo != null) {
                     if (articulo.Cantidad_por_bulto != null && articulo.Cantidad_por_bulto > 0 && _LineaActiva.Bultos != null) {
@@ -1756,7 +1756,7 @@ namespace Aplicacion.Views {
         }
 
         private void RecalculoBultosPorCambioCantidad() {
-            if (ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Duplicar) {
+            if (ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.CARGANDO) {
                 var articulo = OAS.colArticulos.FirstOrDefault(x => x.Codigo == _LineaActiva.Fk_articulo);
                 if (articulo != null) {
                     if (articulo.Cantidad_por_bulto.ToDecimal() > 0) {
@@ -1894,7 +1894,7 @@ namespace Aplicacion.Views {
 
         private bool cancelling_cboTarifaSelectionChange;
         private void cboTarifa_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e) {
-            if (ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Duplicar && cboTarifa.SelectedItem != null) {
+            if (ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.CARGANDO && cboTarifa.SelectedItem != null) {
                 BelteFen.ColCombo seltarifa = cboTarifa.SelectedItem as BelteFen.ColCombo;
                 // The IVA-included checkbox always follows the chosen tarifa. This also runs on
                 // the re-entry that restores the old tarifa, so the checkbox returns with it.
@@ -1981,7 +1981,7 @@ namespace Aplicacion.Views {
         }
 
         private void cboDireccionEnvio_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e) {
-            if (this.ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Duplicar) {
+            if (this.ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.CARGANDO) {
                 this.Model.RefrescaCambioDirecciones();
             }
         }
@@ -2024,7 +2024,7 @@ namespace Aplicacion.Views {
         /// or a number of zero or less.
         /// </summary>
         private SerieNumero GetSerieNumeroGridSelectedSegunTab() {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabecera) {
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras) {
                 if (OAS.EsDataRecord(DataGridPrincipal.ActiveRecord)) {
                     var current = (DataGridPrincipal.ActiveRecord as Infragistics.Windows.DataPresenter.DataRecord).DataItem as ContratosVentaDto;
                     if (current.Serie != "" && current.Numero > 0) {
@@ -2033,7 +2033,7 @@ namespace Aplicacion.Views {
                         return null;
                     }
                 }
-            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.Linea) {
+            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas) {
                 if (OAS.EsDataRecord(DataGridPrincipalLineas.ActiveRecord)) {
                     var current = (DataGridPrincipalLineas.ActiveRecord as Infragistics.Windows.DataPresenter.DataRecord).DataItem as ContratosVentaLineasDto;
                     if (current.Serie != "" && current.Numero > 0) {
@@ -2042,7 +2042,7 @@ namespace Aplicacion.Views {
                         return null;
                     }
                 }
-            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.LineaDiario) {
+            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.LineasDiario) {
                 if (OAS.EsDataRecord(DataGridPrincipalLineasDiario.ActiveRecord)) {
                     var current = (DataGridPrincipalLineasDiario.ActiveRecord as Infragistics.Windows.DataPresenter.DataRecord).DataItem as ContratosVentaLineasDiarioDto;
                     if (current.Serie != "" && current.Numero > 0) {
@@ -2064,22 +2064,22 @@ namespace Aplicacion.Views {
         public Globales.TipoGridPrincipalEnum? TipoGridPrincipal {
             get {
                 if (TabCons.SelectedIndex == 0) {
-                    return Globales.TipoGridPrincipalEnum.Cabecera;
+                    return Globales.TipoGridPrincipalEnum.Cabeceras;
                 }
                 if (TabCons.SelectedIndex == 1) {
-                    return Globales.TipoGridPrincipalEnum.Linea;
+                    return Globales.TipoGridPrincipalEnum.Lineas;
                 }
                 if (TabCons.SelectedIndex == 2) {
-                    return Globales.TipoGridPrincipalEnum.LineaDiario;
+                    return Globales.TipoGridPrincipalEnum.LineasDiario;
                 }
                 return null;
             }
         }
         private void SetGrid() {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabecera) {
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras) {
                 this.BarraAnteriorSiguiente.GridDatos = this.DataGridPrincipal;
                 this.BarraAnteriorSiguiente.control = this;
-            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.Linea) {
+            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas) {
                 this.BarraAnteriorSiguiente.GridDatos = this.DataGridPrincipalLineas;
                 this.BarraAnteriorSiguiente.control = this;
             }
@@ -2091,7 +2091,7 @@ namespace Aplicacion.Views {
         /// </summary>
         public void SetBBValue(bool EstaBuscando) {
 
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabecera) {
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras) {
                 int count = DataGridPrincipal.Records.Count().ToInt();
                 var txt = count.ToString() + " registros";
                 if (EstaBuscando) {
@@ -2103,7 +2103,7 @@ namespace Aplicacion.Views {
                     this.DataGridPrincipal.Records.RefreshSort();
                     OASView.principal.StartStopWait(false);
                 }
-            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.Linea) {
+            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas) {
                 int count = DataGridPrincipalLineas.Records.Count().ToInt();
                 var txt = count.ToString() + " registros";
                 if (EstaBuscando) {
@@ -2115,7 +2115,7 @@ namespace Aplicacion.Views {
                     this.DataGridPrincipalLineas.Records.RefreshSort();
                     OASView.principal.StartStopWait(false);
                 }
-            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.LineaDiario) {
+            } else if (TipoGridPrincipal == TipoGridPrincipalEnum.LineasDiario) {
                 int count = DataGridPrincipalLineasDiario.Records.Count().ToInt();
                 var txt = count.ToString() + " registros";
                 if (EstaBuscando) {
@@ -2179,7 +2179,7 @@ namespace Aplicacion.Views {
             // collection, are passed to the lot query so they count as taken.
             var todasLasLineas = _DatoActivo.Contratos_venta_lineas.Concat((_LineaActiva != null && !_DatoActivo.Contratos_venta_lineas.Any(x => x.Id == _LineaActiva.Id) ? new List<CalreNix.Contratos_venta_lineas>() { _LineaActiva } : new List<CalreNix.Contratos_venta_lineas>()));
             var strLote = loteConsulta.ConsultaLoteTemporal(
-                TipoSerie.PedidoVenta,
+                TipoSerie.SERIE_PEDIDO_VENTA,
                 OAS.Usuari.Id_usuario,
                 UCAlmacen.txtAlmacen.Text,
                 _LineaActiva.Fk_articulo,
@@ -2348,7 +2348,7 @@ namespace Aplicacion.Views {
         /// Cuando cambie la empresa, vamos a recalcular descuentos y comisiones
         /// </summary>
         private void cboEmpresa_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e) {
-            if (this.ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Duplicar) {
+            if (this.ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.CARGANDO) {
                 // The payment method is cleared and reloaded for the new company. Line discounts
                 // are recalculated only when CargaDtoPp reports a change.
                 _DatoActivo.Forma_pago = null;

@@ -10,18 +10,14 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.Views.Mantenimientos;
 using CalreNix;
 using BelteFen;
 using Infragistics.Windows.DataPresenter.Events;
 using System.Data;
-using SolrelorNetCoreDataDTOs.Dtos.Generic;
-using SolrelorNetCoreDataDTOs.Dtos.FacturacionAlbFacturarCosecha;
 using Aplicacion.Interfaces;
 using AutoMapper;
 using Globales;
 using Mapster;
-using SolrelorNetCoreDataDTOs.Dtos.Maquila;
 using static Aplicacion.Extensions.LiteralManager;
 
 namespace Aplicacion.Views
@@ -195,6 +191,11 @@ namespace Aplicacion.Views
 
         public void Enfoca()
         {
+        }
+
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void IniciaDatos()

@@ -36,6 +36,7 @@ namespace Aplicacion.Views.Impresion
                 case TipoImpresionBehaviorEnum.DiarioVencimientos: return new ImpresionDiarioVencimientosBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetaPalet4xA6EnA4: return new ImpresionEtiquetasBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetasCompra: return new ImpresionEtiquetasCompraBehavior();
+                case TipoImpresionBehaviorEnum.HojaCarga: return new ImpresionHojaCargaBehavior();
                 case TipoImpresionBehaviorEnum.InformesExpedientes: return new ExpedientesBehavior();
                 case TipoImpresionBehaviorEnum.InformesArticulo: return new ImpresionInformesArticuloBehavior();
                 case TipoImpresionBehaviorEnum.PagoCuenta: return new ImpresionPagoCuentaBehavior();

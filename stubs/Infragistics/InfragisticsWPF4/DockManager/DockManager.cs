@@ -1,7 +1,8 @@
 // Stands in for the Infragistics WPF dock manager (namespace Infragistics.Windows.DockManager): the dock manager and its
 // panes. Split panes lay their panes out side by side, tab group panes show them as tabs, and a content pane is a
-// header with content that can be closed.
+// header with content that can be closed. The layout (pane positions, visibility, pinning) saves to and loads from XML.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
@@ -9,6 +10,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Markup;
+using System.Xml.Linq;
 using Infragistics.Windows.DockManager.Events;
 
 namespace Infragistics.Windows.DockManager
@@ -51,6 +53,51 @@ namespace Infragistics.Windows.DockManager
         protected override void OnContentChanged(object oldContent, object newContent)
         {
             _centro.Content = newContent;
+        }
+
+        /// <summary>
+        /// Guarda la disposición como XML: la posición de cada grupo de paneles con nombre y, de cada
+        /// panel de contenido con nombre, si se ve y si está fijado.
+        /// </summary>
+        public void SaveLayout(System.IO.Stream stream)
+        {
+            new XElement("xamDockManager",
+                Panes.Where(p => !string.IsNullOrEmpty(p.Name)).Select(p => new XElement("splitPane",
+                    new XAttribute("name", p.Name), new XAttribute("location", GetInitialLocation(p)))),
+                PanelesDeContenido().Where(c => !string.IsNullOrEmpty(c.Name)).Select(c => new XElement("contentPane",
+                    new XAttribute("name", c.Name), new XAttribute("visibility", c.Visibility), new XAttribute("isPinned", c.IsPinned))))
+                .Save(stream);
+        }
+
+        /// <summary>Vuelve a la disposición guardada con SaveLayout; los paneles que no nombra quedan como están.</summary>
+        public void LoadLayout(System.IO.Stream stream)
+        {
+            XElement xml = XElement.Load(stream);
+            foreach (XElement e in xml.Elements("splitPane"))
+            {
+                SplitPane p = Panes.FirstOrDefault(x => x.Name == (string)e.Attribute("name"));
+                if (p != null) SetInitialLocation(p, (InitialPaneLocation)Enum.Parse(typeof(InitialPaneLocation), (string)e.Attribute("location")));
+            }
+            Recolocar();
+            List<ContentPane> paneles = PanelesDeContenido().ToList();
+            foreach (XElement e in xml.Elements("contentPane"))
+            {
+                ContentPane c = paneles.FirstOrDefault(x => x.Name == (string)e.Attribute("name"));
+                if (c == null) continue;
+                c.Visibility = (Visibility)Enum.Parse(typeof(Visibility), (string)e.Attribute("visibility"));
+                c.IsPinned = (bool)e.Attribute("isPinned");
+            }
+        }
+
+        private IEnumerable<ContentPane> PanelesDeContenido()
+        {
+            var pendientes = new Stack<DependencyObject>(Panes);
+            while (pendientes.Count > 0)
+            {
+                DependencyObject d = pendientes.Pop();
+                if (d is ContentPane c) yield return c;
+                foreach (DependencyObject hijo in LogicalTreeHelper.GetChildren(d).OfType<DependencyObject>()) pendientes.Push(hijo);
+            }
         }
 
         private void Recolocar()
