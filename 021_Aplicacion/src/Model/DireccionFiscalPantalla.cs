@@ -78,7 +78,7 @@ namespace Aplicacion.Model
         {
             // The tree is always created as Cliente, whatever kind of person the code belongs to.
             var ctl = new ctlPersonasArbol(TipoPersona.Cliente);
-            OASView.principal.Presenter.AgregaControlATabYEnfoca("tablas_clientes", ctl, "Clientes", true);
+            OASView.principal.Presenter.AgregaControlATabYEnfoca("tablas_clientes", ctl, "Clientes");
             ctl.AbrirEnSeccion(codigo, SeccionDirecciones);
         }
     }

@@ -10,23 +10,15 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using System.Windows.Input;
-using Aplicacion.ViewModels;
 using Aplicacion.Model;
-using Aplicacion.Locale;
 using BelteFen;
 using MilaRo.DataModel.Repository;
-using MilaRo.Repository;
-using Aplicacion.Informes;
 using Aplicacion.Mensajes;
 using Aplicacion.Interfaces;
-using BelteFen.Reports;
-using ExcelUG;
 using ClosedXML.Excel;
 using Globales;
 using MilaRo;
-using Aplicacion.ServicioRest;
 using System.Net.NetworkInformation;
-using BelteFen.RestObjects;
 using Infragistics;
 using Infragistics.Windows;
 using Infragistics.Windows.Editors;
@@ -34,8 +26,6 @@ using Infragistics.Windows.Editors.Events;
 using System.Windows.Threading;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.DataPresenter;
-using BelteFen.Sii;
-using ValueConverters = Infragistics.Windows.DataPresenter.ValueConverters;
 
 namespace Aplicacion.Views
 {
@@ -47,6 +37,11 @@ namespace Aplicacion.Views
                                                                IFormLayoutCampos, IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante,
                                                                IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, GlobalesClientes.IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        private FrameworkElement _areaDestinoArrastre;
+        private Infragistics.Windows.DataPresenter.DataRecordPresenter _drpDestinoArrastre;
+        private Doc_lineasDto _lineaTipoMostrado;
+        private byte _tipoMostrado;
+
 
         private void DataGridLineasCons_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
@@ -160,7 +155,7 @@ namespace Aplicacion.Views
         #region Líneas de sello (precintos aduaneros)
 
         /// <summary>Línea del albarán de compra cuyo artículo es un sello aduanero (precinto).</summary>
-        private bool LineaEsDeSello => (Tipo == TipoDoc.Albaran_compra || Tipo == TipoDoc.Recep_alb_compra)
+        private bool LineaEsDeSello => (Tipo == TipoDoc.Albaranes_compra || Tipo == TipoDoc.Recep_alb_compra)
             && _LineaActiva?.EsTexto == false && (_LineaActiva.ArticuloEty?.Art_sello_do ?? false);
 
         /// <summary>Muestra/oculta los campos del rango numerado y corrige las etiquetas.</summary>
@@ -212,7 +207,7 @@ namespace Aplicacion.Views
             var tarifa = TarifaPVAlbCompra;
             var lin = _LineaActiva;
             // Shown only for Albaran_compra, while seal lines also cover Recep_alb_compra.
-            var visible = Tipo == TipoDoc.Albaran_compra && tarifa != null && lin != null && !lin.EsTexto;
+            var visible = Tipo == TipoDoc.Albaranes_compra && tarifa != null && lin != null && !lin.EsTexto;
             uDatosDeLinea_PVTarifa.Visibility = visible ? Visibility.Visible : Visibility.Collapsed;
             lblPVTarifaModificada.Visibility = Visibility.Collapsed;
             if (!visible)

@@ -1,31 +1,16 @@
 using Aplicacion.Controls;
 using Aplicacion.Controls.FiltrosPerfil;
-using Aplicacion.Datos;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
-using Aplicacion.Proveedores;
-using Aplicacion.Securities;
-using Aplicacion.Utilidades;
-using Aplicacion.ViewModels;
 using GlobalesClientes;
-using GlobalesClientes.Clientes;
-using GlobalesClientes.Interfaces;
-using GlobalesClientes.Utiles;
 using Microsoft.Web.WebView2.Core;
-using GlobalesRest;
-using GlobalesRest.Models;
-using GlobalesRest.Perfil;
-using GlobalesRest.Servicios;
-using GlobalesRest.Utilidades;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using System;
-using OpenForecast;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Linq.Dynamic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -33,14 +18,11 @@ using System.Windows.Input;
 using System.Windows.Media;
 
 using System.Windows.Threading;
-using Aplicacion.Clientes;
-using NordeLin.Controls;
 using BelteFen;
 using Microsoft.Identity.Client;
 using RestSharp;
 using System.Text.Json;
 using Microsoft.Web.WebView2.Wpf;
-using GlobalesRest.Session;
 using Colors = System.Windows.Media.Colors;
 
 namespace Aplicacion.Views
@@ -50,6 +32,16 @@ namespace Aplicacion.Views
     /// </summary>
     public partial class ctlDocumentoRest : UserControl,IProgresoConsulta, IFormDatos, IFormControlBarraPrincipal, IFormControl, IGuardarContinuar, IFormLayoutCampos, IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante, IDocumentoConvertible, IAñadirDocumento,IFirmar, IFirmarDigitalmente,IMailing,IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        private Doc_lineasDto _lineaActivaGrid;
+        private Doc_lineasDto _lineaMenuGrid;
+        private Doc_lineasDto _lineaMenuNav;
+        private ContextMenu _menuSoloInsertar;
+        private MenuItem _mnuCopiarLineasGrid;
+        private MenuItem _mnuDeshacerLineaGrid;
+        private MenuItem _mnuInsertarLineaGrid;
+        private MenuItem _mnuPegarLineasGrid;
+        private Separator _sepInsertarLineaGrid;
+
         // Cerrar una línea: se confirma lo escrito en la celda, se recalcula
         // la línea, se sincroniza su kit y, si han cambiado los importes,
         // se recalculan los totales del documento.

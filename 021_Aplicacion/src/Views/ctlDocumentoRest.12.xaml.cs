@@ -18,6 +18,11 @@ namespace Aplicacion.Views
 {
     public partial class ctlDocumentoRest
     {
+        private Doc_lineasDto _anclaNav;
+        private Point _inicioArrastreNav;
+        private bool _navegando;
+        private Doc_lineasDto _pulsadaNav;
+
         /// <summary>
         /// Copia las líneas indicadas, y, si de las copiadas hay algún
         /// componente de un kit, también éste (en circuito de venta se

@@ -6,7 +6,6 @@ using BelteFen;
 using RestSharp;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Menus;
 using Infragistics.Windows.Ribbon;
 using Mapster;
 using System;
@@ -18,7 +17,6 @@ using System.Windows.Automation;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using Agrocoop.BussinesLogic;
 using Globales;
 using Infragistics.Controls.Menus;
 using Infragistics.Windows.Editors.Events;
@@ -32,6 +30,8 @@ namespace Aplicacion.Views {
     /// Vista unica (REST) del documento, que se pinta segun su <see cref="PerfilDocumento"/>.
     /// </summary>
     public partial class ctlDocumentoRest : UserControl, Model.IProgresoConsulta, IFormDatos, IFormControlBarraPrincipal, IFormControl, IGuardarContinuar, Interfaces.IFormLayoutCampos, Interfaces.IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante, Interfaces.IDocumentoConvertible, Interfaces.IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, GlobalesClientes.IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario {
+        private ListBoxItem _itemDestinoNav;
+
 
         #region Navegador por líneas (arrastrar para reordenar)
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.Controls.Ventanas;
 using Aplicacion.Interfaces;
 using Aplicacion.Mensajes;
 using Aplicacion.Model;
@@ -328,7 +327,7 @@ namespace Aplicacion.Views
         {
             // Caso singular: pedido de venta -> órdenes de producción. No produce otro
             // documento, sino que abre ctlOps una por cada línea seleccionada con su precarga.
-            if (tipoDestino == TipoDocumentoEnum.Op && Tipo == TipoDoc.Pedido)
+            if (tipoDestino == TipoDocumentoEnum.Op && Tipo == TipoDoc.Pedidos_venta)
             {
                 ConvertirLineasAOp();
                 return null;
@@ -430,26 +429,26 @@ namespace Aplicacion.Views
         {
             switch (tipo)
             {
-                case TipoDoc.Presupuesto:
-                    return TipoDocumentoEnum.Presupuesto;
-                case TipoDoc.FacturaContadoVen:
-                    return TipoDocumentoEnum.FacturaContadoVen;
-                case TipoDoc.Pedido:
-                    return TipoDocumentoEnum.Pedido;
-                case TipoDoc.FacturaVenta:
+                case TipoDoc.Presupuestos_venta:
+                    return TipoDocumentoEnum.PresupuestoVenta;
+                case TipoDoc.ContratosVenta:
+                    return TipoDocumentoEnum.ContratoVenta;
+                case TipoDoc.Pedidos_venta:
+                    return TipoDocumentoEnum.PedidoVenta;
+                case TipoDoc.Albaranes_venta:
+                    return TipoDocumentoEnum.AlbaranVenta;
+                case TipoDoc.Facturas_venta:
                     return TipoDocumentoEnum.FacturaVenta;
-                case TipoDoc.Parte:
-                    return TipoDocumentoEnum.Parte;
-                case TipoDoc.Albaran:
-                    return TipoDocumentoEnum.Albaran;
-                case TipoDoc.Adelanto:
-                    return TipoDocumentoEnum.Adelanto;
-                case TipoDoc.Compra:
-                    return TipoDocumentoEnum.Compra;
-                case TipoDoc.FacturaCompra:
+                case TipoDoc.Factura_simplificada:
+                    return TipoDocumentoEnum.FacturaSimplificada;
+                case TipoDoc.ContratosCompra:
+                    return TipoDocumentoEnum.ContratoCompra;
+                case TipoDoc.Pedidos_compra:
+                    return TipoDocumentoEnum.PedidoCompra;
+                case TipoDoc.Albaranes_compra:
+                    return TipoDocumentoEnum.AlbaranCompra;
+                case TipoDoc.Facturas_compra:
                     return TipoDocumentoEnum.FacturaCompra;
-                case TipoDoc.FacturaContadoCom:
-                    return TipoDocumentoEnum.FacturaContadoCom;
                 default:
                     return default(TipoDocumentoEnum);
             }
@@ -459,26 +458,26 @@ namespace Aplicacion.Views
         {
             switch (tipo)
             {
-                case TipoDocumentoEnum.Presupuesto:
-                    return TipoDoc.Presupuesto;
-                case TipoDocumentoEnum.FacturaContadoVen:
-                    return TipoDoc.FacturaContadoVen;
-                case TipoDocumentoEnum.Pedido:
-                    return TipoDoc.Pedido;
+                case TipoDocumentoEnum.PresupuestoVenta:
+                    return TipoDoc.Presupuestos_venta;
+                case TipoDocumentoEnum.ContratoVenta:
+                    return TipoDoc.ContratosVenta;
+                case TipoDocumentoEnum.PedidoVenta:
+                    return TipoDoc.Pedidos_venta;
+                case TipoDocumentoEnum.AlbaranVenta:
+                    return TipoDoc.Albaranes_venta;
                 case TipoDocumentoEnum.FacturaVenta:
-                    return TipoDoc.FacturaVenta;
-                case TipoDocumentoEnum.Parte:
-                    return TipoDoc.Parte;
-                case TipoDocumentoEnum.Albaran:
-                    return TipoDoc.Albaran;
-                case TipoDocumentoEnum.Adelanto:
-                    return TipoDoc.Adelanto;
-                case TipoDocumentoEnum.Compra:
-                    return TipoDoc.Compra;
+                    return TipoDoc.Facturas_venta;
+                case TipoDocumentoEnum.FacturaSimplificada:
+                    return TipoDoc.Factura_simplificada;
+                case TipoDocumentoEnum.ContratoCompra:
+                    return TipoDoc.ContratosCompra;
+                case TipoDocumentoEnum.PedidoCompra:
+                    return TipoDoc.Pedidos_compra;
+                case TipoDocumentoEnum.AlbaranCompra:
+                    return TipoDoc.Albaranes_compra;
                 case TipoDocumentoEnum.FacturaCompra:
-                    return TipoDoc.FacturaCompra;
-                case TipoDocumentoEnum.FacturaContadoCom:
-                    return TipoDoc.FacturaContadoCom;
+                    return TipoDoc.Facturas_compra;
                 default:
                     return default(TipoDoc);
             }
@@ -540,7 +539,7 @@ namespace Aplicacion.Views
 
             // Orders and quotes converted to Compra go through their own path, which can produce
             // several purchase orders or reuse open existing ones.
-            if ((Tipo == TipoDoc.Pedido || Tipo == TipoDoc.Presupuesto) && destino == TipoDoc.Compra)
+            if ((Tipo == TipoDoc.Pedidos_venta || Tipo == TipoDoc.Presupuestos_venta) && destino == TipoDoc.Compra)
             {
                 if (!ConfirmaReconversionACompra(modelo.doc, lineas)) return;
                 var documentos = ConversorDocumentos.ConvertirPedidoVentaEnPedidosCompra(

@@ -1,6 +1,5 @@
 using Aplicacion.Controls;
 using Aplicacion.Controls.Consulta;
-using Aplicacion.Controls.FiltrosComunes;
 using Aplicacion.Controls.FiltrosPerfil;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
@@ -24,6 +23,15 @@ namespace Aplicacion.Views
         IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, IMenuAccesosDirectos, ILinkFactura,
         IPuedeCerrarFormulario
     {
+        private bool _documentoConvertido;
+        private bool _documentoExistente;
+        private string _filtroCons;
+        private LayoutCamposManager _layoutCampos;
+        private string _menuName;
+        private long? _numeroPendiente;
+        private PerfilesCampos _perfilesCampos;
+        private string _seriePendiente;
+
 
         #region Perfil del documento
         // Pestañas de resultado de la ficha de consulta.
@@ -165,7 +173,6 @@ namespace Aplicacion.Views
         private int _decimalesMascaraPrecio = -1;
         private int _decimalesMascaraPvp = -1;
         private readonly Dictionary<UIElement, Visibility> _ocultosPorTexto = new Dictionary<UIElement, Visibility>();
-        private readonly Dictionary<string, decimal?> _tarifaPVArticulo = new Dictionary<string, decimal?>();
         private GridLength _anchoNavLineas = new GridLength(260);
         private List<Doc_lineasDto> _seleccionAntesDelMenu = new List<Doc_lineasDto>();
         private Dictionary<string, int> _paletsGeneradosLote = new Dictionary<string, int>();

@@ -7,7 +7,6 @@ using Infragistics.Controls.Editors;
 using Infragistics.Windows;
 using Infragistics.Windows.Editors;
 using Microsoft.Win32;
-using Servicio;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -29,6 +28,10 @@ namespace Aplicacion.Views
         IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva,
         GlobalesClientes.IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        private bool _calculandoReparto;
+        private int _peticionCargaPersona;
+        private string _ultimaPersonaCargada;
+
         /// <summary>Todos los lotes ya cargados en el documento, salvo los de una línea.</summary>
         List<ArticuloLoteCantidadDTO> LotesEnMemoriaDelDocumento(Doc_lineasDto excepto)
         {
@@ -489,7 +492,7 @@ namespace Aplicacion.Views
         /// </summary>
         private string SerieTipoDocDeLaFicha
         {
-            get { return Tipo == TipoDoc.Cesta ? "FS" : ConversorDocumentos.SerieTipoDocDe(Tipo); }
+            get { return Tipo == TipoDoc.Factura_simplificada ? "FS" : ConversorDocumentos.SerieTipoDocDe(Tipo); }
         }
 
         /// <summary>

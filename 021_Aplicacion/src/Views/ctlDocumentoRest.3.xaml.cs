@@ -9,7 +9,6 @@ using Infragistics.Windows.DataPresenter;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using System.Windows.Controls;
-using GlobalesDTO;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -21,6 +20,8 @@ namespace Aplicacion.Views
         IAbono, IBotonAnularRestante, IBotonDesAnularRestante, IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath,
         IReportePdfPorEmail, IActMasiva, IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        private bool _esperandoPersona;
+
         #region Perfiles de campos
         public Controls.PerfilesCampos PerfilesCampos => _perfilesCampos;
         /// <summary>Se lanza cuando cambian los perfiles de campos.</summary>
@@ -485,9 +486,9 @@ namespace Aplicacion.Views
         {
             get
             {
-                if (Tipo == TipoDoc.AlbaranVenta) return "AV";
-                if (Tipo == TipoDoc.PedidoCompra) return "PC";
-                if (Tipo == TipoDoc.AlbaranCompra) return "AC";
+                if (Tipo == TipoDoc.Albaranes_venta) return "AV";
+                if (Tipo == TipoDoc.Pedidos_compra) return "PC";
+                if (Tipo == TipoDoc.Albaranes_compra) return "AC";
                 return null;
             }
         }
@@ -514,8 +515,8 @@ namespace Aplicacion.Views
 
         DecaComprobacionDto DecaComprobar()
         {
-            if (Tipo == TipoDoc.PedidoCompra) return OAS.Uow.Deca.ComprobarPedidoCompra(doc);
-            if (Tipo == TipoDoc.AlbaranCompra) return OAS.Uow.Deca.ComprobarAlbaranCompra(doc);
+            if (Tipo == TipoDoc.Pedidos_compra) return OAS.Uow.Deca.ComprobarPedidoCompra(doc);
+            if (Tipo == TipoDoc.Albaranes_compra) return OAS.Uow.Deca.ComprobarAlbaranCompra(doc);
             // Every type other than purchase order and purchase delivery note is checked as a
             // sales delivery note; DecaDisponible restricts the types to those three.
             return OAS.Uow.Deca.ComprobarAlbaranVenta(doc);

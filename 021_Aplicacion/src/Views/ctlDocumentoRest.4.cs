@@ -20,6 +20,12 @@ namespace Aplicacion.Views
     IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, GlobalesClientes.IMenuAccesosDirectos, ILinkFactura,
     IPuedeCerrarFormulario
     {
+        private const string TituloPalets = "Etiquetas de palets";
+        private bool _cargandoFormatoPalets;
+        private bool _hayPaletsLinea;
+        private EtiquetasPaletsPropuestaDto _propuestaPalets;
+        private (int? UnidadesPorBulto, int? BultosPorPalet) _repartoPropuesto;
+
         private void ProponerEtiquetasPalets(Doc_lineasDto lin)
         {
             if (!_perfil.Tiene(Aplicacion.Model.SeccionesDoc.EtiquetasPalets))

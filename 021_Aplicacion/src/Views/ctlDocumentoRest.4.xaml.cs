@@ -5,7 +5,6 @@ using Aplicacion.Model;
 using Aplicacion.Mensajes;
 using Aplicacion.ViewModel;
 using GlobalesClientes;
-using GlobalesClientes.Tareas;
 using Infragistics.Windows;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
@@ -21,6 +20,9 @@ using System.Windows.Media;
 
 namespace Aplicacion.Views {
     public partial class ctlDocumentoRest : UserControl, Aplicacion.Model.IProgresoConsulta, IFormDatos, IFormControlBarraPrincipal, IGuardarContinuar, IFormLayoutCampos, IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante, IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, GlobalesClientes.IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario {
+        private bool _cargandoContactosRopo;
+        private DocModel docModel;
+
 
         /// <summary>
         /// Saves the current document. Returns false without saving when person data is still
@@ -94,7 +96,7 @@ namespace Aplicacion.Views {
             guardado = guardadoServidor;
             // Weighted price is recalculated only for purchase and sales delivery notes, using the
             // series code AC or AV.
-            string tipoParaPonderar = Tipo == TipoDoc.AlbaranCompra ? "AC" : (Tipo == TipoDoc.AlbaranVenta ? "AV" : null);
+            string tipoParaPonderar = Tipo == TipoDoc.Albaranes_compra ? "AC" : (Tipo == TipoDoc.Albaranes_venta ? "AV" : null);
             if (tipoParaPonderar != null)
                 OAS.PonderaPrecioDocumento(new SerieNumero { SerieTipoDoc = tipoParaPonderar, Serie = guardado.Serie, Numero = guardado.Numero });
             var fichasActivos = lineasInmovilizado.Count == 0 ? new List<ctlActivos>()
@@ -144,10 +146,10 @@ namespace Aplicacion.Views {
                 return null;
             bool? flag;
             string origen;
-            if (Tipo == TipoDoc.AlbaranCompra) {
+            if (Tipo == TipoDoc.Albaranes_compra) {
                 flag = OAS.colSeriesAlbaranesCompra?.FirstOrDefault(x => x.Serie == doc.Serie)?.Proceso_act_tarifa_auto;
                 origen = "Albarán";
-            } else if (Tipo == TipoDoc.FacturaCompra) {
+            } else if (Tipo == TipoDoc.Facturas_compra) {
                 flag = OAS.colSeriesFacturasCompra?.FirstOrDefault(x => x.Serie == doc.Serie)?.Proceso_act_tarifa_auto;
                 origen = "Factura";
             } else
@@ -182,7 +184,7 @@ namespace Aplicacion.Views {
         /// </summary>
         private HashSet<Guid> LineasNuevasDeInmovilizado() {
             var lineas = new HashSet<Guid>();
-            if (Tipo != TipoDoc.FacturaCompra)
+            if (Tipo != TipoDoc.Facturas_compra)
                 return lineas;
             var guardadas = docModel.IdsLineasEnFoto();
             foreach (var linea in doc.Docs_lineas.Where(l => !guardadas.Contains(l.Id))) {

@@ -24,6 +24,8 @@ namespace Aplicacion.Views
 {
     public partial class ctlDocumentoRest : UserControl, IProgresoConsulta, Interfaces.IFormDatos, IFormControlBarraPrincipal, IFormControl, IGuardarContinuar, Interfaces.IFormLayoutCampos, Interfaces.IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante, Interfaces.IDocumentoConvertible, Interfaces.IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, GlobalesClientes.IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        private string _articuloEscandallosActuacion;
+
         private void CargaEscandallosActuacion()
         {
             if (cboEscandalloActuacion == null || doc == null ||

@@ -1,9 +1,6 @@
-using Aplicacion.ClasesGenericasUser;
-using Aplicacion.DocumentosListados.Informes;
 using Aplicacion.Interfaces;
 using Aplicacion.Mensajes;
 using Aplicacion.Model;
-using Aplicacion.Util;
 using BelteFen;
 using Globales;
 using GlobalesClientes;
@@ -15,22 +12,23 @@ using System.Linq;
 using Aplicacion.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Aplicacion.Views.Views.documentos.Kits;
 using System.Windows;
-using Aplicacion.Views.Views.articulos;
-using Aplicacion.Views.Views.documentos.DistribucionEmpleado;
-using Aplicacion.Views.WPF.Views.Documentos;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 
-using VariablesGlobales = Aplicacion.Mensajes.VariablesGlobales;
 
 namespace Aplicacion.Views
 {
     public partial class ctlDocumentoRest : UserControl, IProgresoConsulta, IFormDatos, IFormControlBarraPrincipal, IFormControl, IGuardarContinuar, IFormLayoutCampos, IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante, IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        /// <summary>Pasos de deshacer de las líneas que se guardan como máximo.</summary>
+        private const int MaxPasosDeshacer = 20;
+        private bool _deshaciendo;
+        private Doc_lineasDto _lineaEnCursoEnGrid;
+        private List<Doc_lineasDto> _seleccionGridAlPulsarPapelera;
+
         private void BtnCalculaBaseDesdeIva_Click(object sender, RoutedEventArgs e)
         {
             var lin = _LineaActiva;

@@ -7,7 +7,6 @@ using System.Windows.Threading;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Helpers;
 using BelteFen;
 using Aplicacion.Model;
 using Globales;
@@ -16,6 +15,9 @@ namespace Aplicacion.Views
 {
     public partial class ctlDocumentoRest
     {
+        private string _autorizacionNoValidarEstoc;
+        private bool _cambiandoMarcaNoValidarEstoc;
+
         /// <summary>
         /// Rebuilds Orden for every line so that kit components sit right below their header. It
         /// does nothing when the document has no kit components, which leaves hand-set orders

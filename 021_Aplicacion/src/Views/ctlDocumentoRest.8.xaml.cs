@@ -1,11 +1,7 @@
-using MilaRo.DataModel.UnitOfWork;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Aplicacion.Mensajes;
-using Aplicacion.Model.Validadores;
 using BelteFen;
-using BelteFen.EmailView;
-using BelteFen.Reports;
 using GalaSoft.MvvmLight.Threading;
 using Globales;
 using GlobalesClientes;
@@ -40,6 +36,11 @@ namespace Aplicacion.Views
     /// </summary>
     public partial class ctlDocumentoRest : UserControl, IProgresoConsulta, IFormDatos, IFormControlBarraPrincipal, IFormControl, IGuardarContinuar, IFormLayoutCampos, IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante, IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        private Doc_lineasDto _LineaActiva;
+        private decimal? _cantidadAlEntrar;
+        private Doc_lineasDto _lineaCantidadAlEntrar;
+        private Doc_lineas_lotesDto _loteEnEdicion;
+
         /// <summary>Indicador del total del documento respecto de la suma de sus vencimientos.</summary>
         private void RefrescaEstadoVencimientos()
         {

@@ -1,5 +1,4 @@
 using Aplicacion.Controls.Consulta;
-using Aplicacion.Infragistics;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Aplicacion.Mensajes;
@@ -12,7 +11,6 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Editors.Events;
-using Infragistics.Windows.Helpers;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -26,6 +24,15 @@ namespace Aplicacion.Views
 {
     public partial class ctlDocumentoRest : UserControl, Model.IProgresoConsulta, IFormDatos, IFormControlBarraPrincipal, IFormControl, IGuardarContinuar, IFormLayoutCampos, IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante, IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        private bool _cargandoDatos;
+        private decimal? _dtoPpConMarca;
+        private bool _eligiendoMunicipioEnvio;
+        private Guid? _envioCopiado;
+        private DateTime? _fechaTarifa;
+        private string _fichaFiscalPendiente;
+        private bool _ignoraCambioTarifa;
+        private byte? _tarifaLineas;
+
 
         private void DatosFacturaProveedor_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
@@ -246,7 +253,7 @@ namespace Aplicacion.Views
             }
 
             // Un ticket va a nombre del cliente genérico TPV y no lleva dirección: no aplica avisar
-            if (doc.Tipo == TipoDoc.Ticket) return;
+            if (doc.Tipo == TipoDoc.Factura_simplificada) return;
 
             bool genericoTpv = persona != null && persona.Cliente_generico_tpv == true;
             if (DireccionFiscalPantalla.AvisarVenta(docModel.ProblemaDireccionFiscal, codigo, doc.Fiscal_razon_social, genericoTpv))
@@ -603,7 +610,7 @@ namespace Aplicacion.Views
         /// </summary>
         private bool ImportesManualesDisponibles
         {
-            get { return (_perfil.Tipo == TipoDoc.Factura || _perfil.Tipo == TipoDoc.Albaran) && OAS.ParametrosGenerales.Permitir_importes_linea_manuales; }
+            get { return (_perfil.Tipo == TipoDoc.Facturas_venta || _perfil.Tipo == TipoDoc.Albaranes_venta) && OAS.ParametrosGenerales.Permitir_importes_linea_manuales; }
         }
 
         private void DataGridCabeceras_MouseDoubleClick(object sender, MouseButtonEventArgs e)

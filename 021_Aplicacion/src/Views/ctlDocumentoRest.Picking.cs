@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Aplicacion.Model;
 using Aplicacion.Mensajes;
-using Aplicacion.Methods;
 using BelteFen;
 using Globales;
 using GlobalesClientes;
@@ -90,7 +89,7 @@ namespace Aplicacion.Views
             }
 
             var d = modelo.doc;
-            d.Tipo = TipoDoc.FacturaVenta;
+            d.Tipo = TipoDoc.Facturas_venta;
             d.Fecha_hora = DateTime.Now;
             // Lines, taxes, due dates and advance invoices are emptied so the invoice starts with
             // a header only. The totals below are recalculated after the clearing so they agree
@@ -109,7 +108,7 @@ namespace Aplicacion.Views
             d.ActualizaTotalesIvasImpuestos();
             d.ActualizaTotalesFactura();
 
-            OASView.principal.Presenter.AbreDocumentoConvertido(TipoDoc.FacturaVenta, d);
+            OASView.principal.Presenter.AbreDocumentoConvertido(TipoDoc.Facturas_venta, d);
         }
 
         #region Accesos directos a pantallas
@@ -159,7 +158,7 @@ namespace Aplicacion.Views
                 case OpcionAccesoDirectoEnum.CartaPortesFitosanitarios:
                     if (!HayDocumento(elegido)) return;
                     var sn = new SerieNumeroDTO { Serie = elegido.Serie, Numero = elegido.Numero };
-                    if (Tipo == TipoDoc.FacturaVenta) Views.Impresion.DocPrinter.ImprimirCartaPortesFitosanitariosFactura(sn);
+                    if (Tipo == TipoDoc.Facturas_venta) Views.Impresion.DocPrinter.ImprimirCartaPortesFitosanitariosFactura(sn);
                     else Views.Impresion.DocPrinter.ImprimirCartaPortesFitosanitarios("AV", sn);
                     return;
 
@@ -344,7 +343,7 @@ namespace Aplicacion.Views
                 case OpcionAccesoDirectoEnum.Pantalla_imprimir_palets:
                     // Any document type other than a sales delivery note is treated as a transfer
                     // note for pallet labels.
-                    filtro.EtiquetasOrigenDoc = Tipo == TipoDoc.AlbaranVenta
+                    filtro.EtiquetasOrigenDoc = Tipo == TipoDoc.Albaranes_venta
                         ? EtiquetasPaletsTipoDocumento.AlbaranVenta
                         : EtiquetasPaletsTipoDocumento.AlbaranTraspaso;
                     break;
@@ -357,10 +356,10 @@ namespace Aplicacion.Views
             ListadosEnum tipoListado;
             switch (Tipo)
             {
-                case TipoDoc.AlbaranVenta: tipoListado = ListadosEnum.ACTMUE_AV; break;
-                case TipoDoc.FacturaVenta: tipoListado = ListadosEnum.ACTMUE_FV; break;
-                case TipoDoc.AlbaranCompra: tipoListado = ListadosEnum.ACTMUE_AC; break;
-                case TipoDoc.FacturaCompra: tipoListado = ListadosEnum.ACTMUE_FC; break;
+                case TipoDoc.Albaranes_venta: tipoListado = ListadosEnum.ACTMUE_AV; break;
+                case TipoDoc.Facturas_venta: tipoListado = ListadosEnum.ACTMUE_FV; break;
+                case TipoDoc.Albaranes_compra: tipoListado = ListadosEnum.ACTMUE_AC; break;
+                case TipoDoc.Facturas_compra: tipoListado = ListadosEnum.ACTMUE_FC; break;
                 default:
                     Dialogos.Error(_perfil.Titulo + ": este documento no tiene acta de muestras.");
                     return;

@@ -12,22 +12,15 @@ using BelteFen;
 using Infragistics.Windows.DataPresenter;
 using Globales;
 using Aplicacion.Interfaces;
-using Documentacion;
 using Aplicacion.Controls;
 using System.Web;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Web.WebView2.Wpf;
-using BelteFen.EntregasDev;
-using Aplicacion.Facturae;
-using Aplicacion.SII.Mensajes;
-using Aplicacion.DataMergeTool;
-using Aplicacion.Documentacion;
 using Aplicacion.Model;
 using CrystalDecisions.Shared;
 using Infragistics.Controls.Editors;
 using Infragistics.Windows.Editors;
 using System.Windows.Threading;
-using IPersonaTerceroLinea = Aplicacion.Interfaces.IPersonaTerceroLinea;
 
 namespace Aplicacion.Views
 {
@@ -35,6 +28,10 @@ namespace Aplicacion.Views
                                             IBotonAnularRestante, IBotonDesAnularRestante, IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, 
                                             IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, GlobalesClientes.IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        private PerfilDocumento _perfil;
+        private PersonasDto _proveedorMinimos;
+        private string _proveedorMinimosCodigo;
+
         /// <summary>
         /// Muestra u oculta cada bloque seccion de la cabecera en función del perfil del documento.
         /// </summary>
@@ -60,7 +57,7 @@ namespace Aplicacion.Views
             uDocumento_EsProforma.Visibility = _perfil.Tiene(CamposDoc.Proforma) ? Visibility.Visible : Visibility.Collapsed;
             uDocumento_Valorado.Visibility = _perfil.Tiene(CamposDoc.Valorado) ? Visibility.Visible : Visibility.Collapsed;
 
-            bool tieneEstadoPresupuesto = Tipo == TipoDoc.Presupuesto;
+            bool tieneEstadoPresupuesto = Tipo == TipoDoc.Presupuestos_venta;
             uDocumento_EstadoPresupuesto.Visibility = tieneEstadoPresupuesto ? Visibility.Visible : Visibility.Collapsed;
             // The state list is only loaded for quotes, the only type that shows the combo.
             if (tieneEstadoPresupuesto)
@@ -72,8 +69,8 @@ namespace Aplicacion.Views
             uDocumento_NumeroFacProveedor.Visibility = visDatosFacProv;
             uDocumento_NumeroFacSii.Visibility = visDatosFacProv;
             uDocumento_FechaIntegracion.Visibility = visDatosFacProv;
-            uDocumento_FechaRegistro.Visibility = Tipo == TipoDoc.FacturaCompra ? Visibility.Visible : Visibility.Collapsed;
-            uDocumento_FechaOperacion.Visibility = (Tipo == TipoDoc.FacturaCompra || Tipo == TipoDoc.FacturaVenta) ? Visibility.Visible : Visibility.Collapsed;
+            uDocumento_FechaRegistro.Visibility = Tipo == TipoDoc.Facturas_compra ? Visibility.Visible : Visibility.Collapsed;
+            uDocumento_FechaOperacion.Visibility = (Tipo == TipoDoc.Facturas_compra || Tipo == TipoDoc.Facturas_venta) ? Visibility.Visible : Visibility.Collapsed;
 
             Visibility visRangoTiquets = _perfil.Tiene(CamposDoc.RangoTiquets) ? Visibility.Visible : Visibility.Collapsed;
             uDocumento_SerieFs.Visibility = visRangoTiquets;
@@ -93,7 +90,7 @@ namespace Aplicacion.Views
 
             // The DECA option needs both a purchase order or purchase delivery note and DecaUI
             // being active.
-            uTransporteYEntrega_GenerarDeca.Visibility = (Tipo == TipoDoc.PedidoCompra || Tipo == TipoDoc.AlbaranCompra) && DecaUI.Activo ? Visibility.Visible : Visibility.Collapsed;
+            uTransporteYEntrega_GenerarDeca.Visibility = (Tipo == TipoDoc.Pedidos_compra || Tipo == TipoDoc.Albaranes_compra) && DecaUI.Activo ? Visibility.Visible : Visibility.Collapsed;
 
             // Etiquetas "de cara a" del encabezado
             lblDireccionEnvio.Text = _perfil.EsCompra ? "Dir. origen" : "Dirección envío";
@@ -107,8 +104,8 @@ namespace Aplicacion.Views
 
             // Km0-related lot data applies only to purchase delivery notes. Vintage and grade also
             // apply to purchase orders and purchase comandas.
-            bool verKm0 = Tipo == TipoDoc.AlbaranCompra;
-            bool verAnyada = verKm0 || Tipo == TipoDoc.PedidoCompra || Tipo == TipoDoc.ComandaCompra;
+            bool verKm0 = Tipo == TipoDoc.Albaranes_compra;
+            bool verAnyada = verKm0 || Tipo == TipoDoc.Pedidos_compra || Tipo == TipoDoc.ContratosCompra;
             chkKm0.IsEnabled = verKm0;
             MuestraDatoLote(verAnyada, uLotes_Anyada, "Añada");
             MuestraDatoLote(verAnyada, uLotes_Grado, "Grado");
@@ -213,7 +210,7 @@ namespace Aplicacion.Views
         {
             if (ControlDocumentacion == null) return;
             bool alta = ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Alta;
-            // Types with no matching documentation type get Desconocido.
+            // Types with no matching documentation type get NoneType.
             ControlDocumentacion.TipoDocumentacion = TipoDocumentacionDelPerfil();
             ControlDocumentacion.Codigo_serie = doc?.Serie;
             // A new document has no number yet, so 0 is passed. The serie is still passed when a
@@ -233,23 +230,23 @@ namespace Aplicacion.Views
 
         /// <summary>
         /// Tipo de documentación que corresponde a la pestaña de cada
-        /// ficha documental; Desconocido para fichas sin documentación digitalizada asociada.
+        /// ficha documental; NoneType para fichas sin documentación digitalizada asociada.
         /// </summary>
         private Globales.TipoDocumentacionEnum TipoDocumentacionDelPerfil()
         {
             switch (Tipo)
             {
-                case TipoDoc.ComandaCompra: return Globales.TipoDocumentacionEnum.ComandaCompra;
-                case TipoDoc.PedidoCompra: return Globales.TipoDocumentacionEnum.PedidoCompra;
-                case TipoDoc.AlbaranCompra: return Globales.TipoDocumentacionEnum.AlbaranCompra;
-                case TipoDoc.FacturaCompra: return Globales.TipoDocumentacionEnum.FacturaCompra;
-                case TipoDoc.Presupuesto: return Globales.TipoDocumentacionEnum.Presupuesto;
-                case TipoDoc.ComandaVenta: return Globales.TipoDocumentacionEnum.ComandaVenta;
-                case TipoDoc.Albaran: return Globales.TipoDocumentacionEnum.AlbaranVenta;
-                case TipoDoc.AlbaranAbono: return Globales.TipoDocumentacionEnum.AlbaranAbono;
-                case TipoDoc.FacturaVenta: return Globales.TipoDocumentacionEnum.FacturaVenta;
-                case TipoDoc.AbonoVenta: return Globales.TipoDocumentacionEnum.AbonoVenta;
-                default: return Globales.TipoDocumentacionEnum.Desconocido;
+                case TipoDoc.ContratosCompra: return Globales.TipoDocumentacionEnum.ContratosCompra;
+                case TipoDoc.Pedidos_compra: return Globales.TipoDocumentacionEnum.PedidosCompra;
+                case TipoDoc.Albaranes_compra: return Globales.TipoDocumentacionEnum.AlbaranesCompra;
+                case TipoDoc.Facturas_compra: return Globales.TipoDocumentacionEnum.FacturasCompra;
+                case TipoDoc.Presupuestos_venta: return Globales.TipoDocumentacionEnum.PresupuestosVenta;
+                case TipoDoc.ContratosVenta: return Globales.TipoDocumentacionEnum.ContratosVenta;
+                case TipoDoc.Pedidos_venta: return Globales.TipoDocumentacionEnum.PedidosVenta;
+                case TipoDoc.Albaranes_venta: return Globales.TipoDocumentacionEnum.AlbaranesVenta;
+                case TipoDoc.Facturas_venta: return Globales.TipoDocumentacionEnum.FacturasVenta;
+                case TipoDoc.Factura_simplificada: return Globales.TipoDocumentacionEnum.FacturasSimplificadas;
+                default: return Globales.TipoDocumentacionEnum.NoneType;
             }
         }
 
@@ -261,17 +258,16 @@ namespace Aplicacion.Views
         {
             switch (Tipo)
             {
-                case TipoDoc.ComandaCompra: return "CC";
-                case TipoDoc.PedidoCompra: return "PC";
-                case TipoDoc.AlbaranCompra: return "AC";
-                case TipoDoc.FacturaCompra: return "FC";
-                case TipoDoc.Presupuesto: return "PR";
-                case TipoDoc.ComandaVenta: return "CV";
-                case TipoDoc.Albaran: return "PV";
-                case TipoDoc.AlbaranAbono: return "AV";
-                case TipoDoc.FacturaVenta: return "FV";
-                // AbonoVenta and any other type not listed get null, so their documents have no
-                // quality series.
+                case TipoDoc.ContratosCompra: return "CC";
+                case TipoDoc.Pedidos_compra: return "PC";
+                case TipoDoc.Albaranes_compra: return "AC";
+                case TipoDoc.Facturas_compra: return "FC";
+                case TipoDoc.Presupuestos_venta: return "PR";
+                case TipoDoc.ContratosVenta: return "CV";
+                case TipoDoc.Pedidos_venta: return "PV";
+                case TipoDoc.Albaranes_venta: return "AV";
+                case TipoDoc.Facturas_venta: return "FV";
+                // Any other type gets null, so its documents have no quality series.
                 default: return null;
             }
         }
@@ -303,12 +299,12 @@ namespace Aplicacion.Views
         /// </summary>
         private void AplicaPerfilPedidosAbiertos()
         {
-            bool esPedidoCompra = Tipo == TipoDoc.PedidoCompra;
+            bool esPedidoCompra = Tipo == TipoDoc.Pedidos_compra;
 
             // Bloque "tercero por línea": solo si el perfil indica etiqueta y campo
             bool hayTerceroLinea = !string.IsNullOrEmpty(_perfil.EtiquetaTerceroLinea) && !string.IsNullOrEmpty(_perfil.CampoTerceroLinea);
             UCTerceroLinea.Visibility = hayTerceroLinea ? Visibility.Visible : Visibility.Collapsed;
-            DocRelacionadoLinea.Visibility = (Tipo == TipoDoc.Albaran || Tipo == TipoDoc.Presupuesto || esPedidoCompra) ? Visibility.Visible : Visibility.Collapsed;
+            DocRelacionadoLinea.Visibility = (Tipo == TipoDoc.Albaranes_venta || Tipo == TipoDoc.Presupuestos_venta || esPedidoCompra) ? Visibility.Visible : Visibility.Collapsed;
 
             if (hayTerceroLinea)
             {
@@ -350,7 +346,7 @@ namespace Aplicacion.Views
             }
             var docRelacionado = grdLineas.FieldLayouts[0].Fields["Aux_doc_relacionado"];
             if (docRelacionado != null)
-                docRelacionado.Visibility = (Tipo == TipoDoc.Albaran || Tipo == TipoDoc.Presupuesto || Tipo == TipoDoc.PedidoCompra) ? Visibility.Visible : Visibility.Collapsed;
+                docRelacionado.Visibility = (Tipo == TipoDoc.Albaranes_venta || Tipo == TipoDoc.Presupuestos_venta || Tipo == TipoDoc.Pedidos_compra) ? Visibility.Visible : Visibility.Collapsed;
 
             // This runs after the tercero and related-document columns, so a column listed as
             // hidden stays collapsed even if it was made visible above.
@@ -368,7 +364,7 @@ namespace Aplicacion.Views
 
             if (grdIvas.FieldLayouts.Count > 0)
             {
-                bool verIvaContable = Tipo == TipoDoc.FacturaCompra;
+                bool verIvaContable = Tipo == TipoDoc.Facturas_compra;
                 foreach (string nom in new[] { "Valor_iva_contable", "Importe_iva_contable" })
                 {
                     var campo = grdIvas.FieldLayouts[0].Fields[nom];
@@ -441,7 +437,7 @@ namespace Aplicacion.Views
         /// </summary>
         private void RefrescaIndicadorMinimos()
         {
-            if (lblIndicadorMinimos == null || Tipo != TipoDoc.PedidoCompra)
+            if (lblIndicadorMinimos == null || Tipo != TipoDoc.Pedidos_compra)
                 return;
 
             // The label is cleared first, so an order with no provider shows nothing rather than
