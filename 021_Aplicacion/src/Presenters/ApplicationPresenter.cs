@@ -11,7 +11,7 @@ namespace Aplicacion.Presenters
     /// Presenter de frmPrincipal: abre la pantalla de cada entrada del menú y pone las pantallas
     /// en pestañas del área de documentos.
     /// </summary>
-    public class ApplicationPresenter
+    public partial class ApplicationPresenter
     {
         private readonly frmPrincipal _principal;
 

@@ -155,7 +155,7 @@ namespace Aplicacion.Views
         #region Líneas de sello (precintos aduaneros)
 
         /// <summary>Línea del albarán de compra cuyo artículo es un sello aduanero (precinto).</summary>
-        private bool LineaEsDeSello => (Tipo == TipoDoc.Albaranes_compra || Tipo == TipoDoc.Recep_alb_compra)
+        private bool LineaEsDeSello => Tipo == TipoDoc.Albaranes_compra
             && _LineaActiva?.EsTexto == false && (_LineaActiva.ArticuloEty?.Art_sello_do ?? false);
 
         /// <summary>Muestra/oculta los campos del rango numerado y corrige las etiquetas.</summary>

@@ -99,8 +99,8 @@ namespace Aplicacion.Views
             // An empty clipboard takes priority over the edit state.
             if (PortapapelesLineas.Vacio)
                 motivo = "No hay líneas copiadas: seleccione líneas de un documento y elija «Copiar líneas».";
-            else if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.ADD
-                && ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDIT)
+            else if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO
+                && ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO)
                 motivo = "Edite el documento para poder pegar líneas.";
             else if (!PortapapelesLineas.MismoCircuito(Tipo))
                 motivo = "Solo se pueden pegar líneas entre documentos de venta o entre documentos de compra.";
@@ -474,7 +474,7 @@ namespace Aplicacion.Views
             string usuario = OAS.Usuario ?? "";
             foreach (char invalido in Path.GetInvalidFileNameChars())
                 usuario = usuario.Replace(invalido, '_');
-            return Path.Combine(OAS.RutaDatosAplicacionSolrelor,
+            return Path.Combine(OAS.RutaDatosAplicacion,
                 "Layouts", "ctlDocumentoRest_preferencias_" + usuario + ".xml");
         }
 

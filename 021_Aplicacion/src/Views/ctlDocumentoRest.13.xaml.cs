@@ -515,7 +515,7 @@ namespace Aplicacion.Views {
         private bool DocumentoEnBD() {
             // An existing serie and number are not enough: a record still in Alta state counts as
             // not saved.
-            return !string.IsNullOrEmpty(doc?.Serie) && doc.Numero > 0 && ESTADO.Flag != EnumFlagsEstadoMantenimiento.Alta;
+            return !string.IsNullOrEmpty(doc?.Serie) && doc.Numero > 0 && ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO;
         }
 
         /// <summary>

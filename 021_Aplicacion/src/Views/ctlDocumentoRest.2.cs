@@ -77,7 +77,7 @@ namespace Aplicacion.Views
             SetDataContexts();
             // Tras descartar, vuelve a la pestaña de consulta (la lista que estaba sobre la ficha).
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.consulta;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             // El documento recién creado es el punto de referencia de "sucio".
             docModel.TakeSnapshot();
         }
@@ -108,7 +108,7 @@ namespace Aplicacion.Views
         {
             // When the form is in modification state, the open document is deleted. Otherwise the
             // rows selected in the list are deleted.
-            bool porFicha = ESTADO.Flag == EnumFlagsEstadoMantenimiento.modificacion;
+            bool porFicha = ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO;
             var claves = porFicha
                 ? new List<Tuple<string, long>> { Tuple.Create(doc.Serie, doc.Numero) }
                 : DocumentosSeleccionados();
@@ -192,13 +192,13 @@ namespace Aplicacion.Views
             _cargandoDatos = true;
             try
             {
-                // The state is set to nuevo before loading, so the copy is treated as a new
-                // document. If the load fails, the state is put back to consulta.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.nuevo;
+                // The state is set to NUEVO before loading, so the copy is treated as a new
+                // document. If the load fails, the state is put back to CONSULTA.
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
                 var res = docModel.CargarComoNuevo(sel.Item1, sel.Item2);
                 if (!res.Ok)
                 {
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.consulta;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                     Dialogos.Mostrar(res);
                     return;
                 }
@@ -211,7 +211,7 @@ namespace Aplicacion.Views
                 _ultimaPersonaCargada = doc.Codigo_persona;
                 ReiniciaLineasDelDocumento();
                 SetDataContexts();
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.revision);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
                 TabGeneral.SelectedIndex = 1;
                 TabFicha.SelectedIndex = 0;
                 cboSerie.Focus();
@@ -237,11 +237,11 @@ namespace Aplicacion.Views
             _cargandoDatos = true;
             try
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.nuevo;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
                 var res = docModel.CargarComoNuevo(sel.Item1, sel.Item2, esAbono: true);
                 if (!res.Ok)
                 {
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.consulta;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                     Dialogos.Mostrar(res);
                     return;
                 }
@@ -259,7 +259,7 @@ namespace Aplicacion.Views
                 _ultimaPersonaCargada = doc.Codigo_persona; // las direcciones ya vienen resueltas
                 ReiniciaLineasDelDocumento();
                 SetDataContexts();
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.revision);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
                 TabGeneral.SelectedIndex = 1;
                 TabFicha.SelectedIndex = 0;
                 cboSerie.Focus();
@@ -537,9 +537,9 @@ namespace Aplicacion.Views
             var r = modelo.Cargar(Tipo, serie, numero);
             if (!r.Ok) { Dialogos.Mostrar(r); return; }
 
-            // Orders and quotes converted to Compra go through their own path, which can produce
+            // Orders and quotes converted to purchase orders go through their own path, which can produce
             // several purchase orders or reuse open existing ones.
-            if ((Tipo == TipoDoc.Pedidos_venta || Tipo == TipoDoc.Presupuestos_venta) && destino == TipoDoc.Compra)
+            if ((Tipo == TipoDoc.Pedidos_venta || Tipo == TipoDoc.Presupuestos_venta) && destino == TipoDoc.Pedidos_compra)
             {
                 if (!ConfirmaReconversionACompra(modelo.doc, lineas)) return;
                 var documentos = ConversorDocumentos.ConvertirPedidoVentaEnPedidosCompra(

@@ -59,6 +59,23 @@ namespace Aplicacion.Views
         }
 
         // Vigilancia de las columnas del grid: usa siempre el layout [0].
+        /// <summary>
+        /// Una columna que se hace visible y cuyo dato no se pidió en la última carga deja su pestaña pendiente de
+        /// recarga: se recarga ya si es la activa y tiene filas, o al volver a ella si no.
+        /// </summary>
+        private void CreaColumnasCampo(XamDataGridExtension grid, Infragistics.Windows.DataPresenter.FieldLayout layout, string nombre)
+        {
+            var campo = layout.Fields.FirstOrDefault(f => NombreDato(f) == nombre);
+            if (campo == null || campo.Visibility != Visibility.Visible) return;
+            if (!_camposPedidos.TryGetValue(grid, out var pedidos) || pedidos.Contains(nombre)) return;
+            var pestana = _pestanasCons.FirstOrDefault(p => p.Grid == grid);
+            if (pestana == null) return;
+            if (ReferenceEquals(pestana, ActivaCons) && pestana.Filas > 0)
+                _ = pestana.RefrescarAsync();
+            else
+                _recargaPendiente.Add(pestana);
+        }
+
         private readonly HashSet<XamDataGridExtension> _gridsVigilados = new HashSet<XamDataGridExtension>();
         private void VigilaColumnasNuevas(XamDataGridExtension grid)
         {
@@ -321,7 +338,7 @@ namespace Aplicacion.Views
         {
             // The Cargando flag is set before any data source is assigned, so handlers that watch
             // the state can tell the control is initialising.
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Cargando;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
 
             cboSerie.ItemsSource = _perfil.SeriesActivas();
 
@@ -380,7 +397,7 @@ namespace Aplicacion.Views
                 finally { _cargandoDatos = false; }
                 // An existing document opens as modified and returns early, before either the
                 // converted or the search path runs.
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Modificado);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 TabGeneral.SelectedIndex = 1; // Ficha
                 TabFicha.SelectedIndex = 0; // Cabecera
                 return;
@@ -402,7 +419,7 @@ namespace Aplicacion.Views
                 finally { _cargandoDatos = false; }
 
                 RefrescaIndicadorMinimos();
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
                 TabGeneral.SelectedIndex = 1; // Ficha
                 TabFicha.SelectedIndex = 0; // Cabecera
                 cboSerie.Focus();

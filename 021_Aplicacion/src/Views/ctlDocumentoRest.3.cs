@@ -453,7 +453,7 @@ namespace Aplicacion.Views
         private void CboSerie_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
             //No se dispara mientras se cargan datos ni fuera de la edición del documento
-            if (_cargandoDatos || ESTADO.Flag != EnumFlagsEstadoMantenimiento.On || string.IsNullOrEmpty(doc.Serie))
+            if (_cargandoDatos || ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO || string.IsNullOrEmpty(doc.Serie))
             {
                 return;
             }
@@ -521,7 +521,7 @@ namespace Aplicacion.Views
         {
             // Opening by number is allowed only on a new, editable document, and never while it is
             // loading or before the panel has started.
-            if (_cargandoDatos || doc == null || doc.MODIFICACION || lngNumero.IsReadOnly || ESTADO.Flag == EnumFlagsEstadoMantenimiento.InitState)
+            if (_cargandoDatos || doc == null || doc.MODIFICACION || lngNumero.IsReadOnly || ESTADO.Flag == EnumFlagsEstadoMantenimiento.NULO)
             {
                 return;
             }

@@ -222,7 +222,7 @@ namespace Aplicacion.Views
                     return;
                 }
                 PreparaFichaTrasCarga();
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDICION);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 TabGeneral.SelectedIndex = 1;
                 TabFicha.SelectedIndex = 0;
                 // The snapshot is taken last, after every field is set, so later change checks

@@ -255,7 +255,7 @@ namespace Aplicacion.Views
             EditarDesdeConsulta(doc.Serie, doc.Numero);
             // Anything other than a reloaded document in read state counts as a failed save and
             // stops the printing.
-            if (doc == null || ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Lectura)
+            if (doc == null || ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.CONSULTA)
                 return false;
             foreach (var l in doc.Docs_lineas)
                 foreach (var lote in l.Docs_lineas_lotes)

@@ -106,7 +106,7 @@ namespace Aplicacion.Views
         }
         private bool PuedeCrearLineas()
         {
-            return ESTADO.Flag == EnumFlagsEstadoMantenimiento.CREANDO || ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO;
+            return ESTADO.Flag == EnumFlagsEstadoMantenimiento.NUEVO || ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO;
         }
         private void BtnEditarLinea_Click(object sender, RoutedEventArgs e)
         {

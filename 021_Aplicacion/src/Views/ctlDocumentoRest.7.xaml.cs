@@ -358,7 +358,7 @@ namespace Aplicacion.Views
             // Inactive warehouses are left out, and a missing state is treated as 0, which keeps
             // it in the list. When the document has a centre, only that centre's warehouses are
             // offered.
-            string filtro = $"AND ISNULL(Estado_almacen,0)<>{(byte)EstadoAlmacenEnum.Inactivo}";
+            string filtro = $"AND ISNULL(Estado_almacen,0)<>{(byte)Constantes.ESTADO_ALMACEN.BAJA}";
 
             if (doc.Fk_centro > 0)
                 filtro += $" AND Fk_centro={doc.Fk_centro}";

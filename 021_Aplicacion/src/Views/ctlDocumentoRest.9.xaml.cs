@@ -268,7 +268,7 @@ namespace Aplicacion.Views
             if (_fichaFiscalPendiente == null) return;
 
             // El aviso solo vale para la persona elegida y volviendo de la ficha: a poco que se haya movido por el formulario no se arrastra nada
-            if (doc == null || doc.Codigo_persona != _fichaFiscalPendiente || (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Alta && ESTADO.Flag != EnumFlagsEstadoMantenimiento.Modificar))
+            if (doc == null || doc.Codigo_persona != _fichaFiscalPendiente || (ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO && ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO))
             {
                 _fichaFiscalPendiente = null;
                 return;
@@ -622,7 +622,7 @@ namespace Aplicacion.Views
         private void GridConsulta_RecordActivated(object sender, RecordActivatedEventArgs e)
         {
             // Only in the browsing state does the active record decide whether editing is allowed.
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Navegador) return;
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA) return;
 
             ESTADO.PuedeEditar(DocumentoSeleccionado() != null);
         }

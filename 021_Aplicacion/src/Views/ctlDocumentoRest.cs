@@ -209,7 +209,7 @@ namespace Aplicacion.Views
         private void RefrescaDocumentacionAdjunta()
         {
             if (ControlDocumentacion == null) return;
-            bool alta = ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Alta;
+            bool alta = ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.NUEVO;
             // Types with no matching documentation type get NoneType.
             ControlDocumentacion.TipoDocumentacion = TipoDocumentacionDelPerfil();
             ControlDocumentacion.Codigo_serie = doc?.Serie;

@@ -25,6 +25,11 @@ namespace Aplicacion.Views
 	/// </summary>
 	public partial class ctlDocumentoRest : System.Windows.Controls.UserControl, IProgresoConsulta, IFormDatos, IFormControlBarraPrincipal, IFormControl, IGuardarContinuar, IFormLayoutCampos, IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante, IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
 	{
+		// Conjuntos OData de la consulta de documentos, uno por clase de fila (cabeceras, líneas, lotes y repartos)
+		private const string SetCabeceras = "DocConsultaCabecera";
+		private const string SetLineas = "DocConsultaLinea";
+		private const string SetLotes = "DocConsultaLote";
+		private const string SetRepartos = "DocConsultaReparto";
 		#region Consultas
 
 		void IniciarConsulta()
