@@ -36,5 +36,15 @@ namespace Aplicacion
             if (combo == null) return;
             combo.IsEnabled = colCentros != null && colCentros.Count() > 1;
         }
+
+        /// <summary>Valor de una marca leída como texto ("1"/"0", "true"/"false"); vacío o ilegible, null.</summary>
+        public static bool? ToBoolNullable(this string valor)
+        {
+            if (string.IsNullOrWhiteSpace(valor)) return null;
+            valor = valor.Trim();
+            if (bool.TryParse(valor, out bool b)) return b;
+            if (int.TryParse(valor, out int n)) return n != 0;
+            return null;
+        }
     }
 }

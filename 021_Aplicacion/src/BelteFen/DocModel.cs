@@ -90,6 +90,24 @@ namespace BelteFen
         private string _foto;
         private HashSet<Guid> _idsLineasFoto = new HashSet<Guid>();
 
+        /// <summary>Primer número libre de la serie para el tipo de serie del documento, o null si el servidor no lo da.</summary>
+        public long? GetNumeroLibreSeries(string serie, TipoSerie tipo)
+        {
+            return OAS.Uow.Docs.GetNumeroLibreSeries(serie, tipo);
+        }
+
+        /// <summary>Completa la línea con las entidades que lee (artículo, IVA, divisa) de los datos de la sesión.</summary>
+        public void HidrataLinea(Doc_lineasDto linea)
+        {
+            doc.HidrataLinea(linea, _datos);
+        }
+
+        /// <summary>Completa los IVAs del documento con sus entidades de los datos de la sesión.</summary>
+        public void HidrataIvas()
+        {
+            doc.HidrataIvas(_datos);
+        }
+
         /// <summary>Toma la foto del documento actual: a partir de aquí, cualquier cambio lo deja pendiente de guardar.</summary>
         public void TakeSnapshot()
         {

@@ -310,7 +310,7 @@ namespace Aplicacion.Views
                 // Between the request and the delegate running, the user may have moved to another
                 // tab.
                 if (TabFicha.SelectedIndex != 1) return; // el usuario ya cambió de pestaña
-                NuevaLineaYEmpiezaAEscribir();
+                NuevaLineaYEmpiezaAEscribir(null);
             }), System.Windows.Threading.DispatcherPriority.Background);
         }
 

@@ -188,7 +188,7 @@ namespace Aplicacion.Views {
                 return lineas;
             var guardadas = docModel.IdsLineasEnFoto();
             foreach (var linea in doc.Docs_lineas.Where(l => !guardadas.Contains(l.Id))) {
-                var cuenta = OAS.colCuentas.FirstOrDefault(c => c.Codigo == linea.Fk_cuenta);
+                var cuenta = OAS.colCuentas.FirstOrDefault(c => c.Codigo == linea.Fk_cuenta_contable);
                 if (cuenta != null && cuenta.Control_inmovilizado)
                     lineas.Add(linea.Id);
             }

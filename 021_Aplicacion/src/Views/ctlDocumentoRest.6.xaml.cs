@@ -87,7 +87,7 @@ namespace Aplicacion.Views
             // base 100.00; with quantity 3 the unit price is 33.333333 and the recalculated VAT
             // may differ by a cent, which the check below reports.
             lin.Precio_bruto = Math.Round(base0 / cantidad, 6, MidpointRounding.AwayFromZero);
-            RecalculaLinea(lin, dtos: true, pesos: false);
+            RecalculaLinea(lin, forzarImportes: true, refrescaPesos: false);
             RecalculaTotalesDoc();
 
             // El precio va por unidad con 6 decimales: con una cantidad mayor que 1 el IVA sale con
@@ -441,7 +441,7 @@ namespace Aplicacion.Views
             if (!OAS.ExisteArticuloLocalOEnServidor(lin.Fk_articulo)) return r.Error($"El artículo \"{lin.Fk_articulo}\" no existe.");
 
             ArticulosNombreDto artN = OAS.colArticulos.FirstOrDefault(x => x.Codigo == lin.Fk_articulo);
-            bool entrada = _perfil.EstadoArticulos == TiposEstadosConsultaArticulosEnum.Compras;
+            bool entrada = _perfil.EstadoArticulos == TiposEstadosConsultaArticulosEnum.ActivosParaEntradas;
 
             // Status 3 blocks both directions; 1 blocks entries (purchases) and 2 blocks exits.
             // The line returns to its previous item code.
@@ -570,7 +570,7 @@ namespace Aplicacion.Views
 
             // Discounts and weights are recomputed only for fields listed as affecting them; kit
             // and document totals always follow.
-            RecalculaLinea(lin, dtos: CamposQueMuevenImportes.Contains(campo), pesos: CamposQueMuevenPesos.Contains(campo));
+            RecalculaLinea(lin, forzarImportes: CamposQueMuevenImportes.Contains(campo), refrescaPesos: CamposQueMuevenPesos.Contains(campo));
 
             SincronizaKitDeLinea(lin);
             RecalculaTotalesDoc();
@@ -595,7 +595,7 @@ namespace Aplicacion.Views
             }
 
             var componentes = docModel.SincronizaKit(lin, _perfil.ExplotaKits);
-            foreach (Doc_lineasDto comp in componentes) RecalculaLinea(comp, dtos: true, pesos: true);
+            foreach (Doc_lineasDto comp in componentes) RecalculaLinea(comp, forzarImportes: true, refrescaPesos: true);
             if (componentes.Any())
             {
                 // Components are reordered and the grid order refreshed only when the kit actually

@@ -464,7 +464,7 @@ namespace Aplicacion.Views
 
             frmConsulta oConsulta = new frmConsulta();
 
-            var valores = oConsulta.ConsultaArticulos(_perfil.EsCompra ? TiposEstadosConsultaArticulosEnum.Compra : TiposEstadosConsultaArticulosEnum.Venta);
+            var valores = oConsulta.ConsultaArticulos(_perfil.EsCompra ? TiposEstadosConsultaArticulosEnum.ActivosParaEntradas : TiposEstadosConsultaArticulosEnum.ActivosParaSalidas);
 
             Globales.Funciones.DoEvents();
 

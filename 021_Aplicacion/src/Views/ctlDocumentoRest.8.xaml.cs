@@ -129,7 +129,7 @@ namespace Aplicacion.Views
                 }
             }
 
-            RecalculaLinea(_LineaActiva, precioLinea: true, pesosLinea: true);
+            RecalculaLinea(_LineaActiva, forzarImportes: true, refrescaPesos: true);
             RefrescaCamposSello();
             RefrescaPVTarifa(true);
             SincronizaKitDeLinea(_LineaActiva);
@@ -157,7 +157,7 @@ namespace Aplicacion.Views
 
             // Confirma el Value en la línea antes de recalcular.
             combo.GetBindingExpression(ValueEditor.ValueProperty)?.UpdateSource();
-            RecalculaLinea(_LineaActiva, precioLinea: true, pesosLinea: false);
+            RecalculaLinea(_LineaActiva, forzarImportes: true, refrescaPesos: false);
             RecalculaTotalesDoc();
         }
 
@@ -183,15 +183,15 @@ namespace Aplicacion.Views
             // Confirma la edición en curso antes de recalcular: si el campo está en modo edición, su texto
             // no llega a la línea (donde lee el recálculo) hasta confirmarlo.
             if (sender is ValueEditor campo && campo.IsInEditMode)
-                campo.EndEditMode(saveChanges: true, revertIfInvalid: true);
+                campo.EndEditMode(acceptChanges: true, force: true);
 
             // El campo del que se sale decide si se recalculan importes y pesos.
             var campoEditado = CampoDelEditor(sender);
             // Only the fields listed in each set trigger recalculating prices or weights, so a
             // field missing from the sets changes neither.
             RecalculaLinea(_LineaActiva,
-                precioLinea: CamposQueMuevenImportes.Contains(campoEditado),
-                pesosLinea: CamposQueMuevenPesos.Contains(campoEditado));
+                forzarImportes: CamposQueMuevenImportes.Contains(campoEditado),
+                refrescaPesos: CamposQueMuevenPesos.Contains(campoEditado));
             SincronizaKitDeLinea(_LineaActiva);
             RecalculaTotalesDoc();
 
@@ -253,7 +253,7 @@ namespace Aplicacion.Views
                 _LineaActiva.Aplicacion_irpf = iva.Aplicacion_irpf;
                 _LineaActiva.Valor_irpf = iva.Pc_irpf;
                 _LineaActiva.Valor_recargo = iva.Pc_re;
-                RecalculaLinea(_LineaActiva, precioLinea: true, pesosLinea: false);
+                RecalculaLinea(_LineaActiva, forzarImportes: true, refrescaPesos: false);
                 RecalculaTotalesDoc();
             }
         }
@@ -263,7 +263,7 @@ namespace Aplicacion.Views
         /// cantidad ya procesada no ha cambiado.</summary>
         private void BuscaLotesAutomaticos(Doc_lineasDto lin)
         {
-            if (_cargandoDatos || lin == null || lin.EsTexto || _perfil.LotesAutomaticos == LotesAutomaticosDoc.Ninguna) return;
+            if (_cargandoDatos || lin == null || lin.EsTexto || _perfil.LotesAutomaticos == LotesAutomaticosDoc.Ninguno) return;
             // Automatic batches need an article and a non-zero quantity; an empty or zero line
             // proposes nothing and leaves any existing batches untouched.
             if (string.IsNullOrEmpty(lin.Fk_articulo) || !lin.Cantidad.HasValue || lin.Cantidad == 0) return;
