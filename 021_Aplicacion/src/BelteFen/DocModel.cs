@@ -96,6 +96,18 @@ namespace BelteFen
             return OAS.Uow.Docs.GetNumeroLibreSeries(serie, tipo);
         }
 
+        /// <summary>
+        /// Cantidad traída a este documento de cada línea de origen (Id_doc_asociado) por las líneas aún no guardadas:
+        /// lo que el servidor todavía no descuenta de lo pendiente de esas líneas.
+        /// </summary>
+        public IDictionary<Guid, decimal> EnlazadoSinGuardar()
+        {
+            var guardadas = IdsLineasEnFoto();
+            return doc.Docs_lineas.Where(l => !l.EsTexto && l.Id_doc_asociado.HasValue && !guardadas.Contains(l.Id))
+                .GroupBy(l => l.Id_doc_asociado.Value)
+                .ToDictionary(g => g.Key, g => g.Sum(l => l.Cantidad ?? 0));
+        }
+
         /// <summary>Completa la línea con las entidades que lee (artículo, IVA, divisa) de los datos de la sesión.</summary>
         public void HidrataLinea(Doc_lineasDto linea)
         {

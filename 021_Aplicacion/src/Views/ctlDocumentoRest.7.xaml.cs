@@ -464,7 +464,7 @@ namespace Aplicacion.Views
 
             frmConsulta oConsulta = new frmConsulta();
 
-            var valores = oConsulta.ConsultaArticulos(_perfil.EsCompra ? TiposEstadosConsultaArticulosEnum.ActivosParaEntradas : TiposEstadosConsultaArticulosEnum.ActivosParaSalidas);
+            var valores = oConsulta.ConsultaArticulos(_perfil.EsCompra ? TiposEstadosConsultaArticulosEnum.ActivosParaEntradas : TiposEstadosConsultaArticulosEnum.ActivosParaSalidas, false, false, null);
 
             Globales.Funciones.DoEvents();
 
