@@ -756,13 +756,35 @@ namespace BelteFen
             }
             if (conContactosRopo)
             {
-                // Contactos de la persona con código ROPO o carné de aplicador, para elegir quién figura en los datos fitosanitarios.
-                var filtro = OAS.Uow.V_Contactos.GetCreadorFiltresView();
-                filtro.NewParameter(nameof(V_ContactosDto.Fk_persona), codigo);
-                datos.ContactosRopo = (OAS.Uow.V_Contactos.GetAllView(filtro) ?? Enumerable.Empty<V_ContactosDto>())
-                    .Where(c => !string.IsNullOrWhiteSpace(c.Codigo_ropo) || !string.IsNullOrWhiteSpace(c.Num_carnet_aplicador)).ToList();
+                datos.ContactosRopo = ContactosRopo(codigo);
             }
             return datos;
+        }
+
+        /// <summary>
+        /// Contactos de la persona con código ROPO o carné de aplicador, para elegir quién figura en los datos fitosanitarios.
+        /// </summary>
+        private static List<V_ContactosDto> ContactosRopo(string codigo)
+        {
+            var filtro = OAS.Uow.V_Contactos.GetCreadorFiltresView();
+            filtro.NewParameter(nameof(V_ContactosDto.Fk_persona), codigo);
+            return (OAS.Uow.V_Contactos.GetAllView(filtro) ?? Enumerable.Empty<V_ContactosDto>())
+                .Where(c => !string.IsNullOrWhiteSpace(c.Codigo_ropo) || !string.IsNullOrWhiteSpace(c.Num_carnet_aplicador)).ToList();
+        }
+
+        /// <summary>Contactos con ROPO o carné de aplicador de la persona del documento; ninguno sin persona.</summary>
+        public List<V_ContactosDto> ContactosRopoDelCliente()
+        {
+            return string.IsNullOrEmpty(doc.Codigo_persona) ? new List<V_ContactosDto>() : ContactosRopo(doc.Codigo_persona);
+        }
+
+        /// <summary>Pasa a los datos fitosanitarios del documento el ROPO y el carné de aplicador del contacto elegido.</summary>
+        public void AplicaContactoRopo(V_ContactosDto contacto)
+        {
+            if (contacto == null) return;
+            doc.Fito_codigo_ropo = contacto.Codigo_ropo;
+            doc.Fito_num_carnet_aplicador = contacto.Num_carnet_aplicador;
+            doc.Fito_dni_propietario_carnet = contacto.Dni_propietario_carnet_aplicador;
         }
 
         /// <summary>Forma de pago de la persona en el lado del documento (en venta, la de la empresa del documento si la tiene).</summary>
