@@ -108,6 +108,17 @@ namespace BelteFen
                 .ToDictionary(g => g.Key, g => g.Sum(l => l.Cantidad ?? 0));
         }
 
+        /// <summary>
+        /// Vuelve a copiar al documento los datos fiscales de su persona, leída de nuevo (tras corregirlos en su ficha),
+        /// y devuelve el problema de dirección fiscal que queda, Ninguno si ya están completos.
+        /// </summary>
+        public ProblemaDireccionFiscal RecopiaFiscalTrasFicha()
+        {
+            PersonasDto persona = string.IsNullOrEmpty(doc.Codigo_persona) ? null : OAS.Uow.Personas.Get(doc.Codigo_persona);
+            ProblemaDireccionFiscal = DireccionesDocumentoWpf.CopiarFiscal(doc, persona, ListDirecciones);
+            return ProblemaDireccionFiscal;
+        }
+
         /// <summary>Completa la línea con las entidades que lee (artículo, IVA, divisa) de los datos de la sesión.</summary>
         public void HidrataLinea(Doc_lineasDto linea)
         {
