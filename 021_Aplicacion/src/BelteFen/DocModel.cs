@@ -119,6 +119,17 @@ namespace BelteFen
             return ProblemaDireccionFiscal;
         }
 
+        /// <summary>
+        /// Copia a la línea la plantilla de repartos que le corresponde si todavía no tiene repartos; cierto si le ha puesto alguno.
+        /// </summary>
+        public bool AplicaPlantillaRepartos(Doc_lineasDto linea)
+        {
+            if (linea == null || linea.EsTexto || linea.Docs_repartos.Any()) return false;
+            var repartos = CompruebaPlantillaRepartos(linea, doc.Fk_centro, doc.Fecha_hora);
+            foreach (var r in repartos) linea.Docs_repartos.Add(r);
+            return repartos.Count > 0;
+        }
+
         /// <summary>Completa la línea con las entidades que lee (artículo, IVA, divisa) de los datos de la sesión.</summary>
         public void HidrataLinea(Doc_lineasDto linea)
         {

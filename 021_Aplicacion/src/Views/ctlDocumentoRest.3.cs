@@ -628,7 +628,7 @@ namespace Aplicacion.Views
 
                 // The person's data is fetched on a worker thread; everything after the await runs
                 // back on the UI thread and must first check that this load is still current.
-                DatosPersonaDoc datos = await Task.Run(() => docModel.CalcularTarifaLinea(codigo, doc.Fk_empresa, conContactosRopo));
+                DatosPersonaDoc datos = await Task.Run(() => docModel.ConsultaDatosPersona(codigo, conContactosRopo));
 
                 // A superseded load drops its result so it cannot overwrite the data of the person
                 // chosen later.
@@ -671,7 +671,7 @@ namespace Aplicacion.Views
                     // in the VAT must not mark the line as edited.
                     bool conservaIndicador = _fotosNacimiento.TryGetValue(lin.Id, out indicadorAntes) && FotoNacimiento(lin) == indicadorAntes;
 
-                    docModel.AplicaIvaPersona(lin);
+                    docModel.AplicaCondicionesLadoDocumentoALinea(lin);
                     RecalculaLinea(lin, true, false);
 
                     if (conservaIndicador)
