@@ -130,6 +130,42 @@ namespace BelteFen
             return repartos.Count > 0;
         }
 
+        /// <summary>
+        /// Cambios del documento, respecto de la última foto, en los campos que se pueden editar aun con el documento bloqueado
+        /// (CamposEditablesDocBloqueado). Null si no hay foto, si el tipo no tiene tales campos o si ha cambiado algo más.
+        /// </summary>
+        public List<CambioCampoDoc> CambiosSoloEditablesBloqueado()
+        {
+            if (_foto == null || doc == null) return null;
+            var campos = CamposEditablesDocBloqueado.De(doc.Tipo, AmbitoDoc.Cabeceras)
+                .Select(c => typeof(DocDto).GetProperty(c.Campo)).Where(p => p != null && p.CanWrite).ToList();
+            if (campos.Count == 0) return null;
+            DocDto foto = JsonSerializer.Deserialize<DocDto>(_foto);
+            // Con los campos editables devueltos a su valor de la foto, el documento debe quedar como estaba.
+            DocDto actual = JsonSerializer.Deserialize<DocDto>(JsonSerializer.Serialize(doc));
+            foreach (var p in campos) p.SetValue(actual, p.GetValue(foto));
+            if (JsonSerializer.Serialize(actual) != _foto) return null;
+            return campos.Where(p => !Equals(p.GetValue(foto), p.GetValue(doc)))
+                .Select(p => new CambioCampoDoc
+                {
+                    Campo = p.Name,
+                    Ambito = AmbitoDoc.Cabeceras,
+                    Valor = Convert.ToString(p.GetValue(doc), System.Globalization.CultureInfo.InvariantCulture),
+                }).ToList();
+        }
+
+        /// <summary>Guarda en el servidor solo los cambios de campos editables de un documento bloqueado.</summary>
+        public Resultado GuardarCamposEditables(List<CambioCampoDoc> cambios)
+        {
+            return Resultado.Desde(OAS.Uow.Docs.GuardarCamposEditables(new GuardarCamposEditablesPeticion
+            {
+                Tipo = doc.Tipo,
+                Serie = doc.Serie,
+                Numero = doc.Numero,
+                Cambios = cambios,
+            }));
+        }
+
         /// <summary>Completa la línea con las entidades que lee (artículo, IVA, divisa) de los datos de la sesión.</summary>
         public void HidrataLinea(Doc_lineasDto linea)
         {
