@@ -166,6 +166,15 @@ namespace BelteFen
             }));
         }
 
+        /// <summary>
+        /// La cantidad de la línea ha cambiado: busca de nuevo su precio en la tarifa (que puede ir por tramos de cantidad)
+        /// y rehace sus importes y los totales del documento. Devuelve los avisos del cambio.
+        /// </summary>
+        public List<string> RefrescaTarifaPorCantidad(Doc_lineasDto linea)
+        {
+            return doc.AplicarSuceso(new SucesoDocDto { Tipo = TipoSucesoDoc.LineaCantidad, IdLinea = linea.Id }, _datos);
+        }
+
         /// <summary>Completa la línea con las entidades que lee (artículo, IVA, divisa) de los datos de la sesión.</summary>
         public void HidrataLinea(Doc_lineasDto linea)
         {

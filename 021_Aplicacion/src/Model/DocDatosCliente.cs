@@ -17,7 +17,7 @@ namespace Aplicacion.Model
     ///
     /// Devuelve DTOs intermedios.
     /// </summary>
-    public class DocDatosCliente : IDocDatos
+    public class DocDatosCliente : IDocDatosSucesos
     {
         // Caches por sesión: mientras no se limpien, no se vuelven a consultar.
         private readonly Dictionary<string, ArticuloDocDto> _articulos =
@@ -165,5 +165,28 @@ namespace Aplicacion.Model
         /// </summary>
         public DivisasDto GetDivisa(short? codigo)
             => codigo == null ? null : OAS.colDivisas.FirstOrDefault(x => x.Codigo == codigo);
+
+        // Lecturas que necesitan los sucesos del documento (DocDto.AplicarSuceso): precios, descuentos e IVA de artículo
+        // y persona, cuenta forzada de la serie, tarifas por cantidad, proveedor habitual y plantilla de repartos.
+
+        public PrecioTarifa GetPrecioTarifa(GetPrecioArticuloClienteTarifaDto peticion) => OAS.Uow.Articulos.GetPrecioArticuloClienteTarifa(peticion);
+
+        public DescuentosDTO GetDescuentoArticuloPersona(string serieTipoDocOrigen, string articulo, string persona, DateTime fecha, TipoTarifaEnum tipoTarifa)
+            => OAS.Uow.Articulos.GetDescuentoArticuloCliente(serieTipoDocOrigen, articulo, persona, fecha, tipoTarifa);
+
+        public IvasDto GetIvaPersonaArticulo(string persona, string articulo, bool compra)
+            => compra ? OAS.Uow.Ivas.GetByGrupoIvaComprasPersonaArticulo(persona, articulo)
+                      : OAS.Uow.Ivas.GetByGrupoIvaVentasPersonaArticulo(persona, articulo);
+
+        public string GetCuentaForzadaSerieFacVenta(string serie) => OAS.GetCuentaContableForzadaBySerieFacVenta(serie);
+
+        public bool TarifasPorCantidad(bool compra)
+            => (compra ? OAS.ParametrosGenerales?.Tarifas_cantidad_compras : OAS.ParametrosGenerales?.Tarifas_cantidad_ventas) == true;
+
+        public string GetProveedorHabitual(string articulo)
+            => OAS.colArticulos.FirstOrDefault(x => x.Codigo == articulo)?.Fk_proveedor_habitual ?? OAS.Uow.Articulos.Get(articulo)?.Fk_proveedor_habitual;
+
+        public IReadOnlyList<Doc_repartosDto> GetPlantillaRepartos(Doc_lineasDto linea, int? fkCentro, DateTime fechaDoc)
+            => DocModel.CompruebaPlantillaRepartos(linea, fkCentro, fechaDoc);
     }
 }
