@@ -25,7 +25,7 @@ namespace Aplicacion
         {
             Aplicacion.Model.ServicioClase DatosAPasar = new Aplicacion.Model.ServicioClase();            
             // The code shown is the next free number the service proposes for a farm.
-            txtCodigo.Value = (int) DatosAPasar.ProxiGetNumeroLibre(TipoObjeto.Fincas);
+            txtCodigo.Value = (int) DatosAPasar.ProxiGetNumeroLibre(TipoObjeto.Finca);
             // This blocks until the window closes. The result carries Estado and, after a save,
             // the serialized description row.
             ShowDialog();
@@ -113,7 +113,7 @@ namespace Aplicacion
             if (!(Suma == _constraint)) LiteralManager.LiteralList.AddError("Las particiones de los socios deben sumar el 100 %");
             // The duplicate check calls the service even when earlier checks have already failed,
             // so every error is listed together.
-            if (_proxiservice.ProxiOperacionesEspeciales(OperacionEspecial.IdFincaRepetido, new ObjGlobal(txtIdFinca.Text)).DeSerializa<bool>())
+            if (_proxiservice.ProxiOperacionesEspeciales(OperacionEspecial.FINCAS_EXISTE_BY_ID_FINCA, new ObjGlobal(txtIdFinca.Text)).DeSerializa<bool>())
             {
                 LiteralManager.LiteralList.AddError("El Id_finca indicado ya existe en otra finca.");
             }
@@ -204,7 +204,7 @@ namespace Aplicacion
                 Prod2.Regimen_tenencia = 0;
                 parcela.Productores.Add(Prod2);
             }
-            var _result = _proxiservice.ProxiUpdateObjetoGlobal(TipoObjeto.Fincas, new ObjGlobal(parcela));
+            var _result = _proxiservice.ProxiUpdateObjetoGlobal(TipoObjeto.Finca, new ObjGlobal(parcela));
             if (_result.Estado == true)
             {
                 var _parcela = _result.DeSerializa<Finca>();

@@ -2,7 +2,6 @@ using Aplicacion.EventsArgs;
 using BelteFen;
 using Globales;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,13 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using BelteFen;
 using CalreNix;
-using CalreNix.BLL;
-using CalreNix.DAL.DAOs;
-using Solrelor.UOWSolrelorCore;
-using Solrelor.UOWSolrelorCore.Entities;
 using GlobalesClientes;
 using Globales;
-using Aplicacion.Controls.Objects;
 using Aplicacion.Views;
 using Infragistics.Windows.Editors;
 

@@ -11,11 +11,11 @@ namespace Aplicacion.Controls
     /// (tipo de serie, serie, número, persona, centro y fecha) y se muestran sus líneas de parámetros
     /// para que el usuario informe valor, conformidad y observaciones.
     /// </summary>
-    public class UCCalidad : UserControl
+    public class UCCalidadLineas : UserControl
     {
         private readonly DataGrid _grid = new DataGrid { AutoGenerateColumns = true, CanUserAddRows = false };
 
-        public UCCalidad()
+        public UCCalidadLineas()
         {
             Content = _grid;
         }
