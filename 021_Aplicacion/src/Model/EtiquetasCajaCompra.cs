@@ -24,7 +24,7 @@ namespace Aplicacion.Model
         private static void Imprime(DSEtiquetasPalets data, string formRegistryKey)
         {
             ImpresorDocumentos impresion = new(TipoImpresionBehaviorEnum.EtiquetasCompra, ImpresionEtiquetasCompraBehavior.GetDictionary(data), "Solrelor", formRegistryKey);
-            impresion.Imprimir(false, false, "", false);
+            impresion.Imprimir(false, false, false, "");
         }
         public static DSEtiquetasPalets GeneraDataSet(DocDto albaran, short? lineaForzada = null, decimal? cantidadForzada = null, int? numEtiquetasForzadas = null)
         {

@@ -409,7 +409,7 @@ namespace Aplicacion.Views
 
             foreach (var c in claves)
             {
-                var control = new ctlOps(c.Item1, c.Item2, c.Item3);
+                var control = new ctlOpsRest(c.Item1, c.Item2, c.Item3);
                 OASView.principal.Presenter.AgregaControlATabYEnfoca(
                     OASView.principal.Presenter.MenuName(control), control,
                     $"Op (Pedido {c.Item1}/{c.Item2} linea {c.Item3})", true);

@@ -59,7 +59,7 @@ namespace Aplicacion.Views
             {
                 //Sin artículo en la línea todavía: consulta de lotes del almacén
                 datos = f.ConsultaLoteTemporal(
-                    TipoSerie.Lote,
+                    TipoSerie.NINGUNA,
                     OAS.Usuari.Id_usuario,
                     UCAlmacenLote.txtAlmacen.Text,
                     null,

@@ -419,7 +419,7 @@ namespace Aplicacion.Views
 
             // When the document type maps to no series type, the lookup falls back to incoming
             // lots.
-            var tsLote = DocModel.GetTipoSerie(Tipo) ?? TipoSerie.LoteEntradas;
+            var tsLote = DocModel.GetTipoSerie(Tipo) ?? TipoSerie.SERIE_ALBARAN_COMPRA;
             frmConsulta oConsulta = new frmConsulta();
 
             var valores = oConsulta.ConsultaLoteTemporal(tsLote, OAS.Usuari.Id_usuario, l.Almacen_unico, l.Fk_articulo, doc.Fk_centro, true);
