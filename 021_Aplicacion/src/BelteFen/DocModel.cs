@@ -597,6 +597,38 @@ namespace BelteFen
 
         #endregion
 
+        #region Vencimientos
+
+        /// <summary>
+        /// Vencimiento añadido a mano: del documento toma su identificación, persona, divisa, forma de pago y
+        /// cuenta bancaria; vence en la fecha del documento (cobro en ventas, pago en compras).
+        /// </summary>
+        public Doc_vencimientosDto NuevoVencimientoManual(decimal importe)
+        {
+            return new Doc_vencimientosDto
+            {
+                id = Guid.NewGuid(),
+                cobro_pago = EsCompra(doc.Tipo) ? 0 : 1,
+                SerieTipoDoc = SerieTipoDoc(doc.Tipo),
+                serie_documento = doc.Serie,
+                numero_documento = doc.Numero,
+                fecha_documento = doc.Fecha_hora,
+                fecha_vencimiento = doc.Fecha_hora.Date,
+                fk_persona = doc.Codigo_persona,
+                Importe_original = importe,
+                importe_vencimiento = importe,
+                fk_divisa = doc.Divisa,
+                fk_forma_pago = doc.Forma_pago,
+                Fk_cuenta_banco_empresa = doc.Fk_cuenta_banco_empresa,
+                Serie_fac_proveedor = doc.Serie_fac_proveedor,
+                Numero_fac_proveedor = doc.Numero_fac_proveedor,
+                Fk_representante = doc.Representante1,
+                Fk_representante2 = doc.Representante2,
+            };
+        }
+
+        #endregion
+
         #region Reglas de líneas
 
         /// <summary>¿Documento de compra?</summary>
