@@ -600,6 +600,44 @@ namespace BelteFen
         #region Vencimientos
 
         /// <summary>
+        /// Rehace los vencimientos del documento con su forma de pago sobre el total a cobrar o pagar (cobros en
+        /// ventas, pagos en compras). Los días de pago salen de <paramref name="personaNombre"/> o, sin ella,
+        /// de la ficha de la persona. Un total cero no genera vencimientos.
+        /// </summary>
+        public void ActualizaVencimientos(PersonasNombre personaNombre = null)
+        {
+            doc.Docs_vencimientos.Clear();
+            bool compra = EsCompra(doc.Tipo);
+            var dto = new VencimientoGenerarNetCoreDto
+            {
+                SerieTipoDoc = SerieTipoDoc(doc.Tipo),
+                Serie_documento = doc.Serie,
+                Numero_documento = doc.Numero,
+                Fecha_hora = doc.Fecha_hora,
+                Fk_persona = doc.Codigo_persona,
+                Total_cobrar_pagar = doc.Total_cobrar_pagar,
+                Importe_base = doc.Total_base,
+                Importe_iva = doc.Total_iva,
+                Importe_irpf = doc.Total_irpf,
+                Fk_divisa = doc.Divisa,
+                Fk_forma_pago = doc.Forma_pago,
+                Serie_fac_proveedor = doc.Serie_fac_proveedor,
+                Numero_fac_proveedor = doc.Numero_fac_proveedor,
+                TipoVencimiento = compra ? TipoVencimientoCobroPagoEnum.Pago : TipoVencimientoCobroPagoEnum.Cobro,
+                IsCliente = !compra,
+                PersonaNombreEty = personaNombre,
+                PersonaEty = personaNombre == null && !string.IsNullOrEmpty(doc.Codigo_persona) ? OAS.Uow.Personas.Get(doc.Codigo_persona) : null,
+                FormaPagoEty = doc.Forma_pago.HasValue ? OAS.colFormasPago.FirstOrDefault(x => x.Codigo == doc.Forma_pago.Value) : null,
+                Fk_representante = doc.Representante1,
+                Fk_representante2 = doc.Representante2,
+            };
+            if ((dto.Total_cobrar_pagar ?? 0) == 0) return;
+
+            foreach (var v in DocDto.GeneraVencimientos(dto, doc.Fk_cuenta_banco_empresa, doc.Fk_cc_contrapartida) ?? new List<Doc_vencimientosDto>())
+                doc.Docs_vencimientos.Add(v);
+        }
+
+        /// <summary>
         /// Vencimiento añadido a mano: del documento toma su identificación, persona, divisa, forma de pago y
         /// cuenta bancaria; vence en la fecha del documento (cobro en ventas, pago en compras).
         /// </summary>
