@@ -10,9 +10,9 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Aplicacion.Presentadores;
 
 
+using BelteFen;
 namespace Aplicacion
 {    /// <summary>
      /// Lógica de interacción para ctlOpsRest.xaml
@@ -132,7 +132,7 @@ namespace Aplicacion
 
                     switch ((BelteFen.EstadoOpEnum)_DatoActivo.Estado.Value)
                     {
-                        case BelteFen.EstadoOpEnum.Propuesta:
+                        case BelteFen.EstadoOpEnum.Creada:
                             OASView.principal.btnCerrarOp.IsEnabled = false;
                             OASView.principal.btnLanzarOp.IsEnabled = true;
                             OASView.principal.btnCrearOp.IsEnabled = true;
@@ -149,7 +149,7 @@ namespace Aplicacion
                             OASView.principal.btnCrearOp.IsEnabled = true;
                             break;
 
-                        case BelteFen.EstadoOpEnum.Parcial:
+                        case BelteFen.EstadoOpEnum.CerradaParcial:
                             dblCantidad.IsEnabled = true;
                             PuedeEditarDataGridComponentes(false);
                             PuedeEditarDataGridComponentesLotes(false);
@@ -177,7 +177,7 @@ namespace Aplicacion
                 }
             }
             // Protección para no tener botones que nunca se desactivan.
-            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.Visualizar)
+            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.CONSULTA)
             {
                 OASView.principal.btnCerrarOp.IsEnabled = false;
                 OASView.principal.btnLanzarOp.IsEnabled = false;
@@ -194,7 +194,7 @@ namespace Aplicacion
             {
                 return;
             }
-            UCCalidad.RefrescaCalidad(_DatoActivo.Doc_Calidad, "OP", uCArticuloDescripcion1.ArticuloCodigo, UCCliente.PersonaCodigo, _DatoActivo.Fk_serie, _DatoActivo.Numero, _DatoActivo.Fk_centro, _DatoActivo.Fecha);
+            UCCalidad.RefrescaCalidad(_DatoActivo.Doc_Calidad, "OP", new System.Collections.Generic.List<string> { uCArticuloDescripcion1.ArticuloCodigo }, UCCliente.PersonaCodigo, _DatoActivo.Fk_serie, _DatoActivo.Numero, _DatoActivo.Fk_centro, _DatoActivo.Fecha);
         }
 
         private void PasaCalidadAlDocumento()
@@ -277,11 +277,11 @@ namespace Aplicacion
         public void ImprimirOpLanzada(string serie, long numero)
         {
             Aplicacion.Views.Impresion.ImpresionOp Imprimir = new Aplicacion.Views.Impresion.ImpresionOp(this.ToString());
-            if (tipoOpOZenlania == TipoPantllaOpOZenlania.OP)
+            if (tipoOpOZenlania == TipoPantllaOpOZenlania.Ordenes_produccion)
             {
                 Imprimir.ImprimirOpLanzada(serie, numero);
             }
-            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.ZENLANIA)
+            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
             {
                 Imprimir.ImprimirOpZenlania(serie, numero);
             }
@@ -290,11 +290,11 @@ namespace Aplicacion
         public void ImprimirOpPropuesta(string serie, long numero)
         {
             Aplicacion.Views.Impresion.ImpresionOp Imprimir = new Aplicacion.Views.Impresion.ImpresionOp(this.ToString());
-            if (tipoOpOZenlania == TipoPantllaOpOZenlania.OP)
+            if (tipoOpOZenlania == TipoPantllaOpOZenlania.Ordenes_produccion)
             {
                 Imprimir.ImprimirOpPropuesta(serie, numero);
             }
-            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.ZENLANIA)
+            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
             {
                 Imprimir.ImprimirOpZenlania(serie, numero);
             }
@@ -304,11 +304,11 @@ namespace Aplicacion
         public void ImprimirOpCerrada(string serie, long numero)
         {
             Aplicacion.Views.Impresion.ImpresionOp Imprimir = new Aplicacion.Views.Impresion.ImpresionOp(this.ToString());
-            if (tipoOpOZenlania == TipoPantllaOpOZenlania.OP)
+            if (tipoOpOZenlania == TipoPantllaOpOZenlania.Ordenes_produccion)
             {
                 Imprimir.ImprimirOpCerrada(serie, numero);
             }
-            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.ZENLANIA)
+            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
             {
                 Imprimir.ImprimirOpZenlania(serie, numero);
             }
@@ -415,7 +415,7 @@ namespace Aplicacion
 
             if (serieNumero != null)
             {
-                if (tipoOpOZenlania == TipoPantllaOpOZenlania.ZENLANIA)
+                if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
                 {
                     language.ImprimirOpZenlania(serieNumero.Serie, serieNumero.Numero);
                     return;
@@ -426,7 +426,7 @@ namespace Aplicacion
                     {
                         switch ((BelteFen.EstadoOpEnum)estadoOP.Value)
                         {
-                            case BelteFen.EstadoOpEnum.Propuesta:
+                            case BelteFen.EstadoOpEnum.Creada:
                                 language.ImprimirOpPropuesta(serieNumero.Serie, serieNumero.Numero);
                                 return;
 
@@ -435,8 +435,7 @@ namespace Aplicacion
                                 return;
 
                             case BelteFen.EstadoOpEnum.Cerrada:
-                            case BelteFen.EstadoOpEnum.CerradaDesdeApp:
-                            case BelteFen.EstadoOpEnum.Parcial:
+                            case BelteFen.EstadoOpEnum.CerradaParcial:
                                 language.ImprimirOpCerrada(serieNumero.Serie, serieNumero.Numero);
                                 return;
 
@@ -545,13 +544,13 @@ namespace Aplicacion
         private void cboSerie_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs selectionChangedEventArgs)
         {
             BelteFen.Series_opDto serieSeleccionada = (BelteFen.Series_opDto)((Infragistics.Controls.Editors.XamMultiColumnComboEditor)(sender)).SelectedItem;
-            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Modificar)
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.EDITANDO)
             {
                 if (serieSeleccionada != null)
                 {
-                    if (_DatoActivo.EsNueva || _DatoActivo.Estado == (int)BelteFen.EstadoOpEnum.Propuesta)
+                    if (_DatoActivo.EsNueva || _DatoActivo.Estado == (int)BelteFen.EstadoOpEnum.Creada)
                     {
-                        Presenter.GetNumeroLibreSeries(serieSeleccionada.Serie, BelteFen.TipoSerie.OP);
+                        Presenter.GetNumeroLibreSeries(serieSeleccionada.Serie, BelteFen.TipoSerie.SERIE_OP);
                         RefrescaCalidadUC();
                         ActualizaPropuestaLote();
                         btnBorrarPreseleccionLotes_Click(null, null);

@@ -45,5 +45,11 @@ namespace Aplicacion.Controls
             _grid.ItemsSource = calidad?.Docs_Calidad_lineas?.OrderBy(l => l.Orden).ToList();
             IsEnabled = calidad != null;
         }
+
+        /// <summary>Los datos de calidad con lo que el usuario ha informado en sus líneas.</summary>
+        public Doc_CalidadDto GetCalidadAsDoc()
+        {
+            return Calidad;
+        }
     }
 }

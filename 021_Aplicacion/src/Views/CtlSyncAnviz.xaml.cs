@@ -11,6 +11,7 @@ using Infragistics.Windows.DataPresenter.Events;
 using Aplicacion.Model;
 using System.Collections.ObjectModel;
 using Aplicacion.Extensions;
+using AnvizDemo;
 
 namespace Aplicacion.Views
 {
@@ -254,6 +255,10 @@ namespace Aplicacion.Views
 
         }
         #endregion
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
         #region IFormEventos Membros
         /// <summary>
         /// Implementación de la interface IFormEventos, recibe evento al cerrar la pestaña del tabbedtool.
@@ -464,7 +469,7 @@ namespace Aplicacion.Views
                 return;
             }
 
-            var retorno = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.ImportarFichajesAnviz, new ObjGlobal(lReg));
+            var retorno = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.IMPORTAR_TERMINAL_ANVIZ, new ObjGlobal(lReg));
             if (retorno.Estado)
             {
                 // Records are marked as read only after the service reports success. A failed

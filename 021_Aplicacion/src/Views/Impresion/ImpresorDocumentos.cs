@@ -33,9 +33,11 @@ namespace Aplicacion.Views.Impresion
                 case TipoImpresionBehaviorEnum.AlbaranVenta: return new ImpresionAlbVentaBehavior();
                 case TipoImpresionBehaviorEnum.Balance: return new ImpresionBalanceBehavior();
                 case TipoImpresionBehaviorEnum.DiarioOficial: return new ImpresionDiarioOficialBehavior();
+                case TipoImpresionBehaviorEnum.DiarioVencimientos: return new ImpresionDiarioVencimientosBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetaPalet4xA6EnA4: return new ImpresionEtiquetasBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetasCompra: return new ImpresionEtiquetasCompraBehavior();
                 case TipoImpresionBehaviorEnum.InformesExpedientes: return new ExpedientesBehavior();
+                case TipoImpresionBehaviorEnum.InformesArticulo: return new ImpresionInformesArticuloBehavior();
                 case TipoImpresionBehaviorEnum.PagoCuenta: return new ImpresionPagoCuentaBehavior();
                 default:
                     throw new NotSupportedException("No hay impresión del listado " + tipo + ".");

@@ -14,7 +14,7 @@ namespace Infragistics.Windows.DataPresenter
 {
     public enum AllowFieldHiding { Default, Never, ViaFieldChooserOnly, Always }
     public enum LabelClickAction { Default, Nothing, SelectField, SortByOneFieldOnly, SortByMultipleFields, SortByOneFieldOnlyTriState, SortByMultipleFieldsTriState }
-    public enum FieldBindingType { Default, Binding, BindingPath, Unbound }
+    public enum BindingType { Default, UseAlternateBinding, UseNodeValueBinding, Unbound }
     public enum GroupByAreaLocation { Default, None, AboveDataArea, BelowDataArea }
 
     /// <summary>Ajustes de presentación y edición de un campo (o de todos los campos de una rejilla).</summary>
@@ -113,10 +113,11 @@ namespace Infragistics.Windows.DataPresenter
         public Field() { }
         public Field(string name) { Name = name; }
         public Field(string name, Type dataType) { Name = name; DataType = dataType; }
+        public Field(string name, object label) { Name = name; Label = label; }
 
         public Type DataType { get; set; }
         public object Tag { get; set; }
-        public FieldBindingType BindingType { get; set; }
+        public BindingType BindingType { get; set; }
         public bool? AllowEdit { get => Settings.AllowEdit; set => Settings.AllowEdit = value; }
         public FieldLength? Width { get; set; }
         public FieldSettings Settings { get => _settings ?? (_settings = new FieldSettings()); set => _settings = value; }
@@ -178,7 +179,8 @@ namespace Infragistics.Windows.DataPresenter
         public UnboundField() { }
         public BindingBase Binding { get; set; }
         public PropertyPath BindingPath { get; set; }
-        internal override string RutaValor => BindingPath?.Path ?? (Binding as Binding)?.Path?.Path ?? Name;
+        internal override string RutaValor => (BindingType == BindingType.UseAlternateBinding ? (AlternateBinding as Binding)?.Path?.Path : null)
+            ?? BindingPath?.Path ?? (Binding as Binding)?.Path?.Path ?? Name;
     }
 
     public class TextField : Field { }
@@ -246,6 +248,11 @@ namespace Infragistics.Windows.DataPresenter
     public class RecordFilterCollection : ObservableCollection<RecordFilter>
     {
         public RecordFilter this[string fieldName] => this.FirstOrDefault(f => f.FieldName == fieldName);
+
+        internal FieldLayout Layout { get; set; }
+
+        /// <summary>Vuelve a evaluar los filtros sobre los registros (p. ej. tras cambiar los datos que miran).</summary>
+        public void Refresh() => Layout?.DataPresenter?.AplicarOrdenYFiltro();
     }
 
     public class SummaryDefinition
@@ -365,7 +372,7 @@ namespace Infragistics.Windows.DataPresenter
             Fields.CollectionChanged += (s, e) => AvisarCambio();
             SortedFields = new FieldSortDescriptionCollection();
             SortedFields.CollectionChanged += (s, e) => DataPresenter?.AvisarOrden(this);
-            RecordFilters = new RecordFilterCollection();
+            RecordFilters = new RecordFilterCollection { Layout = this };
             RecordFilters.CollectionChanged += (s, e) =>
             {
                 if (e.NewItems != null)
