@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Collections.Generic;
-using System.Windows;
 using BelteFen;
 
 namespace Aplicacion
@@ -10,10 +9,6 @@ namespace Aplicacion
     /// </summary>
     public static partial class OAS
     {
-        /// <summary>IVAs de clase expedida (Clase_iva desde 30; las recibidas van de 0 a 12).</summary>
-        public static List<IvasDto> colIvasExpedidos =>
-            colIvasEntidad.Where(x => x.Clase_iva.HasValue && x.Clase_iva.Value >= 30).ToList();
-
         /// <summary>Cierto si el artículo está en la lista de la sesión o, si no, en el servidor.</summary>
         public static bool ExisteArticuloLocalOEnServidor(string codigo)
         {
@@ -26,15 +21,6 @@ namespace Aplicacion
             if (persona == null) return null;
             if (persona.Persona_juridica == true && !string.IsNullOrWhiteSpace(persona.Razon_social)) return persona.Razon_social;
             return string.Join(" ", new[] { persona.Nombre, persona.Apellido1, persona.Apellido2 }.Where(x => !string.IsNullOrWhiteSpace(x)));
-        }
-
-        /// <summary>
-        /// El combo de centro solo se puede cambiar cuando hay más de un centro; con uno solo queda fijo.
-        /// </summary>
-        public static void ComboCentroActivaDesactivaValor(UIElement combo)
-        {
-            if (combo == null) return;
-            combo.IsEnabled = colCentros != null && colCentros.Count() > 1;
         }
 
         /// <summary>Valor de una marca leída como texto ("1"/"0", "true"/"false"); vacío o ilegible, null.</summary>
