@@ -11,6 +11,8 @@ namespace Globales
         HojaCarga,
         AlbaranVenta,
         FacturaVenta,
-        AlbaranCompra
+        AlbaranCompra,
+        /// <summary>Documento que no es de venta: sus palets se tratan como los de un albarán de traspaso.</summary>
+        AlbaranTraspaso
     }
 }

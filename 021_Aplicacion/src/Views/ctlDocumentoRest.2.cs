@@ -412,7 +412,7 @@ namespace Aplicacion.Views
                 var control = new ctlOpsRest(c.Item1, c.Item2, c.Item3);
                 OASView.principal.Presenter.AgregaControlATabYEnfoca(
                     OASView.principal.Presenter.MenuName(control), control,
-                    $"Op (Pedido {c.Item1}/{c.Item2} linea {c.Item3})", true);
+                    $"Op (Pedido {c.Item1}/{c.Item2} linea {c.Item3})");
                 // Each new control is switched to its Ficha tab and refreshed before DoEvents lets
                 // WPF render it ahead of the next tab.
                 control.TabGeneral.SelectedIndex = 1;

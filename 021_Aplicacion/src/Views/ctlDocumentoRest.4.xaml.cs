@@ -99,8 +99,6 @@ namespace Aplicacion.Views {
             string tipoParaPonderar = Tipo == TipoDoc.Albaranes_compra ? "AC" : (Tipo == TipoDoc.Albaranes_venta ? "AV" : null);
             if (tipoParaPonderar != null)
                 OAS.PonderaPrecioDocumento(new SerieNumero { SerieTipoDoc = tipoParaPonderar, Serie = guardado.Serie, Numero = guardado.Numero });
-            var fichasActivos = lineasInmovilizado.Count == 0 ? new List<ctlActivos>()
-                : doc.Docs_lineas.Where(l => lineasInmovilizado.Contains(l.Id)).Select(l => new ctlActivos(doc, l)).ToList();
             // Marking lines as accepted, rebinding and taking a new snapshot make the saved state
             // the new baseline for change detection.
             MarcaTodasLasLineasComoAceptadas();
@@ -119,19 +117,19 @@ namespace Aplicacion.Views {
                 EtiquetasCajaCompra.ImprimirTodo(doc, this.ToString());
             // Deferred to ApplicationIdle so the asset and tariff tabs open after the save has
             // finished refreshing this screen.
-            if (fichasActivos.Count > 0)
+            // La ficha de activos se abre por su entrada del menú; sin pantalla en esta versión se dice.
+            if (lineasInmovilizado.Count > 0)
                 this.Dispatcher.BeginInvoke(new Action(() => {
                     Dialogos.Informacion("Hay líneas con cuentas contables de inmovilizado.\nA continuación se abrirán las pantallas para dar de alta los activos.", "Aviso");
-                    foreach (var f in fichasActivos)
-                        OASView.principal.AddPanel("Activos", f, "Activos", true, true);
+                    if (!OASView.principal.Presenter.MenuClick("inmo_activos"))
+                        Dialogos.Aviso("La pantalla de activos no está disponible en esta versión.", "Activos");
                 }), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
             if (lineasTarifas != null && lineasTarifas.Count > 0)
                 this.Dispatcher.BeginInvoke(new Action(() => {
                     Dialogos.Informacion("Se abrirá una nueva pestaña para que pueda realizar la actualización de tarifas de venta.", "Tarifas de venta");
-                    var vista = new ctlCalculoTarifasVentaDesdeCompra();
-                    OASView.principal.Presenter.AgregaControlATabYEnfoca(
-                        OASView.principal.Presenter.MenuName(vista), vista, "Actualizar tarifas venta desde documento de compra", true);
-                    vista.TratarDatosDeDocCompra(lineasTarifas);
+                    // El actualizador de tarifas según compras se abre por su entrada del menú; sin pantalla en esta versión se dice.
+                    if (!OASView.principal.Presenter.MenuClick("tablas_actualizador_tarifas_segun_compras"))
+                        Dialogos.Aviso("La actualización de tarifas de venta desde compras no está disponible en esta versión.", "Tarifas de venta");
                 }), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
             return true;
         }

@@ -323,8 +323,9 @@ namespace Aplicacion.Views
                         Dialogos.Aviso("La línea no tiene expediente.", "Expediente");
                         return;
                     }
-                    var ctl = new ctlExpedientes(linea.Serie_expediente, linea.Numero_expediente.Value);
-                    OASView.principal.Presenter.AgregaControlATabYEnfoca(OASView.principal.Presenter.MenuName(ctl), ctl, "Expedientes", false);
+                    // Los expedientes se abren por su entrada del menú; sin pantalla en esta versión se dice.
+                    if (!OASView.principal.Presenter.MenuClick("expedientes"))
+                        Dialogos.Aviso("La pantalla de expedientes no está disponible en esta versión.", "Expediente");
                     return;
 
                 case OpcionAccesoDirectoEnum.SimulacionNecesidades:
@@ -427,9 +428,8 @@ namespace Aplicacion.Views
             }
             // Totals are recalculated on the fetched note before it is handed to the bulk screen.
             alb.ActualizaTotalesFactura();
-            Dialogos.Info("A continuación se abrirá una nueva pantalla en la que podrá seleccionar a las personas a las que se les generará un albarán igual a este modelo patrón.");
-            var ctl = new ctlAlbaranesMasivos(alb);
-            OASView.principal.Presenter.AgregaControlATabYEnfoca(OASView.principal.Presenter.MenuName(ctl), ctl, "Generación masiva de albaranes");
+            // La generación masiva de albaranes desde un patrón (ctlGenerarAlbaranesDeBase) no está en esta versión: se dice.
+            Dialogos.Aviso("La generación masiva de albaranes no está disponible en esta versión.", "Generar albaranes usando patrón");
         }
 
         private void CopiarPersonasFiltradas()
