@@ -58,6 +58,22 @@ namespace Tests.Aplicacion.Documentos
         }
 
         [Fact]
+        public void El_pedido_de_un_cliente_No_facturar_pasa_a_albaran_pero_no_a_factura()
+        {
+            var pedido = new DocDto { Id = Guid.NewGuid(), Tipo = TipoDoc.Pedidos_venta, Serie = "PV", Numero = 7, Codigo_persona = "C1" };
+            using (var sesion = new SesionPrueba())
+            {
+                sesion.Tablas["Personas/pks"] = "[\"Codigo\"]";
+                sesion.Tablas["Personas/columns"] = "[\"Codigo\"]";
+                sesion.Tablas["Personas"] = JsonSerializer.Serialize(new[] { new PersonasDto { Codigo = "C1", Cliente = true, No_facturar = true } });
+
+                Assert.NotNull(ConversorDocumentos.MotivoNoConvertible(pedido, TipoDoc.Facturas_venta));
+                Assert.Null(ConversorDocumentos.MotivoNoConvertible(pedido, TipoDoc.Albaranes_venta));
+                Assert.Null(ConversorDocumentos.Convertir(pedido, TipoDoc.Facturas_venta));
+            }
+        }
+
+        [Fact]
         public void El_boton_PedAlbFac_lleva_cada_documento_al_siguiente_de_su_cadena()
         {
             Assert.Equal(TipoDocumentoEnum.PedidoVenta, ConversorDocumentos.SiguienteEnCadena(TipoDocumentoEnum.PresupuestoVenta));
