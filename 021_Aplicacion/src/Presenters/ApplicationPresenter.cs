@@ -268,6 +268,10 @@ namespace Aplicacion.Presenters
             { "inmo_proceso_importacion", new Pantalla("Importación de inmovilizado", () => new Aplicacion.Views.ctlImportarInmovilizado()) },
             // anviz: sincronización de los terminales de fichaje Anviz (marcajes y operarios).
             { "Sync_Anviz", new Pantalla("Sincronización de terminales Anviz", () => new Aplicacion.Views.ctlSyncAnviz()) },
+            // Pantallas de ventas (h-ventas): hojas de carga y contratos de venta (menú de documentos anterior).
+            { "hojas_carga", new Pantalla("Hojas de carga", () => new Aplicacion.Views.ctlHojasCarga()) },
+            { "dup_hojas_carga", new Pantalla("Hojas de carga", () => new Aplicacion.Views.ctlHojasCarga()) },
+            { "tablas_contratos_venta", new Pantalla("Contratos de venta", () => new Aplicacion.Views.ctlContratosVenta()) },
         };
 
         /// <summary>
