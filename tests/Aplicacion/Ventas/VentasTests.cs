@@ -56,7 +56,7 @@ namespace Tests.Aplicacion.Ventas
             destino.Contratos_venta_lineas_lotes.Add(quitado);
             destino.Contratos_venta_lineas_lotes.Add(mantenido);
 
-            var origen = new Contratos_venta_lineas { Id = destino.Id, Linea = 1, Fk_articulo = "A2", Cantidad = 8m };
+            var origen = new Contratos_venta_lineas { Id = destino.Id, Serie = "CV", Numero = 3, Linea = 1, Fk_articulo = "A2", Cantidad = 8m };
             origen.Contratos_venta_lineas_lotes.Add(new Contratos_venta_lineas_lotes { Id = mantenido.Id, Lote = "L2", Cantidad = 4m });
             var nuevo = new Contratos_venta_lineas_lotes { Id = Guid.NewGuid(), Lote = "L3", Cantidad = 4m };
             origen.Contratos_venta_lineas_lotes.Add(nuevo);
