@@ -10,13 +10,17 @@ using Globales;
 namespace Aplicacion
 {
     /// <summary>
-    /// Miembros de OAS que usan las pantallas de ventas (contratos de venta).
+    /// Miembros de OAS que usan las pantallas de ventas (contratos de venta, facturación de albaranes de cosecha).
     /// </summary>
     public static partial class OAS
     {
         /// <summary>Las series de contratos de venta que no están cerradas.</summary>
         public static List<Series_contratos_ventaDto> colSeriesContratosVentaActivas =>
             colSeriesContratosVenta.Where(s => s.Cerrada != true).ToList();
+
+        /// <summary>Las series de albaranes de liquidación (de cosecha) que no están cerradas.</summary>
+        public static List<Series_albaranes_liqDto> colSeriesAlbLiqNoCerradas =>
+            colSeriesAlbLiq.Where(s => s.Cerrada != true).ToList();
 
         /// <summary>
         /// Cierto si la pantalla puede empezar un registro nuevo: un usuario de visita no puede, y una

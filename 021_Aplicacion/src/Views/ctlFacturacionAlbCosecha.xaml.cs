@@ -260,8 +260,8 @@ namespace Aplicacion.Views
             if (!ListaFacturasFinal.Any())
             {
                 foreach (string generationError in _generationErrors)
-                    LiteralList.AddError(generationError);
-                LiteralList.Add("No se ha encontrado ningún albarán de cosecha a facturar con los filtros indicados.");
+                    LiteralManager.LiteralList.AddError(generationError);
+                LiteralManager.LiteralList.Add("No se ha encontrado ningún albarán de cosecha a facturar con los filtros indicados.");
                 MyAppCommands.ShowAllMessages();
                 return;
             }
@@ -274,7 +274,7 @@ namespace Aplicacion.Views
             btnFinalizar.IsEnabled = isValidData;
             // Finalizar is enabled only when validation passed. Warnings alone still show the
             // messages, but saving is allowed.
-            if (!isValidData || LiteralList.HasWarnings())
+            if (!isValidData || LiteralManager.LiteralList.HasWarnings())
             {
                 MyAppCommands.ShowAllMessages();
             }
@@ -290,19 +290,19 @@ namespace Aplicacion.Views
 
             if (_generationErrors.Any())
             {
-                LiteralList.AddError("No se puede calcular el servicio de envasado de los siguientes albaranes de cosecha:");
+                LiteralManager.LiteralList.AddError("No se puede calcular el servicio de envasado de los siguientes albaranes de cosecha:");
                 foreach (string generationError in _generationErrors)
-                    LiteralList.AddError(generationError);
+                    LiteralManager.LiteralList.AddError(generationError);
                 hasErrors = true;
             }
 
             var lineasSinIva = ListaFacturasFinal.SelectMany(x => x.Facturas_venta_lineas).Where(x => !x.Codigo_iva.HasValue).ToList();
             if (lineasSinIva.Any())
             {
-                LiteralList.AddError("Las siguientes facturas tienen lineas sin IVA. Revise la configuración de IVAS (grupo de IVA del cliente / artículo):");
+                LiteralManager.LiteralList.AddError("Las siguientes facturas tienen lineas sin IVA. Revise la configuración de IVAS (grupo de IVA del cliente / artículo):");
                 foreach (var lin in lineasSinIva)
                 {
-                    LiteralList.AddError($"Factura {lin.Serie}-{lin.Numero}, línea {lin.Linea} (artículo {lin.Articulo})");
+                    LiteralManager.LiteralList.AddError($"Factura {lin.Serie}-{lin.Numero}, línea {lin.Linea} (artículo {lin.Articulo})");
                 }
                 hasErrors = true;
             }
@@ -310,10 +310,10 @@ namespace Aplicacion.Views
             var lineasSinCuentaContable = ListaFacturasFinal.SelectMany(x => x.Facturas_venta_lineas).Where(x => x.Fk_cuenta_contable == null).ToList();
             if (lineasSinCuentaContable.Any())
             {
-                LiteralList.AddError("Los siguientes artículos no tienen cuenta de ventas en la ficha del artículo (las líneas que los usan quedan sin cuenta contable):");
+                LiteralManager.LiteralList.AddError("Los siguientes artículos no tienen cuenta de ventas en la ficha del artículo (las líneas que los usan quedan sin cuenta contable):");
                 foreach (var codigoArticulo in lineasSinCuentaContable.Select(x => x.Articulo).Distinct().ToList())
                 {
-                    LiteralList.AddError("Artículo " + codigoArticulo + " - " + OAS.GetNombreArticulo(codigoArticulo));
+                    LiteralManager.LiteralList.AddError("Artículo " + codigoArticulo + " - " + OAS.GetNombreArticulo(codigoArticulo));
                 }
                 hasErrors = true;
             }
@@ -324,10 +324,10 @@ namespace Aplicacion.Views
                 .Where(x => x.Codigo_iva.HasValue && codigosIvasRecibidos.Contains(x.Codigo_iva.ToShort())).ToList();
             if (lineasIvaRecibido.Any())
             {
-                LiteralList.AddError("Las siguientes facturas tienen lineas con IVA de tipo recibido:");
+                LiteralManager.LiteralList.AddError("Las siguientes facturas tienen lineas con IVA de tipo recibido:");
                 foreach (var lin in lineasIvaRecibido)
                 {
-                    LiteralList.AddError($"Factura {lin.Serie}-{lin.Numero}, línea {lin.Linea} (artículo {lin.Articulo})");
+                    LiteralManager.LiteralList.AddError($"Factura {lin.Serie}-{lin.Numero}, línea {lin.Linea} (artículo {lin.Articulo})");
                 }
                 hasErrors = true;
             }
@@ -336,9 +336,9 @@ namespace Aplicacion.Views
             var facturasSinEmpresa = ListaFacturasFinal.Where(f => !f.Fk_empresa.HasValue).ToList();
             if (facturasSinEmpresa.Any())
             {
-                LiteralList.AddError("La empresa es obligatoria: no se pueden generar facturas sin empresa. Revise la empresa habitual de la serie:");
+                LiteralManager.LiteralList.AddError("La empresa es obligatoria: no se pueden generar facturas sin empresa. Revise la empresa habitual de la serie:");
                 foreach (var f in facturasSinEmpresa)
-                    LiteralList.AddError(DescribeFactura(f));
+                    LiteralManager.LiteralList.AddError(DescribeFactura(f));
                 hasErrors = true;
             }
 
@@ -357,7 +357,7 @@ namespace Aplicacion.Views
                 _huellas.Apuntar(factura, resp);
                 if (resp != null && resp.Error)
                 {
-                    LiteralList.AddError(DescribeFactura(factura) + " → " + resp.ToString());
+                    LiteralManager.LiteralList.AddError(DescribeFactura(factura) + " → " + resp.ToString());
                     hasErrors = true;
                 }
             }
@@ -528,7 +528,7 @@ namespace Aplicacion.Views
 
                 // This is only a provisional number, fetched once and incremented per kept note.
                 // SavePackagingDeliveryNote replaces it with a free number at save time.
-                var nextDeliveryNoteNumber = packaging != null ? Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeries(packaging.DeliveryNoteSeries, BelteFen.TipoSerie.DeliveryNote)) : 0L;
+                var nextDeliveryNoteNumber = packaging != null ? Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeries(packaging.DeliveryNoteSeries, BelteFen.TipoSerie.SERIE_ALBARAN_VENTA)) : 0L;
 
                 var cond = new BelteFen.CosechasCondicion()
                 {
@@ -559,14 +559,14 @@ namespace Aplicacion.Views
 
                 long proximoNumeroDisponible = 1;
 
-                // With any numbering other than FECHA or CONTADOR, the series starts at 1.
-                if (tipoNumeracion == NumeracionFacturacionEnum.FECHA)
+                // With any numbering other than Libre or Continuado, the series starts at 1.
+                if (tipoNumeracion == NumeracionFacturacionEnum.Libre)
                 {
-                    proximoNumeroDisponible = Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeriesFecha(serie, BelteFen.TipoSerie.SimplifiedTicket, fecha.ToDateTime()));
+                    proximoNumeroDisponible = Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeriesFecha(serie, BelteFen.TipoSerie.SERIE_FACTURA_VENTA, fecha.ToDateTime()));
                 }
-                if (tipoNumeracion == NumeracionFacturacionEnum.CONTADOR)
+                if (tipoNumeracion == NumeracionFacturacionEnum.Continuado)
                 {
-                    proximoNumeroDisponible = Extensores.ToLong(OAS.Uow.Docs.GetUltimoContadorMasUnoSeries(serie, BelteFen.TipoSerie.SimplifiedTicket));
+                    proximoNumeroDisponible = Extensores.ToLong(OAS.Uow.Docs.GetUltimoContadorMasUnoSeries(serie, BelteFen.TipoSerie.SERIE_FACTURA_VENTA));
                 }
 
                 // Seeded here so the screen's series is queried once, even if no customer uses it.
@@ -584,7 +584,7 @@ namespace Aplicacion.Views
                     PBProgreso.Maximum = PBProgreso.Maximum + lineasHarvest.Count;
                 }
 
-                var problemaDireccionFiscal = ProblemaDireccionFiscal.SinProblema;
+                var problemaDireccionFiscal = ProblemaDireccionFiscal.Ninguno;
                 foreach (var codiPersona in facturasACalcular.Keys)
                 {
                     if (facturasACalcular.ContainsKey(codiPersona))
@@ -599,12 +599,12 @@ namespace Aplicacion.Views
                             // A customer with a fiscal-address problem is skipped with a warning.
                             // The exception is the generic TPV customer, who is billed anyway. A
                             // person not found counts as non-generic and is skipped.
-                            DireccionesDocumento.ElegirDireccionFiscal(Direcciones, ref problemaDireccionFiscal);
-                            if (problemaDireccionFiscal != ProblemaDireccionFiscal.SinProblema)
+                            DireccionesDocumento.ElegirDireccionFiscal(Direcciones, out problemaDireccionFiscal);
+                            if (problemaDireccionFiscal != ProblemaDireccionFiscal.Ninguno)
                             {
                                 if (person?.Cliente_generico_tpv != true)
                                 {
-                                    LiteralList.Add($"No se factura: {DireccionesDocumento.Mensaje(problemaDireccionFiscal, codiPersona, nombrePersona?.NombreCompleto)}", TypeLiteralEnum.Warning);
+                                    LiteralManager.LiteralList.Add($"No se factura: {DireccionesDocumento.Mensaje(problemaDireccionFiscal, codiPersona, nombrePersona?.NombreCompleto)}", TypeLiteralEnum.Warning);
                                     continue;
                                 }
                             }
@@ -618,13 +618,13 @@ namespace Aplicacion.Views
                             if (!DictSeriesNumero.ContainsKey(SerieCliente))
                             {
                                 proximoNumeroDisponible = 1;
-                                if (tipoNumeracion == NumeracionFacturacionEnum.FECHA)
+                                if (tipoNumeracion == NumeracionFacturacionEnum.Libre)
                                 {
-                                    proximoNumeroDisponible = Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeriesFecha(SerieCliente, BelteFen.TipoSerie.SimplifiedTicket, fecha.ToDateTime()));
+                                    proximoNumeroDisponible = Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeriesFecha(SerieCliente, BelteFen.TipoSerie.SERIE_FACTURA_VENTA, fecha.ToDateTime()));
                                 }
-                                if (tipoNumeracion == NumeracionFacturacionEnum.CONTADOR)
+                                if (tipoNumeracion == NumeracionFacturacionEnum.Continuado)
                                 {
-                                    proximoNumeroDisponible = Extensores.ToLong(OAS.Uow.Docs.GetUltimoContadorMasUnoSeries(SerieCliente, BelteFen.TipoSerie.SimplifiedTicket));
+                                    proximoNumeroDisponible = Extensores.ToLong(OAS.Uow.Docs.GetUltimoContadorMasUnoSeries(SerieCliente, BelteFen.TipoSerie.SERIE_FACTURA_VENTA));
                                 }
                                 DictSeriesNumero.Add(SerieCliente, proximoNumeroDisponible);
                             }
@@ -649,7 +649,7 @@ namespace Aplicacion.Views
                                 newInvoice.Fk_empresa = ControlEmpresaSeries.EmpresaSerieFacturaVenta(SerieCliente);
                                 newInvoice.Fecha_hora = date;
                                 DireccionesDocumentoWpf.CopiarFiscal(newInvoice, person, Direcciones);
-                                var envioHabitual = OAS.GetDireccionEnvioPersona(Direcciones);
+                                var envioHabitual = OAS.GetDireccionEnvioPersona(Direcciones.Select(x => x.ToEntidad()));
                                 DireccionesDocumentoWpf.CopiarEnvio(newInvoice, Direcciones.FirstOrDefault(x => x.Codigo == envioHabitual));
                                 newInvoice.Divisa1 = OAS.GetDivisaEntity(newInvoice.Divisa);
 
@@ -926,13 +926,13 @@ namespace Aplicacion.Views
             var serie = OAS.colSeriesAlbaranesVenta.FirstOrDefault(x => x.Serie == packaging.DeliveryNoteSeries);
             var empresa = serie?.Fk_empresa_habitual ?? invoice.Fk_empresa;
             var delivNote = new DocModel();
-            delivNote.NuevoDoc(TipoDoc.DeliveryNote, null, invoice.Fk_centro, empresa);
+            delivNote.NuevoDoc(TipoDoc.Albaranes_venta, null, invoice.Fk_centro, empresa);
             delivNote.doc.Serie = packaging.DeliveryNoteSeries;
             delivNote.doc.Numero = provisionalNumber;
             delivNote.doc.Fecha_hora = date;
             delivNote.doc.Codigo_persona = person;
-            delivNote.CargaDatosPersona();
-            // The note keeps whatever payment method CargaDatosPersona set, unless one was chosen
+            delivNote.AplicaDatosPersona(delivNote.ConsultaDatosPersona(person, false));
+            // The note keeps whatever payment method AplicaDatosPersona set, unless one was chosen
             // on screen.
             if (paymentMethod.HasValue) delivNote.doc.Forma_pago = paymentMethod;
             return delivNote.doc;
@@ -1016,17 +1016,17 @@ namespace Aplicacion.Views
         {
             if (cboSerieAlbaran.SelectedItems.Count <= 0)
             {
-                LiteralList.AddError("Indique al menos una serie de albaranes de liquidación a facturar.");
+                LiteralManager.LiteralList.AddError("Indique al menos una serie de albaranes de liquidación a facturar.");
             }
 
             if (string.IsNullOrEmpty(txtSerie.Text) || OAS.colSeriesFacturasVenta.All(x => x.Serie != txtSerie.Text))
             {
-                LiteralList.AddError("Indique una serie por defecto para las facturas a generar.");
+                LiteralManager.LiteralList.AddError("Indique una serie por defecto para las facturas a generar.");
             }
 
             if (!Funciones.IsDate(dteFechaFactura.Fecha))
             {
-                LiteralList.AddError("Indique una fecha para generar las facturas.");
+                LiteralManager.LiteralList.AddError("Indique una fecha para generar las facturas.");
             }
 
             // Price checks reject only zero, so negative prices pass.
@@ -1034,22 +1034,22 @@ namespace Aplicacion.Views
             {
                 if (!OAS.ExisteArticuloLocal(ucArticuloFacQuilosBrutos.ArticuloCodigo))
                 {
-                    LiteralList.AddError("Indique un articulo para facturar quilos brutos.");
+                    LiteralManager.LiteralList.AddError("Indique un articulo para facturar quilos brutos.");
                 }
                 if (Extensores.ToDecimal(dblPrecioFacQuilosBrutos.Value) == 0)
                 {
-                    LiteralList.AddError("Indique un precio para facturar quilos brutos.");
+                    LiteralManager.LiteralList.AddError("Indique un precio para facturar quilos brutos.");
                 }
             }
             if (Extensores.ToBool(chkFacturarPesadas.IsChecked))
             {
                 if (!OAS.ExisteArticuloLocal(ucArticuloFacPesadas.ArticuloCodigo))
                 {
-                    LiteralList.AddError("Indique un articulo para facturar pesadas.");
+                    LiteralManager.LiteralList.AddError("Indique un articulo para facturar pesadas.");
                 }
                 if (Extensores.ToDecimal(dblPrecioFacPesadas.Value) == 0)
                 {
-                    LiteralList.AddError("Indique un precio para facturar pesadas.");
+                    LiteralManager.LiteralList.AddError("Indique un precio para facturar pesadas.");
                 }
             }
             // The kit checks are chained. Whether the article is a kit, and whether it has
@@ -1059,54 +1059,54 @@ namespace Aplicacion.Views
                 var codArticuloKit = ucArticuloFacEnvasado.ArticuloCodigo;
                 if (!OAS.ExisteArticuloLocal(codArticuloKit))
                 {
-                    LiteralList.AddError("Indique un artículo (kit) para facturar el servicio de envasado.");
+                    LiteralManager.LiteralList.AddError("Indique un artículo (kit) para facturar el servicio de envasado.");
                 }
                 else if (!DocModel.EsArticuloKit(codArticuloKit))
                 {
-                    LiteralList.AddError("El artículo del servicio de envasado debe ser un kit.");
+                    LiteralManager.LiteralList.AddError("El artículo del servicio de envasado debe ser un kit.");
                 }
                 else if (!DocModel.ComponentesDeKit(codArticuloKit).Any())
                 {
-                    LiteralList.AddError("El kit del servicio de envasado no tiene componentes.");
+                    LiteralManager.LiteralList.AddError("El kit del servicio de envasado no tiene componentes.");
                 }
                 if (Extensores.ToDecimal(dblPrecioFacEnvasado.Value) == 0)
                 {
-                    LiteralList.AddError("Indique un precio para facturar el servicio de envasado.");
+                    LiteralManager.LiteralList.AddError("Indique un precio para facturar el servicio de envasado.");
                 }
                 // Format must be above zero because it divides the net weight when units are
                 // computed.
                 if (Extensores.ToDecimal(dblFormatoEnvasado.Value) <= 0)
                 {
-                    LiteralList.AddError("Indique el formato de división de unidades del servicio de envasado.");
+                    LiteralManager.LiteralList.AddError("Indique el formato de división de unidades del servicio de envasado.");
                 }
                 if (string.IsNullOrEmpty(cboSerieAlbVentaEnvasado.SelectedValue?.ToString()))
                 {
-                    LiteralList.AddError("Indique la serie de albaranes de venta del servicio de envasado.");
+                    LiteralManager.LiteralList.AddError("Indique la serie de albaranes de venta del servicio de envasado.");
                 }
                 if (string.IsNullOrEmpty(cboAlmacenEnvasado.SelectedValue?.ToString()))
                 {
-                    LiteralList.AddError("Indique el almacén del servicio de envasado.");
+                    LiteralManager.LiteralList.AddError("Indique el almacén del servicio de envasado.");
                 }
             }
             if (Extensores.ToBool(chkFacturarTransporte.IsChecked))
             {
                 if (!OAS.ExisteArticuloLocal(ucArticuloFacTransporte.ArticuloCodigo))
                 {
-                    LiteralList.AddError("Indique un artículo para facturar el transporte propio.");
+                    LiteralManager.LiteralList.AddError("Indique un artículo para facturar el transporte propio.");
                 }
                 if (Extensores.ToDecimal(dblPrecioFacTransporte.Value) == 0)
                 {
-                    LiteralList.AddError("Indique un precio para facturar el transporte propio.");
+                    LiteralManager.LiteralList.AddError("Indique un precio para facturar el transporte propio.");
                 }
                 if (!(cboFacturacionTransportePor.SelectedItem is ColCombo))
                 {
-                    LiteralList.AddError("Indique si el transporte propio se factura por quilos brutos o por pesada.");
+                    LiteralManager.LiteralList.AddError("Indique si el transporte propio se factura por quilos brutos o por pesada.");
                 }
             }
 
             if (cboFormaPago.SelectedItem == null)
             {
-                LiteralList.AddError("Indique una forma de pago para las facturas a generar.");
+                LiteralManager.LiteralList.AddError("Indique una forma de pago para las facturas a generar.");
             }
 
             // Errors accumulate in LiteralList, so one pass reports every missing field. The
@@ -1342,7 +1342,7 @@ namespace Aplicacion.Views
                         if (packagingDelivNoteNumber != null)
                         {
                             numAlbaranesEnvasado--;
-                            var resultadoBorrado = DocModel.Borrar(TipoDoc.DeliveryNote, packagingDelivNoteNumber.Serie, packagingDelivNoteNumber.Numero);
+                            var resultadoBorrado = DocModel.Borrar(TipoDoc.Albaranes_venta, packagingDelivNoteNumber.Serie, packagingDelivNoteNumber.Numero);
                             if (!resultadoBorrado.Ok)
                             {
                                 saveErrors.Add($"{desc} → NO se ha podido eliminar el albarán de venta del servicio de envasado {packagingDelivNoteNumber.Serie}-{packagingDelivNoteNumber.Numero}: {resultadoBorrado}. Elimínelo manualmente.");
@@ -1359,23 +1359,23 @@ namespace Aplicacion.Views
             OAS.LogMessageToFile($"FACTURACION MAQUILAS - FIN: {numVeriFactuOk} generadas correctamente, {saveErrors.Count} con error, {numVeriFactuError} con problema de Verifactu.");
 
             if (numVeriFactuError > 0)
-                LiteralList.Add($"{numVeriFactuError} factura(s) se han guardado pero NO se han podido enviar a Verifactu o han dado error. Revíselas en el registro Verifactu.", TypeLiteralEnum.Warning);
+                LiteralManager.LiteralList.Add($"{numVeriFactuError} factura(s) se han guardado pero NO se han podido enviar a Verifactu o han dado error. Revíselas en el registro Verifactu.", TypeLiteralEnum.Warning);
 
             if (numAlbaranesEnvasado > 0)
-                LiteralList.Add($"{numAlbaranesEnvasado} albarán(es) de venta del servicio de envasado generados.");
+                LiteralManager.LiteralList.Add($"{numAlbaranesEnvasado} albarán(es) de venta del servicio de envasado generados.");
 
             if (saveErrors.Any())
             {
                 // Invoices already saved are kept. Only the failed ones need regenerating.
-                LiteralList.AddError($"Facturación finalizada: {numVeriFactuOk} facturas generadas correctamente, {saveErrors.Count} con error (no se ha eliminado ninguna factura).");
-                LiteralList.AddError("No se han podido generar las siguientes facturas:");
+                LiteralManager.LiteralList.AddError($"Facturación finalizada: {numVeriFactuOk} facturas generadas correctamente, {saveErrors.Count} con error (no se ha eliminado ninguna factura).");
+                LiteralManager.LiteralList.AddError("No se han podido generar las siguientes facturas:");
                 foreach (var error in saveErrors)
-                    LiteralList.AddError(error);
-                LiteralList.AddError("Corrija los errores indicados y vuelva a generar (botón Anterior → Siguiente >) las facturas que han quedado pendientes.");
+                    LiteralManager.LiteralList.AddError(error);
+                LiteralManager.LiteralList.AddError("Corrija los errores indicados y vuelva a generar (botón Anterior → Siguiente >) las facturas que han quedado pendientes.");
             }
             else
             {
-                LiteralList.Add($"Facturación realizada: {numVeriFactuOk} facturas generadas. Emita informe de revisión de precios para su seguridad.");
+                LiteralManager.LiteralList.Add($"Facturación realizada: {numVeriFactuOk} facturas generadas. Emita informe de revisión de precios para su seguridad.");
             }
         }
 
@@ -1386,7 +1386,7 @@ namespace Aplicacion.Views
             try
             {
                 // Número propio e independiente del de la factura.
-                numeroAsignado = OAS.Uow.Docs.GetNumeroLibreSeries(deliveryNote.Serie, BelteFen.TipoSerie.DeliveryNote);
+                numeroAsignado = OAS.Uow.Docs.GetNumeroLibreSeries(deliveryNote.Serie, BelteFen.TipoSerie.SERIE_ALBARAN_VENTA);
                 if (!numeroAsignado.HasValue || numeroAsignado.Value <= 0)
                 {
                     error = $"no se ha podido obtener un número libre para la serie de albaranes '{deliveryNote.Serie}'.";
@@ -1455,7 +1455,7 @@ namespace Aplicacion.Views
 
         private void ImprimirFacturasGeneradas()
         {
-            ImpresionDocumento.Imprimir(BelteFen.TipoDoc.FacturaVenta, this._listFacturasGeneradas, new OpcionesImpresionDocumento { ObviarNoImprimir = false }, "");
+            ImpresionDocumento.Imprimir(BelteFen.TipoDoc.Facturas_venta, this._listFacturasGeneradas, new OpcionesImpresionDocumento { ObviarNoImprimir = false }, "");
         }
 
         /// <summary>
