@@ -268,10 +268,11 @@ namespace Aplicacion.Presenters
             { "inmo_proceso_importacion", new Pantalla("Importación de inmovilizado", () => new Aplicacion.Views.ctlImportarInmovilizado()) },
             // anviz: sincronización de los terminales de fichaje Anviz (marcajes y operarios).
             { "Sync_Anviz", new Pantalla("Sincronización de terminales Anviz", () => new Aplicacion.Views.ctlSyncAnviz()) },
-            // Pantallas de ventas (h-ventas): hojas de carga y contratos de venta (menú de documentos anterior).
+            // Pantallas de ventas (h-ventas): hojas de carga, contratos de venta (menú de documentos anterior) y facturación de albaranes de cosecha.
             { "hojas_carga", new Pantalla("Hojas de carga", () => new Aplicacion.Views.ctlHojasCarga()) },
             { "dup_hojas_carga", new Pantalla("Hojas de carga", () => new Aplicacion.Views.ctlHojasCarga()) },
             { "tablas_contratos_venta", new Pantalla("Contratos de venta", () => new Aplicacion.Views.ctlContratosVenta()) },
+            { "coops_facturacion_alb_cosecha", new Pantalla("Facturación de albaranes de cosecha", () => new Aplicacion.Views.ctlFacturacionAlbCosecha()) },
         };
 
         /// <summary>

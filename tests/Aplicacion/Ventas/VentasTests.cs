@@ -72,6 +72,21 @@ namespace Tests.Aplicacion.Ventas
         }
 
         [Fact]
+        public void En_la_factura_de_albaranes_de_cosecha_la_cuenta_de_ventas_del_cliente_sustituye_a_la_del_articulo()
+        {
+            var factura = new Facturas_venta { Serie = "FV", Numero = 1, Fecha_hora = new DateTime(2026, 2, 1) };
+            var articulo = new Articulo { Codigo = "A1", Fk_cuenta_ventas = "70000001" };
+            var conCuenta = new Facturas_venta_lineas { Articulo = "A1", Articulo1 = articulo, Cantidad = 2m, Precio_bruto = 5m, Precio_neto = 5m };
+            var sinCuenta = new Facturas_venta_lineas { Articulo = "A1", Articulo1 = articulo, Cantidad = 1m };
+
+            DocumentosGenerator.ActualizaDocumentoParaFacturar_Linea(conCuenta, factura, "70500009", false, false, false, false);
+            DocumentosGenerator.ActualizaDocumentoParaFacturar_Linea(sinCuenta, factura, null, false, false, false, false);
+
+            Assert.Equal(("70500009", "70000001"), (conCuenta.Fk_cuenta_contable, sinCuenta.Fk_cuenta_contable));
+            Assert.Equal(10m, conCuenta.Importe_bruto);
+        }
+
+        [Fact]
         public void La_hoja_de_carga_se_imprime_con_su_cabecera_y_sus_lineas_por_orden()
         {
             var hoja = new Hoja_carga_cabecera { Id = Guid.NewGuid(), Serie = "HC", Numero = 12, Fk_centro = 1 };
