@@ -90,6 +90,103 @@ namespace BelteFen
         private string _foto;
         private HashSet<Guid> _idsLineasFoto = new HashSet<Guid>();
 
+        /// <summary>Primer número libre de la serie para el tipo de serie del documento, o null si el servidor no lo da.</summary>
+        public long? GetNumeroLibreSeries(string serie, TipoSerie tipo)
+        {
+            return OAS.Uow.Docs.GetNumeroLibreSeries(serie, tipo);
+        }
+
+        /// <summary>
+        /// Cantidad traída a este documento de cada línea de origen (Id_doc_asociado) por las líneas aún no guardadas:
+        /// lo que el servidor todavía no descuenta de lo pendiente de esas líneas.
+        /// </summary>
+        public IDictionary<Guid, decimal> EnlazadoSinGuardar()
+        {
+            var guardadas = IdsLineasEnFoto();
+            return doc.Docs_lineas.Where(l => !l.EsTexto && l.Id_doc_asociado.HasValue && !guardadas.Contains(l.Id))
+                .GroupBy(l => l.Id_doc_asociado.Value)
+                .ToDictionary(g => g.Key, g => g.Sum(l => l.Cantidad ?? 0));
+        }
+
+        /// <summary>
+        /// Vuelve a copiar al documento los datos fiscales de su persona, leída de nuevo (tras corregirlos en su ficha),
+        /// y devuelve el problema de dirección fiscal que queda, Ninguno si ya están completos.
+        /// </summary>
+        public ProblemaDireccionFiscal RecopiaFiscalTrasFicha()
+        {
+            PersonasDto persona = string.IsNullOrEmpty(doc.Codigo_persona) ? null : OAS.Uow.Personas.Get(doc.Codigo_persona);
+            ProblemaDireccionFiscal = DireccionesDocumentoWpf.CopiarFiscal(doc, persona, ListDirecciones);
+            return ProblemaDireccionFiscal;
+        }
+
+        /// <summary>
+        /// Copia a la línea la plantilla de repartos que le corresponde si todavía no tiene repartos; cierto si le ha puesto alguno.
+        /// </summary>
+        public bool AplicaPlantillaRepartos(Doc_lineasDto linea)
+        {
+            if (linea == null || linea.EsTexto || linea.Docs_repartos.Any()) return false;
+            var repartos = CompruebaPlantillaRepartos(linea, doc.Fk_centro, doc.Fecha_hora);
+            foreach (var r in repartos) linea.Docs_repartos.Add(r);
+            return repartos.Count > 0;
+        }
+
+        /// <summary>
+        /// Cambios del documento, respecto de la última foto, en los campos que se pueden editar aun con el documento bloqueado
+        /// (CamposEditablesDocBloqueado). Null si no hay foto, si el tipo no tiene tales campos o si ha cambiado algo más.
+        /// </summary>
+        public List<CambioCampoDoc> CambiosSoloEditablesBloqueado()
+        {
+            if (_foto == null || doc == null) return null;
+            var campos = CamposEditablesDocBloqueado.De(doc.Tipo, AmbitoDoc.Cabeceras)
+                .Select(c => typeof(DocDto).GetProperty(c.Campo)).Where(p => p != null && p.CanWrite).ToList();
+            if (campos.Count == 0) return null;
+            DocDto foto = JsonSerializer.Deserialize<DocDto>(_foto);
+            // Con los campos editables devueltos a su valor de la foto, el documento debe quedar como estaba.
+            DocDto actual = JsonSerializer.Deserialize<DocDto>(JsonSerializer.Serialize(doc));
+            foreach (var p in campos) p.SetValue(actual, p.GetValue(foto));
+            if (JsonSerializer.Serialize(actual) != _foto) return null;
+            return campos.Where(p => !Equals(p.GetValue(foto), p.GetValue(doc)))
+                .Select(p => new CambioCampoDoc
+                {
+                    Campo = p.Name,
+                    Ambito = AmbitoDoc.Cabeceras,
+                    Valor = Convert.ToString(p.GetValue(doc), System.Globalization.CultureInfo.InvariantCulture),
+                }).ToList();
+        }
+
+        /// <summary>Guarda en el servidor solo los cambios de campos editables de un documento bloqueado.</summary>
+        public Resultado GuardarCamposEditables(List<CambioCampoDoc> cambios)
+        {
+            return Resultado.Desde(OAS.Uow.Docs.GuardarCamposEditables(new GuardarCamposEditablesPeticion
+            {
+                Tipo = doc.Tipo,
+                Serie = doc.Serie,
+                Numero = doc.Numero,
+                Cambios = cambios,
+            }));
+        }
+
+        /// <summary>
+        /// La cantidad de la línea ha cambiado: busca de nuevo su precio en la tarifa (que puede ir por tramos de cantidad)
+        /// y rehace sus importes y los totales del documento. Devuelve los avisos del cambio.
+        /// </summary>
+        public List<string> RefrescaTarifaPorCantidad(Doc_lineasDto linea)
+        {
+            return doc.AplicarSuceso(new SucesoDocDto { Tipo = TipoSucesoDoc.LineaCantidad, IdLinea = linea.Id }, _datos);
+        }
+
+        /// <summary>Completa la línea con las entidades que lee (artículo, IVA, divisa) de los datos de la sesión.</summary>
+        public void HidrataLinea(Doc_lineasDto linea)
+        {
+            doc.HidrataLinea(linea, _datos);
+        }
+
+        /// <summary>Completa los IVAs del documento con sus entidades de los datos de la sesión.</summary>
+        public void HidrataIvas()
+        {
+            doc.HidrataIvas(_datos);
+        }
+
         /// <summary>Toma la foto del documento actual: a partir de aquí, cualquier cambio lo deja pendiente de guardar.</summary>
         public void TakeSnapshot()
         {
@@ -570,6 +667,76 @@ namespace BelteFen
 
         #endregion
 
+        #region Vencimientos
+
+        /// <summary>
+        /// Rehace los vencimientos del documento con su forma de pago sobre el total a cobrar o pagar (cobros en
+        /// ventas, pagos en compras). Los días de pago salen de <paramref name="personaNombre"/> o, sin ella,
+        /// de la ficha de la persona. Un total cero no genera vencimientos.
+        /// </summary>
+        public void ActualizaVencimientos(PersonasNombre personaNombre = null)
+        {
+            doc.Docs_vencimientos.Clear();
+            bool compra = EsCompra(doc.Tipo);
+            var dto = new VencimientoGenerarNetCoreDto
+            {
+                SerieTipoDoc = SerieTipoDoc(doc.Tipo),
+                Serie_documento = doc.Serie,
+                Numero_documento = doc.Numero,
+                Fecha_hora = doc.Fecha_hora,
+                Fk_persona = doc.Codigo_persona,
+                Total_cobrar_pagar = doc.Total_cobrar_pagar,
+                Importe_base = doc.Total_base,
+                Importe_iva = doc.Total_iva,
+                Importe_irpf = doc.Total_irpf,
+                Fk_divisa = doc.Divisa,
+                Fk_forma_pago = doc.Forma_pago,
+                Serie_fac_proveedor = doc.Serie_fac_proveedor,
+                Numero_fac_proveedor = doc.Numero_fac_proveedor,
+                TipoVencimiento = compra ? TipoVencimientoCobroPagoEnum.Pago : TipoVencimientoCobroPagoEnum.Cobro,
+                IsCliente = !compra,
+                PersonaNombreEty = personaNombre,
+                PersonaEty = personaNombre == null && !string.IsNullOrEmpty(doc.Codigo_persona) ? OAS.Uow.Personas.Get(doc.Codigo_persona) : null,
+                FormaPagoEty = doc.Forma_pago.HasValue ? OAS.colFormasPago.FirstOrDefault(x => x.Codigo == doc.Forma_pago.Value) : null,
+                Fk_representante = doc.Representante1,
+                Fk_representante2 = doc.Representante2,
+            };
+            if ((dto.Total_cobrar_pagar ?? 0) == 0) return;
+
+            foreach (var v in DocDto.GeneraVencimientos(dto, doc.Fk_cuenta_banco_empresa, doc.Fk_cc_contrapartida) ?? new List<Doc_vencimientosDto>())
+                doc.Docs_vencimientos.Add(v);
+        }
+
+        /// <summary>
+        /// Vencimiento añadido a mano: del documento toma su identificación, persona, divisa, forma de pago y
+        /// cuenta bancaria; vence en la fecha del documento (cobro en ventas, pago en compras).
+        /// </summary>
+        public Doc_vencimientosDto NuevoVencimientoManual(decimal importe)
+        {
+            return new Doc_vencimientosDto
+            {
+                id = Guid.NewGuid(),
+                cobro_pago = EsCompra(doc.Tipo) ? 0 : 1,
+                SerieTipoDoc = SerieTipoDoc(doc.Tipo),
+                serie_documento = doc.Serie,
+                numero_documento = doc.Numero,
+                fecha_documento = doc.Fecha_hora,
+                fecha_vencimiento = doc.Fecha_hora.Date,
+                fk_persona = doc.Codigo_persona,
+                Importe_original = importe,
+                importe_vencimiento = importe,
+                fk_divisa = doc.Divisa,
+                fk_forma_pago = doc.Forma_pago,
+                Fk_cuenta_banco_empresa = doc.Fk_cuenta_banco_empresa,
+                Serie_fac_proveedor = doc.Serie_fac_proveedor,
+                Numero_fac_proveedor = doc.Numero_fac_proveedor,
+                Fk_representante = doc.Representante1,
+                Fk_representante2 = doc.Representante2,
+            };
+        }
+
+        #endregion
+
         #region Reglas de líneas
 
         /// <summary>¿Documento de compra?</summary>
@@ -796,13 +963,35 @@ namespace BelteFen
             }
             if (conContactosRopo)
             {
-                // Contactos de la persona con código ROPO o carné de aplicador, para elegir quién figura en los datos fitosanitarios.
-                var filtro = OAS.Uow.V_Contactos.GetCreadorFiltresView();
-                filtro.NewParameter(nameof(V_ContactosDto.Fk_persona), codigo);
-                datos.ContactosRopo = (OAS.Uow.V_Contactos.GetAllView(filtro) ?? Enumerable.Empty<V_ContactosDto>())
-                    .Where(c => !string.IsNullOrWhiteSpace(c.Codigo_ropo) || !string.IsNullOrWhiteSpace(c.Num_carnet_aplicador)).ToList();
+                datos.ContactosRopo = ContactosRopo(codigo);
             }
             return datos;
+        }
+
+        /// <summary>
+        /// Contactos de la persona con código ROPO o carné de aplicador, para elegir quién figura en los datos fitosanitarios.
+        /// </summary>
+        private static List<V_ContactosDto> ContactosRopo(string codigo)
+        {
+            var filtro = OAS.Uow.V_Contactos.GetCreadorFiltresView();
+            filtro.NewParameter(nameof(V_ContactosDto.Fk_persona), codigo);
+            return (OAS.Uow.V_Contactos.GetAllView(filtro) ?? Enumerable.Empty<V_ContactosDto>())
+                .Where(c => !string.IsNullOrWhiteSpace(c.Codigo_ropo) || !string.IsNullOrWhiteSpace(c.Num_carnet_aplicador)).ToList();
+        }
+
+        /// <summary>Contactos con ROPO o carné de aplicador de la persona del documento; ninguno sin persona.</summary>
+        public List<V_ContactosDto> ContactosRopoDelCliente()
+        {
+            return string.IsNullOrEmpty(doc.Codigo_persona) ? new List<V_ContactosDto>() : ContactosRopo(doc.Codigo_persona);
+        }
+
+        /// <summary>Pasa a los datos fitosanitarios del documento el ROPO y el carné de aplicador del contacto elegido.</summary>
+        public void AplicaContactoRopo(V_ContactosDto contacto)
+        {
+            if (contacto == null) return;
+            doc.Fito_codigo_ropo = contacto.Codigo_ropo;
+            doc.Fito_num_carnet_aplicador = contacto.Num_carnet_aplicador;
+            doc.Fito_dni_propietario_carnet = contacto.Dni_propietario_carnet_aplicador;
         }
 
         /// <summary>Forma de pago de la persona en el lado del documento (en venta, la de la empresa del documento si la tiene).</summary>

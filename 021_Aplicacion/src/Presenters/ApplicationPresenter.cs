@@ -281,6 +281,11 @@ namespace Aplicacion.Presenters
             { "inventario_situacion_extracto", new Pantalla("Situación del inventario", () => new Aplicacion.Views.ctlInventarioSituacion()) },
             // entradas: el asiento de la facturación de gasoil (Genera_Asientos_factura_gasoil, con la bonificación a Hacienda).
             { "Gasoil_generar_asientos", new Pantalla("Generar asientos de facturas de gasoil", () => new Aplicacion.Views.ctlGenerarAsientosFacturas()) },
+            // Pantallas de ventas (h-ventas): hojas de carga, contratos de venta (menú de documentos anterior) y facturación de albaranes de cosecha.
+            { "hojas_carga", new Pantalla("Hojas de carga", () => new Aplicacion.Views.ctlHojasCarga()) },
+            { "dup_hojas_carga", new Pantalla("Hojas de carga", () => new Aplicacion.Views.ctlHojasCarga()) },
+            { "tablas_contratos_venta", new Pantalla("Contratos de venta", () => new Aplicacion.Views.ctlContratosVenta()) },
+            { "coops_facturacion_alb_cosecha", new Pantalla("Facturación de albaranes de cosecha", () => new Aplicacion.Views.ctlFacturacionAlbCosecha()) },
         };
 
         /// <summary>

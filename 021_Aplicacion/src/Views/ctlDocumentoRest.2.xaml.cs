@@ -1,6 +1,5 @@
 using Aplicacion.Controls;
 using Aplicacion.Controls.Consulta;
-using Aplicacion.Controls.FiltrosComunes;
 using Aplicacion.Controls.FiltrosPerfil;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
@@ -24,6 +23,15 @@ namespace Aplicacion.Views
         IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, IMenuAccesosDirectos, ILinkFactura,
         IPuedeCerrarFormulario
     {
+        private bool _documentoConvertido;
+        private bool _documentoExistente;
+        private string _filtroCons;
+        private LayoutCamposManager _layoutCampos;
+        private string _menuName;
+        private long? _numeroPendiente;
+        private PerfilesCampos _perfilesCampos;
+        private string _seriePendiente;
+
 
         #region Perfil del documento
         // Pestañas de resultado de la ficha de consulta.
@@ -51,6 +59,23 @@ namespace Aplicacion.Views
         }
 
         // Vigilancia de las columnas del grid: usa siempre el layout [0].
+        /// <summary>
+        /// Una columna que se hace visible y cuyo dato no se pidió en la última carga deja su pestaña pendiente de
+        /// recarga: se recarga ya si es la activa y tiene filas, o al volver a ella si no.
+        /// </summary>
+        private void CreaColumnasCampo(XamDataGridExtension grid, Infragistics.Windows.DataPresenter.FieldLayout layout, string nombre)
+        {
+            var campo = layout.Fields.FirstOrDefault(f => NombreDato(f) == nombre);
+            if (campo == null || campo.Visibility != Visibility.Visible) return;
+            if (!_camposPedidos.TryGetValue(grid, out var pedidos) || pedidos.Contains(nombre)) return;
+            var pestana = _pestanasCons.FirstOrDefault(p => p.Grid == grid);
+            if (pestana == null) return;
+            if (ReferenceEquals(pestana, ActivaCons) && pestana.Filas > 0)
+                _ = pestana.RefrescarAsync();
+            else
+                _recargaPendiente.Add(pestana);
+        }
+
         private readonly HashSet<XamDataGridExtension> _gridsVigilados = new HashSet<XamDataGridExtension>();
         private void VigilaColumnasNuevas(XamDataGridExtension grid)
         {
@@ -165,7 +190,6 @@ namespace Aplicacion.Views
         private int _decimalesMascaraPrecio = -1;
         private int _decimalesMascaraPvp = -1;
         private readonly Dictionary<UIElement, Visibility> _ocultosPorTexto = new Dictionary<UIElement, Visibility>();
-        private readonly Dictionary<string, decimal?> _tarifaPVArticulo = new Dictionary<string, decimal?>();
         private GridLength _anchoNavLineas = new GridLength(260);
         private List<Doc_lineasDto> _seleccionAntesDelMenu = new List<Doc_lineasDto>();
         private Dictionary<string, int> _paletsGeneradosLote = new Dictionary<string, int>();
@@ -286,7 +310,7 @@ namespace Aplicacion.Views
                 // Between the request and the delegate running, the user may have moved to another
                 // tab.
                 if (TabFicha.SelectedIndex != 1) return; // el usuario ya cambió de pestaña
-                NuevaLineaYEmpiezaAEscribir();
+                NuevaLineaYEmpiezaAEscribir(null);
             }), System.Windows.Threading.DispatcherPriority.Background);
         }
 
@@ -314,7 +338,7 @@ namespace Aplicacion.Views
         {
             // The Cargando flag is set before any data source is assigned, so handlers that watch
             // the state can tell the control is initialising.
-            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Cargando;
+            this.ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
 
             cboSerie.ItemsSource = _perfil.SeriesActivas();
 
@@ -373,7 +397,7 @@ namespace Aplicacion.Views
                 finally { _cargandoDatos = false; }
                 // An existing document opens as modified and returns early, before either the
                 // converted or the search path runs.
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Modificado);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                 TabGeneral.SelectedIndex = 1; // Ficha
                 TabFicha.SelectedIndex = 0; // Cabecera
                 return;
@@ -395,7 +419,7 @@ namespace Aplicacion.Views
                 finally { _cargandoDatos = false; }
 
                 RefrescaIndicadorMinimos();
-                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Nuevo);
+                ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
                 TabGeneral.SelectedIndex = 1; // Ficha
                 TabFicha.SelectedIndex = 0; // Cabecera
                 cboSerie.Focus();

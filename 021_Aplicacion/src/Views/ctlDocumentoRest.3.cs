@@ -7,7 +7,6 @@ using Infragistics.Controls.Editors;
 using Infragistics.Windows;
 using Infragistics.Windows.Editors;
 using Microsoft.Win32;
-using Servicio;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -29,6 +28,10 @@ namespace Aplicacion.Views
         IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva,
         GlobalesClientes.IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        private bool _calculandoReparto;
+        private int _peticionCargaPersona;
+        private string _ultimaPersonaCargada;
+
         /// <summary>Todos los lotes ya cargados en el documento, salvo los de una línea.</summary>
         List<ArticuloLoteCantidadDTO> LotesEnMemoriaDelDocumento(Doc_lineasDto excepto)
         {
@@ -56,7 +59,7 @@ namespace Aplicacion.Views
             {
                 //Sin artículo en la línea todavía: consulta de lotes del almacén
                 datos = f.ConsultaLoteTemporal(
-                    TipoSerie.Lote,
+                    TipoSerie.NINGUNA,
                     OAS.Usuari.Id_usuario,
                     UCAlmacenLote.txtAlmacen.Text,
                     null,
@@ -450,7 +453,7 @@ namespace Aplicacion.Views
         private void CboSerie_SelectionChanged(object sender, Infragistics.Controls.Editors.SelectionChangedEventArgs e)
         {
             //No se dispara mientras se cargan datos ni fuera de la edición del documento
-            if (_cargandoDatos || ESTADO.Flag != EnumFlagsEstadoMantenimiento.On || string.IsNullOrEmpty(doc.Serie))
+            if (_cargandoDatos || ESTADO.Flag != EnumFlagsEstadoMantenimiento.NUEVO || string.IsNullOrEmpty(doc.Serie))
             {
                 return;
             }
@@ -489,7 +492,7 @@ namespace Aplicacion.Views
         /// </summary>
         private string SerieTipoDocDeLaFicha
         {
-            get { return Tipo == TipoDoc.Cesta ? "FS" : ConversorDocumentos.SerieTipoDocDe(Tipo); }
+            get { return Tipo == TipoDoc.Factura_simplificada ? "FS" : ConversorDocumentos.SerieTipoDocDe(Tipo); }
         }
 
         /// <summary>
@@ -518,7 +521,7 @@ namespace Aplicacion.Views
         {
             // Opening by number is allowed only on a new, editable document, and never while it is
             // loading or before the panel has started.
-            if (_cargandoDatos || doc == null || doc.MODIFICACION || lngNumero.IsReadOnly || ESTADO.Flag == EnumFlagsEstadoMantenimiento.InitState)
+            if (_cargandoDatos || doc == null || doc.MODIFICACION || lngNumero.IsReadOnly || ESTADO.Flag == EnumFlagsEstadoMantenimiento.NULO)
             {
                 return;
             }
@@ -625,7 +628,7 @@ namespace Aplicacion.Views
 
                 // The person's data is fetched on a worker thread; everything after the await runs
                 // back on the UI thread and must first check that this load is still current.
-                DatosPersonaDoc datos = await Task.Run(() => docModel.CalcularTarifaLinea(codigo, doc.Fk_empresa, conContactosRopo));
+                DatosPersonaDoc datos = await Task.Run(() => docModel.ConsultaDatosPersona(codigo, conContactosRopo));
 
                 // A superseded load drops its result so it cannot overwrite the data of the person
                 // chosen later.
@@ -668,7 +671,7 @@ namespace Aplicacion.Views
                     // in the VAT must not mark the line as edited.
                     bool conservaIndicador = _fotosNacimiento.TryGetValue(lin.Id, out indicadorAntes) && FotoNacimiento(lin) == indicadorAntes;
 
-                    docModel.AplicaIvaPersona(lin);
+                    docModel.AplicaCondicionesLadoDocumentoALinea(lin);
                     RecalculaLinea(lin, true, false);
 
                     if (conservaIndicador)

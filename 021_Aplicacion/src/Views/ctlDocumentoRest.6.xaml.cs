@@ -1,9 +1,6 @@
-using Aplicacion.ClasesGenericasUser;
-using Aplicacion.DocumentosListados.Informes;
 using Aplicacion.Interfaces;
 using Aplicacion.Mensajes;
 using Aplicacion.Model;
-using Aplicacion.Util;
 using BelteFen;
 using Globales;
 using GlobalesClientes;
@@ -15,22 +12,23 @@ using System.Linq;
 using Aplicacion.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Aplicacion.Views.Views.documentos.Kits;
 using System.Windows;
-using Aplicacion.Views.Views.articulos;
-using Aplicacion.Views.Views.documentos.DistribucionEmpleado;
-using Aplicacion.Views.WPF.Views.Documentos;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 
-using VariablesGlobales = Aplicacion.Mensajes.VariablesGlobales;
 
 namespace Aplicacion.Views
 {
     public partial class ctlDocumentoRest : UserControl, IProgresoConsulta, IFormDatos, IFormControlBarraPrincipal, IFormControl, IGuardarContinuar, IFormLayoutCampos, IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante, IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario
     {
+        /// <summary>Pasos de deshacer de las líneas que se guardan como máximo.</summary>
+        private const int MaxPasosDeshacer = 20;
+        private bool _deshaciendo;
+        private Doc_lineasDto _lineaEnCursoEnGrid;
+        private List<Doc_lineasDto> _seleccionGridAlPulsarPapelera;
+
         private void BtnCalculaBaseDesdeIva_Click(object sender, RoutedEventArgs e)
         {
             var lin = _LineaActiva;
@@ -89,7 +87,7 @@ namespace Aplicacion.Views
             // base 100.00; with quantity 3 the unit price is 33.333333 and the recalculated VAT
             // may differ by a cent, which the check below reports.
             lin.Precio_bruto = Math.Round(base0 / cantidad, 6, MidpointRounding.AwayFromZero);
-            RecalculaLinea(lin, dtos: true, pesos: false);
+            RecalculaLinea(lin, forzarImportes: true, refrescaPesos: false);
             RecalculaTotalesDoc();
 
             // El precio va por unidad con 6 decimales: con una cantidad mayor que 1 el IVA sale con
@@ -108,7 +106,7 @@ namespace Aplicacion.Views
         }
         private bool PuedeCrearLineas()
         {
-            return ESTADO.Flag == EnumFlagsEstadoMantenimiento.CREANDO || ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO;
+            return ESTADO.Flag == EnumFlagsEstadoMantenimiento.NUEVO || ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO;
         }
         private void BtnEditarLinea_Click(object sender, RoutedEventArgs e)
         {
@@ -443,7 +441,7 @@ namespace Aplicacion.Views
             if (!OAS.ExisteArticuloLocalOEnServidor(lin.Fk_articulo)) return r.Error($"El artículo \"{lin.Fk_articulo}\" no existe.");
 
             ArticulosNombreDto artN = OAS.colArticulos.FirstOrDefault(x => x.Codigo == lin.Fk_articulo);
-            bool entrada = _perfil.EstadoArticulos == TiposEstadosConsultaArticulosEnum.Compras;
+            bool entrada = _perfil.EstadoArticulos == TiposEstadosConsultaArticulosEnum.ActivosParaEntradas;
 
             // Status 3 blocks both directions; 1 blocks entries (purchases) and 2 blocks exits.
             // The line returns to its previous item code.
@@ -572,7 +570,7 @@ namespace Aplicacion.Views
 
             // Discounts and weights are recomputed only for fields listed as affecting them; kit
             // and document totals always follow.
-            RecalculaLinea(lin, dtos: CamposQueMuevenImportes.Contains(campo), pesos: CamposQueMuevenPesos.Contains(campo));
+            RecalculaLinea(lin, forzarImportes: CamposQueMuevenImportes.Contains(campo), refrescaPesos: CamposQueMuevenPesos.Contains(campo));
 
             SincronizaKitDeLinea(lin);
             RecalculaTotalesDoc();
@@ -597,7 +595,7 @@ namespace Aplicacion.Views
             }
 
             var componentes = docModel.SincronizaKit(lin, _perfil.ExplotaKits);
-            foreach (Doc_lineasDto comp in componentes) RecalculaLinea(comp, dtos: true, pesos: true);
+            foreach (Doc_lineasDto comp in componentes) RecalculaLinea(comp, forzarImportes: true, refrescaPesos: true);
             if (componentes.Any())
             {
                 // Components are reordered and the grid order refreshed only when the kit actually
