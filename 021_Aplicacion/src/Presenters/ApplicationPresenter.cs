@@ -268,6 +268,17 @@ namespace Aplicacion.Presenters
             { "inmo_proceso_importacion", new Pantalla("Importación de inmovilizado", () => new Aplicacion.Views.ctlImportarInmovilizado()) },
             // anviz: sincronización de los terminales de fichaje Anviz (marcajes y operarios).
             { "Sync_Anviz", new Pantalla("Sincronización de terminales Anviz", () => new Aplicacion.Views.ctlSyncAnviz()) },
+            // docrest2: la ventana genérica de documentos (ctlDocumentoRest), una entrada por tipo de documento con el título de su perfil.
+            { "doc_rest_ContratosCompra", new Pantalla("Confirmaciones de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.ContratosCompra)) },
+            { "doc_rest_Pedidos_compra", new Pantalla("Pedidos de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Pedidos_compra)) },
+            { "doc_rest_Albaranes_compra", new Pantalla("Albaranes de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Albaranes_compra)) },
+            { "doc_rest_Facturas_compra", new Pantalla("Facturas de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Facturas_compra)) },
+            { "doc_rest_Facturas_acreedores", new Pantalla("Facturas de acreedores", () => new Aplicacion.Views.ctlDocumentoRest(Aplicacion.Model.PerfilesDocumento.Get("Facturas_acreedores"))) },
+            { "doc_rest_Presupuestos_venta", new Pantalla("Presupuestos de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Presupuestos_venta)) },
+            { "doc_rest_ContratosVenta", new Pantalla("Confirmaciones de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.ContratosVenta)) },
+            { "doc_rest_Pedidos_venta", new Pantalla("Pedidos de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Pedidos_venta)) },
+            { "doc_rest_Albaranes_venta", new Pantalla("Albaranes de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Albaranes_venta)) },
+            { "doc_rest_Facturas_venta", new Pantalla("Facturas de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Facturas_venta)) },
         };
 
         /// <summary>

@@ -116,6 +116,16 @@ namespace Aplicacion.Views
             _perfil.AccesosDirectos ?? ControlAccesoDirectoEnum.LineasDocumentos;
 
         /// <summary>
+        /// El acceso directo que otra pantalla pasa a esta (frmPrincipal.VerDocumento): abre en la ficha el
+        /// documento de la serie y número del filtro.
+        /// </summary>
+        public void AccionAccesoDirecto(OpcionAccesoDirectoEnum tipo, FiltroAccesoDirecto filtro)
+        {
+            if (tipo == OpcionAccesoDirectoEnum.VerDocumento && !string.IsNullOrEmpty(filtro?.Serie) && filtro.Numero > 0)
+                EditarDesdeConsulta(filtro.Serie, filtro.Numero);
+        }
+
+        /// <summary>
         /// Al pulsar un botón de opciones avanzadas de accesos directos: arma el filtro
         /// con el documento/línea/persona elegido y abre la pantalla.
         /// </summary>
