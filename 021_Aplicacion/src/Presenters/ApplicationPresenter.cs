@@ -286,6 +286,10 @@ namespace Aplicacion.Presenters
             { "Cont_entrada_asientos", new Pantalla("Alta manual de apuntes", () => new Aplicacion.Views.ctlAltaApuntesManual()) },
             { "Cont_importacion_n43", new Pantalla("Alta automática de apuntes N43", () => new Aplicacion.Views.ctlAltaApuntesAutomatica()) },
             { "ug_aportaciones", new Pantalla("Aportaciones al capital", () => new Aplicacion.Views.ctlMovimientosAportaciones()) },
+            // inventario: los documentos de inventario (gestión y actualización) y la situación del inventario.
+            { "gestion_inventario", new Pantalla("Inventarios", () => new Aplicacion.Views.ctlInventarioRest()) },
+            { "gestion_inventario_rest", new Pantalla("Inventarios", () => new Aplicacion.Views.ctlInventarioRest()) },
+            { "inventario_situacion_extracto", new Pantalla("Situación del inventario", () => new Aplicacion.Views.ctlInventarioSituacion()) },
         };
 
         /// <summary>
@@ -346,7 +350,7 @@ namespace Aplicacion.Presenters
 
         /// <summary>
         /// Pone la pantalla en una pestaña nueva del área de documentos y la activa. La pantalla
-        /// recibe su entrada del menú (AplicaSeguridad); al cerrar la pestaña se le pregunta si se
+        /// recibe su entrada del menú (AplicaSeguridad) y carga sus datos (IniciaDatos); al cerrar la pestaña se le pregunta si se
         /// puede cerrar (IPuedeCerrarFormulario) y se le avisa (OnClose).
         /// </summary>
         public ContentPane AgregaControlATabYEnfoca(string menuName, UserControl control, string titulo)
@@ -368,6 +372,7 @@ namespace Aplicacion.Presenters
             panel.Closed += (s, e) => (control as IFormControl)?.OnClose();
 
             (control as IFormControl)?.AplicaSeguridad(menuName);
+            (control as IFormControl)?.IniciaDatos();
             _principal.HostPanel.Items.Add(panel);
             panel.Activate();
             return panel;
