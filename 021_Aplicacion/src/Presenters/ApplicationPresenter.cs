@@ -268,6 +268,13 @@ namespace Aplicacion.Presenters
             { "inmo_proceso_importacion", new Pantalla("Importación de inmovilizado", () => new Aplicacion.Views.ctlImportarInmovilizado()) },
             // anviz: sincronización de los terminales de fichaje Anviz (marcajes y operarios).
             { "Sync_Anviz", new Pantalla("Sincronización de terminales Anviz", () => new Aplicacion.Views.ctlSyncAnviz()) },
+            // necesidades: previsiones por versiones (de ventas, compras, cosecha y producción), proyectos y el resumen de la Federación.
+            { "ventas_previsiones", new Pantalla("Previsiones de ventas", () => new Aplicacion.Views.ctlPrevisionesVersiones(BelteFen.PrevisionTipoEnum.Ventas)) },
+            { "compras_previsiones", new Pantalla("Previsiones de compras", () => new Aplicacion.Views.ctlPrevisionesVersiones(BelteFen.PrevisionTipoEnum.Compras)) },
+            { "cosecha_previsiones", new Pantalla("Previsiones de cosecha", () => new Aplicacion.Views.ctlPrevisionesVersiones(BelteFen.PrevisionTipoEnum.Cosecha)) },
+            { "produccion_previsiones", new Pantalla("Previsiones de producción", () => new Aplicacion.Views.ctlPrevisionesVersiones(BelteFen.PrevisionTipoEnum.Produccion)) },
+            { "tablas_proyectos2", new Pantalla("Proyectos", () => new Aplicacion.Views.ctlProyectos2()) },
+            { "CDFedeBI", new Pantalla("Resumen Federación", () => new Aplicacion.Views.ctlCDFedeProd()) },
         };
 
         /// <summary>

@@ -80,7 +80,7 @@ namespace Aplicacion.Views
         {
             // The screen starts in the Inicio state and is then made non-editable, because it only
             // displays query results.
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Inicio);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
 
             InitializeComponent();
 
@@ -188,12 +188,12 @@ namespace Aplicacion.Views
 
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicio;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
         }
 
         public void Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Nuevo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
         }
 
         public void Duplicar(object sender, ExecutedRoutedEventArgs e)
@@ -273,6 +273,11 @@ namespace Aplicacion.Views
         {
         }
 
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void OnClose()
         {
         }
@@ -302,7 +307,7 @@ namespace Aplicacion.Views
                 // cleared above. The grid must therefore be rebound to it on the next step.
                 colDatosV_ProductesEntrantsDTO =
                     OAS.Servicio.ProxiOperacionesEspeciales(
-                        OperacionEspecial.ObtenerProductesEntrants,
+                        OperacionEspecial.GET_PRODUCTOS_ENTRADOS,
                         new ObjGlobal(new FiltroBusquedaServicio
                         {
                             FechaInicio =
@@ -339,7 +344,7 @@ namespace Aplicacion.Views
                 colDatosV_ProductesComercialitzatsDTO.Clear();
                 colDatosV_ProductesComercialitzatsDTO =
                     OAS.Servicio.ProxiOperacionesEspeciales(
-                        OperacionEspecial.ObtenerProductesComercialitzats,
+                        OperacionEspecial.GET_PRODUCTOS_COMERCIALIZADOS,
                         new ObjGlobal(new FiltroBusquedaServicio
                         {
                             FechaInicio =

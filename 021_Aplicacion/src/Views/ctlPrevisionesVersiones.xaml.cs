@@ -76,7 +76,7 @@ namespace Aplicacion.Views
             // The grid layout is stored per type, so every type of previsión keeps its own column
             // settings.
             gridLineas.NombreFormal = "PrevisionesVersiones_lineas_" + tipo.ToString();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.SOLO_BUSQUEDA;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
 
             // Data is loaded on Loaded and not in the constructor, so the named elements and the
             // grid field layout exist.
@@ -136,6 +136,11 @@ namespace Aplicacion.Views
 
         public void OnClose()
         {
+        }
+
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         //--------BOTONES----------
@@ -241,9 +246,9 @@ namespace Aplicacion.Views
 
             cboPatron.ItemsSource = new List<ColCombo>
             {
-                new ColCombo((byte)PrevisionPatronEnum.Lineal, TipoClaveColCombo.Byte, "Lineal"),
-                new ColCombo((byte)PrevisionPatronEnum.AñoAnterior, TipoClaveColCombo.Byte, "Estacionalidad del año anterior"),
-                new ColCombo((byte)PrevisionPatronEnum.Plantilla, TipoClaveColCombo.Byte, "Plantilla de estacionalidad")
+                new ColCombo((byte)PrevisionPatronEnum.Lineal, TipoClaveColCombo.TByte, "Lineal"),
+                new ColCombo((byte)PrevisionPatronEnum.EstacionalidadAñoAnterior, TipoClaveColCombo.TByte, "Estacionalidad del año anterior"),
+                new ColCombo((byte)PrevisionPatronEnum.Plantilla, TipoClaveColCombo.TByte, "Plantilla de estacionalidad")
             };
             cboPlantilla.ItemsSource = OAS.Uow.PrevisionesPlantillasEstacionalidad.GetAll().ToList();
 
@@ -254,8 +259,8 @@ namespace Aplicacion.Views
 
             cboClase.ItemsSource = new List<ColCombo>
             {
-                new ColCombo((byte)PrevisionClaseEnum.Oficial, TipoClaveColCombo.Byte, "Oficial (contable)"),
-                new ColCombo((byte)PrevisionClaseEnum.Auxiliar, TipoClaveColCombo.Byte, "Auxiliar")
+                new ColCombo((byte)PrevisionClaseEnum.Oficial, TipoClaveColCombo.TByte, "Oficial (contable)"),
+                new ColCombo((byte)PrevisionClaseEnum.Auxiliar, TipoClaveColCombo.TByte, "Auxiliar")
             };
 
             cboCentroLinea.ItemsSource = OAS.colCentros;
@@ -276,8 +281,8 @@ namespace Aplicacion.Views
             Visible("Fk_finca", AdmiteFinca);
             Visible("Desc_finca", AdmiteFinca);
             Visible("Añada", AdmiteAñada);
-            Visible("Fk_articulo_agrupacion", _model.Tipo != PrevisionTipoEnum.Producción);
-            Visible("Desc_articulo_agrupacion", _model.Tipo != PrevisionTipoEnum.Producción);
+            Visible("Fk_articulo_agrupacion", _model.Tipo != PrevisionTipoEnum.Produccion);
+            Visible("Desc_articulo_agrupacion", _model.Tipo != PrevisionTipoEnum.Produccion);
 
             Etiqueta("Fk_persona", NombrePersona);
             Etiqueta("Desc_persona", "Desc. " + NombrePersona.ToLower(System.Globalization.CultureInfo.CurrentCulture));
@@ -288,7 +293,7 @@ namespace Aplicacion.Views
             UCRepresentanteLinea.Visibility = AdmiteRepresentante ? Visibility.Visible : Visibility.Collapsed;
             UCFincaLinea.Visibility = AdmiteFinca ? Visibility.Visible : Visibility.Collapsed;
             uAñadaLinea.Visibility = AdmiteAñada ? Visibility.Visible : Visibility.Collapsed;
-            UCAgrupacionLinea.Visibility = _model.Tipo != PrevisionTipoEnum.Producción ? Visibility.Visible : Visibility.Collapsed;
+            UCAgrupacionLinea.Visibility = _model.Tipo != PrevisionTipoEnum.Produccion ? Visibility.Visible : Visibility.Collapsed;
         }
 
 
@@ -323,7 +328,7 @@ namespace Aplicacion.Views
         /// <summary>Si la línea admite persona: en producción no.</summary>
         private bool AdmitePersona
         {
-            get { return _model.Tipo != PrevisionTipoEnum.Producción; }
+            get { return _model.Tipo != PrevisionTipoEnum.Produccion; }
         }
 
         /// <summary>El representante solo en la de Ventas.</summary>
@@ -452,8 +457,8 @@ namespace Aplicacion.Views
             // The toolbar allows editing only inside the ficha of an editable version. The list
             // and read-only versions stay in search mode.
             Globales.EnumFlagsEstadoMantenimiento flag = enFicha && _model.VersionEditable
-                ? Globales.EnumFlagsEstadoMantenimiento.EDITANDO_RELACION
-                : Globales.EnumFlagsEstadoMantenimiento.SOLO_BUSQUEDA;
+                ? Globales.EnumFlagsEstadoMantenimiento.EDITANDO
+                : Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             // Setting the same flag again would not notify, so EstadoCambiado is forced and the
             // bar is repainted after every change of context.
             if (ESTADO.Flag == flag) ESTADO.EstadoCambiado(); else ESTADO.Flag = flag;
@@ -731,7 +736,7 @@ namespace Aplicacion.Views
                     return "Compras";
                 case PrevisionTipoEnum.Cosecha:
                     return "Cosecha";
-                case PrevisionTipoEnum.Producción:
+                case PrevisionTipoEnum.Produccion:
                     return "Producción";
                 default:
                     return "Ventas";
@@ -1211,7 +1216,7 @@ namespace Aplicacion.Views
                 return;
             }
             var asistente = new frmPegarLineasPrevision(_lineasCopiadas.Count, NombrePersona, TipoPersonaLinea,
-                AdmitePersona, AdmiteRepresentante, AdmiteFinca, AdmiteAñada, _model.Tipo != PrevisionTipoEnum.Producción)
+                AdmitePersona, AdmiteRepresentante, AdmiteFinca, AdmiteAñada, _model.Tipo != PrevisionTipoEnum.Produccion)
             {
                 Owner = Window.GetWindow(this)
             };
@@ -1312,7 +1317,7 @@ namespace Aplicacion.Views
                     // the loop goes on with the next line.
                     if (r.Conflicto != null)
                     {
-                        if (r.Conflicto.Motivo == PrevisionConflictoEnum.Duplicada)
+                        if (r.Conflicto.Motivo == PrevisionConflictoEnum.Repetida)
                         {
                             chocadas++;
                         }
@@ -1462,7 +1467,7 @@ namespace Aplicacion.Views
                 l.Añada = null;
                 quitada = true;
             }
-            if (l.Fk_articulo_agrupacion != null && _model.Tipo == PrevisionTipoEnum.Producción)
+            if (l.Fk_articulo_agrupacion != null && _model.Tipo == PrevisionTipoEnum.Produccion)
             {
                 l.Fk_articulo_agrupacion = null;
                 l.Desc_articulo_agrupacion = null;
@@ -2188,7 +2193,7 @@ namespace Aplicacion.Views
                 return true;
             }
 
-            if (conflicto.Motivo == PrevisionConflictoEnum.Duplicada)
+            if (conflicto.Motivo == PrevisionConflictoEnum.Repetida)
             {
                 Dialogos.Aviso(conflicto.Mensaje);
                 // The server already holds a line with the same data. The local line is discarded
@@ -2533,7 +2538,7 @@ namespace Aplicacion.Views
         private string ConsultaArticulo()
         {
             var consulta = new frmConsulta();
-            return PrimerCampo(consulta.ConsultaArticulos(TiposEstadosConsultaArticulosEnum.ArticulosPorDefecto, false, false, null));
+            return PrimerCampo(consulta.ConsultaArticulos(TiposEstadosConsultaArticulosEnum.Activos, false, false, null));
         }
 
         /// <summary>Devuelve el código y, si se ha encontrado, el nombre de la persona.</summary>
@@ -2886,7 +2891,7 @@ namespace Aplicacion.Views
             }
             // The preferences are kept in the Layouts folder of the application data, one file per
             // user.
-            return Path.Combine(OAS.RutaDatosAplicacionSolrelor, "Layouts",
+            return Path.Combine(OAS.RutaDatosAplicacionAgrocoop, "Layouts",
                                 "ctlPrevisionesVersiones_preferencias_" + usuario + ".xml");
         }
 

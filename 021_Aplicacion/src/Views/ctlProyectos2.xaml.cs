@@ -78,7 +78,7 @@ namespace Aplicacion.Views
             this.BarraAnteriorSiguiente.control = this;
 
             // The initial state is set last, after the collections and navigation bar are wired.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         private Aplicacion.Model.RestColModel<BelteFen.V_ProyectosDto> colProyectos;
@@ -112,11 +112,11 @@ namespace Aplicacion.Views
                 switch (TabsGrids.SelectedIndex)
                 {
                     case 0:
-                        return TipoGridPrincipalEnum.Proyectos;
+                        return TipoGridPrincipalEnum.Cabeceras;
                     case 1:
                         return TipoGridPrincipalEnum.Contactos;
                     case 2:
-                        return TipoGridPrincipalEnum.Articulos;
+                        return TipoGridPrincipalEnum.Lineas;
                 }
 
                 return null;
@@ -129,7 +129,7 @@ namespace Aplicacion.Views
         /// </summary>
         private string GetCodigoGridSelectedSegunTab()
         {
-            if (TipoGridPrincipal == TipoGridPrincipalEnum.Proyectos)
+            if (TipoGridPrincipal == TipoGridPrincipalEnum.Cabeceras)
             {
                 if (DataGridProyectos.ActiveRecord.EsDataRecord()) return ((DataGridProyectos.ActiveRecord as DataRecord).DataItem as V_ProyectosDto)?.Codigo;
             }
@@ -137,7 +137,7 @@ namespace Aplicacion.Views
             {
                 if (DataGridContactos.ActiveRecord.EsDataRecord()) return ((DataGridContactos.ActiveRecord as DataRecord).DataItem as V_ProyectosPersonasContactosDto)?.Codigo;
             }
-            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Articulos)
+            else if (TipoGridPrincipal == TipoGridPrincipalEnum.Lineas)
             {
                 if (DataGridArticulos.ActiveRecord.EsDataRecord()) return ((DataGridArticulos.ActiveRecord as DataRecord).DataItem as V_ProyectosArticulosDto)?.Codigo;
             }
@@ -213,7 +213,7 @@ namespace Aplicacion.Views
             if (ConfirmarSalirCancelar()) GuardarDato();
 
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             RefrescaPuedeEditar();
             grdCampos.IsEnabled = false;
         }
@@ -232,7 +232,7 @@ namespace Aplicacion.Views
                 return;
             }
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.DUPLICANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
             var dup = OAS.Uow.Proyecto.GetFull(codigo);
             if (dup == null) return;
 
@@ -335,7 +335,7 @@ namespace Aplicacion.Views
             if (grid == null) return;
             // Export and print act on whichever grid the current tab shows. An unknown tab index
             // yields null, and nothing happens.
-            grid.ImprimirGrid("");
+            XamDataGridExtensores.ImprimirGrid(grid, "");
         }
 
         private XamDataGrid GetGridActivoTab()
@@ -358,7 +358,7 @@ namespace Aplicacion.Views
 
         public void IniciaDatos()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
         }
 
         public void ControlActivado()
@@ -440,7 +440,7 @@ namespace Aplicacion.Views
                     break;
             }
 
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTANDO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             grdCampos.IsEnabled = false;
         }
 
@@ -694,7 +694,7 @@ namespace Aplicacion.Views
             {
                 if (OAS.Uow.Proyecto.DeleteByCodigo(_datoActivo.Codigo))
                 {
-                    LiteralManager.LiteralList.Add("Eliminado correctamente", TypeLiteralEnum.CorrectoBorrado);
+                    LiteralManager.LiteralList.Add("Eliminado correctamente", TypeLiteralEnum.Information);
                     // The listing is searched again so the deleted project no longer appears.
                     Busqueda();
                 }
