@@ -11,7 +11,7 @@ namespace Aplicacion.Presenters
     /// Presenter de frmPrincipal: abre la pantalla de cada entrada del menú y pone las pantallas
     /// en pestañas del área de documentos.
     /// </summary>
-    public class ApplicationPresenter
+    public partial class ApplicationPresenter
     {
         private readonly frmPrincipal _principal;
 
@@ -275,6 +275,17 @@ namespace Aplicacion.Presenters
             { "produccion_previsiones", new Pantalla("Previsiones de producción", () => new Aplicacion.Views.ctlPrevisionesVersiones(BelteFen.PrevisionTipoEnum.Produccion)) },
             { "tablas_proyectos2", new Pantalla("Proyectos", () => new Aplicacion.Views.ctlProyectos2()) },
             { "CDFedeBI", new Pantalla("Resumen Federación", () => new Aplicacion.Views.ctlCDFedeProd()) },
+            // docrest2: la ventana genérica de documentos (ctlDocumentoRest), una entrada por tipo de documento con el título de su perfil.
+            { "doc_rest_ContratosCompra", new Pantalla("Confirmaciones de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.ContratosCompra)) },
+            { "doc_rest_Pedidos_compra", new Pantalla("Pedidos de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Pedidos_compra)) },
+            { "doc_rest_Albaranes_compra", new Pantalla("Albaranes de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Albaranes_compra)) },
+            { "doc_rest_Facturas_compra", new Pantalla("Facturas de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Facturas_compra)) },
+            { "doc_rest_Facturas_acreedores", new Pantalla("Facturas de acreedores", () => new Aplicacion.Views.ctlDocumentoRest(Aplicacion.Model.PerfilesDocumento.Get("Facturas_acreedores"))) },
+            { "doc_rest_Presupuestos_venta", new Pantalla("Presupuestos de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Presupuestos_venta)) },
+            { "doc_rest_ContratosVenta", new Pantalla("Confirmaciones de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.ContratosVenta)) },
+            { "doc_rest_Pedidos_venta", new Pantalla("Pedidos de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Pedidos_venta)) },
+            { "doc_rest_Albaranes_venta", new Pantalla("Albaranes de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Albaranes_venta)) },
+            { "doc_rest_Facturas_venta", new Pantalla("Facturas de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Facturas_venta)) },
         };
 
         /// <summary>
