@@ -43,6 +43,22 @@ namespace Aplicacion
         /// <summary>Pantalla de mantenimiento simple: una sola rejilla que se edita en línea.</summary>
         public bool EsMantenimientoSimple { get; set; }
 
+        /// <summary>Si la pantalla usa el grupo de otras acciones de la barra principal (exportar, imprimir la rejilla...).</summary>
+        public bool UsaOtrasAcciones { get; private set; } = true;
+        /// <summary>Si la pantalla usa el grupo de impresión de la barra principal.</summary>
+        public bool UsaImpresion { get; private set; } = true;
+        /// <summary>Si la pantalla usa el grupo de configuración de rejillas y paneles de la barra principal.</summary>
+        public bool UsaConfGridPaneles { get; private set; } = true;
+
+        /// <summary>Los otros grupos de la barra principal que usa la pantalla; avisa del cambio.</summary>
+        public void OtrosGruposDeBarraPrincipal(bool otrasAcciones, bool impresion, bool confGridPaneles)
+        {
+            UsaOtrasAcciones = otrasAcciones;
+            UsaImpresion = impresion;
+            UsaConfGridPaneles = confGridPaneles;
+            EstadoCambiado();
+        }
+
         /// <summary>Entrada del menú con que se abrió la pantalla.</summary>
         public string MenuName { get; private set; }
 

@@ -268,13 +268,15 @@ namespace Aplicacion.Presenters
             { "inmo_proceso_importacion", new Pantalla("Importación de inmovilizado", () => new Aplicacion.Views.ctlImportarInmovilizado()) },
             // anviz: sincronización de los terminales de fichaje Anviz (marcajes y operarios).
             { "Sync_Anviz", new Pantalla("Sincronización de terminales Anviz", () => new Aplicacion.Views.ctlSyncAnviz()) },
-            // necesidades: previsiones por versiones (de ventas, compras, cosecha y producción), proyectos y el resumen de la Federación.
+            // necesidades: previsiones por versiones (de ventas, compras, cosecha y producción), proyectos, el resumen de la Federación y las necesidades de ventas, compras, producción y estocs mínimos.
             { "ventas_previsiones", new Pantalla("Previsiones de ventas", () => new Aplicacion.Views.ctlPrevisionesVersiones(BelteFen.PrevisionTipoEnum.Ventas)) },
             { "compras_previsiones", new Pantalla("Previsiones de compras", () => new Aplicacion.Views.ctlPrevisionesVersiones(BelteFen.PrevisionTipoEnum.Compras)) },
             { "cosecha_previsiones", new Pantalla("Previsiones de cosecha", () => new Aplicacion.Views.ctlPrevisionesVersiones(BelteFen.PrevisionTipoEnum.Cosecha)) },
             { "produccion_previsiones", new Pantalla("Previsiones de producción", () => new Aplicacion.Views.ctlPrevisionesVersiones(BelteFen.PrevisionTipoEnum.Produccion)) },
             { "tablas_proyectos2", new Pantalla("Proyectos", () => new Aplicacion.Views.ctlProyectos2()) },
             { "CDFedeBI", new Pantalla("Resumen Federación", () => new Aplicacion.Views.ctlCDFedeProd()) },
+            { "ventas_necesidades", new Pantalla("Necesidades", () => new Aplicacion.Views.ctlNecesidades()) },
+            { "ventas_necesidades2", new Pantalla("Necesidades", () => new Aplicacion.Views.ctlNecesidades()) },
             // docrest2: la ventana genérica de documentos (ctlDocumentoRest), una entrada por tipo de documento con el título de su perfil.
             { "doc_rest_ContratosCompra", new Pantalla("Confirmaciones de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.ContratosCompra)) },
             { "doc_rest_Pedidos_compra", new Pantalla("Pedidos de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Pedidos_compra)) },

@@ -1,7 +1,6 @@
 using Aplicacion.Extensions;
+using Aplicacion.Model;
 using BelteFen;
-using SolrelorServiceReference;
-using SolrelorServiceReference;
 using GlobalesClientes;
 using Globales;
 using Mapster;
@@ -20,11 +19,6 @@ using System.Collections.ObjectModel;
 using System.Resources;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Documents.Excel;
-using Infragistics.Documents.Report;
-using Infragistics.Documents.Report.Document.Text;
-using Infragistics.Documents.Report.Document;
-using Infragistics.Documents.Report.Text;
-using Infragistics.Documents.Report.Section;
 using Microsoft.Win32;
 using CalreNix;
 using System.Text.Json;
@@ -33,18 +27,12 @@ using System.ServiceModel;
 using Infragistics.Windows.Editors.Events;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Controls;
-using Infragistics.Windows.Controls.Events;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Controls;
 using Aplicacion.Controls;
 using CalreNix;
-using Am.Solrelor.UodAccesoDatos;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows;
-using Infragistics.Windows.Documents.Editor.Tables;
-using Infragistics.Windows.Documents.Editor.Formatting;
-using Infragistics.Windows.Documents.Editor;
-using Infragistics.Windows.Documents.Editor.Tables.Traversal;
 using Infragistics.Windows.DockManager.Events;
 using Infragistics.Windows.DockManager;
 using Aplicacion.Controls;
@@ -55,14 +43,9 @@ using Infragistics.Windows.Editors.Events;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Editors;
 using Aplicacion.Extensions;
-using Infragistics.Windows.AppStyling;
-using Infragistics.Windows.AppStyling.Runtime;
-using Aplicacion.Views.Controls;
 using Globales;
 using Globales;
-using SolrelorCommon;
 using System.Windows.Documents.Serialization;
-using System.Windows.Xps.Packaging;
 
 namespace Aplicacion.Views
 {
@@ -221,6 +204,11 @@ namespace Aplicacion.Views
         {
 
         }
+
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
         public void IniciaDatos()
         {
 
@@ -357,7 +345,7 @@ namespace Aplicacion.Views
                         OpcionesEstocMinimoCantidadEnum Opcion = OpcionesEstocMinimoCantidadEnum.SobreEstocReal;
                         if (this.rbEstocMinimoSobreCantidadDisponible.IsChecked.ToBool())
                         {
-                            Opcion = OpcionesEstocMinimoCantidadEnum.SobreDisponible;
+                            Opcion = OpcionesEstocMinimoCantidadEnum.SobreCantidadDisponible;
                         }
                         List<NecesidadesProductosLineaDto> lista = OAS.Uow.OperacionesEspeciales.Get_EstocsMinimosNecesidadesPorFuncion((byte)Opcion, this.chkSoloAlmacenHabitual.IsChecked.ToBool());
                         this.ListaNecesidadesEstocsMinimos.AddRange(lista.Adapt<List<NecesidadesProductosLinea>>());
@@ -495,10 +483,9 @@ namespace Aplicacion.Views
             // The quantity is written on the grid item itself, so the row shows the quantity that
             // was passed to the order.
             linea.CantidadPedirProducir = CantidadPedirProducir;
-            // A single line goes in the fourth argument; the grouped path passes a list in the
-            // fifth argument instead.
-            ctlPedidosCompra ctl = new ctlPedidosCompra(null, null, null, linea, null);
-            OASView.principal.Presenter.AgregaControlATabYEnfoca(OASView.principal.Presenter.MenuName(ctl), ctl, "Pedido compra desde necesidades");
+            // The order holds this single line; the grouped path passes every line of the supplier.
+            OASView.principal.Presenter.AbreDocumentoConvertido(TipoDoc.Pedidos_compra,
+                PedidoCompraNecesidades.Prepara(new List<NecesidadesProductosLinea> { linea }, articulo?.Fk_proveedor_habitual));
 
         }
         /// <summary>
@@ -507,7 +494,7 @@ namespace Aplicacion.Views
         /// </summary>
         private void Producir(NecesidadesProductosLinea linea, decimal CantidadPedirProducir)
         {
-            ctlOps ctl = new ctlOps(Globales.TipoPantllaOpOZenlania.Normal, null);
+            ctlOpsRest ctl = new ctlOpsRest(Globales.TipoPantllaOpOZenlania.Ordenes_produccion, null);
 
             CalreNix.Articulo entity = OAS.GetArticuloEntity(linea.Fk_articulo);
 
@@ -700,8 +687,7 @@ namespace Aplicacion.Views
                                 "Aviso", MessageBoxButton.OK, MessageBoxImage.Warning);
             }
 
-            ctlPedidosCompra ctl = new ctlPedidosCompra(null, null, null, null, lineasPedido);
-            OASView.principal.Presenter.AgregaControlATabYEnfoca(OASView.principal.Presenter.MenuName(ctl), ctl, "Pedido compra desde necesidades");
+            OASView.principal.Presenter.AbreDocumentoConvertido(TipoDoc.Pedidos_compra, PedidoCompraNecesidades.Prepara(lineasPedido, proveedorHabitual));
         }
 
         private void btnPedirProvHabitualVentas_Click(object sender, RoutedEventArgs e)
