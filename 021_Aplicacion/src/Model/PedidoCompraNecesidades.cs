@@ -32,6 +32,9 @@ namespace Aplicacion.Model
                 }
             }
 
+            // La serie puede fijar la empresa que expide el pedido.
+            modelo.doc.Fk_empresa = ControlEmpresaSeries.EmpresaAlElegirSerie(TipoDoc.Pedidos_compra, modelo.doc.Serie, modelo.doc.Fk_empresa);
+
             short numero = 1;
             foreach (NecesidadesProductosLinea necesidad in lineas)
             {
