@@ -277,6 +277,12 @@ namespace Aplicacion.Presenters
             { "CDFedeBI", new Pantalla("Resumen Federación", () => new Aplicacion.Views.ctlCDFedeProd()) },
             { "ventas_necesidades", new Pantalla("Necesidades", () => new Aplicacion.Views.ctlNecesidades()) },
             { "ventas_necesidades2", new Pantalla("Necesidades", () => new Aplicacion.Views.ctlNecesidades()) },
+            { "estadistica_necesidades", new Pantalla("Estadística de necesidades", () => new Aplicacion.Views.ctlEstadisticasNecesidades()) },
+            { "estadistica_necesidades2", new Pantalla("Estadística de necesidades", () => new Aplicacion.Views.ctlEstadisticasNecesidades()) },
+            // La planificación de producción es la opción con que se abre la estadística de necesidades (planificación modelo 3).
+            { "Planificacion_produccion1", new Pantalla("Planificación de producción", () => new Aplicacion.Views.ctlEstadisticasNecesidades()) },
+            { "Planificacion_produccion2", new Pantalla("Planificación de producción", () => new Aplicacion.Views.ctlEstadisticasNecesidades()) },
+            { "Planificacion_produccion3", new Pantalla("Planificación de producción", () => new Aplicacion.Views.ctlEstadisticasNecesidades()) },
             // docrest2: la ventana genérica de documentos (ctlDocumentoRest), una entrada por tipo de documento con el título de su perfil.
             { "doc_rest_ContratosCompra", new Pantalla("Confirmaciones de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.ContratosCompra)) },
             { "doc_rest_Pedidos_compra", new Pantalla("Pedidos de compra", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Pedidos_compra)) },

@@ -39,13 +39,12 @@ namespace Aplicacion.Views
         /// </summary>
         private readonly List<string> ErrorList = new List<string>();
         protected ServicioClase Servicio = new ServicioClase();
-        private readonly List<ListaProduccionItem> _listasProduccion = new List<ListaProduccionItem>();
+        private List<ListaProduccionItem> _listasProduccion = new List<ListaProduccionItem>();
 
         private readonly List<SerieNumero> ListaOps = new List<SerieNumero>();
 
         const string NOMBRE_FORM_LISTAS = "ctlEstadisticasNecesidades";
         const string DESC_LISTAS = "necesidades_listas_de_produccion";
-        Controles_pantallasDto _registroListasProduccion;
         #endregion
         public string MenuName
         {
@@ -284,6 +283,11 @@ namespace Aplicacion.Views
             
             PonTipoOpListaPorDefecto();
 
+        }
+
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
         }
 
         public void ControlActivado()

@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using BelteFen;
 using Aplicacion.Controls;
 using Aplicacion.Interfaces;
+using CalreNix;
 
 namespace Aplicacion.Views
 {
@@ -62,13 +63,13 @@ namespace Aplicacion.Views
                 }
 
 
-                List<CuadroMandoProduccionDto> listRespuesta = this.OAS.Uow.Necesidades.CuadroMandoProduccion(oFiltro);
+                List<CuadroMandoProduccionDto> listRespuesta = OAS.Uow.Necesidades.CuadroMandoProduccion(oFiltro);
 
-                ObservableCollection<CuadroMandoProduccionDTO> listMostrar = new ObservableCollection<CuadroMandoProduccionDTO>();
+                ObservableCollection<CuadroMandoProduccionDto> listMostrar = new ObservableCollection<CuadroMandoProduccionDto>();
 
                 // Each field is copied by hand into the display type, so a field added to
                 // CuadroMandoProduccionDto does not reach any grid until it is mapped here.
-                listMostrar.AddRange(listRespuesta.Select(x => new CuadroMandoProduccionDTO
+                listMostrar.AddRange(listRespuesta.Select(x => new CuadroMandoProduccionDto
                 {
                     Fk_articulo = x.Fk_articulo
                   , Desc_articulo = x.Desc_articulo
@@ -111,12 +112,12 @@ namespace Aplicacion.Views
                 DataGridCuadroMandoProduccion.DataContext = listMostrar;
 
                 //Generación del datagridPorCodSecundario
-                ObservableCollection<CuadroMandoProduccionDTO> OCListPorCodigoSecintario = new ObservableCollection<CuadroMandoProduccionDTO>();
+                ObservableCollection<CuadroMandoProduccionDto> OCListPorCodigoSecintario = new ObservableCollection<CuadroMandoProduccionDto>();
                 // One row per secondary code. Only the key and the summed columns are set;
                 // descriptions and all other fields keep their defaults. Items with a null code
                 // share one row. For example, two items with code X and Kilos_estoc 100 and 250
                 // give one row X with 350.
-                OCListPorCodigoSecintario.AddRange(listMostrar.GroupBy(x => x.Codigo_secundario).Select(x => new CuadroMandoProduccionDTO()
+                OCListPorCodigoSecintario.AddRange(listMostrar.GroupBy(x => x.Codigo_secundario).Select(x => new CuadroMandoProduccionDto()
                 {
                     Codigo_secundario = x.Key
                   , Cantidad_estoc = x.Sum(y => y.Cantidad_estoc)
@@ -146,11 +147,11 @@ namespace Aplicacion.Views
 
                 //Generación del datagridPorCodAgrupacion
 
-                ObservableCollection<CuadroMandoProduccionDTO> OCListPorCodAgrupacion = new ObservableCollection<CuadroMandoProduccionDTO>();
+                ObservableCollection<CuadroMandoProduccionDto> OCListPorCodAgrupacion = new ObservableCollection<CuadroMandoProduccionDto>();
                 // One row per item grouping. The description comes from the first item in the
                 // group, so items in one grouping are expected to share the same description. This
                 // grid also totals Previsión_cantidad_segun_acabado_lista.
-                OCListPorCodAgrupacion.AddRange(listMostrar.GroupBy(x => x.Fk_articulo_agrupacion).Select(x => new CuadroMandoProduccionDTO()
+                OCListPorCodAgrupacion.AddRange(listMostrar.GroupBy(x => x.Fk_articulo_agrupacion).Select(x => new CuadroMandoProduccionDto()
                 {
                     Fk_articulo_agrupacion = x.Key
                   , Desc_articulo_agrupacion = x.First().Desc_articulo_agrupacion

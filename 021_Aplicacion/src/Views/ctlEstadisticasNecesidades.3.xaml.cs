@@ -39,9 +39,9 @@ namespace Aplicacion.Views
 
             internal bool EsHistorico(ArticuloNecesidadesEstadisticas x)
             {
-                // Only the Historico period type counts; every other value is treated as not
-                // historical.
-                return x.TipoPeriodo == TipoPeriodoEnum.Historico;
+                // Only the previous-year period type (Anterior) counts as historical; every other
+                // value is treated as not historical.
+                return x.TipoPeriodo == TipoPeriodoEnum.Anterior;
             }
 
             internal decimal ObtenerCantidad(ArticuloNecesidadesEstadisticas x)

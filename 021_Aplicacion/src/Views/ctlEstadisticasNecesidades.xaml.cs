@@ -496,9 +496,9 @@ namespace Aplicacion.Views
                     Fk_articulo = linea.Fk_articulo,
                     FichaTecnica = linea.FichaTecnica,
                     NombreFichaTecnica = linea.NombreFichaTecnica,
-                    Fk_centro = linea.Fk_centro,
+                    Fk_centro = linea.Fk_centro.ToInt(),
                     Cantidad = linea.Cantidad,
-                    Tipo_op = linea.Tipo_op,
+                    Tipo_op = linea.Tipo_op.GetValueOrDefault(),
                     Fecha_fabricacion = linea.Fecha_fabricacion
                 });
             }
@@ -538,7 +538,7 @@ namespace Aplicacion.Views
                     Fk_articulo = x.Fk_articulo,
                     FichaTecnica = x.FichaTecnica,
                     NombreFichaTecnica = x.NombreFichaTecnica,
-                    Fk_centro = x.Fk_centro,
+                    Fk_centro = x.Fk_centro.ToString(),
                     Cantidad = x.Cantidad,
                     Tipo_op = x.Tipo_op,
                     Fecha_fabricacion = x.Fecha_fabricacion
@@ -561,7 +561,7 @@ namespace Aplicacion.Views
                         Fk_articulo = x.Fk_articulo,
                         FichaTecnica = x.FichaTecnica,
                         NombreFichaTecnica = x.NombreFichaTecnica,
-                        Fk_centro = x.Fk_centro,
+                        Fk_centro = x.Fk_centro.ToString(),
                         Cantidad = x.Cantidad,
                         Tipo_op = x.Tipo_op,
                         Fecha_fabricacion = x.Fecha_fabricacion
