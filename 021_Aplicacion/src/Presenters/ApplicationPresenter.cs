@@ -294,6 +294,19 @@ namespace Aplicacion.Presenters
             { "doc_rest_Pedidos_venta", new Pantalla("Pedidos de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Pedidos_venta)) },
             { "doc_rest_Albaranes_venta", new Pantalla("Albaranes de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Albaranes_venta)) },
             { "doc_rest_Facturas_venta", new Pantalla("Facturas de venta", () => new Aplicacion.Views.ctlDocumentoRest(BelteFen.TipoDoc.Facturas_venta)) },
+            // contab: los estados financieros sobre una plantilla de Excel, el alta de apuntes desde los movimientos N43 y las aportaciones al capital.
+            { "Cont_balance_situacion", new Pantalla("Balance de situación", () => new Aplicacion.Views.ctlInformes()) },
+            { "Cont_perdidas_ganancias", new Pantalla("Pérdidas y ganancias", () => new Aplicacion.Views.ctlInformes()) },
+            { "Cont_estados_flujos_efectivo", new Pantalla("Estado de flujos de efectivo", () => new Aplicacion.Views.ctlInformes()) },
+            { "Cont_entrada_asientos", new Pantalla("Alta manual de apuntes", () => new Aplicacion.Views.ctlAltaApuntesManual()) },
+            { "Cont_importacion_n43", new Pantalla("Alta automática de apuntes N43", () => new Aplicacion.Views.ctlAltaApuntesAutomatica()) },
+            { "ug_aportaciones", new Pantalla("Aportaciones al capital", () => new Aplicacion.Views.ctlMovimientosAportaciones()) },
+            // inventario: los documentos de inventario (gestión y actualización) y la situación del inventario.
+            { "gestion_inventario", new Pantalla("Inventarios", () => new Aplicacion.Views.ctlInventarioRest()) },
+            { "gestion_inventario_rest", new Pantalla("Inventarios", () => new Aplicacion.Views.ctlInventarioRest()) },
+            { "inventario_situacion_extracto", new Pantalla("Situación del inventario", () => new Aplicacion.Views.ctlInventarioSituacion()) },
+            // entradas: el asiento de la facturación de gasoil (Genera_Asientos_factura_gasoil, con la bonificación a Hacienda).
+            { "Gasoil_generar_asientos", new Pantalla("Generar asientos de facturas de gasoil", () => new Aplicacion.Views.ctlGenerarAsientosFacturas()) },
         };
 
         /// <summary>
@@ -354,7 +367,7 @@ namespace Aplicacion.Presenters
 
         /// <summary>
         /// Pone la pantalla en una pestaña nueva del área de documentos y la activa. La pantalla
-        /// recibe su entrada del menú (AplicaSeguridad); al cerrar la pestaña se le pregunta si se
+        /// recibe su entrada del menú (AplicaSeguridad) y carga sus datos (IniciaDatos); al cerrar la pestaña se le pregunta si se
         /// puede cerrar (IPuedeCerrarFormulario) y se le avisa (OnClose).
         /// </summary>
         public ContentPane AgregaControlATabYEnfoca(string menuName, UserControl control, string titulo)
@@ -376,6 +389,7 @@ namespace Aplicacion.Presenters
             panel.Closed += (s, e) => (control as IFormControl)?.OnClose();
 
             (control as IFormControl)?.AplicaSeguridad(menuName);
+            (control as IFormControl)?.IniciaDatos();
             _principal.HostPanel.Items.Add(panel);
             panel.Activate();
             return panel;
