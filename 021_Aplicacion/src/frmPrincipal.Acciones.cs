@@ -36,6 +36,12 @@ namespace Aplicacion
             _Pistola.LecturaTerminadaEvent += (s, e) => (PantallaActiva as IFormPistola)?.TratarTextoPistola(e.Content);
         }
 
+        /// <summary>El lector de códigos de barras de la ventana, que manda sus lecturas a la pantalla activa.</summary>
+        public Aplicacion.Extensions.PistolaManager Pistola
+        {
+            get { return _Pistola; }
+        }
+
         /// <summary>La pantalla del documento activo, o null si no hay ninguno.</summary>
         private UserControl PantallaActiva
         {

@@ -25,6 +25,15 @@ namespace Aplicacion.Extensions
 
         public event EventHandler<StringEventArgs> LecturaTerminadaEvent;
 
+        /// <summary>
+        /// Hay una lectura en curso: la última tecla llegó hace menos de la pausa entre teclas de
+        /// una lectura y ya hay caracteres leídos.
+        /// </summary>
+        public bool IsReading
+        {
+            get { return _lectura.Length > 0 && _desdeUltimaTecla.IsRunning && _desdeUltimaTecla.ElapsedMilliseconds <= MilisegundosEntreTeclas; }
+        }
+
         public void TratarKeyDown(KeyEventArgs e)
         {
             bool seguida = _desdeUltimaTecla.IsRunning && _desdeUltimaTecla.ElapsedMilliseconds <= MilisegundosEntreTeclas;

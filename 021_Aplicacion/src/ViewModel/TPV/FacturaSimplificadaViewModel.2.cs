@@ -1,6 +1,5 @@
 using BelteFen;
 using CalreNix;
-using NordeLin;
 using Globales;
 using Mapster;
 using System;
@@ -9,7 +8,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using Aplicacion.Model;
-using Aplicacion.View;
 namespace Aplicacion.ViewModel.TPV
 {
     public partial class FacturaSimplificadaViewModel : Globales.ViewModel.ViewModelBase
@@ -693,7 +691,7 @@ namespace Aplicacion.ViewModel.TPV
         public List<Maquina> ListMaquinas
         {
             // The list is filtered to TPV machines, and a new list is built on every read.
-            get { return _ListMaquinas.Where(m => m.Tipo == (byte)CalreNix.Maquina.TipusMaquinaEnum.TPV).ToList(); }
+            get { return _ListMaquinas.Where(m => m.Tipo == (byte)TipoMaquinaEnum.TPV).ToList(); }
         }
         public CalreNix.TPV.LineaPreciosImportesViewModel LineaActiva
         {

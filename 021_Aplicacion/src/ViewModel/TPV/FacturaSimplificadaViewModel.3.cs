@@ -99,7 +99,7 @@ namespace Aplicacion.ViewModel.TPV
 
             foreach (var oldLinea in originalClone.Facturas_simpl_lineas)
             {
-                var newLinea = Mapper.Map<Facturas_simpl_lineas>(oldLinea);
+                var newLinea = Mapper.Map<Facturas_simpl_lineas, Facturas_simpl_lineas>(oldLinea);
                 // The map ignores Id, and the cost splits below point to this Id, so it must be
                 // set before they are built.
                 newLinea.Id = Guid.NewGuid();

@@ -1,13 +1,9 @@
 using Aplicacion.Clases.CashDro;
-using Aplicacion.Converter;
 using Aplicacion.Model;
-using Aplicacion.Model.Modelo;
-using Aplicacion.ViewModel.UC_ClientesProveedores;
 using Aplicacion.Views.TPV;
 using BelteFen;
 using CalreNix;
 using Globales;
-using Globales.Data.Entity;
 using Globales.ViewModel;
 using GalaSoft.MvvmLight.Messaging;
 using System;
@@ -149,8 +145,7 @@ namespace Aplicacion.ViewModel.TPV
                                     //Como es una devolucion comprobar el importe pagado con tarjeta del ticket. Si el importe es 0 no se puede realizar la devolucion pero si el monto es diferente, se procede a realizar la devolucion
                                     var Serie = SerieActual;
                                     var Numero = NumeroActual;
-                                    var oper = Servicio.ProxiOperacionesEspeciales(Globales.OperacionEspecial.PC_Obtener_factura_simpif, new Globales.ObjGlobal(new SerieNumero() { Serie = Serie, Numero = Numero }));
-                                    FactSimplDto res = oper.DeSerializa<FactSimplDto>();
+                                    FactSimplDto res = ObtenerTicket(Serie, Numero);
                                     // Obtiene el pago con tarjeta que ha realizado el ticket actual
                                     var formasPagoEsteTicket = res.Fact_simpl?.Facturas_simpl_formas_pago;
                                     // A ticket with no payment rows at all cannot be refunded by
@@ -512,7 +507,7 @@ namespace Aplicacion.ViewModel.TPV
                     // then fails.
                     if (comprobarCajon)
                       AbrirCajonPorFormasPago();
-                    Globales.ObjGlobal obj = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.AddActualizarFacturaSimplificada, new Globales.ObjGlobal(Entitat));
+                    Globales.ObjGlobal obj = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GUARDAR_FACTURA_SIMPLIFICADA_DATOS_IMPRESION, new Globales.ObjGlobal(Entitat));
 
                     // The previous value is replaced before saving; if the save fails, it stays an
                     // empty SerieNumero.

@@ -184,7 +184,7 @@ namespace Aplicacion.ViewModel.TPV
 					AbrirCajonPorFormasPago();
 					// The server applies the payment method change and returns the dataset used to
 					// print the ticket.
-					ObjGlobal resu = this.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.SeteaFormaPagoFactSimp, new ObjGlobal(Entitat));
+					ObjGlobal resu = this.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.MODIF_FACTURA_SIMPLIFICADA_DATOS_IMPRESION, new ObjGlobal(Entitat));
 					if (resu.Estado)
 					{
 						lit.Add("Guardado correctamente");
@@ -235,10 +235,10 @@ namespace Aplicacion.ViewModel.TPV
                 
                 // When tickets go to the TPV printer, the delivery note is printed a second time
                 // with the same options.
-                Model.ImpresionDocumento.Imprimir(TipoDoc.AV, serie, numero, opt, OASView.principal.GetNombreControlActivado());
+                Model.ImpresionDocumento.Imprimir(TipoDoc.Albaranes_venta, serie, numero, opt, OASView.principal.GetNombreControlActivado());
                 if (imprimirEnImpresoraTpv == true)
                 {
-                    Model.ImpresionDocumento.Imprimir(TipoDoc.AV, serie, numero, opt, OASView.principal.GetNombreControlActivado());
+                    Model.ImpresionDocumento.Imprimir(TipoDoc.Albaranes_venta, serie, numero, opt, OASView.principal.GetNombreControlActivado());
                 }
 
                 this.NewFacturaSimplificada();
@@ -267,7 +267,7 @@ namespace Aplicacion.ViewModel.TPV
 					ImpresoraTpv = imprimirEnImpresoraTpv,
 					NombreImpresora = imprimirEnImpresoraTpv?OAS.ParametrosGeneralesPorPC.TPV_Nombre_impresora_tickets:null,
 				};
-				Model.ImpresionDocumento.Imprimir(TipoDoc.AV, serie, numero, opt, OASView.principal.GetNombreControlActivado());
+				Model.ImpresionDocumento.Imprimir(TipoDoc.Albaranes_venta, serie, numero, opt, OASView.principal.GetNombreControlActivado());
 			}
 			catch (Exception e)
 			{
@@ -393,7 +393,7 @@ namespace Aplicacion.ViewModel.TPV
 				System.Windows.MessageBox.Show("No tiene permisos para abonar o modificar esta factura");
 				return;
 			}
-			Messenger.Default.Send(new ConfirmationMessage(TypeLiteralEnum.Pregunta, ConfirmationMessageTipoEnum.BorrarLinea, "¿Seguro que quiere eliminar la línea?"), FocusToken);
+			Messenger.Default.Send(new ConfirmationMessage(TypeLiteralEnum.YesNo, ConfirmationMessageTipoEnum.BorrarLinea, "¿Seguro que quiere eliminar la línea?"), FocusToken);
 		}
 
         public void BorrarLinea(Guid id)

@@ -225,7 +225,7 @@ namespace Aplicacion.ViewModel.TPV
         }
         private void GenerarAlbaranConfirmar()
         {
-            var message = new ConfirmationMessage(TypeLiteralEnum.Confirm, ConfirmationMessageTipoEnum.GenerarAlbaran, "Ha elegido generar albarán. ¿Continuar?");
+            var message = new ConfirmationMessage(TypeLiteralEnum.YesNo, ConfirmationMessageTipoEnum.GenerarAlbaran, "Ha elegido generar albarán. ¿Continuar?");
             Messenger.Default.Send(message, FocusToken);
         }
         /// <summary>
@@ -423,7 +423,7 @@ namespace Aplicacion.ViewModel.TPV
                                 var nCopias = OAS.ParametrosGenerales.N_copias_albaran_tpv ?? 1;
                                 for (int i = 0; i < nCopias; i++)
                                 {
-                                    ImpresionDocumento.Imprimir(TipoDoc.FV, factura.docModel.doc.Serie, factura.docModel.doc.Numero,
+                                    ImpresionDocumento.Imprimir(TipoDoc.Facturas_venta, factura.docModel.doc.Serie, factura.docModel.doc.Numero,
                                    new OpcionesImpresionDocumento { ObviarNoImprimir = false, Firma = dFirma.PathImagen, FirmaWho = dFirma.Who, FirmaWhen = dFirma.When },
                                    OASView.principal.GetNombreControlActivado());
                                     Funciones.DoEvents();
@@ -455,7 +455,7 @@ namespace Aplicacion.ViewModel.TPV
                             // The ticket-printer setting is stored as text, and only the exact
                             // string Convert.ToString(true) enables it. The alternative printer
                             // flag overrides it.
-                            ImpresionDocumento.Imprimir(TipoDoc.AV, ds.Tables["AlbaranesVenta"].Rows[0]["Serie"].ToString(), ds.Tables["AlbaranesVenta"].Rows[0]["Numero"].ToLong(),
+                            ImpresionDocumento.Imprimir(TipoDoc.Albaranes_venta, ds.Tables["AlbaranesVenta"].Rows[0]["Serie"].ToString(), ds.Tables["AlbaranesVenta"].Rows[0]["Numero"].ToLong(),
                                 new OpcionesImpresionDocumento { ObviarNoImprimir = false, ImpresoraTpv = !LAST_ImpresoraAlternativa && OAS.ParametrosGeneralesPorPC.TPV_Imprimir_albaran_ticket == Convert.ToString(true), Firma = dFirma.PathImagen, FirmaWho = dFirma.Who, FirmaWhen = dFirma.When },
                                 OASView.principal.GetNombreControlActivado());
                             Funciones.DoEvents();

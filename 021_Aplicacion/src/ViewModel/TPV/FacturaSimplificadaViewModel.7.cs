@@ -1,20 +1,14 @@
 using Aplicacion.Clases;
 using Aplicacion.Extensions;
-using Aplicacion.LAN;
 using Aplicacion.Model;
-using Aplicacion.Gestion.Generar_pedidos.ViewModel.Ped_Ventas_Previo;
 using BelteFen;
 using MilaRo;
 using Aplicacion.Properties;
-using Aplicacion.Utils;
 using CalreNix;
 using CalreNix.TPV;
-using AplicacionVistaModelo.IU_General;
-using AplicacionVistaModelo.Utils;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using Globales.ViewModel;
-using Microsoft.Practices.ServiceLocation;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -119,7 +113,7 @@ namespace Aplicacion.ViewModel.TPV
 
         public Facturas_simpl_cabecera GetTicket(string serie, long numero)
         {
-            return Servicio.ProxiOperacionesEspeciales(OperacionEspecial.TPV_Ticket, new ObjGlobal(new SerieNumero { Serie = serie, Numero = numero })).DeSerializa<FactSimplDto>().Fact_simpl;
+            return ObtenerTicket(serie, numero).Fact_simpl;
         }
 
         public void RefreshEntity(string serie, long numero)
@@ -133,7 +127,7 @@ namespace Aplicacion.ViewModel.TPV
             // Tracking stops before the entity is replaced, so the reload is not recorded as
             // changes to the old ticket. It restarts only after Pendiente is set.
             Entitat.StopTracking();
-            FactSimplDto dto = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.TPV_Ticket, new ObjGlobal(new SerieNumero { Serie = serie, Numero = numero })).DeSerializa<FactSimplDto>();
+            FactSimplDto dto = ObtenerTicket(serie, numero);
             Entitat = dto.Fact_simpl;
             SerieDto = OAS.colSeriesFactVentaSimplActivas.FirstOrDefault(x => x.Serie == Entitat.Serie);
             OnPropertyChanged("SelectedSerie");

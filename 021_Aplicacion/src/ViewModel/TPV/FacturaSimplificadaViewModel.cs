@@ -1,5 +1,6 @@
 using Globales;
 using Globales.ViewModel;
+using GalaSoft.MvvmLight.Command;
 using Aplicacion.Model;
 using System;
 using System.Collections.Generic;
@@ -12,36 +13,22 @@ using MilaRo;
 using System.Windows.Input;
 using System.Windows;
 using Infragistics.Windows.DataPresenter;
-using Globales.Presenters.Notifications;
 using System.Collections.ObjectModel;
-using Aplicacion.Cnf;
-using Globales.Presenters;
 using Aplicacion.Controls;
 using System.Threading;
 using Seagull.BarTender.Print.Database;
 using Seagull.BarTender.Print;
 using System.Net.Mail;
 using static Aplicacion.Model.AlbaranesVentaModel;
-using BelteFen.Report;
-using Aplicacion.Reports;
-using Aplicacion.ViewModel.Generico;
-using Aplicacion.Servicios.Cql;
 using System.Xml.Linq;
 using Aplicacion.Extensions;
 using System.ServiceModel;
 using Aplicacion.Clases;
 using System.Windows.Threading;
-using Globales.Presenters.Windows;
-using Aplicacion.Servicios.Cql.Valoracion;
-using Aplicacion.Servicios.Cql.Incidencia;
 using Aplicacion.Views.TPV;
 using Aplicacion.Views;
 using System.Windows.Interop;
-using Infragistics.Windows.DatePicker;
 using Infragistics.Windows.Editors;
-using Aplicacion.Model.lib;
-using AutoMapper.Configuration;
-using ExcelUG;
 using System.Net.Http;
 using MimeKit;
 using System.Text.Json;
@@ -53,7 +40,6 @@ using MailKit.Net.Pop3;
 using MailKit.Net.Smtp;
 using DocumentFormat.OpenXml.Wordprocessing;
 using CrystalDecisions.ReportAppServer.Prompting;
-using Aplicacion.Views.Configuracion;
 using Microsoft.Web.WebView2.Wpf;
 using System.Xml.Serialization;
 
@@ -573,8 +559,9 @@ namespace Aplicacion.ViewModel.TPV {
             ObjetosTemporales.Clear();
             ObjetosTemporales.AddRange(
                 OAS.Uow.ObjetosTemporales.GetByObjFiltro(
-                    SerieTipoDoc: "FS",
-                    Terminal: OAS.ParametrosGeneralesPorPC.TPV_terminal.ToInt()
+                    serieTipoDoc: "FS",
+                    terminal: OAS.ParametrosGeneralesPorPC.TPV_terminal.ToInt(),
+                    nombre_pc: null
                 )
             );
         }

@@ -41,7 +41,7 @@ namespace Aplicacion.Views.TPV {
         FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento();
         public ctlFacturaSimplificada() {
             //Initialization
-            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Consultando);
+            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.CONSULTA);
 
             //Usual MVVM light initialization you can see in tutorials.
             InitializeComponent();
@@ -57,7 +57,7 @@ namespace Aplicacion.Views.TPV {
         public void Guardar(object sender, ExecutedRoutedEventArgs e) {
         }
         public void Cancelar(object sender, ExecutedRoutedEventArgs e) {
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consultando;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             this.viewModel.setSelectedTab(FacturaSimplificadaTabEnum.Consulta);
         }
         public void Nuevo(object sender, ExecutedRoutedEventArgs e) {
@@ -98,13 +98,13 @@ namespace Aplicacion.Views.TPV {
                         }
                     }
                 }
-                if (this.viewModel.SelectedTab == FacturaSimplificadaTabEnum.Entradas) {
+                if ((FacturaSimplificadaTabEnum)this.viewModel.SelectedTab == FacturaSimplificadaTabEnum.Entradas) {
                     this.setFocusControl(FacturaSimplificadaFocusControlEnum.Articulo);
                 }
             }
             if (estaActiva)
             {
-                this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Nuevo;
+                this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
                 this.viewModel.setSelectedTab(FacturaSimplificadaTabEnum.Entradas);
                 this.setFocusControl(FacturaSimplificadaFocusControlEnum.Articulo);
             }
@@ -163,7 +163,7 @@ namespace Aplicacion.Views.TPV {
                     //Changing state to 3 and not calling ESTADO.EstadoCambiado() because
                     //DataPresenter still doesn't know the new rec created in view model. Just after
                     //we call ESTADO.EstadoCambiado(), the RecordActivate event is fired and it can find the record
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.Modificando;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 }
             }
         }
@@ -271,7 +271,7 @@ namespace Aplicacion.Views.TPV {
         private void ConfirmationEndMessage(ConfirmationMessage message) {
             // Only confirmation messages ask Yes/No; any other message type is shown as a plain
             // literal with no follow-up action.
-            if (message.TipoMensaje == TypeLiteralEnum.Confirmacion) {
+            if (message.TipoMensaje == TypeLiteralEnum.YesNo) {
                 if (MessageBox.Show(message.Message, "Confirmar", System.Windows.MessageBoxButton.YesNo) ==
                     MessageBoxResult.Yes) {
                     switch (message.Tipo) {
@@ -297,7 +297,7 @@ namespace Aplicacion.Views.TPV {
                 }
             } else {
                 Literal literal = new Literal(message.Message, message.TipoMensaje);
-                MyAppCommands.ShowAllMessages(true, new LiteralList() { literal });
+                MyAppCommands.ShowAllMessages(new LiteralList() { literal });
             }
         }
 
@@ -322,7 +322,7 @@ namespace Aplicacion.Views.TPV {
             frmConsultaEstocCheck frmConsulta = new frmConsultaEstocCheck() {
                 Cantidad = this.viewModel.LineaActiva.Cantidad.GetValueOrDefault(0)
             };
-            List<ArticuloLoteCantidadDTO> importes = frmConsulta.ConsultaLoteTemporal(TipoSerie.Facsimpl,
+            List<ArticuloLoteCantidadDTO> importes = frmConsulta.ConsultaLoteTemporal(TipoSerie.SERIE_FACT_SIMPL,
                                OAS.Usuari.Id_usuario, this.viewModel.LineaActiva.Fk_almacen,
                                this.viewModel.LineaActiva.Fk_articulo, this.viewModel.Entitat.Fk_centro, false, false);
             // Both a non-null result and ReturnOk are required; a closed dialog with partial data
@@ -390,9 +390,9 @@ namespace Aplicacion.Views.TPV {
         private void UserControl_KeyDown(object sender, KeyEventArgs e) {
             if (e.Key== Key.F11) {
                 this.UCCliente.btnConsultaPersona_Click(this, new RoutedEventArgs());
-            } else if (e.Key == Key.F8 && viewModel.SelectedTab ==FacturaSimplificadaTabEnum.Entradas) {
+            } else if (e.Key == Key.F8 && (FacturaSimplificadaTabEnum)viewModel.SelectedTab == FacturaSimplificadaTabEnum.Entradas) {
                 this.viewModel.AddLinea(false);
-            } else if (e.Key==Key.Down && viewModel.SelectedTab == FacturaSimplificadaTabEnum.Entradas
+            } else if (e.Key==Key.Down && (FacturaSimplificadaTabEnum)viewModel.SelectedTab == FacturaSimplificadaTabEnum.Entradas
                     && this.xamDataGridLineas.Records.Any()
                     && !this.xamDataGridLineas.IsFocused
                     && !this.cboArticulo.IsFocused) {
@@ -401,11 +401,11 @@ namespace Aplicacion.Views.TPV {
                 // known row.
                 this.xamDataGridLineas.ActiveRecord = this.xamDataGridLineas.Records.First();
             }
-            else if (e.Key == Key.F2 && viewModel.SelectedTab == FacturaSimplificadaTabEnum.Entradas)
+            else if (e.Key == Key.F2 && (FacturaSimplificadaTabEnum)viewModel.SelectedTab == FacturaSimplificadaTabEnum.Entradas)
             {
                 viewModel.FinFacturaSimplificada();
             }
-            else if (e.Key == Key.F6 && viewModel.SelectedTab == FacturaSimplificadaTabEnum.Entradas && viewModel.SelectedLinea!=null)
+            else if (e.Key == Key.F6 && (FacturaSimplificadaTabEnum)viewModel.SelectedTab == FacturaSimplificadaTabEnum.Entradas && viewModel.SelectedLinea!=null)
             {
                 this.viewModel.EditarSelectedLinea();
             }
@@ -423,7 +423,7 @@ namespace Aplicacion.Views.TPV {
             int idFormaPago = row.Fk_forma_pago;
             // Payment descriptions come from the cached colFormasPago; an unknown code leaves the
             // cell as it is.
-            Formas_de_pago formaPago = OAS.colFormasPago.FirstOrDefault(x => x.Codigo == idFormaPago);
+            Formas_de_pagoDto formaPago = OAS.colFormasPago.FirstOrDefault(x => x.Codigo == idFormaPago);
             if(formaPago!=null) {
                 record.Cells["DescFormaPago"].Value = formaPago.Descripcion;
             }
