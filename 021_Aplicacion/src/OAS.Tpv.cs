@@ -1,12 +1,18 @@
 using System;
+using BelteFen;
+using Aplicacion.Model;
 
 namespace Aplicacion
 {
     /// <summary>
-    /// Consultas del TPV: saldos del monedero de los clientes.
+    /// Consultas del TPV: saldos del monedero de los clientes y los envases de las líneas.
     /// </summary>
     public static partial class OAS
     {
+        /// <summary>Los envases (tara, artículo asociado) que eligen las líneas del TPV.</summary>
+        public static readonly ColeccionCache<EnvasesDto> colEnvases =
+            new ColeccionCache<EnvasesDto>(() => Uow.Envases.GetAll());
+
         /// <summary>Saldo del monedero del cliente a la fecha dada.</summary>
         public static decimal GetSaldoMonederoAFecha(string codigoPersona, DateTime fecha)
         {
