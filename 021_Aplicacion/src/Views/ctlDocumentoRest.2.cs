@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aplicacion.Controls.Ventanas;
 using Aplicacion.Interfaces;
 using Aplicacion.Mensajes;
 using Aplicacion.Model;
@@ -78,7 +77,7 @@ namespace Aplicacion.Views
             SetDataContexts();
             // Tras descartar, vuelve a la pestaña de consulta (la lista que estaba sobre la ficha).
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.consulta;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             // El documento recién creado es el punto de referencia de "sucio".
             docModel.TakeSnapshot();
         }
@@ -109,7 +108,7 @@ namespace Aplicacion.Views
         {
             // When the form is in modification state, the open document is deleted. Otherwise the
             // rows selected in the list are deleted.
-            bool porFicha = ESTADO.Flag == EnumFlagsEstadoMantenimiento.modificacion;
+            bool porFicha = ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO;
             var claves = porFicha
                 ? new List<Tuple<string, long>> { Tuple.Create(doc.Serie, doc.Numero) }
                 : DocumentosSeleccionados();
@@ -193,13 +192,13 @@ namespace Aplicacion.Views
             _cargandoDatos = true;
             try
             {
-                // The state is set to nuevo before loading, so the copy is treated as a new
-                // document. If the load fails, the state is put back to consulta.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.nuevo;
+                // The state is set to NUEVO before loading, so the copy is treated as a new
+                // document. If the load fails, the state is put back to CONSULTA.
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
                 var res = docModel.CargarComoNuevo(sel.Item1, sel.Item2);
                 if (!res.Ok)
                 {
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.consulta;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                     Dialogos.Mostrar(res);
                     return;
                 }
@@ -212,7 +211,7 @@ namespace Aplicacion.Views
                 _ultimaPersonaCargada = doc.Codigo_persona;
                 ReiniciaLineasDelDocumento();
                 SetDataContexts();
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.revision);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
                 TabGeneral.SelectedIndex = 1;
                 TabFicha.SelectedIndex = 0;
                 cboSerie.Focus();
@@ -238,11 +237,11 @@ namespace Aplicacion.Views
             _cargandoDatos = true;
             try
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.nuevo;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
                 var res = docModel.CargarComoNuevo(sel.Item1, sel.Item2, esAbono: true);
                 if (!res.Ok)
                 {
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.consulta;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
                     Dialogos.Mostrar(res);
                     return;
                 }
@@ -260,7 +259,7 @@ namespace Aplicacion.Views
                 _ultimaPersonaCargada = doc.Codigo_persona; // las direcciones ya vienen resueltas
                 ReiniciaLineasDelDocumento();
                 SetDataContexts();
-                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.revision);
+                ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
                 TabGeneral.SelectedIndex = 1;
                 TabFicha.SelectedIndex = 0;
                 cboSerie.Focus();
@@ -328,7 +327,7 @@ namespace Aplicacion.Views
         {
             // Caso singular: pedido de venta -> órdenes de producción. No produce otro
             // documento, sino que abre ctlOps una por cada línea seleccionada con su precarga.
-            if (tipoDestino == TipoDocumentoEnum.Op && Tipo == TipoDoc.Pedido)
+            if (tipoDestino == TipoDocumentoEnum.Op && Tipo == TipoDoc.Pedidos_venta)
             {
                 ConvertirLineasAOp();
                 return null;
@@ -410,10 +409,10 @@ namespace Aplicacion.Views
 
             foreach (var c in claves)
             {
-                var control = new ctlOps(c.Item1, c.Item2, c.Item3);
+                var control = new ctlOpsRest(c.Item1, c.Item2, c.Item3);
                 OASView.principal.Presenter.AgregaControlATabYEnfoca(
                     OASView.principal.Presenter.MenuName(control), control,
-                    $"Op (Pedido {c.Item1}/{c.Item2} linea {c.Item3})", true);
+                    $"Op (Pedido {c.Item1}/{c.Item2} linea {c.Item3})");
                 // Each new control is switched to its Ficha tab and refreshed before DoEvents lets
                 // WPF render it ahead of the next tab.
                 control.TabGeneral.SelectedIndex = 1;
@@ -430,26 +429,26 @@ namespace Aplicacion.Views
         {
             switch (tipo)
             {
-                case TipoDoc.Presupuesto:
-                    return TipoDocumentoEnum.Presupuesto;
-                case TipoDoc.FacturaContadoVen:
-                    return TipoDocumentoEnum.FacturaContadoVen;
-                case TipoDoc.Pedido:
-                    return TipoDocumentoEnum.Pedido;
-                case TipoDoc.FacturaVenta:
+                case TipoDoc.Presupuestos_venta:
+                    return TipoDocumentoEnum.PresupuestoVenta;
+                case TipoDoc.ContratosVenta:
+                    return TipoDocumentoEnum.ContratoVenta;
+                case TipoDoc.Pedidos_venta:
+                    return TipoDocumentoEnum.PedidoVenta;
+                case TipoDoc.Albaranes_venta:
+                    return TipoDocumentoEnum.AlbaranVenta;
+                case TipoDoc.Facturas_venta:
                     return TipoDocumentoEnum.FacturaVenta;
-                case TipoDoc.Parte:
-                    return TipoDocumentoEnum.Parte;
-                case TipoDoc.Albaran:
-                    return TipoDocumentoEnum.Albaran;
-                case TipoDoc.Adelanto:
-                    return TipoDocumentoEnum.Adelanto;
-                case TipoDoc.Compra:
-                    return TipoDocumentoEnum.Compra;
-                case TipoDoc.FacturaCompra:
+                case TipoDoc.Factura_simplificada:
+                    return TipoDocumentoEnum.FacturaSimplificada;
+                case TipoDoc.ContratosCompra:
+                    return TipoDocumentoEnum.ContratoCompra;
+                case TipoDoc.Pedidos_compra:
+                    return TipoDocumentoEnum.PedidoCompra;
+                case TipoDoc.Albaranes_compra:
+                    return TipoDocumentoEnum.AlbaranCompra;
+                case TipoDoc.Facturas_compra:
                     return TipoDocumentoEnum.FacturaCompra;
-                case TipoDoc.FacturaContadoCom:
-                    return TipoDocumentoEnum.FacturaContadoCom;
                 default:
                     return default(TipoDocumentoEnum);
             }
@@ -459,26 +458,26 @@ namespace Aplicacion.Views
         {
             switch (tipo)
             {
-                case TipoDocumentoEnum.Presupuesto:
-                    return TipoDoc.Presupuesto;
-                case TipoDocumentoEnum.FacturaContadoVen:
-                    return TipoDoc.FacturaContadoVen;
-                case TipoDocumentoEnum.Pedido:
-                    return TipoDoc.Pedido;
+                case TipoDocumentoEnum.PresupuestoVenta:
+                    return TipoDoc.Presupuestos_venta;
+                case TipoDocumentoEnum.ContratoVenta:
+                    return TipoDoc.ContratosVenta;
+                case TipoDocumentoEnum.PedidoVenta:
+                    return TipoDoc.Pedidos_venta;
+                case TipoDocumentoEnum.AlbaranVenta:
+                    return TipoDoc.Albaranes_venta;
                 case TipoDocumentoEnum.FacturaVenta:
-                    return TipoDoc.FacturaVenta;
-                case TipoDocumentoEnum.Parte:
-                    return TipoDoc.Parte;
-                case TipoDocumentoEnum.Albaran:
-                    return TipoDoc.Albaran;
-                case TipoDocumentoEnum.Adelanto:
-                    return TipoDoc.Adelanto;
-                case TipoDocumentoEnum.Compra:
-                    return TipoDoc.Compra;
+                    return TipoDoc.Facturas_venta;
+                case TipoDocumentoEnum.FacturaSimplificada:
+                    return TipoDoc.Factura_simplificada;
+                case TipoDocumentoEnum.ContratoCompra:
+                    return TipoDoc.ContratosCompra;
+                case TipoDocumentoEnum.PedidoCompra:
+                    return TipoDoc.Pedidos_compra;
+                case TipoDocumentoEnum.AlbaranCompra:
+                    return TipoDoc.Albaranes_compra;
                 case TipoDocumentoEnum.FacturaCompra:
-                    return TipoDoc.FacturaCompra;
-                case TipoDocumentoEnum.FacturaContadoCom:
-                    return TipoDoc.FacturaContadoCom;
+                    return TipoDoc.Facturas_compra;
                 default:
                     return default(TipoDoc);
             }
@@ -538,9 +537,9 @@ namespace Aplicacion.Views
             var r = modelo.Cargar(Tipo, serie, numero);
             if (!r.Ok) { Dialogos.Mostrar(r); return; }
 
-            // Orders and quotes converted to Compra go through their own path, which can produce
+            // Orders and quotes converted to purchase orders go through their own path, which can produce
             // several purchase orders or reuse open existing ones.
-            if ((Tipo == TipoDoc.Pedido || Tipo == TipoDoc.Presupuesto) && destino == TipoDoc.Compra)
+            if ((Tipo == TipoDoc.Pedidos_venta || Tipo == TipoDoc.Presupuestos_venta) && destino == TipoDoc.Pedidos_compra)
             {
                 if (!ConfirmaReconversionACompra(modelo.doc, lineas)) return;
                 var documentos = ConversorDocumentos.ConvertirPedidoVentaEnPedidosCompra(

@@ -20,6 +20,12 @@ namespace Aplicacion.Views
     IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, GlobalesClientes.IMenuAccesosDirectos, ILinkFactura,
     IPuedeCerrarFormulario
     {
+        private const string TituloPalets = "Etiquetas de palets";
+        private bool _cargandoFormatoPalets;
+        private bool _hayPaletsLinea;
+        private EtiquetasPaletsPropuestaDto _propuestaPalets;
+        private (int? UnidadesPorBulto, int? BultosPorPalet) _repartoPropuesto;
+
         private void ProponerEtiquetasPalets(Doc_lineasDto lin)
         {
             if (!_perfil.Tiene(Aplicacion.Model.SeccionesDoc.EtiquetasPalets))
@@ -249,7 +255,7 @@ namespace Aplicacion.Views
             EditarDesdeConsulta(doc.Serie, doc.Numero);
             // Anything other than a reloaded document in read state counts as a failed save and
             // stops the printing.
-            if (doc == null || ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.Lectura)
+            if (doc == null || ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.CONSULTA)
                 return false;
             foreach (var l in doc.Docs_lineas)
                 foreach (var lote in l.Docs_lineas_lotes)

@@ -5,7 +5,6 @@ using Aplicacion.Model;
 using Aplicacion.Mensajes;
 using Aplicacion.ViewModel;
 using GlobalesClientes;
-using GlobalesClientes.Tareas;
 using Infragistics.Windows;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
@@ -21,6 +20,9 @@ using System.Windows.Media;
 
 namespace Aplicacion.Views {
     public partial class ctlDocumentoRest : UserControl, Aplicacion.Model.IProgresoConsulta, IFormDatos, IFormControlBarraPrincipal, IGuardarContinuar, IFormLayoutCampos, IDeca, IAbono, IBotonAnularRestante, IBotonDesAnularRestante, IDocumentoConvertible, IAñadirDocumento, IFirmar, IFirmarDigitalmente, IMailing, IBotonPowerBI, IExportarPdftoPath, IReportePdfPorEmail, IActMasiva, GlobalesClientes.IMenuAccesosDirectos, ILinkFactura, IPuedeCerrarFormulario {
+        private bool _cargandoContactosRopo;
+        private DocModel docModel;
+
 
         /// <summary>
         /// Saves the current document. Returns false without saving when person data is still
@@ -94,11 +96,9 @@ namespace Aplicacion.Views {
             guardado = guardadoServidor;
             // Weighted price is recalculated only for purchase and sales delivery notes, using the
             // series code AC or AV.
-            string tipoParaPonderar = Tipo == TipoDoc.AlbaranCompra ? "AC" : (Tipo == TipoDoc.AlbaranVenta ? "AV" : null);
+            string tipoParaPonderar = Tipo == TipoDoc.Albaranes_compra ? "AC" : (Tipo == TipoDoc.Albaranes_venta ? "AV" : null);
             if (tipoParaPonderar != null)
                 OAS.PonderaPrecioDocumento(new SerieNumero { SerieTipoDoc = tipoParaPonderar, Serie = guardado.Serie, Numero = guardado.Numero });
-            var fichasActivos = lineasInmovilizado.Count == 0 ? new List<ctlActivos>()
-                : doc.Docs_lineas.Where(l => lineasInmovilizado.Contains(l.Id)).Select(l => new ctlActivos(doc, l)).ToList();
             // Marking lines as accepted, rebinding and taking a new snapshot make the saved state
             // the new baseline for change detection.
             MarcaTodasLasLineasComoAceptadas();
@@ -117,19 +117,19 @@ namespace Aplicacion.Views {
                 EtiquetasCajaCompra.ImprimirTodo(doc, this.ToString());
             // Deferred to ApplicationIdle so the asset and tariff tabs open after the save has
             // finished refreshing this screen.
-            if (fichasActivos.Count > 0)
+            // La ficha de activos se abre por su entrada del menú; sin pantalla en esta versión se dice.
+            if (lineasInmovilizado.Count > 0)
                 this.Dispatcher.BeginInvoke(new Action(() => {
                     Dialogos.Informacion("Hay líneas con cuentas contables de inmovilizado.\nA continuación se abrirán las pantallas para dar de alta los activos.", "Aviso");
-                    foreach (var f in fichasActivos)
-                        OASView.principal.AddPanel("Activos", f, "Activos", true, true);
+                    if (!OASView.principal.Presenter.MenuClick("inmo_activos"))
+                        Dialogos.Aviso("La pantalla de activos no está disponible en esta versión.", "Activos");
                 }), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
             if (lineasTarifas != null && lineasTarifas.Count > 0)
                 this.Dispatcher.BeginInvoke(new Action(() => {
                     Dialogos.Informacion("Se abrirá una nueva pestaña para que pueda realizar la actualización de tarifas de venta.", "Tarifas de venta");
-                    var vista = new ctlCalculoTarifasVentaDesdeCompra();
-                    OASView.principal.Presenter.AgregaControlATabYEnfoca(
-                        OASView.principal.Presenter.MenuName(vista), vista, "Actualizar tarifas venta desde documento de compra", true);
-                    vista.TratarDatosDeDocCompra(lineasTarifas);
+                    // El actualizador de tarifas según compras se abre por su entrada del menú; sin pantalla en esta versión se dice.
+                    if (!OASView.principal.Presenter.MenuClick("tablas_actualizador_tarifas_segun_compras"))
+                        Dialogos.Aviso("La actualización de tarifas de venta desde compras no está disponible en esta versión.", "Tarifas de venta");
                 }), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
             return true;
         }
@@ -144,10 +144,10 @@ namespace Aplicacion.Views {
                 return null;
             bool? flag;
             string origen;
-            if (Tipo == TipoDoc.AlbaranCompra) {
+            if (Tipo == TipoDoc.Albaranes_compra) {
                 flag = OAS.colSeriesAlbaranesCompra?.FirstOrDefault(x => x.Serie == doc.Serie)?.Proceso_act_tarifa_auto;
                 origen = "Albarán";
-            } else if (Tipo == TipoDoc.FacturaCompra) {
+            } else if (Tipo == TipoDoc.Facturas_compra) {
                 flag = OAS.colSeriesFacturasCompra?.FirstOrDefault(x => x.Serie == doc.Serie)?.Proceso_act_tarifa_auto;
                 origen = "Factura";
             } else
@@ -182,11 +182,11 @@ namespace Aplicacion.Views {
         /// </summary>
         private HashSet<Guid> LineasNuevasDeInmovilizado() {
             var lineas = new HashSet<Guid>();
-            if (Tipo != TipoDoc.FacturaCompra)
+            if (Tipo != TipoDoc.Facturas_compra)
                 return lineas;
             var guardadas = docModel.IdsLineasEnFoto();
             foreach (var linea in doc.Docs_lineas.Where(l => !guardadas.Contains(l.Id))) {
-                var cuenta = OAS.colCuentas.FirstOrDefault(c => c.Codigo == linea.Fk_cuenta);
+                var cuenta = OAS.colCuentas.FirstOrDefault(c => c.Codigo == linea.Fk_cuenta_contable);
                 if (cuenta != null && cuenta.Control_inmovilizado)
                     lineas.Add(linea.Id);
             }
