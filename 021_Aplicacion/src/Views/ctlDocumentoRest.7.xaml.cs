@@ -7,7 +7,6 @@ using System.Windows.Threading;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Helpers;
 using BelteFen;
 using Aplicacion.Model;
 using Globales;
@@ -16,6 +15,9 @@ namespace Aplicacion.Views
 {
     public partial class ctlDocumentoRest
     {
+        private string _autorizacionNoValidarEstoc;
+        private bool _cambiandoMarcaNoValidarEstoc;
+
         /// <summary>
         /// Rebuilds Orden for every line so that kit components sit right below their header. It
         /// does nothing when the document has no kit components, which leaves hand-set orders
@@ -356,7 +358,7 @@ namespace Aplicacion.Views
             // Inactive warehouses are left out, and a missing state is treated as 0, which keeps
             // it in the list. When the document has a centre, only that centre's warehouses are
             // offered.
-            string filtro = $"AND ISNULL(Estado_almacen,0)<>{(byte)EstadoAlmacenEnum.Inactivo}";
+            string filtro = $"AND ISNULL(Estado_almacen,0)<>{(byte)Constantes.ESTADO_ALMACEN.BAJA}";
 
             if (doc.Fk_centro > 0)
                 filtro += $" AND Fk_centro={doc.Fk_centro}";
@@ -417,7 +419,7 @@ namespace Aplicacion.Views
 
             // When the document type maps to no series type, the lookup falls back to incoming
             // lots.
-            var tsLote = DocModel.GetTipoSerie(Tipo) ?? TipoSerie.LoteEntradas;
+            var tsLote = DocModel.GetTipoSerie(Tipo) ?? TipoSerie.SERIE_ALBARAN_COMPRA;
             frmConsulta oConsulta = new frmConsulta();
 
             var valores = oConsulta.ConsultaLoteTemporal(tsLote, OAS.Usuari.Id_usuario, l.Almacen_unico, l.Fk_articulo, doc.Fk_centro, true);
@@ -462,7 +464,7 @@ namespace Aplicacion.Views
 
             frmConsulta oConsulta = new frmConsulta();
 
-            var valores = oConsulta.ConsultaArticulos(_perfil.EsCompra ? TiposEstadosConsultaArticulosEnum.Compra : TiposEstadosConsultaArticulosEnum.Venta);
+            var valores = oConsulta.ConsultaArticulos(_perfil.EsCompra ? TiposEstadosConsultaArticulosEnum.ActivosParaEntradas : TiposEstadosConsultaArticulosEnum.ActivosParaSalidas, false, false, null);
 
             Globales.Funciones.DoEvents();
 
