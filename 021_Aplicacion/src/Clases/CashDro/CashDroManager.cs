@@ -16,6 +16,12 @@ namespace Aplicacion.Clases.CashDro
         public string Usuario { get; }
         public string Password { get; }
 
+        /// <summary>El usuario pide cancelar el cobro en curso (la máquina devuelve lo entregado).</summary>
+        public bool CancelarOperacion { get; set; }
+
+        /// <summary>El usuario da por bueno el cobro en curso aunque la máquina no lo haya confirmado.</summary>
+        public bool CobroCorrectoForzado { get; set; }
+
         public CashDroManager()
         {
         }

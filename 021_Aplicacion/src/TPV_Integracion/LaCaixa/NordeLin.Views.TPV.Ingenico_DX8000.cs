@@ -1,4 +1,5 @@
 using BelteFen;
+using Globales;
 using Aplicacion.ViewModel.TPV;
 using Newtonsoft.Json.Linq;
 using RestSharp;
@@ -113,7 +114,7 @@ namespace Aplicacion.TPV_Integracion.LaCaixa
 
         public async Task<PagoConTarjetaResponse> PagarConTarjeta(string CodigoTPV, int ImporteCentimos, List<FacturaSimplificadaViewModel.FormasDePagoEsteTicketTarjeta> ListaDatafonoDevolucion = null)
         {
-            var tpv = OAS.Uow.Maquinas.GetAll().Where(m => m.Tipo == (int)Enums.EnumClaseMaquina.SW_MENJA_INGENICO_DX8000 && m.Codigo == CodigoTPV).FirstOrDefault();
+            var tpv = OAS.Uow.Maquinas.GetAll().Where(m => m.Tipo == (int)TipoMaquinaEnum.TPV && m.Codigo == CodigoTPV).FirstOrDefault();
             if (tpv == null )
             {
                 return new PagoConTarjetaResponse { CodigoRespuesta = 1, MensajeRespuesta = "TPV no encontrado" };

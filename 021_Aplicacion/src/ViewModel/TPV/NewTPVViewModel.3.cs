@@ -1,24 +1,20 @@
 using GalaSoft.MvvmLight.Command;
 using System;
+using Globales;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Infragistics.Documents.Excel;
 using Globales.ViewModel;
-using Globales.CheckBoxList;
 using System.Linq;
 using System.Windows;
 using System.Security.Permissions;
 using Infragistics.Windows.DataPresenter;
-using Infragistics.Windows.Grids;
-using SolrelorNetCoreDataDTOs;
 using Newtonsoft.Json;
 using System.Text.Json;
 using RestSharp;
 using Mapster;
 using Aplicacion.Views;
 using BelteFen;
-using Globales.ic_rest;
-using OAS = MilaRo.OperacionesComunesAppScope;
 
 namespace Aplicacion.ViewModel.TPV
 {
@@ -432,8 +428,8 @@ namespace Aplicacion.ViewModel.TPV
         }
 
 
-        private V_PersonasNombreDto _persona;
-        public V_PersonasNombreDto Persona {
+        private V_PersonasDto _persona;
+        public V_PersonasDto Persona {
             get => _persona;
             set
             {
@@ -536,8 +532,7 @@ namespace Aplicacion.ViewModel.TPV
             OASView.principal.Presenter.AgregaControlATabYEnfoca(
                 OASView.principal.Presenter.MenuName(ctlRaee),
                 ctlRaee,
-                "Documentos RAEE",
-                true);
+                "Documentos RAEE");
             // Dejar en estado NUEVO con los datos del último documento
             ctlRaee.NuevoDesdeDocumento(_ultimoDocRaee.SerieTipoDoc, _ultimoDocRaee.Serie, _ultimoDocRaee.Numero);
         }
@@ -589,9 +584,9 @@ namespace Aplicacion.ViewModel.TPV
         public decimal GetSaldoMonederoDisponible() {
             if (MONEDERO.ToBool()) {
                 // Any other wallet type gives a balance of 0, as does a disabled wallet.
-                if (OAS.ParametrosGenerales.Tipo_monedero == (byte)TipoMonedero.AcumuladoMesAnterior)
+                if (OAS.ParametrosGenerales.Tipo_monedero == (byte)TipoMonedero.SaldoUltimoDiaMes)
                     return OAS.GetSaldoMonederoAFechaMesAnterior(Entitat.Codigo_persona, Entitat.Fecha_hora.ToDateTime());
-                if (OAS.ParametrosGenerales.Tipo_monedero == (byte)TipoMonedero.AcumuladoHastaLaFecha)
+                if (OAS.ParametrosGenerales.Tipo_monedero == (byte)TipoMonedero.SaldoActual)
                     return OAS.GetSaldoMonederoAFecha(Entitat.Codigo_persona, Entitat.Fecha_hora.ToDateTime());
             }
             return 0;

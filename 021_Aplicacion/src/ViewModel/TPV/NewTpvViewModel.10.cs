@@ -1,24 +1,5 @@
 using BelteFen;
-using SolrelorRestCore.WebApi;
-using Aplicacion.Configuracion;
-using Aplicacion.ModeloFacturacion;
-using Aplicacion.Modelos;
-using Aplicacion.Modelos.Datos;
 using Aplicacion.Mensajes;
-using Aplicacion.Utilidades;
-using Aplicacion.ViewModel.ClientesProveedores;
-using Aplicacion.ViewModel.Factura;
-using Aplicacion.ViewModel.Intercambios;
-using Aplicacion.ViewModel.Panel;
-using Aplicacion.ViewModel.Parametros;
-using Aplicacion.ViewModel.Producto;
-using Aplicacion.ViewModel.Stocks;
-using Aplicacion.VistaModelos;
-using Aplicacion.Vistas;
-using Aplicacion.Vistas.Stocks;
-using Aplicacion.Vistas.Factura;
-using Aplicacion.Vistas.Producto;
-using Aplicacion.Vistas.TPV;
 using Globales;
 using Globales.ViewModel;
 using GalaSoft.MvvmLight.Messaging;
@@ -27,7 +8,6 @@ using Infragistics.Windows.Controls;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Reporting;
 using Mapster;
-using Microsoft.Practices.ServiceLocation;
 using Microsoft.Web.WebView2.Wpf;
 using Microsoft.Win32;
 using System;
@@ -64,7 +44,7 @@ namespace Aplicacion.ViewModel.TPV
             }
             catch (Exception ex)
             {
-                OAS.RegistraTiempo("EXCEPCION en RecalcularImportesCompleto: " + ex.Message);
+                OAS.LogMessageToFile("EXCEPCION en RecalcularImportesCompleto: " + ex.Message);
                 Mensajes.Dialogos.Error("Error recalculando importes: " + ex.Message);
             }
         }
@@ -210,7 +190,7 @@ namespace Aplicacion.ViewModel.TPV
 
         private bool addPersonaFromPistola(string texto)
         {
-            var persona = OAS.colPersonasNombre.FirstOrDefault(x => x.Codigo_barras == texto);
+            var persona = GetVPersona("Codigo_barras", texto);
 
             if (persona is null)
                 return false;
@@ -226,7 +206,7 @@ namespace Aplicacion.ViewModel.TPV
 
         private void GenerarAlbaranConfirmar()
         {
-            Messenger.Default.Send<ConfirmationMessage>(new ConfirmationMessage(TypeLiteralEnum.Info, ConfirmationMessageTipoEnum.GenerarAlbaran, "Ha elegido generar albarán. ¿Continuar?"), FocusToken);
+            Messenger.Default.Send<ConfirmationMessage>(new ConfirmationMessage(TypeLiteralEnum.YesNo, ConfirmationMessageTipoEnum.GenerarAlbaran, "Ha elegido generar albarán. ¿Continuar?"), FocusToken);
         }
 
         public bool ValidarAutoConsumoClienteGenerico()
@@ -314,7 +294,7 @@ namespace Aplicacion.ViewModel.TPV
             _AlbaranEditado_InvalidarFirma = false;
             DictArticulos.Clear();
             Reembolsable = true;
-            var objetoOrigen = JsonSerializer.Deserialize<DocDto>(OAS.Uow.Docs.GetDoc(TipoDoc.FacturaSimplificada, serie, numero).JsonObject);
+            var objetoOrigen = JsonSerializer.Deserialize<DocDto>(OAS.Uow.Docs.GetDoc(TipoDoc.Factura_simplificada, serie, numero).JsonObject);
             Entitat = docModel.CopiaDelDoc(objetoOrigen);
             _FacturaSimplEditada_Original = docModel.CopiaDelDoc(objetoOrigen);
             _DocCargado_Cliente = objetoOrigen.Codigo_persona;
@@ -334,7 +314,7 @@ namespace Aplicacion.ViewModel.TPV
             PuedeModificarFactura = !PuedeEditarFactura && ((Entitat.Fk_cierre_caja.HasValue && OAS.ParametrosGeneralesPorPC.TPV_Editar_modificar_ticket.ToBool()) || !Entitat.Fk_cierre_caja.HasValue);
 
             _FacturaSimplEditada_InvalidarFirma = false;
-            if (PuedeEditarFactura && OAS.DocumentoFirmadoDigitalmente("FS", serie, numero))
+            if (PuedeEditarFactura && OAS.LeeDocFirmadoDigitalmente("FS", serie, numero, null, null, null) != null)
             {
                 var respFirma = Mensajes.Dialogos.Preguntar("Factura simplificada firmada",
                         "Esta factura simplificada está firmada digitalmente. Si la modifica, al guardarla se eliminará la firma actual y, si está configurado, se pedirá firmarla de nuevo.\n\n¿Desea modificarla?",
@@ -388,7 +368,7 @@ namespace Aplicacion.ViewModel.TPV
             _FvOriginalParaRect_Fecha = null;
             _FacturaSimplEditada_Original = null;
             _FacturaSimplEditada_InvalidarFirma = false;
-            var doc = OAS.Uow.Docs.GetDoc(TipoDoc.AlbaranVenta, serie, numero);
+            var doc = OAS.Uow.Docs.GetDoc(TipoDoc.Albaranes_venta, serie, numero);
             if (doc.Error)
             {
                 Mensajes.Dialogos.Error(doc.ToString());
@@ -428,7 +408,7 @@ namespace Aplicacion.ViewModel.TPV
             // A signed delivery note can only be edited when the per-PC edit parameter is on, and
             // only after the user confirms that the signature will be removed.
             bool invalidarFirmaAlbaran = false;
-            if (OAS.DocumentoFirmadoDigitalmente("AV", serie, numero))
+            if (OAS.LeeDocFirmadoDigitalmente("AV", serie, numero, null, null, null) != null)
             {
                 if (!OAS.ParametrosGeneralesPorPC.TPV_Editar_modificar_ticket.ToBool())
                 {
@@ -545,7 +525,7 @@ namespace Aplicacion.ViewModel.TPV
                 Globales.LiteralList literales = new Globales.LiteralList();
                 // The type is set before the call so that DeleteDoc treats the document as a
                 // simplified invoice.
-                Entitat.Tipo = BelteFen.TipoDoc.FacturaSimplificada;
+                Entitat.Tipo = BelteFen.TipoDoc.Factura_simplificada;
                 ApiResp response = OAS.Uow.Docs.DeleteDoc(Entitat);
                 if (!response.Error)
                 {

@@ -1,5 +1,6 @@
 using DocumentFormat.OpenXml.Office2013.WebExtension;
 using System;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows;
@@ -7,7 +8,6 @@ using System.Windows.Input;
 using BelteFen;
 using System.Windows.Controls;
 using Aplicacion.Mensajes;
-using Aplicacion.View;
 using DocumentFormat.OpenXml.EMMA;
 using Mapster;
 using Infragistics.Windows.Editors;
@@ -16,12 +16,10 @@ using Aplicacion.Model;
 using CalreNix;
 using DocumentFormat.OpenXml.Drawing;
 using Newtonsoft.Json;
-using DesblocarEquiposService;
 using Newtonsoft.Json.Linq;
 using System.Collections.ObjectModel;
 using Globales;
 using System.Runtime;
-using Aplicacion.Views.dialogos;
 using Aplicacion.Views.TPV;
 using MelvoTro;
 using Google.Apis.Logging;
@@ -165,7 +163,6 @@ namespace Aplicacion.ViewModel.TPV
             }
         }
 
-        private ObservableCollection<PedVentaPrevioDto> _colDatosPedVentaPrevio;
         public ObservableCollection<PedVentaPrevioDto> ColDatosPedVentaPrevio
         {
             get
@@ -386,7 +383,6 @@ namespace Aplicacion.ViewModel.TPV
             }
         }
 
-        private string _MascaraCantidad;
         public string MascaraCantidad
         {
             get { return _MascaraCantidad; }
@@ -401,7 +397,6 @@ namespace Aplicacion.ViewModel.TPV
             }
         }
 
-        private string _MascaraPVP;
         public string MascaraPVP
         {
             get { return _MascaraPVP; }

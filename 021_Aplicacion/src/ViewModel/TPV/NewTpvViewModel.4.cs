@@ -5,11 +5,7 @@ using System.Linq;
 using System.Windows.Input;
 using Aplicacion.Clases;
 using Aplicacion.Clases.CashDro;
-using Aplicacion.Controls.Dialogs;
 using Aplicacion.Mensajes;
-using Aplicacion.Reports.ReportesSQLView;
-using Aplicacion.ViewModel.TPV.Dialogs;
-using Aplicacion.ViewModel.TPV.Dialogs.Criterios;
 using BelteFen;
 using Globales;
 using Globales.ViewModel;
@@ -75,8 +71,8 @@ namespace Aplicacion.ViewModel.TPV
                 // CashDro type. Otherwise the CashDroManager created by the field initialiser
                 // stays.
                 if (maqCd != null && maqCd.Ip.HasValue() && maqCd.Usuario.HasValue() && maqCd.Password.HasValue())
-                    if (maqCd.Tipo?.ToInt() == (int)Enumerados.TipoMaquina.CashDro)
-                        cdManager = new CashDroManager(maqCd.Ip, maqCd.Usuario, maqCd.Password);
+                    if (maqCd.Tipo?.ToInt() == (int)TipoMaquinaEnum.Cobro_automatico_efectivo)
+                        cdManager = new CashDroManager(maqCd.Ip, maqCd.Usuario, maqCd.Password, "", "");
             }
             ActivarCamposTara = Funciones.GetSetting("Solrelor", "FacturaSimplificadaViewModel", "ActivarCamposTara").ToBool();
             RefrescaListaTicketsTemporales();

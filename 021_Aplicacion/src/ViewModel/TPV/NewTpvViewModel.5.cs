@@ -53,7 +53,7 @@ namespace Aplicacion.ViewModel.TPV
             var copiaBloque = new DocDto();
             // These blocks are parked in a temporary DocDto because resetValues below runs before
             // the new document exists. They are copied onto it once it is built.
-            BelteFen.DireccionesDocumento.ArrastrarBloques(docAntiguo, copiaBloque);
+            BelteFen.DireccionesDocumento.ArrastrarBloques(docAntiguo, copiaBloque, false, ClienteGenerico);
             BelteFen.DireccionesDocumento.ArrastrarFito(docAntiguo, copiaBloque);
 
             // 2) Copia de los datos fiscales del doc antiguo
@@ -69,7 +69,7 @@ namespace Aplicacion.ViewModel.TPV
 
             DocDto entitatCopia = new DocDto
             {
-                Tipo = TipoDoc.FacturaDevolucion,
+                Tipo = TipoDoc.Factura_simplificada,
                 Id = Guid.NewGuid(),
                 Usuario_creacion = OAS.Usuari.Id_usuario,
 
@@ -92,7 +92,7 @@ namespace Aplicacion.ViewModel.TPV
 
             // This only happens after Entitat is assigned, so the parked address, fito and fiscal
             // data go onto the new refund document.
-            BelteFen.DireccionesDocumento.ArrastrarBloques(copiaBloque, entitatCopia);
+            BelteFen.DireccionesDocumento.ArrastrarBloques(copiaBloque, entitatCopia, false, ClienteGenerico);
             BelteFen.DireccionesDocumento.ArrastrarFito(copiaBloque, entitatCopia);
             entitatCopia.Fiscal_nombre = copiaBloque.Fiscal_nombre;
             entitatCopia.Fiscal_apellido1 = copiaBloque.Fiscal_apellido1;
@@ -229,7 +229,7 @@ namespace Aplicacion.ViewModel.TPV
         public void NewAlbaranDevolución(string albSerie, long albNumero, DateTime? fechaOriginalAlb)
         {
             // 1) Recuperar la cabecera del albarán vía API
-            var respAlb = OAS.Uow.Docs.GetDoc(TipoDoc.Albaran, albSerie, albNumero);
+            var respAlb = OAS.Uow.Docs.GetDoc(TipoDoc.Albaranes_venta, albSerie, albNumero);
             // Both early returns happen before any field or screen state is changed, so a failed
             // load leaves the current sale untouched.
             if (respAlb.Error)

@@ -2,9 +2,9 @@ namespace Aplicacion.ViewModel.TPV
 {
     using BelteFen;
     using Aplicacion.Clases.CashDro;
-    using Aplicacion.FrmFacturacionSimplificada;
     using Aplicacion.Model;
     using Globales;
+    using CalreNix;
     using Globales.ViewModel;
     using GalaSoft.MvvmLight.Messaging;
     using System;
@@ -130,10 +130,10 @@ namespace Aplicacion.ViewModel.TPV
             }
         }
 
-        private V_PersonasNombreDto PersonaDocumento
+        private V_PersonasDto PersonaDocumento
         {
-            // Read from the cached colPersonasNombre, not the repository.
-            get { return OAS.colPersonasNombre.FirstOrDefault(x => x.Codigo == Entitat.Codigo_persona); }
+            // Read from the V_Personas view of the repository: the cached name list lacks these fields.
+            get { return GetVPersona("Codigo", Entitat.Codigo_persona); }
         }
 
         public string ClienteEnvioNombre
@@ -349,7 +349,7 @@ namespace Aplicacion.ViewModel.TPV
         /// </summary>
         public void SetDatosPersonaAndTarifaTPV(Byte? newTarifa = null)
         {
-            _persona = OAS.colPersonasNombre.FirstOrDefault(x => x.Codigo == Entitat.Codigo_persona);
+            _persona = GetVPersona("Codigo", Entitat.Codigo_persona);
 
             // Only tariffs 1 to 20 are taken from the customer. A value outside that range falls
             // back to the general TPV tariff. An explicit newTarifa wins in both branches.

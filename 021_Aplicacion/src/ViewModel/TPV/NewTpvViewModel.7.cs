@@ -76,7 +76,7 @@ namespace Aplicacion.ViewModel.TPV
                         }
                         catch (Exception ex)
                         {
-                            OAS.RegistraTiempo("EXCEPCION en SolicitarCobro CashDro: " + ex.Message);
+                            OAS.LogMessageToFile("EXCEPCION en SolicitarCobro CashDro: " + ex.Message);
                             Mensajes.Dialogos.Error("Error en cobro CashDro: " + ex.Message);
                             cobroCashDroOk = false;   // <<< IMPORTANTE
                         }
@@ -608,7 +608,7 @@ namespace Aplicacion.ViewModel.TPV
             int copias = OAS.ParametrosGenerales.N_copias_albaran_tpv ?? 1;
             for (var j = 0; j < copias; j++)
             {
-                Aplicacion.Model.ImpresionDocumento.Imprimir(BelteFen.TipoDoc.Factura_venta, facturaVenta.Serie, facturaVenta.Numero,
+                Aplicacion.Model.ImpresionDocumento.Imprimir(BelteFen.TipoDoc.Facturas_venta, facturaVenta.Serie, facturaVenta.Numero,
                     new OpcionesImpresionDocumento { ObviarNoImprimir = false, Firma = imgFirma.PathImagen, FirmaWho = imgFirma.Who, FirmaWhen = imgFirma.When },
                     OASView.principal.GetNombreControlActivado());
 

@@ -1,15 +1,11 @@
 using Aplicacion.Extensions;
 using Aplicacion.Mensajes;
-using Aplicacion.Mensajes.Sistema;
 using Aplicacion.Model;
-using Aplicacion.Model.Dominios.Extended.DocExtended;
 using Aplicacion.Views;
-using Aplicacion.Views.DocsBuscadorGenerico;
 using Aplicacion.Views.Impresion;
 using Aplicacion.Views.TPV;
 using BelteFen;
 using Globales;
-using Globales.Enumeradores;
 using Globales.ViewModel;
 using Mapster;
 using System;
@@ -135,12 +131,12 @@ namespace Aplicacion.ViewModel.TPV
                 return;
             }
 
-            Entitat.Tipo = TipoDoc.Albaran_Venta;
+            Entitat.Tipo = TipoDoc.Albaranes_venta;
             Entitat.Serie = Aux_serie_alb_venta;
 
             // A null or non-positive free number counts as failure, and the return note is not
             // saved.
-            var numeroNuevoAlbaran = OAS.Uow.Docs.GetNumeroLibreSeries(Entitat.Serie, TipoSerie.AlbaranVenta);
+            var numeroNuevoAlbaran = OAS.Uow.Docs.GetNumeroLibreSeries(Entitat.Serie, TipoSerie.SERIE_ALBARAN_VENTA);
             if (numeroNuevoAlbaran == null || numeroNuevoAlbaran.Value <= 0)
             {
                 Dialogos.Error("No se pudo obtener un número libre para la serie de albaranes '" + Entitat.Serie + "'.");
@@ -254,7 +250,7 @@ namespace Aplicacion.ViewModel.TPV
                     var nvecesA = OAS.ParametrosGenerales.N_copias_albaran_tpv ?? 1;
                     for (int ia = 0; ia < nvecesA; ia++)
                     {
-                        ImpresionDocumento.Imprimir(TipoDoc.Factura_Venta, facturaCreada.Serie, facturaCreada.Numero, new OpcionesImpresionDocumento { ObviarNoImprimir = false, Firma = firmaDialog.PathImagen, FirmaWho = firmaDialog.Who, FirmaWhen = firmaDialog.When }, OASView.principal.GetNombreControlActivado());
+                        ImpresionDocumento.Imprimir(TipoDoc.Facturas_venta, facturaCreada.Serie, facturaCreada.Numero, new OpcionesImpresionDocumento { ObviarNoImprimir = false, Firma = firmaDialog.PathImagen, FirmaWho = firmaDialog.Who, FirmaWhen = firmaDialog.When }, OASView.principal.GetNombreControlActivado());
                         Funciones.DoEvents();
                     }
 
@@ -411,7 +407,7 @@ namespace Aplicacion.ViewModel.TPV
                 {
                     Entitat.Fecha_hora = DateTime.Now;
                 }
-                Entitat.Tipo = TipoDoc.Albaran_Venta;
+                Entitat.Tipo = TipoDoc.Albaranes_venta;
                 Entitat.Tpv = true;
                 Entitat.Forma_pago = ActiveFormaPago.Codigo;
 
@@ -420,7 +416,7 @@ namespace Aplicacion.ViewModel.TPV
                 bool esModificacion = Entitat.MODIFICACION && _AlbaranEditado_Serie != null && _AlbaranEditado_Numero != null;
                 Entitat.Serie = esModificacion ? _AlbaranEditado_Serie : Aux_serie_alb_venta;
 
-                var numeroNuevoAlbaran = esModificacion ? _AlbaranEditado_Numero : OAS.Uow.Docs.GetNumeroLibreSeries(Entitat.Serie, TipoSerie.AlbaranVenta);
+                var numeroNuevoAlbaran = esModificacion ? _AlbaranEditado_Numero : OAS.Uow.Docs.GetNumeroLibreSeries(Entitat.Serie, TipoSerie.SERIE_ALBARAN_VENTA);
                 if (numeroNuevoAlbaran == null || numeroNuevoAlbaran.Value <= 0)
                 {
                     col_literales.AddError("No se pudo obtener un número libre para la serie de albaranes '" + Entitat.Serie + "'.");
@@ -521,7 +517,7 @@ namespace Aplicacion.ViewModel.TPV
                                 var nvecesA = OAS.ParametrosGenerales.N_copias_albaran_tpv ?? 1;
                                 for (int i2 = 0; i2 < nvecesA; i2++)
                                 {
-                                    ImpresionDocumento.Imprimir(TipoDoc.Factura_Venta, guardado2.Serie, guardado2.Numero, new OpcionesImpresionDocumento { ObviarNoImprimir = false, Firma = firmaDialog.PathImagen, FirmaWho = firmaDialog.Who, FirmaWhen = firmaDialog.When }, OASView.principal.GetNombreControlActivado());
+                                    ImpresionDocumento.Imprimir(TipoDoc.Facturas_venta, guardado2.Serie, guardado2.Numero, new OpcionesImpresionDocumento { ObviarNoImprimir = false, Firma = firmaDialog.PathImagen, FirmaWho = firmaDialog.Who, FirmaWhen = firmaDialog.When }, OASView.principal.GetNombreControlActivado());
                                     Funciones.DoEvents();
                                 }
 

@@ -331,7 +331,7 @@ namespace Aplicacion.ViewModel.TPV
                 // The per-PC parameter is stored as text, and only an exact "True" selects the
                 // ticket printer.
                 var impTPV = OAS.ParametrosGeneralesPorPC.TPV_Imprimir_albaran_ticket == bool.TrueString;
-                Aplicacion.Model.ImpresionDocumento.Imprimir(TipoDoc.AV, serie, numero, new Aplicacion.Views.Impresion.OpcionesImpresionDocumento
+                Aplicacion.Model.ImpresionDocumento.Imprimir(TipoDoc.Albaranes_venta, serie, numero, new Aplicacion.Views.Impresion.OpcionesImpresionDocumento
                 {
                     ObviarNoImprimir = false,//para opción EFACT
                     ImpresoraTpv = impTPV,
@@ -423,7 +423,7 @@ namespace Aplicacion.ViewModel.TPV
                 return;
             }
             // Nothing is removed here. The message asks the view on FocusToken to confirm.
-            Messenger.Default.Send(new ConfirmationMessage(TypeLiteralEnum.Error, ConfirmationMessageTipoEnum.BorrarLinea, "¿Seguro que quiere eliminar la línea?"), FocusToken);
+            Messenger.Default.Send(new ConfirmationMessage(TypeLiteralEnum.YesNo, ConfirmationMessageTipoEnum.BorrarLinea, "¿Seguro que quiere eliminar la línea?"), FocusToken);
         }
         public void BorrarLinea(Guid id)
         {

@@ -9,31 +9,20 @@ using System.Linq;
 using System.Windows.Documents;
 
 using Globales.ViewModel;
-using Globales.Extensores;
+using GalaSoft.MvvmLight.CommandWpf;
 using Globales;
-using Globales.Excepciones;
 using Aplicacion;
 using Aplicacion.Clases;
-using Aplicacion.ImpresionDocs;
-using SolrelorNetCoreDataDTOs.Extensores;
-using SolrelorNetCoreDataDTOs.Responses;
-using Aplicacion.Clases.DirDocument;
 using Aplicacion.Model;
 using Aplicacion.Mensajes;
 using CalreNix;
-using SolrelorNetCoreDataDTOs.Models;
-using MilaRo.Models;
 using MilaRo.RepositoryV2;
-using Aplicacion.Hardware.TPV.CashDro;
 using Aplicacion.Properties;
-using Aplicacion.ViewModel.TPV.RelProductos;
 using BelteFen;
-using MilaRo.Queries;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Windows.Threading;
 using System.Windows.Documents.Serialization;
-using Aplicacion.Mensajes.DialogosModales;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Spreadsheet;
 
@@ -92,7 +81,7 @@ namespace Aplicacion.ViewModel.TPV
             return Modificacion && _DocCargado_Tarifa.HasValue && (int?)tarifa == (int?)_DocCargado_Tarifa;
         }
 
-        public string TextoPanelCabecera => Entitat.Tipo == TipoDoc.Alb ? "Datos Generales - Editando albarán " + Entitat.Serie + "-" + Entitat.Numero.ToString() + " (edite lo que necesite y guardé como albarán como la primera vez)" : "Datos Generales";
+        public string TextoPanelCabecera => Entitat.Tipo == TipoDoc.Albaranes_venta ? "Datos Generales - Editando albarán " + Entitat.Serie + "-" + Entitat.Numero.ToString() + " (edite lo que necesite y guardé como albarán como la primera vez)" : "Datos Generales";
 
         private bool EditandoFacturaSimplificada
         {
@@ -489,39 +478,19 @@ namespace Aplicacion.ViewModel.TPV
 
         #region Propiedades de Línea de Entrada
 
-        private Dictionary<string, Articulo> _DictArticulos;
-        private bool _Modificacion;
-        private bool? _MONEDERO;
-        private V_LineasTiquetsAlbsTpvModel _ModelLineasTiquetsAlbsTpv;
-        private AlbaranesVentaModel _ModelAlbaranes;
 
-        private bool _EstaBuscando;
 
-        private string _Fk_articulo;
 
-        private bool _LM;
 
-        private string _Articulo_descripcion;
 
-        private int? _Fk_envase;
 
-        private string _Fk_almacen;
 
-        private decimal? _PesoEnvase;
 
-        private int _Numero_envases;
 
-        private decimal _CantidadBascula;
-        private decimal _Cantidad;
-        private decimal? _CantidadOriginal;
 
-        private string _FormatoPedDesc;
 
-        private string _UnidadArtDesc;
 
-        private decimal _Cantidad_con_Tara;
 
-        private decimal _Cantidad_tara;
 
         private string _ClientePuntualEquipo;
 
@@ -533,42 +502,16 @@ namespace Aplicacion.ViewModel.TPV
 
         private RelayCommand _DatosCompradorCommand;
 
-        private decimal? _Precio_bruto;
 
-        private decimal? _PVP;
 
-        private decimal? _Valor_dto1;
-        private byte? _Tipo_calculo_dto1;
 
-        private decimal? _Valor_dto2;
 
         #endregion
 
-        private string _Codigo_persona;
         private SerieNumero _UltimaFactura;
-        private bool _Guardando;
-        private bool _IsAlbaranEnabled;
-        private bool _IsLoteEnabled;
-        private bool _PuedeEditarFactura;
-        private bool _PuedeModificarFactura;
-        private List<Formas_de_pagoDto> _ListFormasPago;
-        private Doc_lineasDto _LineaActiva;
-        private Doc_lineasDto _ActiveDataItem;
-        private Doc_lineasDto _SelectedLinea;
-        private bool _IsAddLineaEnabled;
-        private int _SelectedTab;
-        private decimal _Importe_entregado;
-        private Formas_de_pagoDto _ActiveFormaPago;
-        private bool _CobroManual;
         private MaquinasDto _SelectedTPV;
-        private bool _CashDroEnProceso;
-        private V_PersonasNombreDto _persona;
-        private bool _reembolsable;
         private string _ultimaFacturaAcSerie;
         private long _ultimaFacturaAcNumero;
-        private bool _puedeRepetirAc;
-        private SerieNumero _ultimoDocRaee;
-        private bool _isFacturaIvaIncluido;
         private Personas_direccionesDto _DireccionEnvioSeleccionada;
 
         private bool _isGeneratingDeliveryNote;
@@ -811,7 +754,7 @@ namespace Aplicacion.ViewModel.TPV
             // The list is rebuilt from the store, not patched. It shows only "FS" tickets for this
             // PC's configured terminal.
             ObjetosTemporales.Clear();
-            ObjetosTemporales.AddRange(OAS.Uow.ObjetosTemporales.GetByObjFiltro("FS", OAS.ParametrosGeneralesPorPC.TPV_terminal.ToInt()));
+            ObjetosTemporales.AddRange(OAS.Uow.ObjetosTemporales.GetByObjFiltro("FS", OAS.ParametrosGeneralesPorPC.TPV_terminal.ToInt(), null));
         }
 
         public void RecuperaTicketTemporal(Objetos_temporalesDto obj)

@@ -30,7 +30,6 @@ using Mapster;
 using RestSharp;
 using MilaRo;
 using MilaRo.DataModel.Repository;
-using Aplicacion.Views.Mantenimientos;
 
 namespace Aplicacion.Views.TPV
 {
@@ -83,14 +82,14 @@ namespace Aplicacion.Views.TPV
         {
             viewModel = new Aplicacion.ViewModel.TPV.NewTpvViewModel();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consulta);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             // While VeriFactu is active, entering edit mode turns off save, save-and-continue and
             // delete on the main window. The change is queued at Background priority so it runs
             // after the state change has been handled synchronously. That way it overrides any
             // re-enabling done there.
             ESTADO.PropertyChanged += (s, e) =>
             {
-                if (OAS.VeriFactu_ACTIVADO && ESTADO.Flag == EnumFlagsEstadoMantenimiento.Editando)
+                if (OAS.VeriFactu_ACTIVADO && ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO)
                 {
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
@@ -321,7 +320,7 @@ namespace Aplicacion.Views.TPV
 
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             viewModel.setSelectedTab(FacturaSimplificadaTabEnum.Consulta);
         }
 
@@ -480,7 +479,7 @@ namespace Aplicacion.Views.TPV
             {
                 return;
             }
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Añadiendo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
             viewModel.setSelectedTab(FacturaSimplificadaTabEnum.Entradas);
             setFocusControl(FacturaSimplificadaFocusControlEnum.Articulo);
 
@@ -617,7 +616,7 @@ namespace Aplicacion.Views.TPV
                         // refunded. With no such series configured, nothing is refundable.
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -637,7 +636,7 @@ namespace Aplicacion.Views.TPV
                         viewModel.RefreshEntity(ent.Serie, ent.Numero);
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -653,7 +652,7 @@ namespace Aplicacion.Views.TPV
                     var ent = (DataGridPrincipal.ActiveRecord as DataRecord).DataItem as V_AlbaranesVentaDto;
                     viewModel.NewFacturaSimplificada();
                     viewModel.RefreshEntityByAlbaran(ent.Serie, ent.Numero.ToLong());
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 }
             }
             else if (TabControlGrids.SelectedItem == TabPrePedidos)
@@ -692,14 +691,14 @@ namespace Aplicacion.Views.TPV
                     {
                         viewModel.NewFacturaSimplificada();
                         viewModel.RefreshEntityByAlbaran(ent.Serie, ent.Numero.ToLong());
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                     }
                     else
                     {
                         viewModel.RefreshEntity(ent.Serie, ent.Numero);
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -725,7 +724,7 @@ namespace Aplicacion.Views.TPV
             // editing.
             TabControl.SelectedIndex = 3;
             Funciones.DoEvents();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
             if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
             {
@@ -978,7 +977,7 @@ namespace Aplicacion.Views.TPV
                     }
                 }
             }
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Añadiendo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
             viewModel.Cargando = false;
         }
 
@@ -1939,7 +1938,7 @@ namespace Aplicacion.Views.TPV
 
                 // The ticket is read again from the server so the invoice is built from the stored
                 // document, not from the grid row.
-                var doc = System.Text.Json.JsonSerializer.Deserialize<DocDto>(OAS.Uow.Docs.GetDoc(TipoDoc.FacturaVentaSimplificada, fila.Serie, fila.Numero).JsonObject);
+                var doc = System.Text.Json.JsonSerializer.Deserialize<DocDto>(OAS.Uow.Docs.GetDoc(TipoDoc.Factura_simplificada, fila.Serie, fila.Numero).JsonObject);
                 viewModel.GeneraFacVentaFromTicket(doc, viewModel.FirmaFSConfigurada());
             }
 
@@ -2329,7 +2328,7 @@ namespace Aplicacion.Views.TPV
                             break;
                         }
 
-                        ImpresionDocumento.Imprimir(TipoDoc.FacturaVenta, v_FacturasSimplCabeceraDto.Serie_factura, v_FacturasSimplCabeceraDto.Numero_factura.GetValueOrDefault(),
+                        ImpresionDocumento.Imprimir(TipoDoc.Facturas_venta, v_FacturasSimplCabeceraDto.Serie_factura, v_FacturasSimplCabeceraDto.Numero_factura.GetValueOrDefault(),
                             new OpcionesImpresionDocumento { ObviarNoImprimir = false}, this.ToString());
                     }
                     else Dialogos.MostrarLegado(null);
