@@ -231,7 +231,7 @@ namespace Aplicacion.ViewModel.TPV
 
             LineaActiva.Articulo_descripcion = articulo.Descripcion;
             LineaActiva.ActualizaPreciosImportes(LineaActiva.Tarifa_iva_incluido, Entitat.DivisaEty, Entitat.Dto_pp, Entitat.Dto_esp);
-            LM = articulo.Seleccion_lotes_tpv == 1;
+            LM = articulo.Seleccion_lotes_tpv == (byte)TipoSeleccionLotesEnum.Manual;
             ActualizaDatosPantalla(true);
             if (avisar && resultado.HayErrores)
             {
@@ -358,6 +358,110 @@ namespace Aplicacion.ViewModel.TPV
             copia.ActualizaImportes(copia.Tarifa_iva_incluido, Entitat.DivisaEty, Entitat.Dto_pp, Entitat.Dto_esp);
             Entitat.Docs_lineas.Add(copia);
             ActualizarTotales();
+        }
+
+        /// <summary>
+        /// Añade al tique una copia de la línea de entrada, con su cantidad, con el lote de la
+        /// etiqueta dada (lote manual) en el almacén dado.
+        /// </summary>
+        public void AddClonedLineaActivaCantidadLote(string loteEtiqueta, string almacen, bool loteManual)
+        {
+            LineaActiva.FS_Lote_etiqueta = loteEtiqueta;
+            LineaActiva.FS_Lote_manual = loteManual;
+            AddClonedLineaActivaCantidadLote(LineaActiva.Cantidad.GetValueOrDefault(), loteEtiqueta, almacen);
+            AddNewLinea(false);
+        }
+
+        /// <summary>
+        /// El estoc del artículo de la línea de entrada en los almacenes que lo enseñan en el TPV.
+        /// Una búsqueda en curso no se repite.
+        /// </summary>
+        public void BuscarEstocLineaActiva()
+        {
+            if (!BuscarEstocsPorAlmacenes || BuscarEstocAlmacenesLineaActivaIsRunning)
+            {
+                return;
+            }
+            BuscarEstocAlmacenesLineaActivaIsRunning = true;
+            try
+            {
+                EstocsPorAlmacenes.Clear();
+                if (string.IsNullOrEmpty(LineaActiva?.Fk_articulo))
+                {
+                    return;
+                }
+                var almacenes = OAS.colAlmacenes.Where(x => x.Mostrar_estoc_tpv == true).Select(x => x.Codigo).ToList();
+                foreach (EstocAlmacenTpvDto estoc in OAS.Uow.OperacionesEspeciales.GET_ESTOC_TPV(LineaActiva.Fk_articulo).Where(x => almacenes.Contains(x.Almacen)))
+                {
+                    EstocsPorAlmacenes.Add(estoc);
+                }
+            }
+            finally
+            {
+                BuscarEstocAlmacenesLineaActivaIsRunning = false;
+            }
+        }
+
+        /// <summary>
+        /// Vuelve a poner en todas las líneas el precio y los descuentos de la tarifa actual del
+        /// cliente (se pierde lo cambiado a mano) y recalcula los totales.
+        /// </summary>
+        public void ActualizarPrecios()
+        {
+            docModel.doc = Entitat;
+            Entitat.Tarifa = TarifaTPVCliente;
+            foreach (Doc_lineasDto linea in Entitat.Docs_lineas.Where(x => !string.IsNullOrEmpty(x.Fk_articulo)).ToList())
+            {
+                docModel.CambioArticuloEnLineaExistente(linea, false);
+                linea.ActualizaImportes(linea.Tarifa_iva_incluido, Entitat.DivisaEty, Entitat.Dto_pp, Entitat.Dto_esp);
+            }
+            ActualizarTotales();
+            RefrescarEstadoBotones();
+        }
+
+        /// <summary>Todas las líneas a precio cero, sin descuentos.</summary>
+        public void ActualizarPrecioTodoACero()
+        {
+            foreach (Doc_lineasDto linea in Entitat.Docs_lineas)
+            {
+                linea.Precio_bruto = 0;
+                linea.PVP = 0;
+                linea.Valor_dto1 = null;
+                linea.Valor_dto2 = null;
+                linea.ActualizaImportes(linea.Tarifa_iva_incluido, Entitat.DivisaEty, Entitat.Dto_pp, Entitat.Dto_esp);
+            }
+            ActualizarTotales();
+            RefrescarEstadoBotones();
+        }
+
+        /// <summary>Si el tique tiene algún cobro hecho con el datáfono (con transacción).</summary>
+        public bool TienePagosConTarjetaRealizados()
+        {
+            return Entitat.Docs_formaspago.Any(x => !string.IsNullOrEmpty(x.Transaccion_id));
+        }
+
+        /// <summary>
+        /// El tique toma el cliente y las líneas (con cantidad) de un pedido previo de venta: cada
+        /// línea entra con cantidad 0, la pedida como cantidad original, su formato y su precio.
+        /// </summary>
+        public void TransformarPrePedidoEnTiquet(PedVentaPrevioDto prePed)
+        {
+            Codigo_persona = prePed.Fk_persona;
+            Aux_Id_ped_venta_previo = prePed.Id;
+            Entitat.Aux_Id_ped_venta_previo = prePed.Id;
+            Funciones.DoEvents();
+
+            foreach (var filaPedido in prePed.PedVentaPrevioLineas.Where(x => x.Cantidad > 0))
+            {
+                AddNewLinea(false);
+                Fk_articulo = filaPedido.Fk_articulo;
+                SetArticuloTarifaenLinea(false);
+                Cantidad = 0;
+                CantidadOriginal = filaPedido.Cantidad_original;
+                FormatoPedDesc = filaPedido.FormatoPedDesc;
+                Precio_bruto = filaPedido.Precio;
+                AddLinea(true);
+            }
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace Aplicacion.Views.TPV
         public string Notas                { get; set; }
         #endregion
 
-        public Globales.TipoDocumentoEnum TipoDocumento => Globales.TipoDocumentoEnum.FacturaVentaSimplificada;
+        public Globales.TipoDocumentoEnum TipoDocumento => Globales.TipoDocumentoEnum.FacturaSimplificada;
 
         public ControlAccesoDirectoEnum TipoPantallaAccesosDirectos => ControlAccesoDirectoEnum.FacturasSimplificadas;
 
@@ -143,7 +143,7 @@ namespace Aplicacion.Views.TPV
 
             DataGridEstocAlmacenes.DataContext=viewModel.EstocsPorAlmacenes;
 
-            var maquinas = OAS.colMaquinas.Where(m => m.Tipo == (byte)TipoMaquinaEnum.ControladorFiscal).ToList();
+            var maquinas = OAS.colMaquinas.Where(m => m.Tipo == (byte)TipoMaquinaEnum.TPV).ToList();
             cboTpvSeleccionado.ItemsSource = maquinas;
 
             // Only the value "1" marks the TPV as integrated.
@@ -947,9 +947,9 @@ namespace Aplicacion.Views.TPV
 
         public void Abono(object sender, ExecutedRoutedEventArgs e)
         {
-            // The Abono flag is set first, but Editar switches it to Editando, and the method ends
-            // in Añadiendo. The refund is saved as a new document.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Abono;
+            // The refund is saved as a new document: the state is NUEVO from the start (Editar
+            // switches it to EDITANDO, and the method ends in NUEVO again).
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
             viewModel.Cargando = true;
             if (!TabControlGrids.SelectedItem.Equals(TabAlbaranes))
             {
@@ -1082,7 +1082,7 @@ namespace Aplicacion.Views.TPV
 
             // Response messages are questions. Declining the delivery-note question turns the
             // delivery-note option back on.
-            if (message.TipoMensaje == TypeLiteralEnum.Response)
+            if (message.TipoMensaje == TypeLiteralEnum.YesNo)
             {
                 if (Dialogos.Pregunta(message.Message, "Confirmar"))
                 {
@@ -1124,13 +1124,13 @@ namespace Aplicacion.Views.TPV
             {
                 resultado.Error(message.Message);
             }
-            else if (message.TipoMensaje == TypeLiteralEnum.Aviso)
+            else if (message.TipoMensaje == TypeLiteralEnum.Warning)
             {
                 resultado.Aviso(message.Message);
             }
             else if (message.ShowInfoInScreen)
             {
-                resultado.Add(Mensaje.InfoModal(message.Message));
+                resultado.Add(Aplicacion.Mensajes.Mensaje.InfoModal(message.Message));
             }
             else
             {
@@ -1174,11 +1174,11 @@ namespace Aplicacion.Views.TPV
                 var articulo = OAS.colArticulos.FirstOrDefault(x => x.Codigo == viewModel.LineaActiva.Fk_articulo);
                 if (articulo != null)
                 {
-                    lm = articulo.Seleccion_lotes_tpv == (byte)SeleccionLotesTpvEnum.Manualmente;
+                    lm = articulo.Seleccion_lotes_tpv == (byte)TipoSeleccionLotesEnum.Manual;
                 }
             }
 
-            lotes = frm.ConsultaLoteTemporal(TipoSerie.ConsultaEstocTemporalTPV, OAS.Usuari.Id_usuario, "", viewModel.LineaActiva.Fk_articulo, viewModel.Entitat.Fk_centro, false, lm);
+            lotes = frm.ConsultaLoteTemporal(TipoSerie.SERIE_FACT_SIMPL, OAS.Usuari.Id_usuario, "", viewModel.LineaActiva.Fk_articulo, viewModel.Entitat.Fk_centro, false, lm);
 
             // Reset first so the flag is only true when a manual lot label was actually returned.
             viewModel.LineaActiva.FS_Lote_manual = false;
@@ -1913,9 +1913,13 @@ namespace Aplicacion.Views.TPV
                     if (DataGridPrincipal.ActiveRecord is DataRecord)
                     {
                         var alb = (DataGridPrincipal.ActiveRecord as DataRecord).DataItem as V_AlbaranesVentaDto;
-                        AlbaranesVentaModel aux = new AlbaranesVentaModel();
-                        aux.RefreshEntitatById(alb.Serie, alb.Numero.ToLong());
-                        return aux.GenerateDocumentoFromDatoActivo(tipoDestino);
+                        // The delivery note is read from the server and converted by the
+                        // document conversion rules (invoice or purchase delivery note).
+                        TipoDoc? destino = tipoDestino == TipoDocumentoEnum.FacturaVenta ? TipoDoc.Facturas_venta
+                            : tipoDestino == TipoDocumentoEnum.AlbaranCompra ? TipoDoc.Albaranes_compra : (TipoDoc?)null;
+                        DocModel aux = new DocModel();
+                        if (destino == null || !aux.LoadDoc(TipoDoc.Albaranes_venta, alb.Serie, alb.Numero.ToLong())) return null;
+                        return ConversorDocumentos.Convertir(aux.doc, destino.Value);
                     }
                 }
             }
@@ -2095,7 +2099,7 @@ namespace Aplicacion.Views.TPV
             {
                 // The terminal selector and manual-charge checkbox only show for wallet payments
                 // on an integrated TPV.
-                bool show = formaPago.Codigo == (int)FormaPagoEnum.Monedero;
+                bool show = formaPago.Monedero.ToBool();
                 cboTpvSeleccionado.Visibility      = show && tpvIntegrado ? Visibility.Visible : Visibility.Collapsed;
                 cboTpvSeleccionadoLabel.Visibility = show && tpvIntegrado ? Visibility.Visible : Visibility.Collapsed;
                 chkCobroManual.Visibility          = show && tpvIntegrado ? Visibility.Visible : Visibility.Collapsed;

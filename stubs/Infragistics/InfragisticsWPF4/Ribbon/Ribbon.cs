@@ -38,6 +38,22 @@ namespace Infragistics.Windows.Ribbon
 
         public ObservableCollection<RibbonTabItem> Tabs { get; }
         public ObservableCollection<ContextualTabGroup> ContextualTabGroups { get; }
+
+        public static readonly DependencyProperty IsMinimizedProperty = DependencyProperty.Register(
+            nameof(IsMinimized), typeof(bool), typeof(XamRibbon),
+            new PropertyMetadata(false, (d, e) => ((XamRibbon)d).AplicaMinimizado()));
+
+        /// <summary>Minimizada, la cinta sólo enseña las cabeceras de sus pestañas, no sus grupos.</summary>
+        public bool IsMinimized { get => (bool)GetValue(IsMinimizedProperty); set => SetValue(IsMinimizedProperty, value); }
+
+        private void AplicaMinimizado()
+        {
+            foreach (RibbonTabItem tab in Tabs)
+            {
+                if (tab.Content is UIElement contenido)
+                    contenido.Visibility = IsMinimized ? Visibility.Collapsed : Visibility.Visible;
+            }
+        }
         public RibbonTabItem SelectedTab { get => SelectedItem as RibbonTabItem; set => SelectedItem = value; }
 
         public ApplicationMenu ApplicationMenu
