@@ -246,6 +246,9 @@ namespace Aplicacion.Presenters
             // tpv: el punto de venta (movimientos de caja y de monedero).
             { "menu_movimientos_caja", new Pantalla("Movimientos de caja", () => new Aplicacion.Views.TPV.ctlMovimientosCaja()) },
             { "menu_movimientos_monedero", new Pantalla("Movimientos de monedero", () => new Aplicacion.Views.TPV.ctlMovs_monedero()) },
+            // tpv: el punto de venta nuevo (tiquets, albaranes y facturas desde el TPV).
+            { "menu_tpv2", new Pantalla("TPV", () => new Aplicacion.Views.TPV.ctlNewTPV()) },
+            { "new_tpv_test", new Pantalla("Nuevo TPV", () => new Aplicacion.Views.TPV.ctlNewTPV()) },
             // raiz: pantallas de la raíz de src (firmas de documentos y documentos firmados digitalmente).
             { "Firmas_documentos", new Pantalla("Firmas de documentos", () => new ctlFirmasDocumentos()) },
             { "Firmas_digitales_docs", new Pantalla("Documentos firmados digitalmente", () => new ctlFirmasDigitalesDocs()) },

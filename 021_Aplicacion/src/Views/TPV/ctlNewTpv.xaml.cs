@@ -269,6 +269,26 @@ namespace Aplicacion.Views.TPV
                 OnClose();
             }
         }
+
+        /// <summary>
+        /// Acceso directo de la ventana principal (AbrirTicketEnTpv): abre en el TPV el tiquet de la
+        /// serie y número del filtro, si existe.
+        /// </summary>
+        public void AccionAccesoDirecto(OpcionAccesoDirectoEnum tipo, FiltroAccesoDirecto filtro)
+        {
+            if (tipo != OpcionAccesoDirectoEnum.VerDocumento || filtro == null || string.IsNullOrEmpty(filtro.Serie))
+            {
+                return;
+            }
+            if (OAS.Uow.Docs.ExistDoc("FS", filtro.Serie, filtro.Numero))
+            {
+                Editar(filtro.Serie, filtro.Numero);
+            }
+            else
+            {
+                Dialogos.Informacion($"No existe la factura simplificada {filtro.Serie}-{filtro.Numero}", "Factura simplificada");
+            }
+        }
         #endregion
 
         # region  Eventos formulario
