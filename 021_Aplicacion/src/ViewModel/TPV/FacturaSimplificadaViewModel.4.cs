@@ -357,14 +357,14 @@ namespace Aplicacion.ViewModel.TPV
             if (!GenerarFacturaVenta && FirmaFSConfigurada())
             {
                 // Firma digitalmente el documento (parámetros generales)
-                OAS.FirmaDigitalmenteDocumento(documento: "FS",
-                                               serie: Entitat.Serie,
-                                               numero: Entitat.Numero,
-                                               total: Entitat.Total_factura,
-                                               clientProviderNif: Entitat.Fiscal_identificacion,
-                                               clientProviderName: Entitat.Fiscal_razon_social,
-                                               datosCabecera: datosImpresion,
-                                               documentoDefinitivo: false, preFirma: false
+                OAS.FirmaDigitalmenteDocumento(false, "FS",
+                                               Entitat.Serie,
+                                               Entitat.Numero,
+                                               Entitat.Total_factura,
+                                               Entitat.Fiscal_identificacion,
+                                               Entitat.Fiscal_razon_social,
+                                               datosImpresion,
+                                               documentoDefinitivo: false
                                                ).Dispose();
             }
 

@@ -385,7 +385,7 @@ namespace Aplicacion.ViewModel.TPV
 
                         //CREAMOS EL MODELO FACTURAVENTA DESDE EL ALVARAN GENERADO
                         FacturasVentaModel factura = new FacturasVentaModel();
-                        factura.docModel.doc = albaranesVentaModel.docModel.ConvertNewAlbVentaToNewFacVenta();
+                        factura.docModel.doc = ConversorDocumentos.Convertir(albaranesVentaModel.docModel.doc, TipoDoc.Facturas_venta);
                         factura.docModel.doc.RefrescaPesosLineasYTotal();
                         factura.docModel.ActualizaVencimientos();
                         factura.OpcionesGuardado = new OpcionesGuardadoDto { NoValidarFitos = true };

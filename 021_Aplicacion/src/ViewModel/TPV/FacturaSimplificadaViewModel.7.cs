@@ -165,10 +165,10 @@ namespace Aplicacion.ViewModel.TPV
 
         public void RefreshEntityByAlbaran(string serie, long numero)
         {
-            var g = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.TPV_Ticket_Por_Albaran, new ObjGlobal(new SerieNumero { Serie = serie, Numero = numero }));
-            if (g.Estado)
+            var mensajes = new LiteralList();
+            FactSimplDto dto = TicketDeAlbaran(serie, numero, mensajes);
+            if (dto != null)
             {
-                FactSimplDto dto = g.DeSerializa<FactSimplDto>();
 
                 // The loaded ticket takes the series and number already on screen, not those of
                 // the delivery note's ticket. SelectedSerie is set only after Entitat is replaced,
@@ -217,7 +217,7 @@ namespace Aplicacion.ViewModel.TPV
             else
             {
                 // On failure Entitat is left as it was, and the server's messages are shown.
-                LiteralManager.LiteralList.AddList(g.LiteralList);
+                LiteralManager.LiteralList.AddList(mensajes);
                 MyAppCommands.ShowAllMessages();
             }
         }

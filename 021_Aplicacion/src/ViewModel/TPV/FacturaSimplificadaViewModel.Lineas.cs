@@ -456,6 +456,44 @@ namespace Aplicacion.ViewModel.TPV
         #region Serie y número
 
         /// <summary>
+        /// Un tiquet nuevo con los datos del albarán de venta guardado (cabecera, líneas con su
+        /// lote e importes), para cobrarlo en el TPV. El albarán tiene que estar pendiente; si no,
+        /// o si no se puede leer, null con el motivo en mensajes.
+        /// </summary>
+        private FactSimplDto TicketDeAlbaran(string serie, long numero, LiteralList mensajes)
+        {
+            ObjGlobal leido = Servicio.ProxiGetByIdIncludesPersonalizadoGlobal(TipoObjeto.Alb_venta, new ObjGlobal(new Alb_venta { Serie = serie, Numero = numero }));
+            Alb_venta albaran = leido.Estado ? leido.DeSerializa<Alb_venta>() : null;
+            if (albaran == null)
+            {
+                mensajes.AddError("No se ha podido leer el albarán de venta " + serie + "-" + numero + ". " + leido.Mensaje);
+                return null;
+            }
+            var estados = OAS.Uow.OperacionesEspeciales.V_DocLinEstados_GetByIds(albaran.Alb_venta_lineas.Select(x => x.Id).ToList());
+            if (!estados.Any(x => x.Pendiente == 1 && x.Serie == serie && x.Numero == numero && x.Tipo_doc == "AV"))
+            {
+                mensajes.AddError("El albarán ya esta asociado parcial, asociado totalmente, o anulado. No se puede pasar al TPV");
+                return null;
+            }
+
+            var ticket = new Facturas_simpl_cabecera();
+            DocModel.CopiaPropiedades(albaran, ticket);
+            ticket.Fk_cliente = albaran.Codigo_cliente;
+            foreach (var lineaAlbaran in albaran.Alb_venta_lineas.Where(x => x.ChangeTracker.State != ObjectState.Deleted))
+            {
+                var linea = new Facturas_simpl_lineas();
+                DocModel.CopiaPropiedades(lineaAlbaran, linea);
+                linea.Id = Guid.NewGuid();
+                linea.Lote = lineaAlbaran.Alb_venta_lineas_lotes.FirstOrDefault()?.Lote ?? linea.Lote;
+                ticket.Facturas_simpl_lineas.Add(linea);
+            }
+            ticket.ActualizaTotalesIvasImpuestos();
+            ticket.ActualizaTotalesFactura();
+            ticket.MarkAsAdded();
+            return new FactSimplDto { Fact_simpl = ticket };
+        }
+
+        /// <summary>
         /// El tiquet guardado de la serie y número, con sus líneas, formas de pago e IVAs; Pendiente
         /// si alguna de sus líneas sigue pendiente.
         /// </summary>
