@@ -30,7 +30,6 @@ using Mapster;
 using RestSharp;
 using MilaRo;
 using MilaRo.DataModel.Repository;
-using Aplicacion.Views.Mantenimientos;
 
 namespace Aplicacion.Views.TPV
 {
@@ -74,7 +73,7 @@ namespace Aplicacion.Views.TPV
         public string Notas                { get; set; }
         #endregion
 
-        public Globales.TipoDocumentoEnum TipoDocumento => Globales.TipoDocumentoEnum.FacturaVentaSimplificada;
+        public Globales.TipoDocumentoEnum TipoDocumento => Globales.TipoDocumentoEnum.FacturaSimplificada;
 
         public ControlAccesoDirectoEnum TipoPantallaAccesosDirectos => ControlAccesoDirectoEnum.FacturasSimplificadas;
 
@@ -83,14 +82,14 @@ namespace Aplicacion.Views.TPV
         {
             viewModel = new Aplicacion.ViewModel.TPV.NewTpvViewModel();
 
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Consulta);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
             // While VeriFactu is active, entering edit mode turns off save, save-and-continue and
             // delete on the main window. The change is queued at Background priority so it runs
             // after the state change has been handled synchronously. That way it overrides any
             // re-enabling done there.
             ESTADO.PropertyChanged += (s, e) =>
             {
-                if (OAS.VeriFactu_ACTIVADO && ESTADO.Flag == EnumFlagsEstadoMantenimiento.Editando)
+                if (OAS.VeriFactu_ACTIVADO && ESTADO.Flag == EnumFlagsEstadoMantenimiento.EDITANDO)
                 {
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
@@ -144,7 +143,7 @@ namespace Aplicacion.Views.TPV
 
             DataGridEstocAlmacenes.DataContext=viewModel.EstocsPorAlmacenes;
 
-            var maquinas = OAS.colMaquinas.Where(m => m.Tipo == (byte)TipoMaquinaEnum.ControladorFiscal).ToList();
+            var maquinas = OAS.colMaquinas.Where(m => m.Tipo == (byte)TipoMaquinaEnum.TPV).ToList();
             cboTpvSeleccionado.ItemsSource = maquinas;
 
             // Only the value "1" marks the TPV as integrated.
@@ -270,6 +269,26 @@ namespace Aplicacion.Views.TPV
                 OnClose();
             }
         }
+
+        /// <summary>
+        /// Acceso directo de la ventana principal (AbrirTicketEnTpv): abre en el TPV el tiquet de la
+        /// serie y número del filtro, si existe.
+        /// </summary>
+        public void AccionAccesoDirecto(OpcionAccesoDirectoEnum tipo, FiltroAccesoDirecto filtro)
+        {
+            if (tipo != OpcionAccesoDirectoEnum.VerDocumento || filtro == null || string.IsNullOrEmpty(filtro.Serie))
+            {
+                return;
+            }
+            if (OAS.Uow.Docs.ExistDoc("FS", filtro.Serie, filtro.Numero))
+            {
+                Editar(filtro.Serie, filtro.Numero);
+            }
+            else
+            {
+                Dialogos.Informacion($"No existe la factura simplificada {filtro.Serie}-{filtro.Numero}", "Factura simplificada");
+            }
+        }
         #endregion
 
         # region  Eventos formulario
@@ -321,7 +340,7 @@ namespace Aplicacion.Views.TPV
 
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Consulta;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             viewModel.setSelectedTab(FacturaSimplificadaTabEnum.Consulta);
         }
 
@@ -480,7 +499,7 @@ namespace Aplicacion.Views.TPV
             {
                 return;
             }
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Añadiendo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
             viewModel.setSelectedTab(FacturaSimplificadaTabEnum.Entradas);
             setFocusControl(FacturaSimplificadaFocusControlEnum.Articulo);
 
@@ -617,7 +636,7 @@ namespace Aplicacion.Views.TPV
                         // refunded. With no such series configured, nothing is refundable.
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -637,7 +656,7 @@ namespace Aplicacion.Views.TPV
                         viewModel.RefreshEntity(ent.Serie, ent.Numero);
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -653,7 +672,7 @@ namespace Aplicacion.Views.TPV
                     var ent = (DataGridPrincipal.ActiveRecord as DataRecord).DataItem as V_AlbaranesVentaDto;
                     viewModel.NewFacturaSimplificada();
                     viewModel.RefreshEntityByAlbaran(ent.Serie, ent.Numero.ToLong());
-                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                    ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 }
             }
             else if (TabControlGrids.SelectedItem == TabPrePedidos)
@@ -692,14 +711,14 @@ namespace Aplicacion.Views.TPV
                     {
                         viewModel.NewFacturaSimplificada();
                         viewModel.RefreshEntityByAlbaran(ent.Serie, ent.Numero.ToLong());
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                     }
                     else
                     {
                         viewModel.RefreshEntity(ent.Serie, ent.Numero);
                         viewModel.Reembolsable = OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa != null &&
                             ent.Serie != OAS.ParametrosGeneralesPorPC.TPV_serie_factura_rectificativa;
-                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                        ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
                         if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
                         {
@@ -725,7 +744,7 @@ namespace Aplicacion.Views.TPV
             // editing.
             TabControl.SelectedIndex = 3;
             Funciones.DoEvents();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
 
             if (OAS.ParametrosGenerales.Tipo_monedero.ToByte() > 0 && TieneMovimientosMonedero())
             {
@@ -948,9 +967,9 @@ namespace Aplicacion.Views.TPV
 
         public void Abono(object sender, ExecutedRoutedEventArgs e)
         {
-            // The Abono flag is set first, but Editar switches it to Editando, and the method ends
-            // in Añadiendo. The refund is saved as a new document.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Abono;
+            // The refund is saved as a new document: the state is NUEVO from the start (Editar
+            // switches it to EDITANDO, and the method ends in NUEVO again).
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
             viewModel.Cargando = true;
             if (!TabControlGrids.SelectedItem.Equals(TabAlbaranes))
             {
@@ -978,7 +997,7 @@ namespace Aplicacion.Views.TPV
                     }
                 }
             }
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Añadiendo;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
             viewModel.Cargando = false;
         }
 
@@ -1083,7 +1102,7 @@ namespace Aplicacion.Views.TPV
 
             // Response messages are questions. Declining the delivery-note question turns the
             // delivery-note option back on.
-            if (message.TipoMensaje == TypeLiteralEnum.Response)
+            if (message.TipoMensaje == TypeLiteralEnum.YesNo)
             {
                 if (Dialogos.Pregunta(message.Message, "Confirmar"))
                 {
@@ -1125,13 +1144,13 @@ namespace Aplicacion.Views.TPV
             {
                 resultado.Error(message.Message);
             }
-            else if (message.TipoMensaje == TypeLiteralEnum.Aviso)
+            else if (message.TipoMensaje == TypeLiteralEnum.Warning)
             {
                 resultado.Aviso(message.Message);
             }
             else if (message.ShowInfoInScreen)
             {
-                resultado.Add(Mensaje.InfoModal(message.Message));
+                resultado.Add(Aplicacion.Mensajes.Mensaje.InfoModal(message.Message));
             }
             else
             {
@@ -1175,11 +1194,11 @@ namespace Aplicacion.Views.TPV
                 var articulo = OAS.colArticulos.FirstOrDefault(x => x.Codigo == viewModel.LineaActiva.Fk_articulo);
                 if (articulo != null)
                 {
-                    lm = articulo.Seleccion_lotes_tpv == (byte)SeleccionLotesTpvEnum.Manualmente;
+                    lm = articulo.Seleccion_lotes_tpv == (byte)TipoSeleccionLotesEnum.Manual;
                 }
             }
 
-            lotes = frm.ConsultaLoteTemporal(TipoSerie.ConsultaEstocTemporalTPV, OAS.Usuari.Id_usuario, "", viewModel.LineaActiva.Fk_articulo, viewModel.Entitat.Fk_centro, false, lm);
+            lotes = frm.ConsultaLoteTemporal(TipoSerie.SERIE_FACT_SIMPL, OAS.Usuari.Id_usuario, "", viewModel.LineaActiva.Fk_articulo, viewModel.Entitat.Fk_centro, false, lm);
 
             // Reset first so the flag is only true when a manual lot label was actually returned.
             viewModel.LineaActiva.FS_Lote_manual = false;
@@ -1914,9 +1933,13 @@ namespace Aplicacion.Views.TPV
                     if (DataGridPrincipal.ActiveRecord is DataRecord)
                     {
                         var alb = (DataGridPrincipal.ActiveRecord as DataRecord).DataItem as V_AlbaranesVentaDto;
-                        AlbaranesVentaModel aux = new AlbaranesVentaModel();
-                        aux.RefreshEntitatById(alb.Serie, alb.Numero.ToLong());
-                        return aux.GenerateDocumentoFromDatoActivo(tipoDestino);
+                        // The delivery note is read from the server and converted by the
+                        // document conversion rules (invoice or purchase delivery note).
+                        TipoDoc? destino = tipoDestino == TipoDocumentoEnum.FacturaVenta ? TipoDoc.Facturas_venta
+                            : tipoDestino == TipoDocumentoEnum.AlbaranCompra ? TipoDoc.Albaranes_compra : (TipoDoc?)null;
+                        DocModel aux = new DocModel();
+                        if (destino == null || !aux.LoadDoc(TipoDoc.Albaranes_venta, alb.Serie, alb.Numero.ToLong())) return null;
+                        return ConversorDocumentos.Convertir(aux.doc, destino.Value);
                     }
                 }
             }
@@ -1939,7 +1962,7 @@ namespace Aplicacion.Views.TPV
 
                 // The ticket is read again from the server so the invoice is built from the stored
                 // document, not from the grid row.
-                var doc = System.Text.Json.JsonSerializer.Deserialize<DocDto>(OAS.Uow.Docs.GetDoc(TipoDoc.FacturaVentaSimplificada, fila.Serie, fila.Numero).JsonObject);
+                var doc = System.Text.Json.JsonSerializer.Deserialize<DocDto>(OAS.Uow.Docs.GetDoc(TipoDoc.Factura_simplificada, fila.Serie, fila.Numero).JsonObject);
                 viewModel.GeneraFacVentaFromTicket(doc, viewModel.FirmaFSConfigurada());
             }
 
@@ -2096,7 +2119,7 @@ namespace Aplicacion.Views.TPV
             {
                 // The terminal selector and manual-charge checkbox only show for wallet payments
                 // on an integrated TPV.
-                bool show = formaPago.Codigo == (int)FormaPagoEnum.Monedero;
+                bool show = formaPago.Monedero.ToBool();
                 cboTpvSeleccionado.Visibility      = show && tpvIntegrado ? Visibility.Visible : Visibility.Collapsed;
                 cboTpvSeleccionadoLabel.Visibility = show && tpvIntegrado ? Visibility.Visible : Visibility.Collapsed;
                 chkCobroManual.Visibility          = show && tpvIntegrado ? Visibility.Visible : Visibility.Collapsed;
@@ -2329,7 +2352,7 @@ namespace Aplicacion.Views.TPV
                             break;
                         }
 
-                        ImpresionDocumento.Imprimir(TipoDoc.FacturaVenta, v_FacturasSimplCabeceraDto.Serie_factura, v_FacturasSimplCabeceraDto.Numero_factura.GetValueOrDefault(),
+                        ImpresionDocumento.Imprimir(TipoDoc.Facturas_venta, v_FacturasSimplCabeceraDto.Serie_factura, v_FacturasSimplCabeceraDto.Numero_factura.GetValueOrDefault(),
                             new OpcionesImpresionDocumento { ObviarNoImprimir = false}, this.ToString());
                     }
                     else Dialogos.MostrarLegado(null);
