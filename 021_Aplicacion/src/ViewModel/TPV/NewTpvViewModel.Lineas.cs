@@ -44,6 +44,8 @@ namespace Aplicacion.ViewModel.TPV
             Aux_Id_ped_venta_previo = null;
 
             resetValues();
+            // Un tique nuevo no se está cargando: el cliente de contado toma su tarifa y sus datos.
+            Cargando = false;
 
             Entitat = new DocDto
             {
@@ -81,7 +83,6 @@ namespace Aplicacion.ViewModel.TPV
             AddNewLinea(false);
 
             LM = false;
-            Cargando = false;
             RefrescaPropietatsEntitat();
         }
 
@@ -289,8 +290,9 @@ namespace Aplicacion.ViewModel.TPV
 
         /// <summary>
         /// La línea de entrada pasa al tique: sustituye a la línea que se editaba o se añade al
-        /// final con el número siguiente. Hace falta artículo y una cantidad distinta de cero.
-        /// Después se recalculan los totales y queda una línea de entrada nueva.
+        /// final con el número siguiente. Hace falta artículo y, en las que teclea el usuario, un
+        /// tique que admita líneas y una cantidad distinta de cero. Después se recalculan los
+        /// totales y queda una línea de entrada nueva.
         /// </summary>
         public void AddLinea(bool automatica = false)
         {
@@ -304,7 +306,8 @@ namespace Aplicacion.ViewModel.TPV
                 Mensajes.Dialogos.Aviso("Indique un artículo.", "Añadir línea");
                 return;
             }
-            if (LineaActiva.Cantidad.GetValueOrDefault() == 0)
+            // Las que añade el programa (envases, pedido previo) pueden entrar con cantidad cero.
+            if (!automatica && LineaActiva.Cantidad.GetValueOrDefault() == 0)
             {
                 Mensajes.Dialogos.Aviso("Indique una cantidad distinta de cero.", "Añadir línea");
                 return;
