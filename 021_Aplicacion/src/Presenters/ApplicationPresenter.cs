@@ -249,6 +249,8 @@ namespace Aplicacion.Presenters
             // tpv: el punto de venta nuevo (tiquets, albaranes y facturas desde el TPV).
             { "menu_tpv2", new Pantalla("TPV", () => new Aplicacion.Views.TPV.ctlNewTPV()) },
             { "new_tpv_test", new Pantalla("Nuevo TPV", () => new Aplicacion.Views.TPV.ctlNewTPV()) },
+            // tpvfs: la factura simplificada del punto de venta (la versión de pruebas del TPV).
+            { "Test_TPV", new Pantalla("Test TPV", () => new Aplicacion.Views.TPV.ctlFacturaSimplificada()) },
             // raiz: pantallas de la raíz de src (firmas de documentos y documentos firmados digitalmente).
             { "Firmas_documentos", new Pantalla("Firmas de documentos", () => new ctlFirmasDocumentos()) },
             { "Firmas_digitales_docs", new Pantalla("Documentos firmados digitalmente", () => new ctlFirmasDigitalesDocs()) },

@@ -95,7 +95,7 @@ namespace Aplicacion.ViewModel.TPV
                         }
                         catch (Exception exCashDro)
                         {
-                            OAS.RegistraTiempo("EXCEPCION en SolicitarCobro CashDro: " + exCashDro.Message);
+                            OAS.LogMessageToFile("EXCEPCION en SolicitarCobro CashDro: " + exCashDro.Message);
                             Messenger.Default.Send(new LiteralList() { new Literal("Error en cobro CashDro: " + exCashDro.Message, TypeLiteralEnum.Error) });
                             pago = false;
                         }

@@ -82,7 +82,7 @@ namespace Aplicacion.ViewModel.TPV
             }
             catch (Exception ex)
             {
-                OAS.RegistraTiempo("EXCEPCION en RecalcularImportesCompleto: " + ex.Message);
+                OAS.LogMessageToFile("EXCEPCION en RecalcularImportesCompleto: " + ex.Message);
                 Messenger.Default.Send(new LiteralList { new Literal("Error recalculando importes: " + ex.Message) });
             }
         }
@@ -217,7 +217,9 @@ namespace Aplicacion.ViewModel.TPV
 
         private void addPersonaFromPistola(string texto)
         {
-            var persona = OAS.colPersonasNombre.FirstOrDefault(x => x.Codigo_barras == texto);
+            var filtro = OAS.Uow.Personas.GetCreadorFiltresView();
+            filtro.NewParameter("Codigo_barras", texto);
+            var persona = OAS.Uow.Personas.GetAllView(filtro).FirstOrDefault();
             if (persona != null)
             {
                 Fk_cliente = persona.Codigo;
@@ -385,7 +387,7 @@ namespace Aplicacion.ViewModel.TPV
 
                         //CREAMOS EL MODELO FACTURAVENTA DESDE EL ALVARAN GENERADO
                         FacturasVentaModel factura = new FacturasVentaModel();
-                        factura.docModel.doc = ConversorDocumentos.Convertir(albaranesVentaModel.docModel.doc, TipoDoc.Facturas_venta);
+                        factura.docModel.doc = albaranesVentaModel.docModel.ConvertNewAlbVentaToNewFacVenta();
                         factura.docModel.doc.RefrescaPesosLineasYTotal();
                         factura.docModel.ActualizaVencimientos();
                         factura.OpcionesGuardado = new OpcionesGuardadoDto { NoValidarFitos = true };
