@@ -9,8 +9,8 @@ namespace BelteFen
 {
     /// <summary>
     /// Lo que el TPV pide al motor de documentos: facturar un tique o un albarán (conversión a
-    /// factura de venta; la serie con que se factura está en DocModel.Tpvfs) y la copia del
-    /// documento guardado en su entidad.
+    /// factura de venta y la serie con que se factura) y la copia del documento guardado en su
+    /// entidad.
     /// </summary>
     public partial class DocModel
     {
@@ -41,6 +41,40 @@ namespace BelteFen
                 factura.Serie = serie;
             }
             return factura;
+        }
+
+        /// <summary>
+        /// La serie de facturas de venta con que se factura una venta del TPV: la dada en
+        /// <paramref name="serieDefecto"/> y, por este orden, la de la persona, la del centro, la de
+        /// facturas de la serie de albaranes y, con <paramref name="usarParametros"/>, la de los
+        /// parámetros generales. Null si ninguna da una serie que exista.
+        /// <paramref name="deParametros"/> dice si la serie salió de los parámetros generales.
+        /// </summary>
+        public Series_facturas_ventaDto GetSerieFacturaVenta(bool usarParametros, int? centro, string serieAlbaran, string persona, string serieDefecto, out bool deParametros)
+        {
+            deParametros = false;
+            var candidatas = new[]
+            {
+                serieDefecto,
+                string.IsNullOrEmpty(persona) ? null : OAS.Uow.Personas.Get(persona)?.Fk_serie_fac_venta,
+                OAS.colCentros.FirstOrDefault(c => c.Codigo == centro)?.Fk_serie_fac_venta,
+                OAS.colSeriesAlbaranesVenta.FirstOrDefault(s => s.Serie == serieAlbaran)?.Fk_serie_fac_venta
+            };
+            foreach (string candidata in candidatas.Where(s => !string.IsNullOrEmpty(s)))
+            {
+                Series_facturas_ventaDto serie = OAS.colSeriesFacturasVenta.FirstOrDefault(s => s.Serie == candidata);
+                if (serie != null)
+                {
+                    return serie;
+                }
+            }
+            if (!usarParametros)
+            {
+                return null;
+            }
+            Series_facturas_ventaDto deParam = OAS.colSeriesFacturasVenta.FirstOrDefault(s => s.Serie == OAS.ParametrosGenerales?.Serie_facturas_venta);
+            deParametros = deParam != null;
+            return deParam;
         }
 
         /// <summary>

@@ -24,9 +24,7 @@ namespace Tests.Aplicacion.TPV
             _sesion.Tablas["PersonasDirecciones/GetAllByCodPersona/False"] = "[]";
             _sesion.Tablas["Centros"] = "[{\"Codigo\":1,\"Fk_serie_fac_venta\":\"FC\"}]";
             _sesion.Tablas["Series_albaranes_venta"] = "[{\"Serie\":\"A\",\"Fk_serie_fac_venta\":\"FA\"}]";
-            _sesion.Tablas["Series_facturas_venta"] = "[{\"Serie\":\"FP\"},{\"Serie\":\"FC\"},{\"Serie\":\"FA\"},{\"Serie\":\"FG\"}]";
-            _sesion.Tablas["V_PersonasNombre/view"] = "[{\"Codigo\":\"C1\",\"Grupo_iva_emitido\":1},{\"Codigo\":\"G\",\"Cliente_generico_tpv\":true}]";
-            OAS.colPersonasNombre.Refresh();
+            _sesion.Tablas["Series_facturas_venta"] = "[{\"Serie\":\"FC\"},{\"Serie\":\"FA\"},{\"Serie\":\"FG\"}]";
             OAS.colCentros.Refresh();
             OAS.colSeriesAlbaranesVenta.Refresh();
             OAS.colSeriesFacturasVenta.Refresh();
@@ -36,18 +34,18 @@ namespace Tests.Aplicacion.TPV
         public void Dispose() => _sesion.Dispose();
 
         [Fact]
-        public void La_serie_de_factura_es_la_del_cliente_y_sin_ella_la_del_centro_la_del_albaran_y_la_de_parametros()
+        public void La_serie_de_factura_sigue_persona_centro_serie_del_albaran_y_parametros_y_salta_las_que_no_existen()
         {
             var modelo = new DocModel();
-            bool tieneIva;
+            bool deParametros;
 
-            Assert.Equal("FP", modelo.GetSerieFacturaVenta(true, 1, "A", "C1", "", out tieneIva).Serie);
-            Assert.True(tieneIva);
-            // El cliente genérico del TPV no pone su serie.
-            Assert.Equal("FC", modelo.GetSerieFacturaVenta(true, 1, "A", "G", "", out tieneIva).Serie);
-            Assert.False(tieneIva);
-            Assert.Equal("FA", modelo.GetSerieFacturaVenta(true, 9, "A", "G", "", out tieneIva).Serie);
-            Assert.Equal("FG", modelo.GetSerieFacturaVenta(true, 9, "Z", "G", "", out tieneIva).Serie);
+            // La de la persona (FP) no es una serie de facturas: manda la del centro.
+            Assert.Equal("FC", modelo.GetSerieFacturaVenta(true, 1, "A", "C1", "", out deParametros).Serie);
+            Assert.False(deParametros);
+            Assert.Equal("FA", modelo.GetSerieFacturaVenta(true, 9, "A", "C1", "", out deParametros).Serie);
+            Assert.Equal("FG", modelo.GetSerieFacturaVenta(true, 9, "Z", "C1", "", out deParametros).Serie);
+            Assert.True(deParametros);
+            Assert.Null(modelo.GetSerieFacturaVenta(false, 9, "Z", "C1", "", out deParametros));
         }
 
         [Fact]
