@@ -82,7 +82,7 @@ namespace Aplicacion.ViewModel.TPV
             }
             catch (Exception ex)
             {
-                OAS.RegistraTiempo("EXCEPCION en RecalcularImportesCompleto: " + ex.Message);
+                OAS.LogMessageToFile("EXCEPCION en RecalcularImportesCompleto: " + ex.Message);
                 Messenger.Default.Send(new LiteralList { new Literal("Error recalculando importes: " + ex.Message) });
             }
         }
@@ -217,7 +217,9 @@ namespace Aplicacion.ViewModel.TPV
 
         private void addPersonaFromPistola(string texto)
         {
-            var persona = OAS.colPersonasNombre.FirstOrDefault(x => x.Codigo_barras == texto);
+            var filtro = OAS.Uow.Personas.GetCreadorFiltresView();
+            filtro.NewParameter("Codigo_barras", texto);
+            var persona = OAS.Uow.Personas.GetAllView(filtro).FirstOrDefault();
             if (persona != null)
             {
                 Fk_cliente = persona.Codigo;
@@ -225,7 +227,7 @@ namespace Aplicacion.ViewModel.TPV
         }
         private void GenerarAlbaranConfirmar()
         {
-            var message = new ConfirmationMessage(TypeLiteralEnum.Confirm, ConfirmationMessageTipoEnum.GenerarAlbaran, "Ha elegido generar albarán. ¿Continuar?");
+            var message = new ConfirmationMessage(TypeLiteralEnum.YesNo, ConfirmationMessageTipoEnum.GenerarAlbaran, "Ha elegido generar albarán. ¿Continuar?");
             Messenger.Default.Send(message, FocusToken);
         }
         /// <summary>
@@ -423,7 +425,7 @@ namespace Aplicacion.ViewModel.TPV
                                 var nCopias = OAS.ParametrosGenerales.N_copias_albaran_tpv ?? 1;
                                 for (int i = 0; i < nCopias; i++)
                                 {
-                                    ImpresionDocumento.Imprimir(TipoDoc.FV, factura.docModel.doc.Serie, factura.docModel.doc.Numero,
+                                    ImpresionDocumento.Imprimir(TipoDoc.Facturas_venta, factura.docModel.doc.Serie, factura.docModel.doc.Numero,
                                    new OpcionesImpresionDocumento { ObviarNoImprimir = false, Firma = dFirma.PathImagen, FirmaWho = dFirma.Who, FirmaWhen = dFirma.When },
                                    OASView.principal.GetNombreControlActivado());
                                     Funciones.DoEvents();
@@ -455,7 +457,7 @@ namespace Aplicacion.ViewModel.TPV
                             // The ticket-printer setting is stored as text, and only the exact
                             // string Convert.ToString(true) enables it. The alternative printer
                             // flag overrides it.
-                            ImpresionDocumento.Imprimir(TipoDoc.AV, ds.Tables["AlbaranesVenta"].Rows[0]["Serie"].ToString(), ds.Tables["AlbaranesVenta"].Rows[0]["Numero"].ToLong(),
+                            ImpresionDocumento.Imprimir(TipoDoc.Albaranes_venta, ds.Tables["AlbaranesVenta"].Rows[0]["Serie"].ToString(), ds.Tables["AlbaranesVenta"].Rows[0]["Numero"].ToLong(),
                                 new OpcionesImpresionDocumento { ObviarNoImprimir = false, ImpresoraTpv = !LAST_ImpresoraAlternativa && OAS.ParametrosGeneralesPorPC.TPV_Imprimir_albaran_ticket == Convert.ToString(true), Firma = dFirma.PathImagen, FirmaWho = dFirma.Who, FirmaWhen = dFirma.When },
                                 OASView.principal.GetNombreControlActivado());
                             Funciones.DoEvents();

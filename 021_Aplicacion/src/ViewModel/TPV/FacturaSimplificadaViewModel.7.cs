@@ -1,20 +1,14 @@
 using Aplicacion.Clases;
 using Aplicacion.Extensions;
-using Aplicacion.LAN;
 using Aplicacion.Model;
-using Aplicacion.Gestion.Generar_pedidos.ViewModel.Ped_Ventas_Previo;
 using BelteFen;
 using MilaRo;
 using Aplicacion.Properties;
-using Aplicacion.Utils;
 using CalreNix;
 using CalreNix.TPV;
-using AplicacionVistaModelo.IU_General;
-using AplicacionVistaModelo.Utils;
 using GalaSoft.MvvmLight.Messaging;
 using Globales;
 using Globales.ViewModel;
-using Microsoft.Practices.ServiceLocation;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -119,7 +113,7 @@ namespace Aplicacion.ViewModel.TPV
 
         public Facturas_simpl_cabecera GetTicket(string serie, long numero)
         {
-            return Servicio.ProxiOperacionesEspeciales(OperacionEspecial.TPV_Ticket, new ObjGlobal(new SerieNumero { Serie = serie, Numero = numero })).DeSerializa<FactSimplDto>().Fact_simpl;
+            return ObtenerTicket(serie, numero).Fact_simpl;
         }
 
         public void RefreshEntity(string serie, long numero)
@@ -133,7 +127,7 @@ namespace Aplicacion.ViewModel.TPV
             // Tracking stops before the entity is replaced, so the reload is not recorded as
             // changes to the old ticket. It restarts only after Pendiente is set.
             Entitat.StopTracking();
-            FactSimplDto dto = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.TPV_Ticket, new ObjGlobal(new SerieNumero { Serie = serie, Numero = numero })).DeSerializa<FactSimplDto>();
+            FactSimplDto dto = ObtenerTicket(serie, numero);
             Entitat = dto.Fact_simpl;
             SerieDto = OAS.colSeriesFactVentaSimplActivas.FirstOrDefault(x => x.Serie == Entitat.Serie);
             OnPropertyChanged("SelectedSerie");
@@ -171,10 +165,10 @@ namespace Aplicacion.ViewModel.TPV
 
         public void RefreshEntityByAlbaran(string serie, long numero)
         {
-            var g = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.TPV_Ticket_Por_Albaran, new ObjGlobal(new SerieNumero { Serie = serie, Numero = numero }));
-            if (g.Estado)
+            var mensajes = new LiteralList();
+            FactSimplDto dto = TicketDeAlbaran(serie, numero, mensajes);
+            if (dto != null)
             {
-                FactSimplDto dto = g.DeSerializa<FactSimplDto>();
 
                 // The loaded ticket takes the series and number already on screen, not those of
                 // the delivery note's ticket. SelectedSerie is set only after Entitat is replaced,
@@ -223,7 +217,7 @@ namespace Aplicacion.ViewModel.TPV
             else
             {
                 // On failure Entitat is left as it was, and the server's messages are shown.
-                LiteralManager.LiteralList.AddList(g.LiteralList);
+                LiteralManager.LiteralList.AddList(mensajes);
                 MyAppCommands.ShowAllMessages();
             }
         }
