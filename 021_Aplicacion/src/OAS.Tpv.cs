@@ -51,11 +51,5 @@ namespace Aplicacion
             DateTime? cierre = ParametrosGenerales?.Cierre_alb_venta;
             return cierre.HasValue && cierre.EsFechaValida() ? cierre.Value : new DateTime(1990, 1, 1, 23, 59, 59);
         }
-
-        /// <summary>Decimales de PVP del artículo, o null si no existe o no los fija.</summary>
-        public static byte? GetDecimalesPvpArticulo(string articulo)
-        {
-            return colArticulos.FirstOrDefault(x => x.Codigo == articulo)?.Decimales_pvp;
-        }
     }
 }
