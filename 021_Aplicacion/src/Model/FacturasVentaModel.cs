@@ -98,9 +98,10 @@ namespace Aplicacion.Model
             var origen = new DocModel();
             origen.doc.Tipo = TipoDoc.Factura_simplificada;
             origen.CopyEntityToDoc(ticket);
-            origen.doc.Tipo = TipoDoc.Factura_simplificada;
-            docModel.doc = ConversorDocumentos.Convertir(origen.doc, TipoDoc.Facturas_venta);
-            docModel.doc.Serie = serie;
+            // El tiquet guarda su cliente en Fk_cliente.
+            if (string.IsNullOrEmpty(origen.doc.Codigo_persona))
+                origen.doc.Codigo_persona = ticket.Fk_cliente;
+            docModel.doc = origen.ConvertNewFacSimplToNewFacVenta(true, serie);
             docModel.doc.RefrescaPesosLineasYTotal();
             docModel.ActualizaVencimientos();
 

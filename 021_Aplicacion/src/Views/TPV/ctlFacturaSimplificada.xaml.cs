@@ -45,6 +45,7 @@ namespace Aplicacion.Views.TPV {
 
             //Usual MVVM light initialization you can see in tutorials.
             InitializeComponent();
+            this.DataContext = this.viewModel;
 
             // The view model is built on first access here, so its FocusToken scopes all three
             // registrations to this instance; OnClose must unregister with the same token before
