@@ -288,13 +288,8 @@ namespace Aplicacion.ViewModel.TPV
             DireccionesDocumento.LimpiarFiscal(Entitat);
             if (persona != null && !ClienteGenerico)
             {
-                var direccion = DireccionesDocumento.ElegirDireccionFiscal(OAS.Uow.PersonasDirecciones.GetAllByCodPersona(persona.Codigo, false), out var problema);
-                _problemaDireccionFiscal = problema;
+                var direccion = DireccionesDocumento.ElegirDireccionFiscal(OAS.Uow.PersonasDirecciones.GetAllByCodPersona(persona.Codigo, false), out _);
                 DireccionesDocumento.CopiarFiscal(Entitat, DireccionesDocumentoDtos.ToDatosFiscales(persona), direccion);
-            }
-            else
-            {
-                _problemaDireccionFiscal = ProblemaDireccionFiscal.Ninguno;
             }
 
             SetDatosFitoTransportista();
@@ -307,17 +302,18 @@ namespace Aplicacion.ViewModel.TPV
             CheckInformationForAddingLine();
         }
 
-        private ProblemaDireccionFiscal _problemaDireccionFiscal;
-
         /// <summary>
-        /// Un cliente con nombre necesita una única dirección fiscal habitual: es la que lleva la
-        /// factura.
+        /// Un cliente con nombre (ni el genérico ni uno puntual, y sin persona del tiquet) necesita
+        /// una única dirección fiscal habitual: es la que lleva la factura.
         /// </summary>
         private bool ComprobarDireccionFiscalFacturaCompleta()
         {
-            if (ClienteGenerico || Entitat.Fk_persona_tpv != null || _problemaDireccionFiscal == ProblemaDireccionFiscal.Ninguno)
+            if (!Entitat.Fk_cliente.HasValue() || ClienteGenerico || EsClientePuntual(Entitat.Fk_cliente) || Entitat.Fk_persona_tpv != null)
                 return true;
-            Messenger.Default.Send(new LiteralList { new Literal(DireccionesDocumento.Mensaje(_problemaDireccionFiscal, Entitat.Fk_cliente, Persona?.NombreCompleto), TypeLiteralEnum.Error) });
+            DireccionesDocumento.ElegirDireccionFiscal(OAS.Uow.PersonasDirecciones.GetAllByCodPersona(Entitat.Fk_cliente, false), out var problema);
+            if (problema == ProblemaDireccionFiscal.Ninguno)
+                return true;
+            Messenger.Default.Send(new LiteralList { new Literal(DireccionesDocumento.Mensaje(problema, Entitat.Fk_cliente, Persona?.NombreCompleto), TypeLiteralEnum.Error) });
             return false;
         }
 
