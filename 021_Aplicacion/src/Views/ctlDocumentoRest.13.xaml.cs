@@ -496,9 +496,10 @@ namespace Aplicacion.Views {
         /// </summary>
         private bool PaletsPorLote {
             get {
-                // Both conditions are needed: the purchase delivery note (the document type whose
-                // pallets go by lot in this version) and the pallet-label section in the profile.
-                return Tipo == TipoDoc.Albaranes_compra && _perfil.Tiene(SeccionesDoc.EtiquetasPalets);
+                // Both conditions are needed: a production type and the pallet-label section in
+                // the profile. This version's TipoDoc holds no production type (production orders
+                // open in ctlOpsRest), so no document of this screen labels its pallets by lot.
+                return false;
             }
         }
 
