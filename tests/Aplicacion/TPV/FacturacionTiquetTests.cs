@@ -31,7 +31,15 @@ namespace Tests.Aplicacion.TPV
             OAS.ParametrosGenerales = new ParametrosDto { Serie_facturas_venta = "FG" };
         }
 
-        public void Dispose() => _sesion.Dispose();
+        public void Dispose()
+        {
+            // Las cachés de OAS son estáticas: vacías, no dejan sus series a los tests que siguen.
+            _sesion.Tablas["Centros"] = _sesion.Tablas["Series_albaranes_venta"] = _sesion.Tablas["Series_facturas_venta"] = "[]";
+            OAS.colCentros.Refresh();
+            OAS.colSeriesAlbaranesVenta.Refresh();
+            OAS.colSeriesFacturasVenta.Refresh();
+            _sesion.Dispose();
+        }
 
         [Fact]
         public void La_serie_de_factura_sigue_persona_centro_serie_del_albaran_y_parametros_y_salta_las_que_no_existen()
