@@ -79,6 +79,7 @@ namespace Globales
             ColEstadoParcela = new ObservableCollection<ColCombo>(DeEnum<Globales.EstadoParcelaEnum>());
             ColBusquedaClientePaywayEnum = new ObservableCollection<ColCombo>(DeEnum<Globales.BusquedaClientePaywayEnum>());
             ColEstadoDesgloseAlbaranes = new ObservableCollection<ColCombo>(DeEnum<Globales.EstadoDesgloseAlbaranesEnum>());
+            ColPeriodicidadEnum = new ObservableCollection<ColCombo>(DeEnum<Globales.PeriodicidadPatronEnum>());
             ColPeriodicidadTesoreriaEnum = new ObservableCollection<ColCombo>(DeEnum<Globales.PeriodicidadTesoreriaEnum>());
             ColTipoPenalizacionPlantillaLiq = new ObservableCollection<ColCombo>(DeEnum<Globales.TipoPenalizacionPlantillaLiq>());
             colAntesDespuesImpuestos = new ObservableCollection<ColCombo>(DeEnum<Globales.AntesDespuesImpuestosEnum>());

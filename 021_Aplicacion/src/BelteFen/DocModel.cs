@@ -4,6 +4,7 @@ using Aplicacion.Mensajes;
 using Aplicacion.Model;
 using CalreNix;
 using Globales;
+using Mapster;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -526,6 +527,29 @@ namespace BelteFen
                 }
             }
             doc.RecalculaImportes();
+        }
+
+        /// <summary>
+        /// Guarda el documento como patrón de facturación periódica de su cliente, con sus líneas, IVAs e impuestos, el periodo y la
+        /// periodicidad dados: el camino inverso de <see cref="PreparaFacturaDesdePatron"/>. El patrón es nuevo (código 0) y lleva la serie
+        /// y el número del documento; sus líneas, identidades nuevas, sin documento asociado ni anulaciones, para que un documento pueda
+        /// guardarse como patrón más de una vez.
+        /// </summary>
+        public Resultado GuardarPatron(DateTime? inicio, DateTime? fin, short? periodicidad)
+        {
+            var copia = new DocModel { doc = JsonSerializer.Deserialize<DocDto>(JsonSerializer.Serialize(doc)) };
+            copia.doc.PreparaComoNuevo(false);
+            copia.doc.Serie = doc.Serie;
+            copia.doc.Numero = doc.Numero;
+            copia.ComprobarSeriesNumeros();
+            PatronFacturarDto patron = copia.doc.Adapt<PatronFacturarDto>(MapsterConfigClass.MC_Docs);
+            patron.Fecha_inicio_periodo = inicio;
+            patron.Fecha_fin_periodo = fin;
+            patron.Periodicidad = periodicidad;
+            long codigo = OAS.Uow.Patron.GuardarPatronConLineas(patron);
+            return codigo > 0
+                ? Resultado.Nada().Info(string.Format("Documento {0}/{1} guardado como patrón {2}.", doc.Serie, doc.Numero, codigo))
+                : Resultado.Nada().Error(string.Format("No se ha podido guardar el documento {0}/{1} como patrón.", doc.Serie, doc.Numero));
         }
 
         #endregion

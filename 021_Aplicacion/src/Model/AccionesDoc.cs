@@ -19,6 +19,7 @@ namespace Aplicacion.Model
 		DesAnularRestante = 4,
 		Firmar = 8,
 		FirmarDigitalmente = 16,
+		GuardarPatron = 32,
 
 		ActualizacionMasiva = 128,
 

@@ -46,7 +46,7 @@ namespace Aplicacion.Model
                 Venta(TipoDoc.Facturas_venta, "Facturas de venta", () => OAS.colSeriesFacturasVentaActivas,
                     p => p.Serie_facturas_venta, SeccionesComunes | SeccionesDoc.Comisiones | SeccionesDoc.Repartos | SeccionesDoc.Transporte |
                         SeccionesDoc.Consignatario | SeccionesDoc.Fitosanitarios | SeccionesDoc.Vencimientos | SeccionesDoc.FormasPago | SeccionesDoc.Anticipos,
-                    AccionesDoc.Abono | AccionesDoc.LinkFactura, CamposDoc.Proforma | CamposDoc.NoValidarEstoc | CamposDoc.CuentaEmpresa | CamposDoc.RangoTiquets,
+                    AccionesDoc.Abono | AccionesDoc.LinkFactura | AccionesDoc.GuardarPatron, CamposDoc.Proforma | CamposDoc.NoValidarEstoc | CamposDoc.CuentaEmpresa | CamposDoc.RangoTiquets,
                     ControlAccesoDirectoEnum.FacturasVenta, "FacturasVenta"),
 
                 // ---------- COMPRA ----------

@@ -43,6 +43,30 @@ namespace Aplicacion
                 .Map(d => d.Docs_repartos, s => s.Patron_repartos);
             MC_Docs.NewConfig<Patron_repartosDto, Doc_repartosDto>()
                 .Map(d => d.fk_codigo_reparto, s => s.fk_Codigo_reparto);
+            // Los IVAs y los impuestos de línea llaman Valor_recar/Importe_recar al recargo, en las dos direcciones.
+            MC_Docs.NewConfig<Patron_ivasDto, Doc_ivasDto>().TwoWays()
+                .Map(d => d.Valor_recargo, s => s.Valor_recar)
+                .Map(d => d.Importe_recargo, s => s.Importe_recar);
+            MC_Docs.NewConfig<Patron_lineas_impuestosDto, Doc_lineas_impuestosDto>().TwoWays()
+                .Map(d => d.Valor_recargo, s => s.Valor_recar)
+                .Map(d => d.Importe_recargo, s => s.Importe_recar);
+
+            // Al revés, un documento se guarda como patrón (DocModel.GuardarPatron) con los mismos nombres.
+            MC_Docs.NewConfig<DocDto, PatronFacturarDto>()
+                .Map(d => d.Codigo_cliente, s => s.Codigo_persona)
+                .Map(d => d.Patron_lineas, s => s.Docs_lineas)
+                .Map(d => d.Patron_ivas, s => s.Docs_ivas)
+                .Map(d => d.Patron_impuestos, s => s.Docs_impuestos);
+            MC_Docs.NewConfig<Doc_lineasDto, Patron_lineasFacturarDto>()
+                .Map(d => d.Articulo, s => s.Fk_articulo)
+                .Map(d => d.Articulo_kit, s => s.Fk_articulo_kit)
+                .Map(d => d.Valor_recar, s => s.Valor_recargo)
+                .Map(d => d.Importe_recar, s => s.Importe_recargo)
+                .Map(d => d.Patron_lineas_impuestos, s => s.Docs_lineas_impuestos)
+                .Map(d => d.Patron_lineas_lotes, s => s.Docs_lineas_lotes)
+                .Map(d => d.Patron_repartos, s => s.Docs_repartos);
+            MC_Docs.NewConfig<Doc_repartosDto, Patron_repartosDto>()
+                .Map(d => d.fk_Codigo_reparto, s => s.fk_codigo_reparto);
         }
     }
 }
