@@ -23,8 +23,9 @@ namespace Aplicacion.Views
             if (QuitaLineasVacias())
                 RecalculaTotalesDoc();
             grdLineas.ActiveRecord = null;
-            // Solo la validación del documento decide; las confirmaciones del guardado no se hacen para un patrón.
-            Resultado valida = docModel.Validar(MarcaNoValidarEstoc, _autorizacionNoValidarEstoc);
+            // Un documento guardado y sin cambios ya se validó al guardarlo (y, bloqueado, ya no pasaría la validación de un guardado);
+            // si no, decide la validación del documento: las confirmaciones del guardado no se hacen para un patrón.
+            Resultado valida = DocumentoGuardadoSinCambios() ? Resultado.Nada() : docModel.Validar(MarcaNoValidarEstoc, _autorizacionNoValidarEstoc);
             Dialogos.Mostrar(valida.Ok ? docModel.GuardarPatron(popup.FechaInicioPeriodo, popup.FechaFinPeriodo, popup.Periodicidad) : valida);
         }
     }
