@@ -638,16 +638,7 @@ namespace Aplicacion
 
         #endregion
 
-        #region Acciones que ninguna pantalla de esta versión ofrece
-
-        /// <summary>
-        /// Botones cuya acción no tiene ninguna pantalla de esta versión: avisan en la barra de
-        /// estado.
-        /// </summary>
-        private void NoDisponible(object sender)
-        {
-            SetEstado("La acción «" + (sender as FrameworkElement)?.Name + "» no está disponible en esta versión.");
-        }
+        #region Acciones que se pasan a la pantalla activa
 
         private void btnPatron_Click(object sender, RoutedEventArgs e) => PasaAPantalla<IGuardarPatron>(p => p.GuardarPatron());
 
