@@ -53,21 +53,7 @@ namespace Aplicacion
         public static void BotonesBarraPrincipal(bool nuevo, bool editar = false, bool borrar = false, bool guardar = false,
             bool cancelar = false, bool imprimir = false, bool? duplicar = null)
         {
-            var principal = System.Windows.Application.Current?.MainWindow as frmPrincipal;
-            if (principal?.btnNuevo == null)
-            {
-                return;
-            }
-            principal.btnNuevo.IsEnabled = nuevo;
-            principal.btnEditar.IsEnabled = editar;
-            principal.btnBorrar.IsEnabled = borrar;
-            principal.btnGuardar.IsEnabled = guardar;
-            principal.btnCancelar.IsEnabled = cancelar;
-            principal.btnImprimirReporte.IsEnabled = imprimir;
-            if (duplicar.HasValue)
-            {
-                principal.btnDuplicar.IsEnabled = duplicar.Value;
-            }
+            BotonesBarraPrincipal((bool?)nuevo, editar, borrar, guardar, cancelar, imprimir, duplicar);
         }
     }
 }

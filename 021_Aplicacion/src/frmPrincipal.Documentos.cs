@@ -55,8 +55,8 @@ namespace Aplicacion
         }
 
         /// <summary>
-        /// Abre el tiquet (factura simplificada, tipo FS) de la serie y número en el TPV. Sin
-        /// pantalla de TPV en esta versión, lo dice la barra de estado.
+        /// Abre el tiquet (factura simplificada, tipo FS) de la serie y número en el TPV. Si la
+        /// entrada del TPV no abre su pantalla, lo dice la barra de estado.
         /// </summary>
         public void AbrirTicketEnTpv(string serie, long numero)
         {

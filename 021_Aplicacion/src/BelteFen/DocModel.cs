@@ -374,20 +374,7 @@ namespace BelteFen
         /// <summary>Código de tipo de documento (SerieTipoDoc) con el que el servidor identifica cada tipo.</summary>
         public static string SerieTipoDoc(TipoDoc tipo)
         {
-            switch (tipo)
-            {
-                case TipoDoc.ContratosCompra: return "CC";
-                case TipoDoc.Pedidos_compra: return "PC";
-                case TipoDoc.Albaranes_compra: return "AC";
-                case TipoDoc.Facturas_compra: return "FC";
-                case TipoDoc.Presupuestos_venta: return "PR";
-                case TipoDoc.ContratosVenta: return "CV";
-                case TipoDoc.Pedidos_venta: return "PV";
-                case TipoDoc.Albaranes_venta: return "AV";
-                case TipoDoc.Facturas_venta: return "FV";
-                case TipoDoc.Factura_simplificada: return "FS";
-                default: return null;
-            }
+            return tipo == TipoDoc.Factura_simplificada ? "FS" : ConversorDocumentos.SerieTipoDocDe(tipo);
         }
 
         /// <summary>Tipo de serie de cada tipo de documento; null en los que no tienen serie propia.</summary>

@@ -256,20 +256,7 @@ namespace Aplicacion.Views
         /// </summary>
         private string SerieTipoDocDelPerfil()
         {
-            switch (Tipo)
-            {
-                case TipoDoc.ContratosCompra: return "CC";
-                case TipoDoc.Pedidos_compra: return "PC";
-                case TipoDoc.Albaranes_compra: return "AC";
-                case TipoDoc.Facturas_compra: return "FC";
-                case TipoDoc.Presupuestos_venta: return "PR";
-                case TipoDoc.ContratosVenta: return "CV";
-                case TipoDoc.Pedidos_venta: return "PV";
-                case TipoDoc.Albaranes_venta: return "AV";
-                case TipoDoc.Facturas_venta: return "FV";
-                // Any other type gets null, so its documents have no quality series.
-                default: return null;
-            }
+            return ConversorDocumentos.SerieTipoDocDe(Tipo);
         }
 
         /// <summary>
