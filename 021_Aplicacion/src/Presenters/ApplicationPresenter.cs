@@ -317,6 +317,18 @@ namespace Aplicacion.Presenters
             { "dup_hojas_carga", new Pantalla("Hojas de carga", () => new Aplicacion.Views.ctlHojasCarga()) },
             { "tablas_contratos_venta", new Pantalla("Contratos de venta", () => new Aplicacion.Views.ctlContratosVenta()) },
             { "coops_facturacion_alb_cosecha", new Pantalla("Facturación de albaranes de cosecha", () => new Aplicacion.Views.ctlFacturacionAlbCosecha()) },
+            // Entradas que abren una pantalla ya compilada bajo otra entrada o sin ella.
+            { "Estadisticas_persona", new Pantalla("Estadística de personas", () => new Aplicacion.Views.ctlEstadistica()) },
+            { "tablas_proyectos", new Pantalla("Proyectos", () => new Aplicacion.Views.ctlProyectos2()) },
+            { "crm_proyectos", new Pantalla("Proyectos", () => new Aplicacion.Views.ctlProyectos2()) },
+            { "Crm_proyectos_personas", new Pantalla("Proyectos", () => new Aplicacion.Views.ctlProyectos2()) },
+            { "crm_proyectos_articulos", new Pantalla("Proyectos", () => new Aplicacion.Views.ctlProyectos2()) },
+            { "tablas_braririx_todas_personas", new Pantalla("Personas", () => new Aplicacion.PersonasArbol.ctlPersonasArbol(Globales.TipoPersona.Todos)) },
+            { "tablas_grupos_personas_socios", new Pantalla("Personas de los socios", () => new Aplicacion.Views.ctlPersonasSocios()) },
+            { "cartera_cobrar_pagar_vencimientos", new Pantalla("Cobros y pagos de vencimientos", () => new Aplicacion.Views.ctlPagos()) },
+            { "control_pesos_generator_general", new Pantalla("Generador de control de pesos", () => new Aplicacion.Views.CtlControlPesosStudentGenerador()) },
+            // La ayuda general es el manual de la entrada, que ctlAyuda descarga y muestra.
+            { "menu_ayuda_general", new Pantalla("Ayuda", () => new Aplicacion.Views.ctlAyuda("menu_ayuda_general")) },
         };
 
         /// <summary>
