@@ -8,6 +8,7 @@ using System.Text.Json.Serialization;
 using Globales;
 using BelteFen;
 using Aplicacion.Extensions;
+using CalreNix;
 
 namespace Aplicacion.Model;
 
