@@ -94,6 +94,9 @@ namespace Globales
             colTipoImporte = new ObservableCollection<ColCombo>(DeEnum<Globales.TipoImporteEnum>());
             colTipoAbcVentas = new ObservableCollection<ColCombo>(DeEnum<Globales.TipoAbcVentas>());
             colTipoVentasEMCS = new ObservableCollection<ColCombo>(DeEnum<BelteFen.TipoVentasEMCSEnum>());
+            colTipoDocumentoSEPA = new ObservableCollection<ColCombo>(DeEnum<Globales.TipoDocumentoSepa>());
+            colTipoAgrupacionFicheroSepa = DeEnum<Globales.TipoAgrupacionFicheroSepa>();
+            ColFechaValorFechaVencimiento = new ObservableCollection<ColCombo>(DeEnum<Globales.FechaValorOFechaVencimiento>());
         }
 
         /// <summary>

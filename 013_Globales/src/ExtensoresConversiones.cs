@@ -76,6 +76,14 @@ namespace Globales
         }
 
         /// <summary>
+        /// La fecha a las 00:00:00; null si no hay fecha.
+        /// </summary>
+        public static DateTime? ToDateTimeHora0(this DateTime? fecha)
+        {
+            return fecha?.Date;
+        }
+
+        /// <summary>
         /// La hora del valor: un TimeSpan tal cual, la hora del día de una fecha, o el texto leído
         /// como hora ("08:30"). Lo que no es una hora da 00:00.
         /// </summary>

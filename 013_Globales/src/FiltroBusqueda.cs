@@ -20,6 +20,12 @@ namespace Globales
         public int NumRegistros { get; set; }
         public DateTime? FechaInicio { get; set; }
         public DateTime? FechaFin { get; set; }
+        /// <summary>
+        /// Margen de fechas de vencimiento. El servicio no las recibe (FiltroBusquedaServicio no las lleva): las aplica quien lee
+        /// los vencimientos.
+        /// </summary>
+        public DateTime? FechaInicioVencimiento { get; set; }
+        public DateTime? FechaFinVencimiento { get; set; }
         public bool Cargado { get; set; }
         public Int32? Centro { get; set; }
         public string Activo { get; set; }

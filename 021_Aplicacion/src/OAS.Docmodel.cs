@@ -12,7 +12,7 @@ namespace Aplicacion
 {
     /// <summary>
     /// Listas que leen el motor de documentos (BelteFen.DocModel) y los modelos de documentos, y las utilidades de documento que
-    /// llaman sus pantallas (ponderación, libros, lote automático de compras, firma digital, Power BI, personas copiadas).
+    /// llaman sus pantallas (ponderación, libros, lote automático de compras y de cosecha, firma digital, Power BI, personas copiadas).
     /// </summary>
     public static partial class OAS
     {
@@ -95,6 +95,22 @@ namespace Aplicacion
                 Cantidad = cantidad.GetValueOrDefault(),
                 FechaLote = fecha,
             };
+        }
+
+        /// <summary>
+        /// Lote de la línea de un albarán de cosecha, con el formato de lote de los albaranes de cosecha de los parámetros
+        /// (independiente del de compras): 20260805, 050826, A/20260805 o A/1234 a partir de la serie, el número y la fecha del
+        /// albarán. Con los formatos del almacén (CA003/25, 25CA003) el lote lo propone el servidor con el contador del almacén y
+        /// su marca Multilote. Null si no hay propuesta.
+        /// </summary>
+        public static string LotePorDocumentoFechaCosecha(string serie, string numero, DateTime fecha, string articulo, string almacen)
+        {
+            byte? formato = ParametrosGenerales?.Formato_lote_entradas_cosecha;
+            if (LoteAlmacen.EsFormatoPorAlmacen(formato))
+            {
+                return Uow.AlbaranesCosecha.ProponerLoteAlmacen(almacen, articulo, fecha, formato)?.Lote;
+            }
+            return LoteAutomaticoEntrada((FormatoLoteAutomaticoEnum)formato.GetValueOrDefault(), serie, numero, fecha, almacen);
         }
 
         /// <summary>

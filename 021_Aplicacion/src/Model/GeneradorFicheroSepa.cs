@@ -16,7 +16,9 @@ namespace Aplicacion.Model
     /// El acreedor u ordenante es la empresa con su cuenta (CuentaBancoEmpresa) y su identificador
     /// SEPA de parámetros generales; cada vencimiento va contra la cuenta de su persona (ListCuentas).
     /// Con agrupación, los vencimientos de una misma cuenta de cliente se suman en una sola orden
-    /// (todas, o sólo las de las cuentas que tienen algún importe negativo).
+    /// (todas, o sólo las de las cuentas que tienen algún importe negativo). Con TipoFecha
+    /// FechaVencimiento cada vencimiento se cobra o paga en su fecha de vencimiento (un bloque de
+    /// pago por fecha); con FechaValor, todos en la fecha valor de la remesa.
     /// </summary>
     public class GeneradorFicheroSepa
     {
@@ -33,6 +35,7 @@ namespace Aplicacion.Model
         public Dictionary<string, List<Personas_direcciones>> DictDirecciones { get; set; }
         public Cuentas_banco_empresa CuentaBancoEmpresa { get; set; }
         public TipoAgrupacionFicheroSepa TipoAgrupacion { get; set; }
+        public FechaValorOFechaVencimiento TipoFecha { get; set; }
 
         /// <summary>Nombre del fichero generado: serie y número de la remesa.</summary>
         public string NombreFichero { get; private set; }
@@ -48,6 +51,8 @@ namespace Aplicacion.Model
             public decimal Importe { get; set; }
             public string Concepto { get; set; }
             public DateTime? FechaDocumento { get; set; }
+            /// <summary>Fecha en que se pide el cobro o el pago.</summary>
+            public DateTime Fecha { get; set; }
         }
 
         /// <summary>
@@ -94,14 +99,15 @@ namespace Aplicacion.Model
                 CodigoCuenta = v.Fk_cuenta_cliente,
                 Importe = (v.importe_vencimiento ?? 0) * (v.cobro_pago == sentido ? 1 : -1),
                 Concepto = ConceptoDe(v),
-                FechaDocumento = v.fecha_documento
+                FechaDocumento = v.fecha_documento,
+                Fecha = FechaDe(v)
             }).ToList();
             if (TipoAgrupacion == TipoAgrupacionFicheroSepa.NoAgrupar)
             {
                 return sueltas;
             }
             var ordenes = new List<Orden>();
-            foreach (var grupo in sueltas.GroupBy(x => new { x.CodigoPersona, x.CodigoCuenta }))
+            foreach (var grupo in sueltas.GroupBy(x => new { x.CodigoPersona, x.CodigoCuenta, x.Fecha }))
             {
                 if (TipoAgrupacion == TipoAgrupacionFicheroSepa.AgruparClientesConNegativos && grupo.All(x => x.Importe >= 0))
                 {
@@ -115,10 +121,25 @@ namespace Aplicacion.Model
                     CodigoCuenta = grupo.Key.CodigoCuenta,
                     Importe = grupo.Sum(x => x.Importe),
                     Concepto = string.Join(" ", grupo.Select(x => x.Concepto).Distinct()),
-                    FechaDocumento = grupo.Min(x => x.FechaDocumento)
+                    FechaDocumento = grupo.Min(x => x.FechaDocumento),
+                    Fecha = grupo.Key.Fecha
                 });
             }
             return ordenes;
+        }
+
+        /// <summary>
+        /// La fecha valor de la remesa (o, sin ella, la de la operación o hoy); con FechaVencimiento,
+        /// la del vencimiento si la tiene.
+        /// </summary>
+        private DateTime FechaDe(cartera_vencimientos v)
+        {
+            DateTime fechaRemesa = Entitat.Fecha_valor ?? Entitat.Fecha_operacion ?? DateTime.Today;
+            if (TipoFecha == FechaValorOFechaVencimiento.FechaVencimiento && v.fecha_vencimiento.HasValue)
+            {
+                return v.fecha_vencimiento.Value.Date;
+            }
+            return fechaRemesa;
         }
 
         private string ConceptoDe(cartera_vencimientos v)
@@ -134,9 +155,19 @@ namespace Aplicacion.Model
         private XDocument Adeudos(List<Orden> ordenes)
         {
             XNamespace ns = NsAdeudos;
-            DateTime fechaCobro = Entitat.Fecha_valor ?? Entitat.Fecha_operacion ?? DateTime.Today;
+            return Documento(ns, "CstmrDrctDbtInitn", ordenes, PorFecha(ordenes).Select((bloque, i) => Adeudo(ns, bloque.Key, bloque.ToList(), i + 1)));
+        }
+
+        /// <summary>Los bloques de pago del fichero: uno por fecha de cobro o pago, por orden de fecha.</summary>
+        private static IEnumerable<IGrouping<DateTime, Orden>> PorFecha(List<Orden> ordenes)
+        {
+            return ordenes.GroupBy(x => x.Fecha).OrderBy(x => x.Key);
+        }
+
+        private XElement Adeudo(XNamespace ns, DateTime fechaCobro, List<Orden> ordenes, int bloque)
+        {
             var pago = new XElement(ns + "PmtInf",
-                new XElement(ns + "PmtInfId", MsgId() + "-1"),
+                new XElement(ns + "PmtInfId", MsgId() + "-" + bloque),
                 new XElement(ns + "PmtMtd", "DD"),
                 new XElement(ns + "NbOfTxs", ordenes.Count),
                 new XElement(ns + "CtrlSum", Importe(ordenes.Sum(x => x.Importe))),
@@ -166,15 +197,19 @@ namespace Aplicacion.Model
                     Cuenta(ns, "DbtrAcct", cuenta?.Iban),
                     new XElement(ns + "RmtInf", new XElement(ns + "Ustrd", Texto(orden.Concepto, 140)))));
             }
-            return Documento(ns, "CstmrDrctDbtInitn", ordenes, pago);
+            return pago;
         }
 
         private XDocument Transferencias(List<Orden> ordenes)
         {
             XNamespace ns = NsTransferencias;
-            DateTime fechaPago = Entitat.Fecha_valor ?? Entitat.Fecha_operacion ?? DateTime.Today;
+            return Documento(ns, "CstmrCdtTrfInitn", ordenes, PorFecha(ordenes).Select((bloque, i) => Transferencia(ns, bloque.Key, bloque.ToList(), i + 1)));
+        }
+
+        private XElement Transferencia(XNamespace ns, DateTime fechaPago, List<Orden> ordenes, int bloque)
+        {
             var pago = new XElement(ns + "PmtInf",
-                new XElement(ns + "PmtInfId", MsgId() + "-1"),
+                new XElement(ns + "PmtInfId", MsgId() + "-" + bloque),
                 new XElement(ns + "PmtMtd", "TRF"),
                 new XElement(ns + "NbOfTxs", ordenes.Count),
                 new XElement(ns + "CtrlSum", Importe(ordenes.Sum(x => x.Importe))),
@@ -195,10 +230,10 @@ namespace Aplicacion.Model
                     Cuenta(ns, "CdtrAcct", cuenta?.Iban),
                     new XElement(ns + "RmtInf", new XElement(ns + "Ustrd", Texto(orden.Concepto, 140)))));
             }
-            return Documento(ns, "CstmrCdtTrfInitn", ordenes, pago);
+            return pago;
         }
 
-        private XDocument Documento(XNamespace ns, string mensaje, List<Orden> ordenes, XElement pago)
+        private XDocument Documento(XNamespace ns, string mensaje, List<Orden> ordenes, IEnumerable<XElement> pagos)
         {
             var cabecera = new XElement(ns + "GrpHdr",
                 new XElement(ns + "MsgId", MsgId()),
@@ -209,7 +244,7 @@ namespace Aplicacion.Model
                     new XElement(ns + "Nm", Texto(Empresa(), 70)),
                     new XElement(ns + "Id", new XElement(ns + "OrgId", new XElement(ns + "Othr", new XElement(ns + "Id", Acreedor()))))));
             return new XDocument(new XDeclaration("1.0", "UTF-8", null),
-                new XElement(ns + "Document", new XElement(ns + mensaje, cabecera, pago)));
+                new XElement(ns + "Document", new XElement(ns + mensaje, cabecera, pagos)));
         }
 
         private string MsgId()

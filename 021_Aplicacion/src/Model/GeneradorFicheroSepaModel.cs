@@ -21,13 +21,13 @@ namespace Aplicacion.Model
         private ObservableCollection<Sepa_cabecera> _colDatos = new ObservableCollection<Sepa_cabecera>();
         private Sepa_cabecera _Entitat;
         public override Sepa_cabecera Entitat { get => _Entitat; }
-        public override TipoObjeto Tipo => TipoObjeto.GeneradorFicheroSepa;
+        public override TipoObjeto Tipo => TipoObjeto.Sepa_cabecera;
         private byte? _ComboAgrupar;
         public byte? ComboAgrupar { get => _ComboAgrupar; set => _ComboAgrupar = value; }
         public override ObservableCollection<Sepa_cabecera> ColDatos => _colDatos;
         public ObservableCollection<V_VencimientosDescripciones> ColDatosVencimientos => modelVencimientos.ColDatos;
 
-        protected VencimientosModel modelVencimientos { get => _modelVencimientos ?? (_modelVencimientos = new VencimientosModel()); }
+        private VencimientosModel modelVencimientos { get => _modelVencimientos ?? (_modelVencimientos = new VencimientosModel()); }
         private VencimientosModel _modelVencimientos;
         public ServicioClase ServicioVencimientos = new ServicioClase();
 
@@ -149,7 +149,7 @@ namespace Aplicacion.Model
                 gnu.Close();
                 if (objReturn.Estado)
                 {
-                    Aplicacion.Extensions.LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Correct);
+                    Aplicacion.Extensions.LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                     Sepa_cabecera entityToRem = _colDatos.Where(x => x.Codigo == Entitat.Codigo).First();
                     _colDatos.Remove(entityToRem);
                 }
@@ -165,7 +165,7 @@ namespace Aplicacion.Model
 
         public void GetNumeroLibreSeries()
         {
-            Entitat.Numero = gnu.ProxiGetNumeroLibreSeries(Entitat.Serie, TipoSerie.Sepa_cabecera);
+            Entitat.Numero = gnu.ProxiGetNumeroLibreSeries(Entitat.Serie, TipoSerie.SERIE_DOCUMENTOS_SEPA);
             gnu.Close();
         }
 
@@ -189,10 +189,13 @@ namespace Aplicacion.Model
             // Previous results are cleared first, so a failed call leaves the list empty.
             ColDatosVencimientos.Clear();
             gnu.Close();
-            var obj = gnu.ProxiOperacionesEspeciales(OperacionEspecial.ObtieneCarteraVencimientos, new ObjGlobal(filtro.ToFiltroBusquedaServicio()));
+            var obj = gnu.ProxiOperacionesEspeciales(OperacionEspecial.V_VENCIMIENTOS_DESCRIPCIONES_BY_FILTRO, new ObjGlobal(filtro.ToFiltroBusquedaServicio()));
             gnu.Close();
+            // The service takes no due-date range, so the range is applied to what it returns.
             if (obj.Estado)
-                ColDatosVencimientos.AddRange(obj.DeSerializa<List<V_VencimientosDescripciones>>());
+                ColDatosVencimientos.AddRange(obj.DeSerializa<List<V_VencimientosDescripciones>>()
+                    .Where(x => (!filtro.FechaInicioVencimiento.HasValue || x.fecha_vencimiento >= filtro.FechaInicioVencimiento.Value.Date)
+                             && (!filtro.FechaFinVencimiento.HasValue || x.fecha_vencimiento < filtro.FechaFinVencimiento.Value.Date.AddDays(1))));
         }
 
         public void AñadirVencimientos(List<V_VencimientosDescripciones> list)
@@ -270,7 +273,7 @@ namespace Aplicacion.Model
                 gnu.Close();
 
                 ObjGlobal objCodigosPersonas = new ObjGlobal(ListCodigosPersonas);
-                var dictObj = gnu.ProxiOperacionesEspeciales(OperacionEspecial.ObtieneDireccionesPersonas, objCodigosPersonas);
+                var dictObj = gnu.ProxiOperacionesEspeciales(OperacionEspecial.GET_PERSONAS_DIRECCIONES_BY_PERSONAS, objCodigosPersonas);
                 var DictDirecciones = dictObj.DeSerializa<Dictionary<string, List<Personas_direcciones>>>();
                 gnu.Close();
 
@@ -299,7 +302,7 @@ namespace Aplicacion.Model
                         Entitat.Nombre_archivo = fichero.NombreFichero;
                         // The state, file name and generated file are set together so that a
                         // single update stores the header with its file.
-                        Entitat.Sepa_archivo_csb = new Sepa_archivo_csb() { Fk_sepa_cabecera = Entitat.Codigo, Archivo = result.Tag };
+                        Entitat.Sepa_archivo_csb = new Sepa_archivo_csb() { Fk_sepa_cabecera = (int)Entitat.Codigo, Archivo = result.Tag };
                         ObjGlobal obj = new ObjGlobal(Entitat);
                         ObjGlobal objReturn = gnu.ProxiUpdateObjetoGlobal(Tipo, obj);
                         gnu.Close();
@@ -370,7 +373,7 @@ namespace Aplicacion.Model
         {
             // The state is set before saving, so it passes through the same validation as any
             // other save.
-            Entitat.Estado = (byte)EstadoSepaCabecera.Validado;
+            Entitat.Estado = (byte)DocumentoSepaEstado.Validado;
             Guardar();
         }
 

@@ -106,6 +106,12 @@ namespace Aplicacion.Model
             return Proxi.GetDatasetByCondiciones(tipo, obj);
         }
 
+        /// <summary>Cierto si el cliente está creado y abierto.</summary>
+        public bool IsOpened
+        {
+            get { return _proxi != null && _proxi.State == System.ServiceModel.CommunicationState.Opened; }
+        }
+
         /// <summary>Cierra el cliente; el siguiente uso de Proxi abre uno nuevo.</summary>
         public void Close()
         {

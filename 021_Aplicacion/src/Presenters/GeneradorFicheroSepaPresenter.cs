@@ -1,4 +1,3 @@
-using Solrelor.UWP.Views;
 using CalreNix;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Globalization;
+using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Aplicacion.ViewModel
 {
@@ -973,7 +974,7 @@ namespace Aplicacion.ViewModel
                 PBMaximo = ListToImport.Count;
 
                 // Los albaranes se numeran de forma secuencial a partir del primer número libre de la serie
-                long nextNumero = Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeries(Serie, TipoSerie.AlbaranCosecha));
+                long nextNumero = Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeries(Serie, TipoSerie.SERIE_ALBARAN_COSECHA));
                 foreach (AutomatTalvaniaCargaModel Carga in ListToImport)
                 {
                     // The count is shown before the increment. The first load reads "Procesando

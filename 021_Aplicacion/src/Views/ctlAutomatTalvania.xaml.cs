@@ -1,12 +1,9 @@
 using CalreNix.Model;
-using Aplicacion.CommonModel;
 using Aplicacion.Controls;
 using Aplicacion.Extensions;
-using Aplicacion.Helpers;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using Aplicacion.Presenters;
-using Aplicacion.Utils;
 using Globales;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;

@@ -20,7 +20,6 @@ using Aplicacion.Interfaces;
 using Globales;
 using Label = System.Windows.Controls.Label;
 using Aplicacion.Extensions;
-using CalreNix.Repositories;
 
 namespace Aplicacion.Views
 {
@@ -145,7 +144,7 @@ namespace Aplicacion.Views
 
         public void IniciaDatos()
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             Presenter.IniciaDatos();
             cboSerie.ItemsSource = OAS.ColSeriesDocumentosSepa;
         }
@@ -208,7 +207,7 @@ namespace Aplicacion.Views
             xamDataGrid1.DataContext = null;
 
             Presenter.BusquedaTotal(BB.txtFiltro.Text);
-            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+            this.ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
 
             xamDataGrid1.DataContext = Presenter.ColDatos;
             // The fields stay disabled until Nuevo or Editar runs.
@@ -225,7 +224,7 @@ namespace Aplicacion.Views
             cboSerie.IsEnabled = txtNumero.IsEnabled = txtFechaOperacion.IsEnabled = txtFechaValor.IsEnabled = true;
             BB.MostrarEstado("NUEVO");
             Presenter.NuevoDato();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Nuevo);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             setDataContextAndVisibility();
             grdCampos.IsEnabled = true;
             TabGeneral.SelectedIndex = 1;
@@ -251,7 +250,7 @@ namespace Aplicacion.Views
         private void Editar(long codigo)
         {
             Presenter.RefreshEntity(codigo);
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Editando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
             BB.MostrarEstado("EDITANDO");
             setDataContextAndVisibility();
 
@@ -366,7 +365,7 @@ namespace Aplicacion.Views
             // Cancelamos los cambios.
             _DatoActivo.StopTracking();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             RefrescaPuedeEditar();
         }
 
@@ -455,7 +454,7 @@ namespace Aplicacion.Views
                     {
                         // validateGenerarDocumento has already rejected an empty date type, so
                         // SelectedItem is set here.
-                        FechaValorOFechaVencimiento fechaEmision = (cboTipoFecha.SelectedItem as ColCombo).byteCodigo.Value.ToEnum<FechaValorOFechaVencimiento>();
+                        FechaValorOFechaVencimiento fechaEmision = (FechaValorOFechaVencimiento)(cboTipoFecha.SelectedItem as ColCombo).byteCodigo.Value;
                         // Llamada 
                         Presenter.GenerarDocumento(agrupar, fechaEmision);
                         // Limpiamos el grid
@@ -538,7 +537,7 @@ namespace Aplicacion.Views
             TipoVencimientoCobroPagoEnum pagoEnum = 0;
             
             FiltroBusqueda filtroBusqueda = new FiltroBusqueda();
-            if (_DatoActivo.Tipo_documento == (byte) TipoDocumentoSepa.RemesaDomiciliaciones || _DatoActivo.Tipo_documento == (byte) TipoDocumentoSepa.RemesaDomiciliacionesLugares)
+            if (_DatoActivo.Tipo_documento == (byte) TipoDocumentoSepa.SepaCoreVencimientosCobrar || _DatoActivo.Tipo_documento == (byte) TipoDocumentoSepa.Q58VencimientosCobrar)
                 pagoEnum = TipoVencimientoCobroPagoEnum.Cobro;
             if (chkBuscarTodos.IsChecked.ToBool())
             {
@@ -551,7 +550,7 @@ namespace Aplicacion.Views
             filtroBusqueda.TipoVencimientos = (byte) pagoEnum;
             filtroBusqueda.Aux_bool = true;
             filtroBusqueda.Persona = UcPersona.PersonaCodigo;
-            filtroBusqueda.EstadoVencimientos = (byte) EstadoVencimientoEnum.Vigente; // Su estado debe ser 'Vigente'
+            filtroBusqueda.EstadoVencimientos = (byte) TipoVencimientoEnum.PendientesCobroPago; // Su estado debe ser 'Vigente'
 
             Presenter.BusquedaVencimientos(filtroBusqueda);
 
