@@ -9,7 +9,6 @@ using Aplicacion.Views;
 using Aplicacion.Views.Impresion;
 using Aplicacion.Interfaces;
 
-using OAS = Aplicacion.Core.OperativaConApp;
 
 namespace Aplicacion.Views
 {
@@ -188,7 +187,7 @@ namespace Aplicacion.Views
             CalreNix.V_Safata pSafata = (CalreNix.V_Safata)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;
             Globales.ObjGlobal oGlobal = new Globales.ObjGlobal(pSafata);
 
-            OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.ActualizaSafataV, oGlobal);
+            OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.UPDATE_COMENTARIOS_SAFATA, oGlobal);
         }
 
         #region Etiquetas
@@ -204,7 +203,7 @@ namespace Aplicacion.Views
             }
 
             // Refrescamos para evitar etiquetas repetidas
-            long ultima_etiqueta_gestadas = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.Safata2UltimoNumeroEtiqueta, new Globales.ObjGlobal(UCCliente.PersonaCodigo)).DeSerializa<long>();
+            long ultima_etiqueta_gestadas = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_CONTADOR_ETIQUETAS_SAFATA, new Globales.ObjGlobal(UCCliente.PersonaCodigo)).DeSerializa<long>();
             // -1 from the counter lookup means the client or cooperative code was not found.
             if (ultima_etiqueta_gestadas == -1)
             {
@@ -231,7 +230,7 @@ namespace Aplicacion.Views
 
             // The new counter is saved before anything prints. Labels print only when the server
             // answers 1, so a failed update never produces numbers the counter does not cover.
-            int resultado = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.ActualizaSafataPersona, new Globales.ObjGlobal(pPersona)).DeSerializa<int>();
+            int resultado = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.SET_CONTADOR_ETIQUETAS_SAFATA, new Globales.ObjGlobal(pPersona)).DeSerializa<int>();
             if (resultado == 1)
             {
                 // The generated range stays in the Desde/Hasta fields so the same batch can be
@@ -286,7 +285,7 @@ namespace Aplicacion.Views
             }
             // The counter is read again at click time, so the comparison below uses the server's
             // current value.
-            long ultima_etiqueta_gestadas = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.Safata2UltimoNumeroEtiqueta, new Globales.ObjGlobal(UCCliente.PersonaCodigo)).DeSerializa<long>();
+            long ultima_etiqueta_gestadas = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.GET_CONTADOR_ETIQUETAS_SAFATA, new Globales.ObjGlobal(UCCliente.PersonaCodigo)).DeSerializa<long>();
             if (ultima_etiqueta_gestadas == -1)
             {
                 System.Windows.MessageBox.Show("Cliente / Coop. no encontrado.", "Atención", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
