@@ -336,6 +336,12 @@ namespace Aplicacion.Views
         {
 
         }
+
+        public void ConfiguraBarraHerramientas()
+        {
+            MyAppCommands.ConfiguraBarraHerramientas(this);
+        }
+
         public void ControlActivado()
         {
             OAS.BotonesBarraPrincipal(false, false, false, false, false, false);
@@ -505,7 +511,7 @@ namespace Aplicacion.Views
         {
             frmConsulta f = new frmConsulta();
             string[] s;
-            s = f.consulta(new string[] { "Fk_articulo", "Desc_articulo", "Lote", "Lote_etiqueta", "Fecha_lote", "Anada" }, new string[] { "Artículo", "Descripción", "Lote", "Lote etiqueta", "Fecha lote", "Añada" }, "V_Lotes");
+            s = f.consulta(new string[] { "Fk_articulo", "Desc_articulo", "Lote", "Lote_etiqueta", "Fecha_lote", "Anada" }, new string[] { "Artículo", "Descripción", "Lote", "Lote etiqueta", "Fecha lote", "Añada" }, "V_Lotes", "");
             // Index 2 is "Lote", the third column in the field list passed to consulta.
             txtLote.Text = s[2];
             Buscar();
