@@ -329,6 +329,14 @@ namespace Aplicacion.Presenters
             { "control_pesos_generator_general", new Pantalla("Generador de control de pesos", () => new Aplicacion.Views.CtlControlPesosStudentGenerador()) },
             // La ayuda general es el manual de la entrada, que ctlAyuda descarga y muestra.
             { "menu_ayuda_general", new Pantalla("Ayuda", () => new Aplicacion.Views.ctlAyuda("menu_ayuda_general")) },
+            // trazabilidad: la trazabilidad de lotes hacia el origen y hacia el destino.
+            { "trazabilidad", new Pantalla("Trazabilidad", () => new Aplicacion.Views.ctlTrazabilidad()) },
+            // safata: las safatas y la reasignación de lotes.
+            { "menu_safata", new Pantalla("Safatas", () => new Aplicacion.Views.ctlSafata()) },
+            { "Almacenes_reasignacion_lotes", new Pantalla("Reasignación de lotes", () => new Aplicacion.Views.ctlReasignacionLotes()) },
+            // sepa: la generación de ficheros SEPA de las remesas (beta) y el autómata de Talvania.
+            { "generacion_ficheros_sepa_beta", new Pantalla("Generación de ficheros SEPA (beta)", () => new Aplicacion.Views.ctlGeneradorFicheroSepa()) },
+            { "util_automata_talvania", new Pantalla("Autómata Talvania", () => new Aplicacion.Views.ctlAutomatTalvania()) },
         };
 
         /// <summary>
