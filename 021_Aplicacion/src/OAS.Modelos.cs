@@ -20,6 +20,9 @@ namespace Aplicacion
         public static readonly ColeccionCache<Series_copagesDto> colSeriesCopages =
             new ColeccionCache<Series_copagesDto>(() => Uow.SeriesCopages.GetAll());
 
+        public static readonly ColeccionCache<Libros_manipulacionesDto> ColLibrosManipulaciones =
+            new ColeccionCache<Libros_manipulacionesDto>(() => Uow.LibrosManipulaciones.GetAll());
+
         public static readonly ColeccionCache<MaquinasDto> colMaquinas =
             new ColeccionCache<MaquinasDto>(() => Uow.Maquinas.GetAll());
 

@@ -1,9 +1,7 @@
-using Aplicacion.Configuracion;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
 using BelteFen;
-using Aplicacion.Util;
 using Globales;
 using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
@@ -120,7 +118,7 @@ namespace Aplicacion.Views
 
             OAS.ComboCentroActivaDesactivaValor(this.cboCentro);
 
-            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.Insertar);
+            this.ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
             this.cboSerie.IsEnabled = true;
             this.lngNumero.IsEnabled = true;
 

@@ -181,13 +181,13 @@ namespace Aplicacion.Views
         private void EditarObjeto(Guid id)
         {
             this.LiberarBloqueosSesion();
-            // Editando makes the focus-lost handlers skip RefrescaCalidad while the document is
+            // CARGANDO makes the focus-lost handlers skip RefrescaCalidad while the document is
             // reloaded and rebound.
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Editando;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
             Model.RefreshDocById(id);
             setDataContext();
             RefrescaCalidad();
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Visualizando;
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
             DataGridDestino.IsEnabled = true;
             DataGridOrigen.IsEnabled = true;
             // After loading, the document is only being viewed, so saving stays off until
@@ -202,32 +202,32 @@ namespace Aplicacion.Views
             if (String.IsNullOrEmpty(_DatoActivo.Fk_articulo_procesar))
             {
                 UCCalidad.RefrescaCalidad(_DatoActivo.Doc_Calidad, "CP", new List<string>(),
-                                          _DatoActivo.Fk_persona, _DatoActivo.Fk_serie, _DatoActivo.Numero, _DatoActivo.Fk_centro,null,null);
+                                          _DatoActivo.Fk_persona, _DatoActivo.Fk_serie, _DatoActivo.Numero, _DatoActivo.Fk_centro, _DatoActivo.Fecha);
             }
             else
             {
                 UCCalidad.RefrescaCalidad(_DatoActivo.Doc_Calidad, "CP",
-                                          _DatoActivo.Fk_articulo_procesar, _DatoActivo.Fk_persona, _DatoActivo.Fk_serie, _DatoActivo.Numero, _DatoActivo.Fk_centro);
+                                          new List<string> { _DatoActivo.Fk_articulo_procesar }, _DatoActivo.Fk_persona, _DatoActivo.Fk_serie, _DatoActivo.Numero, _DatoActivo.Fk_centro, _DatoActivo.Fecha);
 
             }
 
         }
         private void ucPersona_CodigoLostKeyboardFocus(object sender, System.Windows.Input.KeyboardFocusChangedEventArgs e)
         {
-            if (ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Editando) return;
+            if (ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.CARGANDO) return;
             RefrescaCalidad();
         }
         private void UCArtProcesar_CodigoArticuloLostKeyboardFocus(object sender, System.Windows.Input.KeyboardFocusChangedEventArgs e)
         {
-            if (ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.Editando) return;
+            if (ESTADO.Flag == Globales.EnumFlagsEstadoMantenimiento.CARGANDO) return;
             RefrescaCalidad();
         }
         private void EditarObjeto(string serie, long numero)
         {
             this.LiberarBloqueosSesion();
-            // The flag stays Editando until the lookup outcome is known. A missing document falls
-            // back to Navegando.
-            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Editando;
+            // The flag stays CARGANDO until the lookup outcome is known. A missing document falls
+            // back to CONSULTA.
+            ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
             Model.RefreshDocBySerieNumero(serie, numero);
             if (_DatoActivo != null)
             {
@@ -237,11 +237,11 @@ namespace Aplicacion.Views
                 DataGridDestino.IsEnabled = true;
                 DataGridOrigen.IsEnabled = true;
                 OASView.principal.btnGuardar.IsEnabled = false;
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Visualizando;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.EDITANDO;
             }
             else
             {
-                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.Navegando;
+                ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
             }
         }
         #region MouseDoubleClick/RecordActivated

@@ -6,11 +6,8 @@ using System.Windows;
 using Aplicacion.Extensions;
 using Aplicacion.Interfaces;
 using Infragistics.Windows.DataPresenter.Events;
-using ReportesReports;
-using MilaRo.DataModel.ModelBBDD;
 using System.Windows.Input;
 using System.Windows.Controls;
-using GlobalesClientes.Documentos;
 using MilaRo;
 using Infragistics.Windows.DataPresenter;
 using System.Text.Json;
@@ -18,7 +15,6 @@ using BelteFen;
 using System.Collections.Generic;
 using Infragistics.Windows.Editors;
 using Globales;
-using Solrelor_bd_connection_core;
 
 namespace Aplicacion.Views
 {
@@ -97,7 +93,7 @@ namespace Aplicacion.Views
         private void dteFecha_ValueChanged(object sender, EventArgs e)
         {
             // The date is checked only while editing, not while consulting.
-            if (_DatoActivo != null && ESTADO.Flag != EnumFlagsEstadoMantenimiento.Consultando)
+            if (_DatoActivo != null && ESTADO.Flag != EnumFlagsEstadoMantenimiento.CONSULTA)
             {
                 Funciones.IsDate(_DatoActivo.Fecha);
             }
@@ -187,7 +183,7 @@ namespace Aplicacion.Views
                     lineaC.Grado = parametros.FirstOrDefault(x => x.Parametro == 1006)?.Valor.ToDecimalNullable();
                     lineaC.Grado_oficial = articulo.Grado_alcoholico;
                     // The vintage is the year of the delivery date.
-                    lineaC.Añada = lineaA.Fecha.Year;
+                    lineaC.Añada = lineaA.Fecha?.Year;
 
                     _DatoActivo.Lineas.Add(lineaC);
                 }

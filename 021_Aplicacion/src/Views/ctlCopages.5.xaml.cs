@@ -12,7 +12,6 @@ using MilaRo.DataModel.Repository;
 using CrystalDecisions.CrystalReports.Engine;
 using Globales;
 using Infragistics.Controls.Editors.Primitives;
-using Infragistics.Windows.Controls.Events;
 using Infragistics.Windows.Editors;
 using Microsoft.Web.WebView2.Wpf;
 using Mapster;
@@ -21,11 +20,10 @@ using System.Data;
 using static System.Net.WebRequestMethods;
 using System.Windows.Automation;
 using Aplicacion.Interfaces;
-using Solrelor.Bussines.FicheroIntercambio;
 
 namespace Aplicacion.Views
 {
-public partial class ctlCopages : UserControl, IMantenimientosPagFiltrado, IFormDatos, IFormControlBarraPrincipal, IFormControl, IReportePdfPorEmail, GlobalesClientes.IMenuAccesosDirectos, IGuardarContinuar, Aplicacion.Interfaces.IFirmar, Aplicacion.Interfaces.IExportarPdftoPath, Aplicacion.Interfaces.IActMasiva
+public partial class ctlCopages : UserControl, IMantenimientosPagFiltrado, IFormDatos, IFormControlBarraPrincipal, IFormControl, IReportePdfPorEmail, GlobalesClientes.IMenuAccesosDirectos, IGuardarContinuar, IFirmar, IExportarPdftoPath, IActMasiva
     {
         #region Metodos Privados
         private void CompruebaArticuloAuxiliarProduccionAceite()

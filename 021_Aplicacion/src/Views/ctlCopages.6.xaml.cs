@@ -13,22 +13,12 @@ using Aplicacion.Extensions;
 using System.Windows.Input;
 using Infragistics.Windows.DataPresenter;
 using System.Data;
-using Aplicacion.Comun;
-using AutoMapper.Internal;
 using System.Windows.Controls;
-using Aplicacion.Dialogs;
-using Invoices.Controls;
-using ExcelUG;
-using Infragistics.Windows.DataPresenter.Excel;
 using Infragistics.Windows.Editors.Events;
-using Infragistics.Windows.Helpers;
 using Seagull.BarTender.Print;
 using DataRecord = Infragistics.Windows.DataPresenter.DataRecord;
-using System.Printing;
 using System.Text.Json;
 using System.Windows;
-using Telefonica.MiddleWare.API.Services;
-using CalreNix.DataModel.Entities;
 
 namespace Aplicacion.Views
 {
@@ -534,7 +524,7 @@ namespace Aplicacion.Views
                 if (chkAlmacenAutomatico.IsChecked == true)
                 {
                     Globales.DTO_AlmacenVariable dato = new DTO_AlmacenVariable();
-                    byte codigo = ((BelteFen.ColCombo)cboFormatoAlmacen.SelectedItem).byteCodigo;
+                    byte? codigo = ((BelteFen.ColCombo)cboFormatoAlmacen.SelectedItem).byteCodigo;
 
                     dato.FormatoAlmacen = codigo;
                     // Warehouses already used by entry lines are excluded, so the proposed

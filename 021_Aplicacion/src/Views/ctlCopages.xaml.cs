@@ -1,16 +1,11 @@
 using Aplicacion.Controls;
 using Aplicacion.Extensions;
-using Aplicacion.Facturacion.Services;
-using Aplicacion.Globales;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
-using Aplicacion.Model.DTO;
 using Aplicacion.Presenters;
-using Aplicacion.Utilidades;
 using Aplicacion.Views.Impresion;
 using Aplicacion.Views.ImpresionV2;
 using BelteFen;
-using MilaRo.Model;
 using AutoMapper;
 using Globales;
 using GlobalesClientes;
@@ -64,108 +59,6 @@ namespace Aplicacion.Views
 
         private static CopagesImporteCalculator g_customCalculator;
 
-        internal Grid GridPrincipal;
-        internal TabControl TabGeneral;
-        internal Grid GridConsulta;
-        internal BarraBusquedaFiltro BB;
-        internal TabControl TabCons;
-        internal TabItem TabItemConsCabeceras;
-        internal XamDataGridExtension xamDataGrid1;
-        internal TabItem TabItemConsLineas;
-        internal XamDataGridExtension xamDataGridCopageslineas;
-        internal TabItem TabItemConsVarios;
-        internal XamComboEditor cboConsultaVarios;
-        internal XamDataGridExtension DataGridVarios;
-        internal XamDockManagerExtension dockManager;
-        internal ContentPane paneDocumentos;
-        internal ContentPane paneCalidadCopage;
-        internal UCCalidadLineas UCCalidad;
-        internal ContentPane paneRepartos;
-        internal ctlRepartosMultiple RepartosControl;
-        internal ContentPane panePrincipal;
-        internal Grid grid;
-        internal Grid grdCampos;
-        internal Label lblEntradas;
-        internal UGMultiColum cboCentro;
-        internal UGMultiColum cboSerie;
-        internal Infragistics.Controls.Editors.XamNumericInput lngNumero;
-        internal UGMultiColum cboTipoSerie;
-        internal Infragistics.Controls.Editors.XamDateTimeInput dteFecha;
-        internal Infragistics.Controls.Editors.XamMaskedInput tmeHora_inicio_cierre;
-        internal XamComboEditor cboEstado;
-        internal UCPersona ucPersona;
-        internal XamCurrencyEditor dblAjustarCantidadSalidas;
-        internal UCMaquinaDescripcion ucMaquina;
-        internal UCArticuloDescripcion UCArtProcesar;
-        internal UCAlmacenDescripcion UCAlmacenProcesar;
-        internal Button btnBuscarLoteProcesar;
-        internal UGLoteEditor txtLoteProcesar;
-        internal XamCurrencyEditor dblCantidadProcesar;
-        internal UGLoteEditor txtLoteSalida;
-        internal XamTextEditor txtLoteEtiquetaSalida;
-        internal XamTextEditor txtObservaciones;
-        internal Button btnBuscarLotesAlbCosecha;
-        internal Button btnProcesarSalidasEscandalloProcesado;
-        internal Button btnProcesarCalculoMermas;
-        internal TabControl tabLineas;
-        internal RadioButton rbOrigen;
-        internal RadioButton rbDestino;
-        internal TextBox txtId;
-        internal TextBox txtLinea;
-        internal UCArticuloDescripcion UCArtDescripcion;
-        internal XamComboEditor cboFormatoAlmacen;
-        internal CheckBox chkAlmacenAutomatico;
-        internal Infragistics.Controls.Editors.XamDateTimeInput dteFechaHoraMov;
-        internal UCAlmacenDescripcion UCAlmacen;
-        internal Button btnBuscarLote;
-        internal Button btnRefrescaLotePropuesto;
-        internal UGLoteEditor txtLote;
-        internal Label lblNuevoLote;
-        internal Label lblRepeticiones;
-        internal XamCurrencyEditor lngRepeticiones;
-        internal XamTextEditor txtLoteEtiqueta;
-        internal Button btnVaciar;
-        internal TextBlock lblUnidades;
-        internal XamCurrencyEditor dblCantidadLote;
-        internal XamCurrencyEditor dblGradoTeorico;
-        internal XamCurrencyEditor lngAñada;
-        internal XamCurrencyEditor dblPrecio;
-        internal CheckBox chkForzarPrecio;
-        internal XamCurrencyEditor dblGradoOficial;
-        internal XamCurrencyEditor dblRendimiento;
-        internal XamCurrencyEditor dblPmp;
-        internal XamCurrencyEditor dblPmpLote;
-        internal Infragistics.Controls.Editors.XamDateTimeInput dteFechaAlta;
-        internal Infragistics.Controls.Editors.XamDateTimeInput dteFechaLote;
-        internal Infragistics.Controls.Editors.XamDateTimeInput dteFechaCaducidad;
-        internal Infragistics.Controls.Editors.XamDateTimeInput dteFechaConsumoPreferente;
-        internal UGMultiColum cboMotivoDevolucion;
-        internal UGMultiColum cboCuentaActivo;
-        internal XamCurrencyEditor lngEtiqDesde;
-        internal XamCurrencyEditor lngEtiqHasta;
-        internal Button btnLotesCualificaciones;
-        internal XamTextEditor txtCualificacionDo;
-        internal UGMultiColum cboManipulaciones;
-        internal CheckBox chkBloquearLote;
-        internal UGLoteEditor txtLoteRefSalida;
-        internal XamCurrencyEditor lngBultos;
-        internal XamTextEditor txtObservacionesLinea;
-        internal XamTextEditor txtObservacionesMov;
-        internal Label lblDescDO;
-        internal UCLineaAñadirDocumento ucLineaAñadirDocumento;
-        internal UCArticuloDescripcion UCArticuloCambioAlmacenOrigen;
-        internal UCArticuloDescripcion UCArticuloCambioAlmacenDestino;
-        internal UCAlmacenDescripcion UCAlmacenCambioAlmacenOrigen;
-        internal UCAlmacenDescripcion UCAlmacenCambioAlmacenDestino;
-        internal XamCurrencyEditor dblcantidadCambioAlmacen;
-        internal TextBlock lblUnidadesCambioAlmacen;
-        internal Button btnCambioAlmacenGenerarLineas;
-        internal Label txtTotalCantidadBruta;
-        internal Label txtTotalCantidadNeta;
-        internal Label txtTotalLitrosMarcados;
-        internal XamDataGridExtension DataGridOrigen;
-        internal Label lblDestino;
-        internal XamDataGridExtension DataGridDestino;
 
 
         private BelteFen.CopageDoc _DatoActivo
@@ -462,7 +355,7 @@ namespace Aplicacion.Views
                     //Campos clave y valores
                     NumeroCamposClave = 1,
                     CampoClave1 = "Id",
-                    TipoValor1 = TipoValorEnum.Cadena,
+                    TipoValor1 = TipoValorEnum.Texto,
 
                     //Campos que se pueden actualizar en catálogo y su valor
                     CamposPermitidos = new List<string> { "Rendimiento" }
@@ -483,7 +376,7 @@ namespace Aplicacion.Views
             // codes.
             LiberarBloqueosSesion();
 
-            this.Model.NuevoDato(con: false, cancel: true);
+            this.Model.NuevoDato(false, true);
             TabGeneral.SelectedIndex = 0;
             // These editors are cleared one by one after the model reset.
             dblCantidadLote.Value = null;
@@ -494,8 +387,8 @@ namespace Aplicacion.Views
             dteFechaCaducidad.Value = null;
             dteFechaConsumoPreferente.Value = null;
             cboMotivoDevolucion.SelectedItem = null;
-            // Back to Inicial, then edit permission is re-derived from the active query row.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+            // Back to NULO, then edit permission is re-derived from the active query row.
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ComprobarRegistroGrid();
         }
 
@@ -565,9 +458,9 @@ namespace Aplicacion.Views
 
         public void EditarPorCodigo(Guid Id)
         {
-            // The state is Editando while the document loads. It falls back to Inicial if no
+            // The state is CARGANDO while the document loads. It falls back to NULO if no
             // document is found.
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CARGANDO;
             Model.RefreshDocById(Id);
             if (_DatoActivo != null)
             {
@@ -579,7 +472,7 @@ namespace Aplicacion.Views
                 this.setDataContext();
                 RefrescaCalidad();
                 TabGeneral.SelectedIndex = 1;
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Modificando;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 // NuevaLinea runs after the data context is set, so the line panel starts blank
                 // for the loaded document.
                 NuevaLinea();
@@ -590,28 +483,27 @@ namespace Aplicacion.Views
             }
             else
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicial;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             }
 
         }
 
         private void ImprimirDocumento(string Tmov, long numero, bool enviarPorEmail = false, bool obviarNoImprimir = false)
         {
-            var presenter = new InformesCopagesPresenter();
             // The dataset is fetched first. Any error recorded by LiteralManager stops printing
             // and e-mailing and is shown instead.
-            presenter.GetDataSetCopage(Tmov, numero);
+            Model.GetDataSetCopage(Tmov, numero);
 
             if (!LiteralManager.HasErrors())
             {
                 var imp = new ImpresorDocumentos(TipoImpresionBehaviorEnum.Copage, (object)ImpresionCopagesBehavior.GetDictionary(Tmov, numero, false), "Solrelor", this.ToString());
                 if (!enviarPorEmail)
                 {
-                    imp.Imprimir(false, false, "", obviarNoImprimir);
+                    imp.Imprimir(false, false, false, "");
                 }
                 else
                 {
-                    imp.EnviarMail(TiposDocumento.Copages, Tmov, numero, "");
+                    imp.EnviarMail(TiposDocumento.COPAGES, Tmov, numero, "");
                 }
 
                 // The quality report is printed after either printing or e-mailing the document,
@@ -738,6 +630,279 @@ namespace Aplicacion.Views
         {
             ESTADO.EstadoCambiado();
         }
+
+        /// <summary>
+        /// Firma los copages elegidos (en Consulta, los seleccionados; en la ficha, el abierto) con el
+        /// usuario que se identifica.
+        /// </summary>
+        public void Firmar(object sender, ExecutedRoutedEventArgs e)
+        {
+            List<SerieNumero> documentos = GetListaSerieNumeroGridSelectedSegunTab();
+            if (documentos == null || !documentos.Any())
+            {
+                MessageBox.Show("Seleccione 1 documento para firmar");
+                return;
+            }
+
+            UsuarioBeldeDexDto usuario = new frmContraseñaControl().SolicitarUsuarioBeldeDex();
+            if (usuario == null || !usuario.Id_usuario.HasValue())
+            {
+                MessageBox.Show("Usuario o contraseña incorrectos");
+                return;
+            }
+
+            string cuales = documentos.Count == 1
+                ? string.Format("el documento {0} - {1}", documentos[0].Serie, documentos[0].Numero)
+                : string.Format("{0} documentos seleccionados", documentos.Count);
+            if (MessageBox.Show("¿Está seguro de firmar " + cuales + "?", "Confirmación", MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes)
+            {
+                return;
+            }
+
+            try
+            {
+                if (OAS.Uow.FirmasDocumentos.Firmar(usuario.Id_usuario, documentos))
+                {
+                    MessageBox.Show("Documento/s firmado/s correctamente.");
+                }
+                else
+                {
+                    LiteralManager.LiteralList.AddError("No se han podido firmar los documentos.");
+                    MyAppCommands.ShowAllMessages();
+                }
+            }
+            catch (Exception ex)
+            {
+                LiteralManager.LiteralList.AddError(ex.Message);
+                MyAppCommands.ShowAllMessages();
+            }
+        }
+
+        #region Línea en edición
+
+        private void ucLineaAñadirDocumento_AñadeLineaClicado(object sender, EventArgs e)
+        {
+            AñadeOModificaLinea();
+        }
+
+        private void ucLineaAñadirDocumento_CancelaLineaClicado(object sender, EventArgs e)
+        {
+            NuevaLinea();
+        }
+
+        /// <summary>
+        /// Pasa la línea del panel al documento: si txtId es el Id de una línea del documento, esa
+        /// línea se sustituye; si no, se añade (en destino, repetida lngRepeticiones veces). Las
+        /// entradas bloquean su almacén en la sesión.
+        /// </summary>
+        private void AñadeOModificaLinea()
+        {
+            if (_DatoActivo == null)
+            {
+                return;
+            }
+
+            bool esDestino = rbDestino.IsChecked.ToBool();
+            if (esDestino)
+            {
+                // Puede cambiar el lote del panel por el que ya tiene el almacén.
+                if (!ComprobacionMultiproductoYLotesExistentes())
+                {
+                    return;
+                }
+            }
+            else
+            {
+                ComprobacionControlAlmacenesVacios();
+            }
+
+            Guid id = txtId.Text.ToGuid();
+            Copages_lineasDto existente = id == Guid.Empty ? null : _DatoActivo.Lineas.FirstOrDefault(x => x.Id == id);
+
+            var linea = new Copages_lineasDto
+            {
+                Id = id == Guid.Empty ? Guid.NewGuid() : id,
+                Fk_cabecera = _DatoActivo.Id,
+                Numero_linea = existente != null ? existente.Numero_linea : (_DatoActivo.Lineas.Count + 1).ToShort(),
+                E_S = esDestino ? "E" : "S",
+                Fk_articulo = UCArtDescripcion.ArticuloCodigo,
+                Fk_almacen = UCAlmacen.txtAlmacen.Text,
+                Lote = txtLote.Text,
+                Lote_etiqueta = txtLoteEtiqueta.Text,
+                Cantidad = dblCantidadLote.Value.ToDecimalNullable(),
+                Añada = lngAñada.Value.ToIntNullable(),
+                Fecha_hora = dteFechaHoraMov.Value.ToDateTimeNullable(),
+                Fecha_alta_lote = dteFechaAlta.Value.ToDateTimeNullable(),
+                Fecha_lote_lote = dteFechaLote.Value.ToDateTimeNullable(),
+                Fecha_caducidad_lote = dteFechaCaducidad.Value.ToDateTimeNullable(),
+                Fecha_consumo_preferente_lote = dteFechaConsumoPreferente.Value.ToDateTimeNullable(),
+                Fk_motivo = (cboMotivoDevolucion.SelectedItem as Motivos_devolucionDto)?.Codigo,
+                Fk_cc = cboCuentaActivo.SelectedValue as string,
+                Precio = dblPrecio.Value.ToDecimalNullable(),
+                Forzar_precio = chkForzarPrecio.IsChecked,
+                Pmp = dblPmp.Value.ToDecimalNullable(),
+                Pmp_lote = dblPmpLote.Value.ToDecimalNullable(),
+                Grado = dblGradoTeorico.Value.ToDecimalNullable(),
+                Grado_oficial = dblGradoOficial.Value.ToDecimalNullable(),
+                Rendimiento = dblRendimiento.Value.ToDecimalNullable(),
+                Num_eti_desde = lngEtiqDesde.Value.ToLongNullable(),
+                Num_eti_hasta = lngEtiqHasta.Value.ToLongNullable(),
+                Aux_do_cualificacion_lote = txtCualificacionDo.Text,
+                ListManipulaciones = cboManipulaciones.SelectedItems.OfType<Libros_manipulacionesDto>().Select(x => x.Codigo).ToList(),
+                Aux_lote_bloqueado = chkBloquearLote.IsChecked,
+                Lote_ref_salida = txtLoteRefSalida.Text,
+                Bultos = lngBultos.Value.ToIntNullable(),
+                Observaciones = txtObservacionesLinea.Text,
+                Observaciones_mov = txtObservacionesMov.Text
+            };
+
+            if (!Model.ValidaLineaParaAñadir(linea))
+            {
+                MyAppCommands.ShowMessages();
+                return;
+            }
+
+            if (existente != null)
+            {
+                _DatoActivo.Lineas[_DatoActivo.Lineas.IndexOf(existente)] = linea;
+            }
+            else
+            {
+                _DatoActivo.Lineas.Add(linea);
+                // Las repeticiones solo se ofrecen al añadir un destino: cada copia es otra línea
+                // con su propio Id y número.
+                int repeticiones = esDestino ? lngRepeticiones.Value.ToInt() : 0;
+                for (int i = 1; i < repeticiones; i++)
+                {
+                    var copia = Funciones.Clone(linea);
+                    copia.Id = Guid.NewGuid();
+                    copia.Numero_linea = (_DatoActivo.Lineas.Count + 1).ToShort();
+                    _DatoActivo.Lineas.Add(copia);
+                }
+            }
+
+            if (esDestino)
+            {
+                BloquearAlmacenTemporalSiAplica(linea.Fk_almacen);
+            }
+
+            foreach (Copages_lineasDto lin in _DatoActivo.Lineas)
+            {
+                RecalculaPorcentajeByCantidad(lin);
+            }
+            setDataContext();
+            RefrescaCalidad();
+            NuevaLinea();
+        }
+
+        /// <summary>
+        /// Porcentaje de la cantidad de la línea sobre el total de las de su mismo sentido (E o S),
+        /// a dos decimales; sin total queda vacío.
+        /// </summary>
+        private void RecalculaPorcentajeByCantidad(Copages_lineasDto lin)
+        {
+            decimal total = _DatoActivo.Lineas.Where(x => x.E_S == lin.E_S).Sum(x => x.Cantidad ?? 0);
+            lin.Aux_porcentaje = total == 0 ? (decimal?)null : Math.Round((lin.Cantidad ?? 0) * 100 / total, 2);
+        }
+
+        /// <summary>
+        /// Cuenta de explotación que la serie del copage da a una línea: la de ingreso a las
+        /// entradas (E), la de gasto a las salidas (S).
+        /// </summary>
+        private string CuentaExplotacionSerie(string e_s)
+        {
+            var serie = OAS.colSeriesCopages?.FirstOrDefault(s => s.Serie == _DatoActivo?.Fk_serie);
+            if (serie == null)
+            {
+                return null;
+            }
+            return e_s == "E" ? serie.Fk_cc_explotacion_ingreso : serie.Fk_cc_explotacion_gasto;
+        }
+
+        private void ProponerCuentaExplotacionSerie()
+        {
+            var cuenta = CuentaExplotacionSerie(rbDestino.IsChecked.ToBool() ? "E" : "S");
+            if (!cuenta.IsNullOrEmptyOrWhiteSpace())
+            {
+                cboCuentaActivo.SelectedValue = cuenta;
+            }
+        }
+
+        /// <summary>
+        /// Las líneas aún no guardadas sin cuenta toman la de la serie antes de guardar.
+        /// </summary>
+        private void AplicaCuentaSerieALineasNuevas()
+        {
+            foreach (var lin in _DatoActivo.Lineas.Where(x => !Model.IdsLineasGuardadas.Contains(x.Id) && x.Fk_cc.IsNullOrEmptyOrWhiteSpace()))
+            {
+                lin.Fk_cc = CuentaExplotacionSerie(lin.E_S);
+            }
+        }
+
+        /// <summary>
+        /// Propone en el panel el lote y el lote etiqueta de la entrada; sin forzar, solo donde
+        /// están vacíos.
+        /// </summary>
+        private void ProponerSeries(bool forzar)
+        {
+            if (forzar || txtLote.Text.IsNullOrEmptyOrWhiteSpace())
+            {
+                txtLote.Text = ProponerLote();
+            }
+            if (forzar || txtLoteEtiqueta.Text.IsNullOrEmptyOrWhiteSpace())
+            {
+                txtLoteEtiqueta.Text = ProponerLoteEtiqueta();
+            }
+        }
+
+        /// <summary>
+        /// Lote de una entrada nueva: el propuesto en la cabecera o, sin él, el del formato de la
+        /// serie (TipoPropuestaLoteCopage).
+        /// </summary>
+        private string ProponerLote()
+        {
+            if (_DatoActivo == null)
+            {
+                return null;
+            }
+            if (!_DatoActivo.Lote_propuesto.IsNullOrEmptyOrWhiteSpace())
+            {
+                return _DatoActivo.Lote_propuesto;
+            }
+            var serie = OAS.colSeriesCopages?.FirstOrDefault(s => s.Serie == _DatoActivo.Fk_serie);
+            return LoteSegunFormato(serie, serie?.Formato_propuesta_lote, serie?.Texto_propuesta_lote, Origenes?.FirstOrDefault()?.Lote);
+        }
+
+        private string ProponerLoteEtiqueta()
+        {
+            if (_DatoActivo == null)
+            {
+                return null;
+            }
+            if (!_DatoActivo.Lote_etiqueta_propuesto.IsNullOrEmptyOrWhiteSpace())
+            {
+                return _DatoActivo.Lote_etiqueta_propuesto;
+            }
+            var serie = OAS.colSeriesCopages?.FirstOrDefault(s => s.Serie == _DatoActivo.Fk_serie);
+            return LoteSegunFormato(serie, serie?.Formato_propuesta_lote_etiqueta, serie?.Texto_propuesta_lote_etiqueta, Origenes?.FirstOrDefault()?.Lote_etiqueta);
+        }
+
+        private string LoteSegunFormato(Series_copagesDto serie, byte? formato, string texto, string loteOrigen)
+        {
+            switch ((TipoPropuestaLoteCopage)(formato ?? (byte)TipoPropuestaLoteCopage.SerieCopageBarraNumero))
+            {
+                case TipoPropuestaLoteCopage.TextoNumero:
+                    return texto + _DatoActivo.Numero.ToString();
+                case TipoPropuestaLoteCopage.TipoSerieNumero:
+                    return (serie?.Tipo_proceso).ToString() + _DatoActivo.Numero.ToString();
+                case TipoPropuestaLoteCopage.MantenerOrigen:
+                    return loteOrigen;
+                default:
+                    return _DatoActivo.Fk_serie + "/" + _DatoActivo.Numero.ToString();
+            }
+        }
+
+        #endregion
 
 
     }

@@ -19,7 +19,7 @@ namespace Aplicacion.Views
     /// </summary>
     public class ctlPlantillasCalidadEntrada : UserControl
     {
-        private readonly string _serieTipoDoc, _serie, _almacen, _lote, _tercero, _persona, _articulo;
+        private readonly string _serieTipoDoc, _serie, _almacen, _lote, _tercero, _persona, _articulo, _codigoPlantilla;
         private readonly long? _numero;
         private readonly short? _linea;
         private readonly Guid? _idLinea;
@@ -31,7 +31,7 @@ namespace Aplicacion.Views
         public List<Calidad_lineasDto> Lineas { get; private set; } = new List<Calidad_lineasDto>();
 
         public ctlPlantillasCalidadEntrada(string serieTipoDoc, string serie, long? numero, short? linea, Guid? idLinea, int? centro,
-            string almacen, string lote, decimal? cantidad, string tercero, string persona, string articulo)
+            string almacen, string lote, decimal? cantidad, string tercero, string persona, string articulo, string codigoPlantilla = null)
         {
             _serieTipoDoc = serieTipoDoc;
             _serie = serie;
@@ -45,6 +45,7 @@ namespace Aplicacion.Views
             _tercero = tercero;
             _persona = persona;
             _articulo = articulo;
+            _codigoPlantilla = codigoPlantilla;
 
             _grid.Columns.Add(new DataGridTextColumn { Header = "Parámetro", Binding = new System.Windows.Data.Binding(nameof(Calidad_lineasDto.Fk_parametro)), IsReadOnly = true });
             _grid.Columns.Add(new DataGridTextColumn { Header = "Valor", Binding = new System.Windows.Data.Binding(nameof(Calidad_lineasDto.Valor)) });
@@ -63,14 +64,15 @@ namespace Aplicacion.Views
             Loaded += (s, e) => { if (!Lineas.Any()) Cargar(); };
         }
 
-        /// <summary>Los parámetros de las plantillas del tipo de documento, el artículo y la persona, ya con la línea del documento.</summary>
+        /// <summary>Los parámetros de las plantillas del tipo de documento, el artículo y la persona (o de la plantilla dada), ya con la línea del documento.</summary>
         public void Cargar()
         {
             Lineas = OAS.Uow.PlantillasCalidad.GetNewCalidadByTipoDocArticuloPersona(new CalidadFiltroDto
             {
                 SerieTipoDoc = _serieTipoDoc,
                 Persona = _persona,
-                Articulos = new List<string> { _articulo }
+                Articulos = new List<string> { _articulo },
+                CodigoPlantilla = _codigoPlantilla
             }) ?? new List<Calidad_lineasDto>();
             foreach (Calidad_lineasDto lin in Lineas)
             {

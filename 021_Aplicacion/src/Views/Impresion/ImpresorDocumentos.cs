@@ -32,6 +32,7 @@ namespace Aplicacion.Views.Impresion
             {
                 case TipoImpresionBehaviorEnum.AlbaranVenta: return new ImpresionAlbVentaBehavior();
                 case TipoImpresionBehaviorEnum.Balance: return new ImpresionBalanceBehavior();
+                case TipoImpresionBehaviorEnum.Copage: return new ImpresionCopagesBehavior();
                 case TipoImpresionBehaviorEnum.DiarioOficial: return new ImpresionDiarioOficialBehavior();
                 case TipoImpresionBehaviorEnum.DiarioVencimientos: return new ImpresionDiarioVencimientosBehavior();
                 case TipoImpresionBehaviorEnum.EtiquetaPalet4xA6EnA4: return new ImpresionEtiquetasBehavior();
