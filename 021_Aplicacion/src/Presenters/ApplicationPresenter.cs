@@ -329,6 +329,7 @@ namespace Aplicacion.Presenters
             { "control_pesos_generator_general", new Pantalla("Generador de control de pesos", () => new Aplicacion.Views.CtlControlPesosStudentGenerador()) },
             // La ayuda general es el manual de la entrada, que ctlAyuda descarga y muestra.
             { "menu_ayuda_general", new Pantalla("Ayuda", () => new Aplicacion.Views.ctlAyuda("menu_ayuda_general")) },
+            { "copages", new Pantalla("Copages", () => new Aplicacion.Views.ctlCopages()) },
             // trazabilidad: la trazabilidad de lotes hacia el origen y hacia el destino.
             { "trazabilidad", new Pantalla("Trazabilidad", () => new Aplicacion.Views.ctlTrazabilidad()) },
             // safata: las safatas y la reasignación de lotes.
