@@ -143,5 +143,18 @@ namespace Aplicacion
         }
 
         #endregion
+
+        #region Confirmaciones
+
+        /// <summary>
+        /// Pregunta si se borra el registro descrito en el texto (p. ej. su serie y número); cierto si
+        /// se contesta "Sí".
+        /// </summary>
+        public static bool PreguntaBorrar(string registro)
+        {
+            return Aplicacion.Mensajes.Dialogos.Pregunta("¿Borrar el registro " + registro + "?", "Borrar");
+        }
+
+        #endregion
     }
 }

@@ -17,7 +17,7 @@ namespace Aplicacion.Model
         private Obnero_vino_mosto _Entitat;
         public override Obnero_vino_mosto Entitat { get { return _Entitat; } }
 
-        public override TipoObjeto Tipo => TipoObjeto.EAIcaVinoMosto;
+        public override TipoObjeto Tipo => TipoObjeto.Obnero_vino_mosto;
         public override ObservableCollection<Obnero_vino_mosto> ColDatos { get { return _colDatos; } }
         private ObservableCollection<Obnero_vino_mosto> _colDatos = new ObservableCollection<Obnero_vino_mosto>();
 
@@ -67,7 +67,7 @@ namespace Aplicacion.Model
         public ObjGlobal ValidadObnero(bool validaObnero)
         {
             ObjGlobal respuesta = new ObjGlobal();
-            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.EAIcaVinoMosto, new ObjGlobal(Entitat));
+            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.Obnero_vino_mosto, new ObjGlobal(Entitat));
         }
 
         public void Guardar()
@@ -75,7 +75,7 @@ namespace Aplicacion.Model
             try
             {
                 ObjGlobal ttg = new ObjGlobal(_Entitat);
-                ObjGlobal og = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.EAIcaVinoMosto, ttg);
+                ObjGlobal og = gnu.ProxiUpdateObjetoGlobal(TipoObjeto.Obnero_vino_mosto, ttg);
                 if (og.Estado == true)
                 {
                     LiteralManager.LiteralList.Add("Guardado correctamente");
@@ -112,7 +112,7 @@ namespace Aplicacion.Model
         public void RefreshNewEntitatByIdIncludes(Guid id)
         {
             Obnero_vino_mosto en = new Obnero_vino_mosto() { Id = id };
-            ObjGlobal objGlobal = gnu.ProxiGetByIdIncludesGlobal(TipoObjeto.EAIcaVinoMosto, new ObjGlobal(en));
+            ObjGlobal objGlobal = gnu.ProxiGetByIdIncludesGlobal(TipoObjeto.Obnero_vino_mosto, new ObjGlobal(en));
             _Entitat = objGlobal.DeSerializa<Obnero_vino_mosto>();
             // The loaded record is marked as added and given a fresh Id, so saving it creates a
             // separate record instead of overwriting the one it was copied from.
@@ -123,7 +123,7 @@ namespace Aplicacion.Model
         public void RefreshEntitatById(Guid id)
         {
             Obnero_vino_mosto en = new Obnero_vino_mosto() { Id = id };
-            ObjGlobal objGlobal = gnu.ProxiOperacionesEspeciales(OperacionEspecial.COPYAICAVINOMOSTOBYID, new ObjGlobal(en));
+            ObjGlobal objGlobal = gnu.ProxiGetByIdIncludesGlobal(TipoObjeto.Obnero_vino_mosto, new ObjGlobal(en));
             _Entitat = objGlobal.DeSerializa<Obnero_vino_mosto>();
         }
 
@@ -140,7 +140,7 @@ namespace Aplicacion.Model
             try
             {
                 ObjGlobal objGlobal = new ObjGlobal(_Entitat);
-                ObjGlobal obj = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.EAIcaVinoMosto, objGlobal);
+                ObjGlobal obj = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.Obnero_vino_mosto, objGlobal);
                 // The connection is closed before the result is reported, whether or not the
                 // delete succeeded.
                 gnu.Close();
@@ -174,11 +174,11 @@ namespace Aplicacion.Model
         
         public ObjGlobal ValidaObjeto()
         {
-            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.EAIcaVinoMosto, new ObjGlobal(Entitat));
+            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.Obnero_vino_mosto, new ObjGlobal(Entitat));
         }
         public ObjGlobal ValidaObjetoBorrar()
         {
-            return gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.EAIcaVinoMosto, new ObjGlobal(Entitat));
+            return gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.Obnero_vino_mosto, new ObjGlobal(Entitat));
         }
     }
 }

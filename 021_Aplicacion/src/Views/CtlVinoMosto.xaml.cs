@@ -1,5 +1,8 @@
+using System.Linq;
+using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
 using Infragistics.Windows.Editors;
 
@@ -128,6 +131,8 @@ namespace Aplicacion.Views
             TabGeneral.Items.Add(new TabItem { Content = GridConsulta });
 
             BB = new BarraBusquedaFiltro();
+            BB.BusquedaClick += BB_BusquedaClick;
+            BB.CancelarBusquedaClick += BB_CancelarBusquedaClick;
             GridConsulta.Children.Add(BB);
 
             TabListados = new TabControl();
@@ -135,6 +140,10 @@ namespace Aplicacion.Views
             GridConsulta.Children.Add(TabListados);
 
             xamDataGrid1 = new Aplicacion.Controls.XamDataGridExtension();
+            // The grid lists its DataContext, which setDataContext sets to the model's records.
+            xamDataGrid1.SetBinding(Infragistics.Windows.DataPresenter.DataPresenterBase.DataSourceProperty, new Binding());
+            xamDataGrid1.RecordActivated += xamDataGrid1_RecordActivated;
+            xamDataGrid1.MouseDoubleClick += xamDataGrid1_MouseDoubleClick;
             TabListadosCabeceras = new TabItem { Content = xamDataGrid1 };
             TabListados.Items.Add(TabListadosCabeceras);
 
@@ -146,22 +155,26 @@ namespace Aplicacion.Views
             DockPanel.SetDock(cabecera, Dock.Top);
             panelDetalle.Children.Add(cabecera);
 
-            cboCampaña = new Aplicacion.Controls.UGMultiColum();
+            cboCampaña = new Aplicacion.Controls.UGMultiColum { DisplayMemberPath = "Descripcion", SelectedValuePath = "Codigo" };
+            cboCampaña.SetBinding(Aplicacion.Controls.UGMultiColum.SelectedValueProperty, new Binding("Fk_campaña"));
             cabecera.Children.Add(cboCampaña);
 
             stackTipoDocumento = new StackPanel { Orientation = Orientation.Horizontal };
             cabecera.Children.Add(stackTipoDocumento);
-            cboMeses = new Aplicacion.Controls.UGMultiColum();
+            cboMeses = new Aplicacion.Controls.UGMultiColum { DisplayMemberPath = "Descripcion", SelectedValuePath = "Mes" };
+            cboMeses.SetBinding(Aplicacion.Controls.UGMultiColum.SelectedValueProperty, new Binding("Mes"));
             stackTipoDocumento.Children.Add(cboMeses);
 
             stackNumero = new StackPanel { Orientation = Orientation.Horizontal };
             cabecera.Children.Add(stackNumero);
             Reovi = new XamTextEditor();
+            Reovi.SetBinding(ValueEditor.ValueProperty, new Binding("Reovi"));
             stackNumero.Children.Add(Reovi);
 
             stackCliente = new StackPanel { Orientation = Orientation.Horizontal };
             cabecera.Children.Add(stackCliente);
             Nidpb = new XamTextEditor();
+            Nidpb.SetBinding(ValueEditor.ValueProperty, new Binding("Nidpb"));
             stackCliente.Children.Add(Nidpb);
 
             tabControlVinoMosto = new TabControl();
@@ -169,6 +182,15 @@ namespace Aplicacion.Views
 
             CrearPestañaVinos();
             CrearPestañaMostos();
+
+            // Each editor takes the name of its field and shows and edits the property of that
+            // name on the active record (the DataContext), which the focus handlers total.
+            foreach (FieldInfo campo in GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(c => c.FieldType == typeof(XamNumericEditor)))
+            {
+                XamNumericEditor editor = (XamNumericEditor)campo.GetValue(this);
+                editor.Name = campo.Name;
+                editor.SetBinding(ValueEditor.ValueProperty, new Binding(campo.Name));
+            }
         }
 
         /// <summary>

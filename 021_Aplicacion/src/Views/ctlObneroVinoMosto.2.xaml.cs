@@ -18,6 +18,9 @@ namespace Aplicacion.Views
     public partial class ctlObneroVinoMosto : UserControl, IMantenimientosPagFiltrado, IFormDatos
     , IFormControlBarraPrincipal, IReportePdfPorEmail, IMenuAccesosDirectos
     {
+        string _menuName;
+        ObneroVinoMostoModel Model;
+
         public string MenuName
         {
             get => this._menuName;

@@ -1,15 +1,8 @@
-using Aplicacion.Facades;
 using Aplicacion.Interfaces;
 using CalreNix;
-using CalreNix.Dtos;
-using NordeLin;
-using AplicacionEntidades.Dtos;
-using AplicacionEntidades.Dtos.SolrelorClientDto;
 using Globales;
 using GlobalesClientes;
 using Infragistics.Windows.DataPresenter;
-using Main;
-using MainAppEvents;
 using System.Net.Http;
 using System.Windows;
 using System.Windows.Controls;

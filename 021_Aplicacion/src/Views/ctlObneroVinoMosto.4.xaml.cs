@@ -1,9 +1,6 @@
 using CalreNix;
-using Aplicacion.Clases.Gestors;
-using Aplicacion.Clases.Tablas;
 using Aplicacion.Controls;
 using Aplicacion.Interfaces;
-using Aplicacion.Utils;
 using GlobalesClientes;
 using System.Windows;
 using System.Windows.Controls;
@@ -14,7 +11,7 @@ namespace Aplicacion.Views
     /// <summary>
     /// Interaction logic for ctlObneroVinoMosto.xaml
     /// </summary>
-    public partial class ctlObneroVinoMosto : UserControl, IMantenimientosPagFiltrado, IFormDatos, IFormControlBarraPrincipal, IFormControl, GlobalesBase.IReportePdfPorEmail, IMenuAccesosDirectos
+    public partial class ctlObneroVinoMosto : UserControl, IMantenimientosPagFiltrado, IFormDatos, IFormControlBarraPrincipal, IFormControl, IReportePdfPorEmail, IMenuAccesosDirectos
     {
         /// <summary>
         /// Recomputes every total of the H table from its cells, whichever field lost focus. Each

@@ -1,4 +1,3 @@
-using Aplicacion.Controller;
 using Aplicacion.Interfaces;
 using CalreNix;
 using GlobalesClientes;

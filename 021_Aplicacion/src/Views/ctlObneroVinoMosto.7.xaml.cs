@@ -1,10 +1,6 @@
-using Aplicacion.Cultivos;
 using Aplicacion.Extensions;
-using Aplicacion.Globales;
-using Aplicacion.Helper;
 using Aplicacion.Interfaces;
 using Aplicacion.Model;
-using BarTender;
 using GlobalesClientes;
 using Infragistics.Controls.Editors;
 using Infragistics.Windows.DataPresenter;
@@ -14,16 +10,12 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Aplicacion.CtlMantenimientoBotonesBusqueda;
 using CalreNix;
 using Globales;
-using View.Utils;
 using System.Threading;
 using System.Runtime.InteropServices;
 using Seagull.BarTender.Print;
-using View.Pdf;
 using CrystalDecisions.Shared;
-using View.Mailing;
 
 namespace Aplicacion.Views
 {
@@ -89,11 +81,11 @@ namespace Aplicacion.Views
 
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
-            // NuevoDato switches to tab 1 and sets the state to Creando, so the tab and flag
+            // NuevoDato switches to tab 1 and sets the state to NUEVO, so the tab and flag
             // resets must come after it to take effect.
             NuevoDato();
             TabGeneral.SelectedIndex = 0;
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicio;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ComprobarRegistroGrid();
         }
 
@@ -126,9 +118,9 @@ namespace Aplicacion.Views
                 Obnero_vino_mosto emcslinea = (Obnero_vino_mosto)((((DataPresenterBase)xamDataGrid1).ActiveRecord as DataRecord).DataItem);
 
                 var id = emcslinea.Id;
-                // The flag is Editando while loading; RefrescaDatosDespuesDeEditar then moves it
-                // to Mostrando, or to Inicio if nothing was loaded.
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+                // The flag is EDITANDO while loading; RefrescaDatosDespuesDeEditar then moves it
+                // to CONSULTA, or to NULO if nothing was loaded.
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 Model.RefreshNewEntitatByIdIncludes(emcslinea.Id);
                 RefrescaDatosDespuesDeEditar();
             }
@@ -159,7 +151,7 @@ namespace Aplicacion.Views
 
         public void EditarPorCodigo(Guid Id)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
             Model.RefreshEntitatById(Id);
             RefrescaDatosDespuesDeEditar();
         }
@@ -172,11 +164,11 @@ namespace Aplicacion.Views
             {
                 setDataContext();
                 TabGeneral.SelectedIndex = 1;
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Mostrando;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             }
             else
             {
-                ESTADO.Flag = EnumFlagsEstadoMantenimiento.Inicio;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             }
         }
         public void Borrar(object sender, ExecutedRoutedEventArgs e)
@@ -213,6 +205,7 @@ namespace Aplicacion.Views
         #region miembros de Interfaz
         public void IniciaDatos()
         {
+            cboCampaña.ItemsSource = OAS.colCampañas;
             cboMeses.ItemsSource = EnumColecciones.ColMeses;
             setDataContext();
         }
@@ -270,7 +263,7 @@ namespace Aplicacion.Views
             cboMeses.IsEnabled = true;
             cboCampaña.IsEnabled = true;
             Model.NuevoDato();
-            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.Creando);
+            ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NUEVO);
             OASView.principal.btnGuardar.IsEnabled = true;
             TabGeneral.SelectedIndex = 1;
             setDataContext();
@@ -455,10 +448,10 @@ namespace Aplicacion.Views
 
         private void EditarObjeto(Guid id)
         {
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Editando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
             Model.RefreshEntitatById(id);
             setDataContext();
-            ESTADO.Flag = EnumFlagsEstadoMantenimiento.Mostrando;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             // Save stays disabled after loading an existing record this way.
             OASView.principal.btnGuardar.IsEnabled = false;
         }

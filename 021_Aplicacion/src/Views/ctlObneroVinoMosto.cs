@@ -16,13 +16,8 @@ using BelteFen;
 using Aplicacion.SolrelorService;
 using Aplicacion.Model;
 using CalreNix;
-using Aplicacion.Controles;
 using GlobalesClientes;
-using NordeLin.Utilidades;
-using NordeLin.Help;
-using SolrelorUOWCore;
 using static System.Net.Mime.MediaTypeNames;
-using NordeLin.Model;
 using Mapster;
 
 namespace Aplicacion.Views
@@ -68,7 +63,7 @@ namespace Aplicacion.Views
 
             // A record with no date falls back to the current date and time, so stock is then
             // taken as of now.
-            return OAS.Servicio.Proxi.EstocAFecha(centro, codigoAlmacen, codigoArticulo, lote, _DatoActivo.Fecha.GetValueOrDefault(DateTime.Now));
+            return OAS.Servicio.Proxi.EstocAFecha(centro, codigoAlmacen, codigoArticulo, lote, _DatoActivo.Fecha.GetValueOrDefault(DateTime.Now), false, null, null);
 
         }
 
