@@ -1,7 +1,5 @@
 using Aplicacion.Controls;
 using Aplicacion.Model;
-using Aplicacion.ReportsClientes.InventarioLotes;
-using Aplicacion.Report;
 using Aplicacion.Views.Impresion;
 using Globales;
 using System;
@@ -15,7 +13,6 @@ using System.Windows.Controls;
 using Aplicacion.Clases;
 using Infragistics.Windows.DataPresenter;
 using GlobalesClientes;
-using Aplicacion.Utilidades;
 
 namespace Aplicacion.Views {
     public partial class ctlInformesInventario : UserControl, IFormControlBarraPrincipal, IMenuAccesosDirectos {
@@ -72,12 +69,12 @@ namespace Aplicacion.Views {
                         // in the unfiltered calls.
                         var impresorDocumentoslotesFiltered = new ImpresorDocumentos(TipoImpresionBehaviorEnum.InventarioLotes, ImpresionInventarioBehavior.GetDictionary(parametro, allFilteredLotes, allFilteredLotes));
 
-                        impresorDocumentoslotesFiltered.Imprimir(false, false, "");
+                        impresorDocumentoslotesFiltered.Imprimir(false, false, false, "");
                         return;
                     }
 
                     var impresorDocumentosLotesAll = new ImpresorDocumentos(TipoImpresionBehaviorEnum.InventarioLotes, ImpresionInventarioBehavior.GetDictionary(parametro, dtLotes, dtLotes));
-                    impresorDocumentosLotesAll.Imprimir(false, false, "");
+                    impresorDocumentosLotesAll.Imprimir(false, false, false, "");
                     return;
                 }
                 return;
@@ -85,7 +82,7 @@ namespace Aplicacion.Views {
 
             var impresorDocumentos = new ImpresorDocumentos(TipoImpresionBehaviorEnum.InventarioLotes, ImpresionInventarioBehavior.GetDictionary(parametro, dtLotes, dtLotes));
 
-            impresorDocumentos.Imprimir(false, false, "");
+            impresorDocumentos.Imprimir(false, false, false, "");
         }
 
     }

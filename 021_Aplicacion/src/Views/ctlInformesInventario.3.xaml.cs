@@ -1,15 +1,12 @@
 using Aplicacion.Clases;
-using Aplicacion.Helpers;
 using Aplicacion.Model;
 using Aplicacion.Views.Impresion;
 using BelteFen;
-using BelteFen.Filters;
 using CalreNix;
 using Globales;
 using Infragistics.Documents.Excel;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Reporting;
-using Microsoft.Practices.ServiceLocation;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Controls.Charts;
@@ -21,7 +18,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Globales.UnidadValor;
 using System.Windows.Documents;
 
 namespace Aplicacion.Views
@@ -149,15 +145,15 @@ namespace Aplicacion.Views
                 // TipoInforme is always set here.
                 if (rbInventario.IsChecked.GetValueOrDefault(false))
                 {
-                    paramsInform.TipoInforme = TipoInformeInventarioEnum.DetalleMovimientos;
+                    paramsInform.TipoInforme = TipoInformeInventarioEnum.Inventario;
                 }
                 else if (rbInventarioPesos.IsChecked.GetValueOrDefault(false))
                 {
-                    paramsInform.TipoInforme = TipoInformeInventarioEnum.DetalleMovimientosPesos;
+                    paramsInform.TipoInforme = TipoInformeInventarioEnum.InventarioPesos;
                 }
                 else if (rbInventarioSimple.IsChecked.ToBool())
                 {
-                    paramsInform.TipoInforme = TipoInformeInventarioEnum.DetalleMovimientosSimples;
+                    paramsInform.TipoInforme = TipoInformeInventarioEnum.InventarioSimple;
                 }
 
 
@@ -255,7 +251,7 @@ namespace Aplicacion.Views
                                                                                                     ,
                     SaldoInicial = Model.SaldoInicial
                                                                                                     ,
-                    TipoInforme = TipoInformeInventarioEnum.Movimientos
+                    TipoInforme = TipoInformeInventarioEnum.InventarioMovs
                                                                                                     ,
                     IncluirLotes = imprimirLotes
                                                                                                     ,
@@ -303,7 +299,7 @@ namespace Aplicacion.Views
             else if (rbInventarioLotes.IsChecked.GetValueOrDefault(false) && Model.InventarioCamposLotes.Lineas.Count > 0)
             {
 
-                ImprimirInventarioLotes(TipoInformeInventarioEnum.SaldosLotes);
+                ImprimirInventarioLotes(TipoInformeInventarioEnum.InventarioLotes);
 
             }
             else if (rbDetalleEstocAlmacen.IsChecked.GetValueOrDefault(false))
@@ -379,26 +375,26 @@ namespace Aplicacion.Views
 
                     // Detalle is the default. ProcesosGlobal is tested last, so it prevails over
                     // DetalleAmpliado.
-                    TipoInformeInventarioEnum tipoInforme = TipoInformeInventarioEnum.Detalle;
+                    TipoInformeInventarioEnum tipoInforme = TipoInformeInventarioEnum.ExtractoSimple;
 
                     if (rbExtractoAmpliado.IsChecked.ToBool())
                     {
-                        tipoInforme = TipoInformeInventarioEnum.DetalleAmpliado;
+                        tipoInforme = TipoInformeInventarioEnum.ExtractoAmpliado;
                     }
 
                     if (rbExtractoProduccion.IsChecked.ToBool())
                     {
-                        tipoInforme = TipoInformeInventarioEnum.ProcesosGlobal;
+                        tipoInforme = TipoInformeInventarioEnum.ExtractoProduccion;
                     }
                     var lineasInforme = Model.ExtractoLineas;
 
                     // The simple extract is shown in xamDataGridExtractoSimple, while the extended
                     // and process reports share xamDataGridExtractoAmpliado. The filter test
                     // compares the grid that matches the report type.
-                    var conSeleccion = ((tipoInforme == TipoInformeInventarioEnum.Detalle)
+                    var conSeleccion = ((tipoInforme == TipoInformeInventarioEnum.ExtractoSimple)
                                             && xamDataGridExtractoSimple.ViewableRecords.Count < Model.ExtractoLineas.Count) ||
-                                        ((tipoInforme == TipoInformeInventarioEnum.DetalleAmpliado
-                                        || tipoInforme == TipoInformeInventarioEnum.ProcesosGlobal) 
+                                        ((tipoInforme == TipoInformeInventarioEnum.ExtractoAmpliado
+                                        || tipoInforme == TipoInformeInventarioEnum.ExtractoProduccion) 
                                         && xamDataGridExtractoAmpliado.ViewableRecords.Count < Model.ExtractoLineas.Count);
                     
 
@@ -438,7 +434,7 @@ namespace Aplicacion.Views
                         {
                             // Takes the visible rows from the grid that matches the report type,
                             // as in the filter test above.
-                            lineasInforme = tipoInforme == TipoInformeInventarioEnum.Detalle ? xamDataGridExtractoSimple.ViewableRecords.OfType<DataRecord>().Select(dataRecord => dataRecord.DataItem).OfType<ExtractoLineas>().ToList() :
+                            lineasInforme = tipoInforme == TipoInformeInventarioEnum.ExtractoSimple ? xamDataGridExtractoSimple.ViewableRecords.OfType<DataRecord>().Select(dataRecord => dataRecord.DataItem).OfType<ExtractoLineas>().ToList() :
                                  xamDataGridExtractoAmpliado.ViewableRecords.OfType<DataRecord>().Select(dataRecord => dataRecord.DataItem).OfType<ExtractoLineas>().ToList();
                         }
                     }

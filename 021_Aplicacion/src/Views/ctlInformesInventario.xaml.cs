@@ -105,13 +105,13 @@ namespace Aplicacion.Views
             // names.
             List<ColCombo> ColTiposDocumentos = new List<ColCombo>
             {
-                new ColCombo("AV",TipoClaveColCombo.Serie, "Albarán venta"),
-                new ColCombo("AC",TipoClaveColCombo.Serie, "Albarán compra"),
-                new ColCombo("AL",TipoClaveColCombo.Serie, "Albarán cosecha"),
-                new ColCombo("OP",TipoClaveColCombo.Serie, "Orden producción"),
-                new ColCombo("CP",TipoClaveColCombo.Serie, "Copage"),
-                new ColCombo("TC",TipoClaveColCombo.Serie, "Traspaso entre centros"),
-                new ColCombo("FS",TipoClaveColCombo.Serie, "Factura simplificada"),
+                new ColCombo("AV",TipoClaveColCombo.TString, "Albarán venta"),
+                new ColCombo("AC",TipoClaveColCombo.TString, "Albarán compra"),
+                new ColCombo("AL",TipoClaveColCombo.TString, "Albarán cosecha"),
+                new ColCombo("OP",TipoClaveColCombo.TString, "Orden producción"),
+                new ColCombo("CP",TipoClaveColCombo.TString, "Copage"),
+                new ColCombo("TC",TipoClaveColCombo.TString, "Traspaso entre centros"),
+                new ColCombo("FS",TipoClaveColCombo.TString, "Factura simplificada"),
             };
             this.cboTipoDocumento.ItemsSource = ColTiposDocumentos;
 
@@ -323,7 +323,7 @@ namespace Aplicacion.Views
                     }
 
                     frmConsulta consulta = new frmConsulta();
-                    consulta.ConsultaLoteTemporal(TipoSerie.Lote_temporal, OAS.Usuari.Id_usuario, lineaE.Almacen, lineaE.CodigoArticulo, lineaE.Centro, true);
+                    consulta.ConsultaLoteTemporal(TipoSerie.NINGUNA, OAS.Usuari.Id_usuario, lineaE.Almacen, lineaE.CodigoArticulo, lineaE.Centro, true);
 
                     break;
             }
@@ -418,7 +418,7 @@ namespace Aplicacion.Views
                     }
 
                     frmConsulta consulta = new frmConsulta();
-                    consulta.ConsultaLoteTemporal(TipoSerie.Lote_temporal, OAS.Usuari.Id_usuario, lineaE.Almacen, lineaE.CodigoArticulo, lineaE.Centro, true);
+                    consulta.ConsultaLoteTemporal(TipoSerie.NINGUNA, OAS.Usuari.Id_usuario, lineaE.Almacen, lineaE.CodigoArticulo, lineaE.Centro, true);
 
                     break;
 

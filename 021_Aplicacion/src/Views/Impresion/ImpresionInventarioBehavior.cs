@@ -3,8 +3,6 @@ using Aplicacion.Model;
 using BelteFen;
 using CalreNix;
 using Globales;
-using Microsoft.Practices.ServiceLocation;
-using OAS.REST;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -88,7 +86,7 @@ namespace Aplicacion.Views.Impresion
             if (DictDatos != null)
             {
                 SetTipo();
-                if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_LOTES || Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_LOTES_TOMA)
+                if (Tipo == Globales.TipoInformeInventarioEnum.InventarioLotes || Tipo == Globales.TipoInformeInventarioEnum.InventarioLotesToma)
                 {
                     // For batch reports the list must be of the client type
                     // InventarioLineaDetailDtoCli. Any other type skips this branch and ends at
@@ -104,7 +102,7 @@ namespace Aplicacion.Views.Impresion
                         return dataSet;
                     }
                 }
-                if (Tipo == Globales.TipoInformeInventarioEnum.DETALLE_ESTOC_ALMACEN)
+                if (Tipo == Globales.TipoInformeInventarioEnum.DetalleEstocAlmacen)
                 {
                     if (DictDatos.Keys.Contains(__KEY_DATASOURCE) && DictDatos[__KEY_DATASOURCE] as List<Globales.InventarioLineaReportDetalleEstocAlmacen> != null)
                     {
@@ -115,7 +113,7 @@ namespace Aplicacion.Views.Impresion
                         return dataSet;
                     }
                 }
-                if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO || Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_PESOS || Tipo == TipoInformeInventarioEnum.INVENTARIO_SIMPLE)
+                if (Tipo == Globales.TipoInformeInventarioEnum.Inventario || Tipo == Globales.TipoInformeInventarioEnum.InventarioPesos || Tipo == TipoInformeInventarioEnum.InventarioSimple)
                 {
                     // Both lists are required. GetDictionary leaves out the batch key when it gets
                     // null, and then this type falls through to return the raw KEY_DATASOURCE
@@ -134,7 +132,7 @@ namespace Aplicacion.Views.Impresion
                         return dataSet;
                     }
                 }
-                if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_MOVS)
+                if (Tipo == Globales.TipoInformeInventarioEnum.InventarioMovs)
                 {
                     if (DictDatos.Keys.Contains(__KEY_DATASOURCE) && DictDatos[__KEY_DATASOURCE] as List<InventarioMovsLineaReport> != null && DictDatos.Keys.Contains(__KEY_DATASOURCE_LOTES) && DictDatos[__KEY_DATASOURCE_LOTES] as List<InventarioMovsLineaReportDetail> != null)
                     {
@@ -150,7 +148,7 @@ namespace Aplicacion.Views.Impresion
                         return dataSet;
                     }
                 }
-                if (Tipo == Globales.TipoInformeInventarioEnum.EXTRACTO_SIMPLE || Tipo == Globales.TipoInformeInventarioEnum.EXTRACTO_AMPLIADO || Tipo == Globales.TipoInformeInventarioEnum.EXTRACTO_PRODUCIDO)
+                if (Tipo == Globales.TipoInformeInventarioEnum.ExtractoSimple || Tipo == Globales.TipoInformeInventarioEnum.ExtractoAmpliado || Tipo == Globales.TipoInformeInventarioEnum.ExtractoProduccion)
                 {
                     if (DictDatos.Keys.Contains(__KEY_DATASOURCE) && DictDatos[__KEY_DATASOURCE] as List<ExtractoLineas> != null)
                     {
@@ -161,7 +159,7 @@ namespace Aplicacion.Views.Impresion
                         return dataSet;
                     }
                 }
-                if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_POR_MES)
+                if (Tipo == Globales.TipoInformeInventarioEnum.InventarioPorMes)
                 {
                     // For the monthly inventory the data is not passed in. It is fetched here from
                     // the filter.
@@ -210,11 +208,11 @@ namespace Aplicacion.Views.Impresion
             {
                 InventarioParametros parametros = DictDatos[__KEY_PARAMETROS_INVENTARIO] as InventarioParametros;
                 // The summary subreports are fed the same DataSet as the main report.
-                if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_POR_MES && loader.reporte.Subreports["Resumen"] != null)
+                if (Tipo == Globales.TipoInformeInventarioEnum.InventarioPorMes && loader.reporte.Subreports["Resumen"] != null)
                 {
                     loader.reporte.Subreports["Resumen"].SetDataSource(dataSource);
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO || Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_SIMPLE)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.Inventario || Tipo == Globales.TipoInformeInventarioEnum.InventarioSimple)
                 {
                     if (loader.reporte.Subreports["ResumenExistencias"] != null)
                     {
@@ -222,7 +220,7 @@ namespace Aplicacion.Views.Impresion
                     }
                     
                 }
-                if (Tipo == TipoInformeInventarioEnum.INVENTARIO_SIMPLE)
+                if (Tipo == TipoInformeInventarioEnum.InventarioSimple)
                 {
                     if (loader.reporte.Subreports["ResumenGrupos"] != null)
                     {
@@ -238,7 +236,7 @@ namespace Aplicacion.Views.Impresion
                 }
 
 
-                if (Tipo == TipoInformeInventarioEnum.EXTRACTO_SIMPLE || Tipo == TipoInformeInventarioEnum.EXTRACTO_AMPLIADO || Tipo == TipoInformeInventarioEnum.EXTRACTO_PRODUCIDO)
+                if (Tipo == TipoInformeInventarioEnum.ExtractoSimple || Tipo == TipoInformeInventarioEnum.ExtractoAmpliado || Tipo == TipoInformeInventarioEnum.ExtractoProduccion)
                 {
                     // The "#0.##" format drops trailing zeros and rounds to two decimals, using
                     // the current culture's separator. For example, 1234.50 becomes "1234.5",
@@ -248,7 +246,7 @@ namespace Aplicacion.Views.Impresion
 
                 // The extracts, the monthly inventory and the per-warehouse detail are not in this
                 // list, so they never get the decimal or grouping formulas.
-                if (Tipo == TipoInformeInventarioEnum.INVENTARIO_LOTES || Tipo == TipoInformeInventarioEnum.INVENTARIO || Tipo == TipoInformeInventarioEnum.INVENTARIO_MOVS || Tipo == TipoInformeInventarioEnum.INVENTARIO_SIMPLE || Tipo == TipoInformeInventarioEnum.INVENTARIO_SITUACION || Tipo == TipoInformeInventarioEnum.INVENTARIO_PESOS || TipoInformeInventarioEnum.INVENTARIO_LOTES_TOMA == Tipo)
+                if (Tipo == TipoInformeInventarioEnum.InventarioLotes || Tipo == TipoInformeInventarioEnum.Inventario || Tipo == TipoInformeInventarioEnum.InventarioMovs || Tipo == TipoInformeInventarioEnum.InventarioSimple || Tipo == TipoInformeInventarioEnum.InventarioSituacion || Tipo == TipoInformeInventarioEnum.InventarioPesos || TipoInformeInventarioEnum.InventarioLotesToma == Tipo)
                 {
                     loader.AddFormulaValue("NumDecimales", parametros.NumeroDecimalesImporte.ToString());
                     loader.AddFormulaValue("NumDecimalesPrecio", parametros.NumeroDecimalesPrecio.ToString());
@@ -267,12 +265,12 @@ namespace Aplicacion.Views.Impresion
 
                     // Same list as above without INVENTARIO_SITUACION, which gets the formatting
                     // but not the batch-detail flag.
-                    if (Tipo == TipoInformeInventarioEnum.INVENTARIO_LOTES || Tipo == TipoInformeInventarioEnum.INVENTARIO || Tipo == TipoInformeInventarioEnum.INVENTARIO_MOVS || Tipo == TipoInformeInventarioEnum.INVENTARIO_SIMPLE || Tipo == TipoInformeInventarioEnum.INVENTARIO_PESOS || TipoInformeInventarioEnum.INVENTARIO_LOTES_TOMA == Tipo)
+                    if (Tipo == TipoInformeInventarioEnum.InventarioLotes || Tipo == TipoInformeInventarioEnum.Inventario || Tipo == TipoInformeInventarioEnum.InventarioMovs || Tipo == TipoInformeInventarioEnum.InventarioSimple || Tipo == TipoInformeInventarioEnum.InventarioPesos || TipoInformeInventarioEnum.InventarioLotesToma == Tipo)
                     {
                         loader.AddParameter("IncluirDetalleLotes", parametros.IncluirLotes);
                     }
 
-                    if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_MOVS || Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_PESOS)
+                    if (Tipo == Globales.TipoInformeInventarioEnum.InventarioMovs || Tipo == Globales.TipoInformeInventarioEnum.InventarioPesos)
                     {
                         // The formulas take the flags as the text "True" or "False".
                         loader.AddFormulaValue("MostrarNivel1", parametros.MostrarNivel1 ? "True" : "False");
@@ -285,7 +283,7 @@ namespace Aplicacion.Views.Impresion
                 }
                 // The per-warehouse detail only gets the header fields, with no decimal or
                 // grouping settings.
-                if (Tipo == TipoInformeInventarioEnum.DETALLE_ESTOC_ALMACEN)
+                if (Tipo == TipoInformeInventarioEnum.DetalleEstocAlmacen)
                 {
                     string titulo = parametros.Titulo;
                     string usuario = parametros.ImprimirUsuario ? OAS.Usuari.Id_usuario : string.Empty;
@@ -311,62 +309,62 @@ namespace Aplicacion.Views.Impresion
             if (DictDatos != null && DictDatos.Keys.Contains(__KEY_TIPO_INFORME) && DictDatos[__KEY_TIPO_INFORME] is Globales.TipoInformeInventarioEnum)
             {
                 Tipo = (Globales.TipoInformeInventarioEnum)DictDatos[__KEY_TIPO_INFORME];
-                if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_LOTES)
+                if (Tipo == Globales.TipoInformeInventarioEnum.InventarioLotes)
                 {
                     NombreInforme = StringInventarioLotes;
                     NamePDF = NombrePdfInventarioLotes;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_LOTES_TOMA)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.InventarioLotesToma)
                 {
                     NombreInforme = StringInventarioLotesToma;                    
                     NamePDF = NombrePdfInventarioLotesToma;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.DETALLE_ESTOC_ALMACEN)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.DetalleEstocAlmacen)
                 {
                     NombreInforme = StringDetalleEstocAlmacen;
                     NamePDF = NombrePdfDetalleEstocAlmacen;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.Inventario)
                 {
                     NombreInforme = StringInventario;
                     NamePDF = NombrePdfInventario;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_SIMPLE)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.InventarioSimple)
                 {
                     NombreInforme = StringInventarioSimple;
                     NamePDF = NombrePdfInventarioSimple;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_MOVS)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.InventarioMovs)
                 {
                     NombreInforme = StringInventarioMovs;
                     NamePDF = NombrePdfInventarioMovs;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_SITUACION)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.InventarioSituacion)
                 {
                     NombreInforme = StringInventarioSituacion;
                     NamePDF = NombrePdfInventarioSituacion;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.EXTRACTO_SIMPLE)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.ExtractoSimple)
                 {
                     NombreInforme = StringExtractoSimple;
                     NamePDF = NombrePdfExtractoSimple;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.EXTRACTO_AMPLIADO)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.ExtractoAmpliado)
                 {
                     NombreInforme = StringExtractoAmpliado;
                     NamePDF = NombrePdfExtractoAmpliado;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.EXTRACTO_PRODUCIDO)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.ExtractoProduccion)
                 {
                     NombreInforme = StringExtractoProduccion;
                     NamePDF = NombrePdfExtractoProduccion;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_POR_MES)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.InventarioPorMes)
                 {
                     NombreInforme = StringInventarioPorMes;
                     NamePDF = NombrePdfInventarioPorMes;
                 }
-                else if (Tipo == Globales.TipoInformeInventarioEnum.INVENTARIO_PESOS)
+                else if (Tipo == Globales.TipoInformeInventarioEnum.InventarioPesos)
                 {
                     // The weights inventory reuses the plain inventory PDF name.
                     NombreInforme = StringInventarioPesos;
@@ -413,7 +411,7 @@ namespace Aplicacion.Views.Impresion
         {
             var dictionaryInforme = new Dictionary<string, object>()
             {
-                {__KEY_TIPO_INFORME, Globales.TipoInformeInventarioEnum.INVENTARIO_SITUACION},
+                {__KEY_TIPO_INFORME, Globales.TipoInformeInventarioEnum.InventarioSituacion},
                 {__KEY_DATASOURCE, datasource.ToDataSet()},
                 {__KEY_PARAMETROS_INVENTARIO, inventarioSituacionParametros}
             };

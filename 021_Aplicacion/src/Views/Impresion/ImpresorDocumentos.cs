@@ -39,6 +39,11 @@ namespace Aplicacion.Views.Impresion
                 case TipoImpresionBehaviorEnum.HojaCarga: return new ImpresionHojaCargaBehavior();
                 case TipoImpresionBehaviorEnum.InformesExpedientes: return new ExpedientesBehavior();
                 case TipoImpresionBehaviorEnum.InformesArticulo: return new ImpresionInformesArticuloBehavior();
+                case TipoImpresionBehaviorEnum.Inventario:
+                case TipoImpresionBehaviorEnum.InventarioLotes:
+                case TipoImpresionBehaviorEnum.InventarioMovs:
+                case TipoImpresionBehaviorEnum.InventarioSituacion:
+                case TipoImpresionBehaviorEnum.DetalleEstocAlmacen: return new ImpresionInventarioBehavior();
                 case TipoImpresionBehaviorEnum.PagoCuenta: return new ImpresionPagoCuentaBehavior();
                 default:
                     throw new NotSupportedException("No hay impresión del listado " + tipo + ".");

@@ -26,6 +26,8 @@ namespace Infragistics.Windows.DataPresenter
 
         public static readonly DependencyProperty DataSourceProperty = DependencyProperty.Register(
             "DataSource", typeof(IEnumerable), typeof(DataPresenterBase), new FrameworkPropertyMetadata(null, (d, e) => ((DataPresenterBase)d).CambiarOrigen((IEnumerable)e.OldValue, (IEnumerable)e.NewValue)));
+        public static readonly DependencyProperty AutoFitProperty = DependencyProperty.Register(
+            "AutoFit", typeof(bool?), typeof(DataPresenterBase), new FrameworkPropertyMetadata(null, (d, e) => ((DataPresenterBase)d).AjustarColumnas()));
         public static readonly DependencyProperty GroupByAreaLocationProperty = DependencyProperty.Register(
             "GroupByAreaLocation", typeof(GroupByAreaLocation), typeof(DataPresenterBase), new FrameworkPropertyMetadata(GroupByAreaLocation.Default));
 
@@ -46,11 +48,14 @@ namespace Infragistics.Windows.DataPresenter
             SelectionChanged += AlCambiarSeleccion;
             AddHandler(Binding.SourceUpdatedEvent, new EventHandler<DataTransferEventArgs>(AlActualizarCelda));
             EnganchaEdicion();
+            SizeChanged += (s, e) => AjustarColumnas();
             AddHandler(Infragistics.Windows.Editors.ValueEditor.EditModeEndingEvent, new EventHandler<Infragistics.Windows.Editors.Events.EditModeEndingEventArgs>(AlTerminarEdicion));
         }
 
         public IEnumerable DataSource { get => (IEnumerable)GetValue(DataSourceProperty); set => SetValue(DataSourceProperty, value); }
         public GroupByAreaLocation GroupByAreaLocation { get => (GroupByAreaLocation)GetValue(GroupByAreaLocationProperty); set => SetValue(GroupByAreaLocationProperty, value); }
+        /// <summary>Con AutoFit las columnas se reparten a partes iguales el ancho de la rejilla.</summary>
+        public bool? AutoFit { get => (bool?)GetValue(AutoFitProperty); set => SetValue(AutoFitProperty, value); }
 
         public FieldLayoutCollection FieldLayouts { get; }
         internal FieldLayout DefaultFieldLayout => FieldLayouts.FirstOrDefault(l => l.IsDefault) ?? FieldLayouts.FirstOrDefault();
@@ -240,6 +245,15 @@ namespace Infragistics.Windows.DataPresenter
                 col.CellTemplate = new DataTemplate { VisualTree = celda };
                 vista.Columns.Add(col);
             }
+            AjustarColumnas();
+        }
+
+        private void AjustarColumnas()
+        {
+            if (AutoFit != true || !(View is GridView vista) || vista.Columns.Count == 0 || ActualWidth <= 0) return;
+            double ancho = Math.Max(10, (ActualWidth - SystemParameters.VerticalScrollBarWidth) / vista.Columns.Count);
+            foreach (var columna in vista.Columns)
+                columna.Width = ancho;
         }
 
         /// <summary>Antes de aceptar el valor de un editor de celda se pregunta a EditModeEnding.</summary>
