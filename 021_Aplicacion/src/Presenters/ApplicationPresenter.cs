@@ -329,6 +329,9 @@ namespace Aplicacion.Presenters
             { "control_pesos_generator_general", new Pantalla("Generador de control de pesos", () => new Aplicacion.Views.CtlControlPesosStudentGenerador()) },
             // La ayuda general es el manual de la entrada, que ctlAyuda descarga y muestra.
             { "menu_ayuda_general", new Pantalla("Ayuda", () => new Aplicacion.Views.ctlAyuda("menu_ayuda_general")) },
+            // inventario: los informes de inventario y el panel de hojas de carga pendientes.
+            { "informes_inventario", new Pantalla("Informes de inventario", () => new Aplicacion.Views.ctlInformesInventario()) },
+            { "vista_hojas_carga_pendientes", new Pantalla("Hojas de carga pendientes", () => new Aplicacion.Views.frmHojasCargaPendientes()) },
             { "menu_obnero_vino_mosto", new Pantalla("OBNERO Vino y Mosto", () => new Aplicacion.Views.ctlObneroVinoMosto()) },
             { "copages", new Pantalla("Copages", () => new Aplicacion.Views.ctlCopages()) },
             // trazabilidad: la trazabilidad de lotes hacia el origen y hacia el destino.
