@@ -17,18 +17,6 @@ namespace Aplicacion
         public static bool FichasTecnicasActivadas => ModulosLicencia.Contains("FT");
 
         /// <summary>
-        /// Pide confirmación antes de borrar el registro que se describe; devuelve si se ha
-        /// contestado "Sí".
-        /// </summary>
-        public static bool PreguntaBorrar(string descripcion)
-        {
-            string texto = string.IsNullOrWhiteSpace(descripcion)
-                ? "¿Desea borrar el registro?"
-                : "¿Desea borrar el registro?\n" + descripcion;
-            return Mensajes.Dialogos.Pregunta(texto, "Borrar");
-        }
-
-        /// <summary>
         /// El combo de centros de un documento nuevo: en un puesto con centro propio
         /// (ParametrosGeneralesPorPC.Centro) lo deja puesto y el combo desactivado; si no, lo activa.
         /// </summary>

@@ -143,5 +143,21 @@ namespace Aplicacion
         }
 
         #endregion
+
+        #region Confirmaciones
+
+        /// <summary>
+        /// Pide confirmación antes de borrar el registro que se describe; devuelve si se ha
+        /// contestado "Sí".
+        /// </summary>
+        public static bool PreguntaBorrar(string descripcion)
+        {
+            string texto = string.IsNullOrWhiteSpace(descripcion)
+                ? "¿Desea borrar el registro?"
+                : "¿Desea borrar el registro?\n" + descripcion;
+            return Mensajes.Dialogos.Pregunta(texto, "Borrar");
+        }
+
+        #endregion
     }
 }
