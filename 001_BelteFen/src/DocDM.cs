@@ -238,9 +238,9 @@ namespace BelteFen
                                 lineamenor.Importe_total_linea += cuadra1 + cuadra2;
                                 if (lineamenor.Docs_repartos.Any())
                                 {
-                                    // Only the largest share is overwritten, and it takes the
-                                    // whole adjusted line base, not just the gap.
-                                    lineamenor.Docs_repartos.OrderByDescending(x => x.importe).FirstOrDefault().importe = ExtensoresDto.Extensores.ToDecimal(lineamenor.Importe_base);
+                                    // Only the largest share is adjusted, and it takes just the
+                                    // base gap.
+                                    lineamenor.Docs_repartos.OrderByDescending(x => x.importe).FirstOrDefault().importe += ExtensoresDto.Extensores.ToDecimal(cuadra1);
                                 }
 
 
