@@ -207,8 +207,9 @@ namespace BelteFen
             int cien = 100;
             decimal? importe_iva_incluido;
             // Net and gross prices strip VAT from PVP at 6 decimals, e.g. PVP 12.10 at 21 % gives
-            // 10.000000. A null Valor_iva makes this null, because it is only defaulted to 0
-            // further down.
+            // 10.000000. A null Valor_iva is defaulted to 0 first so it counts as no VAT.
+            if (Valor_iva == null)
+                Valor_iva = 0;
             Precio_neto = Precio_bruto = (PVP / (uno + (Valor_iva / cien))).Round(6);
             // The discounts are taken off the tax-inclusive amount before removing VAT, so the
             // base already reflects them.

@@ -758,6 +758,8 @@ namespace BelteFen
 		// descuentos salen la base (sin IVA) y el IVA; el recargo y el IRPF se calculan desde la base.
 		private void GetPrecioAndImporteBrutoFromPVP(DivisasDto DivisaEty)
 		{
+			// Sin valor, el IVA vale 0 ya para los precios y la base.
+			if (Valor_iva == null) Valor_iva = 0;
 			decimal? divisor = (1 + Valor_iva / 100);
 
 			Precio_neto = Precio_bruto = ExtensoresDto.Extensores.Round(PVP / divisor, ExtensoresDto.Extensores.ToInt(DivisaEty.Decimales_precio));
@@ -767,7 +769,6 @@ namespace BelteFen
 			Importe_base = Importe_neto = Importe_bruto = ExtensoresDto.Extensores.Round(importeSinDtos / divisor, ExtensoresDto.Extensores.ToInt(DivisaEty.Decimales_importes));
 
 			// Sin valor, los porcentajes de impuestos valen 0.
-			if (Valor_iva == null) Valor_iva = 0;
 			if (Valor_irpf == null) Valor_irpf = 0;
 			if (Valor_recargo == null) Valor_recargo = 0;
 			Importe_iva = importeSinDtos - Importe_base;

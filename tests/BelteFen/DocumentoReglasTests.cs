@@ -64,5 +64,18 @@ namespace Tests.BelteFen
             Assert.Equal("Las formas de pago no suman el total del documento.",
                 DocumentoCobroTpv.MotivoNoPermitido(descuadrado, DestinoCobroTpv.TiqueFactura));
         }
+
+        // Con tarifa de IVA incluido y sin tipo de IVA, la línea se calcula como exenta.
+        [Fact]
+        public void Con_iva_incluido_y_sin_tipo_de_iva_la_linea_no_lleva_iva()
+        {
+            var linea = new Doc_lineasDto { PVP = 12.10m, Cantidad = 2 };
+
+            linea.ActualizaImportes(true, null, 0, 0);
+
+            Assert.Equal(12.10m, linea.Precio_bruto);
+            Assert.Equal(24.20m, linea.Importe_base);
+            Assert.Equal(0m, linea.Importe_iva);
+        }
     }
 }

@@ -115,7 +115,8 @@ namespace CalreNix.TPV
             const int divisor100 = 100;
 
             // Example: Valor_iva 21 gives 1.21; a retail price of 12.10 gives a net price of
-            // 10.000000 at 6 decimals.
+            // 10.000000 at 6 decimals. A null Valor_iva counts as 0.
+            if (DTO.Valor_iva == null) DTO.Valor_iva = 0;
             var iva = divisor1 + (DTO.Valor_iva / divisor100);
             var preciosiniva = (DTO.PVP / iva);
             DTO.Precio_neto = DTO.Precio_bruto = preciosiniva.Round(DivisaEntidad.Decimales_precio.ToInt());
@@ -125,9 +126,7 @@ namespace CalreNix.TPV
                 - (DTO.Imp_dto_pp ?? 0) - (DTO.Imp_dto_esp ?? 0));
             DTO.Importe_base = DTO.Importe_neto = DTO.Importe_bruto = ((preciosinivaconimportes / (divisor1 + (DTO.Valor_iva / divisor100)))).Round(DivisaEntidad.Decimales_importes.ToInt());
 
-            // These defaults take effect only for the surcharge and withholding steps that follow,
-            // and for later calls.
-            if (DTO.Valor_iva == null) DTO.Valor_iva = 0;
+            // These defaults take effect for the surcharge and withholding steps that follow.
             if (DTO.Valor_irpf == null) DTO.Valor_irpf = 0;
             if (DTO.Valor_recargo == null) DTO.Valor_recargo = 0;
 
