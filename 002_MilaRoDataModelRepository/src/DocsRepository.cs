@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using RestSharp;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 
 namespace MilaRo.DataModel.Repository
@@ -273,9 +274,9 @@ namespace MilaRo.DataModel.Repository
 
         public long? GetNumeroLibreSeriesFecha(string serie, TipoSerie tipo, DateTime fecha)
         {
-            // The date goes into the route through its default ToString, so its text depends on
-            // the current culture and includes the time.
-            var request = new RestRequest(string.Format("Docs/GetNumeroLibreSeriesFecha/{0}/{1}", tipo, fecha), Method.Get);
+            // The date goes into the route as "yyyy-MM-dd" in the invariant culture, so its text
+            // does not depend on the current culture and carries no time.
+            var request = new RestRequest(string.Format("Docs/GetNumeroLibreSeriesFecha/{0}/{1}", tipo, fecha.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)), Method.Get);
             request.AddQueryParameter("serie", serie);
             RestResponse<long> response = proxy.Execute<long>(request);
             if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
