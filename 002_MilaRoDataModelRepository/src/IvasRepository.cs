@@ -1,3 +1,4 @@
+using System.Globalization;
 using BelteFen;
 using MilaRo.RepositoryV2;
 using RestSharp;
@@ -34,18 +35,18 @@ namespace MilaRo.DataModel.Repository
         }
 
         /// <summary>
-        /// Null arguments are left out of the query, so the server sees no filter for them. Decimal
-        /// ToString uses the current culture, so 21.5 may be sent as "21,5".
+        /// Null arguments are left out of the query, so the server sees no filter for them. Decimals
+        /// are formatted with the invariant culture, so 21.5 is sent as "21.5".
         /// </summary>
         public IvasDto GetByIvaReIrpf(decimal? iva, decimal? re)
         {
             var request = new RestRequest($"{path}/GetByIvaReIrpf", Method.Get);
 
             if(iva!=null)
-                request.AddQueryParameter("iva", iva.ToString());
+                request.AddQueryParameter("iva", iva.Value.ToString(CultureInfo.InvariantCulture));
             
             if(re!=null)
-                request.AddQueryParameter("re", re.ToString());
+                request.AddQueryParameter("re", re.Value.ToString(CultureInfo.InvariantCulture));
 
             return proxy.Execute<IvasDto>(request).Data;
         }

@@ -2,6 +2,7 @@ using BelteFen;
 using MilaRo.RepositoryV2;
 using RestSharp;
 using System;
+using System.Globalization;
 
 namespace MilaRo.DataModel.Repository
 {
@@ -57,13 +58,12 @@ namespace MilaRo.DataModel.Repository
             var request = new RestRequest(path + "/GetByIvaReIrpf");
             if (iva != null)
             {
-                // ToString() uses the current culture, so a comma-decimal locale sends "21,00"
-                // instead of "21.00".
-                request.AddQueryParameter("iva", iva.Value.ToString());
+                // The invariant culture sends "21.00" whatever the current culture.
+                request.AddQueryParameter("iva", iva.Value.ToString(CultureInfo.InvariantCulture));
             }
             if (re != null)
             {
-                request.AddQueryParameter("re", re.Value.ToString());
+                request.AddQueryParameter("re", re.Value.ToString(CultureInfo.InvariantCulture));
             }
             var response = proxy.Execute<IvasDto>(request);
             return SiExiste(response);
