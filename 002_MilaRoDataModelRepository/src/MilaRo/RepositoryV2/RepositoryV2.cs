@@ -56,8 +56,8 @@ namespace MilaRo.RepositoryV2
                 if (!_required_columns.Any())
                 {
                     // GetRequiredColumns returns Data without a status check, so a failed call can
-                    // store null and the next Any() throws.
-                    _required_columns = GetRequiredColumns();
+                    // return null; it is stored as an empty array and fetched again next time.
+                    _required_columns = GetRequiredColumns() ?? new string[0];
                 }
                 return _required_columns;
             }

@@ -41,9 +41,10 @@ namespace MilaRo.RepositoryV2
         {
             get
             {
-                // GetRequiredColumns can return null on failure, and .Any() on null throws here.
+                // GetRequiredColumns can return null on failure; it is stored as an empty array and
+                // fetched again next time.
                 if (!_required_columns.Any()) //si encara està buit, el carreguem
-                    _required_columns = GetRequiredColumns();
+                    _required_columns = GetRequiredColumns() ?? Array.Empty<string>();
                 return _required_columns;
             }
         }
