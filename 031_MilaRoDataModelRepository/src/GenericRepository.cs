@@ -288,7 +288,7 @@ namespace MilaRo.DataModel.Repository
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return null;
@@ -339,6 +339,8 @@ namespace MilaRo.DataModel.Repository
                 throw new Exception("El id no coincide con el id del objeto " + response.Content + " - " + response.StatusDescription);
             if (response.StatusCode == HttpStatusCode.NotFound)
                 throw new Exception("Registro no encontrado " + response.Content + " - " + response.StatusDescription);
+            if (!response.IsSuccessful)
+                throw new Exception("Some Error Occured " + response.Content + " - " + response.StatusDescription);
 
             return true;
         }

@@ -89,5 +89,15 @@ namespace Tests.MilaRo
 
             Assert.StartsWith("El id no coincide", ex.Message);
         }
+
+        [Fact]
+        public void Update_con_error_del_servidor_lanza()
+        {
+            _srv.Responder = p => (500, "caido");
+
+            var ex = Assert.Throws<Exception>(() => _repo.Update("1", new AlbaranesCompraDto { Serie = "AC", Numero = 1 }));
+
+            Assert.StartsWith("Some Error Occured caido", ex.Message);
+        }
     }
 }
