@@ -242,12 +242,13 @@ namespace BeldeDexEntities
         public ClsEstado<string> CrearBaseDatos(string nomBD)
         {
             var clsEstado = new ClsEstado<string>();
-            var connection = new SqlConnection(@"Server=localhost;Integrated security=SSPI;database=master");
+            var connection = new SqlConnection(Variables.CadenaConexioMaster);
             SqlCommand command = new SqlCommand("CREATE DATABASE " + QuoteName(nomBD), connection);
             try
             {
                 connection.Open();
                 command.ExecuteNonQuery();
+                clsEstado.Estado = true;
                 clsEstado.Mensaje = "Base de datos creada correctamente";
             }
             catch (Exception ex)
@@ -635,7 +636,7 @@ namespace BeldeDexEntities
             try
             {
                 MelnolixEntities bd = new MelnolixEntities(Variables.CadenaConexioBeldeDex);
-                bd.ExecuteStoreCommand("DELETE FROM Usuarios WHERE Id_usuario={0}", idUsuario ?? string.Empty);
+                bd.ExecuteStoreCommand("DELETE FROM App_Usuarios WHERE Id_usuario={0} AND Aplicacion={1}", idUsuario ?? string.Empty, aplicacion ?? string.Empty);
                 clsRes.Estado = true;
                 clsRes.Tag = true;
                 return clsRes;
