@@ -28,6 +28,7 @@ namespace Infragistics.Olap.Excel
 		IEnumerable _itemsSource;
 		BackgroundWorker _backgroundWorker;
 		Workbook _excelWorkbook;
+		bool _reloadPending;
         static readonly Dictionary<string,string> CustomExcelToSystemFormats               = new Dictionary<string,string>();
         static readonly Dictionary<string,string> ExcelToSystemFormats                     = new Dictionary<string,string>();
         static readonly Dictionary<string,string> CustomExcelDateTimeToSystemFormats       = new Dictionary<string,string>();
@@ -186,13 +187,24 @@ namespace Infragistics.Olap.Excel
                 _backgroundWorker.DoWork += DoWork;
                 _backgroundWorker.RunWorkerCompleted += RunWorkerCompleted;
             }
-            // RunWorkerAsync throws if the worker is still busy. Setting FileStream twice in quick
-            // succession can therefore fail.
-            _backgroundWorker.RunWorkerAsync();
+            // A load requested while the worker is still busy is started when the current one
+            // completes.
+            if (_backgroundWorker.IsBusy)
+            {
+                _reloadPending = true;
+                return;
+            }
+            _backgroundWorker.RunWorkerAsync(_excelWorkbook);
 		}
 
         private void RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (_reloadPending)
+            {
+                _reloadPending = false;
+                _backgroundWorker.RunWorkerAsync(_excelWorkbook);
+                return;
+            }
             // This rethrows a worker failure on the thread that handles completion, instead of
             // dropping it silently.
             if (e.Error != null)
@@ -212,12 +224,13 @@ namespace Infragistics.Olap.Excel
         private void DoWork(object sender, DoWorkEventArgs e)
         {
             // An empty workbook leaves Result unset.
-            if (_excelWorkbook.Worksheets.Count > 0)
+            var workbook = (Workbook) e.Argument;
+            if (workbook.Worksheets.Count > 0)
             {
                 // A missing or empty WorksheetName falls back to WorksheetIndex, which must be a
                 // valid index.
-                var worksheet = String.IsNullOrEmpty(WorksheetName) || !_excelWorkbook.Worksheets.Exists(WorksheetName) ?
-                    _excelWorkbook.Worksheets[WorksheetIndex] : _excelWorkbook.Worksheets[WorksheetName];
+                var worksheet = String.IsNullOrEmpty(WorksheetName) || !workbook.Worksheets.Exists(WorksheetName) ?
+                    workbook.Worksheets[WorksheetIndex] : workbook.Worksheets[WorksheetName];
                 e.Result = BuildFlatData(worksheet);
             }
         }
@@ -249,10 +262,14 @@ namespace Infragistics.Olap.Excel
 			{
 				for (int columnIndex = 0; columnIndex < cells.Count; columnIndex++)
 				{
+					if (worksheet.Rows[0].Cells[columnIndex].Value == null)
+					{
+						continue;
+					}
 					WorksheetCell cell = null;
 					Type newPropertyType  = null;
 					// A column's type comes from the first non-null cell below the header. Later
-					// cells of another type in the same column will fail when assigned to the
+					// cells of another type in the same column are left unset on the
 					// property.
 					for (int rowIndex = 1; rowIndex < rows.Count; rowIndex++)
 					{
@@ -325,9 +342,9 @@ namespace Infragistics.Olap.Excel
 			for (int rowIndex = 1; rowIndex < rows.Count; rowIndex++)
 			{
 				var dynObject = Activator.CreateInstance(type);
-				// Data rows are read only for as many columns as the header row has cells. Cells
-				// to the right of the header are ignored.
-				for (int columnIndex = 0; columnIndex < columnIndexToNameMap.Keys.Count; columnIndex++)
+				// Data rows are read only for the columns that have a header value. Other cells
+				// are ignored.
+				foreach (var columnIndex in columnIndexToNameMap.Keys)
 				{
 					var value = worksheet.Rows[rowIndex].Cells[columnIndex].Value;
 					var propName = columnIndexToNameMap[columnIndex];
@@ -340,7 +357,10 @@ namespace Infragistics.Olap.Excel
                         {
                             value = ExcelCalcValue.ExcelDateToDateTime(worksheet.Workbook, (double) value);
                         }
-                        prop.SetValue(dynObject, value, null);
+                        if (value == null || prop.PropertyType.IsInstanceOfType(value))
+                        {
+                            prop.SetValue(dynObject, value, null);
+                        }
 				    }
 				}
                 result.Add(dynObject);
