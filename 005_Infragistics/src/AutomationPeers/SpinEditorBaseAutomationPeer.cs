@@ -139,6 +139,11 @@ namespace Infragistics.AutomationPeers
                 throw new ElementNotEnabledException();
             }
 
+            if (this.Control.IsReadOnly)
+            {
+                throw new System.InvalidOperationException();
+            }
+
             // The string is assigned to Text unchanged. Converting it to a value is left to the
             // editor.
             this.Control.Text = value;
