@@ -114,10 +114,14 @@ namespace Infragistics.Collections
         protected override void VerifyList(IList<ISupportRecycling> items)
         {
             Dictionary<TItem, Adapter> oldItems = new Dictionary<TItem, Adapter>();
+            Adapter oldNullItem = null;
 
             foreach (Adapter oldItem in items)
             {
-                oldItems[oldItem.Item] = oldItem;
+                if (null == oldItem.Item)
+                    oldNullItem = oldItem;
+                else
+                    oldItems[oldItem.Item] = oldItem;
             }
 
             // The list is refilled in source order.
@@ -127,7 +131,12 @@ namespace Infragistics.Collections
             {
                 Adapter existingElement;
 
-                if (!oldItems.TryGetValue(item, out existingElement))
+                if (null == item)
+                {
+                    existingElement = oldNullItem ?? new Adapter(item, this);
+                    oldNullItem = null;
+                }
+                else if (!oldItems.TryGetValue(item, out existingElement))
                 {
                     existingElement = new Adapter(item, this);
                 }
@@ -141,7 +150,11 @@ namespace Infragistics.Collections
 
             // Adapters for items that left the source hand their element back to the manager only
             // if it is attached and parented by a Panel. Others are simply dropped.
-            foreach (ISupportRecycling recyclingElement in oldItems.Values)
+            List<ISupportRecycling> removedItems = new List<ISupportRecycling>(oldItems.Values);
+            if (null != oldNullItem)
+                removedItems.Add(oldNullItem);
+
+            foreach (ISupportRecycling recyclingElement in removedItems)
             {
                 FrameworkElement childElement = recyclingElement.AttachedElement;
                 if (null != childElement)
