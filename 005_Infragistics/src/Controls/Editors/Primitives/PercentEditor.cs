@@ -417,6 +417,10 @@ namespace Infragistics.Controls.Editors.Primitives
 			// OverflowException, and nothing here catches it.
 			decimal dValue = Decimal.Parse( text, NumberStyles.Any, fi );
 
+			// A percent format shows the value multiplied by 100, so the parsed text is scaled back.
+			if ( this.IsPercentFormat( ) )
+				dValue /= 100;
+
 			decimal factor = (decimal)this.FromStringFactor;
 
 			// The factor is never zero, because the change callback rejects 0. With
