@@ -700,17 +700,19 @@ namespace Infragistics.Controls.Editors.Primitives
 				canSpinUp = this.CompareValues(maximum, value) > 0;
 				canSpinDown = this.CompareValues(minimum, value) < 0;
 
-				// Every behavior except DisableSpin turns spinning back on at a limit, because
-				// SpinOverride can replace the value through that behavior.
+				// Every behavior except DisableSpin turns spinning back on when the value is outside
+				// the limits, because SpinOverride can replace the value through that behavior.
 				switch (this.NullSpinBehavior)
 				{
 					case SpinEditorNullSpinBehavior.DisableSpin:
 						break;
 					case SpinEditorNullSpinBehavior.UseMinimumOrMaximum:
-						canSpinDown = canSpinUp = true;
+						if (this.CompareValues(maximum, value) < 0 || this.CompareValues(minimum, value) > 0)
+							canSpinDown = canSpinUp = true;
 						break;
 					case SpinEditorNullSpinBehavior.UseNullSpinValue:
-						canSpinDown = canSpinUp = true;
+						if (this.CompareValues(maximum, value) < 0 || this.CompareValues(minimum, value) > 0)
+							canSpinDown = canSpinUp = true;
 						break;
 				}
 			}
