@@ -40,7 +40,7 @@ namespace Infragistics.Controls.Grids
         {
             get
             {
-                // The stored format, "d" by default, is passed through ToCompositeFormat before it
+                // The stored format, "g" by default, is passed through ToCompositeFormat before it
                 // is used with string.Format.
                 return StringFormatHelper.ToCompositeFormat(this.StringFormat);
             }
@@ -263,7 +263,7 @@ namespace Infragistics.Controls.Grids
         /// Identifies the <see cref="StringFormat"/> dependency property
         /// </summary>
         public static readonly DependencyProperty StringFormatProperty = DependencyPropertyUtilities.Register("StringFormat",
-            typeof(string), typeof(PercentColumn), DependencyPropertyUtilities.CreateMetadata("d", OnStringFormatChanged));
+            typeof(string), typeof(PercentColumn), DependencyPropertyUtilities.CreateMetadata("g", OnStringFormatChanged));
 
         private static void OnStringFormatChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
