@@ -57,7 +57,7 @@ namespace Infragistics.Controls.Schedules
 				// A negative duration is handled by subtracting its absolute value. The
 				// finish/start sense flips because moving backward mirrors which edge of a range
 				// is wanted.
-				return this.Subtract(date, duration.Value.UpdateDuration(-duration.Value.Duration), task, !isForFinishTime, false);
+				return this.Subtract(date, duration.Value.UpdateDuration(-duration.Value.Duration), task, !isForFinishTime, isForcedAutoTaskCalculation);
 			}
 
 			if (!date.HasValue ||
@@ -200,7 +200,7 @@ namespace Infragistics.Controls.Schedules
 			if (duration.HasValue && 
 				duration.Value.Duration < TimeSpan.Zero)
 			{
-				return this.Add(date, duration.Value.UpdateDuration(-duration.Value.Duration), task, !isForStartTime, false);
+				return this.Add(date, duration.Value.UpdateDuration(-duration.Value.Duration), task, !isForStartTime, isForcedAutoTaskCalculation);
 			}
 
 			if (!date.HasValue || !duration.HasValue)
