@@ -385,11 +385,12 @@ namespace Infragistics.Controls.Schedules
                         }
                     case NotifyCollectionChangedAction.Move:
                         {
-                            // Only the old positions are refreshed from the view list; positions
-                            // at the new location are left as they were.
-                            int moveStartingIndex = args.OldStartingIndex;
-                            for (int k = 0; k < args.OldItems.Count; k++)
-                                _dest[moveStartingIndex + k] = _viewList[moveStartingIndex + k];
+                            // Every position between the old and new locations is refreshed from
+                            // the view list, since all of them shift.
+                            int moveStartingIndex = Math.Min(args.OldStartingIndex, args.NewStartingIndex);
+                            int moveEndIndex = Math.Max(args.OldStartingIndex, args.NewStartingIndex) + args.OldItems.Count;
+                            for (int k = moveStartingIndex; k < moveEndIndex; k++)
+                                _dest[k] = _viewList[k];
 
                             break;
                         }
