@@ -229,10 +229,10 @@ namespace Infragistics.Controls.Schedules.Primitives
 					if (erange.Contains(date))
 					{
 						// The calculator exists only when the range was computed during this call;
-						// otherwise one is built from the date.
+						// otherwise one is built from the exception's start.
 						if (null == calc)
 						{
-							var ri = new RecurrenceInfo(e.Recurrence ?? this.EmptyRecurrenceInstance, date, TimeSpan.Zero, _token, this);
+							var ri = new RecurrenceInfo(e.Recurrence ?? this.EmptyRecurrenceInstance, e.DateRange.Start, TimeSpan.Zero, _token, this);
 							calc = _recurrenceFactory.GetCalculator(ri);
 						}
 						if (calc != null)
