@@ -46,7 +46,7 @@ namespace Infragistics.Controls.Schedules.Primitives
 			Rect childRect = new Rect(0, 0, finalSize.Width, 0);
 			var mouseoverRow = ((GanttTimescaleArea)this.ViewModel).TaskRowUnderMouse;
 
-			for (int i = _items.Count - 1; i >= 0; i--)
+			for (int i = 0; i < _items.Count; i++)
 			{
 				var item = _items[i];
 				var element = item.AttachedElement;
