@@ -1175,7 +1175,7 @@ namespace Infragistics.Controls.Schedules.Primitives
 				? taskPresenter.Task as ProjectTask
 				: null;
 
-			if (taskPresenter != null && target != dragInfo.SourceTask)
+			if (taskPresenter != null && target != null && target != dragInfo.SourceTask)
 			{
 				Point taskLayerPoint = barsLayer.TransformToVisual(taskPresenter).Transform(timescaleRelativePtInLayer);
 				GanttTaskDependencyDragArea dragArea = PresentationUtilities.GetVisualDescendantFromRelativePoint<GanttTaskDependencyDragArea>(taskPresenter, taskLayerPoint, null);
@@ -1425,7 +1425,7 @@ namespace Infragistics.Controls.Schedules.Primitives
 								// When the local and calculation time zones differ, the
 								// working-time cache is not consulted. Half the gap between the
 								// default start and finish times is used instead.
-								currentPointDate = day.AddTicks(Math.Abs((settings.DefaultFinishTime - settings.DefaultStartTime).Ticks / 2));
+								currentPointDate = day.Add(settings.DefaultStartTime).AddTicks(Math.Abs((settings.DefaultFinishTime - settings.DefaultStartTime).Ticks / 2));
 							}
 							else
 							{
