@@ -155,13 +155,13 @@ namespace Infragistics.Controls.Schedules.Primitives
                     (project == null || project.IsScheduledFromStart
                     ? task.EarlyStart
                     : task.LateStart) ??
-                    task.ManualStart.Value;
+                    task.ManualStart;
                 finish =
                     task.CalculatedFinish ??
                     (project == null || project.IsScheduledFromStart
                     ? task.EarlyFinish
                     : task.LateFinish) ??
-                    task.ManualFinish.Value;
+                    task.ManualFinish;
 
                 // Captured before rounding, because rounding to days can change whether start and
                 // finish differ. Equal or missing dates give false.
