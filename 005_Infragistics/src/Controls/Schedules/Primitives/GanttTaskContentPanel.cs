@@ -416,9 +416,9 @@ namespace Infragistics.Controls.Schedules.Primitives
 				}
 			}
 
-			// With bar content present, the middle band is at least BarHeight even when the
-			// content is shorter.
-			if (hasCenterAdorner && !double.IsNaN(barHeight))
+			// With bar content present, the middle band is at least a finite BarHeight even when
+			// the content is shorter.
+			if (hasCenterAdorner && !double.IsNaN(barHeight) && !double.IsInfinity(barHeight))
 			{
 				panelSize.Height = Math.Max(barHeight, panelSize.Height);
 				desiredHeightMiddle = Math.Max(barHeight, desiredHeightMiddle);
