@@ -21,7 +21,7 @@ namespace Infragistics.Controls.Schedules.Primitives
         /// absent group yields an empty value that is read as 0.
         /// </summary>
         private const string XsdDurationPattern
-            = @"^[-]?P(?!$)(?:(?<years>\d+)+Y)?(?:(?<months>\d+)+M)?(?:(?<days>\d+)+D)?(?:T(?!$)(?:(?<hours>\d+)+H)?(?:(?<minutes>\d+)+M)?(?:(?<seconds>\d+(?:\.\d+)?)+S)?)?$";
+            = @"^[-]?P(?!$)(?:(?<years>\d+)Y)?(?:(?<months>\d+)M)?(?:(?<days>\d+)D)?(?:T(?!$)(?:(?<hours>\d+)H)?(?:(?<minutes>\d+)M)?(?:(?<seconds>\d+(?:\.\d+)?)S)?)?$";
         /// <summary>
         /// Regex instances are created per thread and never shared, so parallel loads on different
         /// threads do not use the same instance.
@@ -2569,7 +2569,7 @@ namespace Infragistics.Controls.Schedules.Primitives
                             monthPosition = null;
                             monthItem = null;
                         }
-                        else if (monthItemDay == 1) // Monthly Relative
+                        else if (monthItemDay > 0) // Monthly Relative
                         {
                             type = 5;
                         }
@@ -2580,7 +2580,7 @@ namespace Infragistics.Controls.Schedules.Primitives
                                 CoreUtilities.DebuggerLog(
                                     40,
                                     "Global",
-                                    String.Format("Can't write Project XML out for an exception with a monthly recurrency frequency without having either a DayOnMonthRecurrrenceRule or 1 and only one DayOfWeekRecurrenceRule: '{0}'", recurrence) + Environment.NewLine);
+                                    String.Format("Can't write Project XML out for an exception with a monthly recurrency frequency without having either a DayOnMonthRecurrrenceRule or a DayOfWeekRecurrenceRule: '{0}'", recurrence) + Environment.NewLine);
                             }
 
                             return;
@@ -2597,10 +2597,10 @@ namespace Infragistics.Controls.Schedules.Primitives
                         monthPosition = null;
                         monthItem = null;
 
-                        // Daily recurrences limited to certain days are written as the weekday
-                        // type. Only an interval above 1 with no day rules counts as the
-                        // daily-work type.
-                        if (monthItemDay > 0) // Weekday
+                        // Daily recurrences limited to the five weekdays are written as the
+                        // weekday type. Other day limits except all seven days cannot be held.
+                        // Only an interval above 1 counts as the daily-work type.
+                        if (monthItemDay == 5) // Weekday
                         {
                             if (recurrence.Interval > 0)
                             {
@@ -2608,6 +2608,18 @@ namespace Infragistics.Controls.Schedules.Primitives
                             }
 
                             type = 8;
+                        }
+                        else if (monthItemDay > 0 && monthItemDay < 7)
+                        {
+                            if (CoreUtilities.IsDebuggerLogging())
+                            {
+                                CoreUtilities.DebuggerLog(
+                                    40,
+                                    "Global",
+                                    String.Format("Can't write Project XML out for an exception with a daily recurrence limited to days other than all 5 week days or all 7 days: '{0}'", recurrence) + Environment.NewLine);
+                            }
+
+                            return;
                         }
                         else if (recurrence.Interval > 1) // Daily Work
                         {
