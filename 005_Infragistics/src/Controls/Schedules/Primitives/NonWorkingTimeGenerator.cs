@@ -263,8 +263,9 @@ namespace Infragistics.Controls.Schedules.Primitives
             }
             else if (dataItem is IList<DateRange>)
             {
-                // A change to a date range list only shifts positions, so a new arrange is enough.
-                this.InvalidateArrange();
+                // A change to a date range list alters which spans exist, so the elements must be
+                // rebuilt.
+                this.InvalidateMeasure();
             }
             else if (dataItem is TimescaleAreaBase && propertyName == "LocalTimeZoneToken")
             {
