@@ -816,15 +816,13 @@ namespace Infragistics.Controls.Schedules.Primitives {
 		/// <summary>
 		/// Snaps a UTC bar date to a day boundary in project-local time and returns it unchanged
 		/// unless every condition here holds: a value is present, a working-time cache exists,
-		/// rounding is DaysAndWorkingTimeIntervals, and the project time zone token is the local
-		/// token. A null input always comes back as null.
+		/// and rounding is DaysAndWorkingTimeIntervals. A null input always comes back as null.
 		/// </summary>
 		internal DateTime? RoundToDays(DateTime? utcDate, bool isFinish)
 		{
 			if (utcDate.HasValue && _projectWorkingTimeCache != null &&
 				_taskBarRoundingBehavior != GanttTaskBarRoundingBehavior.Never &&
-				_taskBarRoundingBehavior == GanttTaskBarRoundingBehavior.DaysAndWorkingTimeIntervals &&
-				_projectLocalToken == LocalTimeZoneToken)
+				_taskBarRoundingBehavior == GanttTaskBarRoundingBehavior.DaysAndWorkingTimeIntervals)
 			{
 				DateTime projectLocalTime = ScheduleUtilities.ConvertFromUtc(_projectLocalToken, utcDate.Value);
 				TimeSpan projectLocalTimeOfDay = projectLocalTime.TimeOfDay;
