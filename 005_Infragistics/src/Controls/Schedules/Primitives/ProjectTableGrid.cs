@@ -915,7 +915,7 @@ namespace Infragistics.Controls.Schedules.Primitives
                     ProjectColumnSynchronizer synchronizer = GetColumnSynchronizer(column, true);
 
                     if (column.DataType != synchronizer.GetResolvedDataType() ||
-                        string.Equals(GetColumnDefinitionKey(column), definition.Key) == false)
+                        string.Equals(column.Key, definition.IsUnbound ? definition.Key : GetGridColumnKey(definition)) == false)
                         flags |= InternalFlags.ColumnDefinitionsChanged;
                 }
             }
