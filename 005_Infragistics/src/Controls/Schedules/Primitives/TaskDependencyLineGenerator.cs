@@ -463,7 +463,11 @@ namespace Infragistics.Controls.Schedules.Primitives
                             {
                                 for (int j = 0; j < 2; j++)
                                 {
-                                    foreach (var link in task.GetDependenciesIfAllocated(j == 0))
+                                    ProjectTaskDependencyCollection links = task.GetDependenciesIfAllocated(j == 0);
+                                    if (links == null)
+                                        continue;
+
+                                    foreach (var link in links)
                                     {
                                         // A link between two scanned tasks is met twice but
                                         // evaluated once.
