@@ -364,9 +364,9 @@ namespace Infragistics.Controls.Schedules.Primitives
 				indicators.EndUpdate();
 			}
 
-			// Reads the public wrapper, which shares the internal collection, so the count
+			// Reads the internal collection, which the public wrapper shares, so the count
 			// reflects the items just added.
-			this.SetValue( HasIndicatorsPropertyKey, Infragistics.KnownBoxes.FromValue( _indicators != null && _indicators.Count > 0 ) );
+			this.SetValue( HasIndicatorsPropertyKey, Infragistics.KnownBoxes.FromValue( _indicatorsInternal != null && _indicatorsInternal.Count > 0 ) );
 		}
 
 		/// <summary>
