@@ -225,14 +225,13 @@ namespace Infragistics.Controls.Schedules.Primitives
 		/// Identifies the <see cref="LocalTimeZoneToken"/> dependency property.
 		/// </summary>
 		public static readonly DependencyProperty LocalTimeZoneTokenProperty = DependencyPropertyUtilities.Register("LocalTimeZoneToken",
-			typeof(TimeZoneToken), typeof(GanttTimescaleArea),
+			typeof(TimeZoneToken), typeof(TimescaleAreaBase),
 			DependencyPropertyUtilities.CreateMetadata((object)null, OnLocalTimeZoneTokenChanged));
 
 		private static void OnLocalTimeZoneTokenChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			// The cast is to GanttTimescaleArea, so this property can only be set on that
-			// subclass; setting it on another derived type would throw InvalidCastException.
-			GanttTimescaleArea owner = (GanttTimescaleArea)d;
+			// The cast is to TimescaleAreaBase, so this property can be set on any derived type.
+			TimescaleAreaBase owner = (TimescaleAreaBase)d;
 			owner.NotifyListenersHelper(e);
 		}
 
