@@ -321,8 +321,8 @@ namespace Infragistics.Controls.Schedules.Primitives
 		private static Infragistics.Controls.Primitives.ElementLayerInfo _nonWorkingTime =
 			new Infragistics.Controls.Primitives.ElementLayerInfo(
 			NonWorkingTimeId,
-			new string[] { BackgroundId },
-			new string[] { SpecialRangesId });
+			new string[] { SpecialRangesId },
+			new string[] { BackgroundId });
 
 		private static Infragistics.Controls.Primitives.ElementLayerInfo _specialRanges =
 			new Infragistics.Controls.Primitives.ElementLayerInfo(
