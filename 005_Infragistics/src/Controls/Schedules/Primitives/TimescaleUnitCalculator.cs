@@ -423,6 +423,9 @@ namespace Infragistics.Controls.Schedules.Primitives
                 _helper.DateTimeFormat != formatInfo)
             {
                 _helper = new Infragistics.Controls.CalendarHelper(calendar, formatInfo);
+
+                if (_addUnitMethod != null)
+                    this.InitializeImpl(_unit, _unitCount);
             }
             
             this.FirstDayOfWeek = firstDayOfWeek;
