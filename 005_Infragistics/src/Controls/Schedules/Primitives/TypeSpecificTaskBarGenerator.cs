@@ -600,8 +600,8 @@ namespace Infragistics.Controls.Schedules.Primitives
 
                     // add the top and bottom heights of the other elements
                     margin.Top += maxBottomElementHeight;
-                    // Together with the additions a few lines below, each max height is added to
-                    // the margin twice.
+                    // The additions a few lines below add only the spare height left by the
+                    // shapes.
                     margin.Bottom += maxTopElementHeight;
 
                     // add extra top and bottom margins if our row height is taller than
@@ -613,8 +613,8 @@ namespace Infragistics.Controls.Schedules.Primitives
                     // spare row height, is split evenly. An odd remainder goes to the bottom, so
                     // e.g. 5 becomes 2.5 top and 2.5 bottom.
                     double heightConsumedByShapes = Math.Max(Math.Max(maxMiddleElementHeight, extraSpaceAvailableInHeight) - shapeUnion.Height, 0);
-                    margin.Top += maxBottomElementHeight + (heightConsumedByShapes / 2d);
-                    margin.Bottom += maxTopElementHeight + (heightConsumedByShapes - (heightConsumedByShapes / 2d));
+                    margin.Top += (heightConsumedByShapes / 2d);
+                    margin.Bottom += (heightConsumedByShapes - (heightConsumedByShapes / 2d));
 
                     // save this relative margin in the row
                     control.VisibleRowsManager.SetRelativePrimaryBarPosition(task, 
