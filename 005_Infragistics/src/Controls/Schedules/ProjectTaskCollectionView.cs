@@ -867,6 +867,8 @@ namespace Infragistics.Controls.Schedules
 			// Once the view owns its list, every change forces a full rebuild instead.
 			if (this.UseSourceCollection)
 			{
+				_indexes = null;
+
 				if (this.IsRefreshDeferred)
 				{
 					this.SetFlag(InternalFlags.RefreshPending, true);
@@ -1032,6 +1034,7 @@ namespace Infragistics.Controls.Schedules
 
 				// Calculate the flat list of tasks in the view
 				theRoot = _project.RootTask;
+				_indexes = null;
 
 				hasChanged = ViewHelper.CreateList(theList, theRoot, _tasksSource.IncludeRootTask, theSort, _sortMaintainsHierarchy, _areSummaryTasksVisible);
 
@@ -1678,9 +1681,9 @@ namespace Infragistics.Controls.Schedules
 		{
 			int newIndex = _currentItemIndex + 1;
 
-			// newIndex is at least 0 whenever the position is -1 or higher, and
-			// MoveCurrentToPosition rejects anything past Count.
-			return newIndex >= -1 && ((ICollectionView)this).MoveCurrentToPosition(newIndex);
+			// newIndex is at least 0 whenever the position is -1 or higher, and anything past
+			// Count is reported as a failed move.
+			return newIndex >= -1 && newIndex <= this.Count && ((ICollectionView)this).MoveCurrentToPosition(newIndex);
 		}
 		#endregion //MoveCurrentToNext
 
@@ -1778,7 +1781,7 @@ namespace Infragistics.Controls.Schedules
 
 		bool IEditableCollectionView.CanRemove
 		{
-			get { return _currentEditItem != null; }
+			get { return _currentEditItem == null; }
 		}
 
 		void IEditableCollectionView.CancelEdit()
