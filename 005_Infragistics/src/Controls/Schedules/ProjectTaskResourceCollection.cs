@@ -168,7 +168,7 @@ namespace Infragistics.Controls.Schedules
                     this.Clear();
                     return;
                 }
-                else if (items.Count == 1)
+                else if (items.Count == 1 && this.Count <= 1)
                 {
                     if (this.Count == 1)
                         this[0] = items[0];
@@ -179,9 +179,10 @@ namespace Infragistics.Controls.Schedules
 
                 // Changing the inner Items list directly raises no event per item; one Reset is
                 // raised after the transaction commits instead.
-                this.Items.Clear();
+                this._parent.VerifyCanModify();
                 using (var t = this._parent.CreateTransaction(true))
                 {
+                    this.Items.Clear();
                     foreach (var item in items)
                         this.Items.Add(item);
                     t.Commit();
@@ -360,7 +361,7 @@ namespace Infragistics.Controls.Schedules
 
         #region IdOnlyComparer
         /// <summary>
-        /// Treats two entries as equal when their ResourceIds match, ignoring units.
+        /// Treats two entries as equal when their ResourceIds match ignoring case, ignoring units.
         /// </summary>
         private class IdOnlyComparer : IEqualityComparer<ProjectTaskResource>
         {
@@ -373,7 +374,7 @@ namespace Infragistics.Controls.Schedules
                 if (x == null || y == null)
                     return false;
 
-                return x.ResourceId == y.ResourceId;
+                return StringComparer.CurrentCultureIgnoreCase.Equals(x.ResourceId, y.ResourceId);
             }
 
             int IEqualityComparer<ProjectTaskResource>.GetHashCode(ProjectTaskResource obj)
@@ -382,7 +383,7 @@ namespace Infragistics.Controls.Schedules
                     return 0;
 
                 // Assumes ResourceId is non-null for any non-null entry.
-                return obj.ResourceId.GetHashCode();
+                return StringComparer.CurrentCultureIgnoreCase.GetHashCode(obj.ResourceId);
             }
         }
         #endregion
