@@ -278,10 +278,17 @@ namespace Infragistics.Controls.Schedules
 				return;
 
 			vertex.PerformedSecondPass = true;
+			dependents.Item1.Add(vertex);
 			
 			foreach (KeyValuePair<Vertex, HashSet<ProjectTaskDependency>> kvp in vertex.Dependents)
 			{
+				// A dependent already placed in an earlier group is not part of this one.
+				Boolean isInGroup = false == kvp.Key.PerformedSecondPass || dependents.Item1.Contains(kvp.Key);
+
 				this.AddDependentsRecursive(kvp.Key, dependents, predecessorFirstOrdering);
+
+				if (false == isInGroup)
+					continue;
 				
 				foreach (ProjectTaskDependency dependency in kvp.Value)
 				{
