@@ -583,6 +583,7 @@ namespace Infragistics.Controls.Schedules
 					}
 					case ProjectTask.StorageProps.ChildTaskIds:
 					{
+						this._childTaskIds.Remove(task);
 						this.PopulateChildTasks(task);
 						break;
 					}
@@ -845,6 +846,7 @@ namespace Infragistics.Controls.Schedules
 
 				this._root = new ProjectTask();
 				this._isRootFromDataSource = false;
+				this._childTaskIds.Clear();
 
 				// Predecessors are parsed only after roots are attached, while child tasks and
 				// resources come before. Ids are resolved through the index, so the only
