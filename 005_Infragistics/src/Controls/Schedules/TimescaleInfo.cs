@@ -212,7 +212,7 @@ namespace Infragistics.Controls.Schedules
                 // When storing the current culture settings, don't 
                 // apply them back to the culture again to allow for 
                 // dynamic updating of culture, e.g. first day of week.
-                return false;
+                return true;
             }
 
             return false;
