@@ -209,7 +209,8 @@ namespace Infragistics.Windows.Controls
                 fText._pendingKerningAdjustmentIndex = fText._advanceWidths.Length;
             }
 
-            string familyName = typeface.FontFamily.FamilyNames[EN_US_Language];
+            string familyName;
+            typeface.FontFamily.FamilyNames.TryGetValue(EN_US_Language, out familyName);
 
 			return fText;
         }
@@ -412,11 +413,11 @@ namespace Infragistics.Windows.Controls
 
                     // When no further line would fit, this line takes all the remaining glyphs so
                     // that trimming can show the ellipsis there.
-                    bool isLastLine = remainingHeight <= this._lineHeight;
+                    bool isLastLine = remainingHeight < this._lineHeight;
 
                     int firstCharIndex = firstCharIndexOfWord >= 0 ? firstCharIndexOfWord : charIndex;
                     int lastCharIndexOnLine = isLastLine ? this._glyphIndices.Length - 1 :
-                              appendCurrentCharToCurrentLine ? Math.Max(charIndex - 1, firstCharIndex) :
+                              appendCurrentCharToCurrentLine ? charIndex - 1 :
                               charIndex;
 
                     LineInfo lineInfo = LineInfo.CreateLine(this, spaceIndices, availableSize.Width, firstCharIndex, lastCharIndexOnLine, isLastLine, isLastLine || textWrap == TextWrapping.NoWrap, forceNewLine);
@@ -621,9 +622,9 @@ namespace Infragistics.Windows.Controls
 			switch ( verticalAlignment )
 			{
 				case VerticalAlignment.Center:
-					// origin.Y is a baseline, so half the height below the centre puts the block's
-					// middle at the centre.
-					origin.Y = bounds.Top + (bounds.Height + totalHeight) / 2;
+					// origin.Y is the first baseline, placed so the span from the first line's top
+					// to the last baseline is centred.
+					origin.Y = bounds.Top + (bounds.Height - totalHeight) / 2 + baselineAlignmentBaseline;
 					break;
 				case VerticalAlignment.Top:
 				case VerticalAlignment.Stretch:
