@@ -425,7 +425,7 @@ namespace Infragistics.Documents
 							else if (this.DoesTokenBeginIndentBlock(tokenToCheck, line2))
 							{
 								netBlock++;
-								if (netBlock >= 0)
+								if (netBlock > 0)
 									return tokenToCheck;
 							}
 
@@ -451,7 +451,7 @@ namespace Infragistics.Documents
 				tokenToCheck => { return LanguageElement.Whitespace != tokenToCheck.TerminalSymbol.LanguageElement; },
 					true, true))
 			{
-				if (tokenToCheck.OverallOffset >= line.OverallOffset + line.Length)
+				if (tokenToCheck.OverallOffset < line.OverallOffset)
 					break;
 
 				if (LanguageElement.ReservedKeyword != tokenToCheck.TerminalSymbol.LanguageElement)
