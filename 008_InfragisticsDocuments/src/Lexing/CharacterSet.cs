@@ -97,7 +97,8 @@ namespace Infragistics.Documents.Lexing
 				return this;
 			}
 
-			this._hasEndOfStream = true;
+			// An exclusive set stores the flag inverted, see MakeExclusive.
+			this._hasEndOfStream = !this._isExclusive;
 
 			return this;
 		}
@@ -164,19 +165,32 @@ namespace Infragistics.Documents.Lexing
 				this.VerifySortedRanges();
 				List<CharacterRange> ranges = set._sortedRanges;
 				// When exactly one of the two sets is exclusive, the other's stored ranges mean
-				// the opposite of ours, so their complement over '\0'..'\xffff' is added instead.
-				if ( this._isExclusive != set._isExclusive )
+				// the opposite of ours. An inclusive set added to an exclusive one is joined with
+				// our included characters, which are then stored again as excluded ranges;
+				// otherwise the complement over '\0'..'\xffff' is added instead.
+				if ( this._isExclusive && !set._isExclusive )
 				{
-					// make sure we consider the rules of an exclusive set - basically, we create a similarly excluded
-					// range which is the opposite of what we are adding.
-					ranges = CharacterSet.GetExcludedRanges( ranges );
+					CharacterSet included = new CharacterSet( );
+					included._sortedRanges = CharacterSet.GetExcludedRanges( this._sortedRanges );
+					for ( int i = 0; i < ranges.Count; i++ )
+						included.AddRange( ranges[ i ], ignoreCase );
+					this._sortedRanges = CharacterSet.GetExcludedRanges( included._sortedRanges );
 				}
+				else
+				{
+					if ( this._isExclusive != set._isExclusive )
+					{
+						// make sure we consider the rules of an exclusive set - basically, we create a similarly excluded
+						// range which is the opposite of what we are adding.
+						ranges = CharacterSet.GetExcludedRanges( ranges );
+					}
 
-				for ( int i = 0; i < ranges.Count; i++ )
-					this.AddRange( ranges[ i ], ignoreCase );
+					for ( int i = 0; i < ranges.Count; i++ )
+						this.AddRange( ranges[ i ], ignoreCase );
+				}
 			}
 
-			if ( set._hasEndOfStream )
+			if ( set.ContainsEndOfStream( ) )
 			{
 				this.AddEndOfStream( );
 			}
@@ -216,6 +230,9 @@ namespace Infragistics.Documents.Lexing
 				return false;
 
 			if ( this._hasEndOfStream != other._hasEndOfStream )
+				return false;
+
+			if ( this._isExclusive != other._isExclusive )
 				return false;
 
 			// quick shortcut to determine if these are the same sorted ranges
@@ -259,6 +276,9 @@ namespace Infragistics.Documents.Lexing
 				for ( int i = 0, count = this._sortedRanges.Count; i < count; i++ )
 					hash ^= this._sortedRanges[ i ].GetHashCode( ) << ( i % 16 );
 			}
+
+			if ( this._isExclusive )
+				hash = ~hash;
 
 			return hash;
 		}
@@ -348,7 +368,7 @@ namespace Infragistics.Documents.Lexing
 			// create our range to fully cover all characters
 			List<CharacterRange> fullRanges = new List<CharacterRange>( );
 
-			char current = '\0';
+			int current = 0;
 
 			if ( null != sortedRanges )
 			{
@@ -359,15 +379,15 @@ namespace Infragistics.Documents.Lexing
 					// and [x-z] give ['\0'-'`'], [d-w] and ['{'-'\xffff'].
 					if ( current != range.First )
 					{
-						fullRanges.Add( new CharacterRange( current, ( char )( range.First - 1 ) ) );
+						fullRanges.Add( new CharacterRange( ( char )current, ( char )( range.First - 1 ) ) );
 					}
 
-					current = ( char )( range.Last + 1 );
+					current = range.Last + 1;
 				}
 			}
 
-			if ( current != 0xffff )
-				fullRanges.Add( new CharacterRange( current, '\xffff' ) );
+			if ( current <= 0xffff )
+				fullRanges.Add( new CharacterRange( ( char )current, '\xffff' ) );
 
 			return fullRanges;
 		}
