@@ -727,7 +727,7 @@ namespace Infragistics.Documents.Lexing
 						int lexerTokenIndex = nextLineStartIndex - startIndex;
 
 						// if the match goes past the copied content buffer then skip the match
-						if (touchedLineStartIndex - nextLineStartIndex - lexerTokenIndex > contentBufferResolved.Length)
+						if (touchedLineStartIndex - nextLineStartIndex + lexerTokenIndex > contentBufferResolved.Length)
 							continue;
 
 						// By default each Lexer Token corresponds to an entire match
