@@ -175,16 +175,18 @@ namespace Infragistics.Documents.Lexing
                 }
             }
 
-            int insertionIndex = index < 0 ? ~index : index;
+            // A found range holds range.First, so it is passed as the previous range that InsertRange
+            // splits.
+            int insertionIndex = index < 0 ? ~index : index + 1;
             this.InsertRange(insertionIndex, range.First, range.Last, followPositionsSet, existingSetsIndexesToUpdate);
         }
 
         private void InsertRange(int insertionIndex, char first, char last, RegexLeafNodeSet followPositionsSet, List<int> existingSetsIndexesToUpdate)
         {
-            // The check is 0 < previousIndex, so the range at index 0 is never split when it
-            // overlaps from the left.
+            // The check is 0 <= previousIndex, so the range at index 0 is split like any other
+            // when it overlaps from the left.
             int previousIndex = insertionIndex - 1;
-            if (0 < previousIndex)
+            if (0 <= previousIndex)
             {
                 var previousRange = this._sortedRanges[previousIndex];
                 if (first <= previousRange.Last)
@@ -204,7 +206,23 @@ namespace Infragistics.Documents.Lexing
                         this._sortedRanges[previousIndex] = previousRange;
                     }
 
+                    if (last < previousRange.Last)
+                    {
+                        this._sortedRanges.Insert(previousIndex + 1, new CharacterRange((char)(last + 1), previousRange.Last));
+                        var tailSet = this._followPosition[previousIndex];
+                        tailSet.IncrementReferenceCount();
+                        this._followPosition.Insert(previousIndex + 1, tailSet);
+
+                        previousRange = new CharacterRange(previousRange.First, last);
+                        this._sortedRanges[previousIndex] = previousRange;
+                    }
+
                     existingSetsIndexesToUpdate.Add(previousIndex);
+                    if (last <= previousRange.Last)
+                    {
+                        return;
+                    }
+
                     first = (char)(previousRange.Last + 1);
                 }
             }
