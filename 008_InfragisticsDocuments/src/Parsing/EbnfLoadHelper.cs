@@ -642,6 +642,7 @@ namespace Infragistics.Documents.Parsing
             var elementName = reader.Name;
             Stack<IXmlLoader> loaderStack = new Stack<IXmlLoader>();
             loaderStack.Push(rootNodeLoader);
+            var rootIsEmpty = reader.IsEmptyElement;
             // ProcessAttributes reads attributes only while the reader sits on an attribute node,
             // so the reader moves to the first one before each call.
             if (reader.AttributeCount > 0)
@@ -652,7 +653,7 @@ namespace Infragistics.Documents.Parsing
             // The ignoring loader accepts any content, so unbalanced tags inside it end the block
             // without logging an error.
             Boolean ignoreElementMatching = rootNodeLoader is IgnoreXmlLoaderLoader;
-            if (reader.IsEmptyElement)
+            if (rootIsEmpty)
             {
                 // We can only handle the root-most element being empty
                 if (!rootNodeLoader.AllowsEmptyNode(elementName))
@@ -706,7 +707,9 @@ namespace Infragistics.Documents.Parsing
                                     // finishes reading it.
                                     if (elements.Count == 0)
                                     {
-                                        if (!ignoreElementMatching && elementName != name)
+                                        if (elementName == name)
+                                            return true;
+                                        if (!ignoreElementMatching)
                                             this.LogXmlError(EbnfLoadErrorReason.UnbalancedXmlTag, name);
                                         return false;
                                     }
