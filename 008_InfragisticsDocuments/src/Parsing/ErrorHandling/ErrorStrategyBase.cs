@@ -138,11 +138,11 @@ namespace Infragistics.Documents.Parsing.ErrorHandling
             if (stateFoundCondition(vertex.Data.StateId))
                 return ReductionPath.Empty;
 
-            // A vertex with no incoming edge cannot be reduced further. Empty is returned, as if
-            // the state had already been found.
+            // A vertex with no incoming edge cannot be reduced further, so the state cannot be
+            // reached from here.
             var edge = vertex.FirstEdge;
             if (edge == null)
-                return ReductionPath.Empty;
+                return null;
 
             HashSet<MultiStackGraph<ParseGraphVertexData, ParseGraphEdgeData, ParseGraphPathData>.Vertex> processedVertexes = null;
 
