@@ -840,10 +840,12 @@ namespace Infragistics.Documents.Parsing
 					if (checkFirstChildOnly)
 					{
 						SyntaxNodeInternal matchingChild = null;
+						int matchingIndex = 0;
 
 						for (int i = 0; i < childCount; i++)
 						{
 							matchingChild = node.GetChild(i);
+							matchingIndex = i;
 							if (matchingChild.HasIncludedNodesInTree)
 								break;
 						}
@@ -851,9 +853,9 @@ namespace Infragistics.Documents.Parsing
 						if (matchingChild != null)
 						{
 							this.AttachErrorsForExpectedSymbol(ref matchingChild, expected, offsetBeforeLeadingIgnoredContent, relativeOffsetInNode);
-							// The node rebuilt with errors replaces child 0, even when the
-							// matching child was found at a later index.
-							node = node.ReplaceNode(this._grammar, 0, matchingChild);
+							// The node rebuilt with errors replaces the matching child at its
+							// own index.
+							node = node.ReplaceNode(this._grammar, matchingIndex, matchingChild);
 							return;
 						}
 					}
@@ -1272,7 +1274,7 @@ namespace Infragistics.Documents.Parsing
 			// The end-of-stream terminal is appended only when the last recovered node is not
 			// already that terminal, so the rebuilt root always ends with exactly one
 			// end-of-stream node and a repeated failure never adds a second one.
-			if (this._currentToken.IsEndOfStream && topNodes[topNodes.Count - 1].SymbolId != 3)
+			if (this._currentToken.IsEndOfStream && (topNodes.Count == 0 || topNodes[topNodes.Count - 1].SymbolId != 3))
 				topNodes.Add(this.CreateTerminalNode(this._leadingIgnoredContentCache.ResetCache(this._grammar)));
 
 			// If we are using a custom start symbol, append the remaining nodes to it.
