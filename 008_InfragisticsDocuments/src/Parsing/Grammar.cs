@@ -1079,9 +1079,17 @@ namespace Infragistics.Documents.Parsing
 
                 // The state is kept undisposed so that a later Compile can commit it, or
                 // VerifyIsMutable can undo it when the grammar is edited. If Compile throws here,
-                // the state is not kept, and nothing disposes it.
+                // the state is not kept, and it is disposed to undo the work.
                 CompilationState compilationState = new CompilationState(this);
-                compilationState.Compile(onContradictorySyntacticException);
+                try
+                {
+                    compilationState.Compile(onContradictorySyntacticException);
+                }
+                catch
+                {
+                    compilationState.Dispose();
+                    throw;
+                }
 
                 _temporaryCompilationState = compilationState;
             }
