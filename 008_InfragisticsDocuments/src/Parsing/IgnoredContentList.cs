@@ -148,7 +148,10 @@ namespace Infragistics.Documents.Parsing
 		/// </summary>
 		public string GetText()
 		{
-			// Throws on Empty, because _node is null there.
+			// Empty has no node, so its text is empty.
+			if (this._node == null)
+				return string.Empty;
+
 			return this._node.GetText(true);
 		}
 
