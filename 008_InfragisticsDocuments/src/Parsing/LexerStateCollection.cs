@@ -91,10 +91,9 @@ namespace Infragistics.Documents.Parsing
 		{
 			Utilities.VerifyNotNull(lexerState, "lexerState");
 
-			// The lookup is by name, not by reference, so a different instance with an equal name,
-			// ignoring case, also counts as contained. Passing the default state throws, because
-			// its name is null.
-			return Contains(lexerState.Name);
+			// The lookup is by reference, so only an instance stored in this collection counts as
+			// contained. The default state is never stored, so it is not contained.
+			return _lexerStates.Any(child => ReferenceEquals(child, lexerState));
 		}
 
 		/// <summary>
@@ -280,11 +279,10 @@ namespace Infragistics.Documents.Parsing
 
 		private void RemoveHelper(LexerState lexerState)
 		{
-			// The state is notified even if it was not in this list, so passing a foreign state
-			// still clears its symbols and detaches it from its grammar.
-			_lexerStates.Remove(lexerState);
-
-			lexerState.OnRemovedFromGrammar();
+			// The state is notified only if it was in this list, so a foreign state or the default
+			// state is left untouched.
+			if (_lexerStates.Remove(lexerState))
+				lexerState.OnRemovedFromGrammar();
 		} 
 		#endregion // Private methods
 
