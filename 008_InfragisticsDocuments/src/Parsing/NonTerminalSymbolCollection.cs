@@ -198,10 +198,12 @@ namespace Infragistics.Documents.Parsing
 
             _grammar.VerifyIsMutable();
 
-            // The dictionary removal doubles as the membership test, so removing a symbol that is
+            // Only the exact instance stored under its name is removed, so removing a symbol that is
             // not here, or a second time, is a silent no-op.
-            if (!_symbolByName.Remove(symbol.Name))
+            NonTerminalSymbol storedSymbol;
+            if (!_symbolByName.TryGetValue(symbol.Name, out storedSymbol) || !object.ReferenceEquals(storedSymbol, symbol))
                 return;
+            _symbolByName.Remove(symbol.Name);
 
             // Removed from the list, and the symbol notified, before the grammar is told, so the
             // grammar sees the collection already without it.
