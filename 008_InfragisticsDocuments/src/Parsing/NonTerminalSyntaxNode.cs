@@ -588,7 +588,12 @@ namespace Infragistics.Documents.Parsing
                 if (insertionTierDepth.RequiresRebalancing(newRootContainer.ItemCount, LOAD_FACTOR))
                     newRootContainer = newRootContainer.CreateRebalancedRoot(this) as NodeContainer;
 
-                return new HierarchicalArrayBased(_nonTerminalSymbolId, newRootContainer, this.Flags, this.GetDiagnostics(), this.GetAnnotations());
+                var rootFlags = newRootContainer.Flags;
+                var nodeFlags = this.Flags;
+                SetFlag(ref nodeFlags, SyntaxNodeFlags.ContainsAnnotations, this.ContainsAnnotations || GetFlag(rootFlags, SyntaxNodeFlags.ContainsAnnotations));
+                SetFlag(ref nodeFlags, SyntaxNodeFlags.ContainsDiagnostics, this.ContainsDiagnostics || GetFlag(rootFlags, SyntaxNodeFlags.ContainsDiagnostics));
+
+                return new HierarchicalArrayBased(_nonTerminalSymbolId, newRootContainer, nodeFlags, this.GetDiagnostics(), this.GetAnnotations());
             }
 
             public override int Length => _rootContainer.Length;
