@@ -798,14 +798,12 @@ namespace Infragistics.Documents.Parsing
                 int hashCode = 0;
                 for (int i = 0; i < kernelItems.Length; i++)
                 {
-                    // This is a bit "smarter" than an XOR since the position isn't going to change for a particular hash code
+                    // A plain XOR is used so the hash does not depend on the item order
                     LRItem item = kernelItems[i];
                     _kernelItemsByCore.Add(item, item);
-                    // The shift makes the hash depend on item order, while Equals does not.
-                    // Example: with item hashes 5 and 3, the order (5,3) gives 5 ^ 6 = 3, but
-                    // (3,5) gives 3 ^ 10 = 9. Equal kernels built in a different order could
-                    // therefore miss each other in a hash lookup.
-                    hashCode ^= item.GetHashCode() << i % 16;
+                    // The XOR keeps the hash independent of item order, matching Equals, so equal
+                    // kernels built in a different order share a hash.
+                    hashCode ^= item.GetHashCode();
                 }
 
                 _hashCode = hashCode;
