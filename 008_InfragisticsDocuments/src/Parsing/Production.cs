@@ -30,7 +30,7 @@ namespace Infragistics.Documents.Parsing
         private NonTerminalSymbol _head;
         private ushort _id;
         /// <summary>
-        /// Incremented only by InsertBodySymbol; changing Body directly through the returned list
+        /// Incremented by InsertBodySymbol and copied by Clone; changing Body directly through the returned list
         /// leaves this count stale.
         /// </summary>
         private ushort _terminalCount;
@@ -116,9 +116,9 @@ namespace Infragistics.Documents.Parsing
             // The body list is copied but the symbols in it are shared, so the clone can be
             // extended without touching the original.
             Production clone = new Production(_head);
-            // AddRange bypasses InsertBodySymbol, so the clone's TerminalCount stays 0 even when
-            // the original body holds terminals.
+            // AddRange bypasses InsertBodySymbol, so the terminal count is copied across directly.
             clone._body.AddRange(_body);
+            clone._terminalCount = _terminalCount;
             return clone;
         }
 
@@ -272,7 +272,7 @@ namespace Infragistics.Documents.Parsing
 
         /// <summary>
         /// Each yielded production has a null head and a copy of the body. Because it goes through
-        /// AddBodySymbol it also has a correct TerminalCount, unlike a Clone.
+        /// AddBodySymbol it also has a correct TerminalCount.
         /// </summary>
         public IEnumerable<Production> GetBodiesOnly()
         {
