@@ -13,8 +13,8 @@ namespace Infragistics.Documents.Parsing
 		#region Member Variables
 
 		/// <summary>
-		/// Each non-terminal is expanded at most once per test, which ends recursion through
-		/// left-recursive or cyclic grammars.
+		/// Each non-terminal is expanded at most once along any one chain of expansion, which
+		/// ends recursion through left-recursive or cyclic grammars.
 		/// </summary>
 		private readonly System.Collections.Generic.HashSet<NonTerminalSymbol> _visitedNonTerminals;
 
@@ -117,12 +117,14 @@ namespace Infragistics.Documents.Parsing
 		public override bool VisitSymbolReferenceRule(SymbolReferenceSyntaxRule rule)
 		{
 			var nonTerminal = rule.Symbol as NonTerminalSymbol;
-			// Terminals never match empty. A non-terminal seen earlier in this test returns false,
+			// Terminals never match empty. A non-terminal already being expanded returns false,
 			// so a cycle alone never counts as empty.
 			if (null == nonTerminal || false == _visitedNonTerminals.Add(nonTerminal))
 				return false;
 
-			return nonTerminal.Rule.Accept<bool>(this);
+			bool result = nonTerminal.Rule.Accept<bool>(this);
+			_visitedNonTerminals.Remove(nonTerminal);
+			return result;
 		}
 		#endregion //VisitSymbolReferenceRule 
         
