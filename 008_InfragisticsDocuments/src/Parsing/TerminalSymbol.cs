@@ -498,6 +498,9 @@ namespace Infragistics.Documents.Parsing
 
 			// Comparison and value are changed only after a successful compile, so a failed call
 			// leaves both as they were.
+			if (!shouldCompileValue)
+				_compiledValueTree = null;
+
 			_comparison = comparison;
 			_value = value;
 
