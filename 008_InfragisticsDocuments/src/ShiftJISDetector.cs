@@ -45,7 +45,7 @@ namespace Infragistics.Documents
 					// A lead byte in the last position has no trail byte to check, so detection
 					// fails outright rather than skipping the byte.
 					if ( i == end )
-						return false;
+						break;
 
 					// The valid trail byte range depends on whether the lead byte is odd or even.
 					if (IsSecondByteInShiftJISRange(barr[i + 1], firstByteIsOdd))
@@ -56,8 +56,7 @@ namespace Infragistics.Documents
 				}
 			}
 
-			// The stream is rewound so the caller can read it from the start; the early return on
-			// a trailing lead byte skips this rewind.
+			// The stream is rewound so the caller can read it from the start.
 			stream.Seek( 0L, SeekOrigin.Begin );
 
 			return isShiftJIS;
