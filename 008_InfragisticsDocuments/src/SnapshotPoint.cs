@@ -406,10 +406,9 @@ namespace Infragistics.Documents
 					}
 					else 
 					{
-						// Undoes the length change and clamps the result between 0 and OldLength -
-						// 1.
+						// Undoes the length change and clamps the result between 0 and OldLength.
 						position -= change.LengthDelta;
-						position = Math.Min( position, change.OldLength - 1 );
+						position = Math.Min( position, change.OldLength );
 						position = Math.Max( position, 0 );
 					}
 				}
