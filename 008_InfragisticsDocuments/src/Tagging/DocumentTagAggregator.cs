@@ -20,9 +20,9 @@ namespace Infragistics.Documents.Tagging
 			TextDocument document = this.Document;
 			foreach (var taggerProvider in document.GetTaggerProviders())
 			{
-				// The check keeps only providers whose tag type can hold T, so CreateTagger does
+				// The check keeps only providers whose tag type T can hold, so CreateTagger does
 				// not fall into the null result of its as cast.
-				if (taggerProvider.SupportedTagType.IsAssignableFrom(typeof(T)))
+				if (typeof(T).IsAssignableFrom(taggerProvider.SupportedTagType))
 				{
 					// A new tagger is created for each provider every time this is called.
 					var tagger = taggerProvider.CreateTagger<T>(document);
