@@ -199,9 +199,9 @@ namespace Infragistics.Documents
             {
                 string snapshotText = snapshot.GetText(span.Offset, span.Length);
 
-                // The start index is a span boundary used as an index into the span text; this
-                // lines up only while span.Start is zero.
-                Match match = _regex.Match(snapshotText, (searchBackwards) ? span.End : span.Start);
+                // The span text starts at span.Offset, so the search begins at the relative end or
+                // start of that text.
+                Match match = _regex.Match(snapshotText, (searchBackwards) ? span.Length : 0);
 
                 bool wholeWordOnly = this.WholeWordOnly;
 
@@ -221,7 +221,7 @@ namespace Infragistics.Documents
 
                     match = match.NextMatch();
 
-                    if (match == null || match.Length == 0 || IsEndReached(stopAtOffset, match.Index, searchBackwards))
+                    if (match == null || match.Length == 0 || IsEndReached(stopAtOffset, span.Start + match.Index, searchBackwards))
                         break;
                 }
             }
@@ -240,15 +240,15 @@ namespace Infragistics.Documents
 
                     if (searchBackwards)
                     {
-                        // Stepping one past the previous match keeps the next pass from finding
+                        // Resuming at the previous match boundary keeps the next pass from finding
                         // the same match again.
-                        offset = matchSpan.Value.Start - 1;
+                        offset = matchSpan.Value.Start;
                         if (offset >= stopAtOffset)
                             continue;
                     }
                     else
                     {
-                        offset = matchSpan.Value.End + 1;
+                        offset = matchSpan.Value.End;
                         if (offset <= stopAtOffset)
                             continue;
                     }
