@@ -24,18 +24,17 @@ namespace Infragistics.Documents
 			}
 
 			/// <summary>
-			/// This hash depends on enumeration order, so two sets with equal contents but
-			/// different orders can get different hashes.
+			/// This hash does not depend on enumeration order, so two sets with equal contents
+			/// get the same hash.
 			/// </summary>
 			int IEqualityComparer<HashSet<T>>.GetHashCode(HashSet<T> set)
 			{
 				// this is being called MANY times, so the hashcode is kept cheap to compute:
 				// HashSets being compared will mostly be small,
-				// so just bit shifting the element hashes will do
+				// so just combining the element hashes with XOR will do
 				int hash = 0;
-				int i = 0;
 				foreach (var item in set)
-					hash ^= item.GetHashCode() << (i++ % 16);
+					hash ^= item.GetHashCode();
 
 				return hash;
 			}
