@@ -376,7 +376,7 @@ namespace Infragistics.Controls.Charts
             this.LabelFormat = 
                 this.Scale.LabelFormat != null
                 ? this.Scale.LabelFormat.Replace("{precision}", this.Scale.GetPrecision().ToString())
-                : null;
+                : "{0}";
 
             Point3D middlePoint = this.LabelLocation + this.AxisDirection * 0.5;
 
