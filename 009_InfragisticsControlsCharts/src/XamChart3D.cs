@@ -1129,8 +1129,8 @@ namespace Infragistics.Controls.Charts
         {
             // The all-NaN DefaultQuaternion marks a trackball that has not yet been seeded from
             // Rotation. Equals compares components with Double.Equals, under which NaN matches
-            // NaN.
-            if (Trackball.Equals(DefaultQuaternion))
+            // NaN. The trackball is also reseeded when Rotation was changed from outside.
+            if (Trackball.Equals(DefaultQuaternion) || !Trackball.Equals(QuaternionFromRotation(Rotation)))
             {
                 Trackball = QuaternionFromRotation(Rotation);
             }
