@@ -126,14 +126,15 @@ namespace Infragistics.Controls.Editors
 		#region AddSkewTransform
 
 		/// <summary>
-		/// Adds the skew only when the presenter has no transform, or has a single transform that
-		/// is not a group. If the transform is already a group, nothing is added. Callers run this
+		/// Sets the skew when the presenter has no transform or only a skew, which is replaced, and
+		/// adds it when it has a single other transform that is not a group. If the transform is
+		/// already a group, nothing is added. Callers run this
 		/// on every update while the text is italic, so it can be reached when a skew is already
 		/// present.
 		/// </summary>
 		private void AddSkewTransform(RichTextCaretPresenter caretPresenter, SkewTransform skewTransform)
 		{
-			if (null == caretPresenter.RenderTransform)
+			if (null == caretPresenter.RenderTransform || caretPresenter.RenderTransform is SkewTransform)
 			{
 				caretPresenter.RenderTransform = skewTransform;
 			}
