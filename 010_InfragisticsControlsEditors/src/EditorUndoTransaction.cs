@@ -106,7 +106,7 @@ namespace Infragistics.Controls.Editors
         /// Returns the object reference specified by the host via UndoManager when this transaction was first added to the undo stack. This will be the target of transactions later retrieved on Undo and Redo.
         /// </p>
         /// </remarks>
-        public override object Target { get { return _document; } }
+        public override object Target { get { return CoreUtilities.GetWeakReferenceTargetSafe(_document); } }
 
         /// <summary>
         /// Called when an undo occurs
@@ -123,10 +123,10 @@ namespace Infragistics.Controls.Editors
             if (result == true && this._suppressExecuteActions == false)
             {
                 RichDocumentView documentView = CoreUtilities.GetWeakReferenceTargetSafe(_documentView) as RichDocumentView;
-                // If the view has been collected, the result is reported as false even though the
-                // base execution ran.
+                // If the view has been collected, there is no view to resync, so the result of the
+                // base execution is reported as is.
                 if (documentView == null)
-                    return false;
+                    return result;
 
                 // Make sure we clear the caret layout info cache because the cache was not updated
                 // since the properties changed.
