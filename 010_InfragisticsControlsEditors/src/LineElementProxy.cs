@@ -110,6 +110,8 @@ namespace Infragistics.Controls.Editors
 					this.FontSpecification == lineContent.Font && 
                     this.UnderlineType == lcCharacterSettings.UnderlineType &&
                     this.UnderlineColor == lcCharacterSettings.UnderlineColor &&
+					this.StrikeThrough == lcCharacterSettings.StrikeThrough &&
+					this.DoubleStrikeThrough == lcCharacterSettings.DoubleStrikeThrough &&
 					this.IsParagraphMark == lineContent.IsParagraphMark &&
 					this.IsNewLine == lineContent.IsNewLine &&
 					!lineContent.IsTab &&
@@ -808,14 +810,12 @@ namespace Infragistics.Controls.Editors
 			this.RichTextLine = richTextLine;
 			this.LayoutBlockResolvedShading = layoutBlockResolvedShading;
 			this.DocumentView = documentView;
+            // Images are removed from the host they were added to, before the new host is set.
+            this.CleanupImageElements(this.ContentElementHost);
             this.ContentElementHost = contentElementHost;
 			_smallestContentItemOffsetY = null;
 			this.LineContents.Clear();
 			this.ResetCachedValues();
-
-            // Images are removed from the host passed in, so it should be the host they were added
-            // to.
-            this.CleanupImageElements(contentElementHost);
 		}
 
 		#endregion // Internal Methods
@@ -1334,10 +1334,9 @@ namespace Infragistics.Controls.Editors
 					return 0;
 
 				// The callers reach this branch only when StrikeThrough or DoubleStrikeThrough is
-				// true. The other flag is still read with .Value, so a null there throws
-				// InvalidOperationException.
-				strikeThrough = currentLineContent.StrikeThrough.Value;
-				doubleStrikeThrough = currentLineContent.DoubleStrikeThrough.Value;
+				// true. A null flag is treated as false.
+				strikeThrough = currentLineContent.StrikeThrough == true;
+				doubleStrikeThrough = currentLineContent.DoubleStrikeThrough == true;
 				if (!doubleStrikeThrough && !strikeThrough)
 					return 0;
 			}
