@@ -25,6 +25,7 @@ namespace Infragistics.Controls.Editors.Primitives
         private double _dragOperationOverallExtent;
         private double _dragOperationStartingSplitPosition;
         private double _dragOperationCumulativeDelta;
+        private bool _dragOperationIsMiniSplitter;
 
         /// <summary>
         /// This constant is not read anywhere in this class.
@@ -243,6 +244,7 @@ namespace Infragistics.Controls.Editors.Primitives
             _dragOperationCumulativeDelta = 0;
 
             _dragOperationSplitter = _horizontalSplitter;
+            _dragOperationIsMiniSplitter = true;
             _dragOperationOverallExtent = ActualHeight;
 
             _richTextEditor.OnSplitOperationStarted(true);
@@ -271,6 +273,7 @@ namespace Infragistics.Controls.Editors.Primitives
             _dragOperationCumulativeDelta = 0;
 
             _dragOperationSplitter = splitter;
+            _dragOperationIsMiniSplitter = false;
             _dragOperationOverallExtent = ActualHeight;
 
             _richTextEditor.OnSplitOperationStarted(false);
@@ -300,7 +303,8 @@ namespace Infragistics.Controls.Editors.Primitives
 
         /// <summary>
         /// Finds the splitter's current Y in this panel at the point (thickness, thickness), turns
-        /// it into a fraction of the extent recorded at drag start, then moves it by the drag delta
+        /// it into a fraction of the extent recorded at drag start (a mini splitter drag instead uses
+        /// the starting position, as its delta is the total since drag start), then moves it by the drag delta
         /// as a fraction. The result is clamped to the range 0 to 1. For example, with a 400 pixel
         /// extent, Y = 200 and a delta of -40, the position becomes 0.5 - 0.1 = 0.4.
         /// </summary>
@@ -312,7 +316,7 @@ namespace Infragistics.Controls.Editors.Primitives
             Point p1 = _dragOperationSplitter.TranslatePoint(new Point(splitterThickness, splitterThickness), this);
 
             double y1 = p1.Y;
-            double percentage1 = Math.Max(0, y1 / _dragOperationOverallExtent);
+            double percentage1 = _dragOperationIsMiniSplitter ? _dragOperationStartingSplitPosition : Math.Max(0, y1 / _dragOperationOverallExtent);
 
             if (deltaInPixels < 0)
             {
