@@ -118,10 +118,11 @@ namespace Infragistics.Controls.Editors.Primitives
         /// <returns>The size required for this element</returns>
         protected override Size MeasureOverride(Size availableSize)
         {
-            // Without an editor the panel claims the whole available size, which may be infinite.
+            // Without an editor the panel claims the whole available size, or nothing in an unbounded dimension.
             if (this.RichTextEditor == null)
             {
-                return availableSize;
+                return new Size(double.IsInfinity(availableSize.Width) ? 0 : availableSize.Width,
+                    double.IsInfinity(availableSize.Height) ? 0 : availableSize.Height);
             }
 
             UIElementCollection uiElementCollection = this.Children;
