@@ -1024,6 +1024,9 @@ namespace Infragistics.Controls.Editors.Primitives
         {
             // The same factor is applied to both axes, so text keeps its proportions. A zoom of
             // 1.5 renders the text area at 150 percent.
+            if (_textAreaScaleTransform == null)
+                return;
+
             _textAreaScaleTransform.ScaleX = this.RichTextEditor.ZoomLevelResolved;
             _textAreaScaleTransform.ScaleY = this.RichTextEditor.ZoomLevelResolved;
         }
@@ -1283,10 +1286,11 @@ namespace Infragistics.Controls.Editors.Primitives
             // The pending settings are copied into a separate object when composition starts,
             // because later inserts may change the selection's pending settings.
             CharacterSettings attributes = documentView.Selection.PendingCharacterSettings;
+            _pendingCharacterSettingsForComposition = null;
             if (attributes != null)
             {
-                // The holder is created lazily and kept afterwards. Later compositions overwrite
-                // fields in it and do not reset it.
+                // The holder is created lazily for each composition that starts with pending
+                // settings, so settings from an earlier composition are not carried over.
                 if (_pendingCharacterSettingsForComposition == null)
                     _pendingCharacterSettingsForComposition = new CharacterSettings();
 
