@@ -156,9 +156,9 @@ namespace Infragistics.Controls.Editors.Primitives
 		/// Gets/set if the scrollbalrs visible.
 		/// </summary>
 		/// <seealso cref="ScrollBarVisibilityProperty"/>
-		public ScrollBarVisibility ScrollBarVisibility
+		public Visibility ScrollBarVisibility
 		{
-			get { return (ScrollBarVisibility)this.GetValue(RichDocumentViewScrollBarArea.ScrollBarVisibilityProperty); }
+			get { return (Visibility)this.GetValue(RichDocumentViewScrollBarArea.ScrollBarVisibilityProperty); }
 			set { this.SetValue(RichDocumentViewScrollBarArea.ScrollBarVisibilityProperty, value); }
 		}
 
