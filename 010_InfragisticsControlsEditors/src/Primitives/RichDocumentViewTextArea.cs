@@ -191,7 +191,7 @@ namespace Infragistics.Controls.Editors.Primitives
 		{
 			double horzOffset = this.DocumentView.HorizontalViewOffset;
 			// We need to take into account the horizontal scroll offset
-			if (pointRelativeToTextArea.X >=horzOffset && pointRelativeToTextArea.X <= this.ActualWidth)
+			if (pointRelativeToTextArea.X >=horzOffset && pointRelativeToTextArea.X <= horzOffset + this.ActualWidth)
 				return true;
 			else
 				return false;
