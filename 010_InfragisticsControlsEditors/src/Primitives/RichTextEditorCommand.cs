@@ -354,7 +354,7 @@ namespace Infragistics.Controls.Editors.Primitives
                     break;
 
                 case RichTextEditorCommandType.RemoveDoubleStrikethroughFormatting:
-                    documentSelection.RemoveStrikethroughFormatting();
+                    documentSelection.RemoveDoubleStrikethroughFormatting();
                     break;
 
                 case RichTextEditorCommandType.ToggleSingleStrikethroughFormatting:
