@@ -720,7 +720,9 @@ namespace Infragistics.Controls.Editors
                 switch (this.LayoutStyle)
                 {
                     case RichDocumentViewLayoutStyle.WebLayout:
-                        return Math.Max(0, this.MaximumVerticalScrollExtent);
+                        RichDocumentViewTextArea textArea = this.Presenter.TextArea;
+                        double viewportHeight = textArea == null ? 0 : textArea.ActualHeight;
+                        return Math.Max(0, this.MaximumVerticalScrollExtent - viewportHeight);
                     default:
                         return 0;
                 }
@@ -3066,6 +3068,12 @@ namespace Infragistics.Controls.Editors
         {
             _updateCachedPositionInfoAfterNextLayout = true;
 
+            if (_layoutManager != null)
+            {
+                _layoutManager.PropertyChanged -= this.LayoutManager_PropertyChanged;
+                _layoutManager.PropertyChanged += this.LayoutManager_PropertyChanged;
+            }
+
             if (this.RichTextEditor != null)
             {
                 // The creation of the adornment generators needs the zoom level to be completed
@@ -3088,7 +3096,7 @@ namespace Infragistics.Controls.Editors
             this.UnloadAdornmentGenerators();
 
             // The handler is detached from the layout manager but the manager itself is kept, so a
-            // later reload can use it without subscribing again.
+            // later reload can use it; OnLoaded subscribes to it again.
             if (_layoutManager != null)
             {
                 _layoutManager.PropertyChanged -= this.LayoutManager_PropertyChanged;
