@@ -223,6 +223,9 @@ namespace Infragistics.Controls.Editors
 
         private void _selectionManager_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            if (_adornmentsInitialized == false)
+                return;
+
             switch (e.PropertyName)
             {
                 case "Length":
@@ -478,9 +481,9 @@ namespace Infragistics.Controls.Editors
                         lineEnd = element.GetLineEndDocumentOffset(false, includeParagraph);
                     }
 
-                    // A line counts when the range ends at or after its start and begins before
-                    // its end; a range ending exactly at the line start still touches that line.
-                    if (rangeEnd >= lineStart && rangeStart < lineEnd)
+                    // A line counts when the range ends after its start and begins before
+                    // its end; a range ending exactly at the line start does not touch that line.
+                    if (rangeEnd > lineStart && rangeStart < lineEnd)
                     {
                         int geometryLineStart = 0;
                         int geometryLineEnd = 0;
