@@ -596,7 +596,7 @@ namespace Infragistics.Controls.Editors
 				#region Key U
 
 				case Key.U:
-					if (doc != null && PresentationUtilities.IsModifierPressed( ModifierKeys.Control ))
+					if (doc != null && !isReadOnly && PresentationUtilities.IsModifierPressed( ModifierKeys.Control ))
 					{
 						selection.ToggleSingleUnderlineFormatting();
 
@@ -608,7 +608,7 @@ namespace Infragistics.Controls.Editors
 
 				#region Key L
 				case Key.L:
-					if (doc != null && PresentationUtilities.IsModifierPressed( ModifierKeys.Control ))
+					if (doc != null && !isReadOnly && PresentationUtilities.IsModifierPressed( ModifierKeys.Control ))
 					{
 						selection.AlignParagraphContentLeft();
 
@@ -620,7 +620,7 @@ namespace Infragistics.Controls.Editors
 
 				#region Key E
 				case Key.E:
-					if (doc != null && PresentationUtilities.IsModifierPressed( ModifierKeys.Control ))
+					if (doc != null && !isReadOnly && PresentationUtilities.IsModifierPressed( ModifierKeys.Control ))
 					{
 						selection.AlignParagraphContentCenter();
 
@@ -633,7 +633,7 @@ namespace Infragistics.Controls.Editors
 				#region Key R
 
 				case Key.R:
-					if (doc != null && PresentationUtilities.IsModifierPressed( ModifierKeys.Control ))
+					if (doc != null && !isReadOnly && PresentationUtilities.IsModifierPressed( ModifierKeys.Control ))
 					{
 						selection.AlignParagraphContentRight();
 
@@ -660,7 +660,7 @@ namespace Infragistics.Controls.Editors
 
 				case Key.K:
 					this._characterSettingsInEffectBeforeLastBackspace = null;
-					if (doc != null && PresentationUtilities.IsModifierPressed( ModifierKeys.Control | ModifierKeys.Shift ))
+					if (doc != null && !isReadOnly && PresentationUtilities.IsModifierPressed( ModifierKeys.Control | ModifierKeys.Shift ))
 					{
 						selection.ToggleSmallCapsFormatting();
 
@@ -952,9 +952,9 @@ namespace Infragistics.Controls.Editors
 			// still show the line layout from before the indent.
 			dv.LayoutManager.EnsureStatusIsComplete();
 
-			// The index is clamped to the new line count, since the paragraph may have fewer lines
+			// The index is clamped to the new last line, since the paragraph may have fewer lines
 			// after re-wrapping.
-			lineIndex = Math.Min( lineIndex, ((ParagraphLayoutNode)ilb).LineCount );
+			lineIndex = Math.Min( lineIndex, ((ParagraphLayoutNode)ilb).LineCount - 1 );
 			ill = ((ParagraphLayoutNode)ilb).GetLineAtIndex(lineIndex);
 			int offset = RichTextEditorUtilities.GetDocumentOffsetOfRichTextLine( ill, (ParagraphLayoutNode)ilb );
 
