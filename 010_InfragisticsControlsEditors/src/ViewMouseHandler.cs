@@ -113,12 +113,11 @@ namespace Infragistics.Controls.Editors
                 // We only want to handle the click as a caret placement if it is in a regular content
                 // area. If the user clicked on a header/footer, then we want to skip it.
                 //
-                if (hitTestInfo.HitTestArea != RichTextHitTestResultArea.DocumentContentActiveFooter
-                    && hitTestInfo.HitTestArea != RichTextHitTestResultArea.DocumentContentInactiveFooter
+                if (hitTestInfo.HitTestArea != RichTextHitTestResultArea.DocumentContentInactiveFooter
                     && hitTestInfo.HitTestArea != RichTextHitTestResultArea.DocumentContentInactiveHeader
                     )
                 {
-                    // The active header is not excluded here, so clicks on it still place the
+                    // The active header and footer are not excluded here, so clicks on them still place the
                     // caret. Tables and text boxes also place the caret here, because only the
                     // shift-click path skips them.
                     documentView.Caret.ProcessMouseLeftButtonDownInView(documentView, e);
