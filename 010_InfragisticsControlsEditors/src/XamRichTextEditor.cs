@@ -1720,10 +1720,10 @@ namespace Infragistics.Controls.Editors
 
 		#region ShouldLayoutDocumentSynchronously
 		/// <summary>
-		/// A null document returns true. So does a document with 1000 or more aggregate offsets.
+		/// A null document returns true. A document with 1000 or more aggregate offsets returns false.
 		/// Below that count, any table directly under the body returns false. Otherwise the result
-		/// is true. For example, 999 offsets with a top-level table gives false, while 1000 offsets
-		/// with a table gives true. Only direct children of the body are inspected, so nested
+		/// is true. For example, 999 offsets with a top-level table gives false, and 1000 offsets
+		/// with or without a table also gives false. Only direct children of the body are inspected, so nested
 		/// tables are not seen.
 		/// </summary>
 		internal static bool ShouldLayoutDocumentSynchronously(RichTextDocument document)
@@ -1734,7 +1734,7 @@ namespace Infragistics.Controls.Editors
 			const int OFFSET_COUNT_WORTH_LAYOUT_ASYNCHRONOUSLY = 1000;
 
 			if (document.AggregateOffsetCount >= OFFSET_COUNT_WORTH_LAYOUT_ASYNCHRONOUSLY)
-				return true;
+				return false;
 
 			var RootNode = document.RootNode;
 			var bodyNode = RootNode == null ? null : RootNode.Body;
