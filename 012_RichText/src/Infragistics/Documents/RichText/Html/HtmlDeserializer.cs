@@ -850,7 +850,7 @@ namespace Infragistics.Documents.RichText.Html
 		{
 			TableCellSettings settings = this.GetCurrentTableCellSettings();
 
-			if( !settings.Shading.HasValue )
+			if( settings == null || !settings.Shading.HasValue )
 			{
 				// A cell without a background takes the one of its enclosing row, row group or caption.
 				foreach( HtmlElementContext elementContext in _elementContextStack )
@@ -874,7 +874,7 @@ namespace Infragistics.Documents.RichText.Html
 
 								if( shading.HasValue )
 								{
-									settings = (TableCellSettings)settings.Clone();
+									settings = settings == null ? new TableCellSettings() : (TableCellSettings)settings.Clone();
 									settings.Shading = shading;
 									shouldContinue = false;
 								}
@@ -3430,9 +3430,9 @@ namespace Infragistics.Documents.RichText.Html
 									}
 
 									int parsedInt;
-									if( int.TryParse( entityResolved, numberStyle, CultureInfo.InvariantCulture, out parsedInt ) )
+									if( int.TryParse( entityResolved, numberStyle, CultureInfo.InvariantCulture, out parsedInt ) && parsedInt >= 0 && parsedInt <= 0x10FFFF )
 									{
-										return Convert.ToChar( parsedInt ).ToString();
+										return parsedInt <= 0xFFFF ? Convert.ToChar( parsedInt ).ToString() : char.ConvertFromUtf32( parsedInt );
 									}
 								}
 								else
