@@ -71,8 +71,8 @@ namespace Infragistics.Documents.RichText.Html
 				Uri.TryCreate(baseUriStr, UriKind.RelativeOrAbsolute, out this._baseUri);
 			}
 
-			if (string.IsNullOrEmpty(baseUriStr))
-				baseUriStr = Path.GetDirectoryName(filename);
+			if (string.IsNullOrEmpty(baseUriStr) && !string.IsNullOrEmpty(filename))
+				baseUriStr = Path.GetDirectoryName(Path.GetFullPath(filename));
 			
 			// A made-up file name inside the base directory lets relative URIs resolve against the
 			// directory itself and not against its parent.
@@ -1133,8 +1133,8 @@ namespace Infragistics.Documents.RichText.Html
 			{
 				this.SyncListInfo(null);
 
-				// A table with no rows gets an empty row, so that StartTable still has settings to
-				// read.
+				// A table with no rows gets an empty row without a parent, so StartTable finds no
+				// table or row settings and writes the defaults.
 				var firstRow = node.ChildNodes.OfType<TableRowNode>().FirstOrDefault();
 				if (firstRow == null)
 					firstRow = new TableRowNode();
@@ -1699,11 +1699,11 @@ namespace Infragistics.Documents.RichText.Html
 			{
 				var tableCtx = new TableContext(firstRow);
 				this._tableContexts.Push(tableCtx);
-				string className = this._serializer._styleManager.GetTableClassName(tableCtx.Table.StyleId ?? this._serializer._defaultTableStyleId);
+				string className = this._serializer._styleManager.GetTableClassName((tableCtx.Table != null ? tableCtx.Table.StyleId : null) ?? this._serializer._defaultTableStyleId);
 
 				CSSComputedStylePartial tableComputedStyle;
 				// Missing cell spacing is written as 0.
-				var cellSpacing = firstRow.SettingsResolved.CellSpacing ?? new Extent(0, ExtentUnitType.LogicalPixels);
+				var cellSpacing = (firstRow.SettingsResolved != null ? firstRow.SettingsResolved.CellSpacing : null) ?? new Extent(0, ExtentUnitType.LogicalPixels);
 				HtmlNode tableNode = this.StartElement("table", out tableComputedStyle, className, e =>
 				{
 					e.SetAttributeValue("cellspacing", cellSpacing.LogicalPixels.ToString());
@@ -1980,7 +1980,7 @@ namespace Infragistics.Documents.RichText.Html
 					cellsToExclude = new HashSet<TableCellNode>();
 					cellsWithRowSpan = new Dictionary<TableCellNode, int>();
 
-					TableGrid grid = this.Table.Grid;
+					TableGrid grid = this.Table != null ? this.Table.Grid : null;
 					if (grid == null)
 						return;
 
