@@ -53,7 +53,15 @@ namespace Infragistics.Documents.RichText.Html
                     if (headerType.IndexOf("base64") < 0)
                         return null;
                     // Retrieves the base64 string contents 
-                    byte[] data = Convert.FromBase64String(resourceString); 
+                    byte[] data;
+                    try
+                    {
+                        data = Convert.FromBase64String(resourceString);
+                    }
+                    catch (FormatException)
+                    {
+                        return null;
+                    }
                     // Embedded data carries no resolved uri, so GetDataResolved returns these
                     // bytes and never downloads.
                     return new LinkedResourceInfo(null, data, headerType);
