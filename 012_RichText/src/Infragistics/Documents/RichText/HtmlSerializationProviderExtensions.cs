@@ -151,9 +151,9 @@ namespace Infragistics.Documents.RichText
             // A null direction is treated as left to right.
             bool fRightToLeft = rightToLeft != null && rightToLeft.Value;
 
-            // The logical start becomes the right margin for right-to-left paragraphs, so End is
-            // read there instead.
-            Indentation? indent = fRightToLeft ? indentation.End : indentation.Start;
+            // The logical start becomes the right margin for right-to-left paragraphs, so Start is
+            // read in both directions.
+            Indentation? indent = indentation.Start;
 
             // With no indent or no extent, nothing is added and any existing margin declaration is
             // kept.
