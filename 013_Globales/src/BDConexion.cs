@@ -116,9 +116,9 @@ namespace Globales
             }
             catch (SqlException ex)
             {
-                // A SqlException is shown and not rethrown, so the caller gets the DataSet empty
-                // or partly filled.
+                // A SqlException is shown and then rethrown to the caller.
                 MessageBox.Show("No se puede conectar con el servidor", ex.Message);
+                throw;
             }
             catch (Exception ex)
             {
