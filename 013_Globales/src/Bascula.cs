@@ -40,6 +40,8 @@ namespace Globales
 
         private bool _ActivarPeticionPeso = false;
 
+        private volatile bool _descartarLineaParcial = false;
+
         private string _TextoPeticionPeso = "";
 
         private string _EstadoBascula = "Bascula desconectada";
@@ -222,9 +224,16 @@ namespace Globales
                 // Blocks until the port's NewLine text arrives. With the default ReadTimeout it
                 // waits with no limit.
                 str = portSender.ReadLine();
+                if (_descartarLineaParcial)
+                {
+                    _descartarLineaParcial = false;
+                    return;
+                }
 
                 System.Windows.Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new ThreadStart(() =>
                 {
+                    try
+                    {
                     string strMedidas = str;
                     if (strMedidas.Length < 0)
                         return;
@@ -238,10 +247,14 @@ namespace Globales
                     // A zero-length match counts as no reading and leaves Peso unchanged.
                     if (reg.Length != 0)
                     {
-                        // Whatever is still buffered is dropped once a reading is taken, so the
-                        // next event reads a fresh line instead of a backlog.
+                        // Whatever is still buffered is dropped once a reading is taken, and when
+                        // something was buffered the partial line read next is skipped, so readings
+                        // come from a fresh line instead of a backlog.
                         if (portSender.IsOpen)
+                        {
+                            _descartarLineaParcial = portSender.BytesToRead > 0;
                             portSender.DiscardInBuffer();
+                        }
                         // Groups.Count includes the whole match, so 3 means two captures. They are
                         // joined as integer and decimal parts with a comma, e.g. "12" and "5" give
                         // "12,5".
@@ -261,6 +274,12 @@ namespace Globales
                             if (Peso != reg.Value.Replace(".", ",").ToDecimalNullable())
                                 Peso = reg.Value.Replace(".", ",").ToDecimalNullable();
                         }
+                    }
+                    }
+                    catch (Exception excMedida)
+                    {
+                        var msgMedida = excMedida.InnerException != null ? $"{excMedida.Message} - {excMedida.InnerException.Message}" : excMedida.Message;
+                        MessageBox.Show($"ERROR INESPERADO AL RECIBIR DATOS DE BÁSCULA: {msgMedida}");
                     }
                 }));
             }
