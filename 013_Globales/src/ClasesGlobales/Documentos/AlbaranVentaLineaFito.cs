@@ -58,13 +58,21 @@ namespace Globales.ClasesGlobales.Documentos
         public DateTime? Fecha_caducidad_carnet_aplicador { get; set; }
 
         /// <summary>
-        /// Equals is overridden here but GetHashCode is not, so hash-based sets and dictionaries
-        /// will not treat equal lines as duplicates. Only Id and IdLote are compared, and all other
+        /// GetHashCode is overridden to match Equals, so hash-based sets and dictionaries
+        /// treat equal lines as duplicates. Only Id and IdLote are compared, and all other
         /// fields are ignored.
         /// </summary>
         public bool Equals(AlbaranVentaLineaFito other)
         {
             return other != null && this.Id == other.Id && this.IdLote == other.IdLote;
+        }
+
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                return (this.Id.GetHashCode() * 397) ^ this.IdLote.GetHashCode();
+            }
         }
     }
 }
