@@ -60,6 +60,10 @@ namespace Globales
                     _literalList = new LiteralList();
                 return _literalList;
             }
+            private set
+            {
+                _literalList = value;
+            }
         }
 
         public void AddException(System.Exception ex)
