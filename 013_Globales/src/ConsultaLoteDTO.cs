@@ -61,7 +61,7 @@ namespace Globales
         public const int LoteEtiqueta = 6;
         public const int Cantidad = 7;
         public const int Cantidad_reservada = 8;
-        public const int Cantidad_disponible = 8;
+        public const int Cantidad_disponible = 9;
         /// <summary>
         /// From this position the indexes are shifted by one compared with the other layout. For
         /// example, FechaLote is 10 here and 9 there.
