@@ -337,21 +337,21 @@ namespace Globales
         /// </summary>
         public decimal MonthDisplay { get { return DisplayTipo == 1 ? MonthImport : MonthQuantity; } }
         /// <summary>
-        /// "C" uses the current culture's currency symbol and decimals, so the text changes with
-        /// the thread culture.
+        /// Imports use "C", with the current culture's currency symbol and decimals; quantities use
+        /// "N". Either way the text changes with the thread culture.
         /// </summary>
-        public string MonthDisplayString { get { return MonthDisplay.ToString("C"); } }
+        public string MonthDisplayString { get { return DisplayTipo == 1 ? MonthDisplay.ToString("C") : MonthDisplay.ToString("N"); } }
         public decimal PreviousYearMonthDisplay { get { return DisplayTipo == 1 ? PreviousYearMonthImport : PreviousYearMonthQuantity; } }
-        public string PreviousYearMonthDisplayString { get { return PreviousYearMonthDisplay.ToString("C"); } }
+        public string PreviousYearMonthDisplayString { get { return DisplayTipo == 1 ? PreviousYearMonthDisplay.ToString("C") : PreviousYearMonthDisplay.ToString("N"); } }
 
         public decimal MonthDisplayTwoYearsAgo { get { return DisplayTipo == 1 ? MonthImportTwoYearsAgo : MonthQuantityTwoYearsAgo; } }
-        public string MonthDisplayTwoYearsAgoString { get { return MonthDisplayTwoYearsAgo.ToString("C"); } }
+        public string MonthDisplayTwoYearsAgoString { get { return DisplayTipo == 1 ? MonthDisplayTwoYearsAgo.ToString("C") : MonthDisplayTwoYearsAgo.ToString("N"); } }
         public decimal MonthDisplayThreeYearsAgo { get { return DisplayTipo == 1 ? MonthImportThreeYearsAgo : MonthQuantityThreeYearsAgo; } }
-        public string MonthDisplayThreeYearsAgoString { get { return MonthDisplayThreeYearsAgo.ToString("C"); } }
+        public string MonthDisplayThreeYearsAgoString { get { return DisplayTipo == 1 ? MonthDisplayThreeYearsAgo.ToString("C") : MonthDisplayThreeYearsAgo.ToString("N"); } }
         public decimal MonthDisplayFourYearsAgo { get { return DisplayTipo == 1 ? MonthImportFourYearsAgo : MonthQuantityFourYearsAgo; } }
-        public string MonthDisplayFourYearsAgoString { get { return MonthDisplayFourYearsAgo.ToString("C"); } }
+        public string MonthDisplayFourYearsAgoString { get { return DisplayTipo == 1 ? MonthDisplayFourYearsAgo.ToString("C") : MonthDisplayFourYearsAgo.ToString("N"); } }
         public decimal MonthDisplayFiveYearsAgo { get { return DisplayTipo == 1 ? MonthImportFiveYearsAgo : MonthQuantityFiveYearsAgo; } }
-        public string MonthDisplayFiveYearsAgoString { get { return MonthDisplayFiveYearsAgo.ToString("C"); } }
+        public string MonthDisplayFiveYearsAgoString { get { return DisplayTipo == 1 ? MonthDisplayFiveYearsAgo.ToString("C") : MonthDisplayFiveYearsAgo.ToString("N"); } }
 
         public decimal Litros { get; set; }
         public decimal Litros_año_anterior { get; set; }
