@@ -127,9 +127,8 @@ namespace Globales
         public Guid? Id_doc_firmado
         {
             get { return _Id_doc_firmado; }
-            // Estado and Firmado depend only on this id, so it also raises Firmado. Estado gets no
-            // change event, so bound screens can show an old Estado.
-            set { _Id_doc_firmado = value; OnPropertyChanged(nameof(Id_doc_firmado));  OnPropertyChanged(nameof(Firmado)); }
+            // Estado and Firmado depend only on this id, so it also raises Firmado and Estado.
+            set { _Id_doc_firmado = value; OnPropertyChanged(nameof(Id_doc_firmado));  OnPropertyChanged(nameof(Firmado)); OnPropertyChanged(nameof(Estado)); }
         }
 
         public string Desc_documento
