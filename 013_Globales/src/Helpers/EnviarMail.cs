@@ -35,6 +35,7 @@ namespace Globales.Helpers
             if (_para != null) para = _para;
             if (_CC != null) CC = _CC;
             if (_CCO != null) CCO = _CCO;
+            text = Cuerpo + text;
 
             if (Utilizar_mapi)
             { EnviarMAPI(subject, text, popUp); }
@@ -131,7 +132,7 @@ namespace Globales.Helpers
             // checked.
             mailItem.Recipients.ResolveAll();
             // The text goes into HTMLBody, so callers must pass HTML; Cuerpo from addCuerpo is
-            // never used here.
+            // already placed before it by Enviar.
             mailItem.HTMLBody = text;
             AddAttachments(mailItem, attachments);                        
             mailItem.Importance = Microsoft.Office.Interop.Outlook.OlImportance.olImportanceNormal;
