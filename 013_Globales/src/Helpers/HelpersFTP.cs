@@ -286,9 +286,15 @@ namespace Globales.Helpers
                             steam.Write(content, 0, dataRead);
                             dataRead = file.Read(content, 0, BufferSize);
                         }
-                        // Success is set before the request stream closes, and the server's reply
-                        // is never read, so a rejection after the upload is not caught.
-                        resultado.Estado = true;
+                        // The request stream is closed and the server's reply is read before
+                        // success is set, so a rejection after the upload is caught.
+                        var requestStream = steam;
+                        steam = null;
+                        requestStream.Close();
+                        using (var response = (FtpWebResponse)ftp.GetResponse())
+                        {
+                            resultado.Estado = true;
+                        }
 
                     }
                     else
@@ -364,9 +370,8 @@ namespace Globales.Helpers
         {
             var resultado = new ClsEstado<object> {Estado = false};
 
-            // No port is used here, so this always goes to the default FTP port even when another
-            // was configured.
-            var URL = $"ftp://{FTPServerHost}/{ServerPath}/{FileName}";
+            // The configured port is used here.
+            var URL = $"ftp://{FTPServerHost}:{FTPPort}/{ServerPath}/{FileName}";
             var request = (FtpWebRequest)WebRequest.Create(URL);
             request.Credentials = new NetworkCredential(FTPUserName, FTPPassword);
             request.Method = "DELE";
@@ -429,8 +434,8 @@ namespace Globales.Helpers
             var resultado = false;
             // An empty server path fetches the file from the login root.
             var servPath = string.IsNullOrEmpty(ServerPath) ? FileName : $"{ServerPath}/{FileName}";
-            // Like DeleteFile, the URL leaves out the configured port.
-            var URL = $"ftp://{FTPServerHost}/{servPath}";
+            // Like DeleteFile, the URL includes the configured port.
+            var URL = $"ftp://{FTPServerHost}:{FTPPort}/{servPath}";
             Stream reader = null;
             FileStream outputStream = null;
             FtpWebResponse response = null;
@@ -504,7 +509,7 @@ namespace Globales.Helpers
             // The existence check can throw, for example when the parent directory is missing.
             if (!ExistsDirectory(serverPath))
             {
-                var url = $"ftp://{FTPServerHost}/{serverPath}";
+                var url = $"ftp://{FTPServerHost}:{FTPPort}/{serverPath}";
                 var ftpDir = (FtpWebRequest)WebRequest.Create(url);
                 ftpDir.Method = "MKD";
                 ftpDir.Credentials = new NetworkCredential(FTPUserName, FTPPassword);
@@ -527,7 +532,7 @@ namespace Globales.Helpers
             // Forward slashes become backslashes so both separators split the path alike.
             serverPath = serverPath.Replace("/", @"\");
             var paths = serverPath.Split('\\');
-            var pathSinFichero = FTPServerHost;
+            var pathSinFichero = $"{FTPServerHost}:{FTPPort}";
             // The last segment is the name looked up; the segments before it form the parent
             // directory to list.
             var fileToCheck = paths[paths.Length - 1];
@@ -541,7 +546,7 @@ namespace Globales.Helpers
             StreamReader reader = null;
             try
             {
-                // The host gets no port here.
+                // The host carries the configured port here.
                 var url = $"ftp://{pathSinFichero}";
                 var ftpDir = (FtpWebRequest)WebRequest.Create(url);
                 ftpDir.Method = "NLST";
