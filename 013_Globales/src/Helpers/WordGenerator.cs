@@ -50,7 +50,7 @@ namespace Globales.Helpers
             string XlsPath = @"D:\Libro1.xlsx";
             MainDoc.OpenDataSource(XlsPath, ref missing, ref falseValue, ref missing,
              ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
-             ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+             ref missing, ref missing, ref query, ref missing, ref missing, ref missing);
         }
 
         /// <summary>
@@ -273,8 +273,8 @@ namespace Globales.Helpers
         /// <summary>
         /// Finds the first occurrence of findKeyText and puts a table there: one header row with
         /// the names in headers, then one row per DataTable row. Column j takes dTable column j, so
-        /// the DataTable must have at least headers.Count columns. The document is saved only if
-        /// ReleaseComponents' Close saves it.
+        /// the DataTable must have at least headers.Count columns. The document is saved once the
+        /// table is inserted.
         /// </summary>
         public void FindKeyAndCopyTable(object PathWord, string findKeyText, DataTable dTable, List<string> headers, Word.WdAutoFitBehavior autoFitBehavior)
         {
@@ -353,6 +353,7 @@ namespace Globales.Helpers
                         newTable.Rows[1].Shading.BackgroundPatternColor = Word.WdColor.wdColorGray05;
                         newTable.AllowAutoFit = true;
                         newTable.AutoFitBehavior(autoFitBehavior);
+                        doc.Save();
 
                     }
 
@@ -410,10 +411,14 @@ namespace Globales.Helpers
 
                 //Crear salto de página
                 Paragraph parrafo = new Paragraph(new Run(new Break() { Type = BreakValues.Page }));
-                myDoc.MainDocumentPart.Document.Body.Append(parrafo);
+                var sectPr = mainPart.Document.Body.Elements<SectionProperties>().LastOrDefault();
+                if (sectPr != null)
+                    mainPart.Document.Body.InsertBefore(parrafo, sectPr);
+                else
+                    myDoc.MainDocumentPart.Document.Body.Append(parrafo);
 
                 //Append document
-                mainPart.Document.Body.InsertAfter(altChunk, mainPart.Document.Body.LastChild);
+                mainPart.Document.Body.InsertAfter(altChunk, parrafo);
                 mainPart.Document.Save();
             }
             File.Delete(fileName2);
@@ -465,6 +470,7 @@ namespace Globales.Helpers
                             newTable.AllowAutoFit = true;
                             newTable.AutoFitBehavior(Word.WdAutoFitBehavior.wdAutoFitContent);
                         }
+                        doc.Save();
                     }
 
                     // Copying one cell replaces the large range on the clipboard, so that closing
