@@ -26,5 +26,17 @@ namespace Tests.Globales
                 Assert.False(reader.ReadRow(fila));
             }
         }
+
+        [Fact]
+        public void UnaComaFinalDaUnUltimoCampoVacio()
+        {
+            using (var reader = new csvReader.CsvFileReader(new MemoryStream(Encoding.UTF8.GetBytes("A,B,\n"))))
+            {
+                var fila = new CsvRow();
+
+                Assert.True(reader.ReadRow(fila));
+                Assert.Equal(new[] { "A", "B", "" }, fila);
+            }
+        }
     }
 }

@@ -98,10 +98,16 @@ namespace Globales.Helpers
                     // Eat up to and including next comma
                     while (pos < row.LineText.Length && row.LineText[pos] != ',')
                         pos++;
-                    // Skips the comma itself; a trailing comma ends the loop, so no empty last
-                    // field is added.
-                    if (pos < row.LineText.Length)
-                        pos++;
+                    // Skips the comma itself; a trailing comma ends the loop, so an empty last
+                    // field is added here.
+                    if (pos < row.LineText.Length && ++pos == row.LineText.Length)
+                    {
+                        if (rows < row.Count)
+                            row[rows] = String.Empty;
+                        else
+                            row.Add(String.Empty);
+                        rows++;
+                    }
                 }
                 // Delete any unused items
                 while (row.Count > rows)
