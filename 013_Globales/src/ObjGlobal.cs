@@ -255,6 +255,7 @@ namespace Globales
                     _literalList = new LiteralList();
                 return _literalList;
             }
+            private set { _literalList = value; }
         }
 
         /// <summary>
