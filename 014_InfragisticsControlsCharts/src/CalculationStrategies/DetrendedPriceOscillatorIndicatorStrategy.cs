@@ -66,7 +66,7 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 			}
 
 			// plug in defaults 
-			for (int i = 1; i < Math.Min(Shift + 1, DPO.Count); i++)
+			for (int i = 0; i < Math.Min(Shift, DPO.Count); i++)
 			{
 				// No SMA value from Shift steps back exists yet for these rows, so they get 0
 				// while the ring fills.
@@ -77,7 +77,7 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 			}
 
 			// plug in rest
-			for (int i = Shift + 1; i < DPO.Count; i++)
+			for (int i = Shift; i < DPO.Count; i++)
 			{
 				var Offset = i % Shift;
 				// With Shift 11, row 12 uses slot 1, which holds the value read at row 1.
