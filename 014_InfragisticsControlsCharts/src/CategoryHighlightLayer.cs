@@ -185,10 +185,10 @@ namespace Infragistics.Controls.Charts
 		/// Identifies the <see cref="BandHighlightWidth"/> dependency property.
 		/// </summary>
 		/// <value>The identifier for the <see cref="BandHighlightWidth"/> dependency property.</value>
-		public static readonly DependencyProperty BandHighlightWidthProperty = DependencyProperty.Register( "BAndHighlightWidth", typeof( double ), typeof( CategoryHighlightLayer ), new PropertyMetadata( 10.0, delegate( DependencyObject sender, DependencyPropertyChangedEventArgs e ) {
+		public static readonly DependencyProperty BandHighlightWidthProperty = DependencyProperty.Register( "BandHighlightWidth", typeof( double ), typeof( CategoryHighlightLayer ), new PropertyMetadata( 10.0, delegate( DependencyObject sender, DependencyPropertyChangedEventArgs e ) {
 				((CategoryHighlightLayer)sender).RaisePropertyChanged( BandHighlightWidthPropertyName, e.OldValue, e.NewValue );
 			} ) );
-		internal const string BandHighlightWidthPropertyName = "BAndHighlightWidth";
+		internal const string BandHighlightWidthPropertyName = "BandHighlightWidth";
 
 		/// <summary>
 		/// Gets or sets the width of the band highlight when strict alignment is used for band axes.
