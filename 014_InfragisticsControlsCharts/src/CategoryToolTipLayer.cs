@@ -274,9 +274,9 @@ namespace Infragistics.Controls.Charts
         private CategoryTooltipSeriesInfo GetSeriesInfo(IList<Series> series, bool useInterpolation)
         {
             // Start and end begin at the extremes so the first real value replaces both. If no
-            // value is found, the midpoint is far out of range and is turned into NaN below.
-            double start = double.MaxValue;
-            double end = double.MinValue;
+            // value is found, the midpoint of the two infinities is NaN.
+            double start = double.PositiveInfinity;
+            double end = double.NegativeInfinity;
             List<DataContext> dataContexts = new List<DataContext>();
             List<object> toolTips = new List<object>();
             bool isVertical = false;
