@@ -883,7 +883,7 @@ namespace Infragistics.Controls.Charts
                     // With a separate callout source there is a single callout layer with no
                     // target series. It reads only CalloutsItemsSource.
                     Series callout = this.CreateCalloutLayer();
-                    this.SetCalloutMemberPaths(callout, null, this.DataAdapter.DataSeries[index - 1]);
+                    this.SetCalloutMemberPaths(callout, null, this.DataAdapter.DataSeries.Count > 0 ? this.DataAdapter.DataSeries[index - 1] : null);
                     callout.Name = namePrefix + callout.GetType().Name + index.ToString();
                     layers.Add(callout);
                 }
@@ -990,10 +990,10 @@ namespace Infragistics.Controls.Charts
                 return;
 
             // SeriesRemoved is raised and callout handlers are unhooked while the series are still
-            // in the collection. Handlers can still inspect the series and its data. This pass
-            // walks DataChart through ForEachSeries, while the detach loop below walks the chart
-            // that was passed in.
-            this.ForEachSeries(series =>
+            // in the collection. Handlers can still inspect the series and its data. For the
+            // current DataChart this pass goes through ForEachSeries; a released chart has only
+            // its own series walked.
+            Action<Series> removeSeries = series =>
             {
                 // The callout style handler added in InitializeSeries has to be removed here.
                 // Otherwise a discarded callout layer keeps raising CalloutStyleUpdating on this
@@ -1001,7 +1001,12 @@ namespace Infragistics.Controls.Charts
                 if (this.IsAnnotationLayer(series) && this.AnnotationLayerProxy.IsCalloutLayer(series))
                     this.AnnotationLayerProxy.RemoveCalloutStyleUpdating(series, this.RaiseCalloutStyleUpdating);
                 this.RaiseSeriesRemoved(series);
-            });
+            };
+            if (chart == this.DataChart)
+                this.ForEachSeries(removeSeries);
+            else
+                foreach (Series series in chart.Series)
+                    removeSeries(series);
 
             foreach (Series series in chart.Series)
             {
@@ -1669,7 +1674,8 @@ namespace Infragistics.Controls.Charts
                     // The old chart is released before the new one is set up. Its series get
                     // SeriesRemoved before the new chart's series raise SeriesAdded.
                     this.ReleaseChart(oldValue as XamDataChart);
-                    this.InitializeChart(newValue as XamDataChart);
+                    if (newValue != null)
+                        this.InitializeChart(newValue as XamDataChart);
                     break;
                 case ItemsSourcePropertyName:
                     // The adapter is given the new source. The series it produces reach the chart
