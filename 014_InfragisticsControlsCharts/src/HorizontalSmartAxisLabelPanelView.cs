@@ -52,6 +52,10 @@ namespace Infragistics.Controls.Charts
 
 		private void SetTextBlockFont(System.Windows.Controls.TextBlock tb, Infragistics.FontInfo fontInfo)
 		{
+			if (tb == null)
+			{
+				return;
+			}
 			tb.FontFamily = fontInfo.FontFamily;
 			if (this.HorizontalSmartAxisModel.ActualFontSize >= 0)
 			{
@@ -167,7 +171,8 @@ namespace Infragistics.Controls.Charts
 			Rect realSpace;
 			if (useWrapping)
 			{
-				textBlock.TextWrapping = TextWrapping.Wrap;
+				if (textBlock != null)
+					textBlock.TextWrapping = TextWrapping.Wrap;
 				// With wrapping, the element gets the full category box. Text that wraps grows
 				// downward inside it.
 				element.Measure(RectUtil.Size(arrangeBounds));
@@ -176,11 +181,12 @@ namespace Infragistics.Controls.Charts
 			}
 			else
 			{		
-				textBlock.TextWrapping = TextWrapping.NoWrap;
+				if (textBlock != null)
+					textBlock.TextWrapping = TextWrapping.NoWrap;
 				element.Measure(RectUtil.Size(arrangeBounds));
 				// Without wrapping, the arranged box shrinks to the measured text, so neighbouring
 				// labels do not clip each other.
-				realSpace = new Rect(arrangeBounds.X, arrangeBounds.Y, textBlock.DesiredSize.Width, textBlock.DesiredSize.Height);
+				realSpace = new Rect(arrangeBounds.X, arrangeBounds.Y, element.DesiredSize.Width, element.DesiredSize.Height);
 			}
 
 			element.VerticalAlignment = VerticalAlignment.Top;
@@ -199,7 +205,8 @@ namespace Infragistics.Controls.Charts
 			TextBlock tl = ConvertToTextBlock(textBlock);
 
 			SetTextBlockFont(tl, HorizontalSmartAxisModel.Font);
-			tl.TextWrapping = TextWrapping.NoWrap;
+			if (tl != null)
+				tl.TextWrapping = TextWrapping.NoWrap;
 
 			// Measured with unbounded size because a rotated label is positioned by its transform,
 			// not by the available space.
