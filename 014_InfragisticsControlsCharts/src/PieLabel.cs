@@ -94,8 +94,8 @@ namespace Infragistics.Controls.Charts
 				label.TextTrimming = TextTrimming.WordEllipsis;
 			}
 
-			// Only a TextBlock label is presented. Any other Label value leaves Content null.
-			this.Content = label;
+			// The Label value is presented whatever its type. Only a TextBlock label gets the bindings above.
+			this.Content = this.Label;
 		}
 
 		internal void UpdateCascadingLeaderLineStroke()
