@@ -538,10 +538,20 @@ namespace Infragistics.Controls.Charts
 		/// </summary>
 		protected virtual void PropertyUpdatedOverride(object sender, string propertyName, object oldValue, object newValue)
 		{
-			// Changes to the position or to the visibility alter the pointer geometry or the
-			// reported size, so both force a new measure. Other properties are ignored here.
+			// Changes to the position, visibility, location, inset or width alter the pointer
+			// geometry or the reported size, so each forces a new measure. Other properties are
+			// ignored here.
 			if (propertyName == PointerTooltip.PointerPositionPropertyName)
 			{
+				this.MeasureInvalid();
+				return;
+			}
+
+			if (propertyName == PointerTooltip.PointerLocationPropertyName ||
+				propertyName == PointerTooltip.PointerInsetPropertyName ||
+				propertyName == PointerTooltip.PointerWidthPropertyName)
+			{
+				_lastPosition = new System.Windows.Point(double.NaN, double.NaN);
 				this.MeasureInvalid();
 				return;
 			}
@@ -641,10 +651,9 @@ namespace Infragistics.Controls.Charts
 			height = desiredContentSize.Height;
 
 			// The cached path is taken only when PointerLocation and PointerPosition both match
-			// the last full pass. Content size is measured fresh each time, but the pointer deltas
-			// from the previous pass are reused, so a content-size change alone does not move the
-			// pointer geometry.
-			if (this._lastLocation == this.PointerLocation)
+			// the last full pass. Content size is measured fresh each time and must also match the
+			// last pass, because the pointer deltas from the previous pass are reused.
+			if (this._lastLocation == this.PointerLocation && CloseEnough(this.ActualBoxWidth, width) && CloseEnough(this.ActualBoxHeight, height))
 			{
 				if (CloseEnough(this._lastPosition.X, this.PointerPosition.X))
 				{
