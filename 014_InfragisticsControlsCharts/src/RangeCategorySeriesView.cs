@@ -57,8 +57,8 @@ namespace Infragistics.Controls.Charts
                 var x = datum[0];
                 var y = datum[1];
                 polyline0.Points.Add(new Point(x, y));
-                // The polygon receives every upper point, then every lower point, each in flatten
-                // order. For 3 upper and 3 lower indices it has 6 points.
+                // The polygon receives every upper point in flatten order, then every lower point
+                // in reverse flatten order. For 3 upper and 3 lower indices it has 6 points.
                 polygon01.Points.Add(new Point(x, y));
             }
             for (var i = 0; i < countLower; i++)
@@ -77,7 +77,7 @@ namespace Infragistics.Controls.Charts
                     y = datum[3];
                 }
                 polyline1.Points.Add(new Point(x, y));
-                polygon01.Points.Add(new Point(x, y));
+                polygon01.Points.Insert(countUpper, new Point(x, y));
             }
             // Shapes left with no points are excluded from hit testing.
             polyline0.IsHitTestVisible = polyline0.Points.Count > 0;
