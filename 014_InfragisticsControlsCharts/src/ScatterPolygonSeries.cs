@@ -167,9 +167,9 @@ namespace Infragistics.Controls.Charts
 			yParams = new ScalerParams(viewport, windowRect, this.YAxis.IsInverted);
             yParams.EffectiveViewportRect = effectiveViewport;            
 
-			// A window narrower or shorter than one unit leaves nothing to map, so no axis cache
+			// A viewport narrower or shorter than one pixel leaves nothing to map, so no axis cache
 			// is built and no markers are placed.
-			if (windowRect.Width < 1 || windowRect.Height < 1) 
+			if (viewport.Width < 1 || viewport.Height < 1) 
                 return;
 
             // A snapshot of the axes, their inversion and the data columns, taken once per render
