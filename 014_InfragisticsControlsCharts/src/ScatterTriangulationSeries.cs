@@ -578,6 +578,7 @@ namespace Infragistics.Controls.Charts
         {
             // The point count is taken from the items source, and the X and Y columns supply the
             // coordinates of each point index.
+            CancelTriangulation();
             _triangulator = new Triangulator(FastItemsSource.Count, XColumn, YColumn);
             _triangulator.TriangulationStatusChanged += triangulator_TriangulationStatusChanged;
             _triangulator.TriangulateAsync();
