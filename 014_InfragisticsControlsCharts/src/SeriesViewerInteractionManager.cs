@@ -1014,10 +1014,9 @@ namespace Infragistics.Controls.Charts
 				return false;
 			}
 
-			// The position is taken against the viewport size alone; a non-zero viewport Left or
-			// Top is not subtracted here.
-			double tx = windowRect.Left + windowRect.Width * pt.X / target.ViewportRect.Width;
-			double ty = windowRect.Top + windowRect.Height * pt.Y / target.ViewportRect.Height;
+			// The position is taken relative to the viewport's Left and Top, against its size.
+			double tx = windowRect.Left + windowRect.Width * (pt.X - target.ViewportRect.Left) / target.ViewportRect.Width;
+			double ty = windowRect.Top + windowRect.Height * (pt.Y - target.ViewportRect.Top) / target.ViewportRect.Height;
 
 			// The delta is clamped so one wheel step changes the window size by at most half. A
 			// delta of 0.2 gives a factor of 0.8, a zoom in around the cursor.
