@@ -179,7 +179,12 @@ namespace Infragistics.Controls.Charts
                 // bitmap.
                 int end = Math.Min(height - 1, Math.Max(0, py1));
                 int start2 = Math.Min(height - 1, py2);
-                double normP1 = 0.0;
+                if (end < py1 || (end > py1 && end >= py2))
+                {
+                    return;
+                }
+
+                double normP1 = end > py1 ? (double)(end - py1) / (py2 - py1) : 0.0;
                 double p1px = p1.X + normP1 * (p2.X - p1.X);
                 double value1px = value1 + normP1 * (value2 - value1);
 
