@@ -621,6 +621,7 @@ namespace Infragistics.Controls.Charts
 
                     // Buckets are recalculated before rendering so the redraw uses the new axis.
                     this.CategoryView.BucketCalculator.CalculateBuckets(Resolution);
+                    this.UpdateNumericAxisRange( );
                     this.RenderSeries( false );
                     this.NotifyThumbnailAppearanceChanged( );
                     break;
@@ -635,7 +636,7 @@ namespace Infragistics.Controls.Charts
                     this.RegisterForAxis( newValue as Axis );
 
                     this.CategoryView.BucketCalculator.CalculateBuckets(Resolution);
-                    // Unlike the XAxis case, a new category axis also refreshes the value axis
+                    // As in the XAxis case, a new category axis also refreshes the value axis
                     // range before rendering. The redraw then uses the updated range.
                     this.UpdateNumericAxisRange( );
                     this.RenderSeries( false );
