@@ -136,6 +136,7 @@ namespace Infragistics.Controls.Charts
 					this.RegisterForAxis(newValue as Axis);
 					// Buckets are rebuilt before rendering so the drawing uses the new axis.
 					this.CategoryView.BucketCalculator.CalculateBuckets(Resolution);
+					this.UpdateNumericAxisRange();
 					this.RenderSeries(false);
 					this.NotifyThumbnailAppearanceChanged();
 				}
