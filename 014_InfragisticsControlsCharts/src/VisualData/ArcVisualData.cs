@@ -61,9 +61,9 @@ namespace Infragistics.Controls.Charts.VisualData {
 					}
 					sb.Append(Slices[i].Serialize());
 				}
-
+				sb.Append("]");
 			}
-			sb.AppendLine("]}");
+			sb.AppendLine("}");
 			return sb.ToString();
 		}
 	}
