@@ -2952,6 +2952,15 @@ namespace Infragistics.Controls.Charts
 			});
 			this.ApplyTitleSetting(xAxis, delegate(TitleSettings settings)
 			{
+				// The title font size is applied only when positive. The default of 0 leaves the
+				// settings' own size in place.
+				if (this.XAxisTitleFontSize > 0)
+				{
+					settings.FontSize = this.XAxisTitleFontSize;
+				}
+			});
+			this.ApplyTitleSetting(xAxis, delegate(TitleSettings settings)
+			{
 				settings.Angle = this.XAxisTitleAngle;
 			});
 		}
