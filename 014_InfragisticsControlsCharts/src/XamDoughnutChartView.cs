@@ -196,21 +196,21 @@ namespace Infragistics.Controls.Charts
 								visualData.IsSelected = slice.IsSelected;								
 								visualData.Outline = Infragistics.AppearanceHelper.FromBrushExtended(slice.BorderBrush);
                                 visualData.BackgroundPath = new Infragistics.PathVisualData("slicePath", slice.View.GetSlicePath());
-								doughnutChart.Series[i].Rings[j].Arcs[k].Slices[l] = visualData;
+								doughnutChart.Series[i].Rings[j].Arcs[k].Slices[doughnutChart.Series[i].Rings[j].Arcs[k].Slices.Count - 1] = visualData;
 								
 								PieLabel sliceLabel = slice.Label;
 								if (sliceLabel != null)
 								{
 									// Assumes the label content is a TextBlock. Any other type
 									// makes the cast throw.
-									doughnutChart.Series[i].Rings[j].Arcs[k].Slices[l].LabelVisualData = new Infragistics.Controls.Charts.VisualData.DoughnutChartLabelVisualData() { LabelSize = Infragistics.SizeData.FromSize(Infragistics.RectUtil.Size(sliceLabel.Bounds)), LabelValue = ((System.Windows.Controls.TextBlock)sliceLabel.Label).Text };
+									visualData.LabelVisualData = new Infragistics.Controls.Charts.VisualData.DoughnutChartLabelVisualData() { LabelSize = Infragistics.SizeData.FromSize(Infragistics.RectUtil.Size(sliceLabel.Bounds)), LabelValue = ((System.Windows.Controls.TextBlock)sliceLabel.Label).Text };
 									// A label position is recorded only when both coordinates are
 									// numbers. Otherwise LabelPosition stays unset.
 									if (!double.IsNaN(sliceLabel.Bounds.Left))
 									{
 										if (!double.IsNaN(sliceLabel.Bounds.Top))
 										{
-											doughnutChart.Series[i].Rings[j].Arcs[k].Slices[l].LabelVisualData.LabelPosition = new Infragistics.PointData(sliceLabel.Bounds.Left, sliceLabel.Bounds.Top);
+											visualData.LabelVisualData.LabelPosition = new Infragistics.PointData(sliceLabel.Bounds.Left, sliceLabel.Bounds.Top);
 										}
 									}
 								}
