@@ -362,9 +362,8 @@ namespace Infragistics.Controls.Grids.Grouping
         /// </summary>
         protected override int GetMeasureListIndex()
         {
-            // Columns require more than one hierarchy to use the merged position, while rows
-            // accept any non-empty Rows. This is asymmetric with SetMeasureListIndex, which
-            // requires more than one for both.
+            // Both areas require more than one hierarchy to use the merged position, matching
+            // SetMeasureListIndex.
             if (this.MergeHierarchySettings.AllowMergeOfColumns &&
                 this.MeasureListLocation == MeasureListLocation.Columns &&
                 this.Columns.Count > 1)
@@ -375,7 +374,7 @@ namespace Infragistics.Controls.Grids.Grouping
             }
             if (this.MergeHierarchySettings.AllowMergeOfRows &&
                 this.MeasureListLocation == MeasureListLocation.Rows &&
-                this.Rows.Count > 0)
+                this.Rows.Count > 1)
             {
                 return this.MergeHierarchySettings.MeasureListInFrontOfRows ? 0 : 1;
             }
@@ -916,7 +915,7 @@ namespace Infragistics.Controls.Grids.Grouping
                 case GroupingFlatDataModelProvider.MergeContext.Rows:
                     mergedItems = this.GetContextAreaItems(ExecutionContext.Rows);
                     dataSourceState.Rows.Clear();
-                    foreach (IAreaItemViewModel ai in mergedItems)
+                    foreach (IAreaItemViewModel ai in dataSourceState.RowsGroups.Concat(mergedItems))
                     {
                         dataSourceState.Rows.Add(ai);
                     }
