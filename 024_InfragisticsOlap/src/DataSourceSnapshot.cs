@@ -751,6 +751,10 @@ namespace Infragistics.Olap
 			{
 				loadMembersManualResetEvent = new ManualResetEvent(false);
 				filterViewModel.LoadFilterMembersCompleted += loadMembersCompletedEventHandler;
+				if (!filterViewModel.IsLoadingMembers)
+				{
+					loadMembersManualResetEvent.Set();
+				}
 			}
 
 			if (loadMembersManualResetEvent != null)
@@ -971,7 +975,13 @@ namespace Infragistics.Olap
 
 					// The level is looked up by hierarchy name and then by level name within that
 					// hierarchy.
-					newLabelConditionExpression.Level = allHierarchies.FirstOrDefault(h => h.UniqueName == savedLabelFilterExpression.HierarchyUniqueName).Levels.FirstOrDefault(l => l.UniqueName == savedLabelFilterExpression.LevelUniqueName);
+					IHierarchy labelHierarchy = allHierarchies.FirstOrDefault(h => h.UniqueName == savedLabelFilterExpression.HierarchyUniqueName);
+					if (labelHierarchy == null)
+					{
+						this.restoreErrors.AppendLine(string.Format(this.GetResourceStringValueByKey("HierarchyNotFound"), savedLabelFilterExpression.HierarchyUniqueName));
+						continue;
+					}
+					newLabelConditionExpression.Level = labelHierarchy.Levels.FirstOrDefault(l => l.UniqueName == savedLabelFilterExpression.LevelUniqueName);
 
 					newLabelConditionExpression.Values = new List<string>() { savedLabelFilterExpression.Value };
 
@@ -994,7 +1004,13 @@ namespace Infragistics.Olap
 						newTopValueConditionExpression.Condition = (TopValueFilterCondition)Enum.Parse(typeof(TopValueFilterCondition), savedTopValueFilterExpression.Condition, true);
 						newTopValueConditionExpression.Group = newGroup;
 						newTopValueConditionExpression.IsTop = savedTopValueFilterExpression.IsTop;
-						newTopValueConditionExpression.Level = newTopValueConditionExpression.Level = allHierarchies.FirstOrDefault(h => h.UniqueName == savedTopValueFilterExpression.HierarchyUniqueName).Levels.FirstOrDefault(l => l.UniqueName == savedTopValueFilterExpression.LevelUniqueName);
+						IHierarchy topValueHierarchy = allHierarchies.FirstOrDefault(h => h.UniqueName == savedTopValueFilterExpression.HierarchyUniqueName);
+						if (topValueHierarchy == null)
+						{
+							this.restoreErrors.AppendLine(string.Format(this.GetResourceStringValueByKey("HierarchyNotFound"), savedTopValueFilterExpression.HierarchyUniqueName));
+							continue;
+						}
+						newTopValueConditionExpression.Level = newTopValueConditionExpression.Level = topValueHierarchy.Levels.FirstOrDefault(l => l.UniqueName == savedTopValueFilterExpression.LevelUniqueName);
 						// First throws when the saved measure is not in the cube.
 						newTopValueConditionExpression.Measure = measures.First(m => m.UniqueName == savedTopValueFilterExpression.MeasureName);
 						newTopValueConditionExpression.Value = savedTopValueFilterExpression.Value;
@@ -1007,7 +1023,13 @@ namespace Infragistics.Olap
 						SavedValueConditionExpression savedValueFilterExpression = expr as SavedValueConditionExpression;
 						newValueConditionExpression.Condition = (ValueFilterCondition)Enum.Parse(typeof(ValueFilterCondition), savedValueFilterExpression.Condition, true);
 						newValueConditionExpression.Group = newGroup;
-						newValueConditionExpression.Level = newValueConditionExpression.Level = allHierarchies.FirstOrDefault(h => h.UniqueName == savedValueFilterExpression.HierarchyUniqueName).Levels.FirstOrDefault(l => l.UniqueName == savedValueFilterExpression.LevelUniqueName);
+						IHierarchy valueHierarchy = allHierarchies.FirstOrDefault(h => h.UniqueName == savedValueFilterExpression.HierarchyUniqueName);
+						if (valueHierarchy == null)
+						{
+							this.restoreErrors.AppendLine(string.Format(this.GetResourceStringValueByKey("HierarchyNotFound"), savedValueFilterExpression.HierarchyUniqueName));
+							continue;
+						}
+						newValueConditionExpression.Level = newValueConditionExpression.Level = valueHierarchy.Levels.FirstOrDefault(l => l.UniqueName == savedValueFilterExpression.LevelUniqueName);
 						newValueConditionExpression.Measure = measures.First(m => m.UniqueName == savedValueFilterExpression.MeasureName);
 						newValueConditionExpression.Values = new List<double> { savedValueFilterExpression.Value };
 						newGroup.Expressions.Add(newValueConditionExpression);

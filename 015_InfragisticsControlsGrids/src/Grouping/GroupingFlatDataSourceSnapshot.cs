@@ -839,6 +839,10 @@ namespace Infragistics.Controls.Grids.Grouping
             {
                 mre = new ManualResetEvent(false);
                 filterViewModel.LoadFilterMembersCompleted += handler;
+                if (!filterViewModel.IsLoadingMembers)
+                {
+                    mre.Set();
+                }
             }
 
             if (mre != null)
@@ -1041,8 +1045,14 @@ namespace Infragistics.Controls.Grids.Grouping
                     labelFilter.Condition = (LabelFilterCondition)Enum.Parse(typeof(LabelFilterCondition), savedLabelFilterExpression.Condition, true);
                     labelFilter.Group = newGroup;
                     // The hierarchy is looked up by its saved name. A hierarchy missing from the
-                    // cube makes this lookup throw.
-                    labelFilter.Level = allHierarchies.FirstOrDefault(h => h.UniqueName == savedLabelFilterExpression.HierarchyUniqueName).Levels.FirstOrDefault(l => l.UniqueName == savedLabelFilterExpression.LevelUniqueName);
+                    // cube is written to restoreErrors and the expression is skipped.
+                    IHierarchy labelHierarchy = allHierarchies.FirstOrDefault(h => h.UniqueName == savedLabelFilterExpression.HierarchyUniqueName);
+                    if (labelHierarchy == null)
+                    {
+                        this.restoreErrors.AppendLine(string.Format(SR.GetString("HierarchyNotFound"), savedLabelFilterExpression.HierarchyUniqueName));
+                        continue;
+                    }
+                    labelFilter.Level = labelHierarchy.Levels.FirstOrDefault(l => l.UniqueName == savedLabelFilterExpression.LevelUniqueName);
                     labelFilter.Values = new List<string>() { savedLabelFilterExpression.Value };
                     newGroup.Expressions.Add(labelFilter);
                 }
@@ -1061,7 +1071,13 @@ namespace Infragistics.Controls.Grids.Grouping
                         topValueFilterExpression.Condition = (TopValueFilterCondition)Enum.Parse(typeof(TopValueFilterCondition), savedTopValueFilterExpression.Condition, true);
                         topValueFilterExpression.Group = newGroup;
                         topValueFilterExpression.IsTop = savedTopValueFilterExpression.IsTop;
-                        topValueFilterExpression.Level = topValueFilterExpression.Level = allHierarchies.FirstOrDefault(h => h.UniqueName == savedTopValueFilterExpression.HierarchyUniqueName).Levels.FirstOrDefault(l => l.UniqueName == savedTopValueFilterExpression.LevelUniqueName);
+                        IHierarchy topValueHierarchy = allHierarchies.FirstOrDefault(h => h.UniqueName == savedTopValueFilterExpression.HierarchyUniqueName);
+                        if (topValueHierarchy == null)
+                        {
+                            this.restoreErrors.AppendLine(string.Format(SR.GetString("HierarchyNotFound"), savedTopValueFilterExpression.HierarchyUniqueName));
+                            continue;
+                        }
+                        topValueFilterExpression.Level = topValueFilterExpression.Level = topValueHierarchy.Levels.FirstOrDefault(l => l.UniqueName == savedTopValueFilterExpression.LevelUniqueName);
                         // First throws when the saved measure is not in the cube.
                         topValueFilterExpression.Measure = measures.First(m => m.UniqueName == savedTopValueFilterExpression.MeasureName);
                         topValueFilterExpression.Value = savedTopValueFilterExpression.Value;
@@ -1073,7 +1089,13 @@ namespace Infragistics.Controls.Grids.Grouping
                         SavedValueConditionExpression savedValueFilterExpression = savedFilterExpression as SavedValueConditionExpression;
                         valueFilterExpression.Condition = (ValueFilterCondition)Enum.Parse(typeof(ValueFilterCondition), savedValueFilterExpression.Condition, true);
                         valueFilterExpression.Group = newGroup;
-                        valueFilterExpression.Level = valueFilterExpression.Level = allHierarchies.FirstOrDefault(h => h.UniqueName == savedValueFilterExpression.HierarchyUniqueName).Levels.FirstOrDefault(l => l.UniqueName == savedValueFilterExpression.LevelUniqueName);
+                        IHierarchy valueHierarchy = allHierarchies.FirstOrDefault(h => h.UniqueName == savedValueFilterExpression.HierarchyUniqueName);
+                        if (valueHierarchy == null)
+                        {
+                            this.restoreErrors.AppendLine(string.Format(SR.GetString("HierarchyNotFound"), savedValueFilterExpression.HierarchyUniqueName));
+                            continue;
+                        }
+                        valueFilterExpression.Level = valueFilterExpression.Level = valueHierarchy.Levels.FirstOrDefault(l => l.UniqueName == savedValueFilterExpression.LevelUniqueName);
                         valueFilterExpression.Measure = measures.First(m => m.UniqueName == savedValueFilterExpression.MeasureName);
                         valueFilterExpression.Values = new List<double>() { savedValueFilterExpression.Value };
                         newGroup.Expressions.Add(valueFilterExpression);
