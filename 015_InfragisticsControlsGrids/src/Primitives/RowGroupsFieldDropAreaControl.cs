@@ -85,9 +85,10 @@ namespace Infragistics.Controls.Grids.Primitives
 
         protected override Size ArrangeOverride(Size finalSize)
         {
-            // Layout is skipped when there are more children than axis depth entries, so the depth
-            // index cannot run past the array.
+            // Layout is skipped when there are no axis depth entries or more children than axis
+            // depth entries, so the depth index cannot run past the array.
             if (GridLayout == null || GridLayout.Result == null ||
+                     GridLayout.Result.RowAxis.MaxDepthAxis.Length == 0 ||
                      Children.Count > GridLayout.Result.RowAxis.MaxDepthAxis.Length ||
                      DataSourceState == null)
                 return finalSize;
