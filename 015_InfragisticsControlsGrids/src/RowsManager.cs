@@ -283,7 +283,7 @@ namespace Infragistics.Controls.Grids
         {
             // In group view the index points into the flat list, which includes group rows.
             // Otherwise it points straight at the layout's data rows.
-            if (Grid.UseRowGroupByView && Grid.GroupingDataSourceState.RowsGroups.Count > 0)
+            if (Grid.UseRowGroupByView && Grid.GroupingDataSourceState != null && Grid.GroupingDataSourceState.RowsGroups.Count > 0)
                 return _rowsInfo[index].GetRow(Grid);
             else
             {
@@ -309,7 +309,7 @@ namespace Infragistics.Controls.Grids
                 {
                     // Collapse stops at the next row of the same grouped hierarchy at the same or
                     // a shallower depth, which is the first row outside this subtree.
-                    if (_rowsInfo[index].MemberIndex == ri.MemberIndex && _rowsInfo[index].Member.LevelDepth <= ri.Member.LevelDepth)
+                    if (_rowsInfo[index].MemberIndex < ri.MemberIndex || (_rowsInfo[index].MemberIndex == ri.MemberIndex && _rowsInfo[index].Member.LevelDepth <= ri.Member.LevelDepth))
                         break;
                     // Only group rows are removed. Data rows inside the collapsed range stay in
                     // the list.
@@ -365,7 +365,7 @@ namespace Infragistics.Controls.Grids
         {
             get
             {
-                if (Grid.UseRowGroupByView && Grid.DataSource != null && Grid.GroupingDataSourceState.RowsGroups.Count > 0)
+                if (Grid.UseRowGroupByView && Grid.DataSource != null && Grid.GroupingDataSourceState != null && Grid.GroupingDataSourceState.RowsGroups.Count > 0)
                     return _rowsInfo.Count;
                 else
                     return Grid.DataRows.Count;
@@ -374,12 +374,12 @@ namespace Infragistics.Controls.Grids
 
         /// <summary>
         /// Linear search that matches on the tuple index. Group and data rows from one tuple share
-        /// that index, so the first match wins.
+        /// that index, so a data row matches only data entries.
         /// </summary>
         public override object GetRowInfo(PivotRowBase row)
         {
             foreach (var item in _rowsInfo)
-                if (row.Index == item.Index)
+                if (row.Index == item.Index && (item.RowInfoType == RowInfoType.DataRow || row is PivotGroupByRow))
                     return item;
             return null;
         }
@@ -387,7 +387,7 @@ namespace Infragistics.Controls.Grids
         public override int GetRowVisibleIndex(PivotRowBase row)
         {
             foreach (var item in _rowsInfo)
-                if (row.Index == item.Index)
+                if (row.Index == item.Index && (item.RowInfoType == RowInfoType.DataRow || row is PivotGroupByRow))
                     return item.VisibleRowIndex;
             return -1;
         }         
