@@ -86,11 +86,11 @@ namespace Infragistics.Controls.Grids
             XamPivotGridGrouping pivotGridGrouping = (XamPivotGridGrouping)obj;
             // When the merge setting already matches, only the layout is re-arranged; otherwise
             // setting it is left to react on the data source side.
-            if ((pivotGridGrouping.DataSource != null) && (pivotGridGrouping.DataSource.Result != null))
+            if (pivotGridGrouping.DataSource != null)
             {
                 if (pivotGridGrouping.DataSource is GroupingFlatDataSource)
                 {
-                    if ((pivotGridGrouping.DataSource as GroupingFlatDataSource).MergeHierarchySettings.AllowMergeOfColumns == (bool)e.NewValue)
+                    if ((pivotGridGrouping.DataSource.Result != null) && ((pivotGridGrouping.DataSource as GroupingFlatDataSource).MergeHierarchySettings.AllowMergeOfColumns == (bool)e.NewValue))
                     {
                         pivotGridGrouping.ArrangeLayout();
                     }
@@ -193,6 +193,7 @@ namespace Infragistics.Controls.Grids
                 if (newDataSource is GroupingFlatDataSource)
                 {
                     (newDataSource as GroupingFlatDataSource).MergeHierarchySettings.AllowMergeOfRowsGroups = this.UseRowGroupByView;
+                    (newDataSource as GroupingFlatDataSource).MergeHierarchySettings.AllowMergeOfColumns = this.UseColumnGroupByView;
                 }
 
                 Binding binding = new Binding("MergeHierarchySettings.AllowMergeOfRowsGroups");
