@@ -34,8 +34,8 @@ namespace Infragistics.Controls.Grids
     public class HideAxisCommandGroupping : HideAxisCommand
     {
         /// <summary>
-        /// Only a column group-by cell hides its column; any other parameter does nothing, yet the
-        /// command is still marked handled.
+        /// Only a column group-by cell hides its column here; any other parameter keeps the base
+        /// behaviour.
         /// </summary>
         public override void Execute(object parameter)
         {
@@ -45,6 +45,11 @@ namespace Infragistics.Controls.Grids
                 global::Infragistics.Controls.Grids.PivotColumnBase pivotColumnBase = cell.Column;
                 var grid = cell.Grid;
                 (pivotColumnBase as PivotDataColumn).IsVisible = false;
+            }
+            else
+            {
+                base.Execute(parameter);
+                return;
             }
             CommandSource.Handled = true;
         }
