@@ -77,9 +77,8 @@ namespace Infragistics.Controls.Barcodes
                         int green = pixelsByteArray[ 4 * x + 1 ];
                         int red = pixelsByteArray[ 4 * x + 2 ];
 
-                        // The shifted value is cast to byte, so only the low 8 bits, the blue
-                        // channel, end up in the luminance; red and green are dropped.
-                        data[y][ x ] = ( byte )( ( red & 255 ) << 16 | ( green & 255 ) << 8 | ( blue & 255 ) );
+                        // Weights green twice: (R + 2G + B) / 4, as in the try-harder luminance.
+                        data[y][ x ] = ( byte )( red + green + green + blue >> 2 );
                     }
 
                 }
@@ -93,7 +92,7 @@ namespace Infragistics.Controls.Barcodes
                         int green = pixelsByteArray[3 * x + 1 ];
                         int red = pixelsByteArray[3 * x + 2 ];
 
-                        data[y][ x ] = ( byte )( ( red & 255 ) << 16 | ( green & 255 ) << 8 | ( blue & 255 ) );
+                        data[y][ x ] = ( byte )( red + green + green + blue >> 2 );
                     }
 
                 }
@@ -286,11 +285,11 @@ namespace Infragistics.Controls.Barcodes
 							blue += power * val.B;
 						}
 					}
-					// The weighted sum can leave 0-255 because of the negative lobes; the byte
-					// cast wraps such values instead of clamping them.
-					blueArray[ y ][ x ].R = ( byte )red;
-					blueArray[ y ][ x ].G = ( byte )green;
-					blueArray[ y ][ x ].B = ( byte )blue;
+					// The weighted sum can leave 0-255 because of the negative lobes, so it is
+					// clamped to that range.
+					blueArray[ y ][ x ].R = ( byte )Math.Max( 0.0, Math.Min( 255.0, red ) );
+					blueArray[ y ][ x ].G = ( byte )Math.Max( 0.0, Math.Min( 255.0, green ) );
+					blueArray[ y ][ x ].B = ( byte )Math.Max( 0.0, Math.Min( 255.0, blue ) );
 					// Alpha is taken from the last neighbour sampled, not interpolated.
 					blueArray[ y ][ x ].A = val.A;
 				}
@@ -358,9 +357,8 @@ namespace Infragistics.Controls.Barcodes
 					byte[] pixel3 = new byte[ stride ];
 					for ( int x = 0; x < stride; x++ )
 					{
-						// Compares against the row count of data, not the row width, so with few
-						// rows some bytes stay zero.
-						if ( x * 2 + 1 < data.Length )
+						// Only bytes whose two pixels both lie within the row width are packed.
+						if ( x * 2 + 1 < width )
 						{
 							
                             // Packs two 4-bit values per byte starting at the row's offset in the
@@ -605,17 +603,17 @@ namespace Infragistics.Controls.Barcodes
 
                     for (int i = 0; i < pixelBytesArray.Length; i++)
                     {
-                        // 1-bit rows map set bits to white and clear bits to black, without the
-                        // palette check CalculateLuminance applies.
-                        pixels[i * 8].R = pixels[i * 8].G = pixels[i * 8].B = (byte)((pixelBytesArray[i] & 0x80) >> 7) == 1 ? (byte)255 : (byte)0;
-                        pixels[i * 8+1].R = pixels[i * 8+1].G = pixels[i * 8+1].B = (byte)((pixelBytesArray[i] & 0x40) >> 6)== 1 ? (byte)255 : (byte)0;
-                        pixels[i * 8+2].R = pixels[i * 8+2].G = pixels[i * 8+2].B = (byte)((pixelBytesArray[i] & 0x20) >> 5)== 1 ? (byte)255 : (byte)0;
-                        pixels[i * 8+3].R = pixels[i * 8+3].G = pixels[i * 8+3].B = (byte)((pixelBytesArray[i] & 0x10) >> 4)== 1 ? (byte)255 : (byte)0;
+                        // 1-bit rows map bits through the palette-based values CalculateLuminance
+                        // chose.
+                        pixels[i * 8].R = pixels[i * 8].G = pixels[i * 8].B = (byte)((pixelBytesArray[i] & 0x80) >> 7) == 1 ? oneColor : zeroColor;
+                        pixels[i * 8+1].R = pixels[i * 8+1].G = pixels[i * 8+1].B = (byte)((pixelBytesArray[i] & 0x40) >> 6)== 1 ? oneColor : zeroColor;
+                        pixels[i * 8+2].R = pixels[i * 8+2].G = pixels[i * 8+2].B = (byte)((pixelBytesArray[i] & 0x20) >> 5)== 1 ? oneColor : zeroColor;
+                        pixels[i * 8+3].R = pixels[i * 8+3].G = pixels[i * 8+3].B = (byte)((pixelBytesArray[i] & 0x10) >> 4)== 1 ? oneColor : zeroColor;
 
-                        pixels[i * 8+4].R = pixels[i * 8+4].G = pixels[i * 8+4].B = (byte)((pixelBytesArray[i] & 0x08) >> 3) == 1 ? (byte)255 : (byte)0;
-                        pixels[i * 8+5].R = pixels[i * 8+5].G = pixels[i * 8+5].B = (byte)((pixelBytesArray[i] & 0x04) >> 2) == 1 ? (byte)255 : (byte)0;
-                        pixels[i * 8+6].R = pixels[i * 8+6].G = pixels[i * 8+6].B = (byte)((pixelBytesArray[i] & 0x02) >> 1)== 1 ? (byte)255 : (byte)0;
-                        pixels[i * 8+7].R = pixels[i * 8+7].G = pixels[i * 8+7].B = (byte)(pixelBytesArray[i] & 0x01)== 1 ? (byte)255 : (byte)0;
+                        pixels[i * 8+4].R = pixels[i * 8+4].G = pixels[i * 8+4].B = (byte)((pixelBytesArray[i] & 0x08) >> 3) == 1 ? oneColor : zeroColor;
+                        pixels[i * 8+5].R = pixels[i * 8+5].G = pixels[i * 8+5].B = (byte)((pixelBytesArray[i] & 0x04) >> 2) == 1 ? oneColor : zeroColor;
+                        pixels[i * 8+6].R = pixels[i * 8+6].G = pixels[i * 8+6].B = (byte)((pixelBytesArray[i] & 0x02) >> 1)== 1 ? oneColor : zeroColor;
+                        pixels[i * 8+7].R = pixels[i * 8+7].G = pixels[i * 8+7].B = (byte)(pixelBytesArray[i] & 0x01)== 1 ? oneColor : zeroColor;
 
                     }
                 }
