@@ -395,7 +395,7 @@ namespace Infragistics.Controls.Barcodes
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.workers.Remove(sender as BackgroundWorker);
-            List<object> list = e.Result as List<object>;
+            List<object> list = e.Cancelled ? null : e.Result as List<object>;
             // A cancelled or malformed result raises no DecodeComplete at all, unlike the
             // synchronous Decode, which always raises it.
             if (list != null && list.Count == 4 && !e.Cancelled)
