@@ -90,6 +90,7 @@ namespace Infragistics.Controls.Barcodes
             // null here and needs its own dictionary.
             if (VariableIndexesInfo == null)
                 VariableIndexesInfo = new Dictionary<int, List<int>>();
+            VariableIndexesInfo.Clear();
 
             this.ClearProperties();
 
@@ -179,9 +180,8 @@ namespace Infragistics.Controls.Barcodes
                 // The stop's last bar merges with the quiet zone, so it is measured separately. -1
                 // means it did not match.
                 int stopPixelCount = GetLastBarPixelsOfStopPattern(pixels, curPos);
-                // Because this is ||, any matching last bar accepts without the quiet zone test.
-                // When the bar fails, the test is fed -1 as the stop width.
-                if (stopPixelCount != -1 ||
+                // Both the last bar and the right quiet zone must match.
+                if (stopPixelCount != -1 &&
                     HasRightQuietZone(pixels, curPos + stopPixelCount, (charPixels.Sum() + stopPixelCount) / StopCharDensity, 6))
                 {
                     string data = ParseData(currentDataIndexes);
@@ -198,7 +198,8 @@ namespace Infragistics.Controls.Barcodes
                         curPos += stopPixelCount;
                         this.LastPixelOfPattern.Add(curPos);
                         // The next search starts right after this symbol. The variable-index
-                        // dictionary is not cleared on success.
+                        // dictionary is cleared on success.
+                        VariableIndexesInfo.Clear();
                         continue;
                     }
                 }
@@ -348,6 +349,7 @@ namespace Infragistics.Controls.Barcodes
                 if (currentDataSet != 'g' && currentDataSet != 'h' && currentDataSet != 'i')
                     return string.Empty;
                 constructedDataFromBarcode.Append(currentDataSet);
+                bool shifted = false;
 
                 // Stops two short of the end, so the check character and the stop never reach the
                 // data.
@@ -388,10 +390,8 @@ namespace Infragistics.Controls.Barcodes
                                 result.Append(val.ToString("00"));
                             else
                             {
-                                //switch between 'g' and 'h' temporarily
-                                currentDataSet = currentDataSet == 'g' ? 'h' : 'g';
-                                result.Append(Code128Algorithm.ConvertToAscii((char)val, currentDataSet));
-                                currentDataSet = currentDataSet == 'g' ? 'h' : 'g';
+                                //the next character is read in the other of 'g' and 'h'
+                                shifted = true;
                             }
                             break;
                         default:
@@ -401,7 +401,8 @@ namespace Infragistics.Controls.Barcodes
                                 result.Append(val.ToString("00"));
                             else
                             {
-                                result.Append(GetCodeSetABAsciiValue(val, currentDataSet));
+                                result.Append(GetCodeSetABAsciiValue(val, shifted ? (currentDataSet == 'g' ? 'h' : 'g') : currentDataSet));
+                                shifted = false;
                             }
                             break;
                     }
