@@ -50,9 +50,9 @@ namespace Infragistics.Controls.Barcodes
             }
             if (point == 0)
             {
-                // Index 0 holds the highest-degree coefficient, so this returns the leading
-                // coefficient rather than the constant term.
-                return polynomialCoefficients[0];
+                // Index 0 holds the highest-degree coefficient, so the constant term is the last
+                // item and is the value at zero.
+                return polynomialCoefficients[polynomialCoefficients.Length - 1];
             }
 
             int polynomialCoefficientsLenght = polynomialCoefficients.Length - 1;
