@@ -98,6 +98,11 @@ namespace Infragistics.Controls.Barcodes
 
 				for (int j = i + 1; j < this.Segments.Count; j++)
 				{
+					if (symbolSegments[symbolSegments.Count - 1].RightCharater == null)
+					{
+						break;
+					}
+
 					if (this.Segments[j].RightCharater == null)
 					{
 						symbolSegments.Add(this.Segments[j]);
