@@ -398,8 +398,6 @@ namespace Infragistics.Controls.Barcodes
 						}
                     }
 
-                    count = 0;
-
                     if ((2 * count) <= ((degree + erasuresNumber) - Ldec))
                     {
                         count = (degree + erasuresNumber) - count;
