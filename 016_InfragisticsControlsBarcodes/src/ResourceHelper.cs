@@ -18,9 +18,9 @@ namespace Infragistics.Controls.Barcodes
 
 			if (assembly == null)
 			{
-				// The calling assembly is captured on the first call only and cached for every
-				// later lookup.
-				assembly = Assembly.GetCallingAssembly();
+				// The assembly holding this helper is captured on the first call only and cached
+				// for every later lookup.
+				assembly = typeof(ResourceHelper).Assembly;
 			}
 
 			if (prefix == null)

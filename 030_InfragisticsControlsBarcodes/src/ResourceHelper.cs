@@ -17,7 +17,7 @@ namespace Infragistics.Controls.Barcodes
             {
                 // Resolved on first use and cached, so every later lookup reads this same
                 // assembly.
-                assembly = System.Reflection.Assembly.GetCallingAssembly(); 
+                assembly = typeof(ResourceHelper).Assembly;
             }
             if (prefix == null)
             {
