@@ -54,7 +54,7 @@ namespace Infragistics.Controls.Barcodes {
         /// Not a barcode property, but rather a convenience for representing all linear barcode literals.  
         /// Guaranteed not to contain any 2D literals.
         /// </summary>
-        Linear = Code39Ext | Code128 | Ean13 | Ean8
+        Linear = Code39 | Code39Ext | Code128 | Ean13 | Ean8
                                         | UpcA | UpcE | Interleaved2Of5,
         /// <summary>
         /// A convenience for representing all barcode literals that are supported for 
