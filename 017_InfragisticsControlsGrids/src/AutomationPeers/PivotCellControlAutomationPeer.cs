@@ -37,8 +37,8 @@ namespace Infragistics.Controls.Grids.AutomationPeers
             if (this.CellControl.Cell != null)
             {
                 // The same handler watches cell, row and column selection. Handlers are added here
-                // and on every Cell change and never removed, so a grid may hold several
-                // subscriptions to this peer.
+                // and re-attached on every Cell change, so a grid holds one subscription per
+                // collection to this peer.
                 this.CellControl.Cell.Grid.SelectionSettings.SelectedCells.CollectionChanged += new NotifyCollectionChangedEventHandler(SelectedCells_SelectionChanged);
                 this.CellControl.Cell.Grid.SelectionSettings.SelectedRows.CollectionChanged += new NotifyCollectionChangedEventHandler(SelectedCells_SelectionChanged);
                 this.CellControl.Cell.Grid.SelectionSettings.SelectedColumns.CollectionChanged += new NotifyCollectionChangedEventHandler(SelectedCells_SelectionChanged);
@@ -281,6 +281,9 @@ namespace Infragistics.Controls.Grids.AutomationPeers
                 }
 
 
+                this.CellControl.Cell.Grid.SelectionSettings.SelectedCells.CollectionChanged -= new NotifyCollectionChangedEventHandler(SelectedCells_SelectionChanged);
+                this.CellControl.Cell.Grid.SelectionSettings.SelectedRows.CollectionChanged -= new NotifyCollectionChangedEventHandler(SelectedCells_SelectionChanged);
+                this.CellControl.Cell.Grid.SelectionSettings.SelectedColumns.CollectionChanged -= new NotifyCollectionChangedEventHandler(SelectedCells_SelectionChanged);
                 this.CellControl.Cell.Grid.SelectionSettings.SelectedCells.CollectionChanged += new NotifyCollectionChangedEventHandler(SelectedCells_SelectionChanged);
                 this.CellControl.Cell.Grid.SelectionSettings.SelectedRows.CollectionChanged += new NotifyCollectionChangedEventHandler(SelectedCells_SelectionChanged);
                 this.CellControl.Cell.Grid.SelectionSettings.SelectedColumns.CollectionChanged += new NotifyCollectionChangedEventHandler(SelectedCells_SelectionChanged);
