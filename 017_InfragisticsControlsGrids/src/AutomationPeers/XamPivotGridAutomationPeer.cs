@@ -325,6 +325,10 @@ namespace Infragistics.Controls.Grids.AutomationPeers
                 for (int i = 0; i < PivotGrid.SelectionSettings.SelectedRows.Count; i++)
                 {
                     UIElement element = PivotGrid.SelectionSettings.SelectedRows[i].Control;
+                    if (element == null)
+                    {
+                        continue;
+                    }
                     var peer = UIElementAutomationPeer.FromElement(element) ?? UIElementAutomationPeer.CreatePeerForElement(element);
                     elements.Add(this.ProviderFromPeer(peer));
                 }
@@ -335,6 +339,10 @@ namespace Infragistics.Controls.Grids.AutomationPeers
                 {
 
                     UIElement element = PivotGrid.SelectionSettings.SelectedCells[i].Control;
+                    if (element == null)
+                    {
+                        continue;
+                    }
                     var peer = UIElementAutomationPeer.FromElement(element) ?? UIElementAutomationPeer.CreatePeerForElement(element);
                     elements.Add(this.ProviderFromPeer(peer));
 
