@@ -71,7 +71,7 @@ namespace Infragistics.Controls.Grids
 					// The span fills the remaining columns of this hierarchy after the indent,
 					// e.g. maxima 3 and 6 with depth 1 give 6 - 3 - 1 = 2.
 					var axisSpan = h == 0
-									? this.MaxAxisTupleDepth[0]
+									? this.MaxAxisTupleDepth[0] - m.LevelDepth
 									: (this.MaxAxisTupleDepth[h] - this.MaxAxisTupleDepth[h - 1]) - m.LevelDepth;
 
 					var newCell =
