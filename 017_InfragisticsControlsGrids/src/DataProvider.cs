@@ -158,10 +158,11 @@ namespace Infragistics.Controls.Grids
             Collection<ITuple> tupleResult = new Collection<ITuple>();
 
             int start = startIndex;
-            // Clamps count to the axis size, then makes it an end index; startIndex + count can
-            // still pass the axis end when startIndex is positive.
+            // Clamps count to the axis size, then makes it an end index, which is clamped to the
+            // axis end as well.
             int realCount = AxisTuples.Count < count ? AxisTuples.Count : count;
             realCount += startIndex;
+            if (realCount > AxisTuples.Count) realCount = AxisTuples.Count;
             for (; start < realCount; start++)
             {
                 tupleResult.Add(AxisTuples[start]);
