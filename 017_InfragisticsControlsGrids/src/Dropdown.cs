@@ -25,6 +25,26 @@ namespace Infragistics.Controls.Grids
 		{
 			this.DefaultStyleKey = typeof( Dropdown );
 			this.SelectionChanged += Dropdown_SelectionChanged;
+			this.Loaded += Dropdown_Loaded;
+			this.Unloaded += Dropdown_Unloaded;
+		}
+
+		void Dropdown_Loaded(object sender, RoutedEventArgs e)
+		{
+			if ( button != null )
+			{
+				DependencyPropertyDescriptor descriptor = DependencyPropertyDescriptor.FromProperty( ButtonBase.IsPressedProperty, typeof( ButtonBase ) );
+				descriptor.RemoveValueChanged( button, IsPressedChangedChanged );
+				descriptor.AddValueChanged( button, IsPressedChangedChanged );
+			}
+		}
+
+		void Dropdown_Unloaded(object sender, RoutedEventArgs e)
+		{
+			if ( button != null )
+				DependencyPropertyDescriptor
+					.FromProperty( ButtonBase.IsPressedProperty, typeof( ButtonBase ) )
+					.RemoveValueChanged( button, IsPressedChangedChanged );
 		}
 
 		/// <summary>
