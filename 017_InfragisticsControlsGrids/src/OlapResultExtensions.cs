@@ -35,9 +35,8 @@ namespace Infragistics.Controls.Grids
 		private static void Analyze(IResultAxis axis, out List<int> totalIndexes, out List<int> leafIndexes, bool fillTotals, bool fillLeafs)
 		{
 			totalIndexes = fillTotals ? new List<int>() : null;
-			// Index 0 is always listed as a leaf, even when tuple 0 is a total; a non-total tuple
-			// 0 then appears twice.
-			leafIndexes = fillLeafs ? new List<int>() { 0 } : null;
+			// Index 0 is listed as a leaf only when tuple 0 is not a total, and appears once.
+			leafIndexes = fillLeafs ? new List<int>() : null;
 
 			for (int i = 0; i < axis.Tuples.Count; i++)
 			{
