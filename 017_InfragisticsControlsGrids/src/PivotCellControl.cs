@@ -129,8 +129,11 @@ namespace Infragistics.Controls.Grids
 
                             // Since the measure list is on the rows, we just match the measure in the row Tuple
                             // to the kpi template.
-                            if (matchingKpiTemplates.TryGetValue((pivotCell.Row as PivotDataRow).Tuple.Members[index].UniqueName, out kpiTemplate))
-                                return kpiTemplate.ResolvedTemplate;
+                            if (index > -1 && (pivotCell.Row as PivotDataRow).Tuple.Members.Count - 1 >= index)
+                            {
+                                if (matchingKpiTemplates.TryGetValue((pivotCell.Row as PivotDataRow).Tuple.Members[index].UniqueName, out kpiTemplate))
+                                    return kpiTemplate.ResolvedTemplate;
+                            }
                         }
                     }
                 }
