@@ -667,9 +667,10 @@ namespace Infragistics.Controls.Grids
 
             this.PrivateRowsForColumnPanel.Clear();
             maxDepthAxises = Result.ColumnAxis.MaxDepthAxis;
+            maxCount = 0;
             
-            // When the column axis has no depth data, maxCount keeps the value left from the row
-            // axis. So the header row count then equals the row depth rather than zero.
+            // When the column axis has no depth data, maxCount stays zero, so no header rows are
+            // created.
             if ( maxDepthAxises != null && maxDepthAxises.Length != 0)
             {
                 maxCount = maxDepthAxises[maxDepthAxises.Length - 1];
