@@ -114,13 +114,13 @@ namespace Infragistics.Controls.Grids
         }
 
         /// <summary>
-        /// Reads GridLayout before checking PivotView, and GridLayout comes from PivotView, so the
-        /// view must already be set whenever measure runs.
+        /// With no view attached, or while the layout is expanding, the panel falls back to the
+        /// plain Panel measure.
         /// </summary>
         protected override Size MeasureOverride(Size availableSize)
         {
             // block measure, while in expand
-            if (GridLayout.IsExpanding)  
+            if (PivotView == null || GridLayout.IsExpanding)  
                 return base.MeasureOverride(availableSize);
 
             if (PivotView == null)
