@@ -356,6 +356,10 @@ namespace Infragistics.Controls.Grids
 
             this.RowHeaderColumnsCount = 0;
             this.ColumnHeaderRowsCount = 0;
+
+            _pageColumns.Clear();
+            _pageRows.Clear();
+            _reportPages.Clear();
         }
 
         /// <summary>
