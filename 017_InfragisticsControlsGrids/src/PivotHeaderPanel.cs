@@ -319,6 +319,7 @@ namespace Infragistics.Controls.Grids
 
                 // The loop stops one step past the first axis it took, so step forward again.
                 index++;
+                firstVisibleIndex = index;
                 int hiddenCountBeforeStart = this.GeHiddenAxisCountBeforeIndex(index);
                 var surplus = availableHeaderSize - availableDimension;
                 if (surplus >= 0 && dimension > 0 && this.PanelScrollBar != null)
