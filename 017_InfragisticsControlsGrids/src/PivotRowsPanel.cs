@@ -344,7 +344,7 @@ namespace Infragistics.Controls.Grids
 				var lastColumnIndex = columnIndex + cell.ColumnSpan;
 				// The index starts at the cell's own column and ends just past the last spanned
 				// column.
-				var fromIndex = PanelScrollBar.Value;
+				var fromIndex = PanelScrollBar != null ? PanelScrollBar.Value : 0d;
 
 				for (; columnIndex < lastColumnIndex; columnIndex++)
 
