@@ -54,7 +54,7 @@ namespace Infragistics.Controls.Grids
 
 		protected override System.Type RecyclingElementType
 		{
-			get { return typeof(PivotSuperCompactHeaderCell); }
+			get { return typeof(PivotSuperCompactHeaderCellControl); }
 		}
 	}
 
