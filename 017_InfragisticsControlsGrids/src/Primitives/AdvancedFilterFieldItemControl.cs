@@ -53,7 +53,6 @@ namespace Infragistics.Controls.Grids.Primitives
 				CommandSourceManager.NotifyCanExecuteChanged(typeof(ExpandableFieldItemOKCommand));
 			}
 			base.OnIsExpandedChanged();
-			base.OnIsExpandedChanged();
 		}
 
 		#endregion
