@@ -127,9 +127,8 @@ namespace Infragistics.Controls.Grids
 		/// <param name="e">The <see cref="NotifyCollectionChangedEventArgs"/> instance containing the event data.</param>
 		protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
 		{
-			// Only Add and Remove are forwarded. Replace, Move and Reset reach no item hooks, and
-			// base.OnCollectionChanged is not called, so CollectionChanged subscribers are never
-			// notified.
+			// Add, Remove and Replace are forwarded to the item hooks. Move needs no hooks, and
+			// Reset is handled in ClearItems while the cleared items are still known.
 			switch (e.Action)
 			{
 				case NotifyCollectionChangedAction.Add:
@@ -144,6 +143,32 @@ namespace Infragistics.Controls.Grids
 						this.ItemRemoved(item);
 					}
 					break;
+				case NotifyCollectionChangedAction.Replace:
+					foreach (T item in e.OldItems)
+					{
+						this.ItemRemoved(item);
+					}
+					foreach (T item in e.NewItems)
+					{
+						this.ItemAdded(item);
+					}
+					break;
+			}
+
+			base.OnCollectionChanged(e);
+		}
+
+		/// <summary>
+		/// Removes all items from the collection.
+		/// </summary>
+		protected override void ClearItems()
+		{
+			T[] items = new T[this.Count];
+			this.CopyTo(items, 0);
+			base.ClearItems();
+			foreach (T item in items)
+			{
+				this.ItemRemoved(item);
 			}
 		}
 
