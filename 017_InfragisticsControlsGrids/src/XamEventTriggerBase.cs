@@ -20,6 +20,7 @@ namespace Infragistics.Controls.Grids
 		public static readonly DependencyProperty ActionsProperty = DependencyProperty.Register("Actions", typeof(XamTriggerActionCollection), typeof(XamEventTriggerBase), null);
 		public static readonly DependencyProperty EventNameProperty = DependencyProperty.Register("EventName", typeof(string), typeof(XamEventTriggerBase), new PropertyMetadata(OnEventNameChanged));
 		private DependencyObject _associatedObject;
+		private string _registeredEventName;
 
 		#region Constructors
 
@@ -101,6 +102,7 @@ namespace Infragistics.Controls.Grids
 		private void RegisterEvent()
 		{
 			var currentEventName = this.ResolveEventName();
+			this._registeredEventName = currentEventName;
 
 			if (this.AssociatedObject != null)
 			{
@@ -126,7 +128,7 @@ namespace Infragistics.Controls.Grids
 
 		private void UnregisterEvent()
 		{
-			var currentEventName = this.ResolveEventName();
+			var currentEventName = this._registeredEventName ?? this.ResolveEventName();
 
 			if (this.AssociatedObject != null)
 			{
@@ -151,8 +153,8 @@ namespace Infragistics.Controls.Grids
 		#region OnEventNameChanged
 
 		/// <summary>
-		/// The name changes before this runs, so UnregisterEvent resolves the new name, not the old
-		/// one. A handler bound to the previous event therefore stays subscribed.
+		/// The name changes before this runs, so UnregisterEvent uses the name that was last
+		/// registered to remove the handler from the previous event.
 		/// </summary>
 		private static void OnEventNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
