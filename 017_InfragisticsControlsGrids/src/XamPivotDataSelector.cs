@@ -582,8 +582,8 @@ namespace Infragistics.Controls.Grids
         protected virtual void CreateBinding()
         {
             // Flat data sources have no databases, cubes or measure groups, so the dropdowns are
-            // left unbound; the as-cast means a source that is not a DataSourceBase throws here.
-            if (this.DataSource == null || (this.DataSource as DataSourceBase).IsFlatData)
+            // left unbound; a source that is not a DataSourceBase is treated as not flat.
+            if (this.DataSource == null || (this.DataSource is DataSourceBase && (this.DataSource as DataSourceBase).IsFlatData))
                 return;
 
             if (_databasesDropDown != null)
