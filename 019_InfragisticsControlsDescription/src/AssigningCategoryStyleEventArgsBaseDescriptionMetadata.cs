@@ -16,9 +16,12 @@ namespace Infragistics.Controls.Description
 			{
 				_metadata = new Dictionary<string, string>();
 				FillMetadata(context, _metadata);
-				// The HighlightingInfo type is registered the first time this map is built,
+			}
+			else
+			{
+				// FillMetadata registers the HighlightingInfo type when this map is built,
 				// because the HighlightingInfo entry refers to it as an exported type. Later calls
-				// skip this step.
+				// register it here so each context knows the type.
 				HighlightingInfoDescriptionMetadata.Register(context);
 			}
 		}
@@ -34,6 +37,7 @@ namespace Infragistics.Controls.Description
 			metadata["Stroke"] = "Brush";
 			metadata["Opacity"] = "Number:double";
 			metadata["HighlightingInfo"] = "ExportedType:HighlightingInfo";
+			HighlightingInfoDescriptionMetadata.Register(context);
 			metadata["MaxAllSeriesHighlightingProgress"] = "Number:double";
 			metadata["SumAllSeriesHighlightingProgress"] = "Number:double";
 			metadata["HighlightingHandled"] = "Boolean";
