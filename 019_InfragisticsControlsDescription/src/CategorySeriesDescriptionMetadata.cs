@@ -26,8 +26,11 @@ namespace Infragistics.Controls.Description
 			{
 				_metadata = new Dictionary<string, string>();
 				FillMetadata(context, _metadata);
-				// The event-args types are registered only while the cache is first filled. Later
-				// Register calls do not repeat this.
+			}
+			else
+			{
+				// The event-args types are registered by FillMetadata when the cache is first filled;
+				// later Register calls register them in their own context here.
 				AssigningCategoryStyleEventArgsDescriptionMetadata.Register(context);
 				AssigningCategoryMarkerStyleEventArgsDescriptionMetadata.Register(context);
 			}
@@ -36,6 +39,8 @@ namespace Infragistics.Controls.Description
 		internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
 		{
 			MarkerSeriesDescriptionMetadata.FillMetadata(context, metadata);
+			AssigningCategoryStyleEventArgsDescriptionMetadata.Register(context);
+			AssigningCategoryMarkerStyleEventArgsDescriptionMetadata.Register(context);
 			metadata["IsCustomCategoryStyleAllowed"] = "Boolean";
 			metadata["IsCustomCategoryMarkerStyleAllowed"] = "Boolean";
 			metadata["UseHighMarkerFidelity"] = "Boolean";

@@ -31,9 +31,11 @@ namespace Infragistics.Controls.Description
             {
                 _metadata = new Dictionary<string, string>();
                 FillMetadata(context, _metadata);
-				// Event argument descriptions are registered only on the first call, together with
-				// building the table, so a second context passed to Register does not receive them
-				// from here.
+            }
+            else
+            {
+				// Event argument descriptions are registered by FillMetadata when the table is first
+				// built; later Register calls register them in their own context here.
 				AssigningCategoryStyleEventArgsDescriptionMetadata.Register(context);
 				FinancialEventArgsDescriptionMetadata.Register(context);
             }
@@ -50,6 +52,8 @@ namespace Infragistics.Controls.Description
         {
 			// Base series entries go in first, so the keys set below win on any overlap.
 			SeriesDescriptionMetadata.FillMetadata(context, metadata);
+			AssigningCategoryStyleEventArgsDescriptionMetadata.Register(context);
+			FinancialEventArgsDescriptionMetadata.Register(context);
             metadata["NegativeBrush"] = "Brush";
             // The prefix lists the referenced type per platform, here XAxis for both w and wf.
             metadata["XAxisRef"] = "(w:XAxis,wf:XAxis)DataRef::object";
