@@ -219,8 +219,6 @@ namespace BelteFen
 
             Importe_base = Importe_neto = Importe_bruto = (importe_iva_incluido / (uno + (Valor_iva / cien))).Round(DivisaEty.Decimales_importes.ToInt());
             
-            if (Valor_iva == null)
-                Valor_iva = 0;
             if (Valor_irpf == null)
                 Valor_irpf = 0;
             if (Valor_recargo == null)

@@ -239,7 +239,6 @@ namespace MilaRo.DataModel.Repository
             {
                 throw;
             }
-            return default;
         }
 
         /// <summary>

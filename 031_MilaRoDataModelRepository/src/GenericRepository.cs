@@ -290,8 +290,6 @@ namespace MilaRo.DataModel.Repository
             {
                 throw;
             }
-
-            return null;
         }
         public TEntity Create(TEntity entity)
         {
