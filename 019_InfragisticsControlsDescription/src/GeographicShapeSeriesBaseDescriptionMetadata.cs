@@ -19,15 +19,15 @@ namespace Infragistics.Controls.Description
             {
                 _metadata = new Dictionary<string, string>();
                 FillMetadata(context, _metadata);
-                // Registers the data source type used by ShapefileDataSource, only on the first
-                // call.
-                ShapeDataSourceDescriptionMetadata.Register(context);
             }
+            // Registers the data source type used by ShapefileDataSource in every context.
+            ShapeDataSourceDescriptionMetadata.Register(context);
         }
 
         internal static void FillMetadata(TypeDescriptionContext context, Dictionary<string, string> metadata)
         {
             GeographicMapSeriesHostDescriptionMetadata.FillMetadata(context, metadata);
+            ShapeDataSourceDescriptionMetadata.Register(context);
             
             metadata["ShapeMemberPath"] = "String";
             // The exported type name differs from the property's .NET type,
