@@ -73,10 +73,10 @@ namespace Infragistics.Controls.Description
 		#region Properties
 
 		/// <summary>
-		/// Not an override, unlike the separator descriptions, so a call through a base reference
-		/// will not reach this value.
+		/// An override, like the separator descriptions, so a call through a base reference
+		/// reaches this value.
 		/// </summary>
-		public virtual String Type
+		public override String Type
 		{
 			get { return "HeatTileGenerator"; }
 		}
