@@ -651,6 +651,14 @@ namespace Infragistics.Controls.Navigation.Implementation
                     this.ActualLargeVerticalChange = this.ViewportHeight;
                 }
                 
+                if(this.ContentHeight > 0)
+                {
+                    if(this.ScrollTop + this.ViewportHeight > this.ContentHeight)
+                    {
+                        this.ScrollByImmediate(0, this.ContentHeight - this.ViewportHeight - this.ScrollTop);
+                    }
+                }
+
                 UpdateVScrollbar();
 
                 if (View.GetInitialScrollTop() != this.ScrollTop)
@@ -1018,13 +1026,13 @@ namespace Infragistics.Controls.Navigation.Implementation
                 if (LockScrollDirection && !_isScrollDirectionLocked)
                 {
                     _isScrollDirectionLocked = true;
-                    // The lock is decided from the first delta only, and both axes are compared as
-                    // signed values. When the first move is zero or negative on both axes, neither
+                    // The lock is decided from the first delta only, and both axes are compared by
+                    // magnitude. When the first move is zero on both axes, neither
                     // axis is chosen, and the lock still holds for the rest of the drag. A drag
                     // moves content opposite to the pointer, so the deltas are negated below.
-                    if (deltaY > 0 || deltaX > 0)
+                    if (Math.Abs(deltaY) > 0 || Math.Abs(deltaX) > 0)
                     {
-                        if (deltaY > deltaX)
+                        if (Math.Abs(deltaY) > Math.Abs(deltaX))
                         {
                             _isVerticalExclusive = true;
                         }
