@@ -452,7 +452,7 @@ namespace Infragistics.Controls
             _previousPosX = _centroidX;
             _previousPosY = _centroidY;
 
-            if ((endPan || endZoom) && (CurrentState == TouchGestureState.None))
+            if (endZoom && (CurrentState == TouchGestureState.None))
             {
                 if (this.ManipulationEnding != null)
                 {
@@ -579,6 +579,7 @@ namespace Infragistics.Controls
             {
                 this.CurrentState = TouchGestureState.None;
             }
+            _flingVel = null;
         }
 
         [Weak]
