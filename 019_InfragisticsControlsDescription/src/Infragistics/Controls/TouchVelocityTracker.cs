@@ -72,9 +72,9 @@ namespace Infragistics.Controls
             for (int i = 0; i < TouchHistoryLength; i++)
             {
                 if (_history[i] == null) continue;
-                // Skips samples stamped more than 300 ms after the given time, so only past
+                // Skips samples stamped more than 300 ms before the given time, so only recent
                 // samples count.
-                if (_history[i].Time - time > 300) continue;
+                if (time - _history[i].Time > 300) continue;
 
                 if (first)
                 {
