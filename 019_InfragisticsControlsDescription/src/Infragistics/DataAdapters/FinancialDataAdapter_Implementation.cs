@@ -126,6 +126,8 @@ namespace Infragistics.DataAdapters
 
                 // Removes prices for every old symbol, then regenerates each remaining symbol,
                 // because all of them were dropped from the cache.
+                this.CachedPositions.Clear();
+                this.StockPositions.Clear();
                 this.StockGenerate(this.ExtToArray(removedNames), this.ExtToArray(removed));
             }
         }
