@@ -164,8 +164,8 @@ namespace Infragistics.DataAdapters
             }
             
             var min = DateEnd.AddMinutes(-range);
-            // Moves the start earlier so it lies a whole number of intervals before the end.
-            if (DateStart.Ticks > min.Ticks)
+            // Moves the start so it lies a whole number of intervals before the end.
+            if (DateStart.Ticks != min.Ticks)
             {
                 DateStart = min;
             }
