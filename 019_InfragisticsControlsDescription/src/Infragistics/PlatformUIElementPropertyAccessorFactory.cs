@@ -80,7 +80,7 @@ namespace Infragistics
                     return "Background/Fill";
                     
 				case UIElementPropertyId.BorderColor:
-					return "Border";
+					return "BorderBrush";
 
                 case UIElementPropertyId.Color:
                     return "Foreground";
@@ -92,8 +92,8 @@ namespace Infragistics
                     return "Margin";
 
                 case UIElementPropertyId.Left:
-                    // Attached property name; resolution goes through DependencyPropertyDescriptor
-                    // on the target type.
+                    // Attached property name; the accessor resolves it as Left on its owner type,
+                    // Canvas.
                     return "Canvas.Left";
 
                 case UIElementPropertyId.Height:
