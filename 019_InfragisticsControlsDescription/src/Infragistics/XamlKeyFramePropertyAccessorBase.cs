@@ -50,11 +50,24 @@ namespace Infragistics
 				}
 				else
 				{
-					DependencyPropertyDescriptor propertyDescriptor = DependencyPropertyDescriptor.FromName(this.PropertyName, d.GetType(), d.GetType());
+					DependencyPropertyDescriptor propertyDescriptor = FindDescriptor(this.PropertyName, d);
 					_propertyKey = propertyDescriptor.DependencyProperty;
 				}
 			}
 			return _propertyKey;
+		}
+
+		/// <summary>
+		/// An attached name such as Canvas.Left is registered as Left on its owner type, so it is
+		/// looked up there instead of on the target's type.
+		/// </summary>
+		private static DependencyPropertyDescriptor FindDescriptor(string name, DependencyObject d)
+		{
+			if (name.StartsWith("Canvas."))
+			{
+				return DependencyPropertyDescriptor.FromName(name.Substring("Canvas.".Length), typeof(System.Windows.Controls.Canvas), d.GetType());
+			}
+			return DependencyPropertyDescriptor.FromName(name, d.GetType(), d.GetType());
 		}
 	}
 }
