@@ -121,8 +121,8 @@ namespace Infragistics.Controls.Description
 				}
 			}
 
-			// A minus is accepted only as the first character. After e or E, only digits are
-			// taken.
+			// A minus is accepted only as the first character. After e or E, an optional sign
+			// and then only digits are taken.
 			if (current == '-' || this.IsDigit(current))
 			{
 				int position = currPosition;
@@ -135,7 +135,8 @@ namespace Infragistics.Controls.Description
 					char next = input[position];
 					if (inExponent)
 					{
-						if (!this.IsDigit(next))
+						char previous = number[number.Length - 1];
+						if (!this.IsDigit(next) && !((next == '-' || next == '+') && (previous == 'e' || previous == 'E')))
 						{
 							terminated = true;
 							break;
@@ -233,7 +234,7 @@ namespace Infragistics.Controls.Description
 		private bool TryLexKeyword(List<JsonDictionaryToken> tokens, ref int currPosition, int fullLen, string input, string keyword, JsonDictionaryTokenType type, object value)
 		{
 			// The comparison lowercases the input, so TRUE, True and true all match.
-			if (currPosition + keyword.Length < fullLen && input.Substring(currPosition, keyword.Length).ToLower() == keyword)
+			if (currPosition + keyword.Length < fullLen && input.Substring(currPosition, keyword.Length).ToLower() == keyword && !this.IsAlphaNumeric(input[currPosition + keyword.Length]))
 			{
 				currPosition += keyword.Length;
 				tokens.Add(new JsonDictionaryToken { Type = type, Value = value });
