@@ -28,7 +28,7 @@ namespace Infragistics.Controls.Description
 			metadata["FontSize"] = "(w:FontSize,wf:FontSize,web:TextStyle/FontSizeTransform)Number:double";
 			metadata["FontStyle"] = "(w:FontStyle/FontStyleTransform,wf:FontStyle/FontStyleTransform,web:TextStyle/FontStyleTransform)String";
 			metadata["FontWeight"] = "(w:FontWeight/FontWeightTransform,wf:FontStyle/FontWeightTransform,web:TextStyle/FontWeightTransform)String";
-			metadata["_qualifiedName"] = "String:Infragistics.Controls.Gauges.XamRadialGauge";
+			metadata["_qualifiedName"] = "String:Infragistics.Controls.Gauges.XamLinearGauge";
 			metadata["Width"] = "(w:Width/DimensionTransform)String";
 			metadata["Height"] = "(w:Height/DimensionTransform)String";
 			// A DataRef entry points at another object by reference rather than carrying the value
