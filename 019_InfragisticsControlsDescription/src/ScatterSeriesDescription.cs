@@ -9,7 +9,7 @@ namespace Infragistics.Controls.Description
 	/// </summary>
 	[DontHideAttribute()]
 	[DontObfuscateAttribute()]
-	public class ScatterSeriesDescription : ScatterBaseDescription
+	public partial class ScatterSeriesDescription : ScatterBaseDescription
 	{
 		#region Base class overrides
 
