@@ -449,7 +449,7 @@ namespace Infragistics.Controls.Description {
         public void ClearCollection(object target, string propertyName, TypeDescriptionMetadata metadata)
         {
             object val = this.GetPropertyValue(target, propertyName);
-            if (val is IList)
+            if (val is IList && !(val is Array))
             {
                 IList list = (IList)val;
                 list.Clear();
@@ -470,7 +470,7 @@ namespace Infragistics.Controls.Description {
             object val = this.GetPropertyValue(target, propertyName);
             Type t = this.GetPropertyType(target, propertyName);
             Type eT = t.GetElementType();
-            if (val is IList)
+            if (val is IList && !(val is Array))
             {
                 IList list = (IList)val;
                 list.Insert(newIndex, item);
@@ -540,10 +540,10 @@ namespace Infragistics.Controls.Description {
                 }
             }
 
-            var f = target.GetType().GetField(propertyName + "Property");
+            var f = target.GetType().GetField(propertyName + "Property", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
             if (f == null && propertyName.EndsWith("TextColor"))
             {
-                f = target.GetType().GetField(propertyName.Replace("TextColor", "Foreground") + "Property");
+                f = target.GetType().GetField(propertyName.Replace("TextColor", "Foreground") + "Property", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
             }
 
             if (f != null)
@@ -565,7 +565,7 @@ namespace Infragistics.Controls.Description {
             object val = this.GetPropertyValue(target, propertyName);
             Type t = this.GetPropertyType(target, propertyName);
             Type eT = t.GetElementType();
-            if (val is IList)
+            if (val is IList && !(val is Array))
             {
                 IList list = (IList)val;
                 list[newIndex] = item;
@@ -618,7 +618,7 @@ namespace Infragistics.Controls.Description {
             object val = this.GetPropertyValue(target, propertyName);
             Type t = this.GetPropertyType(target, propertyName);
             Type eT = t.GetElementType();
-            if (val is IList)
+            if (val is IList && !(val is Array))
             {
                 IList list = (IList)val;
                 list.RemoveAt(oldIndex);
