@@ -241,9 +241,9 @@ namespace Infragistics.Controls.Editors {
         // Summary:
         //     Deselects this item.
         public void Deselect() {
-            // Items that are not displayed are never deselected here, so a filtered or collapsed
-            // item stays selected in the grid.
-            if (IsDisplayableResolved && PropertyGrid.SelectedItem == this) {
+            // Deselection applies whether or not the item is displayed, so a filtered or collapsed
+            // item does not stay selected in the grid.
+            if (PropertyGrid.SelectedItem == this) {
                 PropertyGrid.SelectedItem = null;
             }
         }
