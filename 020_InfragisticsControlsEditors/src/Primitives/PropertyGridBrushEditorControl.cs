@@ -1969,6 +1969,7 @@ namespace Infragistics.Controls.Editors.Primitives
 					if (this.InitialGradientStopsSliderGradientStops != null &&
 						this.InitialGradientStopsSliderGradientStops.Count > 0)
 					{
+						this._gradientStopsSlider.Thumbs.Clear();
 						foreach (GradientStop gradientStop in this.InitialGradientStopsSliderGradientStops)
 							this._gradientStopsSlider.Thumbs.Add(CreateSliderThumb(gradientStop.Color, gradientStop.Offset));
 					}
@@ -2061,7 +2062,8 @@ namespace Infragistics.Controls.Editors.Primitives
 			{
 				// The Thumbs.Count > 2 check means a key release never leaves fewer than two
 				// stops.
-				if (slider.Thumbs.Count > 2 &&
+				if (e.Key == Key.Delete &&
+					slider.Thumbs.Count > 2 &&
 					slider.ActiveThumb != null)
 				{
 					int activeThumb = slider.Thumbs.IndexOf(slider.ActiveThumb);
