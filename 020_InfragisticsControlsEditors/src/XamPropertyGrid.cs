@@ -1054,10 +1054,11 @@ namespace Infragistics.Controls.Editors
             {
                 // SelectedObject mirrors only the first entry. A null or empty array clears it.
                 // Later entries take part only through SelectedObjects.
-                if (e.NewValue == null || ((object[])e.NewValue).Length < 1)
+                IEnumerable newObjects = e.NewValue as IEnumerable;
+                if (newObjects == null || !newObjects.Cast<object>().Any())
                     propertyGrid.SelectedObject = null;
                 else
-                    propertyGrid.SelectedObject = ((object[])e.NewValue)[0];
+                    propertyGrid.SelectedObject = newObjects.Cast<object>().First();
             }
             finally
             {
@@ -1077,7 +1078,13 @@ namespace Infragistics.Controls.Editors
         /// </summary>
         public object[] SelectedObjects
         {
-            get { return this.GetValue(SelectedObjectsProperty) as object[]; }
+            get
+            {
+                object value = this.GetValue(SelectedObjectsProperty);
+                if (value is object[] || !(value is IEnumerable))
+                    return value as object[];
+                return ((IEnumerable)value).Cast<object>().ToArray();
+            }
             set { this.SetValue(SelectedObjectsProperty, value); }
         }
         #endregion //SelectedObjects
