@@ -774,10 +774,10 @@ namespace Aplicacion.ArticulosArbol
         /// </summary>
         private async Task<bool> PuedeDejarElArticulo(bool enSegundoPlano = true)
         {
-            if (!HayCambios) return true;
-            // The field being edited is flushed before asking again for CamposModificados, because
-            // HayCambios can be true for a value that is not yet in the VM.
+            // The field being edited is flushed before checking for changes, so a value typed but
+            // not yet in the VM still counts as a change.
             ficha.VolcarCampoEnEdicion(); // lo último que se estaba escribiendo también cuenta como cambio
+            if (!HayCambios) return true;
 
             var cambiados = VM.CamposModificados();
             // A new article with no modified fields counts as nothing to save, and leaving it asks
@@ -1101,8 +1101,9 @@ namespace Aplicacion.ArticulosArbol
             return new List<string> { _ficha.Articulo.Codigo };
         }
 
-        private void ActualizarPesoBrutoPorEscandallo(List<string> codigos)
+        private async void ActualizarPesoBrutoPorEscandallo(List<string> codigos)
         {
+            if (_cara != Cara.Consulta && !await PuedeDejarElArticulo()) return;
             if (!Dialogos.Pregunta(codigos.Count == 1
                     ? "¿Desea actualizar el peso bruto del artículo " + codigos[0] + " con los pesos brutos de su escandallo?"
                     : $"¿Desea actualizar el peso bruto de los {codigos.Count} artículos seleccionados con los pesos brutos de sus escandallos?",
@@ -1113,7 +1114,7 @@ namespace Aplicacion.ArticulosArbol
             finally { Mouse.OverrideCursor = null; }
             // en la consulta se vuelve a buscar; en la ficha se recarga el artículo
             if (_cara == Cara.Consulta) consulta.BuscarAsync();
-            else CargarArticulo(codigos[0]);
+            else await CargarArticulo(codigos[0]);
         }
 
         /// <summary>Cada tarifa de venta: la tarifa de compra 1 más el margen de esa tarifa (más el IVA cuando el parámetro de la tarifa lo pide), redondeada a 6 decimales.</summary>
