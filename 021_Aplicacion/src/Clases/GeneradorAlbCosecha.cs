@@ -93,6 +93,9 @@ namespace Aplicacion.Clases
             int numHasta = NumHasta ?? 999999999;
             // With 1 the null test always passes, so partitions already linked are listed again.
             int sobreescribir = Sobreescribir ? 1 : 0;
+            // A null or empty member list leaves the query unrestricted by member.
+            string personasLista = personas != null ? string.Join(",", personas.Select(c => $"'{c?.Replace("'", "''")}'")) : "";
+            string personasFiltro = personasLista.Length > 0 ? $" AND a.Persona IN ({personasLista})" : "";
 
             // Series must hold at least one entry to form the IN list. DISTINCT gives one row per
             // note and member, and the left join keeps members missing from Personas.
@@ -104,7 +107,7 @@ namespace Aplicacion.Clases
                          WHERE a.Serie IN ({seriesLista})
                            AND alb.Fecha >= '{fechaDesde}' AND alb.Fecha <= '{fechaHasta}'
                            AND alb.Numero >= {numDesde} AND alb.Numero <= {numHasta}
-                           AND (a.Fk_buzon_documentos IS NULL OR {sobreescribir} = 1)";
+                           AND (a.Fk_buzon_documentos IS NULL OR {sobreescribir} = 1){personasFiltro}";
 
             var dataSet = OAS.Uow.BasesDeDatos.GetDataSet(query);
             var documentos = new List<SerieNumeroRespDto>();

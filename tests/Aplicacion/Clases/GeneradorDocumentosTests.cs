@@ -165,5 +165,15 @@ namespace Tests.Aplicacion.Clases
             Assert.Equal(new DateTime(2024, 12, 31), doc.Fecha);
             Assert.Equal("IRPF", doc.Auxiliar);
         }
+
+        [Fact]
+        public void Los_albaranes_de_cosecha_se_limitan_a_las_personas_pedidas()
+        {
+            new GeneradorAlbCosecha().ObtenerDocumentos(0, new[] { "A" }, personas: new List<string> { "P1", "O'B" });
+
+            var consulta = _srv.Recibidas.Single(p => p.Ruta == "Login/GetDataSet");
+            string sql = (string)Newtonsoft.Json.Linq.JObject.Parse(consulta.Cuerpo)["sql"];
+            Assert.Contains("AND a.Persona IN ('P1','O''B')", sql);
+        }
     }
 }
