@@ -91,10 +91,24 @@ namespace Aplicacion.Controls.FiltrosPerfil
 
             // Watching both the visibility and the status text keeps the count and the bar in
             // step. Alternar is also called once below to set the starting state.
-            DependencyPropertyDescriptor.FromProperty(UIElement.VisibilityProperty, typeof(ProgressBar))
-                .AddValueChanged(progreso, (s, e) => Alternar());
-            DependencyPropertyDescriptor.FromProperty(TextBlock.TextProperty, typeof(TextBlock))
-                .AddValueChanged(estado, (s, e) => Alternar());
+            EventHandler alCambiar = (s, e) => Alternar();
+            DependencyPropertyDescriptor dpdVisibilidad = DependencyPropertyDescriptor.FromProperty(UIElement.VisibilityProperty, typeof(ProgressBar));
+            DependencyPropertyDescriptor dpdTexto = DependencyPropertyDescriptor.FromProperty(TextBlock.TextProperty, typeof(TextBlock));
+            dpdVisibilidad.AddValueChanged(progreso, alCambiar);
+            dpdTexto.AddValueChanged(estado, alCambiar);
+            ind.Loaded += (s, e) =>
+            {
+                dpdVisibilidad.RemoveValueChanged(progreso, alCambiar);
+                dpdTexto.RemoveValueChanged(estado, alCambiar);
+                dpdVisibilidad.AddValueChanged(progreso, alCambiar);
+                dpdTexto.AddValueChanged(estado, alCambiar);
+                Alternar();
+            };
+            ind.Unloaded += (s, e) =>
+            {
+                dpdVisibilidad.RemoveValueChanged(progreso, alCambiar);
+                dpdTexto.RemoveValueChanged(estado, alCambiar);
+            };
 
             void Alternar()
             {
@@ -711,10 +725,11 @@ namespace Aplicacion.Controls.FiltrosPerfil
         /// <summary>El primer ancestro del tipo pedido, subiendo por el árbol visual o, si no lo hay, el lógico.</summary>
         private static T BuscarPadre<T>(DependencyObject origen) where T : DependencyObject
         {
-            // Visual and 3D elements climb through the visual tree. Other elements, such as
-            // content elements, continue through their logical parent.
+            // Visual and 3D elements climb through the visual tree, or through their logical parent
+            // where there is no visual one (a popup's root). Other elements, such as content
+            // elements, continue through their logical parent.
             for (DependencyObject d = origen; d != null; d = d is Visual || d is System.Windows.Media.Media3D.Visual3D
-                ? VisualTreeHelper.GetParent(d) : LogicalTreeHelper.GetParent(d))
+                ? (VisualTreeHelper.GetParent(d) ?? LogicalTreeHelper.GetParent(d)) : LogicalTreeHelper.GetParent(d))
                 if (d is T t) return t;
             return null;
         }
