@@ -380,6 +380,7 @@ namespace Aplicacion.Controls
 
             // El arrastre de las secciones empieza sólo desde su cabecera: si no, no se podría
             // arrastrar ningún campo (se lleva por delante al expander que lo contiene)
+            _seccionArrastrada = null;
             var contenida = SeccionEnCabecera(contenedor, punto);
             if (contenida == null) return;
 
@@ -550,6 +551,7 @@ namespace Aplicacion.Controls
         {
             var panel = (Panel)sender;
             var unidad = UnidadEnPunto(panel, e.GetPosition(panel));
+            _unidadArrastrada = null;
             if (unidad == null) return;
 
             if (e.ClickCount == 2)
