@@ -121,6 +121,11 @@ namespace Aplicacion.Controls
 
         public RepartosPorcentajeMultiple(Guid idReparto, decimal importe, decimal importeLinea, short codigoReparto)
         {
+            // Fills the shared code collection on first use so the lookup below can find the code.
+            if (OAS.colCodigosReparto.Count == 0)
+            {
+                OAS.colCodigosReparto.Refresh();
+            }
             _id = idReparto;
             _fkCodigoReparto = codigoReparto;
             var item = OAS.colCodigosReparto.FirstOrDefault(x => x.codigo == codigoReparto);
