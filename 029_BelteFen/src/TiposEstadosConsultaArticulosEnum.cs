@@ -11,8 +11,8 @@ namespace BelteFen
         Inactivos = 3,
         Todos = 4,
         /// <summary>
-        /// Filtros de la consulta de artículos por su estado (ArticuloEstadoEnum): se quitan los
-        /// de baja y los de alta, o los de baja y los obsoletos.
+        /// Filtros de la consulta de artículos por su estado (ArticuloEstadoEnum): AltaYObsoleto
+        /// quita los de baja y BajaYAlta quita los obsoletos.
         /// </summary>
         AltaYObsoleto = 5,
         BajaYAlta = 6,

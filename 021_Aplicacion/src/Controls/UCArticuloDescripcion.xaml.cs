@@ -106,7 +106,7 @@ namespace Aplicacion.Controls
 
 
         public static readonly DependencyProperty EsTpvProperty
-           = DependencyProperty.Register("EsTpv", typeof(bool), typeof(bool));
+           = DependencyProperty.Register("EsTpv", typeof(bool), typeof(UCArticuloDescripcion));
 
         public static readonly DependencyProperty SoloTPVProperty =
             DependencyProperty.Register("SoloTPV", typeof(bool), typeof(UCArticuloDescripcion));
@@ -489,13 +489,13 @@ namespace Aplicacion.Controls
                 }
 
                 if (TipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.AltaYObsoleto
-                    && (art.Estado == (int)ArticuloEstadoEnum.Baja || art.Estado == (int)ArticuloEstadoEnum.Alta))
+                    && art.Estado == (int)ArticuloEstadoEnum.Baja)
                 {
                     trobat = false;
                 }
 
                 if (TipoEstadoConsultaArticulos == TiposEstadosConsultaArticulosEnum.BajaYAlta
-                    && (art.Estado == (int)ArticuloEstadoEnum.Baja || art.Estado == (int)ArticuloEstadoEnum.Obsoleto))
+                    && art.Estado == (int)ArticuloEstadoEnum.Obsoleto)
                 {
                     trobat = false;
                 }
@@ -664,7 +664,7 @@ namespace Aplicacion.Controls
                         {
                             var art = OAS.colArticulos.FirstOrDefault(x => x.Codigo == cod.Fk_articulo);
                             this.txtNombreArticulo.Text = art != null ? art.Descripcion : "";
-                            this.ArticuloCodigo = art.Codigo;
+                            this.ArticuloCodigo = cod.Fk_articulo;
                             Gtin = cod?.Codigo;
                             if (EnterEnArticulo != null)
                             {
