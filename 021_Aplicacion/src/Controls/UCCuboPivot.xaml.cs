@@ -797,6 +797,8 @@ namespace Aplicacion.Controls
             try
             {
                 this.pivotGrid.DataSource = this.DataSource;
+                if (this.AggregatorsSelectionComboBox.SelectedItem is AggItem agg)
+                    this.refreshGridFromAggregatorType(agg.Tipo);
                 this.QuitarMarcaPendiente();
                 // If any expansion was started, it refreshes the grid when it finishes. Otherwise
                 // the grid is refreshed here.
@@ -897,7 +899,8 @@ namespace Aplicacion.Controls
                 var dto = OAS.colGridsPaneles.FirstOrDefault(x =>
                          x.NombreControl == NombreControl
                       && x.NombreConfiguracion == this.cboConfGridPanelNombres.Text
-                      && x.Formulario == NombreFormulario) ?? new GridsPanelesDto();
+                      && x.Formulario == NombreFormulario
+                      && x.Id_usuario == OAS.Usuari.Id_usuario) ?? new GridsPanelesDto();
 
                 dto.Formulario = NombreFormulario;
                 dto.Aplicacion = "Solrelor";
@@ -1128,14 +1131,17 @@ namespace Aplicacion.Controls
             int sheetIndex = 0;
             Worksheet worksheet = dataWorkbook.Worksheets[sheetIndex];
 
-            // Column header cells are spread across sheets of excelMax columns: every excelMax
-            // cells processed, writing moves to the next sheet, and the cell column is shifted
+            // Column header cells are spread across sheets of excelMax columns: the sheet is
+            // chosen by the cell's data column position, and the cell column is shifted
             // left by sheetIndex * excelMax so each sheet starts again at the same offset.
             foreach (PivotColumnHeaderCell pivotColumnHeaderCell in this.pivotGrid.GridLayout.ColumnHeaderCells)
             {
                 cellCount++;
                 columnSpan = pivotColumnHeaderCell.RealColumnSpan;
                 columnIndex = this.pivotGrid.GridLayout.Columns.IndexOf(pivotColumnHeaderCell.Column as PivotDataColumn) + rowHeaderCellsOffset;
+                sheetIndex = (columnIndex - rowHeaderCellsOffset) / excelMax;
+                worksheet = dataWorkbook.Worksheets[sheetIndex];
+                columnIndex -= sheetIndex * excelMax;
                 rowSpan = pivotColumnHeaderCell.RowSpan;
                 rowIndex = this.pivotGrid.GridLayout.PrivateRowsForColumnPanel.IndexOf(pivotColumnHeaderCell.Row as PivotHeaderRow);
                 caption = pivotColumnHeaderCell.Member.Caption;
@@ -1154,17 +1160,8 @@ namespace Aplicacion.Controls
                     worksheet.MergedCellsRegions.Add(rowIndex, columnIndex, rowIndex + rowSpan - 1, columnIndex + columnSpan - 1);
                 }
 
-                WorksheetCell cell = worksheet.Rows[rowIndex].Cells[columnIndex - (sheetIndex * excelMax)];
+                WorksheetCell cell = worksheet.Rows[rowIndex].Cells[columnIndex];
                 this.SetCellValue(cell, caption, "TopHeader");
-
-                if (cellCount % excelMax == 0)
-                {
-                    sheetIndex++;
-                    if (sheetIndex < numberOfWorksheets)
-                    {
-                        worksheet = dataWorkbook.Worksheets[sheetIndex];
-                    }
-                }
             }
 
             // Row headers are repeated on every sheet so that each sheet split by columns still
