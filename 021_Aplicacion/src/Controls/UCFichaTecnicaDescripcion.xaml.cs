@@ -52,7 +52,7 @@ namespace Aplicacion.Controls
             }
         }
         public static readonly DependencyProperty CodigoWidthProperty =
-           DependencyProperty.Register("CodigoWidth", typeof(int), typeof(UCAlmacenDescripcion));
+           DependencyProperty.Register("CodigoWidth", typeof(int), typeof(UCFichaTecnicaDescripcion));
 
         public int LabelWidth
         {
@@ -60,7 +60,7 @@ namespace Aplicacion.Controls
             set { SetValue(LabelWidthProperty, value); }
         }
         public static readonly DependencyProperty LabelWidthProperty =
-            DependencyProperty.Register("LabelWidth", typeof(int), typeof(UCAlmacenDescripcion));
+            DependencyProperty.Register("LabelWidth", typeof(int), typeof(UCFichaTecnicaDescripcion));
 
         public string LabelContent
         {
@@ -68,7 +68,7 @@ namespace Aplicacion.Controls
             set { SetValue(LabelContentProperty, value); }
         }
         public static readonly DependencyProperty LabelContentProperty =
-            DependencyProperty.Register("LabelContent", typeof(string), typeof(UCAlmacenDescripcion));
+            DependencyProperty.Register("LabelContent", typeof(string), typeof(UCFichaTecnicaDescripcion));
 
         public string Codigo
         {
