@@ -169,11 +169,11 @@ namespace Aplicacion.Controls
             {
 
                 var finca = e.obj.DeSerializa<V_FincasProductoresDescripcionesDto>();
-                ListaFincasDirecta.Add(finca);
-                OAS.colVFincasProductoresDescripciones.Add(finca);
 
                 if (finca != null)
                 {
+                    ListaFincasDirecta.Add(finca);
+                    OAS.colVFincasProductoresDescripciones.Add(finca);
                     lngFinca.Value = finca.Codigo;
                     lngId_finca.Value = finca.Id_finca;
 
@@ -333,7 +333,7 @@ namespace Aplicacion.Controls
                 if (UsarListaFincasDirecta)
                 {
                     var codigoFincaBuscado = ListaFincasDirecta.FirstOrDefault<V_FincasProductoresDescripcionesDto>(x => x.Id_finca == Id_fincaCodigo.ToString());
-                    if (codigoFincaBuscado != null && FincaCodigo != codigoFincaBuscado.Codigo.ToString())
+                    if (codigoFincaBuscado != null)
                     {
 
                         FincaCodigo = codigoFincaBuscado.Codigo.ToString();
@@ -346,7 +346,7 @@ namespace Aplicacion.Controls
                 else
                 {
                     var codigoFincaBuscado = OAS.colVFincasProductoresDescripciones.FirstOrDefault<V_FincasProductoresDescripcionesDto>(x => x.Id_finca == Id_fincaCodigo.ToString());
-                    if (codigoFincaBuscado != null && FincaCodigo != codigoFincaBuscado.Codigo.ToString())
+                    if (codigoFincaBuscado != null)
                     {
 
                         FincaCodigo = codigoFincaBuscado.Codigo.ToString();
