@@ -91,9 +91,8 @@ namespace Aplicacion.Controls
         // Extrae el fragmento útil del clipboard HTML (recorta cabeceras CF_HTML).
         private static string ExtraerFragmentoHtml(string htmlPortapapeles)
         {
-            // CF_HTML offsets count bytes of the UTF-8 payload, but they are applied here as
-            // character indexes, so they only line up while everything before the fragment is
-            // single-byte.
+            // CF_HTML offsets count bytes of the UTF-8 payload, so they are applied to the UTF-8
+            // bytes of the clipboard text.
             var mStart = System.Text.RegularExpressions.Regex.Match(htmlPortapapeles, @"StartFragment:(\d+)");
             var mEnd = System.Text.RegularExpressions.Regex.Match(htmlPortapapeles, @"EndFragment:(\d+)");
             if (mStart.Success && mEnd.Success)
@@ -102,8 +101,9 @@ namespace Aplicacion.Controls
                 int end = int.Parse(mEnd.Groups[1].Value);
                 // Offsets that fall outside the string or are reversed skip the cut and fall
                 // through to the search for "<html".
-                if (start < htmlPortapapeles.Length && end <= htmlPortapapeles.Length && start < end)
-                    return htmlPortapapeles.Substring(start, end - start);
+                var bytes = System.Text.Encoding.UTF8.GetBytes(htmlPortapapeles);
+                if (start < bytes.Length && end <= bytes.Length && start < end)
+                    return System.Text.Encoding.UTF8.GetString(bytes, start, end - start);
             }
             // Fallback: a partir de <html
             int idx = htmlPortapapeles.IndexOf("<html", StringComparison.OrdinalIgnoreCase);
