@@ -157,7 +157,7 @@ public partial class UCParametroAnalisis : UserControl
     {
         string resultado = string.Empty;
 
-        switch (Linea.Parametros_analisis.Tipo_valor)
+        switch (Linea.Parametros_analisis?.Tipo_valor)
         {
             case TipoParametroAnalisis_enum.Decimal:
             case TipoParametroAnalisis_enum.Numerico:
