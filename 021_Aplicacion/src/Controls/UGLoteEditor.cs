@@ -34,9 +34,9 @@ namespace Aplicacion.Controls
 
         protected override void OnPreviewTextInput(TextCompositionEventArgs e)
         {
-            // Only text containing a lowercase letter is intercepted and re-raised in capitals, so
-            // the new composition is never intercepted again.
-            if (e.Text != null && e.Text.Any(char.IsLower))
+            // Only text containing a lowercase letter that capitals change is intercepted and
+            // re-raised in capitals, so the new composition is never intercepted again.
+            if (e.Text != null && e.Text.Any(char.IsLower) && e.Text.ToUpperInvariant() != e.Text)
             {
                 e.Handled = true;
                 var normalizado = Normalizar(e.Text);
