@@ -109,6 +109,11 @@ namespace Aplicacion.Controls
                             cboOpcion.Value = param.Valor;
                             cboOpcion.SelectedItem = (cboOpcion.ItemsSource as IList<Param_analisis_opcionesDto>).FirstOrDefault(x => x.Codigo_opcion == param.Valor);
                         }
+                        else if (!string.IsNullOrEmpty(CampoLibre.ValorPorDefecto))
+                        {
+                            cboOpcion.Value = CampoLibre.ValorPorDefecto;
+                            cboOpcion.SelectedItem = (cboOpcion.ItemsSource as IList<Param_analisis_opcionesDto>).FirstOrDefault(x => x.Codigo_opcion == CampoLibre.ValorPorDefecto);
+                        }
                             
                         break;
                     default:
