@@ -97,7 +97,12 @@ namespace Aplicacion.Controls
             if (TxtImporte.Text != string.Empty)
             {
                 Asientos_codigos_repartoDto? codigoReparto = CboCodigos.SelectedItem as Asientos_codigos_repartoDto;
-                decimal percentValue = Decimal.Parse(TxtImporte.Text);
+                if (!Decimal.TryParse(TxtImporte.Text, out decimal percentValue))
+                {
+                    LiteralManager.LiteralList.AddError("Introduzca un importe válido");
+                    MyAppCommands.ShowMessages();
+                    return;
+                }
                 if (ValidateNewReparto(codigoReparto, percentValue))
                 {
                     Guid idReparto = Model.AddReparto(LineaRepartoActiva, codigoReparto.codigo, percentValue);
@@ -175,7 +180,7 @@ namespace Aplicacion.Controls
             if (TxtImporte.Text != string.Empty)
             {
                 Decimal.TryParse(TxtImporte.Text, out decimal valor);
-                if (valor != 0 && valor != ((-1)))
+                if (valor != 0 && valor != ((-1)) && LineaRepartoActiva != null && LineaRepartoActiva.importe != 0)
                     TxtPercent.Text = (valor * 100 / LineaRepartoActiva.importe).ToString("#0.##");
             }
         }
