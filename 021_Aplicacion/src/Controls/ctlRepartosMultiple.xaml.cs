@@ -111,8 +111,11 @@ namespace Aplicacion.Controls
                     MessageBox.Show("Selecciona reparto", "Error");
                     return;
                 }
-                // decimal.Parse throws if the text is not a number.
-                decimal importe = decimal.Parse(txtImporte.Text);
+                if (!decimal.TryParse(txtImporte.Text, out decimal importe))
+                {
+                    MessageBox.Show("Introduzca un importe válido", "Error");
+                    return;
+                }
                 decimal porcentaje = dblPorcentaje.Value.ToDecimal();
                 // The percentage is derived only when none was typed and the line total is not
                 // zero, which avoids dividing by zero. For example, 25 of 200 gives 12.5.
@@ -171,7 +174,7 @@ namespace Aplicacion.Controls
             // 200 with 150 allocated leaves 50.
             txtImporte.Text = (ImporteTotalLinea - saldo).ToString();
             // Coge el siguiente porcentaje que falta
-            dblPorcentaje.Value = 100 - returnList.Sum(x => x.porcentajeValor).ToDecimal();
+            dblPorcentaje.Value = 100 - listaParcial.Sum(x => x.porcentajeValor).ToDecimal();
             // Blue means the selected type's allocations add up exactly to the line amount.
             lblSuma.Foreground = saldo == this.ImporteTotalLinea ? new SolidColorBrush(Colors.Blue) : new SolidColorBrush(Colors.Red);
         }
@@ -284,7 +287,7 @@ namespace Aplicacion.Controls
             // Both sides are rounded to two decimals and compared by magnitude. Only the selected
             // type's entries are summed, so each type is capped separately. For example, a line of
             // 100 with 60 already allocated rejects a new 50.
-            if (Math.Round(Math.Abs(this.listaParcial.Sum(x => x.importe)) + importe, 2) > Math.Round(Math.Abs(ImporteTotalLinea), 2))
+            if (Math.Round(Math.Abs(this.listaParcial.Sum(x => x.importe) + importe), 2) > Math.Round(Math.Abs(ImporteTotalLinea), 2))
             {
                 LiteralManager.LiteralList.AddError("La suma de los importes de los repartos no puede ser superior al importe de la línea");
             }
