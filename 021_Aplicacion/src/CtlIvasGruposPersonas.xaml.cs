@@ -226,6 +226,7 @@ namespace Aplicacion
             _restColModel.DeleteEntity();
             if (!LiteralManager.HasErrors())
             {
+                OAS.colIvasGruposPersonas.Refresh();
                 NuevoDato();
                 Busqueda();
                 BB.MostrarEstado("NUEVO");
