@@ -32,7 +32,7 @@ namespace Aplicacion
         public void AplicaSeguridad(string menuName)
         {
             this.MenuName = menuName;
-            ESTADO.AplicaSeguridad(menuName);
+            _estado.AplicaSeguridad(menuName);
         }
 
         private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento();
