@@ -51,7 +51,7 @@ namespace Aplicacion.DataSets {
                 base.Columns.Add(this.columnCodigo_direccion_envio);
                 this.columnCodigo_transportista = new global::System.Data.DataColumn("Codigo_transportista", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCodigo_transportista);
-                this.columnRepresentante1 = new global::System.Data.DataColumn("Representante1", typeof(float), null, global::System.Data.MappingType.Element);
+                this.columnRepresentante1 = new global::System.Data.DataColumn("Representante1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRepresentante1);
                 this.columnRepresentante2 = new global::System.Data.DataColumn("Representante2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRepresentante2);
