@@ -120,9 +120,9 @@ namespace Aplicacion.Extensions
                         ErrorDesviacionTara?.Invoke();
                 pesada.Numero_elemento = (short)(NTaras + 1);
                 TaraCorrecta?.Invoke(pesada);
-                // This runs before base.Add, so the mean and spread cover only the earlier tare
-                // weighings under this tare, not the current one.
-                var ys = this.Where(y => y.Tara == _taraActual && y.Es_muestra == false && y.Activa == true).Select(x => (float)x.Peso_neto.Value).ToArray();
+                // This runs before base.Add, so the current weighing is appended to the earlier tare
+                // weighings under this tare for the mean and spread.
+                var ys = this.Where(y => y.Tara == _taraActual && y.Es_muestra == false && y.Activa == true).Select(x => (float)x.Peso_neto.Value).Concat(new[] { (float)pesada.Peso_neto.Value }).ToArray();
                 _taraMedia = Statistics.Mean(ys);
                 _dsTara = Statistics.StandardDeviation(ys);
 

@@ -67,6 +67,24 @@ namespace Tests.Aplicacion.Base
         }
 
         [Fact]
+        public void La_tara_media_cuenta_tambien_la_ultima_pesada_de_tara()
+        {
+            var control = Control();
+            control.TaraActual = 1m;
+            control.NumPesadasValidar = 4;
+            control.S = 2m;
+
+            foreach (var neto in new[] { 10m, 20m, 30m })
+                control.Add(new OP_control_pesos_linea { Id = Guid.NewGuid(), Activa = true, Peso_bruto = neto, Peso_neto = neto });
+            var muestra = new OP_control_pesos_linea { Id = Guid.NewGuid(), Activa = true, Peso_bruto = 520m };
+            control.Add(muestra);
+
+            Assert.Equal(20d, control.TaraMedia, 6);
+            Assert.True(muestra.Es_muestra);
+            Assert.Equal(500m, muestra.Peso_neto);
+        }
+
+        [Fact]
         public void Sin_pesadas_de_tara_configuradas_no_se_puede_controlar()
         {
             OAS.ParametrosGenerales = new ParametrosDto { Pesadas_tara = 0 };
