@@ -126,7 +126,7 @@ namespace Aplicacion.Extensions
         private void AfegirCaracteristiquesRegistre(DPFP.Sample Sample)
         {
 
-            ObtenirCaracteristiques(Sample, DataPurpose.Enrollment);
+            if (!ObtenirCaracteristiques(Sample, DataPurpose.Enrollment)) { return; }
             try
             {
                 enroller.AddFeatures(featureSet);        // Add feature set to template.
@@ -199,7 +199,7 @@ namespace Aplicacion.Extensions
                     break;
 
                 case Estat.registre:
-                    // In registration mode each completed sample feeds the enroller. Ready, Failed
+                    // In registration mode each completed sample of good quality feeds the enroller. Ready, Failed
                     // or Insufficient then reports the progress.
                     AfegirCaracteristiquesRegistre(Sample);
                     break;
