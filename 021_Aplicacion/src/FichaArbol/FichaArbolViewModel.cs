@@ -185,11 +185,13 @@ namespace Aplicacion.FichaArbol
         /// <summary>Copia las propiedades escribibles de una copia deserializada en la fuente original, que se conserva como objeto.</summary>
         private static void CopiarPropiedades(object origen, object destino)
         {
-            // Only public instance properties with both getter and setter and no index are copied.
+            // Only public instance properties with a getter, a public setter, no index and not
+            // ignored by JSON are copied.
             // The copy is shallow: reference-type values are those of the deserialized object.
             foreach (PropertyInfo propiedad in destino.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (propiedad.CanRead && propiedad.CanWrite && propiedad.GetIndexParameters().Length == 0)
+                if (propiedad.CanRead && propiedad.GetSetMethod() != null && propiedad.GetIndexParameters().Length == 0
+                    && !propiedad.IsDefined(typeof(JsonIgnoreAttribute), true))
                 {
                     propiedad.SetValue(destino, propiedad.GetValue(origen));
                 }
