@@ -27,6 +27,10 @@ namespace Aplicacion.FichaArbol
                 {
                     Valor = null;
                 }
+                else if (int.TryParse(value.Trim(), NumberStyles.None, CultureInfo.CurrentCulture, out var h) && h < 24)
+                {
+                    Valor = new TimeSpan(h, 0, 0);
+                }
                 else if (TimeSpan.TryParse(value, CultureInfo.CurrentCulture, out var t))
                 {
                     Valor = t;
