@@ -121,7 +121,8 @@ namespace Aplicacion
                     else if (query.Count() == 1)
                     {
                         ReturnOk = true;
-                        return query.ToList();
+                        CreateListaToReturn(query.ToList());
+                        return this.ListLotes;
                     }
                 }
 
@@ -193,7 +194,8 @@ namespace Aplicacion
             {
                 // On any failure the message is shown and null is returned instead of a list.
                 MessageBox.Show(ex.Message.ToString());
-                System.Diagnostics.Debugger.Break();
+                if (System.Diagnostics.Debugger.IsAttached)
+                    System.Diagnostics.Debugger.Break();
                 return null;
             }
 
@@ -226,6 +228,8 @@ namespace Aplicacion
                 {
                     try
                     {
+
+                        grdConsulta.FieldLayouts[0].RecordFilters.Clear();
 
                         // The fields listed in Formales are preferred. campos is used only when
                         // Formales is empty.
@@ -291,16 +295,14 @@ namespace Aplicacion
         /// </summary>
         private void CogeLineaSeleccionada()
         {
-            for (int i = 0; i < Presenter.campos.Count(); i++)
+            if (grdConsulta.ActiveRecord != null)
             {
-                if (grdConsulta.ActiveRecord != null)
+                DataRecord selectedItem = (DataRecord)this.grdConsulta.ActiveRecord;
+                var val = selectedItem.DataItem as ArticuloLoteCantidadDTO;
+                if (val != null)
                 {
-                    DataRecord selectedItem = (DataRecord)this.grdConsulta.ActiveRecord;
-                    var val = selectedItem.DataItem as ArticuloLoteCantidadDTO;
-                    if (val != null)
-                    {
-                        CreateListaToReturn(new List<ArticuloLoteCantidadDTO>() { val });
-                    }
+                    CreateListaToReturn(new List<ArticuloLoteCantidadDTO>() { val });
+                    return;
                 }
             }
             this.Close();
