@@ -270,6 +270,7 @@ namespace Aplicacion
                 {
                     System.Windows.MessageBox.Show("Código de persona existente."
                         , "Alta personas", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+                    m.Close();
                     return;
                 }
             }
@@ -285,6 +286,7 @@ namespace Aplicacion
                     MessageBox.Show("Ya existe una persona con el mismo identificador / NIF." +
                     "Persona: " + Environment.NewLine + personan.Codigo + " - " + personan.NombreCompletoRazonSocial, "Alta personas",
                             MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                    m.Close();
                     return;
                 }
             }
@@ -433,6 +435,7 @@ namespace Aplicacion
                 }
             }
             ObjGlobal global = m.ProxiUpdateObjetoGlobal(TipoObjeto.Persona, new ObjGlobal(m2.Entitat));
+            m.Close();
 
             if (global.Estado)
             {
