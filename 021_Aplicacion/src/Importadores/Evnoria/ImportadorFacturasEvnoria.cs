@@ -286,7 +286,7 @@ public class ImportadorFacturasEvnoria
                 montada.Errores.Add(string.Format("El fichero trae una retención del {0}% y el código de IVA {1} tiene configurado {2}%.", ivaDoc.Valor_irpf, ivaConfigurado.Codigo, ivaConfigurado.Pc_irpf ?? 0m));
             // The dictionary is keyed by VAT percentage, so two document rows with the same
             // percentage (for example one with withholding and one without) resolve to whichever
-            // row came last.
+            // row came last; lines and footers therefore map each row again with IvaParaDocumento.
             ivasPorTipo[ivaDoc.Valor_iva] = ivaConfigurado;
         }
         // Every unmatched rate is collected first, so a single run lists all missing VAT codes at
@@ -366,9 +366,9 @@ public class ImportadorFacturasEvnoria
         foreach (EvnoriaIvaLeido ivaDoc in doc.Ivas)
         {
             linea++;
-            // The indexer cannot throw here: the loop above returned on any rate it could not map
+            // This cannot return null here: the loop above returned on any rate it could not map
             // to a VAT code.
-            IvasDto ivaConfigurado = ivasPorTipo[ivaDoc.Valor_iva];
+            IvasDto ivaConfigurado = IvaParaDocumento(ivaDoc);
 
             Fac_compra_lineas l = new Fac_compra_lineas
             {
@@ -431,7 +431,7 @@ public class ImportadorFacturasEvnoria
     {
         foreach (EvnoriaIvaLeido ivaDoc in montada.Documento.Ivas)
         {
-            IvasDto iva = ivasPorTipo[ivaDoc.Valor_iva];
+            IvasDto iva = IvaParaDocumento(ivaDoc);
             Fac_compra_ivas pie = fac.Fac_compra_ivas.FirstOrDefault(x => x.Codigo_iva == iva.Codigo);
             if (pie == null) { montada.Errores.Add("No se ha podido generar el pie de IVA del " + ivaDoc.Valor_iva + "%."); continue; }
 
