@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 using Aplicacion.Integraciones_contables.A3;
+using Aplicacion.Integraciones_contables.Belbeza;
 using Aplicacion.SII;
 using BelteFen;
 using EasySII.Business;
@@ -40,6 +43,34 @@ namespace Tests.Aplicacion.Informes
             Assert.Equal("U", lin.Substring(68, 1));
             Assert.Equal("+0000000100.00" + "21.00" + "+0000000021.00", lin.Substring(101, 33));
             Assert.Equal("47702100", lin.Substring(227, 8));
+        }
+
+        [Fact]
+        public void Belbeza_escribe_el_registro_de_coste_y_el_de_iva_de_la_factura()
+        {
+            // Las listas de clases y subclases de IVA pueden no estar cargadas; vacías, el
+            // registro va sin clase.
+            global::Globales.EnumColecciones.ColClaseIva ??= new ObservableCollection<ColCombo>();
+            global::Globales.EnumColecciones.ColSubClaseIva ??= new ObservableCollection<ColCombo>();
+            var factura = new IntegracionFicheroCabeceraDTO
+            {
+                SerieTipoDoc = "FV", Serie = "FV", Numero = 12, Fecha = new DateTime(2026, 3, 5), Total_doc = 121m,
+                Cuenta_contable_persona = "4300001", NombreCompleto = "Cliente", Identificacion = "B12345678",
+                ListaLineas = new List<IntegracionFicheroLineaDTO>
+                {
+                    new IntegracionFicheroLineaDTO { Linea = 1, Cuenta_contable = "7000001", Importe_base = 100m }
+                },
+                ListaIvas = new List<IntegracionFicheroIvaDTO>
+                {
+                    new IntegracionFicheroIvaDTO { Importe_base = 100m, Valor_iva = 21m, Importe_iva = 21m, Cuenta_iva = "4770021" }
+                },
+                ListaRetenciones = new List<IntegracionFicheroRetencionesDTO>()
+            };
+
+            var lineas = new ASCIIDocBelbezaBehavior(new List<IntegracionFicheroCabeceraDTO> { factura }, null, null).GetFileLines().ToList();
+
+            Assert.Equal("101020FV12      " + "       10000" + "7000001   " + new string(' ', 20), Assert.Single(lineas, l => l.StartsWith("101020")));
+            Assert.Equal("101060FV12      " + "        2100" + "I  " + "2100" + "       10000" + "4770021   " + new string(' ', 10), Assert.Single(lineas, l => l.StartsWith("101060")));
         }
 
         [Fact]

@@ -691,7 +691,7 @@ namespace Aplicacion.Integraciones_contables.Belbeza
                             // For cash sales, two more lines cancel the receivable at once. The
                             // person's account is credited and the payment method's collection
                             // counterpart is debited, both for the document total.
-                            if (serieTipoDOc == "FV" && formaPago.Efectivo.ToBool())
+                            if (serieTipoDOc == "FV" && formaPago != null && formaPago.Efectivo.ToBool())
                             {
                                 lin += 1;
                                 LinAsLin = new StringBuilder();
@@ -1512,7 +1512,7 @@ namespace Aplicacion.Integraciones_contables.Belbeza
             //Repartiendo todos los importes de cada línea según los alralia de las secciones y los productos
             List<CuentaRepartoImporteDTO> ListLineasFichero = new List<CuentaRepartoImporteDTO>();
 
-            foreach (var grupoLinea in new List<IntegracionFicheroLineaDTO>().GroupBy(x => x.Linea).ToList())
+            foreach (var grupoLinea in doc.ListaLineas.GroupBy(x => x.Linea).ToList())
             {
                 if (grupoLinea.Count() == 1)
                 {
@@ -1653,7 +1653,7 @@ namespace Aplicacion.Integraciones_contables.Belbeza
         private IEnumerable<string> GenerateLineasImpuestos(IntegracionFicheroCabeceraDTO doc)
         {
             List<IntegracionFicheroIvaDTO> impuestos;
-            impuestos = new List<IntegracionFicheroIvaDTO>();
+            impuestos = doc.ListaIvas;
             List<string> lineaMontada = new List<string>();
             foreach (var iva in impuestos)
             {
