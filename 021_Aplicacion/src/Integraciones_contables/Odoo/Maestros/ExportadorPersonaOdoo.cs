@@ -267,6 +267,11 @@ namespace Aplicacion.Integraciones_contables.Odoo.Maestros
             {
                 partnerId = await _cliente.CreateAsync("res.partner", vals);
                 accion = AccionOdoo.Creado;
+                // Other preloaded codes with this NIF that were marked as not found are searched again.
+                foreach (var k in _precargadosNif.Keys.Where(k => !_precargadosNif[k].HasValue
+                        && _personasSolrelor.TryGetValue(k, out var q)
+                        && string.Equals((q.Identificacion ?? "").Trim(), nif, StringComparison.Ordinal)).ToList())
+                    _precargadosNif.Remove(k);
                 // Partner recien creado: no tiene IBANs ni hijos todavia, se registra como vacio en la
                 // despensa para que la sincronizacion de mas abajo ya no pregunte.
                 _extras[partnerId] = new ExtrasPartner { Ibans = new HashSet<string>(StringComparer.Ordinal), RefsHijos = new HashSet<string>(StringComparer.Ordinal) };
