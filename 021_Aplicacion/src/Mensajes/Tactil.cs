@@ -64,6 +64,7 @@ namespace Aplicacion.Mensajes
             frm.MinWidth  = Math.Min(Amplia(frm.MinWidth,  area.Width),  area.Width  - 40);
             // An unset MaxWidth (infinity) stays infinite, so only explicit limits grow.
             frm.MaxWidth  = Amplia(frm.MaxWidth,  area.Width);
+            frm.Height    = Amplia(frm.Height,    area.Height);
             frm.MinHeight = Math.Min(Amplia(frm.MinHeight, area.Height), area.Height - 40);
             frm.MaxHeight = Amplia(frm.MaxHeight, area.Height);
         }
