@@ -146,9 +146,9 @@ namespace Aplicacion.Mensajes
             // Forces layout so that ActualHeight reflects the SizeToContent height before the
             // position is worked out.
             UpdateLayout();
-            // Example: two other live toasts 80 high with a gap of 6 put this one 172 above the
+            // Example: two older live toasts 80 high with a gap of 6 put this one 172 above the
             // bottom margin of 8.
-            double subida = _abiertos.Where(t => !ReferenceEquals(t, this) && !t._cerrando).Sum(t => t.ActualHeight + Separacion);
+            double subida = _abiertos.TakeWhile(t => !ReferenceEquals(t, this)).Where(t => !t._cerrando).Sum(t => t.ActualHeight + Separacion);
 
             Left = derecha - ActualWidth - 8;
             Top = abaixo - ActualHeight - 8 - subida;
