@@ -49,7 +49,7 @@ namespace Aplicacion.Model
 
         #region Metodos
         /// <summary>
-        /// A successful save adds the entity to ColDatos or copies its values into the matching
+        /// A successful save adds a copy of the entity to ColDatos or copies its values into the matching
         /// item with tracking off, so the copy is not recorded as a change. The proxy is closed on
         /// both paths.
         /// </summary>
@@ -64,7 +64,9 @@ namespace Aplicacion.Model
                 Actividade trans = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
                 if (trans == null)
                 {
-                    _colDatos.Add(Entitat);
+                    Actividade nuevo = new Actividade();
+                    Funciones.CopiaObj(Entitat, nuevo);
+                    _colDatos.Add(nuevo);
                 }
                 else
                 {
