@@ -201,9 +201,9 @@ namespace Aplicacion.Model
             else if (OAS.ParametrosGenerales.Series_albaranes_venta != null && OAS.ParametrosGenerales.Series_albaranes_venta.ToString() != "")
             {
                 _Entitat.Serie = OAS.ParametrosGenerales.Series_albaranes_venta.ToString();
-                // The free number for the default series is requested with the sales invoice
-                // series type, while the mantenerSerie branch uses the delivery note type.
-                GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.FacturasVenta);
+                // The free number for the default series is requested with the delivery note
+                // series type, as in the mantenerSerie branch.
+                GetNumeroLibreSeries(_Entitat.Serie, TipoSerie.AlbaranesVenta);
             }
             _Entitat.Fecha_hora = DateTime.Now;
             _Entitat.MarkAsAdded();
@@ -554,10 +554,10 @@ namespace Aplicacion.Model
                 Entitat.ActualizaTotalesIvasImpuestos(false);
                 Entitat.ActualizaTotalesOtrosImpuestos();
                 Entitat.ActualizaTotalesFactura();
-                // Weights are summed over every line in the collection, including lines that are
-                // only marked deleted.
-                Entitat.Peso_bruto = Entitat.Alb_venta_lineas.Sum(x => x.Peso_bruto);
-                Entitat.Peso_neto = Entitat.Alb_venta_lineas.Sum(x => x.Peso_neto);
+                // Weights are summed over the lines in the collection, leaving out lines that are
+                // marked deleted.
+                Entitat.Peso_bruto = Entitat.Alb_venta_lineas.Where(x => x.ChangeTracker.State != ObjectState.Deleted).Sum(x => x.Peso_bruto);
+                Entitat.Peso_neto = Entitat.Alb_venta_lineas.Where(x => x.ChangeTracker.State != ObjectState.Deleted).Sum(x => x.Peso_neto);
 
                 if (linea.ChangeTracker.State == ObjectState.Added)
                 {
@@ -902,8 +902,8 @@ namespace Aplicacion.Model
         }
 
         /// <summary>
-        /// Lot checks apply unless the article's lot selection mode is 2. The lot quantities must
-        /// then match the line quantity exactly.
+        /// Lot checks apply when the article is loaded and its lot selection mode is not 2, as in
+        /// ValidaLineasExistentes. The lot quantities must then match the line quantity exactly.
         /// </summary>
         public bool ValidaLineaParaAñadir(Alb_venta_lineas linea)
         {
@@ -919,7 +919,7 @@ namespace Aplicacion.Model
             {
                 LiteralManager.LiteralList.AddError("Debe especificar un Impuesto");
             }
-            if (!(linea.Articulo.Seleccion_lotes == 2))
+            if (linea.Articulo != null && !(linea.Articulo.Seleccion_lotes == 2))
             {
                 if (linea.Alb_venta_lineas_lotes.Count == 0)
                 {
@@ -975,22 +975,24 @@ namespace Aplicacion.Model
 
         /// <summary>
         /// Takes numbers from the destination series starting at its first free number, one for
-        /// each customer. Each pass overwrites the same loaded copy, so after the loop only the
-        /// last customer's values remain.
+        /// each customer. Each pass loads a fresh copy of the source and saves it for that
+        /// customer.
         /// </summary>
         public void DuplicaFactura(string serie, int numeroorigen, string serieDestino, DateTime fechaDestino, List<string> clientes)
         {
             LiteralList lits = ValidateCampos(serie, numeroorigen, serieDestino, fechaDestino, clientes);
             if (!lits.Any())
             {
-                long cont = OAS.Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.FacturasVenta);
+                long cont = OAS.Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.AlbaranesVenta);
 
-                RefreshNewEntitatByIdIncludes(serie, numeroorigen);
                 foreach (var codigoCliente in clientes)
                 {
+                    RefreshNewEntitatByIdIncludes(serie, numeroorigen);
                     Entitat.Serie = serieDestino;
                     Entitat.Numero = cont;
                     Entitat.Codigo_cliente = codigoCliente;
+                    Entitat.Fecha_hora = fechaDestino;
+                    Guardar();
 
                     cont++;
                 }
