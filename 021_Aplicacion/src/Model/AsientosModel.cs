@@ -100,7 +100,7 @@ namespace Aplicacion.Model
 
                 var cuenta = OAS.colCuentas.Where(x => x.Codigo == codigoCuenta).FirstOrDefault();
 
-                if (cuenta.fk_plantilla1 != null || cuenta.fk_plantilla2 != null)
+                if (cuenta != null && (cuenta.fk_plantilla1 != null || cuenta.fk_plantilla2 != null))
                 {
                     // Existing allocations are cleared first, because validateReparto rejects a
                     // code the line already has and re-applying templates would otherwise fail.
@@ -302,7 +302,7 @@ namespace Aplicacion.Model
                 LiteralManager.LiteralList.AddError("Debe especificar un código de reparto");
                 return false;
             }
-            if (importe <= decimal.Zero && importe > linea.importe)
+            if (importe > decimal.Zero && importe > linea.importe)
             {
                 LiteralManager.LiteralList.AddError(
                     "El importe del reparto no puede ser superior al de la línea");
