@@ -92,7 +92,7 @@ namespace Aplicacion.Model
         {
             Servicio.Proxi.GetWPagCompleted -= model_GetWPagCompleted;
             Servicio.Close();
-            var list = e.Result.DeSerializa<List<K>>();
+            var list = (e.Error == null && !e.Cancelled) ? e.Result.DeSerializa<List<K>>() : null;
 
             if (list != null && list.Any())
             {
@@ -179,6 +179,12 @@ namespace Aplicacion.Model
 
             if (Flag_buscando)
             {
+                if (e.Error != null || e.Cancelled)
+                {
+                    Flag_buscando = false;
+                    if (GetWPagCompletedFiltrado != null) GetWPagCompletedFiltrado(sender, new BooleanEventArgs(false));
+                    return;
+                }
                 var list = e.Result.DeSerializa<List<K>>();
                 var closeWindow = new BooleanEventArgs(false);
                 if (list != null && list.Any())
