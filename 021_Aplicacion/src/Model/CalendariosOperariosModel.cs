@@ -236,6 +236,7 @@ namespace Aplicacion.Model
             {
                 // The deleted state has to be set before wrapping, because it travels inside the
                 // ObjGlobal.
+                var estadoPrevio = Entitat.ChangeTracker.State;
                 Entitat.MarkAsDeleted();
                 ObjGlobal ObjG = new ObjGlobal(Entitat);
                 ObjGlobal Return = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.Calendarios_operarios, ObjG);
@@ -254,11 +255,16 @@ namespace Aplicacion.Model
                 }
                 else
                 {
+                    Entitat.ChangeTracker.State = estadoPrevio;
                     LiteralManager.LiteralList.Add(Return.Mensaje, TypeLiteralEnum.Error);
                 }
             }
             catch (Exception)
             {
+                if (Entitat != null && Entitat.ChangeTracker.State == ObjectState.Deleted)
+                {
+                    RefreshEntity(Entitat.Id);
+                }
                 throw;
             }
         }
