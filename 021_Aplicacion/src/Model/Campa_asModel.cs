@@ -67,9 +67,14 @@ namespace Aplicacion.Model
                 var CampañaEnColeccion = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
                 if (CampañaEnColeccion == null)
                 {
-                    // The same Entitat instance is added to the list, so later edits to Entitat
-                    // also change the list item.
-                    _colDatos.Add(Entitat);
+                    // A copy of Entitat is added to the list, so later edits to Entitat's fields
+                    // do not change the list item. CopiaObj also hands the copy Entitat's change
+                    // tracker, so Entitat's tracking is paused while the collections are copied.
+                    var nuevaCampaña = new Campañas();
+                    Entitat.StopTracking();
+                    Funciones.CopiaObj(Entitat, nuevaCampaña);
+                    Entitat.StartTracking();
+                    _colDatos.Add(nuevaCampaña);
                 }
                 else
                 {
