@@ -75,6 +75,7 @@ namespace Aplicacion.Model {
                 // Only entities not in the Added state can be deleted; a new, unsaved record fails
                 // this and shows the reference message below.
                 if (validateDeleteEntitat()) {
+                    ObjectState estadoPrevio = Entitat.ChangeTracker.State;
                     Entitat.MarkAsDeleted();
                     ObjGlobal obj = new ObjGlobal(Entitat);
                     ObjGlobal respuesta = fhw.ProxiUpdateObjetoGlobal(Tipo, obj);
@@ -89,6 +90,7 @@ namespace Aplicacion.Model {
                         _colDatos.Remove(Codigos_arancelariosDel);
                         OAS.CargaColeccionSiEstaVacia(TipoObjeto.CodigosArancelarios, true);
                     } else {
+                        Entitat.ChangeTracker.State = estadoPrevio;
                         LiteralManager.LiteralList.Add(respuesta.Mensaje, TypeLiteralEnum.Error);
                     }
                 } else {
