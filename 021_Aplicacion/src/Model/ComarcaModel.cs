@@ -32,10 +32,16 @@ namespace Aplicacion.Model
             {
                 LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
                 // A code match updates the existing row in place. A new code adds the edited
-                // entity itself to the list.
+                // entity's copy to the list.
                 Comarca existe = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
                 if (null == existe)
-                    _colDatos.Add(Entitat);
+                {
+                    Comarca nueva = new Comarca();
+                    nueva.StopTracking();
+                    Funciones.CopiaObj(Entitat, nueva);
+                    nueva.StartTracking();
+                    _colDatos.Add(nueva);
+                }
                 else
                 {
                     existe.StopTracking();
