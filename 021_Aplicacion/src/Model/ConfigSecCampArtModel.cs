@@ -96,9 +96,8 @@ namespace Aplicacion.Model
         {
             Entitat.MarkAsDeleted();
             ObjGlobal obj = new ObjGlobal(Entitat);
-            // The object type passed on delete is TipoObjeto.Descuentos, not the type used by
-            // Guardar.
-            ObjGlobal resul = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Descuentos, obj);
+            // The object type passed on delete is the same one used by Guardar.
+            ObjGlobal resul = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Config_sec_camp_art, obj);
             if (resul.Estado)
             {
                 LiteralManager.LiteralList.Add(resul.Mensaje, BelteFen.TypeLiteralEnum.Information);
