@@ -33,6 +33,7 @@ namespace BelteFen
         public string Codigo_postal { get; set; }
         public string Municipio { get; set; }
         public string Telefono_particular { get; set; }
+        public string Telefono_trabajo { get; set; }
         public string Movil { get; set; }
         public string Email1 { get; set; }
         public string Email2 { get; set; }

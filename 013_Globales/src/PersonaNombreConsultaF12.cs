@@ -17,6 +17,7 @@ namespace Globales
         public string Municipio { get; set; }
         public string Nombre_completo { get; set; }
         public string Telefono_particular { get; set; }
+        public string Telefono_trabajo { get; set; }
         public string Nombre { get; set; }
         public byte Estado_codigo { get; set; }
     }

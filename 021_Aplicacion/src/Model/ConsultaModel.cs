@@ -206,6 +206,7 @@ namespace Aplicacion.Model
                 Municipio = p.Municipio,
                 Nombre_completo = p.NombreCompleto,
                 Telefono_particular = p.Telefono_particular,
+                Telefono_trabajo = p.Telefono_trabajo,
                 Nombre = p.Nombre,
                 Estado_codigo = p.Estado_codigo.ToByte(),
             }).ToList();
