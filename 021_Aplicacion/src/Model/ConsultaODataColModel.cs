@@ -56,8 +56,9 @@ namespace Aplicacion.Model
                 Cancelar();
             }
 
-            _cancelacion = new CancellationTokenSource();
-            CancellationToken token = _cancelacion.Token;
+            CancellationTokenSource cancelacion = new CancellationTokenSource();
+            _cancelacion = cancelacion;
+            CancellationToken token = cancelacion.Token;
 
             Cargando = true;
             Incompleta = false;
@@ -144,21 +145,25 @@ namespace Aplicacion.Model
             }
             finally
             {
-                Cargando = false;
-                // Incomplete only if rows were added and the loop did not finish uncancelled; a
-                // failed or cancelled load with no rows stays complete.
-                Incompleta = !terminada && ColDatos.Count > 0;
-                _cancelacion = null;
-
-                if (grid != null)
+                // Only the most recent load resets the shared state.
+                if (_cancelacion == cancelacion)
                 {
-                    // Rows were added while the grid was disabled, so the sort is reapplied before
-                    // it is re-enabled.
-                    grid.Records.RefreshSort();
-                    grid.IsEnabled = true;
-                }
+                    Cargando = false;
+                    // Incomplete only if rows were added and the loop did not finish uncancelled; a
+                    // failed or cancelled load with no rows stays complete.
+                    Incompleta = !terminada && ColDatos.Count > 0;
+                    _cancelacion = null;
 
-                _progreso?.CerrarProgreso();
+                    if (grid != null)
+                    {
+                        // Rows were added while the grid was disabled, so the sort is reapplied before
+                        // it is re-enabled.
+                        grid.Records.RefreshSort();
+                        grid.IsEnabled = true;
+                    }
+
+                    _progreso?.CerrarProgreso();
+                }
             }
         }
     }
