@@ -388,7 +388,7 @@ namespace Aplicacion.Model
             // is Apto by default.
             if (tipo == TipoControlPesosPantallaEnum.Muestras && tipoPeso == TipoPesoEnum.PesoBruto)
             {
-                 return Entitat.OP_control_pesos_linea.FirstOrDefault(x => x.Tara > 0 && x.Peso_bruto == null);
+                 return Entitat.OP_control_pesos_linea.FirstOrDefault(x => x.Tara > 0 && (x.Peso_bruto == null || x.Peso_bruto == 0));
             }
             
             return new OP_control_pesos_linea()
