@@ -133,11 +133,16 @@ namespace Aplicacion.Model
 
         private void ClearDatosLimite()
         {
+            Limite.StopTracking();
+            Limite = new Denom_origen_variedad_limites();
             Limite.Fk_denom_origen_variedad = null;
             Limite.Quilos_hectarea = null;
             Limite.Fk_campanya = null;
             Limite.Factor_correcion = null;
             Limite.Grado_minimo = null;
+            Limite.Id = System.Guid.NewGuid();
+            Limite.MarkAsAdded();
+            Limite.StartTracking();
         }
 
         /// <summary>
