@@ -103,7 +103,7 @@ namespace Aplicacion.Model
                         LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws if the designation is not in the grid collection; the
                         // catch reports it and aborts the proxy.
-                        var delvariedad = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
+                        var delvariedad = _colDatos.Where(d => d.Codigo == Entitat.Codigo).First();
                         _colDatos.Remove(delvariedad);
                     }
                     else
