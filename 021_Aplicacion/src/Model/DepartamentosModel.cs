@@ -94,8 +94,8 @@ namespace Aplicacion.Model
             if (result.Estado)
             {
                 LiteralManager.LiteralList.Add(result.Mensaje, TypeLiteralEnum.Information);
-                // First throws if the department is not in the list.
-                var colDatoSelected = _colDatos.Where(obj => obj.Id == Entitat.Id).First();
+                // The department may not be in the loaded page; then nothing is removed.
+                var colDatoSelected = _colDatos.Where(obj => obj.Id == Entitat.Id).FirstOrDefault();
                 _colDatos.Remove(colDatoSelected);
             }
             else
