@@ -185,12 +185,16 @@ namespace Aplicacion.Model
         }
         /// <summary>
         /// Each rate is stored twice: origin to destination in Divisas_cambios and the inverse in
-        /// Divisas_cambios1, e.g. a rate of 2 also adds 0.5 the other way. A zero rate makes 1 /
-        /// cambio throw DivideByZeroException for decimal.
+        /// Divisas_cambios1, e.g. a rate of 2 also adds 0.5 the other way. A zero rate is reported
+        /// as an error and nothing is added.
         /// </summary>
         public void AddCambio(short idDivisaDestino, decimal cambio, DateTime fechaDesde)
         {
-            if (validateCambio(idDivisaDestino, fechaDesde))
+            if (cambio == 0)
+            {
+                LiteralManager.LiteralList.AddError("El cambio no puede ser cero");
+            }
+            else if (validateCambio(idDivisaDestino, fechaDesde))
             {
                 Divisas_cambios c = new Divisas_cambios();
                 c.MarkAsAdded();
