@@ -14,8 +14,8 @@ namespace Aplicacion.Model
         /// </summary>
         public static void CopyFacturaVentaLineaNUEVA(Facturas_venta_lineas src, Facturas_venta_lineas tgt)
         {
-            var lotesFaltan = src.Facturas_venta_lineas_lotes.Where(x => !tgt.Facturas_venta_lineas_lotes.Equals(x)).ToList();
-            var lotesSobran = tgt.Facturas_venta_lineas_lotes.Where(x => !src.Facturas_venta_lineas_lotes.Equals(x)).Select(x => x.Id).ToList();
+            var lotesFaltan = src.Facturas_venta_lineas_lotes.Where(x => !tgt.Facturas_venta_lineas_lotes.Any(y => y.Id == x.Id)).ToList();
+            var lotesSobran = tgt.Facturas_venta_lineas_lotes.Where(x => !src.Facturas_venta_lineas_lotes.Any(y => y.Id == x.Id)).Select(x => x.Id).ToList();
             // Walks backwards so that removing an entry never shifts the indices still to be
             // visited.
             for (int i = tgt.Facturas_venta_lineas_lotes.Count - 1; i >= 0; i--)
@@ -47,8 +47,8 @@ namespace Aplicacion.Model
                 tgt.Facturas_venta_lineas_lotes.Add(item);
             }
 
-            var impuestosFaltan = src.Facturas_venta_lineas_impuestos.Where(x => !tgt.Facturas_venta_lineas_impuestos.Equals(x)).ToList();
-            var impuestosSobran = tgt.Facturas_venta_lineas_impuestos.Where(x => !src.Facturas_venta_lineas_impuestos.Equals(x)).Select(x => x.Id).ToList();
+            var impuestosFaltan = src.Facturas_venta_lineas_impuestos.Where(x => !tgt.Facturas_venta_lineas_impuestos.Any(y => y.Id == x.Id)).ToList();
+            var impuestosSobran = tgt.Facturas_venta_lineas_impuestos.Where(x => !src.Facturas_venta_lineas_impuestos.Any(y => y.Id == x.Id)).Select(x => x.Id).ToList();
             // Same backward reconcile as for lots, applied to the tax breakdown entries.
             for (int i = tgt.Facturas_venta_lineas_impuestos.Count - 1; i >= 0; i--)
             {

@@ -61,5 +61,25 @@ namespace Tests.Aplicacion.Model
             var impuesto = r.Facturas_venta_lineas_impuestos.Single();
             Assert.Equal(((short)5, 1.2m, r.Id), (impuesto.Codigo_impuesto, impuesto.Importe_total, impuesto.fk_Id_linea));
         }
+
+        [Fact]
+        public void Linea_de_factura_editada_con_los_mismos_lotes_conserva_el_lote_guardado()
+        {
+            Guid idLinea = Guid.NewGuid(), idLote = Guid.NewGuid();
+            var guardada = new Facturas_venta_lineas { Id = idLinea };
+            var loteGuardado = new Facturas_venta_lineas_lotes { Id = idLote, Lote = "L1", Cantidad = 5m };
+            guardada.Facturas_venta_lineas_lotes.Add(loteGuardado);
+            loteGuardado.MarkAsUnchanged();
+            guardada.StartTracking();
+            // La línea en edición lleva una copia del mismo lote, con el mismo Id.
+            var editada = new Facturas_venta_lineas { Id = idLinea };
+            editada.Facturas_venta_lineas_lotes.Add(new Facturas_venta_lineas_lotes { Id = idLote, Lote = "L1", Cantidad = 5m });
+            editada.StartTracking();
+
+            DocumentosGenerator.CopyFacturaVentaLineaNUEVA(editada, guardada);
+
+            Assert.Same(loteGuardado, Assert.Single(guardada.Facturas_venta_lineas_lotes));
+            Assert.Equal(ObjectState.Unchanged, loteGuardado.ChangeTracker.State);
+        }
     }
 }
