@@ -136,6 +136,7 @@ namespace Aplicacion.Model
             // The moved lotes now belong to the target, so the source line is left with no lotes
             // and callers must not rely on its lote list afterwards.
             src.Alb_venta_lineas_lotes.Clear();
+            Mapper.Reset();
             // Sets destination values with source values    
             Mapper.CreateMap<Alb_venta_lineas, Alb_venta_lineas>()
                 .ForMember(dest => dest.ChangeTracker, opt => opt.Ignore())
@@ -157,11 +158,11 @@ namespace Aplicacion.Model
             // Lotes are compared by reference here rather than by Id, so a different instance with
             // the same Id counts as both removed and added.
             var aAgregar = src.Alb_venta_lineas_lotes.Where(x => !tgt.Alb_venta_lineas_lotes.Contains(x)).ToList();
-            var aBorrar = tgt.Alb_venta_lineas_lotes.Where(x => !src.Alb_venta_lineas_lotes.Contains(x)).Select(x => x.Id).ToList();
+            var aBorrar = tgt.Alb_venta_lineas_lotes.Where(x => !src.Alb_venta_lineas_lotes.Contains(x)).ToList();
 
             for (int i = tgt.Alb_venta_lineas_lotes.Count - 1; i >= 0; i--)
             {
-                if (aBorrar.Contains(tgt.Alb_venta_lineas_lotes[i].Id))
+                if (aBorrar.Contains(tgt.Alb_venta_lineas_lotes[i]))
                 {
                     // Stored lotes are marked as deleted and left in the collection so the
                     // deletion can be persisted.
