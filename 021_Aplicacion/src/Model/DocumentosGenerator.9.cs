@@ -101,6 +101,8 @@ namespace Aplicacion.Model
         private static Ped_venta_impuestos copyContratosCommpraImpuestosToPedidoVentaImpuestos(Contratos_venta_impuestos impuesto, string serie, long numero)
         {
             Ped_venta_impuestos ret = Mapster.TypeAdapter.Adapt<Contratos_venta_impuestos, Ped_venta_impuestos>(impuesto, MapsterConfigClass.MC_Olds);
+            ret.Serie = serie;
+            ret.Numero = numero;
             ret.MarkAsAdded();
             ret.Id = Guid.NewGuid();
             return ret;
@@ -109,6 +111,8 @@ namespace Aplicacion.Model
         private static Ped_venta_ivas copyContratosVentaToPedidoVentaIvas(Contratos_venta_ivas iva, string serie, long numero)
         {
             Ped_venta_ivas ret = Mapster.TypeAdapter.Adapt<Contratos_venta_ivas, Ped_venta_ivas>(iva, MapsterConfigClass.MC_Olds);
+            ret.Serie = serie;
+            ret.Numero = numero;
             ret.MarkAsAdded();
             ret.Id = Guid.NewGuid();
             return ret;
