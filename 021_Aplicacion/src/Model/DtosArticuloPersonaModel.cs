@@ -97,6 +97,7 @@ namespace Aplicacion.Model
             }
             else
                 LiteralManager.LiteralList.Add(resultado.Mensaje, TypeLiteralEnum.Error);
+            fhw.Close();
         }
         internal void RefreshEntity(Guid codigo)
         {
