@@ -95,7 +95,7 @@ namespace Aplicacion.Model
                     doc.Codigo_cliente = cliente;
                     var per = OAS.Uow.Personas.Get(doc.Codigo_cliente);
                     doc.Persona = Mapster.TypeAdapter.Adapt<Persona>(per, MapsterConfigClass.MC_Docs);
-                    doc.Persona.Personas_cuentas.AddRange(
+                    doc.Persona?.Personas_cuentas.AddRange(
                         OAS.Uow.Personas_cuentas.GetByPersona(doc.Codigo_cliente)
                             .Select(dto => Mapster.TypeAdapter.Adapt<Personas_cuentas>(dto)));
                     var dirs = OAS.Uow.PersonasDirecciones.GetAllByCodPersona(doc.Codigo_cliente, true).ToList();
