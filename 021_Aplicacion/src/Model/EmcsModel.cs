@@ -375,11 +375,14 @@ namespace Aplicacion.Model
                         // Street line is the address followed by number, floor and door, each
                         // added with one space only when it has a value. For example, "Calle X" +
                         // "5" + "" + "B" gives "Calle X 5 B".
-                        CD815A.Body.SubmittedDraftOfEaad.ConsignorTrader.StreetName = oEmpresa.Direccion + (oEmpresa.Numero.HasValue() ? " " + oEmpresa.Numero : "") + (oEmpresa.Piso.HasValue() ? " " + oEmpresa.Piso : "") + (oEmpresa.Puerta.HasValue() ? " " + oEmpresa.Puerta : "");
-                        CD815A.Body.SubmittedDraftOfEaad.ConsignorTrader.Postcode = oEmpresa.Codigo_postal;
-                        CD815A.Body.SubmittedDraftOfEaad.ConsignorTrader.City = oEmpresa.Municipio;
+                        if (oEmpresa != null)
+                        {
+                            CD815A.Body.SubmittedDraftOfEaad.ConsignorTrader.StreetName = oEmpresa.Direccion + (oEmpresa.Numero.HasValue() ? " " + oEmpresa.Numero : "") + (oEmpresa.Piso.HasValue() ? " " + oEmpresa.Piso : "") + (oEmpresa.Puerta.HasValue() ? " " + oEmpresa.Puerta : "");
+                            CD815A.Body.SubmittedDraftOfEaad.ConsignorTrader.Postcode = oEmpresa.Codigo_postal;
+                            CD815A.Body.SubmittedDraftOfEaad.ConsignorTrader.City = oEmpresa.Municipio;
+                        }
                         CD815A.Body.SubmittedDraftOfEaad.ConsignorTrader.language = "es";
-                        if (oEmpresa.Emcs_autoridad_fiscal.HasValue())
+                        if (oEmpresa != null && oEmpresa.Emcs_autoridad_fiscal.HasValue())
                         {
                             // Dispatch office reference is "ES" followed by the company's tax
                             // authority code. It is set only when that code is present.
@@ -587,7 +590,7 @@ namespace Aplicacion.Model
                         oPartida.PesoBruto = CoopFunciones.Redondear(RedondeoEnum.RedondearFin, dsL.Tables[0].Rows[r]["Peso_bruto"].ToDecimal(), 2);
 
                         oPartida.GradoAlcoholico = dsL.Tables[0].Rows[r]["Grado_alcoholico"].ToDecimalNullable();
-                        if (!oPartida.GradoAlcoholico.HasValue)
+                        if (oPartida.GradoAlcoholico.HasValue)
                         {
                             oPartida.GradoAlcoholicoSpecified = true;
                         }
@@ -637,11 +640,11 @@ namespace Aplicacion.Model
 
                         oPartida.EmpaquetadoExterno[0].TipoEnvase = dsL.Tables[0].Rows[r]["Emcs_emp_externo_tipo_emb"].ToString();
 
-                        if (dsL.Tables[0].Rows[r]["Cantidad_por_bulto"].ToDecimalNullable().HasValue)
+                        if (dsL.Tables[0].Rows[r]["Cantidad_por_bulto"].ToDecimalNullable().HasValue && dsL.Tables[0].Rows[r]["Cantidad_por_bulto"].ToDecimal() != 0)
                         {
                             // Outer package count is quantity ÷ units per package, rounded to
                             // whole units. For example, 120 ÷ 6 gives 20. A stored value of 0
-                            // throws DivideByZeroException, since the division is in decimal.
+                            // leaves the count unset.
                             oPartida.EmpaquetadoExterno[0].NumeroEnvases = CoopFunciones.Redondear(RedondeoEnum.Finales, dsL.Tables[0].Rows[r]["Cantidad"].ToDecimal() / dsL.Tables[0].Rows[r]["Cantidad_por_bulto"].ToDecimal(), 0);
                             oPartida.EmpaquetadoExterno[0].NumeroEnvasesSpecified = true;
                         }
@@ -1143,7 +1146,7 @@ namespace Aplicacion.Model
                         oPartida.PesoBruto = CoopFunciones.Redondear(RedondeoEnum.RedondearFin, dsL.Tables[0].Rows[r]["Peso_bruto"].ToDecimal(), 2);
 
                         oPartida.GradoAlcoholico = dsL.Tables[0].Rows[r]["Grado_alcoholico"].ToDecimalNullable();
-                        if (!oPartida.GradoAlcoholico.HasValue)
+                        if (oPartida.GradoAlcoholico.HasValue)
                         {
                             oPartida.GradoAlcoholicoSpecified = true;
                         }
@@ -1428,7 +1431,7 @@ namespace Aplicacion.Model
                         oPartida.PesoBruto = CoopFunciones.Redondear(RedondeoEnum.RedondearFin, dsL.Tables[0].Rows[r]["Peso_bruto"].ToDecimal(), 2);
 
                         oPartida.GradoAlcoholico = dsL.Tables[0].Rows[r]["Grado_alcoholico"].ToDecimalNullable();
-                        if (!oPartida.GradoAlcoholico.HasValue)
+                        if (oPartida.GradoAlcoholico.HasValue)
                         {
                             oPartida.GradoAlcoholicoSpecified = true;
                         }
