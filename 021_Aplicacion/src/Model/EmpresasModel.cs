@@ -113,6 +113,7 @@ namespace Aplicacion.Model
                         LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", BelteFen.TypeLiteralEnum.Information); ;
                         Empresa schm = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
                         _colDatos.Remove(schm);
+                        OAS.colEmpresas.Refresh();
                     }
                     else
                     {
