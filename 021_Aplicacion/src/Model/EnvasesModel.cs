@@ -106,7 +106,7 @@ namespace Aplicacion.Model
                         LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
                         // First() throws if the code is not in _colDatos; the catch reports it and
                         // aborts the proxy.
-                        var obj = _colDatos.Where(obj => { return obj.Codigo == Entitat.Codigo; }).First();
+                        var obj = _colDatos.Where(e2 => { return e2.Codigo == Entitat.Codigo; }).First();
                         _colDatos.Remove(obj);
                     }
                     else
