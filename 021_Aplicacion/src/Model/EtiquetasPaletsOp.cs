@@ -166,9 +166,9 @@ namespace Aplicacion.Model
                     // Manufacturing date falls back to the palet's own timestamp when none was
                     // recorded.
                     drEtiqueta["Fecha_fab"] = palet.Fecha_fabricacion ?? palet.Fecha_hora ?? (object)DBNull.Value;
-                    // The time is always taken from Fecha_fabricacion or Fecha_hora and formatted
-                    // as hours and minutes, for example 07:05.
-                    drEtiqueta["Hora_fab"] = palet.Hora_fabricacion.HasValue ? palet.Fecha_fabricacion.ToDateTime().TimeOfDay.ToString(@"hh\:mm") :
+                    // The time is taken from Hora_fabricacion when recorded, else from Fecha_hora,
+                    // and formatted as hours and minutes, for example 07:05.
+                    drEtiqueta["Hora_fab"] = palet.Hora_fabricacion.HasValue ? palet.Hora_fabricacion.Value.ToString(@"hh\:mm") :
                                                palet.Fecha_hora.ToDateTime().TimeOfDay.ToString(@"hh\:mm");
                     if (palet.Fecha_caducidad.HasValue) drEtiqueta["Fecha_cad"] = palet.Fecha_caducidad;
                     drEtiqueta["SerieTipoDoc"] = palet.Entrada_SerieTipoDoc ?? (object)DBNull.Value;
