@@ -119,11 +119,15 @@ namespace Aplicacion.Model
                     // closed here and reopened for editing.
                     workBook.SaveCopyAs(newFilePath);
                     workBook.Close();
+                    Marshal.FinalReleaseComObject(workBook);
+                    workBook = null;
 
                     newWorkBook = app.Workbooks.Open(newFilePath, 0, missing, missing, missing, missing, missing, Excel.XlPlatform.xlWindows, "\t", missing, missing, missing, missing, missing, missing);
                     generateNewExcel();
                     newWorkBook.Save();
                     newWorkBook.Close(false, null, null);
+                    Marshal.FinalReleaseComObject(newWorkBook);
+                    newWorkBook = null;
 
                     NewFilePath = newFilePath;
 
@@ -135,12 +139,10 @@ namespace Aplicacion.Model
             catch (Exception ex){ throw ex; }
             finally
             {
-                app.Quit();
-
                 if (workBook != null)
                 {
-                    Marshal.FinalReleaseComObject(workBook);
                     workBook.Close(Type.Missing, Type.Missing, Type.Missing);
+                    Marshal.FinalReleaseComObject(workBook);
                 }
 
                 if (newWorkBook != null)
@@ -151,6 +153,7 @@ namespace Aplicacion.Model
 
                 if (app != null)
                 {
+                    app.Quit();
                     Marshal.FinalReleaseComObject(app);
                 }
 
