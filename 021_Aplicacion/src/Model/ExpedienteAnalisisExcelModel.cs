@@ -37,7 +37,12 @@ namespace Aplicacion.Model
             // Resultado is replaced only when the worker returned a result DTO.
             if (e.Result is ExpedienteAnalisisResultadoDTO)
             {
-                this.Resultado = (ExpedienteAnalisisResultadoDTO) e.Result;
+                ExpedienteAnalisisResultadoDTO resultado = (ExpedienteAnalisisResultadoDTO) e.Result;
+                foreach (string error in this.Resultado.ListErrores)
+                {
+                    resultado.ListErrores.Add(error);
+                }
+                this.Resultado = resultado;
             }
             this.ProgressFinished(sender, new EventArgs());
         }
@@ -121,10 +126,13 @@ namespace Aplicacion.Model
         {
             try
             {
-                this.Resultado = new ExpedienteAnalisisResultadoDTO();
-                this.DTO = dto;
+                if (!this.worker.IsBusy)
+                {
+                    this.Resultado = new ExpedienteAnalisisResultadoDTO();
+                    this.DTO = dto;
+                }
                 // RunWorkerAsync throws while a previous run is still busy. That message is then
-                // recorded in the new Resultado.
+                // recorded in the current Resultado and kept when that run completes.
                 this.worker.RunWorkerAsync();
             }
             catch (Exception exception)
