@@ -494,6 +494,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
             catch (Exception ex)
             {
                 var error = ex.Message;
+                throw;
             }
 
             return ret;
@@ -559,6 +560,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
             catch (Exception ex)
             {
                 var error = ex.Message;
+                throw;
             }
 
             return ret;
