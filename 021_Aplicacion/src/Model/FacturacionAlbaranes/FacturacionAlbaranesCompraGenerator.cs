@@ -142,11 +142,15 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                 var listadoAlbaranes = new Dictionary<string, List<Alb_compra>>();
 
                 var result = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.OBTENER_ALBARANES_FACTURACION_COMPRAS, new ObjGlobal(condicion));
-                // If the fetch fails, the dictionary stays empty, so no invoices are made and no
-                // error is recorded.
+                // If the fetch fails, an error is recorded and no invoices are made.
                 if (result.Estado)
                 {
                     listadoAlbaranes = result.DeSerializa<Dictionary<string, List<Alb_compra>>>();
+                }
+                else
+                {
+                    ErrorList.Add("Ha habido un error al obtener los albaranes pendientes de facturar");
+                    return;
                 }
 
                 var result2 = OAS.Servicio.ProxiOperacionesEspeciales(OperacionEspecial.OBTENER_REGIMEN_SS, new ObjGlobal(listadoAlbaranes.Keys.ToList()));
