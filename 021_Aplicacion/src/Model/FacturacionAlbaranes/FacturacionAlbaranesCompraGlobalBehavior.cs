@@ -85,7 +85,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
 
                     Fac_compra f = copyAlbaranCompra(docGrupo, true, listaSeriesFechasAlb, true);
 
-                    if (!f.Divisa.HasValue)
+                    if (!f.Divisa.HasValue && System.Diagnostics.Debugger.IsAttached)
                     {
                         System.Diagnostics.Debugger.Break();
                     }
