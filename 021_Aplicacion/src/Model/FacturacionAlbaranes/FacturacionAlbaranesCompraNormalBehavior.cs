@@ -113,7 +113,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
             // Shares that are null count as zero.
             decimal porcentajeTotalParticion = listRelaciones.Sum(x => x.Porcentaje_particion).GetValueOrDefault(0);
             // If the shares add up to less than 100, the missing part goes to a relation for the
-            // supplier itself. An existing one is overwritten and a new one is added if there is
+            // supplier itself. An existing one gets it added to its share and a new one is added if there is
             // none. These are the same objects held in OAS.colRelacionPersonas, so that collection
             // changes as well.
             if (porcentajeTotalParticion < 100)
@@ -128,7 +128,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                     };
                     listRelaciones.Add(RelCorrecta);
                 }
-                RelCorrecta.Porcentaje_particion = porcentajeCorrecto;
+                RelCorrecta.Porcentaje_particion = RelCorrecta.Porcentaje_particion.GetValueOrDefault() + porcentajeCorrecto;
             }
             return listRelaciones;
         }
