@@ -287,7 +287,13 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                 List<Guid> listIdsLin = listAlbaranes.SelectMany(y => y.Alb_venta_lineas).Select(x => x.Id).ToList();
 
 
-                estados = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.CargaLista_V_DocLinEstados, new ObjGlobal(listIdsLin)).DeSerializa<List<V_DocLinEstados>>();
+                rtdo = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.CargaLista_V_DocLinEstados, new ObjGlobal(listIdsLin));
+                if (rtdo.Estado != true)
+                {
+                    ErrorList.Add(string.Format("Ha habido un error al cargar los estados de las líneas: {0}", rtdo.Mensaje));
+                    return;
+                }
+                estados = rtdo.DeSerializa<List<V_DocLinEstados>>();
 
 
 
@@ -585,7 +591,13 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                 List<Guid> listIdsLin = listAlbaranes.SelectMany(y => y.Alb_venta_lineas).Select(x => x.Id).ToList();
 
 
-                estados = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.CargaLista_V_DocLinEstados, new ObjGlobal(listIdsLin)).DeSerializa<List<V_DocLinEstados>>();
+                rtdo = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.CargaLista_V_DocLinEstados, new ObjGlobal(listIdsLin));
+                if (rtdo.Estado != true)
+                {
+                    ErrorList.Add(string.Format("Ha habido un error al cargar los estados de las líneas: {0}", rtdo.Mensaje));
+                    return;
+                }
+                estados = rtdo.DeSerializa<List<V_DocLinEstados>>();
 
 
 
