@@ -49,6 +49,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                        }))
             {
                 var listaFacVentaLineasNuevas = new List<Facturas_venta_lineas>();
+                var consumosFactura = new List<Tuple<DTO_AutoConsumos, Decimal?>>();
                 // The first note's header is changed in place and becomes the invoice source for
                 // the group.
                 var cabecera = g.First().cab;
@@ -97,7 +98,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                         RellenaRangoTiquets(fac, listCabAlbCliente);
                     }
 
-                    if(!fac.Divisa.HasValue)
+                    if(!fac.Divisa.HasValue && Debugger.IsAttached)
                     {
                         Debugger.Break();
                     }
@@ -136,7 +137,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                                     // Allowance left = harvest litres entered - litres already
                                     // invoiced - litres given to earlier lines in this run. With
                                     // 100 entered, 60 invoiced and 10 pending, 30 litres remain.
-                                    Decimal? LitrosDisponibles = linAux.Litros_entrados_cosecha - linAux.Litros.ToDecimal() - linAux.Litros_facturacion_Temporal.ToDecimal();
+                                    Decimal? LitrosDisponibles = linAux.Litros_entrados_cosecha.ToDecimal() - linAux.Litros.ToDecimal() - linAux.Litros_facturacion_Temporal.ToDecimal();
 
                                     if (LitrosDisponibles <= 0)
                                     {
@@ -226,6 +227,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                                     // invoices for the same member and group therefore see less
                                     // allowance.
                                     linAux.Litros_facturacion_Temporal = linAux.Litros_facturacion_Temporal.ToDecimal() + CantAutoconsumo;
+                                    consumosFactura.Add(Tuple.Create(linAux, CantAutoconsumo));
                                 }
                             }
                         }
@@ -260,6 +262,10 @@ namespace Aplicacion.Model.FacturacionAlbaranes
 
                     if(!this.CumpleImporteMinimo(fac))
                     {
+                        foreach (var c in consumosFactura)
+                        {
+                            c.Item1.Litros_facturacion_Temporal = c.Item1.Litros_facturacion_Temporal.ToDecimal() - c.Item2.ToDecimal();
+                        }
                         fac = null;
                         Funciones.Collect();
                         continue;
