@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Aplicacion;
 using Aplicacion.Model;
+using Aplicacion.Model.FacturacionAlbaranes;
+using BelteFen;
 using Globales;
 using Tests.Aplicacion.Base;
 using Xunit;
@@ -74,6 +77,32 @@ namespace Tests.Aplicacion.Facturacion
             Assert.Equal(2, errores.Count);
             Assert.StartsWith("El albarán A-1 línea 1 (artículo ART", errores[0]);
             Assert.Equal("El albarán A-1 no tiene empresa asignada. La empresa es obligatoria: no se puede facturar.", errores[1]);
+        }
+
+        [Fact]
+        public void El_cliente_con_su_propia_relacion_se_queda_lo_que_falta_hasta_100_sin_tocar_la_cache()
+        {
+            // R1 reparte un 30 % a R2 y tiene su propia relación con un 50 %: a R1 le toca el 70 %.
+            _sesion.Tablas["RelacionPersonas"] = "[{\"Id\":1,\"Fk_persona1\":\"R1\",\"Fk_persona2\":\"R2\",\"Porcentaje_particion\":30},"
+                + "{\"Id\":2,\"Fk_persona1\":\"R1\",\"Fk_persona2\":\"R1\",\"Porcentaje_particion\":50}]";
+            OAS.colRelacionPersonas.Refresh();
+            try
+            {
+                var dto = new FacturacionAlbaranesDTO { Serie = "F", FechaFactura = new DateTime(2024, 3, 1), Persona = new V_PersonasNombreDto { Codigo = "R1" } };
+                var behavior = new FacturacionAlbaranesNormalBehavior(dto, TipoFacturacionEnum.AlbaranFechaFactura);
+
+                var relaciones = (List<Relacion_personasDto>)typeof(FacturacionAlbaranesNormalBehavior)
+                    .GetMethod("getListRelaciones", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(behavior, null);
+
+                Assert.Equal(70m, relaciones.Single(x => x.Fk_persona2 == "R1").Porcentaje_particion);
+                Assert.Equal(100m, relaciones.Sum(x => x.Porcentaje_particion ?? 0));
+                Assert.Equal(50m, OAS.colRelacionPersonas.Single(x => x.Fk_persona2 == "R1").Porcentaje_particion);
+            }
+            finally
+            {
+                _sesion.Tablas.Remove("RelacionPersonas");
+                OAS.colRelacionPersonas.Refresh();
+            }
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
         /// </summary>
         public override List<CalreNix.Facturas_venta> GetFacturacion(List<DocDto> listAlbCliente)
         {
-            List<BelteFen.Relacion_personasDto> lisrelaciones = OAS.colRelacionPersonas.Where(x => x.Fk_persona1 == Persona.Codigo).ToList();
+            List<BelteFen.Relacion_personasDto> lisrelaciones = Persona == null ? new List<BelteFen.Relacion_personasDto>() : OAS.colRelacionPersonas.Where(x => x.Fk_persona1 == Persona.Codigo).ToList();
             if (Persona != null && lisrelaciones.Any())
             {
                 return GetFacturacionConRelaciones(listAlbCliente);
@@ -45,18 +45,22 @@ namespace Aplicacion.Model.FacturacionAlbaranes
         {
             List<BelteFen.Relacion_personasDto> lisrelaciones = OAS.colRelacionPersonas.Where(x => x.Fk_persona1 == Persona.Codigo).ToList();
             // Relations without a percentage count as zero.
-            decimal totalSplitPct = lisrelaciones.Sum(x => x.Porcentaje_particion ?? 0);
+            decimal totalSplitPct = lisrelaciones.Where(x => x.Fk_persona2 != Persona.Codigo).Sum(x => x.Porcentaje_particion ?? 0);
             // A total below 100 leaves a residual share for the customer itself. For example,
             // relations of 30 and 50 give the customer 20. At 100 or more, the list is returned as
             // read.
             if (totalSplitPct < 100)
             {
                 decimal ResidualPct = 100 - totalSplitPct;
-                BelteFen.Relacion_personasDto self = lisrelaciones.FirstOrDefault(x => x.Fk_persona2 == Persona.Codigo);
-                if (self == null)
+                BelteFen.Relacion_personasDto self = new BelteFen.Relacion_personasDto() { Fk_persona2 = Persona.Codigo };
+                int selfIndex = lisrelaciones.FindIndex(x => x.Fk_persona2 == Persona.Codigo);
+                if (selfIndex < 0)
                 {
-                    self = new BelteFen.Relacion_personasDto() { Fk_persona2 = Persona.Codigo };
                     lisrelaciones.Add(self);
+                }
+                else
+                {
+                    lisrelaciones[selfIndex] = self;
                 }
                 // If the customer already has its own entry, its percentage is replaced by the
                 // residual, not increased.
