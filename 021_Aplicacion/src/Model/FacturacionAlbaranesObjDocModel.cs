@@ -91,7 +91,12 @@ namespace Aplicacion.Model
         private void _worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Throws when ProgressFinished has no subscriber. Any exception from generation is in
-            // e.Error and is not looked at here.
+            // e.Error and is recorded as a facturation error before completion is signalled.
+            if (e.Error != null)
+            {
+                LiteralManager.LiteralList.AddError(String.Format("Ha habido un error al generar las facturas de venta - {0}", e.Error.Message));
+                Generator.ErrorList.Add(e.Error.Message);
+            }
             ProgressFinished.Invoke(sender, new EventArgs());
         }
         #endregion
@@ -185,7 +190,8 @@ namespace Aplicacion.Model
             ListFacturasGeneradas.Clear();
             if (ListFacturas.FirstOrDefault(x => !x.Divisa.HasValue) != null)
             {
-                System.Diagnostics.Debugger.Break();
+                LiteralManager.LiteralList.AddError("Hay facturas de venta sin divisa asignada.");
+                return;
             }
             ClsEstado<List<long>> res = OAS.Servicio.Proxi.Facturas_venta_UpdateAll(ListFacturas, null);
             if (!res.Estado)
