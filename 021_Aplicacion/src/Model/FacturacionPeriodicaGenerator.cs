@@ -66,7 +66,8 @@ namespace Aplicacion.Model
                         // Only reached after the invoice was added, so a failing template does not
                         // use up a number. Numero is only written to invoices whose series is
                         // changed.
-                        Numero++;
+                        if (!string.IsNullOrEmpty(FiltroDatos.SerieDestino) && FiltroDatos.SerieDestino != patron.Serie)
+                            Numero++;
                     }
                     catch (Exception ex)
                     {
