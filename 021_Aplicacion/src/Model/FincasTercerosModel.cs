@@ -54,9 +54,10 @@ namespace Aplicacion.Model
         #region Metodos
         internal void DesAgrupar()
         {
-            // Restores the list saved by Agrupar; no change notification is raised here, unlike in
-            // Agrupar.
+            // Restores the list saved by Agrupar and raises change notification, as Agrupar does.
+            if (_colDatosTmp == null) return;
             _colDatos = _colDatosTmp;
+            RaisePropertyChanged("ColDatos");
         }
 
         public void BuscarEntidadesTercerosAgrupada()
