@@ -37,7 +37,7 @@ namespace Aplicacion.Model
             // The shared company account list is only refreshed when it has no entries, and payer
             // account lookups read from it.
             if (OAS.colCuentasBancoEmpresa == null || !OAS.colCuentasBancoEmpresa.Any())
-                OAS.colCuentasBancoEmpresa.Refresh();
+                OAS.colCuentasBancoEmpresa?.Refresh();
         }
 
         public void NuevoDato()
@@ -66,7 +66,7 @@ namespace Aplicacion.Model
                     ObjGlobal obj = new ObjGlobal(Entitat);
                     ObjGlobal objReturn = gnu.ProxiUpdateObjetoGlobal(Tipo, obj);
                     if (!objReturn.Estado)
-                        markers.AddError(objReturn.Mensaje);
+                        LiteralManager.LiteralList.AddError(objReturn.Mensaje);
                     else
                     {
                         LiteralManager.LiteralList.Add("Guardado correctamente");
@@ -80,7 +80,7 @@ namespace Aplicacion.Model
             }
             catch (Exception ex)
             {
-                markers.AddError(ex.Message);
+                LiteralManager.LiteralList.AddError(ex.Message);
                 // Discards the proxy connection after an exception so that it is not reused.
                 gnu.Proxi.Abort();
             }
@@ -276,6 +276,12 @@ namespace Aplicacion.Model
                 var dictObj = gnu.ProxiOperacionesEspeciales(OperacionEspecial.GET_PERSONAS_DIRECCIONES_BY_PERSONAS, objCodigosPersonas);
                 var DictDirecciones = dictObj.DeSerializa<Dictionary<string, List<Personas_direcciones>>>();
                 gnu.Close();
+                if (!dictObj.Estado)
+                {
+                    markers.AddError(dictObj.Mensaje);
+                    Messenger.Default.Send(markers);
+                    return;
+                }
 
                 Cuentas_banco_empresa cbe = Entitat.Cuentas_banco_empresa;
                 // The payer account comes from the header, or else from the cached company
@@ -336,7 +342,7 @@ namespace Aplicacion.Model
             LiteralList markers = new LiteralList();
             if (string.IsNullOrEmpty(OAS.ParametrosGenerales.Sepa_id_acreedor))
                 markers.AddError("Indique un código de acreedor SEPA en parámetros generales");
-            if (string.IsNullOrEmpty(cbe.Iban) || string.IsNullOrEmpty(cbe.Swift))
+            if (cbe == null || string.IsNullOrEmpty(cbe.Iban) || string.IsNullOrEmpty(cbe.Swift))
                 markers.AddError("Indique el IBAN y SWIFT/BIC en la Cuenta banco empresa especificada");
             foreach (var persona in ListPersonas)
             {
@@ -351,7 +357,12 @@ namespace Aplicacion.Model
                     markers.AddError(string.Format(string.Format("El vencimiento con Serie {0} y número {1} no tiene cuenta bancaria especificada", vencimiento.serie_documento, vencimiento.numero_documento)));
                 else
                 {
-                    Personas_cuentasDto cuenta = cuentas.FirstOrDefault(x => x.Codigo == vencimiento.Fk_cuenta_cliente);
+                    Personas_cuentasDto cuenta = cuentas?.FirstOrDefault(x => x.Codigo == vencimiento.Fk_cuenta_cliente);
+                    if (cuenta == null)
+                    {
+                        markers.AddError(string.Format("El vencimiento con Serie {0} y número {1} no tiene cuenta bancaria especificada", vencimiento.serie_documento, vencimiento.numero_documento));
+                        continue;
+                    }
                     // The customer's BIC falls back to the bank entity's BIC when the account's
                     // own BIC is empty or whitespace.
                     if (string.IsNullOrEmpty(cuenta.Bic.IsNullOrEmptyOrWhiteSpace() ? cuenta.Entidad_Bic : cuenta.Bic))
