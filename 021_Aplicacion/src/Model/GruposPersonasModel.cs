@@ -44,8 +44,9 @@ namespace Aplicacion.Model
         /// </summary>
         public void NuevoDato()
         {
-            // The entity is reused. Tracking stops while it is marked Added, renumbered and
+            // A fresh entity is created. Tracking stops while it is marked Added, renumbered and
             // cleared, so these steps are not recorded as edits. It restarts at the end.
+            _Entitat = new Personas_grupos();
             Entitat.StopTracking();
             Entitat.MarkAsAdded();
             // The free number is cast to int. A value of zero or below becomes 0; for example, -3
