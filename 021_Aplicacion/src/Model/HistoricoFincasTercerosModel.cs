@@ -42,7 +42,7 @@ namespace Aplicacion.Model
         #region Metodos
         internal void DesAgrupar()
         {
-            _colDatos = _colDatosTmp;
+            _colDatos = _colDatosTmp ?? _colDatos;
         }
         #endregion
     }
