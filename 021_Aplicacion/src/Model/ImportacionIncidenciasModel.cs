@@ -443,9 +443,9 @@ namespace Aplicacion.Model
             }
             else if (tipo == typeof(decimal))
             {
-                // decimal, int, byte and short use ToString with the current culture. Only the
-                // double branch replaces a comma with a point.
-                res = (reader.IsDBNull(order)) ? string.Empty : reader.GetDecimal(order).ToString();
+                // int, byte and short use ToString with the current culture. Decimal uses the
+                // invariant culture, and the double branch replaces a comma with a point.
+                res = (reader.IsDBNull(order)) ? string.Empty : reader.GetDecimal(order).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 if (!string.IsNullOrEmpty(res))
                     return string.Format("{0}", res);
                 else
