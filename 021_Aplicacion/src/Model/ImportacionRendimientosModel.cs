@@ -57,6 +57,12 @@ namespace Aplicacion.Model
         {
             try
             {
+                if (worker.IsBusy)
+                {
+                    // Raises the busy error before the running import's options are touched.
+                    worker.RunWorkerAsync();
+                }
+                ErrorList = new List<string>();
                 this.DTO = dto;
 
                 // Templates are loaded on the calling thread before the worker starts. Exceptions
@@ -283,9 +289,9 @@ namespace Aplicacion.Model
 
                 // The scale sample code check is skipped for Valteria files or when
                 // NoValidarCodigoMuestraBascula is set.
-                if (!DTO.NoValidarCodigoMuestraBascula && DTO.TipoArchivo != TipoArchivoImportacionRendimientos.CsvValteria && tmpArticulo.Codigo_muestra_bascula != expLinea.Fk_articulo)
+                if (!DTO.NoValidarCodigoMuestraBascula && DTO.TipoArchivo != TipoArchivoImportacionRendimientos.CsvValteria && tmpArticulo?.Codigo_muestra_bascula != expLinea.Fk_articulo)
                 {
-                    var errorStr = string.Format($"[Error] Safata:{exp.Safata}, Vector: {exp.Vector}, Num_entrada: {exp.Serie_doc_origen}/{exp.Doc_origen},Cod.Muestra bascula: {expLinea.Fk_articulo} Codigo artículo: {tmpArticulo.Codigo} - El codigo muestra bascula del artículo del albarán no coincide con el codigo del fichero");
+                    var errorStr = string.Format($"[Error] Safata:{exp.Safata}, Vector: {exp.Vector}, Num_entrada: {exp.Serie_doc_origen}/{exp.Doc_origen},Cod.Muestra bascula: {expLinea.Fk_articulo} Codigo artículo: {albaran.Articulo} - El codigo muestra bascula del artículo del albarán no coincide con el codigo del fichero");
                     ErrorList.Add(errorStr);
                     return false;
                 }
