@@ -81,6 +81,8 @@ namespace Aplicacion.Model
         {
             try
             {
+                if (this.worker.IsBusy)
+                    throw new InvalidOperationException("Ya hay una importación en curso.");
                 this.DTO = dto;
                 // Results and errors are reset on each call, before the worker starts.
                 this.ErrorList = new List<string>();
@@ -90,8 +92,8 @@ namespace Aplicacion.Model
                 // Pushes the upper bound to 23:59:59 so BETWEEN covers the whole last day; a crate
                 // stamped 18:30 on that day is included.
                 this.DTO.FechaHasta = this.DTO.FechaHasta.Date.Add(new TimeSpan(23, 59, 59));
-                // If the worker is still busy, RunWorkerAsync throws, and the message lands in the
-                // fresh error list.
+                // If the worker is still busy, the call is refused before any state is replaced,
+                // and the message lands in the current error list.
                 this.worker.RunWorkerAsync();
             }
             catch (Exception ex)
