@@ -85,7 +85,9 @@ namespace Aplicacion.Model
         /// </summary>
         private void _worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Result is List<string>)
+            if (e.Error != null)
+                Errores.Add(e.Error.Message);
+            else if (e.Result is List<string>)
                 Errores = (List<string>)e.Result;
             ProgressFinished.Invoke(sender, new EventArgs());
         }
@@ -1060,6 +1062,11 @@ namespace Aplicacion.Model
                                     alb.Alb_liq_lin[n].Alb_liq_lin_part[m].MarkAsAdded();
                                     alb.Alb_liq_lin[n].Alb_liq_lin_part[m].Numero = alb.Numero;
                                 }
+                                for (int m = 0; m < alb.Alb_liq_lin[n].Alb_liq_lin_param.Count; m++)
+                                {
+                                    alb.Alb_liq_lin[n].Alb_liq_lin_param[m].MarkAsAdded();
+                                    alb.Alb_liq_lin[n].Alb_liq_lin_param[m].Numero = alb.Numero;
+                                }
                             }
 
                         }
@@ -1254,10 +1261,10 @@ namespace Aplicacion.Model
                         if (seGuardaCab)
                         {
                             ObjGlobal outglib = new ObjGlobal();
-                            // For an albarán that already exists, stored lines whose Linea is
-                            // missing from the file are marked deleted, and the stored copy is
-                            // saved before the imported one.
-                            if (albBD != null)
+                            // For an albarán that already exists and keeps its number, stored lines
+                            // whose Linea is missing from the file are marked deleted, and the
+                            // stored copy is saved before the imported one.
+                            if (albBD != null && !DTO.Nuevo_Documento_Aunque_Numero_Exista)
                             {
                                 foreach (var it in albBD.Alb_liq_lin.Select(x => x.Linea).ToList())
                                 {
