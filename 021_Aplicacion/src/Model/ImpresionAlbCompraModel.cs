@@ -4,6 +4,7 @@ using Globales;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -109,7 +110,7 @@ namespace Aplicacion.Model
         {
             // Joins the numbers with commas, e.g. [12, 15, 20] gives "12,15,20". They go in bare,
             // with no quoting.
-            string albaranesString = ListAlbaranesGenerados.Count > 0 ? ListAlbaranesGenerados.Aggregate(string.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + j.ToString()) : string.Empty;
+            string albaranesString = ListAlbaranesGenerados.Count > 0 ? ListAlbaranesGenerados.Aggregate(string.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + j.ToString()) : "NULL";
             string sql = string.Format("SELECT * FROM AlbaranesCompra WHERE serie='{0}' AND Numero IN ({1})"
                             + ";SELECT * FROM AlbaranesCompraLineas WHERE serie='{0}' AND Numero IN ({1})"
                             + ";SELECT * FROM AlbaranesCompraIvas WHERE serie='{0}' AND Numero IN ({1})"
@@ -253,15 +254,15 @@ namespace Aplicacion.Model
             string clientes2 = (clientes != null && clientes.Count > 0) ? clientes.Select(x => x).OrderBy(x => x).Aggregate(string.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + "'" + EscapeSql(j) + "'") : string.Empty;
             string formasPago2 = (formasPago != null && formasPago.Count > 0) ? formasPago.Select(x => x).OrderBy(x => x).Aggregate(string.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + j.ToString()) : string.Empty;
 
-            // Dates are sent as ToShortDateString text. Their format follows the current culture
-            // and holds no time, so the server has to read that format.
+            // Dates are sent as yyyyMMdd text with no time, so the server reads them whatever its
+            // own date settings.
             StringBuilder sqlFilter = new StringBuilder();
             //Generar el Where dependiendo de que filtros se hayan, para cada caso
             if (fechaDesde != DateTime.MinValue && fechaDesde != DateTime.MaxValue)
-                sqlFilter.Append(string.Format(" WHERE Fecha_hora >= '{0}'", fechaDesde.ToShortDateString()));
+                sqlFilter.Append(string.Format(" WHERE Fecha_hora >= '{0}'", fechaDesde.ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
 
             if (fechaHasta != DateTime.MinValue && fechaHasta != DateTime.MaxValue)
-                sqlFilter.Append(string.Format(" {0} Fecha_hora <= '{1}'", sqlFilter.Length > 0 ? "AND" : "WHERE", fechaHasta.ToShortDateString()));
+                sqlFilter.Append(string.Format(" {0} Fecha_hora < '{1}'", sqlFilter.Length > 0 ? "AND" : "WHERE", fechaHasta.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
 
             if (!string.IsNullOrEmpty(series2))
                 sqlFilter.Append(string.Format(" {0} Serie in ({1})", sqlFilter.Length > 0 ? "AND" : "WHERE", series2));
