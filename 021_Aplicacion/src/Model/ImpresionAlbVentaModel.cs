@@ -5,6 +5,7 @@ using CalreNix;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -181,14 +182,14 @@ namespace Aplicacion.Model
             // is empty when no filter applies.
             StringBuilder sb = new StringBuilder();
 
-            // DateTime.MinValue and MaxValue mean no bound. The date is sent as the current
-            // culture's short date text with no time, so SQL Server reads it as midnight of that
-            // day under its own date settings.
+            // DateTime.MinValue and MaxValue mean no bound. The date is sent as yyyyMMdd text
+            // with no time, so SQL Server reads it as midnight of that day whatever its own date
+            // settings. The end bound stops before midnight of the following day.
             if (fechaDesde != DateTime.MinValue && fechaDesde != DateTime.MaxValue)
-                sb.Append(string.Format(" WHERE Fecha_hora >= '{0}'", fechaDesde.ToShortDateString()));
+                sb.Append(string.Format(" WHERE Fecha_hora >= '{0}'", fechaDesde.ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
 
             if (fechaHasta != DateTime.MinValue && fechaHasta != DateTime.MaxValue)
-                sb.Append(string.Format(" {0} Fecha_hora <= '{1}'", sb.Length > 0 ? "AND" : "WHERE", fechaHasta.ToShortDateString()));
+                sb.Append(string.Format(" {0} Fecha_hora < '{1}'", sb.Length > 0 ? "AND" : "WHERE", fechaHasta.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
 
             if (!string.IsNullOrEmpty(sSeries))
                 sb.Append(string.Format(" {0} Serie in ({1})", sb.Length > 0 ? "AND" : "WHERE", sSeries));
@@ -231,10 +232,10 @@ namespace Aplicacion.Model
                     sb.Append(string.Format(" WHERE Serie in ({0})", sSeries));
 
                 if (numeroDesde != long.MinValue && numeroDesde != long.MaxValue)
-                    sb.Append(string.IsNullOrEmpty(sb.ToString()) ? string.Format(" WHERE Numero > {0}", numeroDesde) : string.Format(" AND Numero > {0}", numeroDesde));
+                    sb.Append(string.IsNullOrEmpty(sb.ToString()) ? string.Format(" WHERE Numero >= {0}", numeroDesde) : string.Format(" AND Numero >= {0}", numeroDesde));
 
                 if (numeroHasta != long.MinValue && numeroHasta != long.MaxValue)
-                    sb.Append(string.IsNullOrEmpty(sb.ToString()) ? string.Format(" WHERE Numero < {0}", numeroHasta) : string.Format(" AND Numero < {0}", numeroHasta));
+                    sb.Append(string.IsNullOrEmpty(sb.ToString()) ? string.Format(" WHERE Numero <= {0}", numeroHasta) : string.Format(" AND Numero <= {0}", numeroHasta));
             }
             return sb.ToString();
         }
