@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using Aplicacion.Extensions;
 
 namespace Aplicacion.Model
@@ -25,7 +26,7 @@ namespace Aplicacion.Model
         public DataSet TornaDataSetPresupuestosGeneradas(string serie, List<long> ListPresupuestosGeneradas)
         {
           // Joins the numbers with commas, e.g. [3, 7, 9] gives "3,7,9".
-          string sNums = (ListPresupuestosGeneradas.Count > 0) ? ListPresupuestosGeneradas.Aggregate(String.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + j.ToString()) : String.Empty;
+          string sNums = (ListPresupuestosGeneradas.Count > 0) ? ListPresupuestosGeneradas.Aggregate(String.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + j.ToString()) : "NULL";
           string script = string.Format("SELECT * FROM PresupuestosVenta WHERE serie='{0}' AND Numero IN ({1});" +
                                         "SELECT * FROM PresupuestosVentaLineas WHERE serie='{0}' AND Numero IN ({1});" +
                                         "SELECT * FROM PresupuestosVentaIvas WHERE serie='{0}' AND Numero IN ({1});" +
@@ -151,13 +152,13 @@ namespace Aplicacion.Model
 
             StringBuilder sb = new StringBuilder();
 
-            // The date text follows the current culture's short date pattern, and the time of day
-            // is dropped.
+            // The date text uses the culture-independent yyyyMMdd form, and the time of day
+            // is dropped; the upper bound covers the whole of its day.
             if (fechaDesde != DateTime.MinValue && fechaDesde != DateTime.MaxValue)
-                sb.Append(string.Format(" WHERE Fecha_hora >= '{0}'", fechaDesde.ToShortDateString()));
+                sb.Append(string.Format(" WHERE Fecha_hora >= '{0}'", fechaDesde.ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
 
             if (fechaHasta != DateTime.MinValue && fechaHasta != DateTime.MaxValue)
-                sb.Append(string.Format(" {0} Fecha_hora <= '{1}'", sb.Length > 0 ? "AND" : "WHERE", fechaHasta.ToShortDateString()));
+                sb.Append(string.Format(" {0} Fecha_hora < '{1}'", sb.Length > 0 ? "AND" : "WHERE", fechaHasta.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
 
             if (!string.IsNullOrEmpty(sSeries))
                 sb.Append(string.Format(" {0} Serie in ({1})", sb.Length > 0 ? "AND" : "WHERE", sSeries));
