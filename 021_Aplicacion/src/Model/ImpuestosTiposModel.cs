@@ -62,11 +62,11 @@ namespace Aplicacion.Model
         }
 
         /// <summary>
-        /// Reuses the current entity object, marked as added with the next free code, instead of
-        /// creating a new one.
+        /// Creates a new entity object, marked as added with the next free code.
         /// </summary>
         public void NuevoDato()
         {
+            _Entitat = new Impuestos_tipos();
             Entitat.StopTracking();
             Entitat.MarkAsAdded();
             Entitat.Codigo = Globales.Extensores.ToShort(fhw.ProxiGetNumeroLibre(TipoObjeto.Impuestos_tipos));
