@@ -281,8 +281,7 @@ namespace Aplicacion.Model
 
         private void QuitarDeLaLista(long id)
         {
-            V_IncidenciasDescripcionesDto enLista = ColDatos.FirstOrDefault(x => x.Id == id);
-            if (enLista != null)
+            foreach (V_IncidenciasDescripcionesDto enLista in ColDatos.Where(x => x.Id == id).ToList())
             {
                 ColDatos.Remove(enLista);
             }
