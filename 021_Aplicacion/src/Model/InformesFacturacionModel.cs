@@ -333,7 +333,7 @@ namespace Aplicacion.Model
       e.Result = GenerateFacturasAndSendEmails();
     }
 
-    public void GenerateFacturasAndSendEmails(IEnumerable<DocumentacionElectronicaInfo> listToSignAndSend, string asunto, string finalmessage)
+    public async void GenerateFacturasAndSendEmails(IEnumerable<DocumentacionElectronicaInfo> listToSignAndSend, string asunto, string finalmessage)
     {
 
       // These fields must be set before the run, because signing and sending read them instead of
@@ -341,7 +341,16 @@ namespace Aplicacion.Model
       ListToSignAndSend = listToSignAndSend;
       Asunto = asunto;
       FinalMessage = finalmessage;
-      GenerateFacturasAndSendEmailsV2();
+      try
+      {
+        await GenerateFacturasAndSendEmailsV2();
+      }
+      catch (Exception ex)
+      {
+        string message = ex.InnerException != null ? ex.Message + " - " + ex.InnerException.Message : ex.Message;
+        LiteralManager.LiteralList.AddError(message);
+        MyAppCommands.ShowAllMessages();
+      }
     }
 
     public async void EnviaEmailsPrueba(IEnumerable<DocumentacionElectronicaInfo> listToSignAndSend, string asunto, string finalmessage)
@@ -376,7 +385,7 @@ namespace Aplicacion.Model
     {
       ErrorList = new List<string>();
       worker.ReportProgress(1, "Generando facturas");
-      GenerateAndSignFacturasAsync();
+      GenerateAndSignFacturasAsync().GetAwaiter().GetResult();
       if (!ErrorList.Any())
       {
         worker.ReportProgress(50, "Enviando...");
