@@ -84,6 +84,17 @@ namespace Aplicacion.Model
               this.ImporteSalidas == other.ImporteSalidas &&
               this.ImporteFinal == other.ImporteFinal;
         }
+
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (CodigoArticulo != null ? CodigoArticulo.GetHashCode() : 0);
+                hash = hash * 31 + Fk_centro.GetHashCode();
+                return hash;
+            }
+        }
     }
 
     /// <summary>
