@@ -478,11 +478,12 @@ namespace Aplicacion.Model
                     entlin.MarkAsAdded();
                     updateFields(entlin);
                     this.Entitat.Liq_plantillas_lineas.Add(entlin);
+                    lin = entlin;
                 }
 
                 // This runs after the line has already been written into the collection. A
                 // non-null result is only a warning: the save on the next line still happens.
-                AvisoSolapes = SolapesModificarValor(LineaActiva);
+                AvisoSolapes = SolapesModificarValor(lin);
 
                 // Each accepted line saves the whole template. On success Entitat is reloaded from
                 // the service, so the previous Entitat object is replaced.
