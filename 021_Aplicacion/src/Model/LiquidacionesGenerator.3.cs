@@ -198,7 +198,7 @@ namespace Aplicacion.Model
                 // Defaults are added only for section parameters outside parametrosQueNoEstan. A
                 // parameter with an empty default is recorded as not entered, and no line
                 // parameter is created for it.
-                foreach (Param_analisis_seccionDto item in GeneratorDTO.ListParamAnalisisSeccion.Where(p => !parametrosQueNoEstan.Contains(p.Codigo_parametro)).ToList())
+                foreach (Param_analisis_seccionDto item in GeneratorDTO.ListParamAnalisisSeccion.Where(p => !parametrosQueNoEstan.Contains(p.Codigo_parametro) && !parametrosExistentes.Contains(p.Codigo_parametro)).ToList())
                 {
                     if (item.Valor_por_defecto == "")
                     {
@@ -654,6 +654,7 @@ namespace Aplicacion.Model
                             liq.Liquidaciones_ivas[0].Importe_ret_antes_imp =
                                 liq.Liquidaciones_ivas[0].Importe_ret_antes_imp.ToDecimal() +
                                 ValorProrrateadoTruncadoSuma;
+                            importeValorTipoCuenta += ValorProrrateadoTruncadoSuma;
                         }
 
                         linRetencion.Importe_retencion = importeValorTipoCuenta;
