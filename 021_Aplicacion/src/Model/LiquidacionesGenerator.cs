@@ -322,9 +322,13 @@ namespace Aplicacion.Model
 					Agr.Importe_penal = -Liqs.Sum(x => x.Importe_penal);
 					Agr.Importe_recargo = -Liqs.Sum(x => x.Importe_recargo);
 					Agr.Importe_ret_antes_imp = -Liqs.Sum(x => x.Importe_ret_antes_imp);
+					Agr.Importe_ret_despues_imp = -Liqs.Sum(x => x.Importe_ret_despues_imp);
 					if (RectificativasSinRetencionesDespuesDeImpuestos)
 					{
-						Agr.Importe_ret_despues_imp = -Liqs.Sum(x => x.Importe_ret_despues_imp);
+						Agr.Importe_final = Agr.Importe_final.ToDecimal() + Agr.Importe_ret_despues_imp.ToDecimal();
+						Agr.Importe_pagar = Agr.Importe_pagar.ToDecimal() + Agr.Importe_ret_despues_imp.ToDecimal();
+
+						Agr.Importe_ret_despues_imp = 0m;
 					}
 					Agr.Clase_liquidacion = claseLiquidacionParametro;
 					#region IVA
