@@ -93,6 +93,7 @@ namespace Aplicacion.Model
             try
             {
                 
+                bool esNueva = Entitat.ChangeTracker.State == ObjectState.Added;
                 if (Entitat.ChangeTracker.State == ObjectState.Added)
                 {
                     Entitat.Codigo = codigo;
@@ -107,14 +108,14 @@ namespace Aplicacion.Model
                     // The link rows are inserted only after the brand itself has been saved.
                     // Without that row, the foreign key to the brand would have nothing to point
                     // to.
-                    if (_expediente != null && objGlobalResult.Estado)
+                    if (esNueva && _expediente != null && objGlobalResult.Estado)
                     {
                        // The codes are doubled-quote escaped before being placed inside quotes in
                        // the SQL text. Each insert is its own call, so a failure in the second one
                        // leaves the first in place.
                        fhw.ProxiEjecutarSql(string.Format("INSERT INTO Expediente_marca (Fk_marca, fk_expediente, Volumen_expediente) VALUES ({0}, '{1}',0)",this.Entitat.Codigo,EscapeSql(_expediente.Id)));
-                       // Links the brand to the file's person. This runs on every successful save
-                       // while a file is set, including updates of existing brands.
+                       // Links the brand to the file's person. This runs only when a new brand is
+                       // saved successfully while a file is set.
                        fhw.ProxiEjecutarSql(string.Format("INSERT INTO Persona_marca (Fk_marca, fk_persona) VALUES ({0}, '{1}')", this.Entitat.Codigo, EscapeSql(_expediente.Fk_persona)));
                     }
 
@@ -156,8 +157,8 @@ namespace Aplicacion.Model
                     if (objGlobalResult.Estado)
                     {
                         LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
-                        // First() throws when the deleted code is not in ColDatos.
-                        Marca objMarca = this._colDatos.Where(obj => obj.Codigo == this.Entitat.Codigo).First();
+                        // FirstOrDefault() returns null when the deleted code is not in ColDatos.
+                        Marca objMarca = this._colDatos.Where(obj => obj.Codigo == this.Entitat.Codigo).FirstOrDefault();
                         this._colDatos.Remove(objMarca);
                         OAS.CargaColeccionSiEstaVacia(TipoObjeto.TMarca, true);
                     }
