@@ -191,12 +191,15 @@ namespace Aplicacion.Model
         /// </summary>
         private void saveProperties()
         {
-            // Stamped on every save, edits included, so the current user becomes the owner that
+            // Stamped only when the note is new, so the creating user stays the owner that
             // validateDeleteEntitat compares against.
-            Entitat.Fecha_creacion = DateTime.Now;
+            if (Entitat.Id == 0)
+            {
+                Entitat.Fecha_creacion = DateTime.Now;
+                Entitat.Id_usuario = OAS.Usuari.Id_usuario;
+            }
             Entitat.Aplicacion = "Solrelor";
             Entitat.Formulario = Formulario;
-            Entitat.Id_usuario = OAS.Usuari.Id_usuario;
         }
 
         /// <summary>

@@ -63,6 +63,20 @@ namespace Tests.Aplicacion.Base
         }
 
         [Fact]
+        public void Guardar_la_nota_de_otro_usuario_le_deja_su_autor_y_su_fecha_de_creacion()
+        {
+            var creada = new DateTime(2024, 3, 1, 9, 30, 0);
+            var model = new NotasModel { Formulario = "ctlArticulos" };
+            model.RefreshEntity(new NotasDto { Id = 9, Id_usuario = "luis", Fecha_creacion = creada, Fecha_inicio = DateTime.Today, Valor_Nota = "Revisar precios" });
+
+            model.Guardar();
+
+            var nota = Newtonsoft.Json.Linq.JObject.Parse(_sesion.Servidor.Recibidas.Single(p => p.Metodo == "PUT").Cuerpo);
+            Assert.Equal("luis", (string)nota["id_usuario"]);
+            Assert.Equal(creada, (DateTime)nota["fecha_creacion"]);
+        }
+
+        [Fact]
         public void La_nota_de_otro_usuario_no_se_borra()
         {
             var model = new NotasModel();
