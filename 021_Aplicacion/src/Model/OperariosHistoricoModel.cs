@@ -58,7 +58,12 @@ namespace Aplicacion.Model{
             // reloaded.
             if (oV_Operarios_historico == null)
             {
-                AddObjetoById(Entitat.Id);
+                V_OperariosHistorico oNuevo = GetObjetoById(Entitat.Id);
+                if (oNuevo == null)
+                {
+                    return ObjReturn;
+                }
+                ColDatos.Add(oNuevo);
                 RefreshById(Entitat.Id);
                 return ObjReturn;
             }
