@@ -541,7 +541,7 @@ namespace Aplicacion.Model
             _Entitat.Control_materiales = orig.Control_materiales;
             _Entitat.Fecha = DateTime.Now;
             _Entitat.Fecha_caducidad = orig.Fecha_caducidad;
-            _Entitat.Fecha_cerrada = orig.Fecha_cerrada;
+            _Entitat.Fecha_cerrada = null;
             _Entitat.Fecha_consumo_preferente = orig.Fecha_consumo_preferente;
             _Entitat.Fecha_entrega = orig.Fecha_entrega;
             _Entitat.Fecha_inicio = orig.Fecha_inicio;
@@ -635,6 +635,12 @@ namespace Aplicacion.Model
             o.EsNueva = true;
             o.Id = Guid.NewGuid();
             o.Estado = null;
+
+            o.Cantidad_real = 0;
+            o.Fecha_cerrada = default;
+            o.Lote = "";
+            o.Lote_etiqueta = "";
+            o.Lote_granel = "";
 
             o.Op_componentes_lotes_real.Clear();
             o.Op_cierres.Clear();
@@ -1836,14 +1842,14 @@ namespace Aplicacion.Model
                                 if (sellosDisponibles > 0)
                                 {
                                     compLotReal.Num_eti_desde = sellosDisponibles;
-                                    // The seal range is the available start plus the component's
-                                    // order quantity minus one, counting both ends. Example: start
+                                    // The seal range is the available start plus the line
+                                    // quantity minus one, counting both ends. Example: start
                                     // 1,001 with 200 seals gives 1,001 to 1,200.
-                                    compLotReal.Num_eti_hasta = (sellosDisponibles + comp.Cantidad - NumEtiqueta).ToLong();
+                                    compLotReal.Num_eti_hasta = (sellosDisponibles + compLotReal.Cantidad - NumEtiqueta).ToLong();
                                 }
                                 else
                                 {
-                                    compLotReal.Num_eti_hasta = (compLotReal.Num_eti_desde + comp.Cantidad - NumEtiqueta).ToLong();
+                                    compLotReal.Num_eti_hasta = (compLotReal.Num_eti_desde + compLotReal.Cantidad - NumEtiqueta).ToLong();
                                 }
                             }
                             compLotReal.Precio = null;
@@ -2013,7 +2019,7 @@ namespace Aplicacion.Model
                         if (sellosDisponibles > 0)
                         {
                             compLotReal.Num_eti_desde = sellosDisponibles;
-                            compLotReal.Num_eti_hasta = (sellosDisponibles + compLote.Cantidad - NumEtiqueta).ToLong();
+                            compLotReal.Num_eti_hasta = (sellosDisponibles + compLotReal.Cantidad - NumEtiqueta).ToLong();
                         }
                     }
 
