@@ -531,7 +531,7 @@ namespace Aplicacion.Model
                             Fk_serie_pago_cuenta = pago.Fk_serie,
                             Fk_numero_pago_cuenta = pago.Numero,
                             fk_persona = pago.Fk_persona,
-                            fk_divisa = OAS.ParametrosGenerales.Divisa,
+                            fk_divisa = pago.Divisa != null ? pago.Fk_divisa : OAS.ParametrosGenerales.Divisa,
                             importe_vencimiento = pago.Importe_total,
                             serie_documento = pago.Fk_serie,
                             numero_documento = pago.Numero,
@@ -743,6 +743,7 @@ namespace Aplicacion.Model
                     {
                         pago.Aplicacion_irpf = persona.Aplicacion_IRPF;
                         pago.Valor_irpf = persona.Porcentaje_IRPF;
+                        linea.Valor_irpf = pago.Valor_irpf;
 
                         // ImportePorUnidadLiquidada always applies IRPF on base plus IVA, whatever
                         // the member's Aplicacion_irpf says.
@@ -795,9 +796,9 @@ namespace Aplicacion.Model
 
 
                     // A remainder due is created only when the payment does not cover the whole
-                    // group. linea.Importe_total is net of IRPF, so IRPF is added back before
+                    // group. Amounts are net of IRPF, so IRPF is added back on both sides before
                     // comparing. Example: dues of 1000 and a payment of 245 plus 5 IRPF leave 750.
-                    if ((grupo.Sum(x => x.importe_vencimiento).ToDecimal() - (linea.Importe_total.ToDecimal() + linea.Importe_irpf.ToDecimal())) != 0)
+                    if ((grupo.Sum(x => x.importe_vencimiento).ToDecimal() + grupo.Sum(x => x.Importe_irpf).ToDecimal()) - (linea.Importe_total.ToDecimal() + linea.Importe_irpf.ToDecimal()) != 0)
                     {
                         vencimiento = new cartera_vencimientos();
                         vencimiento = vencimientoOrigen.Clone();

@@ -1,8 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json;
 using Aplicacion.Model;
+using BelteFen;
 using CalreNix;
 using Globales;
+using Tests.Aplicacion.Base;
 using Xunit;
 
 namespace Tests.Aplicacion.Liquidaciones
@@ -60,6 +64,27 @@ namespace Tests.Aplicacion.Liquidaciones
             modelo.GenerarPagos();
 
             Assert.Equal(new[] { 400m, 300m }, modelo.PagosGenerados.Select(p => p.Pago.Importe_base).ToArray());
+        }
+
+        [Fact]
+        public void Pagar_entero_un_vencimiento_que_ya_lleva_IRPF_no_deja_un_resto_a_cero()
+        {
+            using (var sesion = new SesionPrueba())
+            {
+                sesion.Tablas["Personas/pks"] = "[\"Codigo\"]";
+                sesion.Tablas["Personas/columns"] = "[\"Codigo\"]";
+                sesion.Tablas["Personas"] = JsonSerializer.Serialize(new[] { new PersonasDto { Codigo = "S2" } });
+                var modelo = Modelo(TipoCalculoPagoSimplificado.UltimoPago, 0, new Liquidacione { Id = 1, Serie = "L", Numero = 4, Fk_persona = "S2" });
+                var vencimiento = new cartera_vencimientos { id = Guid.NewGuid(), fk_persona = "S2", serie_documento = "L", numero_documento = 4, fecha_documento = new DateTime(2024, 3, 1),
+                    Importe_base = 1000m, Importe_iva = 0m, Importe_irpf = 20m, importe_vencimiento = 980m };
+                modelo.PagosDTO.VencimientosPendientesConsulta = new List<cartera_vencimientos> { vencimiento };
+
+                modelo.GenerarPagosDeVencimientosPendientes();
+
+                // El original se borra y en su lugar va solo el vencimiento pagado, sin resto.
+                var nuevos = modelo.PagosDTO.VencimientosPendientesAGuardarJuntoConPago.Where(v => !ReferenceEquals(v, vencimiento)).ToList();
+                Assert.Equal((decimal?)980m, Assert.Single(nuevos).importe_vencimiento);
+            }
         }
     }
 }
