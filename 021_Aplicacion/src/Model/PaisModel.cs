@@ -87,8 +87,8 @@ namespace Aplicacion.Model
             if (devuelto.Estado)
             {
                 LiteralManager.LiteralList.Add(devuelto.Mensaje, BelteFen.TypeLiteralEnum.Information);
-                // First() throws if the deleted country is not in the local list.
-                var matching = _colDatos.Where(obj => obj.Id_isonum == Entitat.Id_isonum).First();
+                // The deleted country may not be in the local list; then nothing is removed.
+                var matching = _colDatos.Where(obj => obj.Id_isonum == Entitat.Id_isonum).FirstOrDefault();
                 _colDatos.Remove(matching);
             }
             else
