@@ -69,6 +69,10 @@ namespace Aplicacion.Model
                 if (this.Entitat.ChangeTracker.State == CalreNix.ObjectState.Added)
                 {
                     this.Entitat.Codigo = codigo;
+                    foreach (var oSeccion in this.Entitat.Param_analisis_seccion)
+                    {
+                        oSeccion.Codigo_parametro = codigo;
+                    }
                 }
 
                 if (validateEntitat())
@@ -241,8 +245,8 @@ namespace Aplicacion.Model
 
                 oCaracteristica.Obligatorio = isObligatorio;
                 oCaracteristica.Tipo_seccion = codigoTipo;
-                // The parameter code is copied onto each section row, so rows added before the
-                // code changes in Guardar still hold the old code.
+                // The parameter code is copied onto each section row; Guardar sets it again on
+                // every row when a new parameter's code changes.
                 oCaracteristica.Codigo_parametro = Entitat.Codigo;
                 oCaracteristica.Obligatorio_liquidacion = obligatorioLiquidacion;
                 oCaracteristica.Valor_por_defecto = valorPorDefecto;
