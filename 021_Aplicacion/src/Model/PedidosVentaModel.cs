@@ -68,7 +68,8 @@ namespace Aplicacion.Model
         /// </summary>
         private void RecalculoIncrementoCostosAutomatico()
         {
-            foreach (Ped_venta_lineas lin in _Entitat.Ped_venta_lineas.Where(x => x.Automatica.ToBool()).ToList())
+            List<Ped_venta_lineas> automaticas = _Entitat.Ped_venta_lineas.Where(x => x.Automatica.ToBool()).ToList();
+            foreach (Ped_venta_lineas lin in automaticas)
             {
                 // A saved line is marked deleted before removal so its deletion reaches the
                 // server. A line added in this session is removed with tracking paused, so no
@@ -105,7 +106,7 @@ namespace Aplicacion.Model
                             ArticulosNombreDto artInc = OAS.colArticulos.FirstOrDefault(x => x.Codigo == newArt.Fk_art_agrup_autoconsumo);
                             // Only surcharge articles with Estado 0 or 1 are added; other states
                             // are skipped for this line.
-                            if (artInc.Estado != 0 && artInc.Estado != 1)
+                            if (artInc == null || (artInc.Estado != 0 && artInc.Estado != 1))
                             {
                                 continue;
                             }
@@ -181,8 +182,8 @@ namespace Aplicacion.Model
                             lin.Importe_base_incrementado = nLin.Importe_base;
                         }
                     }
-                    // Lines and totals are updated only when at least one surcharge line was
-                    // created.
+                    // Surcharge lines are added, and totals updated, when at least one surcharge
+                    // line was created.
                     if (lstIncrementos.Count > 0)
                     {
                         _Entitat.Ped_venta_lineas.AddRange(lstIncrementos);
@@ -193,6 +194,15 @@ namespace Aplicacion.Model
                         _Entitat.ActualizaTotalesFactura();
                     }
                 }
+            }
+            // Automatic lines were removed and none were added back: totals must drop them too.
+            if (automaticas.Count > 0 && !_Entitat.Ped_venta_lineas.Any(x => x.Automatica.ToBool()))
+            {
+                _Entitat.ActualizaImportesLineas();
+                _Entitat.ActualizaSubTotalesYTotales();
+                _Entitat.ActualizaTotalesOtrosImpuestos();
+                _Entitat.ActualizaTotalesIvasImpuestos();
+                _Entitat.ActualizaTotalesFactura();
             }
         }
 
