@@ -670,7 +670,7 @@ namespace Aplicacion.Model
                                         personas_direccion.Codigo_persona = per.Codigo;
                                         personas_direccion.Descripcion = rowDir["DescripcioEnv"].ToString();
                                         per.Personas_direcciones.Add(personas_direccion);
-                                        if (!dr["CodiEnv"].ToString().IsNullOrEmptyOrWhiteSpace() && personas_direccion.Id_auxiliar == dr["CodiEnv"].ToString())
+                                        if (!dr["CodiEnv"].ToString().IsNullOrEmptyOrWhiteSpace() && rowDir["CodiEnv"].ToString() == dr["CodiEnv"].ToString())
                                         {
                                             personas_direccion.Envio_habitual = true;
                                         }
@@ -708,7 +708,7 @@ namespace Aplicacion.Model
                                 if (existenM || !existe || (existe && SobreEscribir))
                                 {
                                     
-                                    if (!dr["via_publicaEnv"].ToString().IsNullOrEmptyOrWhiteSpace() && !OAS.Uow.ViasPublicas.Exist(dr["via_publicaEnv"].ToString()))
+                                    if (!rowDir["via_publicaEnv"].ToString().IsNullOrEmptyOrWhiteSpace() && !OAS.Uow.ViasPublicas.Exist(rowDir["via_publicaEnv"].ToString()))
                                     {
                                         DataSet vp = BD.TornaDataSetConsulta(string.Format("SELECT * FROM vies_publiques WHERE abreviacio='{0}'", EscaparSql(rowDir["via_publicaEnv"].ToString())),true);
                                         vias_publicasDto vpDto = new vias_publicasDto();
@@ -731,7 +731,7 @@ namespace Aplicacion.Model
 
                                     personas_direccion.fk_provincia = mun != null ? mun.Codigo_provincia : null;
                                     mun = null;
-                                    if (!dr["via_publicaEnv"].ToString().IsNullOrEmptyOrWhiteSpace() && OAS.Uow.ViasPublicas.Exist(dr["via_publicaEnv"].ToString()))
+                                    if (!rowDir["via_publicaEnv"].ToString().IsNullOrEmptyOrWhiteSpace() && OAS.Uow.ViasPublicas.Exist(rowDir["via_publicaEnv"].ToString()))
                                     {
                                         personas_direccion.Via_publica = rowDir["via_publicaEnv"].ToString();
                                     }
