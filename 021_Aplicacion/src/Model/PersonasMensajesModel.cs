@@ -21,6 +21,7 @@ namespace Aplicacion.Model
         public PersonasMensajesModel()
         {
             _Entitat=new Personas_mensajes();
+            _Entitat.Id=Guid.NewGuid();
         }
 
         //          ******   Validacions   ******
