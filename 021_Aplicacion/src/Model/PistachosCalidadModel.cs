@@ -621,16 +621,25 @@ namespace Aplicacion.Model
       }
 
       l120.Cantidad_muestra_linea = l100.Cantidad_submuestra;
-      l120.Porcentaje = ((l120.Cantidad / l120.Cantidad_muestra_linea) * par).Round(2);
-      l120.Cantidad_total_kg = ((l100.Cantidad_total_kg * l120.Porcentaje) / par).Round(2);
+      if (l120.Cantidad_muestra_linea != 0)
+      {
+        l120.Porcentaje = ((l120.Cantidad / l120.Cantidad_muestra_linea) * par).Round(2);
+        l120.Cantidad_total_kg = ((l100.Cantidad_total_kg * l120.Porcentaje) / par).Round(2);
+      }
 
       l130.Cantidad_muestra_linea = l100.Cantidad_submuestra;
-      l130.Porcentaje = ((l130.Cantidad / l130.Cantidad_muestra_linea) * par).Round(2);
-      l130.Cantidad_total_kg = ((l100.Cantidad_total_kg * l130.Porcentaje) / par).Round(2);
+      if (l130.Cantidad_muestra_linea != 0)
+      {
+        l130.Porcentaje = ((l130.Cantidad / l130.Cantidad_muestra_linea) * par).Round(2);
+        l130.Cantidad_total_kg = ((l100.Cantidad_total_kg * l130.Porcentaje) / par).Round(2);
+      }
 
       l140.Cantidad_muestra_linea = l100.Cantidad_submuestra;
-      l140.Porcentaje = ((l140.Cantidad / l140.Cantidad_muestra_linea) * par).Round(2);
-      l140.Cantidad_total_kg = ((l100.Cantidad_total_kg * l140.Porcentaje) / par).Round(2);
+      if (l140.Cantidad_muestra_linea != 0)
+      {
+        l140.Porcentaje = ((l140.Cantidad / l140.Cantidad_muestra_linea) * par).Round(2);
+        l140.Cantidad_total_kg = ((l100.Cantidad_total_kg * l140.Porcentaje) / par).Round(2);
+      }
 
       if (l140.Cantidad_submuestra == null || l140.Cantidad < l140.Cantidad_submuestra || l140.Cantidad_submuestra > par)
       {
@@ -794,7 +803,15 @@ namespace Aplicacion.Model
 
           for (int i = Entitat.Ps_calidad_albs.Count()-1; i >= 0; i--)
           { 
-            BorrarItemLineaAlbaranes(Entitat.Ps_calidad_albs[i]);
+            var item = Entitat.Ps_calidad_albs[i];
+            if (item.ChangeTracker.State != ObjectState.Added)
+            {
+              item.MarkAsDeleted();
+            }
+            else
+            {
+              Entitat.Ps_calidad_albs.Remove(item);
+            }
           }
 
           // The notes returned by the server are added as new rows with new Ids linked to this
