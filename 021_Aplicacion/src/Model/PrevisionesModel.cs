@@ -194,8 +194,12 @@ namespace Aplicacion.Model
 			if (res.Estado)
 			{
 				this._Entitat = res.DeSerializa<Previsione>();
+				this._Entitat.ActualizaTotalesFactura();
 			}
-			this._Entitat.ActualizaTotalesFactura();
+			else
+			{
+				LiteralManager.LiteralList.Add(res.Mensaje, TypeLiteralEnum.Error);
+			}
 		}
 
 		public void RefreshEntitatByEntitat(Previsione obj)
@@ -362,7 +366,7 @@ namespace Aplicacion.Model
 				LiteralManager.LiteralList.AddError("Debe especificar un código de reparto");
 				return false;
 			}
-			if (importe <= 0 && importe > linea.Importe_base) LiteralManager.LiteralList.AddError("El importe del reparto no puede ser superior al de la línea");
+			if (importe > 0 && importe > linea.Importe_base) LiteralManager.LiteralList.AddError("El importe del reparto no puede ser superior al de la línea");
 			if (linea.Previsiones_repartos.Any(x => x.fk_codigo_reparto == codigo)) LiteralManager.LiteralList.AddError("Ya existe un reparto con el mismo código para esta línea");
 
 			// The result depends on the whole shared message list, so errors left there from
@@ -418,12 +422,14 @@ namespace Aplicacion.Model
 				// Numbers are handed out one after another from the first free one: if 40 is free,
 				// three customers get 40, 41 and 42.
 				long numero = OAS.Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_PREVISIONES);
-				RefreshNewEntitatByIdIncludes(serie, numeroorigen);
 				foreach (var nombreCliente in clientes)
 				{
+					RefreshNewEntitatByIdIncludes(serie, numeroorigen);
 					Entitat.Serie = serieDestino;
 					Entitat.Numero = numero;
 					Entitat.Codigo_cliente = nombreCliente;
+					Entitat.Fecha_hora = fechaDestino;
+					Guardar();
 					numero = numero + 1;
 				}
 			} else
