@@ -89,6 +89,7 @@
                 // The server returns changes newer than the stored mark. After a load this is the
                 // mark of that load; after closing, the all-zero mark is used.
                 var cambios = OAS.Uow.PrevisionesVersiones.CambiosDesde(VersionActual.Id, BloqueoLectura);
+                var omitida = false;
 
                 foreach (var borrada in cambios.Borradas)
                 {
@@ -96,7 +97,10 @@
                     // local edit from vanishing under the user; no notice is added for that
                     // deletion.
                     if (lineaEnEdicion == borrada.Id)
+                    {
+                        omitida = true;
                         continue;
+                    }
                     var local = Lineas.FirstOrDefault(l => l.Id == borrada.Id);
                     // A deletion only produces a notice if the line was still present locally, so
                     // deletions already applied here or never loaded give no message.
@@ -112,7 +116,10 @@
                 foreach (var linea in cambios.Lineas)
                 {
                     if (lineaEnEdicion == linea.Id)
+                    {
+                        omitida = true;
                         continue;
+                    }
                     var i = IndiceDe(linea.Id);
                     // Replacing by index raises a single Replace notification, so the grid changes
                     // only that row and keeps its position and selection.
@@ -122,9 +129,10 @@
                         Lineas.Add(linea);      // línea nueva: se añade al final
                 }
 
-                // The mark only advances after both lists have been merged. The next call then
-                // asks only for changes after this point.
-                BloqueoLectura = cambios.BloqueoLectura;
+                // The mark only advances after both lists have been merged and no change was
+                // skipped. The next call then asks only for changes after this point.
+                if (!omitida)
+                    BloqueoLectura = cambios.BloqueoLectura;
                 return avisos;
             }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Aplicacion.Model;
 using BelteFen;
+using Tests.Aplicacion.Base;
 using Xunit;
 
 namespace Tests.Aplicacion.Model
@@ -33,6 +34,28 @@ namespace Tests.Aplicacion.Model
             model.QuitarLinea(b);
             model.QuitarLinea(Guid.NewGuid());
             Assert.Equal(new[] { a, c }, model.Lineas.Select(l => l.Id));
+        }
+
+        [Fact]
+        public void El_cambio_de_otro_en_la_linea_activa_llega_en_el_refresco_siguiente()
+        {
+            Guid version = Guid.NewGuid(), a = Guid.NewGuid(), b = Guid.NewGuid();
+            using (var sesion = new SesionPrueba())
+            {
+                sesion.Tablas["PrevisionesVersiones/" + version + "/CambiosDesde/0x0000000000000010"] =
+                    "{\"Lineas\":[{\"Id\":\"" + a + "\",\"Cantidad\":5,\"Importe\":50}],\"Borradas\":[],\"BloqueoLectura\":\"0x0000000000000020\"}";
+                var model = new PrevisionesVersionesModel { VersionActual = new Previsiones_versionesDto { Id = version, Estado = 1 } };
+                model.FusionarLinea(Linea(a, 1m, 10m));
+                model.FusionarLinea(Linea(b, 2m, 20m));
+                model.BloqueoLectura = "0x0000000000000010";
+
+                // La línea activa no se toca mientras se edita, y la marca no avanza.
+                model.RefrescarCambios(a);
+                Assert.Equal(((decimal?)10m, "0x0000000000000010"), (model.Lineas[0].Importe, model.BloqueoLectura));
+
+                model.RefrescarCambios();
+                Assert.Equal(((decimal?)50m, "0x0000000000000020"), (model.Lineas[0].Importe, model.BloqueoLectura));
+            }
         }
 
         [Fact]
