@@ -11,6 +11,7 @@ namespace Aplicacion.Model {
     using Globales;
     using System.Windows.Forms;
     using System.Data.OleDb;
+    using System.Globalization;
     using System.ComponentModel;
     using RestSharp;
 
@@ -229,9 +230,9 @@ namespace Aplicacion.Model {
                 this.OAS.colRetenciones.Refresh();
                 consulta = "select resum_final.* from resum_final where 1=1";
                 // Each date bound is added only when it holds a date. The literal is formatted
-                // with the current culture's short date pattern.
-                consulta += Funciones.IsDate(this.Desde) == false ? string.Empty : string.Format(" AND resum_final.DataRes>='{0}'", this.Desde.Value.ToShortDateString());
-                consulta += Funciones.IsDate(this.Hasta) == false ? string.Empty : string.Format(" AND resum_final.DataRes<='{0}'", this.Hasta.Value.ToShortDateString()).ToString();
+                // as yyyyMMdd, independent of the current culture.
+                consulta += Funciones.IsDate(this.Desde) == false ? string.Empty : string.Format(" AND resum_final.DataRes>='{0}'", this.Desde.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
+                consulta += Funciones.IsDate(this.Hasta) == false ? string.Empty : string.Format(" AND resum_final.DataRes<='{0}'", this.Hasta.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture)).ToString();
                 // Rows are processed in this order, so free series numbers are handed out in
                 // section, campaign, regime and settlement-number order.
                 consulta += " ORDER  BY Seccio,Campanya,regim_agrari,NumResum";
