@@ -236,10 +236,9 @@ namespace Aplicacion.Model
                             gb = Servicio.ProxiOperacionesEspeciales(Globales.OperacionEspecial.OpAAlbaranDirecto, new Globales.ObjGlobal(op));
                             if (gb.Estado)
                             {
-                                // Set only on success. Rows arrive in ascending number order, so
-                                // after the loop the series holds the highest OP number saved in
-                                // this run.
-                                uso.Ultimo_numero = op.Numero;
+                                // Set only on success, and only when the number is higher, so the
+                                // series never moves back to a lower number.
+                                if (!(uso.Ultimo_numero >= op.Numero)) uso.Ultimo_numero = op.Numero;
                                 importados++;
                             }
                             else
@@ -327,14 +326,6 @@ namespace Aplicacion.Model
                         Servicio.Close();
                         if (esc == null || SobreEscribir)
                         {
-                            //Si existe sobreescribimos
-                            if (esc != null)
-                            {
-                                gb = new Globales.ObjGlobal(esc);
-                                // The existing recipe is deleted before the article checks below.
-                                // When those checks fail, nothing replaces it.
-                                Servicio.ProxiDeleteObjetoGlobal(Globales.TipoObjeto.Escandallo_cabecera, gb);
-                            }
                             //Si no existe el artículo en la base de datos
                             //lo ignoramos
                             if (!OAS.colArticulos.Any(x => x.Codigo == itf["codi_seccio"].ToString() + itf["codi_article"].ToString()))
@@ -372,6 +363,14 @@ namespace Aplicacion.Model
                             // A recipe with no lines is still saved when its article exists.
                             if (valephase)
                             {
+                                //Si existe sobreescribimos
+                                if (esc != null)
+                                {
+                                    gb = new Globales.ObjGlobal(esc);
+                                    // The existing recipe is deleted only after the article checks
+                                    // have passed.
+                                    Servicio.ProxiDeleteObjetoGlobal(Globales.TipoObjeto.Escandallo_cabecera, gb);
+                                }
                                 gb = new Globales.ObjGlobal(escCabe);
                                 //Grabamos
                                 var resUpd = Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Escandallo_cabecera, gb);
