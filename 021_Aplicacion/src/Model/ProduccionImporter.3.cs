@@ -39,13 +39,6 @@ namespace Aplicacion.Model
                         // is set. It still counts towards progress.
                         if (escandallo == null || SobreEscribir)
                         {
-                            // When overwriting, the existing header is deleted before the new one
-                            // is built, because every rebuild gets a fresh Id.
-                            if (escandallo != null)
-                            {
-                                objGlobal = new ObjGlobal(escandallo);
-                                Servicio.ProxiDeleteObjetoGlobal(TipoObjeto.EscandalloCabecera, objGlobal);
-                            }
                             // The finished article and every component must be in
                             // OAS.colArticulos. Otherwise the whole structure is skipped without
                             // adding to ErrorList.
@@ -79,6 +72,13 @@ namespace Aplicacion.Model
                             }
                             if (articuloOk)
                             {
+                                // When overwriting, the existing header is deleted before the new one
+                                // is saved, because every rebuild gets a fresh Id.
+                                if (escandallo != null)
+                                {
+                                    objGlobal = new ObjGlobal(escandallo);
+                                    Servicio.ProxiDeleteObjetoGlobal(TipoObjeto.EscandalloCabecera, objGlobal);
+                                }
                                 objGlobal = new ObjGlobal(escandalloCabecera);
                                 ObjGlobal objRec = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.EscandalloCabecera, objGlobal);
                                 if (!objRec.Estado)
@@ -172,16 +172,16 @@ namespace Aplicacion.Model
                     {
                         string SerieAux = SerieContratoCompra!;
                         long numeroAux = item["numero_contracte"].ToLong();
-                        // For terminal above 1, if terminal 1 already has the same numero_albara,
-                        // the number becomes terminal plus numero_albara. For example, terminal 2
-                        // with albara 500 gives 502.
+                        // For terminal above 1, if terminal 1 already has the same numero_contracte,
+                        // the number becomes terminal plus numero_contracte. For example, terminal 2
+                        // with contract 500 gives 502.
                         if (item["terminal"].ToShort() > 1)
                         {
-                            string sql = "SELECT numero_albara FROM contractes_compra WHERE numero_albara=" + item["numero_albara"].ToLong().ToString() + " and terminal=1";
+                            string sql = "SELECT numero_contracte FROM contractes_compra WHERE numero_contracte=" + item["numero_contracte"].ToLong().ToString() + " and terminal=1";
                             var dataAux = BD.TornaDataSetConsulta(sql);
                             if (dataAux.Tables[0].Rows.Count > 0)
                             {
-                                numeroAux = item["terminal"].ToLong() + item["numero_albara"].ToLong();
+                                numeroAux = item["terminal"].ToLong() + item["numero_contracte"].ToLong();
                             }
                         }
                         DocModel docModel = new DocModel() { doc = new DocDto() { Tipo = TipoDoc.PedidoCompra } };
@@ -233,7 +233,7 @@ namespace Aplicacion.Model
                                 foreach (DataRow itLinea in dsLin.Tables[0].Rows)
                                 {
                                     //comprobamos si existe la línea en el documento, si existe actualizamos, si no existe insertamos
-                                    Doc_lineasDto lin = docModel.doc.Docs_lineas.FirstOrDefault(x => x.Serie == SerieAux && x.Numero == item["numero_contracte"].ToLong() && x.Linea == itLinea["numero_linia"].ToShort());
+                                    Doc_lineasDto lin = docModel.doc.Docs_lineas.FirstOrDefault(x => x.Serie == SerieAux && x.Numero == numeroAux && x.Linea == itLinea["numero_linia"].ToShort());
                                     if (lin == null)
                                     {
                                         lin = new Doc_lineasDto();
