@@ -176,7 +176,7 @@ namespace Aplicacion.Model
                                     // number is updated, so re-importing an order does not
                                     // duplicate its lines.
                                     Ped_venta_lineas lin = PedVentaBBDD.Ped_venta_lineas.FirstOrDefault(x => x.Serie == SerieAux && 
-                                    x.Numero== Globales.Extensores.ToLong(item["numero_comanda"])&& x.Linea== Globales.Extensores.ToShort(itLinea["numero_linia"]));
+                                    x.Numero== Numero&& x.Linea== Globales.Extensores.ToShort(itLinea["numero_linia"]));
                                     if (lin == null)
                                     {
                                         lin = new Ped_venta_lineas();
