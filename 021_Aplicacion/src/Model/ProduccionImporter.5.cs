@@ -202,10 +202,10 @@ namespace Aplicacion.Model
                             {
                                 foreach (DataRow itLinea in dsFactLinSQL.Tables[0].Rows)
                                 {
-                                    // Existing lines are matched on SerieAlbCompra, invoice number
-                                    // and line number; any line not matched this way is appended
+                                    // Existing lines are matched on the invoice's series, invoice
+                                    // number and line number; any line not matched this way is appended
                                     // as a new line with the invoice's own series and number.
-                                    var lin = entity.Fac_compra_lineas.FirstOrDefault(x => x.Serie == SerieAlbCompra && x.Numero == item["numero_factura"].ToLong() && x.Linea == itLinea["numero_linia"].ToShort());
+                                    var lin = entity.Fac_compra_lineas.FirstOrDefault(x => x.Serie == entity.Serie && x.Numero == entity.Numero && x.Linea == itLinea["numero_linia"].ToShort());
                                     if (lin == null)
                                     {
                                         lin = new Fac_compra_lineas();
@@ -219,7 +219,7 @@ namespace Aplicacion.Model
                                     // The article key is section followed by article code, e.g.
                                     // section "01" and code "123" give "01123".
                                     lin.Fk_articulo = itLinea["seccio"] + itLinea["codi_article"].ToString();
-                                    lin.Articulo_descripcion = OAS.colArticulos.FirstOrDefault(x => x.Codigo == lin.Fk_articulo).Descripcion;
+                                    lin.Articulo_descripcion = OAS.colArticulos.FirstOrDefault(x => x.Codigo == lin.Fk_articulo)?.Descripcion;
                                     lin.Cantidad = itLinea["quantitat"].ToDecimal();
                                     lin.Precio_bruto = itLinea["eur_preu_brut"].ToDecimal();
                                     lin.Importe_bruto = itLinea["eur_import"].ToDecimal();
@@ -273,7 +273,7 @@ namespace Aplicacion.Model
                                                 // delivery note with the same number also exists on
                                                 // terminal 1; otherwise numDoc stays as
                                                 // numero_albara.
-                                                numDoc = item["terminal_albara"].ToLong() + itLinea["numero_albara"].ToLong();
+                                                numDoc = itLinea["terminal_albara"].ToLong() + itLinea["numero_albara"].ToLong();
                                             }
                                         }
 
