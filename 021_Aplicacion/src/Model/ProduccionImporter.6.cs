@@ -172,7 +172,7 @@ namespace Aplicacion.Model
                         }
                         else
                         {
-                            SerieAux = SerieAlbVenta;
+                            SerieAux = item["autoconsum"].ToBool() && SerieAlbVentaAutoconsumo.HasValue() ? SerieAlbVentaAutoconsumo : SerieAlbVenta;
                         }
                         if (item["terminal"].ToShort() > 1) // número de albarán duplicado entre terminales( no debería, pero los ha habido y hay)
                         {                                  // si no es el terminal 1/terminal con ventas, el número de albarán será terminal + número de albarán del terminal 1
