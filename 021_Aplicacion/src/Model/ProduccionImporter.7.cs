@@ -373,7 +373,7 @@ dbo.fact_Venda.g_iva_Venda",itCab["terminal"].ToShort(),itCab["Serie_factura"].T
                                                 itFactura.Facturas_venta_lineas.Add(itLineaFactura);
                                             }
                                             itLineaFactura.Articulo = itLinea["seccio"].ToString() + itLinea["codi_article"].ToString();
-                                            itLineaFactura.Articulo_descripcion = OAS.colArticulos.FirstOrDefault(x => x.Codigo == itLineaFactura.Articulo).Descripcion;
+                                            itLineaFactura.Articulo_descripcion = OAS.colArticulos.FirstOrDefault(x => x.Codigo == itLineaFactura.Articulo)?.Descripcion;
                                             itLineaFactura.Cantidad = itLinea["quantitat"].ToDecimal();
                                             // decimal(15,6) allows at most 9 integer and 6 decimal
                                             // digits, so 1234567890.5 (10 integer digits) becomes
@@ -443,7 +443,7 @@ dbo.fact_Venda.g_iva_Venda",itCab["terminal"].ToShort(),itCab["Serie_factura"].T
                                         }
                                         itLineaFactura.Linea = itLinea["numero_linia"].ToShort();
                                         itLineaFactura.Articulo = itLinea["seccio"].ToString() + itLinea["codi_article"].ToString();
-                                        itLineaFactura.Articulo_descripcion = OAS.colArticulos.FirstOrDefault(x => x.Codigo == itLineaFactura.Articulo).Descripcion;
+                                        itLineaFactura.Articulo_descripcion = OAS.colArticulos.FirstOrDefault(x => x.Codigo == itLineaFactura.Articulo)?.Descripcion;
                                         itLineaFactura.Cantidad = itLinea["quantitat"].ToDecimal();
                                         if (Extensores.NumerosDigitosEnteros(itLineaFactura.Cantidad) > 9 || Extensores.NumeroDigitosDecimales(itLineaFactura.Cantidad) > 6)
                                         {
