@@ -41,7 +41,7 @@ using DocumentFormat.OpenXml.Vml.Office;
 
 namespace Aplicacion.Model
 {
-    internal class ProduccionImporter
+    internal partial class ProduccionImporter
 	{
 		public ServicioClase _servicio;
 		/// <summary>
