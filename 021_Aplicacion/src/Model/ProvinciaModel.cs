@@ -34,7 +34,9 @@ namespace Aplicacion.Model
                 var matching = _colDatos.Where(p => p.Codigo == Entitat.Codigo).FirstOrDefault();
                 if (matching == null)            // Es una inserción nueva
                 {
-                    _colDatos.Add(Entitat);
+                    Provincia nueva = new Provincia();
+                    Funciones.CopiaObj(Entitat, nueva);
+                    _colDatos.Add(nueva);
                 }
                 else
                 {
