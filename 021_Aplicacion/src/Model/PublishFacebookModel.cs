@@ -173,7 +173,7 @@ namespace Aplicacion.Model
                         args.link = urlLink;
                         args.picture = image;
                         args.name = title;
-                        args.caption = "Caption para el link de prueba";
+                        args.caption = string.Empty;
                         args.description = description;
 
                         dynamic fbResult = fb.Post("me/feed", args);
