@@ -85,10 +85,11 @@ namespace Aplicacion.Model
             if (ogl.Estado)
             {
                 LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Information);
-                // First throws if the record is not in the list, which also happens when the
-                // server confirms the delete.
-                Retencione borrado = _colDatos.Where(obj => obj.Id == Entitat.Id).First();
-                _colDatos.Remove(borrado);
+                // The record may be missing from the list, e.g. when it was loaded through
+                // RefreshEntity; then there is no row to remove.
+                Retencione borrado = _colDatos.Where(obj => obj.Id == Entitat.Id).FirstOrDefault();
+                if (borrado != null)
+                    _colDatos.Remove(borrado);
             }
             else
                 LiteralManager.LiteralList.Add(ogl.Mensaje, TypeLiteralEnum.Error);
