@@ -259,12 +259,13 @@ internal class SalidasBasculaModel
         {
             return false;
         }
+        var direccionGuardada = res.Value.Codigo_direccion_envio;
         _Doc = res.Value;
         RecuperaDatosCliente();
         // RecuperaDatosCliente clears the shipping address and picks the customer's default one.
         // The address loaded from the server is put back afterwards so the saved choice wins over
         // the default.
-        _Doc.Codigo_direccion_envio = res.Value.Codigo_direccion_envio;
+        _Doc.Codigo_direccion_envio = direccionGuardada;
         return true;
     }
     #endregion
@@ -342,6 +343,7 @@ internal class SalidasBasculaModel
             {
                 return false;
             }
+            var direccionPendiente = doc.Codigo_direccion_envio;
             _Doc = doc;
             // The temporary row's Id is set again from the table row, so a later GuardarPendiente
             // updates this same row instead of creating a second one.
@@ -349,7 +351,7 @@ internal class SalidasBasculaModel
             RecuperaDatosCliente();
             // Same as when loading for editing: the customer defaults fill the address list, then
             // the address stored in the parked document is restored over the default.
-            _Doc.Codigo_direccion_envio = doc.Codigo_direccion_envio;
+            _Doc.Codigo_direccion_envio = direccionPendiente;
             return true;
         }
         catch (Exception ex)
