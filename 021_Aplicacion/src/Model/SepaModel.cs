@@ -246,6 +246,10 @@ namespace Aplicacion.Model
                     if ((it.Aux_importe_cobrar_pagar < it.importe_vencimiento))
                     {
                         var VencEncontrado = ListVencimientos.FirstOrDefault(x => x.id == it.id);
+                        if (VencEncontrado == null)
+                        {
+                            continue;
+                        }
                         // The map is reset and rebuilt on every split, so any other AutoMapper
                         // configuration in the process is dropped here. ChangeTracker is ignored
                         // so the copy does not share tracking state with the source.
