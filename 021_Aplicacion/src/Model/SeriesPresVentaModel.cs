@@ -78,9 +78,12 @@ namespace Aplicacion.Model
 
         public void NuevoDato()
         {
-            Entitat.StopTracking();
-            // Reuses the current instance as a new record, keeping the other field values as a
-            // template; only the code is cleared.
+            Series_presupuestos_venta nuevo = new Series_presupuestos_venta();
+            nuevo.StopTracking();
+            Globales.Funciones.CopiaObj(Entitat, nuevo);
+            _Entitat = nuevo;
+            // Starts a new record from a copy of the current instance, keeping the other field values
+            // as a template; only the code is cleared.
             Entitat.MarkAsAdded();
             // demanem codi!
             Entitat.Serie = "";
