@@ -59,9 +59,13 @@ namespace Aplicacion.Model
 
                 if (colDatoSelected == null)
                 {
-                    // The edited instance itself joins the list, so later edits to Entitat also
-                    // show in that row.
-                    _colDatos.Add(Entitat);
+                    // A copy of the edited instance joins the list, so later edits to Entitat do
+                    // not show in that row.
+                    Series_safata nuevoDato = new Series_safata();
+                    nuevoDato.StopTracking();
+                    Funciones.CopiaObj(Entitat, nuevoDato);
+                    nuevoDato.StartTracking();
+                    _colDatos.Add(nuevoDato);
                 }
                 else
                 {
