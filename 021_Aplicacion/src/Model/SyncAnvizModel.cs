@@ -191,7 +191,7 @@ namespace Aplicacion.Model
         public bool ShiftPressed
         {
             get { return _ShiftPressed; }
-            set { _ShiftPressed = value; NotifyPropertyChanged("ShiftPressed"); }
+            set { _ShiftPressed = value; NotifyPropertyChanged("ShiftPressed"); NotifyPropertyChanged("TodosLosRegistrosIsEnabled"); }
         }
 
         #endregion
@@ -1656,12 +1656,46 @@ namespace Aplicacion.Model
                             {
                                 AnvizNew.CCHEX_EMPLOYEE_INFO_STRU_EXT_INF_FOR_W2 List_Person_info = (AnvizNew.CCHEX_EMPLOYEE_INFO_STRU_EXT_INF_FOR_W2)Marshal.PtrToStructure(rcv_buf,
                             typeof(AnvizNew.CCHEX_EMPLOYEE_INFO_STRU_EXT_INF_FOR_W2));
+                                AnvizPersona w2Person = new AnvizPersona();
+                                Byte[] w2_empid = new Byte[8];
+                                for (int i = 0; i < 5; i++)
+                                {
+                                    w2_empid[4 - i] = List_Person_info.EmployeeId[i];
+                                }
+                                w2Person.EmployeeId = BitConverter.ToInt32(w2_empid, 0);
+                                w2Person.EmployeeName = byte_to_unicode_string(List_Person_info.EmployeeName);
+                                w2Person.password = List_Person_info.password == 1048575 ? "" : List_Person_info.password.ToString().PadLeft(List_Person_info.password_len, '0');
+                                w2Person.card_id = List_Person_info.card_id == 4294967295 ? "-1" : List_Person_info.card_id.ToString();
+                                listPersonasTerminal.Add(w2Person);
+                                NotifyPropertyChanged(nameof(HayPersonasTerminal));
                                 continue;
                             }
                             else if (((DevTypeFlag) & 0xff) == 0x02)
                             {
                                 AnvizNew.CCHEX_RET_PERSON_INFO_STRU m_ListPersonInfo = (AnvizNew.CCHEX_RET_PERSON_INFO_STRU)Marshal.PtrToStructure(rcv_buf,
                             typeof(AnvizNew.CCHEX_RET_PERSON_INFO_STRU));
+                                AnvizPersona ansiPerson = new AnvizPersona();
+                                Byte[] ansi_empid = new Byte[8];
+                                for (int i = 0; i < 5; i++)
+                                {
+                                    ansi_empid[4 - i] = m_ListPersonInfo.EmployeeId[i];
+                                }
+                                ansiPerson.EmployeeId = BitConverter.ToInt32(ansi_empid, 0);
+                                ansiPerson.EmployeeName = byte_to_string(m_ListPersonInfo.EmployeeName);
+                                ansiPerson.password = m_ListPersonInfo.password == 1048575 ? "" : m_ListPersonInfo.password.ToString().PadLeft(m_ListPersonInfo.password_len, '0');
+                                if ((m_ListPersonInfo.max_card_id == 6) && (m_ListPersonInfo.card_id == 16777215)) { ansiPerson.card_id = "-1"; }
+                                else if ((m_ListPersonInfo.max_card_id == 10) && (m_ListPersonInfo.card_id == 4294967295)) { ansiPerson.card_id = "-1"; }
+                                else { ansiPerson.card_id = m_ListPersonInfo.card_id.ToString(); }
+                                ansiPerson.DepartmentId = m_ListPersonInfo.DepartmentId;
+                                ansiPerson.GroupId = m_ListPersonInfo.GroupId;
+                                ansiPerson.Mode = m_ListPersonInfo.Mode;
+                                ansiPerson.Fp_Status = m_ListPersonInfo.Fp_Status;
+                                ansiPerson.Special = m_ListPersonInfo.Special;
+                                ansiPerson.MachineId = m_ListPersonInfo.MachineId;
+                                ansiPerson.CurIdx = m_ListPersonInfo.CurIdx;
+                                ansiPerson.TotalCnt = m_ListPersonInfo.TotalCnt;
+                                listPersonasTerminal.Add(ansiPerson);
+                                NotifyPropertyChanged(nameof(HayPersonasTerminal));
                                 continue;
                             }
                             else
@@ -2012,6 +2046,11 @@ namespace Aplicacion.Model
                                 if (devtype == len_fin)
                                 {
                                     Array.Copy(buff_fin, 0, fp_alg_buff, 0, devtype);
+                                }
+                                else
+                                {
+                                    System.Windows.MessageBox.Show("Error al guardar la huella.", "Error Guardando huella", MessageBoxButton.OK, MessageBoxImage.Error);
+                                    continue;
                                 }
                                 Int32 iDevIdx = Convert.ToInt32(DeviceSelected.DevIdx);
                                 Byte[] byEmployee = new Byte[5];
