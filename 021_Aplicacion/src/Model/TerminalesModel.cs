@@ -101,7 +101,7 @@ namespace Aplicacion.Model
                 LiteralManager.LiteralList.Add(og.Mensaje);
                 // First throws if the deleted terminal is not in the local list, after the server
                 // has already deleted it.
-                Terminale obj = _colDatos.Where(delegate(Terminale obj) { return obj.Codigo == Entitat.Codigo; }).First();
+                Terminale obj = _colDatos.Where(delegate(Terminale t) { return t.Codigo == Entitat.Codigo; }).First();
                 _colDatos.Remove(obj);
             }
             else
