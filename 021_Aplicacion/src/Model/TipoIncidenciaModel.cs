@@ -107,9 +107,8 @@ namespace Aplicacion.Model
                     else
                     {
                         Aplicacion.Extensions.LiteralManager.LiteralList.Add("Guardado correctamente");
-                        // The reload here uses Tipos_incidencia, while Borrar reloads with
-                        // Tipo_incidencia.
-                        OAS.CargaColeccionSiEstaVacia(Globales.TipoObjeto.Tipos_incidencia, true);
+                        // The reload here uses Tipo_incidencia, as Borrar does.
+                        OAS.CargaColeccionSiEstaVacia(Globales.TipoObjeto.Tipo_incidencia, true);
                     }
                 }
             }
