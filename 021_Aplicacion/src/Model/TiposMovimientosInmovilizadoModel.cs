@@ -102,7 +102,7 @@ namespace Aplicacion.Model
 				this.ColDatos.Remove(itemEliminar);
 
 				// Se llama a recargar en caso de que se este usando el TPaginador
-				OAS.CargaColeccionSiEstaVacia(TipoObjeto.Tipos_mov_inmovilizado_rel, true);
+				OAS.CargaColeccionSiEstaVacia(TipoObjeto.Tipos_mov_inmovilizado, true);
 			}
 			else {
 				LiteralManager.LiteralList.Add(oRes.Mensaje, TypeLiteralEnum.Error);
