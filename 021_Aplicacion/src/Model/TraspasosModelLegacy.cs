@@ -114,8 +114,8 @@ namespace Aplicacion.Model
             Entitat.Estado = 2;
             Entitat.Usuario_recepcion = OAS.Usuari.Id_usuario;
             // As with sending, the transfer is validated and saved as already received with state
-            // 2. Only a failed save returns it to state 1. A validation failure leaves state 2,
-            // the receiving user and the timestamp on the entity.
+            // 2. A failed save returns it to state 1. A validation failure also returns it to
+            // state 1 and clears the receiving user and the timestamp.
             Entitat.Fecha_interna_recepcion = DateTime.Now;
             Globales.ObjGlobal objG = ValidaObjeto();
             if (objG.Estado)
@@ -130,6 +130,10 @@ namespace Aplicacion.Model
             else
             {
                 LiteralManager.LiteralList.AddList(objG.LiteralList);
+                _Entitat.EstadoNuevo = 1;
+                Entitat.Estado = 1;
+                Entitat.Usuario_recepcion = "";
+                Entitat.Fecha_interna_recepcion = null;
             }
         }
 
