@@ -39,6 +39,9 @@ namespace Aplicacion.PersonasArbol
         private readonly AccionesPersona _acciones = new AccionesPersona();
         private DisenoFichaPersistencia _diseno;
         private int _esperas;
+        // Set when the last CargarPersona failed with an error (already shown), so the caller does
+        // not take the failure for a person that does not exist.
+        private bool _errorAlCargar;
         private Cara _cara;
         private List<string> _seccionesOcultasPorTipo = new List<string>();
 
@@ -524,6 +527,7 @@ namespace Aplicacion.PersonasArbol
         private async Task<bool> CargarPersona(string codigo, bool enSegundoPlano = true)
         {
             PersonaFichaDto ficha;
+            _errorAlCargar = false;
             try
             {
                 ficha = await EnSegundoPlano("Leyendo la persona " + codigo + "…", () => OAS.Uow.PersonasFicha.Leer(codigo), enSegundoPlano);
@@ -531,7 +535,8 @@ namespace Aplicacion.PersonasArbol
             catch (Exception ex)
             {
                 Dialogos.Error(ex, "Cargar persona");
-                return true;
+                _errorAlCargar = true;
+                return false;
             }
 
             if (ficha == null)
@@ -790,7 +795,9 @@ namespace Aplicacion.PersonasArbol
                 return;
             }
 
-            if (await CargarPersona(texto))
+            // A failed load has already shown its error; only a person that does not exist
+            // reaches the offer to create it.
+            if (await CargarPersona(texto) || _errorAlCargar)
             {
                 return;
             }
@@ -998,14 +1005,14 @@ namespace Aplicacion.PersonasArbol
         /// </summary>
         private async Task<bool> PuedeDejarLaPersona(bool enSegundoPlano = true)
         {
+            // The field being edited is committed before checking for changes, so a change typed
+            // but not yet confirmed still triggers the prompt.
+            ficha.VolcarCampoEnEdicion();
             if (!HayCambios)
             {
                 return true;
             }
 
-            // The field being edited is committed before checking for changes, so a change typed
-            // but not yet confirmed still triggers the prompt.
-            ficha.VolcarCampoEnEdicion();
             List<string> modificados = VM.CamposModificados();
             // HayCambios can be true for a new person with no field touched. In that case nothing
             // is asked.
