@@ -79,6 +79,7 @@ namespace Aplicacion.Presenters
         /// </summary>
         public void OnClose()
         {
+            this._model.GetWPagCompleted -= new BaseModel<V_ExpedientesTareasEstado, V_ExpedientesTareasEstado>.Proxi_GetWPagCompleted(_model_GetWPagCompleted);
             this._model.OnClose();
             this._model = null;
         }
