@@ -22,11 +22,11 @@ namespace Aplicacion.Presenters
         }
 
         /// <summary>
-        /// Runs after each async page load and passes the presenter's own page value to the view.
+        /// Runs after each async page load and passes the model's current page value to the view.
         /// </summary>
         void _model_GetWPagCompleted(object sender, GetWPagCompletedEventArgs e)
         {
-            View.SetBBValue(_nPag);
+            View.SetBBValue(_model._nPag);
         }
         public void NuevoDato()
         {
