@@ -76,6 +76,7 @@ namespace Aplicacion.Presenters
         /// </summary>
         public void BusquedaTotal(Condicion cond)
         {
+            this._nPag = 0;
             this._model.BusquedaTotal(cond);
         }
 
