@@ -223,8 +223,8 @@ namespace Aplicacion
                     System.Text.StringBuilder strb = new System.Text.StringBuilder();
                     strb.AppendLine("Codi resposta: " + Salidas.codi);
                     if (Salidas.descripcio != "") strb.AppendLine("Descripció: " + Salidas.descripcio);
-                    if (Salidas.dos.Count > 0) strb.AppendLine("DO's: " + string.Join(",", Salidas.dos));
-                    foreach (saldosParcellaLliuradorDto saldo in Salidas.saldosParcellaLliurador)
+                    if (Salidas.dos != null && Salidas.dos.Count > 0) strb.AppendLine("DO's: " + string.Join(",", Salidas.dos));
+                    foreach (saldosParcellaLliuradorDto saldo in Salidas.saldosParcellaLliurador ?? new List<saldosParcellaLliuradorDto>())
                     {
                         strb.AppendLine("------------------------------------------------");
                         strb.AppendLine("Parcel·la: " + saldo.codiParcella);
@@ -241,7 +241,7 @@ namespace Aplicacion
                 }
                 else
                 {
-                    return response.Content.ToString();
+                    return response.Content ?? response.ErrorMessage ?? "";
                 }
             }
         }
@@ -341,7 +341,7 @@ namespace Aplicacion
                     }
                     else
                     {
-                        Salidas.LiteralList.AddError(response.Content.ToString());
+                        Salidas.LiteralList.AddError(response.Content ?? response.ErrorMessage ?? "");
                     }
 
                     //Si todo ha ido correcto se desmarca el envío en las líneas del albarán
