@@ -96,6 +96,25 @@ namespace Tests.Aplicacion.Solrelor
         }
 
         [Fact]
+        public void Connect_con_un_solo_plazo_lleva_su_vencimiento_en_la_cabecera()
+        {
+            var xml = new GeneradorFacturaEDI().CrearFacturaEjemplo();
+            xml.PayableAmount.Amount.CurrencyISOcode = "EUR";
+            xml.PaymentTerms.Installments = new List<InstallmentDue>
+            {
+                new InstallmentDue { Date = "2026-01-15", Amount = new AmountWithCurrency { Value = 878.17m } }
+            };
+
+            var generador = new GeneradorFacturaConnect();
+            var registros = generador.Generar(xml, "MSG1").Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+
+            // Un único plazo no lleva SINCV: su fecha va en el campo 17 (posición 166) de SINCC,
+            // no la del pago neto (2025-12-31).
+            Assert.DoesNotContain(registros, r => r.StartsWith("SINCV"));
+            Assert.Equal("20260115", registros[1].Substring(165, 8));
+        }
+
+        [Fact]
         public void Connect_rechaza_un_abono_sin_factura_rectificada()
         {
             var xml = new GeneradorFacturaEDI().CrearFacturaEjemplo();

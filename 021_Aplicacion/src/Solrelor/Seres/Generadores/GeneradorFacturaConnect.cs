@@ -37,7 +37,7 @@ namespace Solrelor.Seres.Generadores
                 // Anything other than CREDIT_NOTE, including a missing type, is treated as an
                 // ordinary invoice (380).
                 var esAbono = xml.TypedEntityIdentification?.EntityType == "CREDIT_NOTE";
-                var n = xml.TypedEntityIdentification.EntityIdentification.UniqueCreatorIdentification;
+                var n = xml.TypedEntityIdentification?.EntityIdentification?.UniqueCreatorIdentification;
                 var moneda = xml.PayableAmount?.Amount?.CurrencyISOcode;
 
                 // RECTL — cabecera del mensaje
@@ -85,7 +85,7 @@ namespace Solrelor.Seres.Generadores
                 // Si hay varios plazos, el vencimiento se lleva en SINCV
                 // y aqui se deja en blanco.
                 if (!variosPlazos)
-                    cabecera.Fecha(17, AFecha(xml.PaymentTerms?.NetPayment?.Date));
+                    cabecera.Fecha(17, AFecha(plazos?.FirstOrDefault()?.Date ?? xml.PaymentTerms?.NetPayment?.Date));
 
                 // The sign is dropped here. For example, discounts summing to -12.5 are written as
                 // 12.5, and a zero total leaves field 25 blank.
