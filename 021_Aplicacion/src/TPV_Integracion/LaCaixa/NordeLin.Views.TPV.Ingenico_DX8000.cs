@@ -264,7 +264,7 @@ namespace Aplicacion.TPV_Integracion.LaCaixa
             requestGetTr.AddHeader("x-apikey", apiKey);
             requestGetTr.AddHeader("Accept", "application/json");
             requestGetTr.AddHeader("User-Agent", "MiApp/1.0");
-            requestGetTr.AddJsonBody(new { idTransaccion = IdTransaccion });
+            requestGetTr.AddJsonBody(new { transactionId = IdTransaccion });
 
             try
             {
