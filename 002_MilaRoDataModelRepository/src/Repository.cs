@@ -220,25 +220,18 @@ namespace MilaRo.DataModel.Repository
         /// <param name="entity">Objeto (TEntity)</param>
         public TEntity GetByEntity(TEntity entity)
         {
-            try
-            {
-                // The lookup is matched by the server from the whole entity posted as JSON, not
-                // from a single id.
-                var request = new RestRequest(UrlPart + "/GetByEntity", Method.Post);
-                request.AddJsonBody(entity);
-                var response = Proxy.Execute<TEntity>(request);
-                if (response.StatusCode == HttpStatusCode.NotFound)
-                    return default;
+            // The lookup is matched by the server from the whole entity posted as JSON, not
+            // from a single id.
+            var request = new RestRequest(UrlPart + "/GetByEntity", Method.Post);
+            request.AddJsonBody(entity);
+            var response = Proxy.Execute<TEntity>(request);
+            if (response.StatusCode == HttpStatusCode.NotFound)
+                return default;
 
-                if (response.StatusCode != HttpStatusCode.OK)
-                    throw new Exception("Some Error Occured " + response.Content + " - " + response.StatusDescription);
+            if (response.StatusCode != HttpStatusCode.OK)
+                throw new Exception("Some Error Occured " + response.Content + " - " + response.StatusDescription);
 
-                return response.Data;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            return response.Data;
         }
 
         /// <summary>

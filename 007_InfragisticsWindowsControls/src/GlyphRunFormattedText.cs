@@ -209,9 +209,6 @@ namespace Infragistics.Windows.Controls
                 fText._pendingKerningAdjustmentIndex = fText._advanceWidths.Length;
             }
 
-            string familyName;
-            typeface.FontFamily.FamilyNames.TryGetValue(EN_US_Language, out familyName);
-
 			return fText;
         }
 

@@ -1130,9 +1130,10 @@ namespace Infragistics.Controls.Charts
             // The all-NaN DefaultQuaternion marks a trackball that has not yet been seeded from
             // Rotation. Equals compares components with Double.Equals, under which NaN matches
             // NaN. The trackball is also reseeded when Rotation was changed from outside.
-            if (Trackball.Equals(DefaultQuaternion) || !Trackball.Equals(QuaternionFromRotation(Rotation)))
+            var rotationQuaternion = QuaternionFromRotation(Rotation);
+            if (Trackball.Equals(DefaultQuaternion) || !Trackball.Equals(rotationQuaternion))
             {
-                Trackball = QuaternionFromRotation(Rotation);
+                Trackball = rotationQuaternion;
             }
             // Multiplying on the left applies the move after the current rotation, so keys and
             // drags turn the chart about view axes whatever its orientation.

@@ -340,18 +340,19 @@ namespace Globales
         /// Imports use "C", with the current culture's currency symbol and decimals; quantities use
         /// "N". Either way the text changes with the thread culture.
         /// </summary>
-        public string MonthDisplayString { get { return DisplayTipo == 1 ? MonthDisplay.ToString("C") : MonthDisplay.ToString("N"); } }
+        public string MonthDisplayString { get { return MonthDisplay.ToString(DisplayFormat); } }
         public decimal PreviousYearMonthDisplay { get { return DisplayTipo == 1 ? PreviousYearMonthImport : PreviousYearMonthQuantity; } }
-        public string PreviousYearMonthDisplayString { get { return DisplayTipo == 1 ? PreviousYearMonthDisplay.ToString("C") : PreviousYearMonthDisplay.ToString("N"); } }
+        public string PreviousYearMonthDisplayString { get { return PreviousYearMonthDisplay.ToString(DisplayFormat); } }
 
         public decimal MonthDisplayTwoYearsAgo { get { return DisplayTipo == 1 ? MonthImportTwoYearsAgo : MonthQuantityTwoYearsAgo; } }
-        public string MonthDisplayTwoYearsAgoString { get { return DisplayTipo == 1 ? MonthDisplayTwoYearsAgo.ToString("C") : MonthDisplayTwoYearsAgo.ToString("N"); } }
+        public string MonthDisplayTwoYearsAgoString { get { return MonthDisplayTwoYearsAgo.ToString(DisplayFormat); } }
         public decimal MonthDisplayThreeYearsAgo { get { return DisplayTipo == 1 ? MonthImportThreeYearsAgo : MonthQuantityThreeYearsAgo; } }
-        public string MonthDisplayThreeYearsAgoString { get { return DisplayTipo == 1 ? MonthDisplayThreeYearsAgo.ToString("C") : MonthDisplayThreeYearsAgo.ToString("N"); } }
+        public string MonthDisplayThreeYearsAgoString { get { return MonthDisplayThreeYearsAgo.ToString(DisplayFormat); } }
         public decimal MonthDisplayFourYearsAgo { get { return DisplayTipo == 1 ? MonthImportFourYearsAgo : MonthQuantityFourYearsAgo; } }
-        public string MonthDisplayFourYearsAgoString { get { return DisplayTipo == 1 ? MonthDisplayFourYearsAgo.ToString("C") : MonthDisplayFourYearsAgo.ToString("N"); } }
+        public string MonthDisplayFourYearsAgoString { get { return MonthDisplayFourYearsAgo.ToString(DisplayFormat); } }
         public decimal MonthDisplayFiveYearsAgo { get { return DisplayTipo == 1 ? MonthImportFiveYearsAgo : MonthQuantityFiveYearsAgo; } }
-        public string MonthDisplayFiveYearsAgoString { get { return DisplayTipo == 1 ? MonthDisplayFiveYearsAgo.ToString("C") : MonthDisplayFiveYearsAgo.ToString("N"); } }
+        public string MonthDisplayFiveYearsAgoString { get { return MonthDisplayFiveYearsAgo.ToString(DisplayFormat); } }
+        private string DisplayFormat { get { return DisplayTipo == 1 ? "C" : "N"; } }
 
         public decimal Litros { get; set; }
         public decimal Litros_año_anterior { get; set; }

@@ -97,6 +97,7 @@ namespace Globales
             colTipoDocumentoSEPA = new ObservableCollection<ColCombo>(DeEnum<Globales.TipoDocumentoSepa>());
             colTipoAgrupacionFicheroSepa = DeEnum<Globales.TipoAgrupacionFicheroSepa>();
             ColFechaValorFechaVencimiento = new ObservableCollection<ColCombo>(DeEnum<Globales.FechaValorOFechaVencimiento>());
+            colInventarioValoracion = new ObservableCollection<ColCombo>(DeEnum<BelteFen.InventarioValoracionEnum>());
         }
 
         /// <summary>

@@ -398,7 +398,7 @@ namespace Infragistics.Controls.Barcodes
             List<object> list = e.Cancelled ? null : e.Result as List<object>;
             // A cancelled or malformed result raises no DecodeComplete at all, unlike the
             // synchronous Decode, which always raises it.
-            if (list != null && list.Count == 4 && !e.Cancelled)
+            if (list != null && list.Count == 4)
             {
                 try
                 {

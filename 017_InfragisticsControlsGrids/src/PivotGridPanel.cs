@@ -123,9 +123,6 @@ namespace Infragistics.Controls.Grids
             if (PivotView == null || GridLayout.IsExpanding)  
                 return base.MeasureOverride(availableSize);
 
-            if (PivotView == null)
-                return base.MeasureOverride(availableSize);
-
             return PivotView.Measure(availableSize);
         }
 

@@ -265,31 +265,23 @@ namespace MilaRo.DataModel.Repository
             return response.Data; // We get the data.
         }
         /// <summary>
-        /// Lookup by an entity's key fields, sent in a POST body. Every failure, including non-OK
-        /// statuses and transport errors, ends up returning null, so null here does not always mean
-        /// "not found".
+        /// Lookup by an entity's key fields, sent in a POST body. Only a 404 returns null ("not
+        /// found"); any other non-OK status throws.
         /// </summary>
         public TEntity GetByEntity(TEntity entity)
         {
-            try
-            {
-                RestRequest request = new RestRequest($"{UrlPart}/GetByEntity", RestSharp.Method.Post);
-                request.AddJsonBody(entity);
+            RestRequest request = new RestRequest($"{UrlPart}/GetByEntity", RestSharp.Method.Post);
+            request.AddJsonBody(entity);
 
-                var response = Proxy.Execute<TEntity>(request);
+            var response = Proxy.Execute<TEntity>(request);
 
-                if (response.StatusCode == HttpStatusCode.NotFound)
-                    return null;
+            if (response.StatusCode == HttpStatusCode.NotFound)
+                return null;
 
-                if (response.StatusCode != HttpStatusCode.OK)
-                    throw new Exception("Some Error Occured " + response.Content + " - " + response.StatusDescription);
-                else
-                    return response.Data; // We get the data.
-            }
-            catch (Exception ex)
-            {
-                throw;
-            }
+            if (response.StatusCode != HttpStatusCode.OK)
+                throw new Exception("Some Error Occured " + response.Content + " - " + response.StatusDescription);
+            else
+                return response.Data; // We get the data.
         }
         public TEntity Create(TEntity entity)
         {
@@ -323,8 +315,8 @@ namespace MilaRo.DataModel.Repository
 
 
         /// <summary>
-        /// Only 400 (id and body disagree) and 404 throw. Every other status, including server
-        /// errors, returns true.
+        /// 400 (id and body disagree), 404 and every other unsuccessful status throw; only a
+        /// successful reply returns true.
         /// </summary>
         public bool Update(string id, TEntity entity)
         {

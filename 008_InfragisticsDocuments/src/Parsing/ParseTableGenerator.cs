@@ -798,7 +798,6 @@ namespace Infragistics.Documents.Parsing
                 int hashCode = 0;
                 for (int i = 0; i < kernelItems.Length; i++)
                 {
-                    // A plain XOR is used so the hash does not depend on the item order
                     LRItem item = kernelItems[i];
                     _kernelItemsByCore.Add(item, item);
                     // The XOR keeps the hash independent of item order, matching Equals, so equal

@@ -1289,10 +1289,9 @@ namespace Infragistics.Controls.Editors.Primitives
             _pendingCharacterSettingsForComposition = null;
             if (attributes != null)
             {
-                // The holder is created lazily for each composition that starts with pending
-                // settings, so settings from an earlier composition are not carried over.
-                if (_pendingCharacterSettingsForComposition == null)
-                    _pendingCharacterSettingsForComposition = new CharacterSettings();
+                // A new holder is created for each composition that starts with pending settings,
+                // so settings from an earlier composition are not carried over.
+                _pendingCharacterSettingsForComposition = new CharacterSettings();
 
                 ApplyCharacterSettings(attributes, _pendingCharacterSettingsForComposition);
             }

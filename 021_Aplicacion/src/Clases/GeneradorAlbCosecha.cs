@@ -94,8 +94,7 @@ namespace Aplicacion.Clases
             // With 1 the null test always passes, so partitions already linked are listed again.
             int sobreescribir = Sobreescribir ? 1 : 0;
             // A null or empty member list leaves the query unrestricted by member.
-            string personasLista = personas != null ? string.Join(",", personas.Select(c => $"'{c?.Replace("'", "''")}'")) : "";
-            string personasFiltro = personasLista.Length > 0 ? $" AND a.Persona IN ({personasLista})" : "";
+            string personasFiltro = personas != null && personas.Count > 0 ? " AND a.Persona IN " + personas.GetAggregateListSql(todoEnMayusculas: false) : "";
 
             // Series must hold at least one entry to form the IN list. DISTINCT gives one row per
             // note and member, and the left join keeps members missing from Personas.

@@ -95,18 +95,26 @@ namespace Aplicacion.Controls
             }
         }
         /// <summary>
-        /// A percentage of zero is taken as not given, and it is then derived from the amounts.
+        /// The code from the shared code collection, which is filled on first use so the lookup can
+        /// find the code.
         /// </summary>
-        public RepartosPorcentajeMultiple(Guid idReparto, decimal importe, decimal importeLinea, short codigoReparto, decimal porcentaje)
+        private static Asientos_codigos_repartoDto BuscarCodigoReparto(short codigoReparto)
         {
-            // Fills the shared code collection on first use so the lookup below can find the code.
             if (OAS.colCodigosReparto.Count == 0)
             {
                 OAS.colCodigosReparto.Refresh();
             }
+            return OAS.colCodigosReparto.FirstOrDefault(x => x.codigo == codigoReparto);
+        }
+
+        /// <summary>
+        /// A percentage of zero is taken as not given, and it is then derived from the amounts.
+        /// </summary>
+        public RepartosPorcentajeMultiple(Guid idReparto, decimal importe, decimal importeLinea, short codigoReparto, decimal porcentaje)
+        {
             _id = idReparto;
             _fkCodigoReparto = codigoReparto;
-            var item = OAS.colCodigosReparto.FirstOrDefault(x => x.codigo == codigoReparto);
+            var item = BuscarCodigoReparto(codigoReparto);
             _repartoDescripcion = item.descripcion.ToString();
             _codigoAlralia = item.Codigo_alralia;
             _importe = importe;
@@ -121,14 +129,9 @@ namespace Aplicacion.Controls
 
         public RepartosPorcentajeMultiple(Guid idReparto, decimal importe, decimal importeLinea, short codigoReparto)
         {
-            // Fills the shared code collection on first use so the lookup below can find the code.
-            if (OAS.colCodigosReparto.Count == 0)
-            {
-                OAS.colCodigosReparto.Refresh();
-            }
             _id = idReparto;
             _fkCodigoReparto = codigoReparto;
-            var item = OAS.colCodigosReparto.FirstOrDefault(x => x.codigo == codigoReparto);
+            var item = BuscarCodigoReparto(codigoReparto);
             _repartoDescripcion = item.descripcion.ToString();
             _codigoAlralia = item.Codigo_alralia;
             _importe = importe;

@@ -895,7 +895,7 @@ namespace Aplicacion.Controls
 
                 // La identidad de una configuración la da el nombre de sus parámetros,
                 // no su Id: se sustituye la que ya exista para (formulario, control,
-                // nombre) en vez de dejar filas duplicadas.
+                // nombre, usuario) en vez de dejar filas duplicadas.
                 var dto = OAS.colGridsPaneles.FirstOrDefault(x =>
                          x.NombreControl == NombreControl
                       && x.NombreConfiguracion == this.cboConfGridPanelNombres.Text
@@ -1136,7 +1136,6 @@ namespace Aplicacion.Controls
             // left by sheetIndex * excelMax so each sheet starts again at the same offset.
             foreach (PivotColumnHeaderCell pivotColumnHeaderCell in this.pivotGrid.GridLayout.ColumnHeaderCells)
             {
-                cellCount++;
                 columnSpan = pivotColumnHeaderCell.RealColumnSpan;
                 columnIndex = this.pivotGrid.GridLayout.Columns.IndexOf(pivotColumnHeaderCell.Column as PivotDataColumn) + rowHeaderCellsOffset;
                 sheetIndex = (columnIndex - rowHeaderCellsOffset) / excelMax;

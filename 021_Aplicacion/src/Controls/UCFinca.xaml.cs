@@ -330,33 +330,9 @@ namespace Aplicacion.Controls
         {
             if (Id_fincaCodigo != null)
             {
-                if (UsarListaFincasDirecta)
-                {
-                    var codigoFincaBuscado = ListaFincasDirecta.FirstOrDefault<V_FincasProductoresDescripcionesDto>(x => x.Id_finca == Id_fincaCodigo.ToString());
-                    if (codigoFincaBuscado != null)
-                    {
-
-                        FincaCodigo = codigoFincaBuscado.Codigo.ToString();
-                    }
-                    else
-                    {
-                        FincaCodigo = "";
-                    }
-                }
-                else
-                {
-                    var codigoFincaBuscado = OAS.colVFincasProductoresDescripciones.FirstOrDefault<V_FincasProductoresDescripcionesDto>(x => x.Id_finca == Id_fincaCodigo.ToString());
-                    if (codigoFincaBuscado != null)
-                    {
-
-                        FincaCodigo = codigoFincaBuscado.Codigo.ToString();
-                    }
-                    else
-                    {
-                        FincaCodigo = "";
-                    }
-
-                }
+                IEnumerable<V_FincasProductoresDescripcionesDto> fincas = UsarListaFincasDirecta ? ListaFincasDirecta : OAS.colVFincasProductoresDescripciones;
+                var codigoFincaBuscado = fincas.FirstOrDefault(x => x.Id_finca == Id_fincaCodigo.ToString());
+                FincaCodigo = codigoFincaBuscado != null ? codigoFincaBuscado.Codigo.ToString() : "";
             }
         }
 

@@ -110,7 +110,7 @@ namespace Aplicacion.Controls
                     // stays matched to the entity.
                     if (!LiteralManager.HasErrors())
                     {
-                        returnList.Add(new RepartosPorcentaje(idReparto, Decimal.Parse(TxtImporte.Text), LineaRepartoActiva.importe, codigoReparto.descripcion));
+                        returnList.Add(new RepartosPorcentaje(idReparto, percentValue, LineaRepartoActiva.importe, codigoReparto.descripcion));
                         // Nulling DataContext first forces the grid to rebind. Assigning the same
                         // list instance again would raise no change.
                         GrdRepartos.DataContext = null;

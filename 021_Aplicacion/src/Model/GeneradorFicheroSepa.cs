@@ -15,7 +15,7 @@ namespace Aplicacion.Model
     /// pain.008.001.02) y los pagos (SepaCoreVencimientosPagar) como transferencias (pain.001.001.03).
     /// El acreedor u ordenante es la empresa con su cuenta (CuentaBancoEmpresa) y su identificador
     /// SEPA de parámetros generales; cada vencimiento va contra la cuenta de su persona (ListCuentas).
-    /// Con agrupación, los vencimientos de una misma cuenta de cliente se suman en una sola orden
+    /// Con agrupación, los vencimientos de una misma cuenta de cliente y fecha se suman en una sola orden
     /// (todas, o sólo las de las cuentas que tienen algún importe negativo). Con TipoFecha
     /// FechaVencimiento cada vencimiento se cobra o paga en su fecha de vencimiento (un bloque de
     /// pago por fecha); con FechaValor, todos en la fecha valor de la remesa.
@@ -87,7 +87,7 @@ namespace Aplicacion.Model
 
         /// <summary>
         /// Las órdenes de la remesa: un vencimiento del sentido contrario a la remesa (un pago en una
-        /// remesa de cobros, o al revés) resta; con agrupación se suman por cuenta de cliente.
+        /// remesa de cobros, o al revés) resta; con agrupación se suman por cuenta de cliente y fecha.
         /// </summary>
         private List<Orden> Ordenes(bool cobros)
         {
@@ -134,12 +134,11 @@ namespace Aplicacion.Model
         /// </summary>
         private DateTime FechaDe(cartera_vencimientos v)
         {
-            DateTime fechaRemesa = Entitat.Fecha_valor ?? Entitat.Fecha_operacion ?? DateTime.Today;
             if (TipoFecha == FechaValorOFechaVencimiento.FechaVencimiento && v.fecha_vencimiento.HasValue)
             {
                 return v.fecha_vencimiento.Value.Date;
             }
-            return fechaRemesa;
+            return Entitat.Fecha_valor ?? Entitat.Fecha_operacion ?? DateTime.Today;
         }
 
         private string ConceptoDe(cartera_vencimientos v)

@@ -4,7 +4,6 @@ using Globales;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -109,8 +108,8 @@ namespace Aplicacion.Model
         public DataSet TornaDataSetAlbaranesGenerados(string serie, List<long> ListAlbaranesGenerados)
         {
             // Joins the numbers with commas, e.g. [12, 15, 20] gives "12,15,20". They go in bare,
-            // with no quoting.
-            string albaranesString = ListAlbaranesGenerados.Count > 0 ? ListAlbaranesGenerados.Aggregate(string.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + j.ToString()) : "NULL";
+            // with no quoting; an empty list gives NULL, so IN (NULL) matches no note.
+            string albaranesString = ListAlbaranesGenerados.GetAggregateListSql(false, quitarComillas: true);
             string sql = string.Format("SELECT * FROM AlbaranesCompra WHERE serie='{0}' AND Numero IN ({1})"
                             + ";SELECT * FROM AlbaranesCompraLineas WHERE serie='{0}' AND Numero IN ({1})"
                             + ";SELECT * FROM AlbaranesCompraIvas WHERE serie='{0}' AND Numero IN ({1})"
@@ -254,15 +253,16 @@ namespace Aplicacion.Model
             string clientes2 = (clientes != null && clientes.Count > 0) ? clientes.Select(x => x).OrderBy(x => x).Aggregate(string.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + "'" + EscapeSql(j) + "'") : string.Empty;
             string formasPago2 = (formasPago != null && formasPago.Count > 0) ? formasPago.Select(x => x).OrderBy(x => x).Aggregate(string.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + j.ToString()) : string.Empty;
 
-            // Dates are sent as yyyyMMdd text with no time, so the server reads them whatever its
-            // own date settings.
+            // Dates are sent at midnight as DTSqlServer literals, whose fixed format the server
+            // reads whatever its own date settings. The end bound stops before midnight of the
+            // following day.
             StringBuilder sqlFilter = new StringBuilder();
             //Generar el Where dependiendo de que filtros se hayan, para cada caso
             if (fechaDesde != DateTime.MinValue && fechaDesde != DateTime.MaxValue)
-                sqlFilter.Append(string.Format(" WHERE Fecha_hora >= '{0}'", fechaDesde.ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
+                sqlFilter.Append(string.Format(" WHERE Fecha_hora >= {0}", Funciones.DTSqlServer(fechaDesde.Date)));
 
             if (fechaHasta != DateTime.MinValue && fechaHasta != DateTime.MaxValue)
-                sqlFilter.Append(string.Format(" {0} Fecha_hora < '{1}'", sqlFilter.Length > 0 ? "AND" : "WHERE", fechaHasta.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
+                sqlFilter.Append(string.Format(" {0} Fecha_hora < {1}", sqlFilter.Length > 0 ? "AND" : "WHERE", Funciones.DTSqlServer(fechaHasta.Date.AddDays(1))));
 
             if (!string.IsNullOrEmpty(series2))
                 sqlFilter.Append(string.Format(" {0} Serie in ({1})", sqlFilter.Length > 0 ? "AND" : "WHERE", series2));

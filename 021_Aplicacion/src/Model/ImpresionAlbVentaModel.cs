@@ -5,7 +5,6 @@ using CalreNix;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -182,14 +181,14 @@ namespace Aplicacion.Model
             // is empty when no filter applies.
             StringBuilder sb = new StringBuilder();
 
-            // DateTime.MinValue and MaxValue mean no bound. The date is sent as yyyyMMdd text
-            // with no time, so SQL Server reads it as midnight of that day whatever its own date
-            // settings. The end bound stops before midnight of the following day.
+            // DateTime.MinValue and MaxValue mean no bound. The date is sent as the DTSqlServer
+            // literal of midnight of that day, whose fixed format SQL Server reads whatever its own
+            // date settings. The end bound stops before midnight of the following day.
             if (fechaDesde != DateTime.MinValue && fechaDesde != DateTime.MaxValue)
-                sb.Append(string.Format(" WHERE Fecha_hora >= '{0}'", fechaDesde.ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
+                sb.Append(string.Format(" WHERE Fecha_hora >= {0}", Funciones.DTSqlServer(fechaDesde.Date)));
 
             if (fechaHasta != DateTime.MinValue && fechaHasta != DateTime.MaxValue)
-                sb.Append(string.Format(" {0} Fecha_hora < '{1}'", sb.Length > 0 ? "AND" : "WHERE", fechaHasta.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
+                sb.Append(string.Format(" {0} Fecha_hora < {1}", sb.Length > 0 ? "AND" : "WHERE", Funciones.DTSqlServer(fechaHasta.Date.AddDays(1))));
 
             if (!string.IsNullOrEmpty(sSeries))
                 sb.Append(string.Format(" {0} Serie in ({1})", sb.Length > 0 ? "AND" : "WHERE", sSeries));

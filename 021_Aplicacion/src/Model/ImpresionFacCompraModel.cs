@@ -4,7 +4,6 @@ using Globales;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -34,7 +33,7 @@ namespace Aplicacion.Model
         {
             // Joins the numbers with commas, e.g. [3, 4] gives "3,4"; an empty list gives NULL, so
             // IN (NULL) matches no invoice.
-            string facturasString = ListFacturasGeneradas.Count > 0 ? ListFacturasGeneradas.Aggregate(string.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + j.ToString()) : "NULL";
+            string facturasString = ListFacturasGeneradas.GetAggregateListSql(false, quitarComillas: true);
             string sql = string.Format("SELECT * FROM FacturasCompra WHERE serie='{0}' AND Numero IN ({1})"
                             + ";SELECT * FROM FacturasCompraLineas WHERE serie='{0}' AND Numero IN ({1})"
                             + ";SELECT * FROM FacturasCompraIvas WHERE serie='{0}' AND Numero IN ({1})"
@@ -174,7 +173,7 @@ namespace Aplicacion.Model
                 sb.Append(string.Format(";SELECT * FROM FacturasCompraImpuestos {0}", GenerateSqlFilterTables(series, numeroDesde, numeroHasta)));
                 sb.Append(string.Format(";SELECT * FROM FacturasCompraLineasLotes {0}", GenerateSqlFilterTables(series, numeroDesde, numeroHasta)));
                 sb.Append(string.Format(";SELECT * FROM FacturasCompraLineasImpuestos {0}", GenerateSqlFilterTables(series, numeroDesde, numeroHasta)));
-                sb.Append(string.Format(";SELECT * FROM FacturasCompraVencimientos {0}", GenerateSqlFilterTables(series, numeroDesde, numeroHasta).Replace(" Serie in (", " serie_documento in (").Replace(" Numero ", " Numero_documento ")));
+                sb.Append(string.Format(";SELECT * FROM FacturasCompraVencimientos {0}", GenerateSqlFilterTables(series, numeroDesde, numeroHasta, "serie_documento", "Numero_documento")));
                 sb.Append(string.Format(";SELECT TOP 1 * FROM Parametros;"));
                 sb.Append(string.Format(";SELECT * FROM mensaje WHERE Fac_compra = 1;", string.Empty));
 
@@ -213,15 +212,15 @@ namespace Aplicacion.Model
             string clientes2 = (clientes != null && clientes.Count > 0) ? clientes.Select(x => x).OrderBy(x => x).Aggregate(string.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + "'" + EscapeSql(j) + "'") : string.Empty;
             string formasPago2 = (formasPago != null && formasPago.Count > 0) ? formasPago.Select(x => x).OrderBy(x => x).Aggregate(string.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + j.ToString()) : string.Empty;
 
-            // Dates are sent as yyyyMMdd text, whatever the culture, with no time part; the end
-            // bound stops before midnight of the following day.
+            // Dates are sent at midnight as DTSqlServer literals, in a fixed format whatever the
+            // culture; the end bound stops before midnight of the following day.
             StringBuilder sqlFilter = new StringBuilder();
             //Generar el Where dependiendo de que filtros se hayan, para cada caso
             if (fechaDesde != DateTime.MinValue && fechaDesde != DateTime.MaxValue)
-                sqlFilter.Append(string.Format(" WHERE Fecha_hora >= '{0}'", fechaDesde.ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
+                sqlFilter.Append(string.Format(" WHERE Fecha_hora >= {0}", Funciones.DTSqlServer(fechaDesde.Date)));
 
             if (fechaHasta != DateTime.MinValue && fechaHasta != DateTime.MaxValue)
-                sqlFilter.Append(string.Format(" {0} Fecha_hora < '{1}'", sqlFilter.Length > 0 ? "AND" : "WHERE", fechaHasta.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
+                sqlFilter.Append(string.Format(" {0} Fecha_hora < {1}", sqlFilter.Length > 0 ? "AND" : "WHERE", Funciones.DTSqlServer(fechaHasta.Date.AddDays(1))));
 
             if (!string.IsNullOrEmpty(series2))
                 sqlFilter.Append(string.Format(" {0} Serie in ({1})", sqlFilter.Length > 0 ? "AND" : "WHERE", series2));
@@ -244,9 +243,10 @@ namespace Aplicacion.Model
         /// <summary>
         /// Builds the detail-table filter from series and number range only, with inclusive bounds:
         /// numeroDesde 10 and numeroHasta 20 keep 10 to 20. With nothing set it returns empty and
-        /// the SELECT reads the whole table.
+        /// the SELECT reads the whole table. Tables keyed otherwise (the due dates) pass their own
+        /// series and number columns.
         /// </summary>
-        private string GenerateSqlFilterTables(List<string> series, long numeroDesde, long numeroHasta)
+        private string GenerateSqlFilterTables(List<string> series, long numeroDesde, long numeroHasta, string campoSerie = "Serie", string campoNumero = "Numero")
         {
             StringBuilder sqlFilter = new StringBuilder();
             if ((series != null && series.Count > 0) || numeroDesde != long.MinValue && numeroDesde != long.MaxValue || numeroHasta != long.MaxValue && numeroHasta != long.MinValue)
@@ -255,15 +255,15 @@ namespace Aplicacion.Model
                 string series2 = (series != null && series.Count > 0) ? series.OrderBy(x => x).Select(x => "'" + EscapeSql(x) + "'").Aggregate((i, j) => i + ", " + j) : string.Empty;
                 if (!string.IsNullOrEmpty(series2))
                 {
-                    sqlFilter.Append(string.Format(" WHERE Serie in ({0})", series2));
+                    sqlFilter.Append(string.Format(" WHERE {0} in ({1})", campoSerie, series2));
                 }
                 if (numeroDesde != long.MinValue && numeroDesde != long.MaxValue)
                 {
-                    sqlFilter.Append(string.IsNullOrEmpty(sqlFilter.ToString()) ? string.Format(" WHERE Numero >= {0}", numeroDesde) : string.Format(" AND Numero >= {0}", numeroDesde));
+                    sqlFilter.Append(string.IsNullOrEmpty(sqlFilter.ToString()) ? string.Format(" WHERE {0} >= {1}", campoNumero, numeroDesde) : string.Format(" AND {0} >= {1}", campoNumero, numeroDesde));
                 }
                 if (numeroHasta != long.MinValue && numeroHasta != long.MaxValue)
                 {
-                    sqlFilter.Append(string.IsNullOrEmpty(sqlFilter.ToString()) ? string.Format(" WHERE Numero <= {0}", numeroHasta) : string.Format(" AND Numero <= {0}", numeroHasta));
+                    sqlFilter.Append(string.IsNullOrEmpty(sqlFilter.ToString()) ? string.Format(" WHERE {0} <= {1}", campoNumero, numeroHasta) : string.Format(" AND {0} <= {1}", campoNumero, numeroHasta));
                 }
             }
             return sqlFilter.ToString();

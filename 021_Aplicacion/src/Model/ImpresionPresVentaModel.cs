@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 using System.Text;
-using System.Globalization;
 using Aplicacion.Extensions;
 
 namespace Aplicacion.Model
@@ -25,8 +24,9 @@ namespace Aplicacion.Model
 
         public DataSet TornaDataSetPresupuestosGeneradas(string serie, List<long> ListPresupuestosGeneradas)
         {
-          // Joins the numbers with commas, e.g. [3, 7, 9] gives "3,7,9".
-          string sNums = (ListPresupuestosGeneradas.Count > 0) ? ListPresupuestosGeneradas.Aggregate(String.Empty, (i, j) => (i.Length > 0 ? i.ToString() + "," : i) + j.ToString()) : "NULL";
+          // Joins the numbers with commas, e.g. [3, 7, 9] gives "3,7,9"; an empty list gives NULL,
+          // so IN (NULL) matches no quote.
+          string sNums = Globales.Funciones.GetAggregateListSql(ListPresupuestosGeneradas, false, quitarComillas: true);
           string script = string.Format("SELECT * FROM PresupuestosVenta WHERE serie='{0}' AND Numero IN ({1});" +
                                         "SELECT * FROM PresupuestosVentaLineas WHERE serie='{0}' AND Numero IN ({1});" +
                                         "SELECT * FROM PresupuestosVentaIvas WHERE serie='{0}' AND Numero IN ({1});" +
@@ -152,13 +152,13 @@ namespace Aplicacion.Model
 
             StringBuilder sb = new StringBuilder();
 
-            // The date text uses the culture-independent yyyyMMdd form, and the time of day
+            // The date goes in as the culture-independent DTSqlServer literal, and the time of day
             // is dropped; the upper bound covers the whole of its day.
             if (fechaDesde != DateTime.MinValue && fechaDesde != DateTime.MaxValue)
-                sb.Append(string.Format(" WHERE Fecha_hora >= '{0}'", fechaDesde.ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
+                sb.Append(string.Format(" WHERE Fecha_hora >= {0}", Globales.Funciones.DTSqlServer(fechaDesde.Date)));
 
             if (fechaHasta != DateTime.MinValue && fechaHasta != DateTime.MaxValue)
-                sb.Append(string.Format(" {0} Fecha_hora < '{1}'", sb.Length > 0 ? "AND" : "WHERE", fechaHasta.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)));
+                sb.Append(string.Format(" {0} Fecha_hora < {1}", sb.Length > 0 ? "AND" : "WHERE", Globales.Funciones.DTSqlServer(fechaHasta.Date.AddDays(1))));
 
             if (!string.IsNullOrEmpty(sSeries))
                 sb.Append(string.Format(" {0} Serie in ({1})", sb.Length > 0 ? "AND" : "WHERE", sSeries));

@@ -233,10 +233,7 @@ namespace Aplicacion.Model
         public void Carga(IEnumerable<T> lineas, DateTime fechaInicio, DateTime fechaFin)
         {
             Lineas.Clear();
-            foreach (var linea in lineas)
-            {
-                Lineas.Add(linea);
-            }
+            Lineas.AddRange(lineas);
             FechaInicio = fechaInicio;
             FechaFin = fechaFin;
         }

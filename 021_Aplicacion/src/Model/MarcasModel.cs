@@ -94,7 +94,7 @@ namespace Aplicacion.Model
             {
                 
                 bool esNueva = Entitat.ChangeTracker.State == ObjectState.Added;
-                if (Entitat.ChangeTracker.State == ObjectState.Added)
+                if (esNueva)
                 {
                     Entitat.Codigo = codigo;
                 }

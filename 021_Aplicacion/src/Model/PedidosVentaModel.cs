@@ -182,21 +182,16 @@ namespace Aplicacion.Model
                             lin.Importe_base_incrementado = nLin.Importe_base;
                         }
                     }
-                    // Surcharge lines are added, and totals updated, when at least one surcharge
-                    // line was created.
+                    // Surcharge lines are added when at least one surcharge line was created.
                     if (lstIncrementos.Count > 0)
                     {
                         _Entitat.Ped_venta_lineas.AddRange(lstIncrementos);
-                        _Entitat.ActualizaImportesLineas();
-                        _Entitat.ActualizaSubTotalesYTotales();
-                        _Entitat.ActualizaTotalesOtrosImpuestos();
-                        _Entitat.ActualizaTotalesIvasImpuestos();
-                        _Entitat.ActualizaTotalesFactura();
                     }
                 }
             }
-            // Automatic lines were removed and none were added back: totals must drop them too.
-            if (automaticas.Count > 0 && !_Entitat.Ped_venta_lineas.Any(x => x.Automatica.ToBool()))
+            // Totals are updated when surcharge lines were added (the only automatic lines left
+            // now) or when automatic lines were removed, so that they drop those too.
+            if (automaticas.Count > 0 || _Entitat.Ped_venta_lineas.Any(x => x.Automatica.ToBool()))
             {
                 _Entitat.ActualizaImportesLineas();
                 _Entitat.ActualizaSubTotalesYTotales();

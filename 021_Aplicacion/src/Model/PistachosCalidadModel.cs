@@ -801,21 +801,8 @@ namespace Aplicacion.Model
             this.Entitat.Fk_articulo_escandallo = fkArtAgrupAutoConsumo;
           }
 
-          for (int i = Entitat.Ps_calidad_albs.Count()-1; i >= 0; i--)
-          { 
-            var item = Entitat.Ps_calidad_albs[i];
-            if (item.ChangeTracker.State != ObjectState.Added)
-            {
-              item.MarkAsDeleted();
-            }
-            else
-            {
-              Entitat.Ps_calidad_albs.Remove(item);
-            }
-          }
-
-          // The notes returned by the server are added as new rows with new Ids linked to this
-          // header.
+          // LimpiarAlbaranes above has already dropped the old rows. The notes returned by the
+          // server are added as new rows with new Ids linked to this header.
           foreach (var lin in entitatPsCalidad.Ps_calidad_albs)
           {
             Ps_calidad_albs entitatPsCalidadAlb = new Ps_calidad_albs();

@@ -490,8 +490,9 @@ namespace Aplicacion.Views
 
         private void ImprimirDocumento(string Tmov, long numero, bool enviarPorEmail = false, bool obviarNoImprimir = false)
         {
-            // The dataset is fetched first. Any error recorded by LiteralManager stops printing
-            // and e-mailing and is shown instead.
+            // CopagesModel.GetDataSetCopage fetches nothing (the print behaviour reads the data).
+            // Any error already recorded by LiteralManager stops printing and e-mailing and is
+            // shown instead.
             Model.GetDataSetCopage(Tmov, numero);
 
             if (!LiteralManager.HasErrors())

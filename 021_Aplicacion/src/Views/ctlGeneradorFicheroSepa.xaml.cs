@@ -320,7 +320,7 @@ namespace Aplicacion.Views
 
             if (erroresCapturados)//Si no hay errores
             {
-                // Busqueda resets the state to Inicial and disables grdCampos, so Editar must run
+                // Busqueda resets the state to NULO and disables grdCampos, so Editar must run
                 // after it to reload the saved entity by Codigo and enable editing again. This
                 // relies on Guardar having filled Codigo for a new document.
                 Busqueda();

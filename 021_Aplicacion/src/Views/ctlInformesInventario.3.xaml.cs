@@ -373,8 +373,8 @@ namespace Aplicacion.Views
 
 
 
-                    // Detalle is the default. ProcesosGlobal is tested last, so it prevails over
-                    // DetalleAmpliado.
+                    // ExtractoSimple is the default. ExtractoProduccion is tested last, so it
+                    // prevails over ExtractoAmpliado.
                     TipoInformeInventarioEnum tipoInforme = TipoInformeInventarioEnum.ExtractoSimple;
 
                     if (rbExtractoAmpliado.IsChecked.ToBool())

@@ -232,8 +232,7 @@ namespace Aplicacion.Views
             {
                 return;
             }
-            var valoraciones = Enum.GetValues(typeof(InventarioValoracionEnum)).Cast<InventarioValoracionEnum>()
-                .Select(x => new ColCombo((byte)x, TipoClaveColCombo.TByte, x.ToString().Replace('_', ' '))).ToList();
+            var valoraciones = EnumColecciones.colInventarioValoracion;
             cboInventarioValoracion.ItemsSource = valoraciones;
             cboInventarioValoracion.SelectedItem = valoraciones.First();
             cboNivelesArticulo.ItemsSource = Enumerable.Range(1, 5).Select(x => new ColCombo((byte)x, TipoClaveColCombo.TByte, "Nivel " + x)).ToList();

@@ -171,7 +171,7 @@ namespace Tests.Aplicacion.Clases
         {
             new GeneradorAlbCosecha().ObtenerDocumentos(0, new[] { "A" }, personas: new List<string> { "P1", "O'B" });
 
-            var consulta = _srv.Recibidas.Single(p => p.Ruta == "Login/GetDataSet");
+            var consulta = Peticiones("POST Login/GetDataSet").Single();
             string sql = (string)Newtonsoft.Json.Linq.JObject.Parse(consulta.Cuerpo)["sql"];
             Assert.Contains("AND a.Persona IN ('P1','O''B')", sql);
         }

@@ -272,7 +272,6 @@ public class ImportadorFacturasEvnoria
         }
 
         // Todos los porcentajes del documento han de corresponderse con un código de IVA configurado.
-        Dictionary<decimal, IvasDto> ivasPorTipo = new Dictionary<decimal, IvasDto>();
         foreach (EvnoriaIvaLeido ivaDoc in doc.Ivas)
         {
             IvasDto ivaConfigurado = IvaParaDocumento(ivaDoc);
@@ -284,10 +283,6 @@ public class ImportadorFacturasEvnoria
             }
             if (ivaDoc.TieneIrpf && (ivaConfigurado.Pc_irpf == null || ivaConfigurado.Pc_irpf != ivaDoc.Valor_irpf))
                 montada.Errores.Add(string.Format("El fichero trae una retención del {0}% y el código de IVA {1} tiene configurado {2}%.", ivaDoc.Valor_irpf, ivaConfigurado.Codigo, ivaConfigurado.Pc_irpf ?? 0m));
-            // The dictionary is keyed by VAT percentage, so two document rows with the same
-            // percentage (for example one with withholding and one without) resolve to whichever
-            // row came last; lines and footers therefore map each row again with IvaParaDocumento.
-            ivasPorTipo[ivaDoc.Valor_iva] = ivaConfigurado;
         }
         // Every unmatched rate is collected first, so a single run lists all missing VAT codes at
         // once.
@@ -418,7 +413,7 @@ public class ImportadorFacturasEvnoria
         // This generates the VAT footer from the lines; AjustaPieDeIvas then overwrites it, so the
         // order must stay as it is.
         fac.ActualizaSubTotalesTotalesYVencimientos();
-        AjustaPieDeIvas(montada, fac, ivasPorTipo);
+        AjustaPieDeIvas(montada, fac);
 
         montada.Factura = fac;
     }
@@ -427,7 +422,7 @@ public class ImportadorFacturasEvnoria
     /// Iguala el pie de IVAs con los importes del documento y comprueba que el total de la
     /// factura montada coincida con el del documento.
     /// </summary>
-    private void AjustaPieDeIvas(EvnoriaFacturaMontada montada, Fac_compra fac, Dictionary<decimal, IvasDto> ivasPorTipo)
+    private void AjustaPieDeIvas(EvnoriaFacturaMontada montada, Fac_compra fac)
     {
         foreach (EvnoriaIvaLeido ivaDoc in montada.Documento.Ivas)
         {

@@ -29,8 +29,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
         /// </summary>
         public override List<CalreNix.Facturas_venta> GetFacturacion(List<DocDto> listAlbCliente)
         {
-            List<BelteFen.Relacion_personasDto> lisrelaciones = Persona == null ? new List<BelteFen.Relacion_personasDto>() : OAS.colRelacionPersonas.Where(x => x.Fk_persona1 == Persona.Codigo).ToList();
-            if (Persona != null && lisrelaciones.Any())
+            if (Persona != null && OAS.colRelacionPersonas.Any(x => x.Fk_persona1 == Persona.Codigo))
             {
                 return GetFacturacionConRelaciones(listAlbCliente);
             }

@@ -185,7 +185,7 @@ namespace Aplicacion.Views.Impresion
                         return dsResult;
                     }
                 }
-                // This covers types with no branch above, such as INVENTARIO_SITUACION, whose
+                // This covers types with no branch above, such as InventarioSituacion, whose
                 // DataSet is built in GetDictionaryInformeSituacion. It also covers payloads whose
                 // lists did not have the expected types.
                 if (DictDatos.Keys.Contains(__KEY_DATASOURCE))
@@ -263,7 +263,7 @@ namespace Aplicacion.Views.Impresion
                     loader.AddParameter("Usuario", usuario);
                     loader.AddParameter("Fecha_impresion", fecha_impresion);
 
-                    // Same list as above without INVENTARIO_SITUACION, which gets the formatting
+                    // Same list as above without InventarioSituacion, which gets the formatting
                     // but not the batch-detail flag.
                     if (Tipo == TipoInformeInventarioEnum.InventarioLotes || Tipo == TipoInformeInventarioEnum.Inventario || Tipo == TipoInformeInventarioEnum.InventarioMovs || Tipo == TipoInformeInventarioEnum.InventarioSimple || Tipo == TipoInformeInventarioEnum.InventarioPesos || TipoInformeInventarioEnum.InventarioLotesToma == Tipo)
                     {
@@ -374,8 +374,8 @@ namespace Aplicacion.Views.Impresion
         }
 
         /// <summary>
-        /// The batch entry is only added when given, and GetDatos needs it for the INVENTARIO,
-        /// INVENTARIO_PESOS, INVENTARIO_SIMPLE and INVENTARIO_MOVS DataSet shapes.
+        /// The batch entry is only added when given, and GetDatos needs it for the Inventario,
+        /// InventarioPesos, InventarioSimple and InventarioMovs DataSet shapes.
         /// </summary>
         public static Dictionary<string, object> GetDictionary(InventarioParametros param, object datasource, object datasourceLotes = null)
         {

@@ -707,9 +707,6 @@ namespace Infragistics.Controls.Editors.Primitives
 					case SpinEditorNullSpinBehavior.DisableSpin:
 						break;
 					case SpinEditorNullSpinBehavior.UseMinimumOrMaximum:
-						if (this.CompareValues(maximum, value) < 0 || this.CompareValues(minimum, value) > 0)
-							canSpinDown = canSpinUp = true;
-						break;
 					case SpinEditorNullSpinBehavior.UseNullSpinValue:
 						if (this.CompareValues(maximum, value) < 0 || this.CompareValues(minimum, value) > 0)
 							canSpinDown = canSpinUp = true;
