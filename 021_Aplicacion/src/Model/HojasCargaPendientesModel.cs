@@ -1,4 +1,5 @@
 using BelteFen;
+using CalreNix;
 using Globales;
 using System;
 using System.Collections.Generic;
@@ -149,9 +150,12 @@ namespace Aplicacion.Model
                     hoja.Modificado = !anteriores.TryGetValue(hoja.Serie_numero ?? string.Empty, out DateTime? fecha) || fecha != hoja.Fecha_modificacion;
                 }
             }
-            Reemplaza(HojasPendientes, pendientes);
-            Reemplaza(HojasAntiguas, antiguas);
-            Reemplaza(Traspasos, traspasos);
+            HojasPendientes.Clear();
+            HojasPendientes.AddRange(pendientes);
+            HojasAntiguas.Clear();
+            HojasAntiguas.AddRange(antiguas);
+            Traspasos.Clear();
+            Traspasos.AddRange(traspasos);
             _cargado = true;
             UltimaActualizacion = DateTime.Now;
             OnPropertyChanged(nameof(UltimaActualizacion));
@@ -167,15 +171,6 @@ namespace Aplicacion.Model
             temporizador.Stop();
             temporizador.Tick -= Temporizador_Tick;
             temporizador = null;
-        }
-
-        private static void Reemplaza<T>(ObservableCollection<T> destino, IEnumerable<T> origen)
-        {
-            destino.Clear();
-            foreach (var elemento in origen)
-            {
-                destino.Add(elemento);
-            }
         }
 
         private void OnPropertyChanged(string propiedad)
