@@ -143,8 +143,12 @@ namespace Aplicacion.Valteria {
                 }
 
                 string ticket = datos[0];
-                DateTime fecha = DateTime.ParseExact(datos[1], "dd/MM/yyyy", CultureInfo.InvariantCulture);
-                TimeSpan hora = TimeSpan.ParseExact(datos[2], @"hh\:mm", CultureInfo.InvariantCulture);
+                if (!DateTime.TryParseExact(datos[1], "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime fecha)
+                    || !TimeSpan.TryParseExact(datos[2], @"hh\:mm", CultureInfo.InvariantCulture, out TimeSpan hora)) {
+                    Log("   CSV con fecha u hora en formato no válido.");
+                    Log("   ➝ No se mueve la carpeta, se deja en origen.");
+                    continue;
+                }
                 // Decimal points become commas before storing: "18.3" gives "18,3".
                 string grasa = ReemplazarPuntoPorComaDecimal(datos[3]);
                 string humedad = ReemplazarPuntoPorComaDecimal(datos[4]);
