@@ -116,9 +116,9 @@ namespace Aplicacion.Verifactu
 
         private async Task LimpiarAsync()
         {
-            // This sets -2, while the constructor and field start at -1, so the status filter sent
-            // after clearing differs from the initial one.
-            Estado = -2;
+            // This sets -1, as the constructor and field start at -1, so the status filter sent
+            // after clearing matches the initial one.
+            Estado = -1;
             Fecha_inicio = null;
             Fecha_fin = null;
             Serie = null;
