@@ -108,6 +108,8 @@ namespace Aplicacion.ViewModel
                     ListRepre.Clear();
                 });
 
+                try
+                {
                 var condicion = new GestionComercialCondicion();
                 condicion.Desde_Fecha = desde_fecha;
                 condicion.Hasta_Fecha = hasta_fecha;
@@ -122,6 +124,13 @@ namespace Aplicacion.ViewModel
                         ListRepre.AddRange(respuesta.DeSerializa<List<AnalisisGestComRepDTO>>());
                     });
                 }
+                }
+                catch (Exception ex)
+                {
+                    Application.Current.Dispatcher.Invoke(() => System.Windows.MessageBox.Show(ex.Message));
+                }
+                finally
+                {
                 // Reached whether Estado was true or false, so the cursor and search button come
                 // back after either outcome.
                 Application.Current.Dispatcher.Invoke(() =>
@@ -129,6 +138,7 @@ namespace Aplicacion.ViewModel
                     StatusCursor = System.Windows.Input.Cursors.Arrow;
                     BuscarIsEnabled = true;
                 });
+                }
             });
         }
 
@@ -144,6 +154,8 @@ namespace Aplicacion.ViewModel
                     ListCli.Clear();
                 });
 
+                try
+                {
                 var condicion = new GestionComercialCondicion();
                 condicion.Desde_Fecha = desde_fecha;
                 condicion.Hasta_Fecha = hasta_fecha;
@@ -157,10 +169,18 @@ namespace Aplicacion.ViewModel
                         ListCli.AddRange(respuesta.DeSerializa<List<AnalisisGestComCliDTO>>());
                     });
                 }
+                }
+                catch (Exception ex)
+                {
+                    Application.Current.Dispatcher.Invoke(() => System.Windows.MessageBox.Show(ex.Message));
+                }
+                finally
+                {
                 Application.Current.Dispatcher.Invoke(() => {
                     StatusCursor = System.Windows.Input.Cursors.Arrow;
                     BuscarIsEnabled = true;
                 });
+                }
             });
         }
         #endregion
