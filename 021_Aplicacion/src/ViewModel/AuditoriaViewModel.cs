@@ -68,7 +68,7 @@ namespace Aplicacion.ViewModel
 
         public void EliminarPorId(Int64 id)
         {
-            OAS.Uow.BasesDeDatos.ExecuteSql($"DELETE FROM Autitoria WHERE Id={id}");
+            OAS.Uow.BasesDeDatos.ExecuteSql($"DELETE FROM Auditoria WHERE Id={id}");
         }
         public bool Entrada
         {
