@@ -902,6 +902,11 @@ namespace Aplicacion.ViewModel.CierreDia
 
         private void AceptarIntegracionFacVenta()
         {
+            if ((Globales.Extensores.ToBool(OAS.ParametrosGenerales.Alralia64) || Globales.Extensores.ToBool(OAS.ParametrosGenerales.Alralia32_dawin)) && !Globales.Extensores.EsFechaValida(FVMarcarIntegradoFecha))
+            {
+                MessageBox.Show("Indique una fecha de integración para marcar los documentos");
+                return;
+            }
             // The button is disabled and messages are pumped first, so it shows as disabled during
             // the blocking service call.
             IsAceptarFacVentaEnabled = false;
