@@ -376,10 +376,18 @@ namespace Aplicacion.ViewModel.CierreDia
                         "Confirmación", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
                         return;
 
-                    OAS.Uow.IntegracionContable.MarcarVencimientosIntegrados(colIntegrar.Select(x => x.Id).ToList(), fechaIntegracion);
-                    MessageBox.Show("Cobros marcados como integrados correctamente.", "Integración completada",
-                        MessageBoxButton.OK, MessageBoxImage.Information);
-                    BuscarDocumentosIntegrarYRemarcar(colIntegrar);
+                    try
+                    {
+                        OAS.Uow.IntegracionContable.MarcarVencimientosIntegrados(colIntegrar.Select(x => x.Id).ToList(), fechaIntegracion);
+                        MessageBox.Show("Cobros marcados como integrados correctamente.", "Integración completada",
+                            MessageBoxButton.OK, MessageBoxImage.Information);
+                        BuscarDocumentosIntegrarYRemarcar(colIntegrar);
+                    }
+                    catch (Exception exc)
+                    {
+                        LiteralManager.LiteralList.AddError(exc.Message);
+                        MyAppCommands.ShowAllMessages();
+                    }
                 }
                 else
                 {
@@ -542,20 +550,28 @@ namespace Aplicacion.ViewModel.CierreDia
                     // the UPDATE assumes every selected document lives in that same table. Rows
                     // match on the text "Serie-Numero" built from SerieOriginal and
                     // NumeroOriginal, for example series "A" and number 125 give "A-125".
-                    var sql = $"UPDATE {sqlTable} set Fecha_integracion=" + Funciones.DTSqlServerHoraMin((DateTime)fechaIntegracion)
-                        + " WHERE Serie+'-' + CAST(Numero as nvarchar(50)) IN ("
-                        + Funciones.GetAggregateListSql(lista.Select(x => x.SerieOriginal + "-" + x.NumeroOriginal).ToList()) + ")";
-                    OAS.Uow.BasesDeDatos.ExecuteSql(sql);
+                    try
+                    {
+                        var sql = $"UPDATE {sqlTable} set Fecha_integracion=" + Funciones.DTSqlServerHoraMin((DateTime)fechaIntegracion)
+                            + " WHERE Serie+'-' + CAST(Numero as nvarchar(50)) IN ("
+                            + Funciones.GetAggregateListSql(lista.Select(x => x.SerieOriginal + "-" + x.NumeroOriginal).ToList()) + ")";
+                        OAS.Uow.BasesDeDatos.ExecuteSql(sql);
 
-                    // In cash-sale mode both the invoices and their collections are stamped.
-                    // Otherwise those collections would still show as pending under the
-                    // collections type and could be exported a second time.
-                    if (EsModoContados && vencimientosCobro != null && vencimientosCobro.Any())
-                        OAS.Uow.IntegracionContable.MarcarVencimientosIntegrados(vencimientosCobro.Select(x => x.Id).ToList(), fechaIntegracion);
+                        // In cash-sale mode both the invoices and their collections are stamped.
+                        // Otherwise those collections would still show as pending under the
+                        // collections type and could be exported a second time.
+                        if (EsModoContados && vencimientosCobro != null && vencimientosCobro.Any())
+                            OAS.Uow.IntegracionContable.MarcarVencimientosIntegrados(vencimientosCobro.Select(x => x.Id).ToList(), fechaIntegracion);
 
-                    MessageBox.Show("Documentos marcados como integrados correctamente.", "Integración completada",
-                        MessageBoxButton.OK, MessageBoxImage.Information);
-                    BuscarDocumentosIntegrarYRemarcar(colValidar);
+                        MessageBox.Show("Documentos marcados como integrados correctamente.", "Integración completada",
+                            MessageBoxButton.OK, MessageBoxImage.Information);
+                        BuscarDocumentosIntegrarYRemarcar(colValidar);
+                    }
+                    catch (Exception exc)
+                    {
+                        LiteralManager.LiteralList.AddError(exc.Message);
+                        MyAppCommands.ShowAllMessages();
+                    }
                 }
                 else
                 {
