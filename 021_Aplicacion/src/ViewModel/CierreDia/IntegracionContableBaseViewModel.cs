@@ -566,6 +566,12 @@ namespace Aplicacion.ViewModel.CierreDia
                             }
                         });
                 }
+                catch (Exception ex)
+                {
+                    LiteralManager.LiteralList.AddError(ex.Message);
+                    MyAppCommands.ShowAllMessages();
+                    return;
+                }
                 finally
                 {
                     ProcesoEnCurso = false;
@@ -687,6 +693,12 @@ namespace Aplicacion.ViewModel.CierreDia
                             }
                         });
                 }
+                catch (Exception ex)
+                {
+                    LiteralManager.LiteralList.AddError(ex.Message);
+                    MyAppCommands.ShowAllMessages();
+                    return;
+                }
                 finally
                 {
                     ProcesoEnCurso = false;
@@ -779,6 +791,12 @@ namespace Aplicacion.ViewModel.CierreDia
                                 }));
                             }
                         });
+                }
+                catch (Exception ex)
+                {
+                    LiteralManager.LiteralList.AddError(ex.Message);
+                    MyAppCommands.ShowAllMessages();
+                    return;
                 }
                 finally
                 {
