@@ -619,7 +619,8 @@ A continuación se mostraran los errores en un documento de texto.", NumCorrecto
                 foreach (DTO_INT_CAB item in ListaDocumentosMarcados)
                 {
                     DTO_INT_CAB DocList = ListDocumentosIntegrar.FirstOrDefault(x => x.Serie == item.Serie && x.Numero == item.Numero);
-                    DocList.IsChecked = true;
+                    if (DocList != null)
+                        DocList.IsChecked = true;
                 }
 
                 PB_Value = 0;
@@ -1044,7 +1045,8 @@ A continuación se mostraran los errores en un documento de texto.", NumCorrecto
                 foreach (DTO_INT_CAB item in ListaDocumentosMarcados)
                 {
                     DTO_INT_CAB DocList = ListDocumentosIntegrar.FirstOrDefault(x => x.Serie == item.Serie && x.Numero == item.Numero);
-                    DocList.IsChecked = true;
+                    if (DocList != null)
+                        DocList.IsChecked = true;
                 }
 
                 PB_Value = 0;
