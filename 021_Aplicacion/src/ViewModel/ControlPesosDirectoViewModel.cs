@@ -27,6 +27,7 @@ namespace Aplicacion.ViewModel
         private Aplicacion.Extensions.ControlPesadasDirecto _colLineas;
         private System.Collections.Generic.List<CalreNix.Validacion_control_pesos> _validacionControlPesos;
         private CalreNix.Validacion_control_pesos _validacionActual;
+        private System.Collections.Generic.HashSet<CalreNix.Validacion_control_pesos> _validacionesLoteCompleto = new System.Collections.Generic.HashSet<CalreNix.Validacion_control_pesos>();
         private System.Collections.Generic.List<CalreNix.Tolerancias_control_pesos> _toleranciaControlPesos;
         private CalreNix.Tolerancias_control_pesos _toleranciaActual;
         private CalreNix.V_OP_control_pesos_cabecera _colDatosActive;
@@ -251,7 +252,7 @@ namespace Aplicacion.ViewModel
             {
                 _pesoNominal = value;
                 // The nominal weight is copied into the current line collection. Contextos
-                // replaces that collection, and the copy is not redone there.
+                // replaces that collection and copies the value again.
                 _colLineas.PesoNominal = value;
                 OnPropertyChanged("PesoNominal");
             }
@@ -785,6 +786,8 @@ namespace Aplicacion.ViewModel
                 this._colLineas = null;
             }
             this._colLineas = new Aplicacion.Extensions.ControlPesadasDirecto(this._Entitat.OP_control_pesos_linea);
+            this._colLineas.PesoNominal = _pesoNominal;
+            this._colLineas.S = _s;
             // SetValidacion runs after the new collection exists so that the tolerance reaches it.
             // The Op setter below runs SetValidacion again.
             SetValidacion();
@@ -1145,13 +1148,17 @@ namespace Aplicacion.ViewModel
                 }
                 else
                 {
-                    if (ValidacionActual.Muestras_acumuladas == 0)
+                    if (ValidacionActual.Muestras_acumuladas == 0 || _validacionesLoteCompleto.Contains(ValidacionActual))
                     {
-                        // This writes into the row held in _validacionControlPesos, so any later
-                        // selection of the same row in this view model sees the batch quantity
-                        // instead of 0. The ValidacionActual setter has already run with the 0, so
-                        // NumPesadasValidar took the quantity through its own 0 check.
+                        // This writes into the row held in _validacionControlPesos. The row is
+                        // remembered so that any later selection of it takes the current batch
+                        // quantity again, and NumPesadasValidar is set to that quantity here.
+                        _validacionesLoteCompleto.Add(ValidacionActual);
                         ValidacionActual.Muestras_acumuladas = (int?)Entitat.Cantidad;
+                        if (_colLineas != null)
+                        {
+                            _colLineas.NumPesadasValidar = ValidacionActual.Muestras_acumuladas.GetValueOrDefault();
+                        }
                     }
                 }
                 if (ValidacionActual != null)
