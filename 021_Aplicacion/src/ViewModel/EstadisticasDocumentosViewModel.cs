@@ -97,8 +97,12 @@ namespace Aplicacion.ViewModel
             var ret = Servicio.ProxiOperacionesEspeciales((OperacionEspecial)506, new ObjGlobal(filtro));
             if (ret.Estado)
             {
-                // On failure the previous documents are kept and filtered again.
+                // On failure the previous documents are cleared.
                 ListDocumentos = ret.DeSerializa<List<EstadisticaFacturaVenta>>();
+            }
+            else
+            {
+                ListDocumentos = null;
             }
             RefreshList();
         }
