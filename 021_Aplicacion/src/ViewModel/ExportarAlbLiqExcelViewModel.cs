@@ -211,9 +211,8 @@ namespace Aplicacion.ViewModel
                     Worksheet hoja = excel.workBook.Sheets[1];
                     PBMaximo = hoja.UsedRange.Rows.Count.ToDecimal();
                     PBValue = 0;
-                    // The loop ends at the 22nd blank tax-ID cell from row 7 on, counted in total
-                    // rather than consecutively. With no such stop it would walk every row the
-                    // sheet can hold.
+                    // The loop ends at the 22nd consecutive blank tax-ID cell from row 7 on. With
+                    // no such stop it would walk every row the sheet can hold.
                     for (int row = row_init; row <= hoja.Rows.Count; row++)
                     {
                         seguidos++;
@@ -237,6 +236,7 @@ namespace Aplicacion.ViewModel
                             conseguidosOpfh++;
                             continue;
                         }
+                        conseguidosOpfh = 0;
 
                         //========== ALMENDRAS - COL F -> 6 ==========
                         DTO_Alb_Liq_Persona_Variedad Cuantia = ListaOpfh.FirstOrDefault(x => x.Nif == nif && x.Fk_seccion == SeccionAlmendras);
@@ -351,6 +351,7 @@ namespace Aplicacion.ViewModel
                 if (LiteralManager.LiteralList.HasErrors())
                 {
                     MyAppCommands.ShowAllMessages();
+                    BotonExportarOpfhIsEnabled = true;
                 }
                 else
                 {
