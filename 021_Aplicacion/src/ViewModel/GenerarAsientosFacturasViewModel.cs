@@ -216,7 +216,7 @@ namespace Aplicacion.ViewModel
         }
 
         /// <summary>
-        /// Both checks run before any message is shown, so the user sees every missing field at
+        /// All checks run before any message is shown, so the user sees every missing field at
         /// once. The method returns false if any error was recorded.
         /// </summary>
         public bool ValidaGenerarAsientosFacVenta()
@@ -228,6 +228,10 @@ namespace Aplicacion.ViewModel
             if (!Fecha_asiento.EsFechaValida())
             {
                 LiteralManager.LiteralList.AddError("Es necesario indicar la fecha del asiento.");
+            }
+            if (!Globales.Extensores.HasValue(Fk_cuenta_hacienda))
+            {
+                LiteralManager.LiteralList.AddError("Es necesario indicar la cuenta de hacienda.");
             }
             if (LiteralManager.HasErrors())
             {
