@@ -636,6 +636,7 @@ namespace Aplicacion.ViewModel
                             // Only invoices that were uploaded and stamped are counted. Connect
                             // files and EDIFACT files never add to this count.
                             numServidosOK++;
+                            ListDocumentosGenerarYEnviar.Remove(dtoDoc);
                         }
                     }
                 }
@@ -644,6 +645,8 @@ namespace Aplicacion.ViewModel
                     errores.Add(string.Format("Error al generar y enviar el documento {0} - {1}: {2}", dtoDoc.Serie, dtoDoc.Numero, ex.Message));
                 }
             }
+
+            RefrescaTotalesMarcados();
 
             //Si ha habido al menos un doc ok y errores en alguno, mensaje de aviso con el número de facturas subidas.
             if (errores.Any())
