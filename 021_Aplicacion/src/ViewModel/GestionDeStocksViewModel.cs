@@ -467,12 +467,12 @@ namespace Aplicacion.ViewModel
 
         public void ContratosVenta_ContratosVentaDetalle()
         {
-            var sql0 = @"
+            var sql0 = $@"
                                 SELECT
                                      a.data_pressupost, a.plaç_entrega, a.seccio, a.numero_pressupost, a.codi_client, b.RaoSocial, a.codi_representant, a.observacions, a.codi_INCOTERM, a.ref_pressupost_client, a.Recinte 
                                 FROM pres_Venda a
                                 JOIN Clients b on b.Codi = a.codi_client
-                                WHERE a.data_pressupost >= '01/01/2023' AND a.data_pressupost <= '01/01/2026'
+                                WHERE a.data_pressupost >= {Funciones.DTSqlServerHoraMin(FechaInicio.Value)} AND a.data_pressupost < {Funciones.DTSqlServerHoraMin(FechaFin.Value.AddDays(1))}
                                 ORDER BY a.data_pressupost DESC;";
 
 
@@ -483,11 +483,11 @@ namespace Aplicacion.ViewModel
                                       e.codi_client, f.RaoSocial, (c.quantitat - c.QEntregada) AS difQuantitat
 
                                       FROM pres_Venda_lin_estat c -- com_Venda_linESTAT
-                                      JOIN pres_Venda_lin pvl on pvl.numero_pressupost = c.numero_pressupost
+                                      JOIN pres_Venda_lin pvl on pvl.numero_pressupost = c.numero_pressupost AND pvl.numero_linia = c.numero_linia
                                       JOIN Articles d on d.Codi_Article = pvl.codi_article
                                       JOIN pres_Venda e on e.numero_pressupost = c.numero_pressupost
                                       JOIN Clients f on f.Codi = e.codi_client
-                                      WHERE e.data_pressupost >= '{FechaInicio}' AND e.data_pressupost <= '{FechaFin}'
+                                      WHERE e.data_pressupost >= {Funciones.DTSqlServerHoraMin(FechaInicio.Value)} AND e.data_pressupost < {Funciones.DTSqlServerHoraMin(FechaFin.Value.AddDays(1))}
                                       ORDER BY e.data_pressupost DESC";
 
             var tablaCabeceraContratos = EjecutarSelect(sql0);
@@ -561,7 +561,7 @@ namespace Aplicacion.ViewModel
 
                 FROM com_Venda a
                 JOIN Clients b on b.Codi = a.codi_client
-                WHERE a.data_comanda >= '{FechaInicio}' AND a.data_comanda <= '{FechaFin}'
+                WHERE a.data_comanda >= {Funciones.DTSqlServerHoraMin(FechaInicio.Value)} AND a.data_comanda < {Funciones.DTSqlServerHoraMin(FechaFin.Value.AddDays(1))}
                 ORDER BY a.data_comanda DESC";
 
 
@@ -575,7 +575,7 @@ namespace Aplicacion.ViewModel
                 JOIN Articles d on d.Codi_Article = c.codi_article
                 JOIN com_Venda e on e.numero_comanda = c.numero_comanda
                 JOIN Clients f on f.Codi = e.codi_client
-                WHERE e.data_comanda >= '{FechaInicio}' AND e.data_comanda <= '{FechaFin}'
+                WHERE e.data_comanda >= {Funciones.DTSqlServerHoraMin(FechaInicio.Value)} AND e.data_comanda < {Funciones.DTSqlServerHoraMin(FechaFin.Value.AddDays(1))}
                 ORDER BY e.data_comanda DESC";
 
             var tablaCabecera = EjecutarSelect(sql0);
@@ -662,7 +662,7 @@ namespace Aplicacion.ViewModel
                     CAST(COALESCE(s.QuantitatEstoc, 0) AS DECIMAL(18,4))   AS QuantitatEstoc,
                     CAST(COALESCE(s.QuantitatEstoc, 0) - SUM(a.quantitat - a.QEntregada) AS DECIMAL(18,4)) AS Falta
                 FROM pres_Venda_lin_estat a
-                JOIN pres_Venda_lin c ON c.numero_pressupost = a.numero_pressupost
+                JOIN pres_Venda_lin c ON c.numero_pressupost = a.numero_pressupost AND c.numero_linia = a.numero_linia
                 JOIN Articles b 
                     ON b.Codi_Article = c.codi_article
                 LEFT JOIN (
