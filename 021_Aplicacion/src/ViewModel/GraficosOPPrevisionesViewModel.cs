@@ -134,7 +134,7 @@ namespace Aplicacion.ViewModel
                 ? getArticulosSelected()
                 : (from x in ListArticulos where Extensores.HasValue(x.Codigo) select x.Codigo).Distinct().ToList();
 
-            var listaPrevisionesActual = from x in ListPrevisiones where selectedArticulosList.Contains(x.Fk_articulo) select x;
+            var listaPrevisionesActual = from x in (ListPrevisiones ?? new List<ProduccionesPrevistasArticulo>()) where selectedArticulosList.Contains(x.Fk_articulo) select x;
             ListPrevisionesActual = listaPrevisionesActual.ToList();
             // For example, two articles over three days give three day groups, each holding two
             // Cantidad values.
