@@ -151,7 +151,7 @@ namespace Aplicacion.ViewModel
             {
                 var advanceByMonth = new ProduccionesMesArticulo { Month = month, Year = DateTime.Today.Year };
                 // Deferred query. Each of the three sums below enumerates it again.
-                var dby = from x in ListProducciones where x.Month == month && selectedArticulosList.Contains(x.Fk_articulo) select x;
+                var dby = from x in ListProducciones ?? new List<ProduccionesMesArticulo>() where x.Month == month && selectedArticulosList.Contains(x.Fk_articulo) select x;
 
                 // For example, 10 and 5 units of two selected articles in month 3 give a MonthQty
                 // of 15. The previous-year and TAM figures are summed the same way.
