@@ -112,6 +112,7 @@ namespace Aplicacion.ViewModel
         private string _modo = "update";
         private string _previewSummary;
         private bool _previewListoSinErrores;
+        private ImporterRequestDto _requestPreview;
         private string _resultadoEjecucion;
 
         public ObservableCollection<ImporterTableInfoDto> TablasDisponibles { get; } = new ObservableCollection<ImporterTableInfoDto>();
@@ -411,7 +412,8 @@ namespace Aplicacion.ViewModel
             try
             {
                 Funciones.CursorWait();
-                var resp = OAS.Uow.GenericImporter.Preview(ConstruirRequest());
+                var request = ConstruirRequest();
+                var resp = OAS.Uow.GenericImporter.Preview(request);
                 if (resp == null)
                 {
                     MessageBox.Show("Sin respuesta del servidor.", "Importador generico");
@@ -436,6 +438,7 @@ namespace Aplicacion.ViewModel
                     upd, ins, sk, err);
                 // Example: 3 updates, 0 inserts, 2 skips and 0 errors gives true. 0 updates, 0
                 // inserts and 5 skips gives false, because there would be nothing to write.
+                _requestPreview = request;
                 PreviewListoSinErrores = (err == 0 && (upd + ins) > 0);
             }
             catch (Exception ex)
@@ -450,8 +453,8 @@ namespace Aplicacion.ViewModel
 
         private void Ejecutar()
         {
-            // Mappings or the sheet may have changed since the preview, and this check does not
-            // detect that. Only a table change or a new preview resets the flag.
+            // Mappings or the sheet may have changed since the preview, so the request that was
+            // previewed is the one executed. Only a table change or a new preview resets the flag.
             if (!PreviewListoSinErrores)
             {
                 MessageBox.Show("Genera un preview valido antes de ejecutar.", "Importador generico", MessageBoxButton.OK, MessageBoxImage.Warning);
@@ -466,9 +469,9 @@ namespace Aplicacion.ViewModel
             try
             {
                 Funciones.CursorWait();
-                // The request is rebuilt from the current state, not from the one that was
-                // previewed.
-                var resp = OAS.Uow.GenericImporter.Execute(ConstruirRequest());
+                // The request is the one that was previewed, not one rebuilt from the current
+                // state.
+                var resp = OAS.Uow.GenericImporter.Execute(_requestPreview);
                 if (resp == null)
                 {
                     MessageBox.Show("Sin respuesta del servidor.", "Importador generico");
