@@ -64,6 +64,7 @@ namespace Aplicacion.ViewModel
             if (LiteralManager.HasErrors() == true)
             {
                 MyAppCommands.ShowAllMessages();
+                ButtonIsEnabled = true;
                 return;
             }
 
