@@ -114,19 +114,18 @@ namespace Aplicacion.ViewModel
                         familiaAc.FamiliasWEB = famWEBAux;
                         creadoFamilia = true;
                     }
-                    if (!excelLin.CategoriaPDA.NulowhiteSpace())
+                    if (excelLin.CategoriaPDA.NulowhiteSpace())
                     {
                         if (creadoFamilia)
                             FamiliasBL.CreateUpdateDelete(familiaAc);
                         // The family is marked as done even when it already existed and nothing
                         // was saved, so it is never looked at again during this import.
                         ListaFamiliasAux.Add(excelLin.Familia);
-                        // When CategoriaPDA is not blank, the family is saved without a category
-                        // link and the whole row is skipped with continue. The article is never
-                        // created or updated, and EscriturasProcesadas and the progress bar are
-                        // not advanced for this row.
-                        continue;
+                        // When CategoriaPDA is blank, the family is saved without a category
+                        // link and only the category part below is skipped.
                     }
+                    else
+                    {
 
                     CategoriasDto cat = listaCategoriasExcel.Where(x => x.Nombre == excelLin.CategoriaPDA).FirstOrDefault();
                     if (cat == null)
@@ -159,6 +158,7 @@ namespace Aplicacion.ViewModel
                     // it was created above.
                     FamiliasBL.CreateUpdateDelete(familiaAc);
                     ListaFamiliasAux.Add(excelLin.Familia);
+                    }
                 }
                 #endregion
 
@@ -174,8 +174,8 @@ namespace Aplicacion.ViewModel
                     articuloAux = System.Linq.Enumerable.Where<ArticulosDto>(ListaArticulos, x => (x.Codigo == excelLin.Codigo.Trim())).FirstOrDefault();
 
                 // An article is created only when no match was found and the row has a Codigo. If
-                // there is no match and no Codigo, articuloAux stays null and the property updates
-                // below would throw.
+                // there is no match and no Codigo, articuloAux stays null and the row is skipped
+                // but counted.
                 if ((!Globales.Extensores.HasValue(articuloAux)) && Globales.Extensores.HasValue(excelLin.Codigo))
                 {
                     if (Globales.Extensores.HasValue(excelLin.Codigo))
@@ -210,6 +210,13 @@ namespace Aplicacion.ViewModel
                     if (ListaArticulos is null)
                         ListaArticulos = new List<ArticulosDto>();
                     ListaArticulos.Add(articuloAux);
+                }
+
+                if (articuloAux == null)
+                {
+                    ActualizarBarraProgreso(EscriturasProcesadas);
+                    EscriturasProcesadas++;
+                    continue;
                 }
 
                 short? Codigo_impuesto = null;
@@ -441,10 +448,11 @@ namespace Aplicacion.ViewModel
                     {
                         return false;
                     }
-                    // Throws if the article already holds a different tax code of the sales type
-                    // held in ImpuestosTipos. Nothing in this method catches it, so one such row
+                    // Throws if the article already holds a different tax code of the same type
+                    // as codigoImpuesto. Nothing in this method catches it, so one such row
                     // aborts the whole loop before GuardarListaArticulos runs.
-                    if(articuloAux.Articulos_impuestos.Any(ai => ai.Codigo_impuesto != codigoImpuesto && OAS.colImpuestos.Any(x => x.Codigo == ai.Codigo_impuesto && x.Tipo_impuesto == ImpuestosTipos.Value)))
+                    var tipoCodigo = OAS.colImpuestos.First(x => x.Codigo == codigoImpuesto).Tipo_impuesto;
+                    if(articuloAux.Articulos_impuestos.Any(ai => ai.Codigo_impuesto != codigoImpuesto && OAS.colImpuestos.Any(x => x.Codigo == ai.Codigo_impuesto && x.Tipo_impuesto == tipoCodigo)))
                     {
                         throw new Exception("El impuesto " + codigoImpuesto + " no se ha añadido al articulo " + articuloAux.Codigo + " por ya tener otro impuesto de este tipo");
                     }
