@@ -13,6 +13,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlTypes;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
@@ -173,8 +175,8 @@ namespace Aplicacion.ViewModel {
             bd.SetCadenaConexion(Conexion.Server, Conexion.User, Conexion.Password, Conexion.Database);
 
             String SQL = String.Format(__SELECT_LISTA_DOCUMENTOS,
-                                       FechaDesde ?? DateTime.MinValue,
-                                       FechaHasta == null ? DateTime.MaxValue : FechaHasta);
+                                       (FechaDesde ?? SqlDateTime.MinValue.Value).ToString("s", CultureInfo.InvariantCulture),
+                                       (FechaHasta ?? SqlDateTime.MaxValue.Value).ToString("s", CultureInfo.InvariantCulture));
 
             return bd.TornaDataSetConsulta(SQL, true);
         }
@@ -205,8 +207,8 @@ namespace Aplicacion.ViewModel {
             bd.SetCadenaConexion(Conexion.Server, Conexion.User, Conexion.Password, Conexion.Database);
 
             String SQL = String.Format(__SELECT_PERSONAS_DOCUMENTOS,
-                                       FechaDesde ?? DateTime.MinValue,
-                                       FechaHasta ?? DateTime.MaxValue);
+                                       (FechaDesde ?? SqlDateTime.MinValue.Value).ToString("s", CultureInfo.InvariantCulture),
+                                       (FechaHasta ?? SqlDateTime.MaxValue.Value).ToString("s", CultureInfo.InvariantCulture));
 
             return bd.TornaDataSetConsulta(SQL, true);
         }
@@ -277,6 +279,14 @@ namespace Aplicacion.ViewModel {
             var worker = new BackgroundWorker();
             worker.DoWork += (object sender, DoWorkEventArgs args) => {
                 SyncTodo();
+            };
+            worker.RunWorkerCompleted += (object sender, RunWorkerCompletedEventArgs args) => {
+                if (args.Error == null) return;
+                IsTiposSync = IsPersonasSync = IsDocumentosSync = false;
+                btnImportarisEnabled = true;
+                StringError = args.Error.Message;
+                LiteralManager.LiteralList.AddError(args.Error.Message);
+                MyAppCommands.ShowAllMessages(true);
             };
             worker.RunWorkerAsync();
         }
