@@ -43,13 +43,22 @@ namespace Aplicacion.ViewModel
         /// <summary>
         /// Order matters: FinEvent fires when reading ends, then GuardarDatos sends the rows, then
         /// FinGuardarEvent fires. This runs after every DoWork, including when GetLista returned
-        /// null and _DatosDUN is empty.
+        /// null and _DatosDUN is empty; when DoWork threw, its error goes to ErrorList and nothing
+        /// is sent.
         /// </summary>
         void CWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (FinEvent != null) FinEvent.Invoke();
 
-            GuardarDatos();
+            if (e.Error != null)
+            {
+                ErrorList.Add(e.Error.Message);
+                OnPropertyChanged("ErrorList");
+            }
+            else
+            {
+                GuardarDatos();
+            }
 
             if (FinGuardarEvent != null) FinGuardarEvent.Invoke();
 
