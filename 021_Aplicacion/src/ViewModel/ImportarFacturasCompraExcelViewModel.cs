@@ -569,10 +569,8 @@ namespace Aplicacion.ViewModel
 
             Microsoft.Office.Interop.Excel.Application excelApp = null;
             Microsoft.Office.Interop.Excel.Workbooks excelWorkbooks = null;
-            excelApp = new Microsoft.Office.Interop.Excel.Application();
-            // The workbook is opened read-only, so the import never writes to the file.
-            Microsoft.Office.Interop.Excel.Workbook workbook = excelApp.Workbooks.Open(RutaFichero, ReadOnly: true);
-            Microsoft.Office.Interop.Excel.Sheets excelSheets = workbook.Sheets;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
+            Microsoft.Office.Interop.Excel.Sheets excelSheets = null;
             int result = 0;
             int resultHoja = 0;
             int result2 = 0;
@@ -581,6 +579,14 @@ namespace Aplicacion.ViewModel
             long? numero = NumealveRelra;
             var listLin = new List<FactExcelAux>();
             int emptiesCount = 0;
+
+            try
+            {
+            excelApp = new Microsoft.Office.Interop.Excel.Application();
+            excelWorkbooks = excelApp.Workbooks;
+            // The workbook is opened read-only, so the import never writes to the file.
+            workbook = excelWorkbooks.Open(RutaFichero, ReadOnly: true);
+            excelSheets = workbook.Sheets;
 
             // The progress maximum is reset per sheet to that sheet's last used row. The progress
             // value advances only on non-empty rows.
@@ -666,11 +672,11 @@ namespace Aplicacion.ViewModel
                             {
                                 lin.CodigoArticulo = (excelSheet.Cells[excelRowIndex, (ColArticulo.ToInt())] as Microsoft.Office.Interop.Excel.Range)?.Value2?.ToString();
                             }
-                            // The configured digits are appended to the end of the article code
+                            // The configured digits are put in front of the article code
                             // read or fixed for the row. A row with no code is left unchanged.
                             if (lin.CodigoArticulo != null && !DigitosInicioArticulo.IsNullOrEmptyOrWhiteSpace())
                             {
-                                lin.CodigoArticulo += DigitosInicioArticulo;
+                                lin.CodigoArticulo = DigitosInicioArticulo + lin.CodigoArticulo;
                             }
                             if (ColPersona != null)
                             {
@@ -879,13 +885,17 @@ namespace Aplicacion.ViewModel
                     Estados.Add($"Hoja {excelSheet.Name} (ERRORES POR HOJA {resultHoja})");
                 }
             }
-            //Release COM Objects
+            }
+            finally
+            {
+            //Release COM Objects: the workbook is closed and Excel is quit, also when the loop throws
             if (excelSheets != null)
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelSheets);
             }
             if (workbook != null)
             {
+                workbook.Close(false);
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
             }
             if (excelWorkbooks != null)
@@ -894,7 +904,9 @@ namespace Aplicacion.ViewModel
             }
             if (excelApp != null)
             {
+                excelApp.Quit();
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+            }
             }
 
 
@@ -1053,6 +1065,12 @@ namespace Aplicacion.ViewModel
                             }
                             else
                             {
+                                if (li.Cantidad == 0)
+                                {
+                                    Errores.Add($"Factura {fc.Serie}-{fc.Numero}, línea {linCount}: cantidad vacía o cero, no se puede calcular el precio.");
+                                    crearFacturaSiErrores = false;
+                                    break;
+                                }
                                 lin.Precio_bruto = li.Importe / li.Cantidad;
                                 lin.Importe_bruto = li.Importe;
                                 lin.Importe_neto = lin.Importe_bruto;
