@@ -124,10 +124,8 @@ namespace Aplicacion.ViewModel
 
             Microsoft.Office.Interop.Excel.Application oXL = null;
             Workbooks oWBs = null;
-            oXL = new Microsoft.Office.Interop.Excel.Application();
-            // The workbook is opened read-only, and the file is never written back.
-            var oWB = oXL.Workbooks.Open(RutaFichero, null, true);
-            var oSheets = oWB.Sheets;
+            Microsoft.Office.Interop.Excel.Workbook oWB = null;
+            Microsoft.Office.Interop.Excel.Sheets oSheets = null;
 
             
             int LineasImportadas = 0;
@@ -176,6 +174,14 @@ namespace Aplicacion.ViewModel
             // NumealveRelra. They are assigned while reading, so a row that is later skipped
             // during invoice building leaves a gap in the numbering.
             long NumFactura = NumealveRelra.ToLong();
+
+            try
+            {
+            oXL = new Microsoft.Office.Interop.Excel.Application();
+            oWBs = oXL.Workbooks;
+            // The workbook is opened read-only, and the file is never written back.
+            oWB = oWBs.Open(RutaFichero, null, true);
+            oSheets = oWB.Sheets;
 
             foreach (Microsoft.Office.Interop.Excel.Worksheet ws in oSheets)
             {
@@ -307,11 +313,12 @@ namespace Aplicacion.ViewModel
 
 
             }
-
+            }
+            finally
+            {
             #region Libera objetos del excel
-            // The COM objects are released so the Excel process can exit. The application is not
-            // quit and the workbook is not closed here, and neither step runs when the loop
-            // throws, because there is no finally block.
+            // The workbook is closed, the application is quit and the COM objects are released
+            // so the Excel process can exit, also when the loop throws.
             if (oSheets != null)
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(oSheets);
@@ -319,6 +326,7 @@ namespace Aplicacion.ViewModel
 
             if (oWB != null)
             {
+                oWB.Close(false);
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(oWB);
             }
 
@@ -329,9 +337,11 @@ namespace Aplicacion.ViewModel
 
             if (oXL != null)
             {
+                oXL.Quit();
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(oXL);
             }
             #endregion
+            }
 
             Estados.Add(String.Format("Se han leído {0} lineas excel.", LineasImportadas));
             if (ErroresHojas != 0)
