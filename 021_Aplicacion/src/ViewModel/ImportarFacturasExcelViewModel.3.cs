@@ -78,17 +78,22 @@ namespace Aplicacion.ViewModel
             Microsoft.Office.Interop.Excel.Workbook? wbo = null;
             Microsoft.Office.Interop.Excel.Sheets? wss = null;
 
-            app = new Microsoft.Office.Interop.Excel.Application();
-
-            // The third argument opens the workbook read-only, so the spreadsheet file is never
-            // modified by the import.
-            wbo = app.Workbooks.Open(RutaFichero, null, true);
-            wss = wbo.Sheets;
-
             int lineasLeidas = 0;
             int lineasLeidasHoja = 0;
             int errores = 0;
             int erroresHoja = 0;
+            List<FactExcelAux> ListExcelAux = [];
+
+            app = new Microsoft.Office.Interop.Excel.Application();
+
+            try
+            {
+            // The third argument opens the workbook read-only, so the spreadsheet file is never
+            // modified by the import.
+            wbs = app.Workbooks;
+            wbo = wbs.Open(RutaFichero, null, true);
+            wss = wbo.Sheets;
+
             // This maximum is overwritten per sheet below, so the progress bar tracks rows within
             // the current sheet.
             PBMaximo = wss.Count;
@@ -103,8 +108,6 @@ namespace Aplicacion.ViewModel
             DivisasDto? divisa = OAS.colDivisas.FirstOrDefault(x => x.Codigo == (OAS.ParametrosGenerales.Divisa ?? (int?)null));
 
             if (divisa?.Decimales_precio != null) _ = Globales.Extensores.ToInt(divisa.Decimales_precio);
-
-            List<FactExcelAux> ListExcelAux = [];
 
             int Vacias = 0;
 
@@ -206,12 +209,12 @@ namespace Aplicacion.ViewModel
                                 linExcel.CodigoArticulo = ((Microsoft.Office.Interop.Excel.Range)ws.Cells[fila, Globales.Extensores.ToInt(ColArticulo)]).Value2?.ToString();
                             }
 
-                            // The configured digits are appended to the end of the article code,
-                            // not placed in front of it, before the code is looked up.
+                            // The configured digits are placed in front of the article code
+                            // before the code is looked up.
                             if (linExcel.CodigoArticulo != null
                                 && !Globales.Extensores.IsNullOrEmptyOrWhiteSpace(DigitosInicioArticulo))
                             {
-                                linExcel.CodigoArticulo += DigitosInicioArticulo;
+                                linExcel.CodigoArticulo = DigitosInicioArticulo + linExcel.CodigoArticulo;
                             }
 
                             if (ColPersona != null)
@@ -385,6 +388,11 @@ namespace Aplicacion.ViewModel
                 Estados.Add(string.Format("Hoja {0} ({1} actualizados)", ws.Name, lineasLeidasHoja));
                 if (erroresHoja != 0) Estados.Add(string.Format("Hoja {0} (ERRORES POR HOJA {1})", ws.Name, erroresHoja));
             }
+            }
+            finally
+            {
+            wbo?.Close(false);
+            app.Quit();
 
             if (wss != null)
                 _ = System.Runtime.InteropServices.Marshal.ReleaseComObject(wss);
@@ -394,6 +402,7 @@ namespace Aplicacion.ViewModel
                 _ = System.Runtime.InteropServices.Marshal.ReleaseComObject(wbs);
             if (app != null)
                 _ = System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
+            }
 
             Estados.Add(string.Format("Se han leído {0} lineas excel.", lineasLeidas));
 
@@ -573,7 +582,7 @@ namespace Aplicacion.ViewModel
                             // Without an amount column, the amount is price times quantity. For
                             // example, 2.5 times 4 gives 10. With an amount column, the price is
                             // derived instead. For example, 10 divided by 4 gives 2.5. A zero
-                            // quantity here throws a division error.
+                            // quantity is listed as an error and leaves the invoice out.
                             if (NotHasColImporte)
                             {
                                 lin.Precio_bruto = linExcel.Precio;
@@ -582,6 +591,12 @@ namespace Aplicacion.ViewModel
                             }
                             else
                             {
+                                if (linExcel.Cantidad == 0)
+                                {
+                                    Errores.Add(string.Format("Factura {0}-{1}, línea {2}: cantidad vacía o cero, no se puede calcular el precio.", FacVen.Serie, FacVen.Numero, LPed));
+                                    BlnErrorLin = true;
+                                    break;
+                                }
                                 lin.Precio_bruto = (linExcel.Importe / linExcel.Cantidad);
                                 lin.Importe_bruto = linExcel.Importe;
                                 lin.Importe_neto = lin.Importe_bruto;
