@@ -151,6 +151,7 @@ namespace Aplicacion.ViewModel
                                 // message depends on that call coming first.
                                 msg = "El cliente " + alb.Codigo_cliente + "-" + alb.Fiscal_razon_social + " no tiene forma de pago configurada.";
                                 Errores.Add(msg.ToString());
+                                continue;
 
                             }
                             else
@@ -241,6 +242,7 @@ namespace Aplicacion.ViewModel
                                 {
                                     msg = string.Format("Albarán {0}: El almacén con código {1} no existe.", alb.Numero, linLote.Almacen);
                                     Errores.Add(msg.ToString());
+                                    continue;
                                 }
                                 else
                                 {
@@ -248,6 +250,7 @@ namespace Aplicacion.ViewModel
                                     {
                                         msg = string.Format("Albarán {0}: El almacén con código {1} no pertenece al centro {2}.", alb.Numero, linLote.Almacen, alb.Fk_centro);
                                         Errores.Add(msg.ToString());
+                                        continue;
                                     }
                                 }
 
