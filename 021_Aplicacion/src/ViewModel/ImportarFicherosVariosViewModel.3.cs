@@ -59,8 +59,9 @@ namespace Aplicacion.ViewModel
             int albaranesDuplicados = 0;
             int albaranesGuardados = 0;
             bool bYaImportado = false;
-            var reader = new StreamReader(RutaFichero);
             var lineas = new List<string>();
+            using (var reader = new StreamReader(RutaFichero))
+            {
             
             // If the file is empty, this header read gets nothing and no notes are built.
             var encabezados = reader.ReadLine(); // guardamos el encabezado para ignorarlo
@@ -69,6 +70,7 @@ namespace Aplicacion.ViewModel
                 // All lines are loaded first so the total is known for the progress bar and the "x
                 // de y" text.
                 lineas.Add(reader.ReadLine());
+            }
             }
             totalLineas = lineas.Count();
             lineaActual = 0;
@@ -99,6 +101,12 @@ namespace Aplicacion.ViewModel
 					// Fields are split on ';' with no quoting. Every line must have at least 30
 					// fields, and only field 34 is read behind a length check.
 					var campos = lineas[linea].Split(new char[] { ';' }).ToList();
+                    if (campos.Count < 30)
+                    {
+                        result = string.Format("Albarán linea {0}: la línea tiene menos de 30 campos.", linea + 1);
+                        Errores.Add(result.ToString());
+                        continue;
+                    }
                     var doc = new Alb_venta();
                     doc.Id = Guid.NewGuid();
                     doc.Fk_empresa = Empresa;
