@@ -42,9 +42,12 @@ namespace Aplicacion.ViewModel
             // series and number.
             string serie;
             long numero;
-            // The split result is not checked, so serie and numero are whatever the out parameters
-            // carry on failure.
-            TrySepararSerieNumealveRelraAlvic(numFacturaFichero, out serie, out numero);				
+            // No invoice is generated when the number cannot be split into series and number.
+            if (!TrySepararSerieNumealveRelraAlvic(numFacturaFichero, out serie, out numero))
+            {
+                Errores.Add($"[Error] Factura (fichero {numFacturaFichero}): no se puede separar la serie y el número.");
+                return false;
+            }
             try
             {
                 Facturas_venta fac = Mapster.TypeAdapter.Adapt<Facturas_venta>(albaran, MapsterConfigClass.MC_Individuals);
