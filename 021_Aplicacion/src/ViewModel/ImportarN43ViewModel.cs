@@ -549,7 +549,14 @@ namespace Aplicacion.ViewModel
                 foreach (var asiento in ListAsientos)
                 {
                     // The ejercicio is the one whose date range contains the asiento date.
-                    asiento.fk_ejercicio_contable = OAS.colEjercicios.FirstOrDefault(x => x.fecha_inicio <= asiento.fecha && x.fecha_fin >= asiento.fecha).codigo;
+                    var ejercicio = OAS.colEjercicios.FirstOrDefault(x => x.fecha_inicio <= asiento.fecha && x.fecha_fin >= asiento.fecha);
+                    if (ejercicio == null)
+                    {
+                        LiteralManager.LiteralList.AddError($"No existe ejercicio contable para la fecha del asiento {asiento.numero_asiento}");
+                        ok = false;
+                        continue;
+                    }
+                    asiento.fk_ejercicio_contable = ejercicio.codigo;
                     // Every asiento takes the single Concepto and Observaciones of the form,
                     // replacing whatever it had.
                     asiento.Concepto = Concepto;
@@ -597,8 +604,9 @@ namespace Aplicacion.ViewModel
         public void RefrescaIsEnabledConciliarDesconciliar()
         {
             // Uses the visible bank lines, so a checked line hidden by the filter is not counted.
-            if (!colVencimientos.Any(x => x.Aux_num_grupo == null && x.IsChecked) &&
-                !ListN43LinsVista.Any(x => x.Aux_num_grupo == null && x.IsChecked))
+            if (ListN43LinsVista == null ||
+                (!colVencimientos.Any(x => x.Aux_num_grupo == null && x.IsChecked) &&
+                !ListN43LinsVista.Any(x => x.Aux_num_grupo == null && x.IsChecked)))
             {
                 // Primero lo controlamos si no hay nada seleccionado
                 ConciliarIsEnabled = false;
