@@ -278,6 +278,7 @@ namespace Aplicacion.ViewModel
             }
             if (excelworkbook != null)
             {
+                excelworkbook.Close(false);
                 Marshal.ReleaseComObject(excelworkbook);
             }
             if (excelappworkbooks != null)
@@ -286,6 +287,7 @@ namespace Aplicacion.ViewModel
             }
             if (excel != null)
             {
+                excel.Quit();
                 Marshal.ReleaseComObject(excel);
             }
 
@@ -389,11 +391,11 @@ namespace Aplicacion.ViewModel
                             Obj.Tercero = Tercero.ToBool();
                             Obj.Entidad = Entidad.ToBool();
                             Obj.Cliente_generico_tpv = Cliente_generico_tpv.ToBool();
-                            // Accounts are matched on the IBAN text as read from the cell. A new
+                            // Accounts are matched on the IBAN text from the cell with spaces removed. A new
                             // account is added only when no existing one matches.
                             if (excelLin.IBAN != null)
                             {
-                                Personas_cuentas perCuenta = Obj.Personas_cuentas.FirstOrDefault(x => x.Iban == excelLin.IBAN);
+                                Personas_cuentas perCuenta = Obj.Personas_cuentas.FirstOrDefault(x => x.Iban == excelLin.IBAN.Replace(" ", ""));
                                 if (perCuenta == null)
                                 {
                                     perCuenta = new Personas_cuentas();
