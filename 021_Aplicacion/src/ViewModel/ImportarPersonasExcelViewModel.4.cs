@@ -85,7 +85,7 @@ namespace Aplicacion.ViewModel {
                         if (oContacto.Nombre.Trim().IsNullOrEmptyOrWhiteSpace()) continue;
                             // An empty code cell becomes an empty string, which later means no
                             // person link is created.
-                            oContacto.Codigo = ws.Cells[i, Extensores.ToInt(ColCodigoPersona)].Value2 == null ? "" : ws.Cells[i, Extensores.ToInt(ColCodigoPersona)].Value2.ToString();
+                            oContacto.Codigo = ColCodigoPersona == null || ws.Cells[i, Extensores.ToInt(ColCodigoPersona)].Value2 == null ? "" : ws.Cells[i, Extensores.ToInt(ColCodigoPersona)].Value2.ToString();
                         if (ColDNIPersona != null && ws.Cells[i, Extensores.ToInt(ColDNIPersona)].Value2 != null) {
                             oContacto.DNI = ws.Cells[i, Extensores.ToInt(ColDNIPersona)].Value2.ToString();
                         }
