@@ -132,8 +132,8 @@ namespace Aplicacion.ViewModel
 
                     Funciones.DoEvents();
 
-                    // When Titulo is set, row 1 is treated as the header row and is not imported.
-                    if (nLineaExcel == 1 && Titulo == true) continue;
+                    // Row 1 always holds the headers used for column mapping and is not imported.
+                    if (nLineaExcel == 1) continue;
 
                     PersonaExcelAux excelLin = new PersonaExcelAux();
 
@@ -347,11 +347,11 @@ namespace Aplicacion.ViewModel
                             Obj.Entidad = this.Entidad.ToBool();
                             Obj.Cliente_generico_tpv = this.Cliente_generico_tpv.ToBool();
 
-                            if (excelLin.IBAN != null)
+                            if (!excelLin.IBAN.IsNullOrEmptyOrWhiteSpace())
                             {
                                 // An account with the same IBAN is updated. Otherwise a new
                                 // account is added and made the default.
-                                Personas_cuentas pc = Obj.Personas_cuentas.Where(x => x.Iban == excelLin.IBAN).FirstOrDefault();
+                                Personas_cuentas pc = Obj.Personas_cuentas.Where(x => x.Iban == excelLin.IBAN.Replace(" ", "")).FirstOrDefault();
 
                                 if (pc == null)
                                 {
@@ -469,7 +469,7 @@ namespace Aplicacion.ViewModel
                             #endregion
 
                             // Creación de domicilios.
-                            if (this.ColDireccionPersona != null && excelLin.Direccion != null)
+                            if (this.ColDireccionPersona != null && !excelLin.Direccion.IsNullOrEmptyOrWhiteSpace())
                             {
                                 // Addresses are matched by their text, which is stored as both
                                 // Descripcion and Direccion.
