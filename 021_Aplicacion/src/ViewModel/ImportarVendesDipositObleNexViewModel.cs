@@ -437,9 +437,9 @@ namespace Aplicacion.ViewModel
             // used when notes are built.
             consVD.AppendLine("WHERE (VDD.Seccio='2' OR VDD.Seccio='3')");
             if (Funciones.IsDate(FechaDesde))
-                consVD.AppendLine($"AND VD.Data >= '{FechaDesde.Value.ToShortDateString()}'");
+                consVD.AppendLine($"AND VD.Data >= {Funciones.DateOnlySqlServer(FechaDesde.Value)}");
             if (Funciones.IsDate(FechaHasta))
-                consVD.AppendLine($"AND VD.Data <= '{FechaHasta.Value.ToShortDateString()}'");
+                consVD.AppendLine($"AND VD.Data <= {Funciones.DateOnlySqlServer(FechaHasta.Value)}");
             if (Cooperativa.HasValue())
                 consVD.AppendLine($" AND VD.codi_proveidor='{Cooperativa.Replace("'", "''")}'");
             // Rows come ordered by sale series and number, so notes are created and numbered in
@@ -1545,9 +1545,9 @@ namespace Aplicacion.ViewModel
                                         // ver. With the single partition at 100, a line of
                                         // 1234.567 kg gives 1234.567 * 100 / 100 = 1234.57 after
                                         // rounding.
-                                        part.Cantidad_bruta = decimal.Round(((_lin.Cantidad_bruta * item.Particion) / ver).Value, 2);
+                                        part.Cantidad_bruta = decimal.Round(((_lin.Cantidad_bruta * item.Particion) / ver).GetValueOrDefault(), 2);
                                         part.Cantidad_bruta_corregida = part.Cantidad_bruta;
-                                        part.Cantidad_neta = decimal.Round(((_lin.Cantidad_neta * item.Particion) / ver).Value, 2);
+                                        part.Cantidad_neta = decimal.Round(((_lin.Cantidad_neta * item.Particion) / ver).GetValueOrDefault(), 2);
                                         part.Cantidad_neta_corregida = part.Cantidad_neta;
                                         // Partitions are created already marked as settled.
                                         part.Liquidat = true;
