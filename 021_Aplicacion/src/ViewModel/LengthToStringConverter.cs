@@ -16,7 +16,7 @@ namespace Aplicacion.ViewModel
             {
                 return null;
             }
-            return 140 - (int)value;
+            return (140 - (int)value).ToString(culture);
         }
 
         object IValueConverter.ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
