@@ -782,7 +782,7 @@ namespace Aplicacion.ViewModel
                 // mismatch rewrites the quantities and regenerates both barcodes, and
                 // EsControlManual marks it for printing.
                 if (!(OperacionDTO.NuevoPalet || OperacionDTO.SinPaletizar)
-                    && palet.Cajas_por_palet == OperacionDTO.NumeroCajas &&
+                    && palet.Bultos == OperacionDTO.NumeroCajas &&
                     palet.Unidades_por_caja == OperacionDTO.UnidadesPorBulto)
                 {
                     //el palet esta correcto no reescribimos los datos y sacamos etiqueta no se genera uno nuevo
