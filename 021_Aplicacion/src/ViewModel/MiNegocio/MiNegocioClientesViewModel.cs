@@ -342,7 +342,9 @@ namespace Aplicacion.ViewModel.MiNegocio
                 // start month to its end month, inclusive. A year running January 1 to December 31
                 // keeps all twelve. _ejercicioContable must already be set by RefreshList, with
                 // both dates, before anything reads this property.
-                return _ListVentasActual.Where(x => x.Month >= _ejercicioContable.fecha_inicio.Value.Month && x.Month <= _ejercicioContable.fecha_fin.Value.Month).ToList();
+                return _ListVentasActual.Where(x => _ejercicioContable.fecha_inicio.Value.Month <= _ejercicioContable.fecha_fin.Value.Month
+                    ? x.Month >= _ejercicioContable.fecha_inicio.Value.Month && x.Month <= _ejercicioContable.fecha_fin.Value.Month
+                    : x.Month >= _ejercicioContable.fecha_inicio.Value.Month || x.Month <= _ejercicioContable.fecha_fin.Value.Month).ToList();
             }
             set
             {
@@ -630,7 +632,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.EneroImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.EneroCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.EneroImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.EneroImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 2:
                         year.FebreroCantidad = mes.MonthQuantity;
@@ -649,7 +651,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.FebreroImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.FebreroCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.FebreroImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.FebreroImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 3:
                         year.MarzoCantidad = mes.MonthQuantity;
@@ -668,7 +670,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.MarzoImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.MarzoCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.MarzoImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.MarzoImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 4:
                         year.AbrilCantidad = mes.MonthQuantity;
@@ -687,7 +689,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.AbrilImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.AbrilCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.AbrilImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.AbrilImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 5:
                         year.MayoCantidad = mes.MonthQuantity;
@@ -706,7 +708,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.MayoImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.MayoCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.MayoImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.MayoImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 6:
                         year.JunioCantidad = mes.MonthQuantity;
@@ -725,7 +727,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.JunioImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.JunioCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.JunioImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.JunioImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 7:
                         year.JulioCantidad = mes.MonthQuantity;
@@ -744,7 +746,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.JulioImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.JulioCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.JulioImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.JulioImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 8:
                         year.AgostoCantidad = mes.MonthQuantity;
@@ -763,7 +765,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.AgostoImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.AgostoCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.AgostoImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.AgostoImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 9:
                         year.SeptiembreCantidad = mes.MonthQuantity;
@@ -782,7 +784,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.SeptiembreImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.SeptiembreCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.SeptiembreImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.SeptiembreImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 10:
                         year.OctubreCantidad = mes.MonthQuantity;
@@ -801,7 +803,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.OctubreImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.OctubreCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.OctubreImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.OctubreImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 11:
                         year.NoviembreCantidad = mes.MonthQuantity;
@@ -820,7 +822,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.NoviembreImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.NoviembreCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.NoviembreImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.NoviembreImport = mes.MonthImportFiveYearsAgo;
                         break;
                     case 12:
                         year.DiciembreCantidad = mes.MonthQuantity;
@@ -839,7 +841,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fourYearsAgo.DiciembreImport = mes.MonthImportFourYearsAgo;
 
                         fiveYearsAgo.DiciembreCantidad = mes.MonthQuantityFiveYearsAgo;
-                        fiveYearsAgo.DiciembreImport = mes.MonthQuantityFiveYearsAgo;
+                        fiveYearsAgo.DiciembreImport = mes.MonthImportFiveYearsAgo;
                         break;
                     default:
                         break;
@@ -928,7 +930,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                 mes.MonthImportFourYearsAgo = ListVentasClienteArticuloTotal.First(x => x.Year == SelectedYearClientesArticulos - 4 && x.Month == mes.Month).MonthImport;
 
             if (ListVentasClienteArticuloTotal.Any(x => x.Year == SelectedYearClientesArticulos - 5 && x.Month == mes.Month))
-                mes.MonthImportFourYearsAgo = ListVentasClienteArticuloTotal.First(x => x.Year == SelectedYearClientesArticulos - 5 && x.Month == mes.Month).MonthImport;
+                mes.MonthImportFiveYearsAgo = ListVentasClienteArticuloTotal.First(x => x.Year == SelectedYearClientesArticulos - 5 && x.Month == mes.Month).MonthImport;
 
             if (ListVentasClienteArticuloTotal.Any(x => x.Year == SelectedYearClientesArticulos && x.Month == mes.Month))
                 mes.MonthQuantity = ListVentasClienteArticuloTotal.First(x => x.Year == SelectedYearClientesArticulos && x.Month == mes.Month).MonthQuantity;
