@@ -449,7 +449,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.EneroCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.EneroImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.EneroCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.EneroImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.EneroImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     case 2:
                         first.FebreroCantidad = ventasmes.MonthQuantity;
@@ -463,7 +463,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.FebreroCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.FebreroImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.FebreroCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.FebreroImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.FebreroImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     case 3:
                         first.MarzoCantidad = ventasmes.MonthQuantity;
@@ -477,7 +477,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.MarzoCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.MarzoImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.MarzoCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.MarzoImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.MarzoImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     case 4:
                         first.AbrilCantidad = ventasmes.MonthQuantity;
@@ -491,7 +491,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.AbrilCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.AbrilImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.AbrilCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.AbrilImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.AbrilImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     case 5:
                         first.MayoCantidad = ventasmes.MonthQuantity;
@@ -505,7 +505,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.MayoCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.MayoImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.MayoCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.MayoImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.MayoImport = ventasmes.MonthImportFiveYearsAgo;
 
                         break;
                     case 6:
@@ -520,7 +520,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.JunioCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.JunioImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.JunioCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.JunioImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.JunioImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     case 7:
                         first.JulioCantidad = ventasmes.MonthQuantity;
@@ -534,7 +534,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.JulioCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.JulioImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.JulioCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.JulioImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.JulioImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     case 8:
                         first.AgostoCantidad = ventasmes.MonthQuantity;
@@ -548,7 +548,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.AgostoCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.AgostoImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.AgostoCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.AgostoImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.AgostoImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     case 9:
                         first.SeptiembreCantidad = ventasmes.MonthQuantity;
@@ -562,7 +562,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.SeptiembreCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.SeptiembreImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.SeptiembreCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.SeptiembreImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.SeptiembreImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     case 10:
                         first.OctubreCantidad = ventasmes.MonthQuantity;
@@ -576,7 +576,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.OctubreCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.OctubreImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.OctubreCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.OctubreImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.OctubreImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     case 11:
                         first.NoviembreCantidad = ventasmes.MonthQuantity;
@@ -590,7 +590,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.NoviembreCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.NoviembreImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.NoviembreCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.NoviembreImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.NoviembreImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     case 12:
                         first.DiciembreCantidad = ventasmes.MonthQuantity;
@@ -604,7 +604,7 @@ namespace Aplicacion.ViewModel.MiNegocio
                         fifth.DiciembreCantidad = ventasmes.MonthQuantityFourYearsAgo;
                         fifth.DiciembreImport = ventasmes.MonthImportFourYearsAgo;
                         sixth.DiciembreCantidad = ventasmes.MonthQuantityFiveYearsAgo;
-                        sixth.DiciembreImport = ventasmes.MonthQuantityFiveYearsAgo;
+                        sixth.DiciembreImport = ventasmes.MonthImportFiveYearsAgo;
                         break;
                     default:
                         break;
@@ -690,7 +690,7 @@ namespace Aplicacion.ViewModel.MiNegocio
             if (ListVentasClienteArticuloTotal.Any(x => (x.Year == SelectedYearClientesArticulos - 4) && x.Month == mes.Month))
                 mes.MonthImportFourYearsAgo = ListVentasClienteArticuloTotal.First(x => (x.Year == SelectedYearClientesArticulos - 4 && x.Month == mes.Month)).MonthImport;
             if (ListVentasClienteArticuloTotal.Any(x => (x.Year == SelectedYearClientesArticulos - 5) && x.Month == mes.Month))
-                mes.MonthImportFourYearsAgo = ListVentasClienteArticuloTotal.First(x => (x.Year == SelectedYearClientesArticulos - 5 && x.Month == mes.Month)).MonthImport;
+                mes.MonthImportFiveYearsAgo = ListVentasClienteArticuloTotal.First(x => (x.Year == SelectedYearClientesArticulos - 5 && x.Month == mes.Month)).MonthImport;
 
 
             if (ListVentasClienteArticuloTotal.Any(x => x.Year == SelectedYearClientesArticulos && x.Month == mes.Month))
