@@ -930,7 +930,7 @@ namespace Aplicacion.ViewModel
                 {
                     _NumeroCajas = CoopFunciones.Redondear(RedondeoEnum.RedondeoArriba, (_cantidadMarcaje / UnidadesPorBulto).Value, 0).ToInt();
                 }
-                if (CajasPorPalet != null && _cantidadMarcaje != null)
+                if (CajasPorPalet != null && _cantidadMarcaje != null && _NumeroCajas != null)
                 {
                     _NumeroPalets = CoopFunciones.Redondear(RedondeoEnum.RedondeoArriba, (decimal)_NumeroCajas.Value / CajasPorPalet.Value, 0).ToInt();
                 }
