@@ -671,8 +671,8 @@ namespace Aplicacion.ViewModel.TPV
         {
             get
             {
-                return OAS.ParametrosGenerales.Fecha_bloqueo_fact_simpl == null
-                    && Entitat.Fecha_hora > OAS.ParametrosGenerales.Fecha_bloqueo_fact_simpl;
+                return OAS.ParametrosGenerales.Fecha_bloqueo_fact_simpl != null
+                    && Entitat.Fecha_hora <= OAS.ParametrosGenerales.Fecha_bloqueo_fact_simpl;
             }
         }
 
