@@ -214,6 +214,7 @@ namespace Aplicacion.ViewModel.TPV
                             catch (Exception ex)
                             {
                                 System.Windows.MessageBox.Show("Error al iniciar el pago con tarjeta: " + ex.Message, "TPV", MessageBoxButton.OK, MessageBoxImage.Error);
+                                return;
                             }
                         }
                     }
@@ -389,6 +390,8 @@ namespace Aplicacion.ViewModel.TPV
             if (OAS.VeriFactu_ACTIVADO && Modificacion)
             {
                 System.Windows.MessageBox.Show("Con Verifactu activado no se permite modificar facturas simplificadas ya existentes.", "Verifactu activado", MessageBoxButton.OK, MessageBoxImage.Information);
+                Guardando = false;
+                OnPropertyChanged("IsFacturaEnabled"); ;
                 return false;
             }
 
@@ -410,7 +413,11 @@ namespace Aplicacion.ViewModel.TPV
 
             // A ticket with no lines is never saved.
             if (Entitat.Facturas_simpl_lineas.Count() == 0)
+            {
+                Guardando = false;
+                OnPropertyChanged("IsFacturaEnabled"); ;
                 return false;
+            }
 
             // With no open cash register, the initial amount is asked for and the register is
             // started, but the method still returns false. The user has to accept the ticket again
