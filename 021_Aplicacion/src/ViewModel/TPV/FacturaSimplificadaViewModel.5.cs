@@ -199,11 +199,13 @@ namespace Aplicacion.ViewModel.TPV
                 }
 				Messenger.Default.Send(lit);
 				this.Guardando = false;
+				var serieGuardada = this.Entitat.Serie;
+				var numeroGuardado = this.Entitat.Numero;
                 this.NewFacturaSimplificada();
                 this.Volver();
 				if (resultat)
 				{
-					this.UltimaFactura = new SerieNumero { Serie = this.Entitat.Serie, Numero = this.Entitat.Numero };
+					this.UltimaFactura = new SerieNumero { Serie = serieGuardada, Numero = numeroGuardado };
 				}
 			}
 			catch (Exception e)
