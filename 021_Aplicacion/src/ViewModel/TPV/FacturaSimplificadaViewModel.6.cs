@@ -330,6 +330,7 @@ namespace Aplicacion.ViewModel.TPV
                     if (serieAutoconsumo == null)
                     {
                         Messenger.Default.Send(new LiteralList { new Literal("No esta configurada la serie de autoconsumos en parámetros por PC.") });
+                        IsAlbaranEnabled = true;
                         return;
                     }
                 }
@@ -338,6 +339,7 @@ namespace Aplicacion.ViewModel.TPV
                     if (!Entitat.Fk_empresa.HasValue)
                     {
                         Messenger.Default.Send(new LiteralList { new Literal("Indique la empresa. Es obligatoria para realizar la factura.") });
+                        IsAlbaranEnabled = true;
                         return;
                     }
                 }
