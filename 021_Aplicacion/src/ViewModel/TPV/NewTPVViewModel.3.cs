@@ -242,7 +242,7 @@ namespace Aplicacion.ViewModel.TPV
         public bool DentroFechaBloqueo {
             // The comparison uses the document date and time against the simplified-invoice lock
             // date from the general parameters.
-            get => (OAS.ParametrosGenerales.Fecha_bloqueo_fact_simpl == null && Entitat.Fecha_hora > OAS.ParametrosGenerales.Fecha_bloqueo_fact_simpl);
+            get => (OAS.ParametrosGenerales.Fecha_bloqueo_fact_simpl != null && Entitat.Fecha_hora <= OAS.ParametrosGenerales.Fecha_bloqueo_fact_simpl);
         }
 
         List<Formas_de_pagoDto> _ListFormasPago;
