@@ -61,7 +61,8 @@ namespace Aplicacion.ViewModel.TPV
 
             if (TarifaTPVCliente > 0)
                 IsFacturaIvaIncluido = OAS.ParametrosGenerales.GetPropiedadReflex("Tarifa" + TarifaTPVCliente.ToString() + "_iva_incluido").ToBool();
-            IsFacturaIvaIncluido = false;
+            else
+                IsFacturaIvaIncluido = false;
 
             //Iniciar Cashdro
             if (OAS.ParametrosGeneralesPorPC.TPV_maquina_cobro_automatico.HasValue())
