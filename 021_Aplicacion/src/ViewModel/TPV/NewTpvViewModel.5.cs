@@ -86,7 +86,7 @@ namespace Aplicacion.ViewModel.TPV
 
                 Telefono_ticket = docAntiguo.Telefono_ticket,
 
-                Docs_lineas = docAntiguo.Docs_lineas
+                Docs_lineas = docModel.CopiaDelDoc(docAntiguo).Docs_lineas
             };
             Entitat = entitatCopia;
 
