@@ -278,18 +278,19 @@ namespace Aplicacion.ViewModel.TPV
                 return false;
             }
 
-            // Clears Envio_habitual on the person's other addresses first, so the selected one is
-            // the only usual shipping address.
+            _DireccionEnvioSeleccionada.Envio_habitual = true;
+            if (!OAS.Uow.PersonasDirecciones.Update(_DireccionEnvioSeleccionada))
+            {
+                _DireccionEnvioSeleccionada.Envio_habitual = false;
+                return false;
+            }
+
+            // Clears Envio_habitual on the person's other addresses after the selected one is
+            // saved, so the selected one is the only usual shipping address.
             foreach (var altra in totesLesDireccions.Where(x => x.Envio_habitual && x.Codigo != _DireccionEnvioSeleccionada.Codigo))
             {
                 altra.Envio_habitual = false;
                 OAS.Uow.PersonasDirecciones.Update(altra);
-            }
-
-            _DireccionEnvioSeleccionada.Envio_habitual = true;
-            if (!OAS.Uow.PersonasDirecciones.Update(_DireccionEnvioSeleccionada))
-            {
-                return false;
             }
 
             // The panel is refreshed only when the selected address was saved. Every false return
