@@ -372,6 +372,8 @@ namespace Aplicacion.ViewModel.TPV
                     if (!OAS.colSeriesAlbaranesVenta.Any(x => x.Serie == OAS.ParametrosGeneralesPorPC.TPV_serie_albaran_autoconsumo))
                     {
                         Dialogos.Error("No esta configurada la serie de autoconsumos en parámetros por PC.");
+                        IsAlbaranEnabled = true;
+                        firmaDialog.Dispose();
                         return;
                     }
                 }
@@ -381,6 +383,8 @@ namespace Aplicacion.ViewModel.TPV
                     if (Entitat.Fk_empresa == null)
                     {
                         Dialogos.Error("Indique la empresa. Es obligatoria para realizar la factura.");
+                        IsAlbaranEnabled = true;
+                        firmaDialog.Dispose();
                         return;
                     }
                 }
