@@ -300,13 +300,15 @@ namespace Aplicacion.ViewModel.TPV
                 Mensajes.Dialogos.Mostrar(Mensajes.Resultado.Desde(literal));
 
                 Guardando = false;
+                var serieGuardada = Entitat.Serie;
+                var numeroGuardado = Entitat.Numero;
                 // The screen is reset whether or not the save succeeded.
                 NewFacturaSimplificada();
                 Volver();
                 if (guardado)
                 {
-                    UltimaFactura = new SerieNumero { Serie = Entitat.Serie, Numero = Entitat.Numero };
-                    RecordarDocumentoRaee("FS", Entitat.Serie, Entitat.Numero);
+                    UltimaFactura = new SerieNumero { Serie = serieGuardada, Numero = numeroGuardado };
+                    RecordarDocumentoRaee("FS", serieGuardada, numeroGuardado);
                 }
             }
             catch (Exception exception)
