@@ -356,8 +356,8 @@ namespace Aplicacion.ViewModel
         /// </summary>
         private void EnumeratedSupportedFrameSizes()
         {
-            videoResolutionsList.Clear();
-            snapshotResolutionList.Clear();
+            videoResolutionsList = new List<VideoCapabilitiesAUX>();
+            snapshotResolutionList = new List<VideoCapabilitiesAUX>();
 
             if (_selectedVideoDevice == null)
                 return;
@@ -390,6 +390,9 @@ namespace Aplicacion.ViewModel
                 videoResolutionsList.Add(new VideoCapabilitiesAUX() { DisplayName = "No soportado", VideoCap = null});
             if (snapshotResolutionList.Count == 0)
                 snapshotResolutionList.Add(new VideoCapabilitiesAUX() { DisplayName = "No soportado", VideoCap = null });
+
+            videoResolutionsList = videoResolutionsList.ToList();
+            snapshotResolutionList = snapshotResolutionList.ToList();
 
             SelectedvideoResolution =
                 videoResolutionsList.FirstOrDefault(x => x.DisplayName == _DefaultVideoResolution);
@@ -679,7 +682,7 @@ namespace Aplicacion.ViewModel
             try
             {
                 System.Drawing.Point videoLocation = new System.Drawing.Point();
-                if (!string.IsNullOrWhiteSpace(this.SelectedVideoDevice.UsbId))
+                if (this.SelectedVideoDevice != null && !string.IsNullOrWhiteSpace(this.SelectedVideoDevice.UsbId))
                 {
                     videoLocation = VideoSourcePlayer.PointToScreen(new System.Drawing.Point(VideoSourcePlayer.ClientRectangle.X, VideoSourcePlayer.ClientRectangle.Y));
                 }
