@@ -446,6 +446,9 @@ namespace Aplicacion.Views.ControlCanvas
         {
             get
             {
+                if (ParameterValue == null)
+                    return string.Empty;
+
                 Type type = ParameterValue.GetType();
 
                 if (type == typeof(string))
@@ -573,6 +576,9 @@ namespace Aplicacion.Views.ControlCanvas
                             break;
                         case ControlTypeEnum.Label:
                             (this.Node.Content as LabelControl).TabIndex = TabOrder;
+                            break;
+                        case ControlTypeEnum.Almacen:
+                            (this.Node.Content as AlmacenControl).TabIndex = TabOrder;
                             break;
                         default:
                             (this.Node.Content as TextBoxControl).TabIndex = TabOrder;
@@ -1000,7 +1006,10 @@ namespace Aplicacion.Views.ControlCanvas
                 return;
 
             ctlArticulos ctlAdmArticulos = new ctlArticulos(TipoArticuloSeccion.Todos);
-            ctlAdmArticulos.EditarPorCodigo(this.ArticuloCodigo);
+            string codigo = this.ArticuloCodigo;
+            if (codigo != null && codigo.EndsWith(" - "))
+                codigo = codigo.Substring(0, codigo.Length - " - ".Length);
+            ctlAdmArticulos.EditarPorCodigo(codigo);
             // Opens the article editor as a tab in the main window and moves focus to it.
             OASView.principal.Presenter.AgregaControlATabYEnfoca(OASView.principal.Presenter.MenuName(ctlAdmArticulos), ctlAdmArticulos, "Articulos", false);
         }
@@ -1045,7 +1054,8 @@ namespace Aplicacion.Views.ControlCanvas
             {
                 ArticuloDescripcion = "Múltiples artículos";
                 Lote = "Múltiples lotes";
-                hasArticulo = false;
+                ArticuloCodigo = string.Empty;
+                HasArticulo = false;
             }
             else
             {
@@ -1059,7 +1069,7 @@ namespace Aplicacion.Views.ControlCanvas
                     // description in the view. For example, "A12" is stored as "A12 - ".
                     ArticuloAgrupacionCodigo = lote.Articulo_agrupacion_codigo + " - ";
                     ArticuloCodigo = lote.Articulo_codigo + " - ";
-                    hasArticulo = true;
+                    HasArticulo = true;
                 }
                 else
                 {
@@ -1068,7 +1078,7 @@ namespace Aplicacion.Views.ControlCanvas
                     ArticuloAgrupacionDescripcion = string.Empty;
                     ArticuloAgrupacionCodigo = string.Empty;
                     ArticuloCodigo = string.Empty;
-                    hasArticulo = false;
+                    HasArticulo = false;
                 }
             }
 
