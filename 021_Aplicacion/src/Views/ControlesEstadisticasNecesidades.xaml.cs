@@ -78,9 +78,9 @@ namespace Aplicacion.Views
                 //En el caso que llegue una lista de ListaNecesidadesPrevistas
                 if (filtro.objetoGenerico is List<NecesidadesLinea>)
                 {
-                    // The calculation is started once per line, with list mode selected first,
-                    // because btnSiguiente_Click picks its mode from whichever radio button is
-                    // checked.
+                    // Each line is added to the list and the calculation is then started once,
+                    // with list mode selected first, because btnSiguiente_Click picks its mode
+                    // from whichever radio button is checked.
                     foreach (NecesidadesLinea linea in (List<NecesidadesLinea>)filtro.objetoGenerico)
                     {
                         uCArticuloDescripcion1.ArticuloCodigo = linea.Fk_articulo;
@@ -88,9 +88,10 @@ namespace Aplicacion.Views
                         dblCantidad.Value = linea.CantidadNecesaria;
                         btnAñadirArticuloFichaALista_Click(null, null);
                         rbNecesidadesListaArticulosFichaTecnica.IsChecked = true;
-                        btnSiguiente_Click(null, null);
 
                     }
+                    if (((List<NecesidadesLinea>)filtro.objetoGenerico).Count > 0)
+                        btnSiguiente_Click(null, null);
                     return;
                 }
 
