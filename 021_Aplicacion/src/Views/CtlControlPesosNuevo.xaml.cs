@@ -289,7 +289,10 @@ namespace Aplicacion.Views
         }
         public void OnClose()
         {
-
+            if (_SerialBascula != null && _SerialBascula.IsOpen)
+            {
+                desconectarBascula();
+            }
         }
         public void Busqueda()
         {
@@ -573,7 +576,8 @@ namespace Aplicacion.Views
             catch (Exception ex)
             {
                 // On failure, the handlers are rolled back and manual entry is restored.
-                desconectarBascula();
+                if (_SerialBascula != null)
+                    desconectarBascula();
                 MessageBox.Show("Error al conectar con la báscula. Vuelva a intentarlo " + ex.Message);
             }
         }
@@ -646,10 +650,12 @@ namespace Aplicacion.Views
 
         private void BtnBorrarLineaClick(object sender, RoutedEventArgs e)
         {
-            DataRecord record = (xamDataGrid1.ActiveRecord as DataRecord);
-            if (record == null) return;
-
-            _viewModel.DesactivarLinea(((OP_control_pesos_linea)record.DataItem).Id, true);
+            // Acts on the row whose button was clicked.
+            object contexto = (sender as FrameworkElement)?.DataContext;
+            DataRecord record = contexto as DataRecord;
+            OP_control_pesos_linea linea = (record != null ? record.DataItem : contexto) as OP_control_pesos_linea;
+            if (linea != null)
+                _viewModel.DesactivarLinea(linea.Id, true);
         }
 
 
@@ -677,14 +683,13 @@ namespace Aplicacion.Views
                 // value leaves the taras untouched.
                 var str = new frmConsulta().consulta(new string[] { "Id", "Fk_serie", "Numero", "DescripcionArticulo", "OP", "Cantidad", "Fecha_cierre", "Fecha" }, new string[] { "Id", "Serie", "Número", "Artículo", "OP", "Cantidad", "Fecha cierre", "Fecha" }, new string[] { "Id" }, "V_OP_control_pesos_cabecera", "AND Cerrada = 1");
 
-                if (Guid.TryParse(str[0], out Guid idControlPesos))
+                if (str.Any() && Guid.TryParse(str[0], out Guid idControlPesos))
                 {
                     ControlPesosDirectoViewModel cpvm = new ControlPesosDirectoViewModel();
                     cpvm.Editar(idControlPesos);
                     Mouse.OverrideCursor = Cursors.Wait;
-                    // All active lines of the chosen header are copied here. Button_Click copies
-                    // only lines that are not samples.
-                    _viewModel.setTaras(cpvm.ColLineasActivas.ToList());
+                    // As in Button_Click, only active lines that are not samples are copied.
+                    _viewModel.setTaras(cpvm.ColLineasActivas.Where(x => x.Es_muestra == false).ToList());
                     Mouse.OverrideCursor = Cursors.Arrow;
                     GridGestor.Visibility = Visibility.Hidden;
                 }
