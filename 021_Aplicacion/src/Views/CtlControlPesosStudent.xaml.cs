@@ -356,6 +356,8 @@ namespace Aplicacion.Views
 
         public void OnClose()
         {
+            if (_SerialBascula != null && _SerialBascula.IsOpen)
+                desconectarBascula();
         }
         #endregion OnClose
         #endregion Comandas de IFormDatos
@@ -709,7 +711,8 @@ namespace Aplicacion.Views
             {
                 // Detaches the handlers and restores the button text and editor after a failed
                 // open.
-                desconectarBascula();
+                if (_SerialBascula != null)
+                    desconectarBascula();
                 MessageBox.Show("Error al conectar con la báscula. Vuelva a intentarlo " + ex.Message);
             }
         }
@@ -788,9 +791,12 @@ namespace Aplicacion.Views
 
         private void BtnBorrarLineaClick(object sender, RoutedEventArgs e)
         {
-            // Acts on the grid's active record, not necessarily the row whose button was clicked.
-            DataRecord record = xamDataGrid1.ActiveRecord as DataRecord;
-            _viewModel.DesactivarLinea(((OP_control_pesos_linea)record.DataItem).Id, true);
+            // Acts on the row whose button was clicked.
+            object contexto = (sender as FrameworkElement)?.DataContext;
+            DataRecord record = contexto as DataRecord;
+            OP_control_pesos_linea linea = (record != null ? record.DataItem : contexto) as OP_control_pesos_linea;
+            if (linea != null)
+                _viewModel.DesactivarLinea(linea.Id, true);
         }
         #region Menu Acciones
         public ControlAccesoDirectoEnum TipoPantallaAccesosDirectos => ControlAccesoDirectoEnum.PesosStudent;
@@ -825,15 +831,15 @@ namespace Aplicacion.Views
                     new string[] { "Id" },
                     "V_OP_control_pesos_cabecera", "AND Cerrada = 1");
 
-                if (Guid.TryParse(res[0], out cabecera))
+                if (res.Any() && Guid.TryParse(res[0], out cabecera))
                 {
                     ControlPesosStudentViewModel cabeceraViewModel = new ControlPesosStudentViewModel();
                     cabeceraViewModel.Editar(cabecera);
 
                     Mouse.OverrideCursor = Cursors.Wait;
-                    // Here all active lines of the chosen header are passed, including samples.
-                    // The Gestor button filters out samples.
-                    _viewModel.setTaras(cabeceraViewModel.ColLineasActivas.ToList());
+                    // Only non-sample lines of the chosen header are passed, as with the Gestor
+                    // button.
+                    _viewModel.setTaras(cabeceraViewModel.ColLineasActivas.Where(x => x.Es_muestra == false).ToList());
                     Mouse.OverrideCursor = Cursors.Arrow;
                     // Hiding the picker allows tares to be loaded only once per form session.
                     GridGestor.Visibility = Visibility.Collapsed;
