@@ -213,7 +213,7 @@ namespace Aplicacion.Views
 
         public void OnClose()
         {
-
+            if (_SerialBascula != null && _SerialBascula.IsOpen) desconectarBascula();
         }
 
         public void Busqueda()
@@ -453,7 +453,8 @@ namespace Aplicacion.Views
             {
                 // On a failed open the handlers are detached again and the editor is re-enabled,
                 // so the toggle reads as disconnected.
-                desconectarBascula();
+                if (_SerialBascula != null)
+                    desconectarBascula();
                 MessageBox.Show("Error al conectar con la báscula. Vuelva a intentarlo " + e.Message);
             }
         }
@@ -531,8 +532,12 @@ namespace Aplicacion.Views
 
         private void BtnBorrarLineaClick(object sender, RoutedEventArgs e)
         {
-            var dataRecord = this.xamDataGrid1.ActiveRecord as DataRecord;
-            _viewModel.DesactivarLinea(((OP_control_pesos_linea)dataRecord.DataItem).Id, true);
+            // Acts on the row whose button was clicked.
+            object contexto = (sender as FrameworkElement)?.DataContext;
+            DataRecord record = contexto as DataRecord;
+            OP_control_pesos_linea linea = (record != null ? record.DataItem : contexto) as OP_control_pesos_linea;
+            if (linea != null)
+                _viewModel.DesactivarLinea(linea.Id, true);
         }
 
         void ButtonGenerarOnClick(object sender, RoutedEventArgs e)
