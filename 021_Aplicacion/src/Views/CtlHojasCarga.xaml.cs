@@ -729,6 +729,7 @@ namespace Aplicacion.Views
                 else
                 {
                     MessageBox.Show("Seleccione una hoja de carga primero");
+                    return;
                 }
             }
 
@@ -1324,7 +1325,12 @@ namespace Aplicacion.Views
             {
                 if (GuardarDato(false, false, true, false))
                 {
-                    GenerarAlbaranes(true);
+                    var nA = GenerarAlbaranes(true);
+
+                    if (nA != null && nA.Any())
+                    {
+                        this.ImprimirAlbaranes(nA, enviarPorEmail: true);
+                    }
                 }
             }
         }
@@ -1398,7 +1404,7 @@ namespace Aplicacion.Views
                     {
                         // Only lines with an order series and number can be opened as an order.
                         var lineaHojaCargaActiva = (Hoja_carga_linea)xamDataGridHojasLinea.ActiveDataItem;
-                        if (lineaHojaCargaActiva.Serie_pedido.HasValue())
+                        if (lineaHojaCargaActiva != null && lineaHojaCargaActiva.Serie_pedido.HasValue())
                         {
                             if (lineaHojaCargaActiva.Numero_pedido != null)
                             {
