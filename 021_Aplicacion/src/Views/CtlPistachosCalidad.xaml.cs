@@ -445,7 +445,10 @@ namespace Aplicacion.Views
                 if (id != null)
                     Model.RefreshEntitatById((Guid)id);
                 else
+                {
                     System.Windows.MessageBox.Show("Seleccione un registro primero");
+                    return;
+                }
             }
 
             ObjGlobal respuesta = Model.ValidaObjetoBorrar();
@@ -689,7 +692,7 @@ namespace Aplicacion.Views
             {
                 Emcs selected = (xamDataGrid1.ActiveRecord as DataRecord).DataItem as Emcs;
                 // Returns null unless the row has a non-empty series and a number above zero.
-                if (selected.Fk_serie != "" && selected.Numero > 0)
+                if (selected != null && selected.Fk_serie != "" && selected.Numero > 0)
                     return new SerieNumero() { Serie = selected.Fk_serie, Numero = selected.Numero.ToLong() };
                 else
                     return null;
@@ -742,7 +745,8 @@ namespace Aplicacion.Views
 
         private void cboSerieAlbaran_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
-            GetNumeroLibre();
+            if (ESTADO.Flag == EnumFlagsEstadoMantenimiento.estadoNuevoRegistro)
+                GetNumeroLibre();
             if (!cboSerie.IsKeyboardFocusWithin)
             {
                 ComprobarAlbaranCosecha();
@@ -950,7 +954,7 @@ namespace Aplicacion.Views
             // Each key on a cell that EsCeldaEditable rejects for this line's Orden and field
             // posts an end of edit mode, so read-only cells cannot be typed into even if the grid
             // entered edit mode.
-            if (!Model.EsCeldaEditable(((activeCell.Record.DataItem as Ps_calidad_lineas).Orden).ToShort(), activeCell.Field.Name))
+            if (activeCell != null && !Model.EsCeldaEditable(((activeCell.Record.DataItem as Ps_calidad_lineas).Orden).ToShort(), activeCell.Field.Name))
             {
                 this.Dispatcher.BeginInvoke((Action)(() =>
                 {
