@@ -351,7 +351,7 @@ namespace Aplicacion.Views.Email
                 switch (tipo)
                 {
                     // Only SMTP, Gmail and Outlook are routed. Any other enum value builds the
-                    // message, sends nothing and reports success.
+                    // message, sends nothing and reports an error.
                     case TipoCorreoEnum.SmtpSimple:
                         using (var smtp = new SmtpClient())
                         {
@@ -394,6 +394,9 @@ namespace Aplicacion.Views.Email
                                 resultado.Errores.Add("Graph API Error: " + await response.Content.ReadAsStringAsync());
                             }
                         }
+                        break;
+                    default:
+                        resultado.Errores.Add($"Tipo de correo saliente no válido: {tipo}");
                         break;
                 }
                 // Success requires zero errors. A missing attachment is recorded but does not stop
