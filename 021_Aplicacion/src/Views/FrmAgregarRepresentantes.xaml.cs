@@ -19,13 +19,12 @@ namespace Aplicacion.Views
         public FrmAgregarRepresentantes(ActivityBase activity, XamScheduleDataManager dataManager, string codigoRepresentante = null)
         {
             // When the activity is not already an ActivityRepresentantes, a new one is built with
-            // the same start, owner and root. End is set to Start, so the new activity has zero
-            // length.
+            // the same start, end, owner and root, so the chosen time range is kept.
             Activity = (activity as ActivityRepresentantes) ??
                        new ActivityRepresentantes
                        {
                            Start = activity.Start,
-                           End = activity.Start,
+                           End = activity.End,
                            OwningCalendar = activity.OwningCalendar,
                            OwningCalendarId = activity.OwningCalendarId,
                            OwningResource = activity.OwningResource,
@@ -67,12 +66,12 @@ namespace Aplicacion.Views
                 Activity.Subject = Activity.ListClientes.Count() == 1 ? Activity.Representante + " " + OAS.GetNombrePersona(Activity.ListClientes[0]) : Activity.Representante + "Visitas";
                
                 // Added only when the activity has no Id yet, has clients, and the manager's
-                // context is the visits view model. With 3 appointments, the new Id is "4".
+                // context is the visits view model. The new Id is one more than the highest numeric Id in use.
                 if (Activity.Id == null &&
                     Activity.ListClientes.Any() &&
                     dataContext != null)
                 {
-                    Activity.Id = (dataContext.Appointments.Count + 1).ToString();
+                    Activity.Id = (dataContext.Appointments.Cast<ActivityBase>().Select(a => { int n; return int.TryParse(a.Id, out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
                     dataContext.AddNewAppointment(Activity);
                 }
                 // A saved activity whose clients were all cleared is removed instead.
