@@ -74,7 +74,7 @@ namespace Aplicacion.Views {
                     DocumentosGenerator.CopyFacturaVentaLineaNUEVA(_LineaActiva, linea);
                     AñadeRepartosALinea(linea);
                     //replicas
-                    foreach (var a in _DatoActivo.Facturas_venta_lineas.Where(x => x.Linea_kit.HasValue && x.Linea_kit == _LineaActiva.Linea).ToList()) {//si esta en el detalle eliminamos las repliqueadas
+                    foreach (var a in _DatoActivo.Facturas_venta_lineas.Where(x => x.Linea_kit.HasValue && x.Linea_kit == _LineaActiva.Linea && x.Id != linea.Id).ToList()) {//si esta en el detalle eliminamos las repliqueadas
                         _DatoActivo.Facturas_venta_lineas.Remove(a);
                     }
                 } else {
@@ -96,9 +96,9 @@ namespace Aplicacion.Views {
                 var articulo = OAS.colArticulos.FirstOrDefault(x => x.Id == linea.Articulo);
                 //añadimos el kit si procede
                 if (articulo != null && articulo.Articulo_kit) {
-                    _LineaActiva.No_inventariable = true;
-                    _LineaActiva.Articulo_kit = linea.Articulo;
-                    _LineaActiva.Linea_kit = linea.Linea;
+                    linea.No_inventariable = true;
+                    linea.Articulo_kit = linea.Articulo;
+                    linea.Linea_kit = linea.Linea;
                     foreach (var kit in OAS.colArticulosKits.Where(x => x.Articulo_kit == linea.Articulo)) {
                         var linea_kit = new Facturas_venta_lineas() { Id = Guid.NewGuid() }.MarkAsAdded();
                         linea_kit.Imp_dto_esp = _DatoActivo.Dto_esp;
