@@ -66,7 +66,7 @@ namespace Aplicacion.Views.Impresion
                         return new List<IEnumerable>() { dataCabecera, dataLinea };
                     }
                 }
-                else if (DictDatos.Keys.Contains(__KEY_FECHA_DESDE) && DictDatos[__KEY_FECHA_DESDE] is DateTime)
+                else if (DictDatos.Keys.Contains(__KEY_FECHA_DESDE) && (DictDatos[__KEY_FECHA_DESDE] == null || DictDatos[__KEY_FECHA_DESDE] is DateTime))
                 {
                     DateTime fecdesde = getDateTimeByKey(__KEY_FECHA_DESDE, SqlDateTime.MinValue.Value);
                     // A missing end date becomes SqlDateTime's maximum, leaving the range
