@@ -88,9 +88,11 @@ namespace Aplicacion.Views.Impresion
                 {
                     Author = "Autor", Title = "Titulo", Subject = "Sujeto", Creator = "Creator", Producer = "Producer"
                 };
-                PDFSigner signer = new PDFSigner(pdfSinFirmar,
-                    Funciones.getPathCompletoPdfString(Path.GetTempPath(), nombreSinExtension), cert, metadatos);
+                string pdfFirmado = Funciones.getPathCompletoPdfString(Path.GetTempPath(), nombreSinExtension);
+                PDFSigner signer = new PDFSigner(pdfSinFirmar, pdfFirmado, cert, metadatos);
                 signer.Sign("Razon", "Contacto", "Location", false);
+                File.Copy(pdfFirmado, pdfSinFirmar, true);
+                File.Delete(pdfFirmado);
             }
             // Interlocked keeps the totals consistent when several documents are exported at once,
             // as the log message assumes.
