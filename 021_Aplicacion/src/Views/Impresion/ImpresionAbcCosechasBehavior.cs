@@ -107,7 +107,8 @@ namespace Aplicacion.Views.Impresion
                 loader.AddFormulaText("FiltroFechaDesde", cond.FechaInicio == null ? "TODAS" : cond.FechaInicio.Value.ToShortDateString());
                 loader.AddFormulaText("FiltroFechaHasta", cond.FechaFin == null ? "TODAS" : cond.FechaFin.Value.ToShortDateString());
                 var c1 = OAS.colCampañas.FirstOrDefault(x => x.Codigo == cond.campaña.ToInt());
-                loader.AddFormulaText("filtro_campaña1", c1.Codigo + " - " + c1.Descripcion);
+                if (c1 != null)
+                    loader.AddFormulaText("filtro_campaña1", c1.Codigo + " - " + c1.Descripcion);
                 // The second campaign formula is only set when its code matches a loaded campaign.
                 // Otherwise the template keeps its own value.
                 var c2 = OAS.colCampañas.FirstOrDefault(x => x.Codigo == cond.campaña2.ToInt());
