@@ -350,14 +350,16 @@ namespace Aplicacion.Views.Impresion
             if (ExportarPdf(tipo, serie, numero, path, opc) == null) return null;
             // Signing happens only when a certificate path is given and the file exists. Otherwise
             // the plain PDF is returned. The signer is given an output path in the temp folder
-            // with the same name.
+            // with the same name, and the signed file then replaces the exported one.
             if (!pathCertificado.IsNullOrEmptyOrWhiteSpace() && File.Exists(pathCertificado))
             {
                 // The certificate is opened without a password when none is supplied.
                 Cert cert = !string.IsNullOrEmpty(passwordCertificado) ? new Cert(pathCertificado, passwordCertificado) : new Cert(pathCertificado);
                 MetaData md = new MetaData { Author = "Autor", Title = "Titulo", Subject = "Sujeto", Creator = "Creator", Producer = "Producer" };
-                var firmador = new PDFSigner(path, Funciones.getPathCompletoPdfString(Path.GetTempPath(), nombreSinExtension), cert, md);
+                string pathFirmado = Funciones.getPathCompletoPdfString(Path.GetTempPath(), nombreSinExtension);
+                var firmador = new PDFSigner(path, pathFirmado, cert, md);
                 firmador.Sign("Razon", "Contacto", "Location", false);
+                File.Copy(pathFirmado, path, true);
             }
             return path;
         }
