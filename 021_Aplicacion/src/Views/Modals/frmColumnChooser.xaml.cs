@@ -56,6 +56,7 @@ namespace Aplicacion.Views.Modals
         {
             // Items of the previous layout must stop notifying before the list is replaced.
             DesuscribirItems();
+            _marcadas.Clear();
             _allItems = new List<ColumnChooserItem>();
             // El indice se cuenta sobre TODOS los fields para mantener un orden de
             // declaracion estable: ese es el valor del orden "Declaracion".
@@ -313,7 +314,7 @@ namespace Aplicacion.Views.Modals
 
             // nuevas must be built before this loop, because once it runs every checked field is
             // already Visible and the filter would find nothing.
-            foreach (ColumnChooserItem item in _allItems)
+            foreach (ColumnChooserItem item in _allItems ?? Enumerable.Empty<ColumnChooserItem>())
             {
                 Visibility deseada = item.IsVisible ? Visibility.Visible : Visibility.Collapsed;
                 if (item.Field.Visibility != deseada)
