@@ -66,6 +66,11 @@ namespace Aplicacion.Views.Modals
             this.Hide();
         }
 
+        private static string EscaparTexto(string texto)
+        {
+            return texto?.Replace("\\", "\\\\").Replace("'", "\\'");
+        }
+
         private void BtnAceptar(object sender, RoutedEventArgs e)
         {
             // Upload runs only when the file picker reports a confirmed selection; otherwise
@@ -77,11 +82,11 @@ namespace Aplicacion.Views.Modals
                 // Trimmed server base plus task path, e.g. IdTarea 42 gives
                 // "/api/filesapi/upload/42" after the base.
                 folder = $"{OAS.ParametrosGenerales.URL_Expedientes.Trim()}{"/api/filesapi/upload/"}{IdTarea}";
-                HttpContent fileStreamContent = new StreamContent(new FileStream(UCAbrirFicheroTarea.FilePath, FileMode.Open));
+                HttpContent fileStreamContent = new StreamContent(new FileStream(UCAbrirFicheroTarea.FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
              
                 // Null dates concatenate as empty text. FechaI feeds FechaCaducidad and FechaF
                 // feeds FechaExpedicion, matching the XAML labels.
-                HttpContent stringContent = new StringContent("{Descripcion:'"+ Descripcion  +"',FechaCaducidad:'" + FechaI.Value?.ToString() + "', FechaExpedicion:'" + FechaF.Value?.ToString()+"' ,IdTarea: '" + IdTarea.ToString()+"'}");
+                HttpContent stringContent = new StringContent("{Descripcion:'"+ EscaparTexto(Descripcion)  +"',FechaCaducidad:'" + FechaI.Value?.ToString() + "', FechaExpedicion:'" + FechaF.Value?.ToString()+"' ,IdTarea: '" + IdTarea.ToString()+"'}");
                
 
                 using (HttpClient client = new HttpClient())
