@@ -152,7 +152,13 @@ namespace Aplicacion.Views.Modals
         {
             // Setting DialogResult throws InvalidOperationException unless the window was opened
             // with ShowDialog; MostrarParaEscanear uses Show.
-            this.DialogResult = false;
+            try
+            {
+                this.DialogResult = false;
+            }
+            catch (InvalidOperationException)
+            {
+            }
             this.Close();
         }
         /// <summary>
