@@ -169,10 +169,9 @@ namespace Aplicacion.Views.TPV {
             }
         }
         public void Borrar(object sender, ExecutedRoutedEventArgs e) {
-            // Entitat is dereferenced here before the null check on the next branch, so this path
-            // assumes an entity already exists; an unsaved invoice is discarded by starting a new
-            // one instead of being deleted.
-            if (viewModel.Entitat.ChangeTracker.State == ObjectState.Added)
+            // With no entity loaded nothing is done; an unsaved invoice is discarded by starting
+            // a new one instead of being deleted.
+            if (viewModel.Entitat != null && viewModel.Entitat.ChangeTracker.State == ObjectState.Added)
             {
                 Nuevo();
             } 
