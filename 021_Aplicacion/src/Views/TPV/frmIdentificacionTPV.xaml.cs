@@ -131,7 +131,9 @@ namespace Aplicacion.Views.TPV
         /// </summary>
         private void Label_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
+#if DEBUG
             TratarTextoPistola("US10001");
+#endif
         }
     }
 }
