@@ -484,6 +484,8 @@ namespace Aplicacion.Views
             {
                 Aplicacion.Extensions.LiteralManager.LiteralList.AddError("Introduzca una fecha válida");
                 dteFechaValidacion.Focus();
+                MyAppCommands.ShowAllMessages();
+                return;
             }
 
             // Cancel is the default button, so pressing Enter does not validate.
@@ -1057,11 +1059,11 @@ namespace Aplicacion.Views
 
                                 if (FENREVEL.ParametrosGenerales.Almazara_calculo_netos_est_rend_ind.ToBool())
                                 {
-                                    individual.Aux_estimacion_rendimiento_industrial_nuevo = parametroRendoEstRendInd.Valor.ToDecimal();
+                                    alb_hijo.Aux_estimacion_rendimiento_industrial_nuevo = parametroRendoEstRendInd.Valor.ToDecimal();
                                 }
                                 else
                                 {
-                                    individual.Aux_rendimiento_nuevo = parametroRendoEstRendInd.Valor.ToDecimal();
+                                    alb_hijo.Aux_rendimiento_nuevo = parametroRendoEstRendInd.Valor.ToDecimal();
                                 }
 
                                 alb_hijo.Aux_cantidad_neta_nueva = lin.Cantidad_neta;
@@ -1233,6 +1235,10 @@ namespace Aplicacion.Views
                         Aplicacion.Extensions.LiteralManager.LiteralList.AddError($"Albaran {alb.Serie}-{alb.Numero}: {OGI.Mensaje}");
                     }
                 }
+            }
+            else
+            {
+                Aplicacion.Extensions.LiteralManager.LiteralList.AddError("Proceso cancelado");
             }
 
             return;
