@@ -370,7 +370,7 @@ namespace Aplicacion.Views
                     if (e.KeyboardDevice.Modifiers == ModifierKeys.Shift)
                     {
                         e.Handled = true;
-                        SaltosEntrePaneles(paneLotes.Name.ToString());
+                        SaltosEntrePaneles(paneLotes.Name.ToString(), true);
                     }
                     break;
             }
@@ -384,7 +384,7 @@ namespace Aplicacion.Views
                     if (e.KeyboardDevice.Modifiers == ModifierKeys.Shift)
                     {
                         e.Handled = true;
-                        SaltosEntrePaneles(paneDescuentos.Name.ToString());
+                        SaltosEntrePaneles(paneDescuentos.Name.ToString(), true);
                     }
                     break;
             }
@@ -398,7 +398,7 @@ namespace Aplicacion.Views
                     if (e.KeyboardDevice.Modifiers == ModifierKeys.Shift)
                     {
                         e.Handled = true;
-                        SaltosEntrePaneles(paneComisiones.Name.ToString());
+                        SaltosEntrePaneles(paneComisiones.Name.ToString(), true);
                     }
                     break;
             }
@@ -432,7 +432,7 @@ namespace Aplicacion.Views
                     if (e.KeyboardDevice.Modifiers == ModifierKeys.Shift)
                     {
                         e.Handled = true;
-                        SaltosEntrePaneles(paneCabeceraTransportistas.Name.ToString());
+                        SaltosEntrePaneles(paneCabeceraTransportistas.Name.ToString(), true);
                     }
                     break;
             }
