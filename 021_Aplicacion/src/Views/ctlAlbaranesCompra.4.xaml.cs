@@ -114,6 +114,7 @@ namespace Aplicacion.Views
                 if (DataGridReducido.SelectedItems.Count() > 0
                     && MessageBox.Show("Se anulará el restante de " + this.DataGridReducido.SelectedItems.Count().ToString() + " albaranes seleccionados. ¿Está seguro?", "Confirmación", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                 {
+                    _anularRestanteEnReducido = true;
                     ProgressDialog pd = new ProgressDialog();
                     pd.DialogText = "Anulando restante en los registros seleccionados";
                     pd.RunWorkerThread(1, AnularRestanteSeleccionados);
@@ -124,6 +125,7 @@ namespace Aplicacion.Views
                 if (DataGridPrincipal.SelectedItems.Count() > 0
                     && MessageBox.Show("Se anulará el restante de " + this.DataGridPrincipal.SelectedItems.Count().ToString() + " albaranes seleccionados. ¿Está seguro?", "Confirmación", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                 {
+                    _anularRestanteEnReducido = false;
                     ProgressDialog pd = new ProgressDialog();
                     pd.DialogText = "Anulando restante en los registros seleccionados";
                     pd.RunWorkerThread(1, AnularRestanteSeleccionados);
@@ -137,6 +139,8 @@ namespace Aplicacion.Views
             }
         }
 
+        private bool _anularRestanteEnReducido;
+
         private void AnularRestanteSeleccionados(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = (BackgroundWorker)sender;
@@ -145,9 +149,9 @@ namespace Aplicacion.Views
             // been processed.
             worker.RunWorkerCompleted += AnularRestanteSeleccionados_Completed;
 
-            // Selections in both grids are processed in the same run, whichever tab started it.
+            // Only the selection of the grid whose tab started the run is processed.
             // Each grid restarts its progress count from 0.
-            if (DataGridReducido.SelectedItems.Count() > 0)
+            if (_anularRestanteEnReducido && DataGridReducido.SelectedItems.Count() > 0)
             {
                 // Progress step per document as a percentage of the selection. For example, with 3
                 // selected each step is 33.33…, and since ReportProgress takes an int the reported
@@ -175,7 +179,7 @@ namespace Aplicacion.Views
             }
             // Same loop as above, but for the detail grid, whose items are AlbaranesCompraDto
             // rather than the view DTO.
-            if (DataGridPrincipal.SelectedItems.Count() > 0)
+            if (!_anularRestanteEnReducido && DataGridPrincipal.SelectedItems.Count() > 0)
             {
                 decimal valorParaSiguiente = 1 * 100m / DataGridPrincipal.SelectedItems.Count();
                 decimal valorAcumulado = 0;
