@@ -411,9 +411,9 @@ namespace Aplicacion.Views
             // and refreshes the search once the run ends.
             worker.RunWorkerCompleted += DesAnularRestanteSeleccionados_Completed;
 
-            // The summary grid's selection is checked first. If it has any items, the full grid's
-            // selection is ignored whichever tab started the work.
-            if (DataGridReducido.SelectedItems.Count() > 0)
+            // The summary grid's selection is used only when its tab started the work. Otherwise
+            // the full grid's selection is processed.
+            if (Dispatcher.Invoke(() => TabCons.SelectedIndex) == 0 && DataGridReducido.SelectedItems.Count() > 0)
             {
                 #region grid consultor
                 // Each item advances by 100/count, reported before adding. With 3 items the
