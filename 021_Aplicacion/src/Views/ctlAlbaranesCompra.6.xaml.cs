@@ -674,5 +674,10 @@ public partial class ctlAlbaranesCompra : UserControl, IFacturas, IFormDatos, IF
         dblOtrosImpuestos = new XamCurrencyEditor();
         dblTotalLinea = new XamCurrencyEditor();
         BarraAnteriorSiguiente = new UCBarraAnteriorSiguiente();
+
+        tabGroupPaneLineas.Items.Add(panelLineaRapida);
+        tabGroupPaneLineas.Items.Add(panelLineaArticulo);
+        paneGridLinea.Panes.Add(tabGroupPaneLineas);
+        GridDescuentos.Children.Add(lblDescuentos);
     }
 }
