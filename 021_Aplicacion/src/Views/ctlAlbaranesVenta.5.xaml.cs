@@ -343,7 +343,7 @@ namespace Aplicacion.Views
             }
             else if (TabCons.SelectedItem == tabLotes)
             {
-                new WindowCubo(TipoCuboEnum.Cosechas, this.DataGridLotes.ListaEnumerableConOSinFiltro());
+                new WindowCubo(TipoCuboEnum.Cosechas, this.DataGridPrincipalLotes.ListaEnumerableConOSinFiltro());
             }
         }
     }
