@@ -75,7 +75,7 @@ namespace Aplicacion.Views
 
                         AñadeRepartosALinea(alb);
 
-                        foreach (var al in _DatoActivo.Alb_venta_lineas.Where(x => x.Linea_kit == _LineaActiva.Linea && x.Linea_kit != _LineaActiva.Linea).ToList())
+                        foreach (var al in _DatoActivo.Alb_venta_lineas.Where(x => x.Linea_kit == _LineaActiva.Linea && x.Linea != _LineaActiva.Linea).ToList())
                         {
                             _DatoActivo.Alb_venta_lineas.Remove(al);
                         }
@@ -110,11 +110,11 @@ namespace Aplicacion.Views
                         {
                             var li = new Alb_venta_lineas();
                             li.StopTracking();
-                            DocumentosGenerator.CopyAlbaranVentaLinea(_LineaActiva, alb);
+                            DocumentosGenerator.CopyAlbaranVentaLinea(_LineaActiva, li);
                             li.Id = Guid.NewGuid();
                             li.StartTracking();
                             li.Linea = _DatoActivo.GetNumeroLineaLibre();
-                            li.Linea_kit = _LineaActiva.Linea;
+                            li.Linea_kit = alb.Linea;
                             li.Articulo = art.Articulo;
                             // Component quantity is the per-kit units multiplied by the line
                             // quantity.
@@ -320,7 +320,7 @@ namespace Aplicacion.Views
         
         public static void SaveMemoryStream(MemoryStream ms, string FileName)
         {
-            FileStream outStream = File.OpenWrite(FileName);
+            FileStream outStream = File.Create(FileName);
             ms.WriteTo(outStream);
             outStream.Flush();
             outStream.Close();
