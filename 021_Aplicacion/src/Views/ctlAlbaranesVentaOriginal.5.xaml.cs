@@ -159,7 +159,7 @@ public partial class ctlAlbaranesVentaOriginal : UserControl, IFacturas, IFormDa
                 Resources.Remove("MascaraPrecio");
                 Style style = new Style(typeof(XamNumericEditor));
                 style.Setters.Add(new Setter(XamNumericEditor.MaskProperty,
-                    "{double:-15." + divisa.Decimales_pvp.ToInt().ToString() + "}"));
+                    "{double:-15." + divisa.Decimales_precio.ToInt().ToString() + "}"));
                 Resources.Add("MascaraPrecio", style);
                 xamDataGridLineas.Campo("Precio_neto").Settings.EditorType = typeof(XamNumericEditor);
                 xamDataGridLineas.Campo("Precio_neto").Settings.EditAsType = typeof(double);
