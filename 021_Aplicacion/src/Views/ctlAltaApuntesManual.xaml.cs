@@ -256,10 +256,15 @@ namespace Aplicacion.Views
             
             // With no date entered, DateTime.MinValue is passed to the presenter.
             DateTime fecha = this.dateFechaAsiento.Value != DBNull.Value && this.dateFechaAsiento.Value is DateTime ? (DateTime)this.dateFechaAsiento.Value : DateTime.MinValue;
-            // TryParse always overwrites this with 0 when the text is empty, not numeric or beyond
-            // the short range. The editor mask allows up to 99999, so "40000" is sent as 0.
+            // TryParse overwrites this with 0 when the text is empty, not numeric or beyond
+            // the short range. Blank text is sent as 0; any other text that does not parse is reported.
             short puntero = short.MinValue;
-            short.TryParse(txtIdPunteo.Text, out puntero);
+            if (!short.TryParse(txtIdPunteo.Text, out puntero) && !string.IsNullOrWhiteSpace(txtIdPunteo.Text))
+            {
+                LiteralManager.LiteralList.AddError("El identificador de punteo no es válido");
+                MyAppCommands.ShowAllMessages();
+                return;
+            }
             Presenter.GenerateAsientosN43(movimiento, listPagos, txtCuentaCodigo.Text, fecha, puntero);
             // After a successful posting the grids are reloaded so they show the current pending
             // items.
