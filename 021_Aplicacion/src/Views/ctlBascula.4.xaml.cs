@@ -172,10 +172,10 @@ namespace Aplicacion.Views
                             MyAppCommands.ShowAllMessages();
                         }
                     }
-                    else
+                    else if (yageneradoenCopage)
                     {
                         
-                        MessageBox.Show("Este albarán ya se proceso en un copage anteriormente.A continuación se mostrará en pantalla");
+                        MessageBox.Show("Este albarán ya se proceso en un copage anteriormente.");
                     }
                 }
                 
