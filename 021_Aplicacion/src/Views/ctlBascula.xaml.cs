@@ -408,12 +408,13 @@ namespace Aplicacion.Views
             {
                 await Aplicacion.Valteria.RecogidaDatos.CopiarDatosAsync(referencia, peso);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("No se ha podido enviar el albarán a Valteria: " + ex.Message, "Valteria", MessageBoxButton.OK, MessageBoxImage.Error);
                 // Si no se ha podido enviar a Valteria no nos quedamos sin poder imprimir el albarán: lo dejamos pendiente.
                 Aplicacion.Valteria.RecogidaDatos.ImprimirSiPendiente(Serie, Numero.ToLong());
-                // The pending print is released and the exception still propagates.
-                throw;
+                // The pending print is released and the error is reported to the user.
+                return;
             }
 
             // Results are collected in the background, errors are ignored and no message box
