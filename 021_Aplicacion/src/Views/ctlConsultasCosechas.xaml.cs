@@ -186,7 +186,7 @@ namespace Aplicacion.Views
                 string listaGroupSum = "";
                 string listaPivot = "";
                 // Example: "12,30" with descriptions "Grado medio" and "Acidez" gives
-                // listaConsulta ",P.Grado_medio,P.Acidez", listaGroupSum ",ISNULL([12],'') AS
+                // listaConsulta ",P.[Grado_medio],P.[Acidez]", listaGroupSum ",ISNULL([12],'') AS
                 // 'Grado_medio',ISNULL([30],'') AS 'Acidez'" and listaPivot "[12],[30]".
                 foreach (string s in _aux)
                 {
@@ -197,7 +197,7 @@ namespace Aplicacion.Views
                         // Spaces become underscores so the description can serve as a column
                         // alias. This line and the next must produce the same alias, because the
                         // outer SELECT reads P.<alias>.
-                        listaConsulta = listaConsulta + ",P." + _param.Descripcion.Replace(" ", "_");
+                        listaConsulta = listaConsulta + ",P.[" + _param.Descripcion.Replace(" ", "_").Replace("]", "]]") + "]";
                         listaGroupSum = listaGroupSum + ",ISNULL([" + codigo + "],'') AS '" + _param.Descripcion.Replace(" ", "_") + "'";
                         // listaConsulta and listaGroupSum carry a leading comma because they
                         // follow fixed columns. listaPivot is the whole IN list, so it gets commas
@@ -212,8 +212,8 @@ namespace Aplicacion.Views
                                 ",SUM(L.Cantidad_bruta) as Cantidad_bruta\r\n" +
                                 ",SUM(L.Cantidad_neta) as Cantidad_neta\r\n" +
                                 "FROM V_AlbLiqLin L ";
-                // The parameter join is added only when the parameters box is not blank.
-                if (!txtParametros.Text.IsNullOrEmptyOrWhiteSpace())
+                // The parameter join is added only when at least one parameter was matched.
+                if (!listaPivot.IsNullOrEmptyOrWhiteSpace())
                 {
                     // PIVOT turns each line's parameter rows into one column per parameter code,
                     // and MIN keeps a single value per line. The result joins back on Serie,
