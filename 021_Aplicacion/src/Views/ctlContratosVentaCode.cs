@@ -1782,6 +1782,9 @@ namespace Aplicacion.Views {
 
         public void GetAction(GlobalesClientes.OpcionAccesoDirectoEnum tipoAccion) {
             var contrato = this.GetSerieNumeroGridSelectedSegunTab();
+            if (contrato == null) {
+                return;
+            }
             var filtro = new FiltroAccesoDirecto();
             filtro.Persona = contrato.CodigoPersona;
             bool pasanParametros = false;
