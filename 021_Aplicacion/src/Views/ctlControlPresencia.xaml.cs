@@ -157,8 +157,6 @@ namespace Aplicacion.Views
                 {
                     _viewModel.Guardar();
                 }
-                else
-                    _viewModel.Guardar();
 
             }
             else
