@@ -529,7 +529,7 @@ namespace Aplicacion.Views
                         }
                         else
                         {
-                            this.dblCantidadLote.Value = this.dblAjustarCantidadSalidas.Value.ToDecimal() - sumaacumuladaLinea;
+                            this.dblCantidadLote.Value = Math.Max(0m, (this.dblAjustarCantidadSalidas.Value.ToDecimal() - sumaacumuladaLinea).GetValueOrDefault());
                         }
 
                     }
