@@ -50,11 +50,15 @@ namespace Aplicacion.Views
                 }
                 cont = cantEntrada;
                 // A null total also passes this test and yields a null average. A zero total
-                // leaves dblPmp with whatever value it already held, so there is no division by
+                // clears dblPmp, so there is no division by
                 // zero.
                 if (cont != 0)
                 {
                     dblPmp.Value = PmpEntrada / cantEntrada;
+                }
+                else
+                {
+                    dblPmp.Value = null;
                 }
 
                 // While lblNuevoLote is hidden the lot PMP is queried at the date. Otherwise it
