@@ -149,7 +149,7 @@ public partial class ctlCopages : UserControl, IMantenimientosPagFiltrado, IForm
             if (rbDestino.IsChecked.ToBool())
             {
                 decimal? totalbe = _DatoActivo.Lineas.Where(x => x.E_S == "S").Sum(x => x.Cantidad * x.Rendimiento);
-                decimal? totalsalida = _DatoActivo.Lineas.Where(x => x.E_S == "S").Sum(x => x.Cantidad);
+                decimal? totalsalida = _DatoActivo.Lineas.Where(x => x.E_S == "S" && x.Rendimiento != null).Sum(x => x.Cantidad);
                 // Weighted average yield of the outgoing lines. For example, 100 at 0.8 and 300 at
                 // 0.6 give (80 + 180) / 400 = 0.65. With no outgoing quantity the value is left
                 // null rather than dividing by zero.
