@@ -359,9 +359,9 @@ namespace Aplicacion.Views
         private void xamGrdCambios_InitializeRecord(object sender, Infragistics.Windows.DataPresenter.Events.InitializeRecordEventArgs e)
         {
             var dr = e.Record as DataRecord;
-            if (dr != null && dr.DataItem != null && dr.DataItem is Divisas_cambios)
+            if (dr != null && dr.DataItem != null && dr.DataItem is Divisas_cambiosDto)
             {
-                Divisa divDestino = OAS.GetDivisaEntity((dr.DataItem as Divisas_cambios).Fk_divisa_destino);
+                Divisa divDestino = OAS.GetDivisaEntity((dr.DataItem as Divisas_cambiosDto).Fk_divisa_destino);
                 if (divDestino != null)
                 {
                     dr.Cells["Descripcion"].Value = divDestino.Descripcion;
