@@ -115,7 +115,7 @@ namespace Aplicacion.Views
             if (claves.Count == 0) return;
 
             // Hook de dominio del perfil (p.ej. "un documento no se borra si está contabilizado").
-            string motivo = _perfil.MotivoNoBorrable?.Invoke(doc);
+            string motivo = porFicha ? _perfil.MotivoNoBorrable?.Invoke(doc) : MotivoNoBorrableSeleccion(claves);
             if (motivo != null) { Dialogos.Error(motivo); return; }
 
             // A single document is deleted directly, with the server result shown. Two or more go
@@ -137,6 +137,20 @@ namespace Aplicacion.Views
             // before the list is reloaded.
             if (porFicha) Cancelar(sender, e);
             Busqueda();
+        }
+
+        /// <summary>Primer motivo por el que alguno de los documentos seleccionados no se puede borrar.</summary>
+        private string MotivoNoBorrableSeleccion(List<Tuple<string, long>> claves)
+        {
+            if (_perfil.MotivoNoBorrable == null) return null;
+            foreach (var c in claves)
+            {
+                var modelo = new DocModel();
+                if (!modelo.Cargar(Tipo, c.Item1, c.Item2).Ok) continue;
+                string motivo = _perfil.MotivoNoBorrable(modelo.doc);
+                if (motivo != null) return motivo;
+            }
+            return null;
         }
 
         /// <summary>Borra una selección de documentos con barra de progreso y log. El borrado es
