@@ -77,6 +77,19 @@ namespace Aplicacion.Views
         }
 
         private readonly HashSet<XamDataGridExtension> _gridsVigilados = new HashSet<XamDataGridExtension>();
+        // Avisos de visibilidad enganchados, para soltarlos al descargar y volver a ponerlos al cargar
+        private readonly List<KeyValuePair<Infragistics.Windows.DataPresenter.Field, EventHandler>> _vigilancias =
+            new List<KeyValuePair<Infragistics.Windows.DataPresenter.Field, EventHandler>>();
+        private void EngancharVigilancias(bool enganchar)
+        {
+            var dpd = System.ComponentModel.DependencyPropertyDescriptor.FromProperty(
+                Infragistics.Windows.DataPresenter.FieldItem.VisibilityProperty, typeof(Infragistics.Windows.DataPresenter.Field));
+            foreach (var v in _vigilancias)
+            {
+                if (enganchar) dpd.AddValueChanged(v.Key, v.Value);
+                else dpd.RemoveValueChanged(v.Key, v.Value);
+            }
+        }
         private void VigilaColumnasNuevas(XamDataGridExtension grid)
         {
             // Each grid is hooked only once: HashSet.Add returns false for a repeat, which
@@ -93,7 +106,9 @@ namespace Aplicacion.Views
                 var copia = campo;
                 // Fires whenever a field's Visibility changes, for example when the user shows a
                 // hidden column, so the data columns for that field can be created on demand.
-                dpd.AddValueChanged(copia, (_, __) => CreaColumnasCampo(grid, bandaLayout, NombreDato(copia)));
+                EventHandler aviso = (_, __) => CreaColumnasCampo(grid, bandaLayout, NombreDato(copia));
+                _vigilancias.Add(new KeyValuePair<Infragistics.Windows.DataPresenter.Field, EventHandler>(copia, aviso));
+                dpd.AddValueChanged(copia, aviso);
             }
         }
 
@@ -260,11 +275,14 @@ namespace Aplicacion.Views
                 // stays subscribed only once.
                 PortapapelesLineas.Cambiado -= PortapapelesLineas_Cambiado;
                 PortapapelesLineas.Cambiado += PortapapelesLineas_Cambiado;
+                EngancharVigilancias(false);
+                EngancharVigilancias(true);
                 ActualizaPuedeCopiarPegar();
             };
             Unloaded += (s, e) =>
             {
                 PortapapelesLineas.Cambiado -= PortapapelesLineas_Cambiado;
+                EngancharVigilancias(false);
             };
 
             // Every state change recomputes whether lines can be inserted. If the lines tab is
