@@ -192,9 +192,13 @@ namespace Aplicacion.Views
             try
             {
                 // The load runs off the UI thread; the wait notice is hidden in finally so it
-                // never stays on screen if Cargar throws, and then the exception still reaches the
-                // caller.
+                // never stays on screen if Cargar throws, and then the exception is mounted
+                // as a failed load: the state goes back to consulting and the error is shown.
                 carga = await Task.Run(() => docModel.Cargar(Tipo, serie, numero));
+            }
+            catch (Exception ex)
+            {
+                carga = Resultado.Desde(ex);
             }
             finally
             {
