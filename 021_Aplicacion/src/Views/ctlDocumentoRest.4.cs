@@ -241,26 +241,26 @@ namespace Aplicacion.Views
             // nuevas: el resultado (Aux_palets) se recoge antes y se devuelve.
             var idLinea = _LineaActiva?.Id;
             var numLinea = _LineaActiva?.Linea;
-            // Rows are matched back by line Id, warehouse and lot, so only Aux_palets typed before
+            // Rows are matched back by line number, warehouse and lot, so only Aux_palets typed before
             // saving survive the reload; rows with a null Aux_palets are not collected and keep
             // whatever the reload brings.
             var resultado = doc.Docs_lineas
                 .SelectMany(l => l.Docs_lineas_lotes.Where(x => x.Aux_palets != null)
-                    .Select(x => (linea: l.Id, x.Almacen, x.Lote, palets: x.Aux_palets)))
+                    .Select(x => (linea: l.Linea, x.Almacen, x.Lote, palets: x.Aux_palets)))
                 .ToList();
             if (!GuardarDato(out var _, false, false))
                 return false;
             // The reload replaces doc and its line objects, so _LineaActiva and any DTO references
             // taken before this point no longer belong to the document shown.
             EditarDesdeConsulta(doc.Serie, doc.Numero);
-            // Anything other than a reloaded document in read state counts as a failed save and
+            // Anything other than a reloaded document in editing state counts as a failed save and
             // stops the printing.
-            if (doc == null || ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.CONSULTA)
+            if (doc == null || ESTADO.Flag != Globales.EnumFlagsEstadoMantenimiento.EDITANDO)
                 return false;
             foreach (var l in doc.Docs_lineas)
                 foreach (var lote in l.Docs_lineas_lotes)
                 {
-                    var r = resultado.FirstOrDefault(x => x.linea == l.Id && x.Almacen == lote.Almacen && x.Lote == lote.Lote);
+                    var r = resultado.FirstOrDefault(x => x.linea == l.Linea && x.Almacen == lote.Almacen && x.Lote == lote.Lote);
                     if (r.palets != null)
                         lote.Aux_palets = r.palets;
                 }
