@@ -232,8 +232,9 @@ namespace Aplicacion.Views
 
             // El combo termina disparando SelectionChanged aunque su valor no haya cambiado
             // (es commit de texto en TextChanged y al perder el foco): no hay operación que repetir
-            if (!_cargandoDatos && codigoCombo == _envioCopiado) return;
+            if (codigoCombo == _envioCopiado) return;
             _envioCopiado = codigoCombo;
+            if (_cargandoDatos) return;
 
             docModel.RefrescaCambioDirecciones();
         }
