@@ -781,7 +781,10 @@ SELECT @@VERSION AS Version, DB_NAME() AS BD_actual, GETDATE() AS Hora;
             var dt = new DataTable();
             foreach (var c in rs.Columnas)
             {
-                dt.Columns.Add(c.Nombre, typeof(object));
+                string nombre = c.Nombre;
+                for (int n = 2; !string.IsNullOrEmpty(nombre) && dt.Columns.Contains(nombre); n++)
+                    nombre = c.Nombre + "_" + n;
+                dt.Columns.Add(nombre, typeof(object));
             }
             if (rs.Filas != null)
             {
