@@ -207,6 +207,7 @@ namespace Aplicacion.Views
                 // becomes Edicion only afterwards.
                 ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CARGANDO;
                 var entity = (Asientos_ejercicio_contableDto)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem;
+                _isNew = false;
                 _restColModel.GetEntity(entity);
                 setDataContext();
 
