@@ -110,11 +110,15 @@ namespace Aplicacion.Views {
                 System.Windows.MessageBox.Show("No se puede borrar una empresa que está registrada en la API VeriFactu.", "ATENCIÓN", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
                 return;
             }
-            // NuevoDato runs whether or not the user confirmed the deletion, so the form always
-            // ends on a blank record in NUEVO state.
+            // NuevoDato runs only when the deletion went through, so a cancelled or failed
+            // deletion leaves the current record on screen.
+            var datoBorrado = _DatoActivo;
             BorrarDato();
-            NuevoDato();
-            BB.MostrarEstado("NUEVO");
+            if (!ReferenceEquals(_DatoActivo, datoBorrado))
+            {
+                NuevoDato();
+                BB.MostrarEstado("NUEVO");
+            }
         }
 
         public void Imprimir(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
@@ -268,6 +272,10 @@ namespace Aplicacion.Views {
             {
                 LiteralManager.LiteralList.AddError("Inserte un código de Empresa");
             }
+            else if (!short.TryParse(txtCodigo.Text, out _))
+            {
+                LiteralManager.LiteralList.AddError("El código de Empresa debe ser un número entre -32768 y 32767");
+            }
 
             //Cif
             var cif= new String((_DatoActivo.CIF_SII ?? "").Where(Char.IsLetterOrDigit).ToArray()).ToUpperInvariant();
@@ -285,8 +293,8 @@ namespace Aplicacion.Views {
 
             if (!LiteralManager.HasErrors())
             {
-                // Text that is not a whole number or lies outside -32768..32767 leaves result at
-                // 0, and 0 is what the VeriFactu registration treats as a company not yet saved.
+                // The code was validated above as a whole number within -32768..32767, so the
+                // parse here succeeds.
                 short.TryParse(txtCodigo.Text, out short result);
                 _DatoActivo.Codigo = result;
                 // SaveEntity can add its own errors, so success is checked again before refreshing
@@ -567,7 +575,7 @@ namespace Aplicacion.Views {
         #endregion
         private void btnRegistrarEmpresaVeriFactu_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            // Codigo is 0 on a record never saved, and also after an unparsable code was saved.
+            // Codigo is 0 on a record never saved.
             if (this._DatoActivo.Codigo == 0)
             {
                 System.Windows.MessageBox.Show("Debe guardar la empresa antes de registrarse en la API VeriFactu.", "ATENCIÓN", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
