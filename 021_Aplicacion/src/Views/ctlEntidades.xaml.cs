@@ -248,7 +248,7 @@ namespace Aplicacion.Views
             {
                 LiteralManager.LiteralList.AddError("Inserte un código de Entidad");
             }
-            else
+            else if (!LiteralManager.HasErrors())
             {
                 // The code box has no binding, so its text is copied onto the entity by hand
                 // before saving.
