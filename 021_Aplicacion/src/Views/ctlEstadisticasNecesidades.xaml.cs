@@ -405,10 +405,16 @@ namespace Aplicacion.Views
         /// </summary>
         private Controles_pantallasDto _registroListasProduccion;
 
+        /// <summary>
+        /// True when the last load of the stored lists failed, so saving must not overwrite them.
+        /// </summary>
+        private bool _cargaListasFallida;
+
         private void CargaListasProduccionEnCombo()
         {
             try
             {
+                _cargaListasFallida = false;
                 IEnumerable<Controles_pantallasDto> coleccion = OAS.Uow.ControlesPantallas.GetByNombreForm(NOMBRE_FORM_LISTAS);
                 _registroListasProduccion = coleccion?.FirstOrDefault(x => x.Descripcion == DESC_LISTAS);
 
@@ -429,6 +435,7 @@ namespace Aplicacion.Views
             }
             catch (Exception ex)
             {
+                _cargaListasFallida = true;
                 LiteralManager.LiteralList.AddError("Error al cargar listas de producción: " + ex.Message);
             }
         }
@@ -440,6 +447,7 @@ namespace Aplicacion.Views
         /// </summary>
         private bool GuardaRegistroListasProduccion()
         {
+            if (_cargaListasFallida) return false;
             bool esNuevo = _registroListasProduccion == null;
             if (esNuevo)
             {
