@@ -228,9 +228,9 @@ namespace Aplicacion.Views
         {
             var tipo=cboTipoDocumento.SelectedItem as ColCombo;
 
-            // A template needs both a type and a path; the list is refreshed even when nothing was
-            // created.
-            if (tipo != null && !string.IsNullOrEmpty(txtRutaDocumento.Text))
+            // A template needs a type, a path and a saved task (a new task still has Id 0); the
+            // list is refreshed even when nothing was created.
+            if (tipo != null && !string.IsNullOrEmpty(txtRutaDocumento.Text) && _DatoActivo.Id != 0)
             {
                 // The template is tied to the task currently loaded in the model.
                 var docuementoAñadido = new Expediente_tarea_general_plantillaDto()
