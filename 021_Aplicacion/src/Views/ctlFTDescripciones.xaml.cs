@@ -276,10 +276,11 @@ namespace Aplicacion.Views
 						}
 					}
 
-					if (!string.IsNullOrEmpty(_rutaFicheroNuevo))
+					if (!string.IsNullOrEmpty(_rutaFicheroNuevo) && !LiteralList.HasErrors())
 					{
-						// Existing files are removed from the store before the upload. Marked
-						// records are deleted only when the upload and record update succeed.
+						// Existing files are removed from the store before the upload, which runs only
+						// when every removal succeeded. Marked records are deleted only when the upload
+						// and record update succeed.
 						if (UpdateDocumentacionIfChanged(_rutaFicheroNuevo))
 						{
 							foreach (var docDeleted in _colDocsDeleted)
@@ -288,7 +289,7 @@ namespace Aplicacion.Views
 							}
 						}
 					}
-					else
+					else if (!LiteralList.HasErrors())
 					{
 						foreach (var docDeleted in _colDocsDeleted)
 						{
