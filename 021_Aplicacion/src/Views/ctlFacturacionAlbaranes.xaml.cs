@@ -479,7 +479,7 @@ namespace Aplicacion.Views
                 Facturas_venta_lineas linea = row.DataItem as Facturas_venta_lineas;
                 var codigoArt = (row.DataItem as Facturas_venta_lineas).Articulo;
                 var nombreArt = codigoArt.HasValue() ? OAS.GetNombreArticulo(codigoArt) : string.Empty;
-                var dto = linea.Importe_dto1.GetValueOrDefault() + linea.Importe_dto1.GetValueOrDefault() + linea.Imp_dto_esp.GetValueOrDefault() + linea.Imp_dto_pp.GetValueOrDefault();
+                var dto = linea.Importe_dto1.GetValueOrDefault() + linea.Importe_dto2.GetValueOrDefault() + linea.Imp_dto_esp.GetValueOrDefault() + linea.Imp_dto_pp.GetValueOrDefault();
                 // Cells are filled only when the layout has produced cells for the record.
                 if (row.Cells.Count() > 0)
                 {
