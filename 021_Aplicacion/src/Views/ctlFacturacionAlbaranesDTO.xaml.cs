@@ -47,6 +47,7 @@ namespace Aplicacion.Views
 
         private string _menuName;
         private FacturacionAlbaranesPresenter Presenter;
+        private string _serieFacturacion;
 
         public string MenuName
         {
@@ -333,6 +334,7 @@ namespace Aplicacion.Views
                 }
 
 
+                 this._serieFacturacion = this.txtSerie.Text;
                  Presenter.HacerFacturacion(filtro);
             }
             else
@@ -485,6 +487,8 @@ namespace Aplicacion.Views
                 System.Diagnostics.Debugger.Break();
             }
 
+            btnFinalizar.IsEnabled = false;
+
             // The bar counts invoices, one step per save attempt, whether or not the save
             // succeeds.
             this.PB.Maximum = this.Presenter.ListFacturas.Count();
@@ -521,14 +525,15 @@ namespace Aplicacion.Views
                 if (this.Presenter.ListFacturasGeneradas.Any())
                 {
                     ServicioClase servicio = new ServicioClase();
-                    string serie = (this.txtSerie.Text ?? String.Empty).Replace("'", "''");
-                    // Deletes by the series typed in txtSerie plus the returned numbers. Invoices
+                    string serie = (this._serieFacturacion ?? String.Empty).Replace("'", "''");
+                    // Deletes by the series in txtSerie when Siguiente ran plus the returned numbers. Invoices
                     // saved under another series are not matched by this statement. The single
                     // quotes in the series were doubled above so they stay inside the SQL literal.
                     string sql = "DELETE FROM Facturas_venta WHERE Serie='" + serie + "' AND Numero IN(" + Funciones.GetAggregateListSql(this.Presenter.ListFacturasGeneradas, false) + ")";
                     servicio.ProxiEjecutarSql(sql);
                 }
 
+                btnFinalizar.IsEnabled = true;
                 MyAppCommands.ShowAllMessages();
             }
             else
