@@ -586,6 +586,18 @@ namespace Aplicacion.Views
                     long numero = numeradorPorSerie[serie];
                     dm.doc.Numero = numero;
 
+                    // Si ya existía una factura con esa serie y número antes de guardar, su
+                    // existencia no prueba después que esta factura se haya guardado.
+                    bool existiaAntes = false;
+                    try
+                    {
+                        existiaAntes = OAS.Uow.Docs.ExistDoc("FV", serie, numero);
+                    }
+                    catch
+                    {
+                        existiaAntes = true;
+                    }
+
                     ApiResp resp = null;
                     string errorExcepcion = null;
                     try
@@ -668,9 +680,9 @@ namespace Aplicacion.Views
                     {
                         // This runs only when neither the response nor the exception confirmed the
                         // save. It checks whether a sales invoice ("FV") with this series and
-                        // number exists. If the check itself throws, the invoice is treated as not
-                        // saved and reported as an error.
-                        existeRealmente = OAS.Uow.Docs.ExistDoc("FV", serie, numero);
+                        // number exists, and did not before. If the check itself throws, the
+                        // invoice is treated as not saved and reported as an error.
+                        existeRealmente = !existiaAntes && OAS.Uow.Docs.ExistDoc("FV", serie, numero);
                     }
                     catch { }
 
@@ -684,11 +696,15 @@ namespace Aplicacion.Views
                         guardadas++;
                         try
                         {
-                            // If marking the fees fails here, nothing is logged and the user is
-                            // not told. The confirmed path above does warn in that case.
+                            // If marking the fees fails here, it is logged and the user is
+                            // warned, just as in the confirmed path above.
                             Presenter.MarcarCuotasFacturadas(fv.Id);
                         }
-                        catch { }
+                        catch (Exception exCuotas)
+                        {
+                            OAS.LogMessageToFile(string.Format("FACTURACION CUOTAS - AVISO: factura {0}-{1} guardada pero NO se han podido marcar sus cuotas como facturadas: {2}", serie, numero, exCuotas.Message));
+                            LiteralManager.LiteralList.Add(string.Format("La factura {0}-{1} se guardó, pero no se pudieron marcar sus cuotas como facturadas. Revise antes de volver a facturar ese cliente.", serie, numero), TypeLiteralEnum.Warning);
+                        }
                         OAS.LogMessageToFile(string.Format("FACTURACION CUOTAS - AVISO: respuesta de error pero la factura SÍ se ha guardado. {0} (nº {1})", DescribeFactura(fv), numero));
                     }
                     else
