@@ -123,6 +123,7 @@ namespace Aplicacion.Views
         private FlagEstadoMantenimiento ESTADO = new FlagEstadoMantenimiento();
         private ServicioClase serv = new ServicioClase();
         private List<long> _listFacturasGeneradas = new List<long>();
+        private List<string> _listSeriesGeneradas = new List<string>();
         private List<Facturas_venta> ListaFacturasFinal = new List<Facturas_venta>();
         private List<string> ErrorList = new List<string>();
         List<Personas_direcciones> Direcciones = new List<Personas_direcciones>();
@@ -176,6 +177,7 @@ namespace Aplicacion.Views
             }
             else
             {
+                btnFinalizar.IsEnabled = false;
                 MyAppCommands.ShowAllMessages(ErrorList);
             }
         }
@@ -871,8 +873,9 @@ namespace Aplicacion.Views
             Funciones.DoEvents();
             ServicioClase serv = new ServicioClase();
             this._listFacturasGeneradas.Clear();
+            this._listSeriesGeneradas.Clear();
 
-            if (ListaFacturasFinal.FirstOrDefault(x => x.Divisa == null) != null)
+            if (ListaFacturasFinal.FirstOrDefault(x => x.Divisa == null) != null && System.Diagnostics.Debugger.IsAttached)
             {
                 System.Diagnostics.Debugger.Break();
             }
@@ -900,6 +903,7 @@ namespace Aplicacion.Views
                 {
                     // The service returns the saved invoice number as text; it is collected for
                     // the rollback and for printing.
+                    _listSeriesGeneradas.Add(fv.Serie);
                     _listFacturasGeneradas.Add(objGl.string2.ToLong());
                 }
                 Funciones.DoEvents();
@@ -907,24 +911,25 @@ namespace Aplicacion.Views
 
             // If any invoice fails to save, the invoices already saved are undone. First their
             // receipts are unlinked from the invoice numbers, then the invoices are deleted. Both
-            // statements filter on the series typed on screen and the numbers returned by the
-            // save.
+            // statements filter on the series of each saved invoice and the numbers returned by
+            // the save.
             if (LiteralManager.HasErrors())
             {
-                if (_listFacturasGeneradas.Any())
+                foreach (string serieGen in _listSeriesGeneradas.Distinct().ToList())
                 {
+                    List<long> numerosSerie = NumerosGeneradosSerie(serieGen);
                     // Single quotes are doubled before the series is placed inside the SQL
                     // literal.
-                    string serieSql = (txtSerie.Text ?? string.Empty).Replace("'", "''");
+                    string serieSql = (serieGen ?? string.Empty).Replace("'", "''");
                     string strSQLUpdate = "update Facturas_simpl_cabecera set serie_factura=null,numero_factura=null " +
                                           " WHERE Serie_factura='" + serieSql +
-                                          "' AND Numero_factura IN(" + Funciones.GetAggregateListSql(_listFacturasGeneradas, false) +
+                                          "' AND Numero_factura IN(" + Funciones.GetAggregateListSql(numerosSerie, false) +
                                          ")";
                     OAS.Servicio.ProxiEjecutarSql(strSQLUpdate);
 
 
                     strSQLUpdate = "DELETE FROM Facturas_venta WHERE Serie='" + serieSql +
-                                 "' AND Numero IN(" + Funciones.GetAggregateListSql(_listFacturasGeneradas, false) + ")";
+                                 "' AND Numero IN(" + Funciones.GetAggregateListSql(numerosSerie, false) + ")";
 
                     OAS.Servicio.ProxiEjecutarSql(strSQLUpdate);
                 }
@@ -959,9 +964,17 @@ namespace Aplicacion.Views
         private void ImprimirFacturasGeneradas()
         {
 
-            // The print dictionary is built from the series on screen and the saved numbers.
-            ImpresorDocumentos imp = new ImpresorDocumentos(TipoImpresionBehaviorEnum.Facturacion, ImpresionFacturaBehavior.GetDictionary(txtSerie.Text, _listFacturasGeneradas, TipoInformeFacVenta.Normal));
-            imp.Imprimir(false,false,"");
+            // The print dictionary is built per series of the saved invoices and their numbers.
+            foreach (string serieGen in _listSeriesGeneradas.Distinct().ToList())
+            {
+                ImpresorDocumentos imp = new ImpresorDocumentos(TipoImpresionBehaviorEnum.Facturacion, ImpresionFacturaBehavior.GetDictionary(serieGen, NumerosGeneradosSerie(serieGen), TipoInformeFacVenta.Normal));
+                imp.Imprimir(false,false,"");
+            }
+        }
+
+        private List<long> NumerosGeneradosSerie(string serie)
+        {
+            return _listFacturasGeneradas.Where((n, i) => _listSeriesGeneradas[i] == serie).ToList();
         }
     }
 
