@@ -417,7 +417,7 @@ namespace Aplicacion.Views
 
         public static void SaveMemoryStream(MemoryStream ms, string FileName)
         {
-            FileStream outStream = System.IO.File.OpenWrite(FileName);
+            FileStream outStream = System.IO.File.Create(FileName);
             ms.WriteTo(outStream);
             outStream.Flush();
             outStream.Close();
