@@ -167,7 +167,7 @@ namespace Aplicacion.Views
 
     public static void SaveMemoryStream(MemoryStream ms, string FileName)
     {
-      FileStream outStream = File.OpenWrite(FileName);
+      FileStream outStream = File.Create(FileName);
       // MemoryStream.WriteTo writes the whole buffer, whatever the stream's Position.
       ms.WriteTo(outStream);
       outStream.Flush();
