@@ -98,7 +98,7 @@ namespace Aplicacion.Views{
         {
             // Double-clicking a cell whose field defines "NombreEnTablaAUpdatear" is left to the
             // grid and does not open the record.
-            if (sender is XamDataGridExtension colXmaGridEx && colXmaGridEx.ActiveCell.Field.GetPropiedadReflex("NombreEnTablaAUpdatear") != null)
+            if (sender is XamDataGridExtension colXmaGridEx && colXmaGridEx.ActiveCell?.Field.GetPropiedadReflex("NombreEnTablaAUpdatear") != null)
             {
                 return;
             }
@@ -151,8 +151,8 @@ namespace Aplicacion.Views{
                 case GlobalesClientes.OpcionAccesoDirectoEnum.TrazabilidadDocumento:
                     {
                         filtro.SerieTipoDoc = "FV";
-                        filtro.Serie = SerieNumeroRow.Serie;
-                        filtro.Numero = SerieNumeroRow.Numero;
+                        filtro.Serie = SerieNumeroRow?.Serie;
+                        filtro.Numero = SerieNumeroRow?.Numero ?? 0;
                         // The action is launched only for a document with a non-empty series and a
                         // positive number.
                         lanzarAction = !string.IsNullOrEmpty(filtro.Serie) && filtro.Numero > 0;
