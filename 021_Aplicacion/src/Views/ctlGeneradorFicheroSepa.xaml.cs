@@ -112,10 +112,8 @@ namespace Aplicacion.Views
         }
         public void Borrar(object sender, ExecutedRoutedEventArgs e)
         {
-            // NuevoDato runs whatever the user answered, so the form always ends in the
-            // new-document state. After a confirmed delete, BorrarDato has already called it once.
+            // After a confirmed delete, BorrarDato itself calls NuevoDato.
             BorrarDato();
-            NuevoDato();
         }
 
         public void Imprimir(object sender, ExecutedRoutedEventArgs e)
@@ -151,7 +149,7 @@ namespace Aplicacion.Views
         public void ControlActivado()
         {
             ESTADO.EstadoCambiado();
-            if (this.TabGeneral.TabIndex == 1)
+            if (this.TabGeneral.SelectedIndex == 1)
                 setVisibilityByEstado();
         }
 
