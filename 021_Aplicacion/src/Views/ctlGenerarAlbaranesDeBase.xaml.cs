@@ -190,7 +190,7 @@ namespace Aplicacion.Views
             viewModel.ListAlbaranesGeneradas.Clear();
 
             Alb_venta alb_Venta = viewModel.ListAlbaranes.FirstOrDefault(x => x.Divisa == null);
-            if (alb_Venta != null)
+            if (alb_Venta != null && Debugger.IsAttached)
                 Debugger.Break();
 
             // One step per note. With 40 notes, the bar moves 1/40 per server call.
@@ -219,13 +219,16 @@ namespace Aplicacion.Views
                 systemGlobal.Funciones.DoEvents();
             }
 
-            if (LiteralManager.HasErrors() && viewModel.ListAlbaranesGeneradas.Any())
+            if (LiteralManager.HasErrors())
             {
                 // Rolls back the whole batch: every note the server saved in this run is deleted
                 // by its Serie and Numero, so a partial failure leaves no half-saved set behind.
                 // It runs only when at least one note was saved.
-                string strSql = "DELETE FROM Alb_venta " + systemGlobal.Funciones.GetAggregateListSql(viewModel.ListAlbaranesGeneradas, true, "Serie", "Numero");
-                servicio.ProxiEjecutarSql(strSql);
+                if (viewModel.ListAlbaranesGeneradas.Any())
+                {
+                    string strSql = "DELETE FROM Alb_venta " + systemGlobal.Funciones.GetAggregateListSql(viewModel.ListAlbaranesGeneradas, true, "Serie", "Numero");
+                    servicio.ProxiEjecutarSql(strSql);
+                }
                 MyAppCommands.ShowAllMessages();
             }
             else
