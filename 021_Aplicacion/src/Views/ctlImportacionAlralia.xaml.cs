@@ -175,6 +175,7 @@ namespace Aplicacion.Views
             {
                 // The path is copied before the worker starts, so the background thread never
                 // reads the TextBox.
+                if (worker.IsBusy) return;
                 FileName = txtFileName.Text;
                 // RunWorkerAsync requires that the worker is not already busy.
                 worker.RunWorkerAsync();
@@ -210,9 +211,11 @@ namespace Aplicacion.Views
         private void _worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // This handler runs on the UI thread that started the worker, so it can update
-            // controls. Only a List<string> result is applied, and it is assigned through the
+            // controls. A worker error is shown as a single message; otherwise only a
+            // List<string> result is applied. Either is assigned through the
             // setter because that is what refreshes the error view.
-            if (e.Result is List<string>) errors = (List<string>) e.Result;
+            if (e.Error != null) errors = new List<string> { e.Error.Message };
+            else if (e.Result is List<string>) errors = (List<string>) e.Result;
         }
     }
 }
