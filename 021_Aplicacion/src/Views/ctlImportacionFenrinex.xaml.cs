@@ -460,7 +460,7 @@ namespace Aplicacion.Views
 
         void ImprimirFacturasGeneradas()
         {
-            ImpresionDocumento.Imprimir(TipoDoc.ALBV, viewModel.ListAlbaranesGenerados.ToList(), new OpcionesImpresionDocumento { ObviarNoImprimir = false });
+            ImpresionDocumento.Imprimir(TipoDoc.ALBC, viewModel.ListAlbaranesGenerados.ToList(), new OpcionesImpresionDocumento { ObviarNoImprimir = false });
         }
 
         /// <summary>
