@@ -354,6 +354,7 @@ namespace Aplicacion.Views
             }
 
             cboSeries.ItemsSource = Series;
+            cboSeries.IsEnabled = true;
             this.stackSeries.IsEnabled = true;
         }
     }
