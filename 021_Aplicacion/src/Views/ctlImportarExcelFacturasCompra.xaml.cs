@@ -420,6 +420,18 @@ namespace Aplicacion.Views
                         doc.doc.Numero = numealveRelra;
                     }
 
+                    // A document already stored under this series and number before saving cannot
+                    // prove afterwards that this invoice was saved.
+                    bool existiaAntes = false;
+                    try
+                    {
+                        existiaAntes = OAS.Uow.Docs.ExistDoc("FC", serie, numealveRelra);
+                    }
+                    catch
+                    {
+                        existiaAntes = true;
+                    }
+
                     ApiResp respuesta = null;
                     string textoError = null;
                     try
@@ -481,7 +493,7 @@ namespace Aplicacion.Views
                         {
                             // If the check itself throws, the invoice is treated as not saved and
                             // is reported as an error.
-                            yaExiste = OAS.Uow.Docs.ExistDoc("FC", serie, numealveRelra);
+                            yaExiste = !existiaAntes && OAS.Uow.Docs.ExistDoc("FC", serie, numealveRelra);
                         }
                         catch
                         {
