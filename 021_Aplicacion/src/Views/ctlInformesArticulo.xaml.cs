@@ -233,7 +233,7 @@ namespace Aplicacion.Views
 
             if (cboGrupoIvaVenta.SelectedItem != null)
                 Model.ArticulosCondicion.GrupoIvaVentaCliente = (cboGrupoIvaVenta.SelectedItem as Ivas_grupos_personasDto).Codigo;
-            var orden = (cboOrden.SelectedItem as ColCombo).byteCodigo;
+            var orden = (cboOrden.SelectedItem as ColCombo)?.byteCodigo;
             if (orden.HasValue)
             {
                 Model.ArticulosCondicion.Orden = (TipoOrdenInformeArticulos)orden.Value;
