@@ -95,6 +95,11 @@ private void btnGenerar_Click(object sender, RoutedEventArgs e)
                     catch (ApplicationException ex)
                     {
                         MessageBox.Show(ex.Message, "Ventas por DO y color", MessageBoxButton.OK, MessageBoxImage.Error);
+                        if (ExisteFacturacionCondicion)
+                        {
+                            Presenter.FacturacionCondiciones.Remove(Presenter.FacturacionCondiciones.Last());
+                            setDataContextCondiciones();
+                        }
                         return;
                     }
 
@@ -237,7 +242,7 @@ private void btnGenerar_Click(object sender, RoutedEventArgs e)
                     AbcVentasParametros ParamABC = new AbcVentasParametros
                     {
                         CompraVenta = VentaCompraEnum.Venta,
-                        TipoAbc = (TipoAbcVentas)valtipo.byteCodigo,
+                        TipoAbc = (TipoAbcVentas)(valtipo?.byteCodigo ?? 0),
                         DetalleLineas = detallelineas,
                         SaltoHoja = saltohoja,
                         TipoGrupo = tipoagrupacion,
