@@ -10,6 +10,7 @@ using BelteFen;
 using MilaRo.RepositoryV2;
 using Globales;
 using System.Windows;
+using System.Runtime.InteropServices;
 
 namespace Aplicacion.Views
 {
@@ -27,6 +28,7 @@ namespace Aplicacion.Views
             // Sign applied to pending order quantities. With -1, a stock of 10 and orders of 4 and
             // 8 become 10, -4 and -8, and the total of -2 is painted as a shortfall.
             int grp = -1;
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
             try
             {
                 // An empty selection means every site listed in the combo box.
@@ -44,7 +46,6 @@ namespace Aplicacion.Views
 
                 }
 
-                Microsoft.Office.Interop.Excel.Application excelApp = null;
                 Microsoft.Office.Interop.Excel.Workbook workbook = null;
                 Microsoft.Office.Interop.Excel.Worksheet worksheet = null;
 
@@ -422,6 +423,19 @@ namespace Aplicacion.Views
                 
                 // The error is shown to the user and then rethrown to the caller.
                 MessageBox.Show(ex.Message, ex.Source, MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK, MessageBoxOptions.None);
+                if (excelApp != null)
+                {
+                    try
+                    {
+                        excelApp.DisplayAlerts = false;
+                        excelApp.Quit();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    Marshal.ReleaseComObject(excelApp);
+                    excelApp = null;
+                }
                 throw;
             } 
            
