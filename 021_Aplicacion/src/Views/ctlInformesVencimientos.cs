@@ -155,7 +155,7 @@ namespace Aplicacion.Views
                     ImprimirFecha = imprimirFecha,
                     ImprimirUsuario = imprimirUsuario,
                     TipoGrupo = tipoGrupo,
-                    DetalleLineas = chkOcultarDetalle.IsChecked.GetValueOrDefault()
+                    DetalleLineas = !chkOcultarDetalle.IsChecked.GetValueOrDefault()
                 };
                 // Both journals use the same behavior and printer. Only the ListadosEnum value
                 // picks between the plain and the by-account listing.
@@ -172,7 +172,7 @@ namespace Aplicacion.Views
                     ImprimirFecha = imprimirFecha,
                     ImprimirUsuario = imprimirUsuario,
                     TipoGrupo = tipoGrupo,
-                    DetalleLineas = chkOcultarDetalle.IsChecked.GetValueOrDefault()
+                    DetalleLineas = !chkOcultarDetalle.IsChecked.GetValueOrDefault()
                 };
                 var repParam = ImpresionDiarioVencimientosBehavior.GetDictionary(Presenter.FacturacionCondiciones, paramDiario, ListadosEnum.DiarioVencimientosCuentaCliente);
                 ImpresorDocumentos impresor = new ImpresorDocumentos(Impresion.TipoImpresionBehaviorEnum.DiarioVencimientos, repParam);
