@@ -286,7 +286,6 @@ namespace Aplicacion.Views
         public void Borrar(object sender, ExecutedRoutedEventArgs e)
         {
             BorrarDato();
-            NuevoDato();
         }
         public void Imprimir(object sender, ExecutedRoutedEventArgs e)
         {
@@ -1076,9 +1075,9 @@ namespace Aplicacion.Views
             {
                 string lote = UCArticulo.ArticuloCodigo;
                 string codigoAlmacen = string.Empty;
-                if (cboAlmacen.SelectedItem is ColCombo p)
+                if (cboAlmacen.SelectedItem is AlmacenesDto p)
                 {
-                    codigoAlmacen = p.strCodigo;
+                    codigoAlmacen = p.Codigo;
                 }
                 frmConsulta f = new frmConsulta();
                 string[] campos = f.ConsultaLoteTemporal(TipoSerie.SERIE_INVENTARIO, OAS.Usuari.Id_usuario, codigoAlmacen, lote, ((CentrosDto)cboCentro.SelectedItem).Codigo, false, _DatoActivo.Fecha);
@@ -1365,7 +1364,7 @@ namespace Aplicacion.Views
 
         private void btnAñadirLineasArchivo_Click(object sender, RoutedEventArgs e)
         {
-            byte? tipoArchivo = (cboTipoArchivo.SelectedItem as ColCombo).byteCodigo;
+            byte? tipoArchivo = (cboTipoArchivo.SelectedItem as ColCombo)?.byteCodigo;
             if (tipoArchivo.HasValue)
             {
                 switch (tipoArchivo)
@@ -2053,8 +2052,9 @@ namespace Aplicacion.Views
 
         private void BtnTraerArticulosDeLineas_a_inicializar_Click(object sender, RoutedEventArgs e)
         {
-            var codigos = _DatoActivo.Inventario_linea.Select(x => x.Fk_articulo).Distinct();
+            var codigos = _DatoActivo.Inventario_linea.Select(x => x.Fk_articulo).Distinct().Where(x => !_DatoActivo.ListaArticulosInicializar.Contains(x)).ToList();
             _DatoActivo.ListaArticulosInicializar.AddRange(codigos);
+            _DatoActivo.ListaArtInicializarToString();
             setDataContext(); 
         }
 
