@@ -334,7 +334,8 @@ namespace Aplicacion.Views
                 {
                     // If all records of the same group are unselected 
                     // we should uncheck the checkBox field that is located in field layout header
-                    if (((CheckBox)dr.Record.Tag).IsChecked == true)
+                    if (dr.Record.Tag != null &&
+                        ((CheckBox)dr.Record.Tag).IsChecked == true)
                     {
                         ((CheckBox)dr.Record.Tag).IsChecked = false;
                     }
