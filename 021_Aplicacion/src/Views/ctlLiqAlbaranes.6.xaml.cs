@@ -27,6 +27,12 @@ namespace Aplicacion.Views
             // original line the new settlement holds one negated line and one re-added line.
             int factor = -1;
 
+            if (dateFechaPago.Value == null)
+            {
+                MessageBox.Show("Debe indicar la fecha de pago.");
+                return;
+            }
+
             // --------------------------------------
             Model.Generator = new LiquidacionesGenerator();
 
@@ -90,7 +96,7 @@ namespace Aplicacion.Views
                 Campaña1.ToInt();
                 DateTime? FechaDesde = dateFechaDesde.Value.ToDateTimeNullable();
                 DateTime? FechaHasta = dateFechaHasta.Value.ToDateTimeNullable();
-                // A direct cast, so an empty payment date throws here. It is required because it
+                // An empty payment date is rejected at the start of the handler. It is required because it
                 // becomes both the generator payment date and the date of every new settlement.
                 DateTime FechaPago = (DateTime)dateFechaPago.Value;
 
