@@ -52,6 +52,7 @@ namespace Aplicacion.Views
             grdTotalesValoracionesCampaña.DataContext = null;
             xamDataGridLiquidaciones.DataContext = null;
             DataGridLineasAlbaranSinParametros.DataContext = null;
+            btnFinalizar.IsEnabled = false;
             if (validateCamposPantalla())
             {
                 // Only asked for provisional settlements with the box unticked. Answering No still
