@@ -246,11 +246,11 @@ namespace Aplicacion.Views
         /// run on the thread that owns the grid. The other refresh handlers follow the same
         /// pattern.
         /// </summary>
-        private void btnRefrescarVentas_Click(object sender, RoutedEventArgs e)
+        private async void btnRefrescarVentas_Click(object sender, RoutedEventArgs e)
         {
             try
             {
-                Task.Run(() =>
+                await Task.Run(() =>
                 {
                     Application.Current.Dispatcher.Invoke(() =>
                     {
@@ -268,16 +268,16 @@ namespace Aplicacion.Views
             catch (Exception ex)
             {
                 Funciones.DoEvents();
-                Mouse.OverrideCursor = null;
+                this.Cursor = null;
                 LiteralManager.LiteralList.AddError(ex.Message);
                 MyAppCommands.ShowAllMessages();
             }
         }
-        private void btnRefrescarCompras_Click(object sender, RoutedEventArgs e)
+        private async void btnRefrescarCompras_Click(object sender, RoutedEventArgs e)
         {
             try
             {
-                Task.Run(() =>
+                await Task.Run(() =>
                 {
                     Application.Current.Dispatcher.Invoke(() =>
                     {
@@ -295,16 +295,16 @@ namespace Aplicacion.Views
             catch (Exception ex)
             {
                 Funciones.DoEvents();
-                Mouse.OverrideCursor = null;
+                this.Cursor = null;
                 LiteralManager.LiteralList.AddError(ex.Message);
                 MyAppCommands.ShowAllMessages();
             }
         }
-        private void btnRefrescarProduccion_Click(object sender, RoutedEventArgs e)
+        private async void btnRefrescarProduccion_Click(object sender, RoutedEventArgs e)
         {
             try
             {
-                Task.Run(() =>
+                await Task.Run(() =>
                 {
                     Application.Current.Dispatcher.Invoke(() =>
                     {
@@ -322,16 +322,16 @@ namespace Aplicacion.Views
             catch (Exception ex)
             {
                 Funciones.DoEvents();
-                Mouse.OverrideCursor = null;
+                this.Cursor = null;
                 LiteralManager.LiteralList.AddError(ex.Message);
                 MyAppCommands.ShowAllMessages();
             }
         }
-        private void btnRefrescarEstocsMinimos_Click(object sender, RoutedEventArgs e)
+        private async void btnRefrescarEstocsMinimos_Click(object sender, RoutedEventArgs e)
         {
             try
             {
-                Task.Run(() =>
+                await Task.Run(() =>
                 {
                     Application.Current.Dispatcher.Invoke(() =>
                     {
