@@ -335,6 +335,7 @@ namespace Aplicacion.Views
                 else
                 {
                     MessageBox.Show("Seleccione un Obnero primero");
+                    return;
                 }
             }
 
