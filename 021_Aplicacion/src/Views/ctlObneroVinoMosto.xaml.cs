@@ -795,10 +795,11 @@ namespace Aplicacion.Views
                     // ? Averigua el número de fila y columna que ocupa la entrada.
                     var parsed = ((Infragistics.Windows.Editors.XamNumericEditor)_e.Source).Name.Substring(prefijo.Length).Split('_');
                     var record = xamDataGrid1.ActiveRecord;
-                    // The editor's Tag must hold integer text, or int.Parse throws. The grid must
-                    // also have an active record.
+                    // The editor's Tag, when set, must hold integer text, or int.Parse throws. The
+                    // grid must also have an active record.
+                    var tagEditor = ((Infragistics.Windows.Editors.XamNumericEditor)_e.Source).Tag;
                     int num_row = record.Index,
-                        num_col = int.Parse(((Infragistics.Windows.Editors.XamNumericEditor)_e.Source).Tag.ToString());
+                        num_col = tagEditor != null ? int.Parse(tagEditor.ToString()) : 0;
 
                     ObneroVinoMostoObject vm = ((ObneroVinoMostoObject)record.DataItem);
 
