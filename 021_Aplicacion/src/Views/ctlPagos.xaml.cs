@@ -254,6 +254,7 @@ namespace Aplicacion.Views
             SetCamposNoBindables();
             this.grdVencimientos.DataContext = Presenter.GetVencimientos();
             this.grdVencimientos.IsEnabled = true;
+            this.checkBox1.IsEnabled = true;
             // Preselecting the default currency raises SelectedItemChanged, which fills in the
             // rate.
             this.cboDivisa.SelectedItem = OAS.colDivisas.Where(x => x.Codigo == this._Divisa.Codigo).FirstOrDefault();
