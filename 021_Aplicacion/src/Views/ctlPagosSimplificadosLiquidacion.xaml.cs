@@ -366,8 +366,8 @@ namespace Aplicacion.Views
             {
                 pDteFechaHastaVencimientos = this.dteFechaHastaVencimientos.Value.ToDateTime();
             }
-            // An empty or non-decimal input counts as 0. A value of 0 in every option is rejected
-            // by validateData unless Último pago is checked.
+            // An empty or non-decimal input counts as 0. A value of 0 in the chosen option is
+            // rejected by validateData unless Último pago is checked.
             var numPagos = !string.IsNullOrEmpty(this.txtNumeroPagos.Text) && (this.txtNumeroPagos.Value != null &&
           this.txtNumeroPagos.Value != System.DBNull.Value && this.txtNumeroPagos.Value is decimal) ?
           (decimal)this.txtNumeroPagos.Value : 0;
@@ -483,7 +483,10 @@ namespace Aplicacion.Views
         /// </summary>
         private bool validateData(List<LiquidacionAgrupadaDTO> listContabilizar, DateTime fechaPago, decimal numPagos, decimal Porcentaje, bool ultimoPago, decimal porcentajeIvaIncluido)
         {
-            if (ultimoPago == false && numPagos <= 0 && Porcentaje <= 0 && porcentajeIvaIncluido <= 0)
+            var valorElegido = this.rbPorcentajePagoIvaIncluido.IsChecked.ToBool() ? porcentajeIvaIncluido :
+                this.rbPorcentajePago.IsChecked.ToBool() ? Porcentaje :
+                this.rbNumeroPagos.IsChecked.ToBool() ? numPagos : Porcentaje;
+            if (ultimoPago == false && valorElegido <= 0)
             {
                 LiteralManager.LiteralList.AddError("Indique un numero de pagos o porcentaje de pagos");
             }
