@@ -298,7 +298,7 @@ namespace Aplicacion.Views
             // Nothing is deleted unless the user answers Yes.
             if (MessageBox.Show("¿Esta seguro de eliminar el pre-pedido online seleccionado?", "Eliminar", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
-                Presenter.BorrarDato();
+                BorrarDato();
             }
         }
     }
