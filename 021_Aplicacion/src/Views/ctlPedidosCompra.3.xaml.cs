@@ -448,9 +448,10 @@ namespace Aplicacion.Views
             // progress; with 4 selected the step is 25 and the reports read 0, 25, 50, 75. The
             // caller only starts this when at least one row is selected, so count is never zero
             // here.
-            decimal intervalo = 100 / (decimal)DataGridPrincipal.SelectedItems.Count();
+            List<ISelectableItem> seleccionados = Dispatcher.Invoke(() => DataGridPrincipal.SelectedItems.Cast<ISelectableItem>().ToList());
+            decimal intervalo = 100 / (decimal)seleccionados.Count;
             decimal progreso = 0;
-            foreach (ISelectableItem item in DataGridPrincipal.SelectedItems)
+            foreach (ISelectableItem item in seleccionados)
             {
                 PedidosCompraDto dato = (item as Infragistics.Windows.DataPresenter.DataRecord).DataItem as PedidosCompraDto;
                 // Rows without a serie or with a non-positive number are skipped and do not
