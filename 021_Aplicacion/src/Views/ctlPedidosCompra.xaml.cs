@@ -125,18 +125,9 @@ namespace Aplicacion.Views
                 // Otherwise the user is told to enter a valid article and nothing is changed.
                 if (_LineaActiva.Fk_articulo.HasValue() && OAS.colArticulos.Any(x => x.Codigo == _LineaActiva.Fk_articulo))
                 {
-                    // The active line's Id matches a line already in the order, so it is being
-                    // edited. Its values are copied onto that stored line, and the line's cost
-                    // shares are rebuilt from the share panel.
-                    if (_DatoActivo.Ped_compra_lineas.Any(x => x.Id == _LineaActiva.Id))
-                    {
-                        Ped_compra_lineas lineaOriginal = _DatoActivo.Ped_compra_lineas.FirstOrDefault(x => x.Id == _LineaActiva.Id);
-                        _LineaActiva.StopTracking();
-                        DocumentosGenerator.CopyPedidoCompraLinea(_LineaActiva, lineaOriginal);
-                        lineaOriginal.Articulo = _LineaActiva.Articulo;
-                        _LineaActiva.StartTracking();
-                        AñadeRepartosALinea(lineaOriginal);
-                    }
+                    // The active line's Id matches a line already in the order when it is being
+                    // edited.
+                    Ped_compra_lineas lineaOriginal = _DatoActivo.Ped_compra_lineas.FirstOrDefault(x => x.Id == _LineaActiva.Id);
 
                     if (_LineaActiva.Articulo == null)
                         _LineaActiva.Articulo = OAS.Servicio.Proxi.Articulos_GetByIdIncludeDefault(_LineaActiva.Fk_articulo);
@@ -216,6 +207,16 @@ namespace Aplicacion.Views
                                 _DatoActivo.Ped_compra_lineas.Add(nuevaLin);
                             }
                         }
+                    }
+                    // An edited line's values are copied onto the stored line once all its fields
+                    // are set, and the line's cost shares are rebuilt from the share panel.
+                    if (lineaOriginal != null)
+                    {
+                        _LineaActiva.StopTracking();
+                        DocumentosGenerator.CopyPedidoCompraLinea(_LineaActiva, lineaOriginal);
+                        lineaOriginal.Articulo = _LineaActiva.Articulo;
+                        _LineaActiva.StartTracking();
+                        AñadeRepartosALinea(lineaOriginal);
                     }
                     // Order totals and taxes are recomputed only after all lines and components
                     // are in place. This is also where manually edited tax totals get overwritten,
@@ -503,7 +504,7 @@ namespace Aplicacion.Views
         {
             if (comboBox1.SelectedValue != null)
             {
-                FileStream inStream = System.IO.File.OpenRead(comboBox1.SelectedValue.ToString());
+                FileStream inStream = System.IO.File.OpenRead(Path.Combine(Funciones.PathAplicacion(), comboBox1.SelectedValue.ToString()));
                 MemoryStream memStream = new MemoryStream();
                 // The buffer is sized to the file and filled through GetBuffer, so the position
                 // stays at 0 and LoadLayout reads from the start. The int cast limits a layout
