@@ -211,7 +211,7 @@ namespace Aplicacion.Views
                 // confirmation and deletion act on the clicked row.
                 var grupo = GetSerieNumeroGridSelectedSegunTab();
 
-                if (grupo != null)
+                if (grupo != null && grupo.Any())
                 {
                     var agrupado = grupo?.FirstOrDefault();
                     Model.RefreshEntitatById(agrupado.Serie, agrupado.Numero);
