@@ -283,7 +283,7 @@ namespace Aplicacion.Views
                     if (forzarActualizacion == MessageBoxResult.Yes)
                     {
                         Model.ForzarActualizacion();
-                        GuardarDato(true);
+                        guardado = GuardarDato(true, enviarEmail, noImprimir);
                     }
                     else
                     {
