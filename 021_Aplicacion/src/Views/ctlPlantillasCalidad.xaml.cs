@@ -449,6 +449,10 @@ namespace Aplicacion.Views
             {
                 // preguntar si queremos eliminar el documento
                 System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show("Está seguro de eliminar la plantilla "+_DatoActivo.Codigo+" - "+ _DatoActivo.Descripcion, "Borrar", System.Windows.MessageBoxButton.YesNo);
+                if (result != System.Windows.MessageBoxResult.Yes)
+                {
+                    return;
+                }
                 if (result == System.Windows.MessageBoxResult.Yes)
                 {
                     if (OAS.Uow.PlantillasCalidad.DeleteByCodigo(_DatoActivo.Codigo, out var error))
@@ -462,8 +466,8 @@ namespace Aplicacion.Views
                 }
 
             }
-            // The list is refreshed and the form reset whenever no error was recorded. This also
-            // happens after the user answers No.
+            // The list is refreshed and the form reset whenever no error was recorded. This does
+            // not happen after the user answers No.
             if (!LiteralManager.HasErrors())
             {
                 Busqueda();
@@ -622,6 +626,10 @@ namespace Aplicacion.Views
 
         private void btnAñadirLinea_Click(object sender, RoutedEventArgs e)
         {
+            if (_DatoActivo == null)
+            {
+                return;
+            }
             if (cboParametro.SelectedItem == null)
             {
                 LiteralManager.LiteralList.AddError("Seleccione un parámetro");
