@@ -76,6 +76,7 @@ namespace Aplicacion.Views
         {
             // Cancel throws away whatever is in the form and goes back to the Consulta tab.
             NuevoDatoInterno();
+            setDataContext();
             TabGeneral.SelectedIndex = 0;
             ESTADO.Flag = EnumFlagsEstadoMantenimiento.NULO;
             ComprobarRegistroGrid();
@@ -118,6 +119,7 @@ namespace Aplicacion.Views
                         // The copy starts with an empty code, so the user has to type a new one
                         // before it can be saved.
                         _entitat.Codigo = "";
+                        this.txtCodigo.IsEnabled = true;
                         foreach (var L in data.Plantillas_hom_lineas)
                         {
                             // Each copied line gets a new Id and an empty Fk_cabecera, so none of
@@ -444,9 +446,13 @@ namespace Aplicacion.Views
                     LiteralManager.LiteralList.AddError("No se ha podido eliminar el registro");
                 }
             }
+            else if (_DatoActivo != null && !string.IsNullOrEmpty(_DatoActivo.Codigo))
+            {
+                return;
+            }
 
-            // This runs whether or not anything was deleted, as long as no error is pending: the
-            // search is refreshed and the form goes back to a blank new template.
+            // As long as no error is pending, the search is refreshed and the form goes back to a
+            // blank new template. This does not happen after the user answers No.
             if(!LiteralManager.HasErrors())
             {
                 Busqueda();
