@@ -22,6 +22,7 @@ namespace Aplicacion.Views
     {
         private Previsiones_plantillas_estacionalidadDto _plantillaActiva;
         private string _menuName;
+        private bool _datosIniciados;
 
         public string MenuName
         { get { return _menuName; } set { _menuName = value; } }
@@ -35,9 +36,9 @@ namespace Aplicacion.Views
         public ctlPrevisionesPlantillasEstacionalidad()
         {
             InitializeComponent();
-            // Data is loaded on every Loaded event, not just the first, so pending edits are
-            // replaced each time it fires.
-            Loaded += (s, e) => IniciaDatos();
+            // Loaded loads the data only if it is not loaded yet. Loaded fires again each time the
+            // control is re-attached to the visual tree, and pending edits must stay.
+            Loaded += (s, e) => { if (!_datosIniciados) IniciaDatos(); };
         }
 
         public void AplicaSeguridad(string menuName)
@@ -50,6 +51,7 @@ namespace Aplicacion.Views
             gridPlantillas.DataSource = _plantillas;
             gridMeses.DataSource = _meses;
             CargarPlantillas();
+            _datosIniciados = true;
         }
 
         public void ControlActivado()
@@ -253,8 +255,14 @@ namespace Aplicacion.Views
                 return;
             }
 
-            OAS.Uow.PrevisionesPlantillasEstacionalidad.Update(
-                _plantillaActiva.Codigo.ToString(), _plantillaActiva);
+            if (!OAS.Uow.PrevisionesPlantillasEstacionalidad.Update(
+                _plantillaActiva.Codigo.ToString(), _plantillaActiva))
+            {
+                Dialogos.Aviso("No se ha podido guardar la plantilla.");
+                return;
+            }
+
+            List<byte> fallidos = new List<byte>();
 
             // Each month is deleted and then created again, so rows that were only built in
             // CargarMeses and never stored are saved the same way as existing ones.
@@ -263,7 +271,17 @@ namespace Aplicacion.Views
                 // This keeps every month tied to the active template before it is written.
                 m.Fk_plantilla = _plantillaActiva.Codigo;
                 OAS.Uow.PrevisionesPlantillasEstacionalidadMeses.DeleteByEntity(m);
-                OAS.Uow.PrevisionesPlantillasEstacionalidadMeses.Create(m);
+                if (OAS.Uow.PrevisionesPlantillasEstacionalidadMeses.Create(m) == null)
+                {
+                    fallidos.Add(m.Mes);
+                }
+            }
+
+            if (fallidos.Count > 0)
+            {
+                Dialogos.Aviso(string.Format("No se han podido guardar los meses: {0}.",
+                    string.Join(", ", fallidos)));
+                return;
             }
 
             Dialogos.Ok("Plantilla guardada.");
