@@ -61,6 +61,7 @@ namespace Aplicacion.Views
         private PrevisionLineaGuardarDto _lineaObservada;
         private bool _lineaCambiada;
         private bool _preferenciasListas;
+        private bool _datosIniciados;
         private GridLength _altoDetalleGrid = new GridLength(380);
 
         public ctlPrevisionesVersiones() : this(PrevisionTipoEnum.Ventas)
@@ -79,8 +80,10 @@ namespace Aplicacion.Views
             ESTADO.Flag = Globales.EnumFlagsEstadoMantenimiento.CONSULTA;
 
             // Data is loaded on Loaded and not in the constructor, so the named elements and the
-            // grid field layout exist.
-            Loaded += (s, e) => IniciaDatos();
+            // grid field layout exist. Loaded fires again each time the control is re-attached to
+            // the visual tree; once the data is loaded, that no longer reloads it, so unsaved edits
+            // stay. The reload button still calls IniciaDatos.
+            Loaded += (s, e) => { if (!_datosIniciados) IniciaDatos(); };
         }
 
         //_______ EVENTOS DE LA PANTALLA _______
@@ -98,8 +101,7 @@ namespace Aplicacion.Views
         /// </summary>
         public void IniciaDatos()
         {
-            // Guards against re-entry. Loaded can fire again each time the control is re-attached
-            // to the visual tree.
+            // Guards against re-entry while a load is running.
             if (_cargando) return;
             _cargando = true;
             try
@@ -121,6 +123,7 @@ namespace Aplicacion.Views
                 ColocaMesesYRepartos();
                 PintaCabecera();
                 PintaTotales();
+                _datosIniciados = true;
             }
             finally
             {
@@ -2645,7 +2648,9 @@ namespace Aplicacion.Views
                     CambiaDeLinea(_model.Lineas[0]);
                 }
                 TabLineas.SelectedIndex = 1;
+                bool cambiada = _lineaCambiada;
                 PintaDetalleLinea();
+                _lineaCambiada = cambiada;
             }
             else
             {
