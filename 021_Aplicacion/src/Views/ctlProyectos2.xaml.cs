@@ -99,6 +99,7 @@ namespace Aplicacion.Views
             : this()
         {
             Busqueda();
+            if (!string.IsNullOrEmpty(codigo)) EditarPorCodigo(codigo);
         }
 
         /// <summary>
@@ -287,6 +288,7 @@ namespace Aplicacion.Views
                 // BorrarDato works on _datoActivo, so the row selected in the listing is loaded
                 // first.
                 CargaProyecto(codigo, false);
+                if (_datoActivo == null || !string.Equals(_datoActivo.Codigo, codigo, StringComparison.OrdinalIgnoreCase)) return;
                 BorrarDato();
             }
             else
@@ -675,7 +677,7 @@ namespace Aplicacion.Views
                     CargaProyecto(_datoActivo.Codigo, false);
                 }
 
-                _modificado = false;
+                if (ok) _modificado = false;
             }
             catch (Exception ex)
             {
