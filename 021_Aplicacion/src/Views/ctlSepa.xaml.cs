@@ -121,13 +121,12 @@ namespace Aplicacion.Views
 		}
 
 		/// <summary>
-		/// BorrarDato already calls NuevoDato after a successful delete, so on success NuevoDato
-		/// runs twice. If the user declines, a blank document is still opened.
+		/// BorrarDato calls NuevoDato after a successful delete. If the user declines, the current
+		/// document stays open.
 		/// </summary>
 		public void Borrar(object sender, ExecutedRoutedEventArgs e)
 		{
 			BorrarDato();
-			NuevoDato();
 		}
 
 		public void Imprimir(object sender, ExecutedRoutedEventArgs e)
@@ -171,8 +170,8 @@ namespace Aplicacion.Views
 		public void ControlActivado()
 		{
 			ESTADO.EstadoCambiado();
-			// This compares TabIndex, the keyboard tab order, not SelectedIndex.
-			if (TabGeneral.TabIndex == 1)
+			// Index 1 is the Documento tab.
+			if (TabGeneral.SelectedIndex == 1)
 			{
 				setVisibilityByEstado();
 			}
