@@ -89,8 +89,8 @@ namespace Aplicacion.Views {
         #endregion
 
         /// <summary>
-        /// Fires for every picker property, and only TextoCampo rescans. The path must name an
-        /// existing folder, or Directory.GetFiles throws.
+        /// Fires for every picker property, and only TextoCampo rescans. A path that is not an
+        /// existing folder leaves the list empty.
         /// </summary>
         private void UCAbrirFichero_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
             if (e.PropertyName == "TextoCampo") {
@@ -102,13 +102,14 @@ namespace Aplicacion.Views {
                 viewModel.listFiles.Clear();
                 // Lists only the PDFs directly in the folder, not in subfolders. They are stored
                 // as bare names and all start ticked.
-                viewModel.listFiles.AddRange(
-                           Directory
-                      .GetFiles(viewModel.RutaFichero, "*.pdf")
-                      .ToList()
-                      .Select(x => new FileNameClass(Path.GetFileName(x), true))
-                      .ToObservableCollection()
-                );
+                if (Directory.Exists(viewModel.RutaFichero))
+                    viewModel.listFiles.AddRange(
+                               Directory
+                          .GetFiles(viewModel.RutaFichero, "*.pdf")
+                          .ToList()
+                          .Select(x => new FileNameClass(Path.GetFileName(x), true))
+                          .ToObservableCollection()
+                    );
                 Funciones.DoEvents();
                 LVFiles.Visibility = Visibility.Visible;
             }
