@@ -583,18 +583,23 @@ namespace Aplicacion.Views
 
 
 
+			bool cancelado = false;
 			if (_DatoActivo.Fk_serie != "" && _DatoActivo.Numero != 0)
 			{
 				if (MessageBox.Show("Está seguro de eliminar el traspaso " + _DatoActivo.Fk_serie + " / " + _DatoActivo.Numero, "Borrar", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
 				{
 					Presenter.BorrarDato();
 				}
+				else
+				{
+					cancelado = true;
+				}
 			}
 
 			if (!LiteralManager.HasErrors())
 			{
 				Busqueda();
-				if (TabGeneral.SelectedIndex == 1)
+				if (TabGeneral.SelectedIndex == 1 && !cancelado)
 				{
 					NuevoDato();
 				}
@@ -1341,7 +1346,8 @@ namespace Aplicacion.Views
 		private void DataGridDestino_MouseDoubleClick(object sender, MouseButtonEventArgs e)
 		{
 			var item = ((FrameworkElement)sender).DataContext;
-			Traspasos_lineas obj = (DataGridDestino.ActiveRecord as DataRecord).DataItem as Traspasos_lineas;
+			Traspasos_lineas obj = (DataGridDestino.ActiveRecord as DataRecord)?.DataItem as Traspasos_lineas;
+			if (obj == null) return;
 			var id = obj.Id;
 
 			this.BloqueaDesBloqueaCentroDestino();
@@ -1500,6 +1506,7 @@ namespace Aplicacion.Views
 					permitido = true;
 					break;
 				case OpcionAccesoDirectoEnum.Generar_emcs:
+					if (seleccionado == null) break;
 					rClick.SerieTipoDoc = "TC";
 					rClick.Serie = seleccionado.Serie;
 					rClick.Numero = seleccionado.Numero;
@@ -1507,6 +1514,7 @@ namespace Aplicacion.Views
 					permitido = !string.IsNullOrEmpty(rClick.Serie) && rClick.Numero > 0;
 					break;
 				case OpcionAccesoDirectoEnum.Generar_dav:
+					if (seleccionado == null) break;
 					rClick.SerieTipoDoc = "TC";
 					rClick.Serie = seleccionado.Serie;
 					rClick.Numero = seleccionado.Numero;
