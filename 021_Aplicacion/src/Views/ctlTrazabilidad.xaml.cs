@@ -297,7 +297,9 @@ namespace Aplicacion.Views
                     fila["Pmp_lote"] = item.Pmp_lote;
                 ds.Trazabilidad.Rows.Add(fila);
                 //Llamamos recursivamente al método para que coja los datos de los hijos de los hijos y así sucesivamente.
+                var filasAntes = ds.Trazabilidad.Rows.Count;
                 this.llamadaRecursiva(item.ListMovimientosHijos.ToList(), ds, contador);
+                contador += ds.Trazabilidad.Rows.Count - filasAntes;
             }
         }
         public void ExportarExcel(object sender, ExecutedRoutedEventArgs e)
