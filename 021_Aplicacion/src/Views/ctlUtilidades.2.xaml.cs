@@ -519,8 +519,10 @@ namespace Aplicacion.Views
 
                 }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                LiteralManager.LiteralList.AddError(exc.Message);
+                MyAppCommands.ShowAllMessages();
             }
         }
 
