@@ -347,7 +347,7 @@ namespace Aplicacion.Views
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("" + (ex.InnerException != null ? "\r" + ex.InnerException.Message : string.Empty));
+                    MessageBox.Show(ex.Message + (ex.InnerException != null ? "\r" + ex.InnerException.Message : string.Empty));
                 }
             }
         }
@@ -395,7 +395,7 @@ namespace Aplicacion.Views
             }
             catch (Exception ex)
             {
-                MessageBox.Show("" + (ex.InnerException != null ? "\r" + ex.InnerException.Message : string.Empty));
+                MessageBox.Show(ex.Message + (ex.InnerException != null ? "\r" + ex.InnerException.Message : string.Empty));
             }
         }
 
@@ -473,7 +473,7 @@ namespace Aplicacion.Views
             }
             catch (Exception ex)
             {
-                MessageBox.Show("" + (ex.InnerException != null ? "\r" + ex.InnerException.Message : string.Empty));
+                MessageBox.Show(ex.Message + (ex.InnerException != null ? "\r" + ex.InnerException.Message : string.Empty));
             }
         }
 
@@ -636,10 +636,11 @@ namespace Aplicacion.Views
 
                 // For each person, marks the account with the lowest codigo as default; the
                 // minimum is taken over all of that person's accounts, e.g. accounts 5 and 8 give
-                // account 5, and rows already at 1 are not touched.
+                // account 5, and persons that already have a default account are not touched.
                 string strSql = @"update personas_cuentas 
 					set Predeterminada = 1 
-					where codigo in (select min(codigo) from Personas_cuentas group by Codigo_persona) and predeterminada = 0 ";
+					where codigo in (select min(codigo) from Personas_cuentas group by Codigo_persona) and predeterminada = 0 
+					and not exists (select 1 from Personas_cuentas pd where pd.Codigo_persona = personas_cuentas.Codigo_persona and pd.Predeterminada = 1) ";
 
                 OAS.Uow.BasesDeDatos.ExecuteSql(strSql);
 
