@@ -215,9 +215,9 @@ namespace Aplicacion.Views
             }
             catch (Exception ex)
             {
-                // The text shown is the inner exception's message after a carriage return, or an
-                // empty string when there is no inner exception.
-                MessageBox.Show(String.Concat("", ex.InnerException == null ? String.Empty : "\r" + ex.InnerException.Message));
+                // The text shown is the exception's message, followed by the inner exception's
+                // message after a carriage return when there is one.
+                MessageBox.Show(String.Concat(ex.Message, ex.InnerException == null ? String.Empty : "\r" + ex.InnerException.Message));
             }
         }
 
@@ -265,7 +265,7 @@ namespace Aplicacion.Views
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Concat("", ex.InnerException == null ? String.Empty : "\r" + ex.InnerException.Message));
+                MessageBox.Show(String.Concat(ex.Message, ex.InnerException == null ? String.Empty : "\r" + ex.InnerException.Message));
             }
         }
 
@@ -310,7 +310,7 @@ namespace Aplicacion.Views
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Concat("", ex.InnerException == null ? String.Empty : "\r" + ex.InnerException.Message));
+                MessageBox.Show(String.Concat(ex.Message, ex.InnerException == null ? String.Empty : "\r" + ex.InnerException.Message));
             }
         }
 
