@@ -594,7 +594,7 @@ namespace Aplicacion.Views
 
                 string sqlLote = item.Lote.IsNullOrEmptyOrWhiteSpace() ? "AND (Lote IS NULL OR Lote = '')" : "AND Lote = '" + TextoSql(item.Lote) + "'";
                 string SqlAlmacen = item.Fk_almacen.IsNullOrEmptyOrWhiteSpace() ? "AND (Almacen IS NULL OR Almacen = '')" : "AND Almacen = '" + TextoSql(item.Fk_almacen) + "'";
-                sqls.Add(string.Format(@"UPDATE Movimientos
+                sqls.Add(string.Format(@"UPDATE TOP (1) Movimientos
                                 SET Cantidad = {0}
                                 , Num_eti_desde = {1}
                                 , Num_eti_hasta = {2}
@@ -641,6 +641,10 @@ namespace Aplicacion.Views
                   lngEtiqHasta.Value.ToInt(),
                   txtLoteActualizarComponente.Text,
                   ucAlmacenModificar.AlmacenCodigo);
+
+                item.Cantidad = dblCantidadComp.Value.ToDecimal();
+                item.Lote = txtLoteActualizarComponente.Text;
+                item.Fk_almacen = ucAlmacenModificar.AlmacenCodigo;
 
                 OAS.Auditoria_insertar(DateTime.Now,
                                  OAS.Usuari.Id_usuario,
@@ -1076,7 +1080,7 @@ namespace Aplicacion.Views
                 "DELETE FROM Op_componentes_lotes_real WHERE Id = '{0}'",
                 item.Id));
 
-            // Eliminar los movimientos relacionados (mismo cierre, artículo y lote/almacén)
+            // Eliminar el movimiento de esta línea (mismo cierre, artículo, lote/almacén y cantidad)
             string sqlLote = item.Lote.IsNullOrEmptyOrWhiteSpace()
                 ? "AND (Lote IS NULL OR Lote = '')"
                 : "AND Lote = '" + TextoSql(item.Lote) + "'";
@@ -1084,15 +1088,17 @@ namespace Aplicacion.Views
                 ? "AND (Almacen IS NULL OR Almacen = '')"
                 : "AND Almacen = '" + TextoSql(item.Fk_almacen) + "'";
 
-            sqls.Add(string.Format(@"DELETE FROM Movimientos
+            sqls.Add(string.Format(@"DELETE TOP (1) FROM Movimientos
                         WHERE Fk_op_cierre = '{0}'
                         AND Articulo = '{1}'
                         {2}
-                        {3}",
+                        {3}
+                        AND Cantidad = {4}",
                 item.Id_cierre,
                 TextoSql(item.Fk_articulo_componente),
                 sqlLote,
-                SqlAlmacen));
+                SqlAlmacen,
+                Funciones.DecimalSqlServer(item.Cantidad)));
 
             ApiResp respuesta = OAS.Uow.BasesDeDatos.ExecuteSqlPack(sqls);
 
