@@ -122,11 +122,17 @@ namespace Aplicacion.Views
         public ctlVencimientos(Globales.ClasesGlobales.Vencimientos.VencimientoDTO venc) : this()
         {
             Model.getVencimientosDocumento(venc);
+            // La rejilla muestra colDatosDias, así que se llena con los vencimientos del documento.
+            colDatosDias.AddRange(Model.ColDatos.Adapt<ICollection<V_VencDescDias>>(MapsterConfigClass.MC_News));
             TabsGrids.SelectedItem = TabVencimientos;
             xamDataGrid1.DataContext = ColDatos;
-            xamDataGrid1.ActiveDataItem = ColDatos.First();
-            xamDataGrid1.ActiveRecord = xamDataGrid1.GetRecordFromDataItem(xamDataGrid1.ActiveDataItem, false);
-            Editar(ColDatos.First());
+            var primero = ColDatos.FirstOrDefault();
+            if (primero != null)
+            {
+                xamDataGrid1.ActiveDataItem = primero;
+                xamDataGrid1.ActiveRecord = xamDataGrid1.GetRecordFromDataItem(xamDataGrid1.ActiveDataItem, false);
+                Editar(primero);
+            }
         }
 
         public ControlAccesoDirectoEnum TipoPantallaAccesosDirectos => ControlAccesoDirectoEnum.Vencimientos;
