@@ -225,15 +225,19 @@ namespace Aplicacion.Views
         void GuardarDato()
         {
             // With no code the save is skipped, and the error is only gathered for display.
+            short aux;
             if (string.IsNullOrEmpty(txtCodigo.Text))
             {
                 LiteralManager.LiteralList.AddError("Inserte un código");
             }
+            else if (!short.TryParse(txtCodigo.Text, out aux))
+            {
+                // TryParse fails when the text is not a valid short, including values above
+                // 32767, so the save is skipped and the error is gathered for display.
+                LiteralManager.LiteralList.AddError("Código no válido");
+            }
             else
             {
-                // TryParse leaves aux at 0 when the text is not a valid short, including values
-                // above 32767, so in that case the entity's code is set to 0.
-                short aux; short.TryParse(txtCodigo.Text, out aux);
                 _DatoActivo.Codigo = aux;
 
                 _restColModel.SaveEntity();
