@@ -315,9 +315,14 @@ namespace Aplicacion.Views
 
 
 
-            // Text that does not parse as a short, such as "40000", leaves codigo at 0, and 0 is
-            // what gets stored.
-            short.TryParse(txtCodigo.Text, out short codigo);
+            // Text that does not parse as a short, such as "40000", is reported as an error and
+            // nothing is stored.
+            if (!short.TryParse(txtCodigo.Text, out short codigo))
+            {
+                LiteralManager.LiteralList.AddError("Inserte un código válido");
+                MyAppCommands.ShowAllMessages();
+                return;
+            }
             _DatoActivo.Codigo = codigo;
 
             // This is cleared first so that the list is rebuilt from the current selection and
