@@ -501,7 +501,7 @@ namespace Aplicacion.Views
 
         private void CompruebaExisteEmcs()
         {
-            if (Model.Existe(_DatoActivo.Id))
+            if (ESTADO.Flag != EnumFlagsEstadoMantenimiento.Editando && Model.Existe(_DatoActivo.Id))
             {
                 EditarObjeto(_DatoActivo.Id);
             }
@@ -611,7 +611,7 @@ namespace Aplicacion.Views
             {
                 if (FENREVEL.EsDataRecord(xamDataGrid1.ActiveRecord))
                 {
-                    Emcs x = (Emcs)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem as Emcs;
+                    V_Emcs x = (V_Emcs)((Infragistics.Windows.DataPresenter.DataRecord)xamDataGrid1.ActiveRecord).DataItem as V_Emcs;
                     if (x.Id != Guid.Empty)
                     {
                         Model.RefreshEntitatById(x.Id);
@@ -1053,7 +1053,7 @@ namespace Aplicacion.Views
 
 
 
-                if ((Model.IE115_v2.Cuerpo.BorradorEad.DetallesTransporte).Any(x => x.IdentificacionMedio.ToString() != a.IdentificacionMedio.ToString()))
+                else if ((Model.IE115_v2.Cuerpo.BorradorEad.DetallesTransporte).Any(x => x.IdentificacionMedio.ToString() != a.IdentificacionMedio.ToString()))
                 {
 
                     Model.IE115_v2.Cuerpo.BorradorEad.DetallesTransporte = (Model.IE115_v2.Cuerpo.BorradorEad.DetallesTransporte.Where(x => x.IdentificacionMedio != a.IdentificacionMedio)).ToArray();
