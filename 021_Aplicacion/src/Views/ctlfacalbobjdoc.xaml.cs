@@ -433,7 +433,7 @@ namespace Aplicacion.Views
             // this run, not those from an earlier run.
             Model.ListFacturasGeneradas.Clear();
 
-            if (Model.ListFacturas.FirstOrDefault(x => !x.Divisa.HasValue) != null)
+            if (Model.ListFacturas.FirstOrDefault(x => !x.Divisa.HasValue) != null && System.Diagnostics.Debugger.IsAttached)
             {
                 System.Diagnostics.Debugger.Break();
             }
