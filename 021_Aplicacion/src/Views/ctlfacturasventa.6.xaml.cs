@@ -128,7 +128,7 @@ namespace Aplicacion.Views
                 // A date bound is only added when it is valid. A missing bound leaves that side of
                 // the range open.
                 string fechaInicio = this.cond.FechaInicio.EsFechaValida() ? " AND Fecha_hora>=" + Funciones.DTSqlServerHoraMin(this.cond.FechaInicio.ToDateTime()) : "";
-                string fechaFin = this.cond.FechaFin.EsFechaValida() ? " AND Fecha_hora<=" + Funciones.DTSqlServerHoraMin(this.cond.FechaFin.ToDateTime()) : "";
+                string fechaFin = this.cond.FechaFin.EsFechaValida() ? " AND Fecha_hora<=" + Funciones.DTSqlServerHoraMax(this.cond.FechaFin.ToDateTime()) : "";
 
                 // The inner query totals invoices per client using only the date bounds. The outer
                 // query keeps only the clients shown in the "Varios" grid.
