@@ -533,6 +533,11 @@ namespace Aplicacion.Views
 
                     long numDoc = nSeriesNumero[serie];
                     dtoFactura.doc.Numero = numDoc;
+                    // An invoice already stored under this series and number before saving can't
+                    // prove afterwards that this one was saved. If this check throws, it counts
+                    // as stored.
+                    bool existiaAntes = true;
+                    try { existiaAntes = OAS.Uow.Docs.ExistDoc("FV", serie, numDoc); } catch { }
 
                     ApiResp resGuardar = null;
                     string excepcionGuardar = null;
@@ -586,9 +591,9 @@ namespace Aplicacion.Views
                     {
                         //Antes de marcar el error, comprobar si la factura se ha guardado realmente (falsos negativos de red)
                         bool existe = false;
-                        // A failed save is checked against the number that was sent. If this check
-                        // throws, the invoice counts as not saved.
-                        try { existe = OAS.Uow.Docs.ExistDoc("FV", serie, numDoc); } catch { }
+                        // A failed save is checked against the number that was sent, when no invoice
+                        // held it before. If this check throws, the invoice counts as not saved.
+                        try { existe = !existiaAntes && OAS.Uow.Docs.ExistDoc("FV", serie, numDoc); } catch { }
                         if (existe)
                         {
                             // If the invoice is found, it counts as generated and advances the
