@@ -1268,6 +1268,10 @@ namespace Aplicacion.Views
                     dictNumeros.Add(key, doc.doc.Numero);
                 var nextNumber = dictNumeros[key];
                 doc.doc.Numero = nextNumber;
+                // Si ya existía una factura con esa serie y número antes de guardar, su
+                // existencia no prueba después que esta factura se haya guardado.
+                var existiaAntes = true;
+                try { existiaAntes = OAS.Uow.Docs.ExistDoc("FV", key, nextNumber); } catch { }
                 ApiResp resp = null;
                 string guardarException = null;
                 try
@@ -1319,9 +1323,10 @@ namespace Aplicacion.Views
                 {
                     var existe = false;
                     // A failed save may still have stored the invoice. If a sales invoice ("FV")
-                    // with this series and number exists, it is treated as saved and the counter
-                    // advances. If the lookup itself throws, the invoice counts as not saved.
-                    try { existe = OAS.Uow.Docs.ExistDoc("FV", key, nextNumber); } catch { }
+                    // with this series and number exists, and did not before, it is treated as
+                    // saved and the counter advances. If the lookup itself throws, the invoice
+                    // counts as not saved.
+                    try { existe = !existiaAntes && OAS.Uow.Docs.ExistDoc("FV", key, nextNumber); } catch { }
                     if (existe)
                     {
                         // Error aparente pero la factura YA está guardada: tratar como ok.
