@@ -1610,14 +1610,14 @@ namespace Aplicacion.Views {
         private void cboTipoDtoImporte1_KeyDown(object sender, KeyEventArgs e) {
             if (e.Key == Key.Tab && e.KeyboardDevice.Modifiers == ModifierKeys.Shift) {
                 e.Handled = true;
-                this.SaltosEntrePaneles(paneDescuentos.Name.ToString());
+                this.SaltosEntrePaneles(paneDescuentos.Name.ToString(), true);
             }
         }
 
         private void cboTipoComision_KeyDown(object sender, KeyEventArgs e) {
             if (e.Key == Key.Tab && e.KeyboardDevice.Modifiers == ModifierKeys.Shift) {
                 e.Handled = true;
-                this.SaltosEntrePaneles(paneComisiones.Name.ToString());
+                this.SaltosEntrePaneles(paneComisiones.Name.ToString(), true);
             }
         }
 
