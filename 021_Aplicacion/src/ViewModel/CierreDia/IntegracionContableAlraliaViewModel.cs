@@ -206,7 +206,15 @@ namespace Aplicacion.ViewModel.CierreDia
                             }
                             // Documents are stamped only when the batch reported success. After a
                             // failure none of them are marked as integrated.
-                            OAS.Uow.BasesDeDatos.ExecuteSql(strUpdate);
+                            try
+                            {
+                                OAS.Uow.BasesDeDatos.ExecuteSql(strUpdate);
+                            }
+                            catch (Exception ex)
+                            {
+                                LiteralManager.LiteralList.AddError(ex.Message);
+                                return;
+                            }
 
                             integracionOk = true;
                         }

@@ -190,7 +190,16 @@ namespace Aplicacion.ViewModel.CierreDia
                                 sql = "UPDATE Asientos_cabecera set Fecha_integracion=" + Funciones.DTSqlServerHoraMin(FechaIntegracion.ToDateTime()) + " WHERE Id IN (" + Funciones.GetAggregateListSql(lista.Select(x => x.Id_Guid.ToGuid()).ToList(), false) + ")";
                             }
 
-                            OAS.Uow.BasesDeDatos.ExecuteSql(sql);
+                            try
+                            {
+                                OAS.Uow.BasesDeDatos.ExecuteSql(sql);
+                            }
+                            catch (Exception ex)
+                            {
+                                LiteralManager.LiteralList.AddError(ex.Message);
+                                MyAppCommands.ShowAllMessages();
+                                return;
+                            }
                             MessageBox.Show("Documentos marcados como integrados correctamente.", "Integración completada", MessageBoxButton.OK, MessageBoxImage.Asterisk);
 
                             //nueva búsqueda
