@@ -28,6 +28,7 @@ namespace Aplicacion.ViewModel
         private ControlPesadasStudent _colLineas;
         private List<Validacion_control_pesos> _validacionControlPesos;
         private Validacion_control_pesos _validacionActual;            
+        private HashSet<Validacion_control_pesos> _validacionesLoteCompleto = new HashSet<Validacion_control_pesos>();
         private V_OP_control_pesos_cabecera _colDatosActive;
         private OP_control_pesos_linea _lineaActiva;            
         private IMantenimientosPagFiltrado _view;
@@ -520,10 +521,15 @@ namespace Aplicacion.ViewModel
                 throw new Exception("La validación de control de pesos no está configurada correctamente");
             // Zero samples means the whole lot is weighed: a lot of 12 needs 12. The decimal is
             // truncated, so 12.7 gives 12. This writes into the cached rule from
-            // _validacionControlPesos, so later lookups in this view model no longer see 0 on that
-            // rule.
-            if (ValidacionActual.Muestras_acumuladas == 0)
+            // _validacionControlPesos; the rule is remembered so that any later lookup of it takes
+            // the current lot quantity again, and NumPesadasValidar is set to that quantity here.
+            if (ValidacionActual.Muestras_acumuladas == 0 || _validacionesLoteCompleto.Contains(ValidacionActual))
+            {
+                _validacionesLoteCompleto.Add(ValidacionActual);
                 ValidacionActual.Muestras_acumuladas = (int?)Entitat.Cantidad;
+                if (_colLineas != null)
+                    _colLineas.NumPesadasValidar = ValidacionActual.Muestras_acumuladas.GetValueOrDefault();
+            }
 
             if (ValidacionActual != null)
                 RaisePropertiesChanged(new string[] { nameof(Entitat), nameof(Tarando), nameof(NoTarando), nameof(ColLineasActivas), nameof(ErroresPeso), nameof(RelacionErrores), nameof(MuestrasRestantes) });
