@@ -98,8 +98,8 @@ namespace Aplicacion.ViewModel
                 Año = 6
             };
 
-            // If Estado is false, ListVentas and ListEntradas keep whatever they held before, and
-            // RefreshList redraws from that.
+            // If Estado is false, ListVentas and ListEntradas are cleared, so RefreshList draws an
+            // empty table instead of the previous article's data.
             ObjGlobal _ret = Servicio.ProxiOperacionesEspeciales(OperacionEspecial.RecuperarSalidasEntradasMesAño, new ObjGlobal(_parametro));
             if (_ret.Estado)
             {
@@ -130,6 +130,11 @@ namespace Aplicacion.ViewModel
                         Litros = x.Litros_e,
                         Descripcion = OAS.GetNombreArticulo(x.Fk_articulo)
                     }).ToList();
+            }
+            else
+            {
+                ListVentas = null;
+                ListEntradas = null;
             }
             RefreshList();
         }
