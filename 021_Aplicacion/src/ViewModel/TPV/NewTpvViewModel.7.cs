@@ -308,6 +308,7 @@ namespace Aplicacion.ViewModel.TPV
             if (OAS.VeriFactu_ACTIVADO && Modificacion)
             {
                 Mensajes.Dialogos.Informacion("Con Verifactu activado no se permite modificar facturas simplificadas ya existentes.", "Verifactu activado");
+                Guardando = false;
                 return false;
             }
 
@@ -345,6 +346,7 @@ namespace Aplicacion.ViewModel.TPV
             // A ticket with no lines returns false without a message.
             if (Entitat.Docs_lineas.Count() == 0)
             {
+                Guardando = false;
                 return false;
             }
 
