@@ -61,5 +61,41 @@ namespace Tests.Aplicacion.Informes
                 File.Delete(informe);
             }
         }
+
+        // La factura que se firma al exportarla (envío electrónico de facturas) es la que queda en
+        // la ruta que se devuelve, dentro de la carpeta pedida.
+        [Fact]
+        public void La_factura_exportada_con_certificado_queda_firmada_en_la_ruta_devuelta()
+        {
+            string informe = Funciones.PathAplicacion() + @"Listados\FacturasVenta.rpt";
+            Directory.CreateDirectory(Path.GetDirectoryName(informe));
+            File.WriteAllText(informe, "");
+            string carpeta = Path.Combine(Path.GetTempPath(), "firmada_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            string nombre = "FR_A_12_" + Guid.NewGuid().ToString("N");
+            try
+            {
+                string pfx = Path.Combine(carpeta, "cert.pfx");
+                File.WriteAllBytes(pfx, Convert.FromBase64String(Tests.Globales.PDFSignerTests.CertificadoPrueba));
+                using (var sesion = new SesionPrueba())
+                {
+                    OAS.ParametrosGenerales = new ParametrosDto();
+                    sesion.Tablas["Impresion/Documento"] = "{\"Error\":false,\"JsonObject\":\"" + Comprimir("{\"Cabecera\":[{\"Serie\":\"A\",\"Numero\":12}]}") + "\"}";
+
+                    string pdf = ImpresionDocumento.ExportarPdfFirmado(TipoDoc.Facturas_venta, "A", 12, carpeta, nombre, pfx, "clave",
+                        new OpcionesImpresionDocumento { NoRecortarDigitos = true });
+
+                    Assert.Equal(Path.Combine(carpeta, nombre + ".pdf"), pdf);
+                    string texto = Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(pdf));
+                    Assert.Contains("/ByteRange", texto);
+                }
+            }
+            finally
+            {
+                File.Delete(informe);
+                File.Delete(Path.Combine(Path.GetTempPath(), nombre + ".pdf"));
+                Directory.Delete(carpeta, true);
+            }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using Aplicacion;
@@ -67,6 +68,35 @@ namespace Tests.Aplicacion.TPV
                 Assert.False(vm.ValidateFacturaSimplificada().HasErrors());
                 factura.Fk_cliente = "GEN";
                 Assert.Contains(vm.ValidateFacturaSimplificada(), x => x.LiteralMessage.Contains("anónima"));
+            }
+        }
+
+        [Fact]
+        public void La_fecha_de_cierre_bloquea_los_tiquets_de_esa_fecha_o_anteriores_y_no_los_nuevos()
+        {
+            var parametros = OAS.ParametrosGenerales;
+            try
+            {
+                OAS.ParametrosGenerales = new ParametrosDto { Fecha_bloqueo_fact_simpl = new DateTime(2024, 3, 31) };
+                Assert.True(Modelo(new Facturas_simpl_cabecera { Fecha_hora = new DateTime(2024, 3, 15, 10, 0, 0) }).DentroFechaBloqueo);
+                Assert.False(Modelo(new Facturas_simpl_cabecera { Fecha_hora = new DateTime(2024, 4, 2, 10, 0, 0) }).DentroFechaBloqueo);
+
+                // El TPV nuevo sigue la misma regla con su documento.
+                var tpv = (NewTpvViewModel)FormatterServices.GetUninitializedObject(typeof(NewTpvViewModel));
+                typeof(NewTpvViewModel).GetField("docModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .SetValue(tpv, new DocModel { doc = new DocDto { Tipo = TipoDoc.Factura_simplificada, Fecha_hora = new DateTime(2024, 3, 15, 10, 0, 0) } });
+                Assert.True(tpv.DentroFechaBloqueo);
+                tpv.Entitat.Fecha_hora = new DateTime(2024, 4, 2, 10, 0, 0);
+                Assert.False(tpv.DentroFechaBloqueo);
+
+                // Sin fecha de cierre no se bloquea ninguno.
+                OAS.ParametrosGenerales = new ParametrosDto();
+                tpv.Entitat.Fecha_hora = new DateTime(2024, 3, 15, 10, 0, 0);
+                Assert.False(tpv.DentroFechaBloqueo);
+            }
+            finally
+            {
+                OAS.ParametrosGenerales = parametros;
             }
         }
     }

@@ -33,6 +33,18 @@ namespace Tests.Aplicacion.ViewModel
         }
 
         [Fact]
+        public void Las_unidades_sin_unidades_por_caja_ni_cajas_no_calculan_los_palets()
+        {
+            var op = new OperacionesDTOBase { CajasPorPalet = 40 };
+
+            op.Cantidad_marcaje = 241;
+
+            Assert.Equal(241m, op.Cantidad_marcaje);
+            Assert.Null(op.NumeroCajas);
+            Assert.Null(op.NumeroPalets);
+        }
+
+        [Fact]
         public void El_tiempo_indistinto_de_unidades_es_el_teorico_sin_multiplicar()
         {
             var op = new OperacionesDTOBase { Tiempo_teorico = 50, Tipo_tiempo = (byte)TipoTiempoEnum.IndistintoUnidades };
