@@ -199,7 +199,9 @@ namespace Aplicacion.Views
         internal XamCurrencyEditor dblImporteComision1;
         internal XamComboEditor cboTipoComision2;
         /// <summary>
-        /// dblValorComision5 shares this control's LostKeyboardFocus and KeyDown handlers.
+        /// dblValorComision5 shares this control's LostKeyboardFocus handler. Only
+        /// dblValorComision5, the last editor of the pane, takes dblValorComision2_KeyDown, which
+        /// moves to the next pane on Tab.
         /// </summary>
         internal XamCurrencyEditor dblValorComision2;
         internal XamCurrencyEditor dblImporteComision2;
