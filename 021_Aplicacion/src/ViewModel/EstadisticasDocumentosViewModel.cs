@@ -97,11 +97,11 @@ namespace Aplicacion.ViewModel
             var ret = Servicio.ProxiOperacionesEspeciales((OperacionEspecial)506, new ObjGlobal(filtro));
             if (ret.Estado)
             {
-                // On failure the previous documents are cleared.
                 ListDocumentos = ret.DeSerializa<List<EstadisticaFacturaVenta>>();
             }
             else
             {
+                // On failure the previous documents are cleared.
                 ListDocumentos = null;
             }
             RefreshList();

@@ -436,9 +436,9 @@ namespace Aplicacion.ViewModel
                 PreviewSummary = string.Format(
                     "Preview: {0} a actualizar, {1} a crear, {2} sin match, {3} con error.",
                     upd, ins, sk, err);
+                _requestPreview = request;
                 // Example: 3 updates, 0 inserts, 2 skips and 0 errors gives true. 0 updates, 0
                 // inserts and 5 skips gives false, because there would be nothing to write.
-                _requestPreview = request;
                 PreviewListoSinErrores = (err == 0 && (upd + ins) > 0);
             }
             catch (Exception ex)

@@ -651,9 +651,7 @@ namespace Aplicacion.Views
         private void BtnBorrarLineaClick(object sender, RoutedEventArgs e)
         {
             // Acts on the row whose button was clicked.
-            object contexto = (sender as FrameworkElement)?.DataContext;
-            DataRecord record = contexto as DataRecord;
-            OP_control_pesos_linea linea = (record != null ? record.DataItem : contexto) as OP_control_pesos_linea;
+            OP_control_pesos_linea linea = ((sender as FrameworkElement)?.DataContext as DataRecord)?.DataItem as OP_control_pesos_linea;
             if (linea != null)
                 _viewModel.DesactivarLinea(linea.Id, true);
         }

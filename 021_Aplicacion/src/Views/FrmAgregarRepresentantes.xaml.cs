@@ -71,7 +71,7 @@ namespace Aplicacion.Views
                     Activity.ListClientes.Any() &&
                     dataContext != null)
                 {
-                    Activity.Id = (dataContext.Appointments.Cast<ActivityBase>().Select(a => { int n; return int.TryParse(a.Id, out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
+                    Activity.Id = (dataContext.Appointments.Select(a => a.Id.ToInt()).DefaultIfEmpty(0).Max() + 1).ToString();
                     dataContext.AddNewAppointment(Activity);
                 }
                 // A saved activity whose clients were all cleared is removed instead.

@@ -218,7 +218,7 @@ namespace Aplicacion.Views
         private void RvcButton_Click(object sender, RoutedEventArgs e)
         {
             // The date is checked before anything else.
-            if (!Model.Entitat.Fecha.HasValue || !Funciones.IsDate(Model.Entitat.Fecha.Value))
+            if (!Funciones.IsDate(Model.Entitat.Fecha))
             {
                 MessageBox.Show("Ponga una fecha.", "RVC", MessageBoxButton.OK, MessageBoxImage.Information);
                 ucFecha.Focus();

@@ -217,7 +217,6 @@ namespace Aplicacion.Views
                 // edited.
                 txtCodigo.IsEnabled = false;
                 grdCampos.IsEnabled = true;
-                _isNew = false;
             }
         }
 

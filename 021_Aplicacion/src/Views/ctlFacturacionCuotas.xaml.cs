@@ -588,15 +588,12 @@ namespace Aplicacion.Views
 
                     // Si ya existía una factura con esa serie y número antes de guardar, su
                     // existencia no prueba después que esta factura se haya guardado.
-                    bool existiaAntes = false;
+                    bool existiaAntes = true;
                     try
                     {
                         existiaAntes = OAS.Uow.Docs.ExistDoc("FV", serie, numero);
                     }
-                    catch
-                    {
-                        existiaAntes = true;
-                    }
+                    catch { }
 
                     ApiResp resp = null;
                     string errorExcepcion = null;

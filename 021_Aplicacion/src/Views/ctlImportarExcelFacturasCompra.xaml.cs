@@ -422,14 +422,13 @@ namespace Aplicacion.Views
 
                     // A document already stored under this series and number before saving cannot
                     // prove afterwards that this invoice was saved.
-                    bool existiaAntes = false;
+                    bool existiaAntes = true;
                     try
                     {
                         existiaAntes = OAS.Uow.Docs.ExistDoc("FC", serie, numealveRelra);
                     }
                     catch
                     {
-                        existiaAntes = true;
                     }
 
                     ApiResp respuesta = null;

@@ -434,7 +434,6 @@ namespace Aplicacion.Views
                     {
                     }
                     Marshal.ReleaseComObject(excelApp);
-                    excelApp = null;
                 }
                 throw;
             } 

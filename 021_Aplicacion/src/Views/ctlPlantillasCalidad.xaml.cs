@@ -449,10 +449,6 @@ namespace Aplicacion.Views
             {
                 // preguntar si queremos eliminar el documento
                 System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show("Está seguro de eliminar la plantilla "+_DatoActivo.Codigo+" - "+ _DatoActivo.Descripcion, "Borrar", System.Windows.MessageBoxButton.YesNo);
-                if (result != System.Windows.MessageBoxResult.Yes)
-                {
-                    return;
-                }
                 if (result == System.Windows.MessageBoxResult.Yes)
                 {
                     if (OAS.Uow.PlantillasCalidad.DeleteByCodigo(_DatoActivo.Codigo, out var error))
@@ -463,6 +459,10 @@ namespace Aplicacion.Views
                     {
                         LiteralManager.LiteralList.AddError(MensajeError("No se ha podido eliminar el registro.", error));
                     }
+                }
+                else
+                {
+                    return;
                 }
 
             }
