@@ -140,13 +140,13 @@ namespace Aplicacion.Views
         {
             var validation = validateCamposIncidencia();
 
-            var CCO = this.ConCopia.Text.Split(';').ToList();
-            var PARA = this.Para.Text.Split(';').ToList();
+            var CCO = this.ConCopia.Text.Split(';').Select(x => x.Trim()).ToList();
+            var PARA = this.Para.Text.Split(';').Select(x => x.Trim()).ToList();
 
             if (!validation.Any())
             {
 
-                var copiaOculta = this.ConCopiaOculta.Text.Split(';');
+                var copiaOculta = this.ConCopiaOculta.Text.Split(';').Select(x => x.Trim());
                 foreach (var mail in copiaOculta)
                 {
                     // Blind-copy field entries are appended to the grid addresses, and all of them
