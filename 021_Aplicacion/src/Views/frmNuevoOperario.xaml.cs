@@ -38,6 +38,7 @@ namespace Aplicacion.Views
         public string mensaje = "";
         V_OperariosHistoricoDto _UltReg;
         OperariosDto _Oper = new OperariosDto();
+        bool _OperDeBusqueda;
 
         public frmNuevoOperario()
         {
@@ -187,9 +188,19 @@ namespace Aplicacion.Views
             var res = OAS.Uow.Operarios.GetByNif(txtIdentificador.Text);
             if (res is null || res.Exists == false)
             {
-                // For an unknown ID, the current Oper keeps its typed fields and takes the next
-                // code from the service plus the centre configured for this PC. The fixed code
-                // applies only when the service returned nothing.
+                // For an unknown ID, the current Oper keeps its typed fields (a worker loaded by an
+                // earlier lookup is swapped for a fresh record) and takes the next code from the
+                // service plus the centre configured for this PC. The fixed code applies only when
+                // the service returned nothing.
+                if (_OperDeBusqueda)
+                {
+                    var identificador = txtIdentificador.Text;
+                    Oper = new OperariosDto();
+                    _OperDeBusqueda = false;
+                    RefreshContext();
+                    txtIdentificador.Text = identificador;
+                }
+                UltReg = null;
                 Oper.Codigo = res?.NuevoCodigo??"ETT000001";
                 Oper.Fk_centro = OAS.ParametrosGeneralesPorPC.Centro.ToIntNullable();
                 btnImprimirTarjeta.Visibility = Visibility.Collapsed;
@@ -197,6 +208,7 @@ namespace Aplicacion.Views
             else
             {
                 Oper = res.Operario;
+                _OperDeBusqueda = true;
                 // This is the most recent stay by Fecha_alta, and it is null when there is no
                 // history.
                 UltReg = res.Historico?.OrderByDescending(x => x.Fecha_alta)?.FirstOrDefault();
