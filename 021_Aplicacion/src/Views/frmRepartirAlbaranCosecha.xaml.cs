@@ -163,6 +163,11 @@ namespace Aplicacion.Views
             }
             // Only the first line returned by the server is split.
             var albaranLinea = obj.DeSerializa<List<DTO_Repartir_albaran>>().FirstOrDefault();
+            if (albaranLinea == null)
+            {
+                MessageBox.Show("El albarán no tiene líneas para repartir");
+                return false;
+            }
 
             ucArticulo.ArticuloCodigo = albaranLinea.Articulo;
             dblCantidadBruta.Value = albaranLinea.Cantidad;
@@ -198,10 +203,13 @@ namespace Aplicacion.Views
                 w.WindowStartupLocation = WindowStartupLocation.CenterScreen;
                 w.Content = this;
                 // Puts the first row's Cantidad cell into edit mode so typing can start at once.
-                if (DataGridRepartir.Records.Any())
+                w.ContentRendered += (s, ev) =>
                 {
-                    CellValuePresenter.FromCell((DataGridRepartir.Records[0] as DataRecord)?.Cells["Cantidad"]).StartEditMode();
-                }
+                    if (DataGridRepartir.Records.Any())
+                    {
+                        CellValuePresenter.FromCell((DataGridRepartir.Records[0] as DataRecord)?.Cells["Cantidad"])?.StartEditMode();
+                    }
+                };
                 // Run once before showing. Lines start at zero, so the total is red unless the
                 // gross weight is also zero.
                 ComprobarCantidadRepartida();
