@@ -74,11 +74,11 @@ namespace Aplicacion.Views
                 + "La configuración se guardará sin él.", "Confirmación", MessageBoxButton.YesNo,
                     MessageBoxImage.Question, MessageBoxResult.No) != MessageBoxResult.Yes)
                 return;
+            // Kept so a failed save leaves _conf exactly as it was and the list still matches
+            // what is stored.
+            string anterior = _conf.Xml;
             try
             {
-                // Kept so a failed save leaves _conf exactly as it was and the list still matches
-                // what is stored.
-                string anterior = _conf.Xml;
                 _conf.Xml = XamDataGridExtension.RemoveSavedLayout(_conf.Xml, sel.Index);
                 // A null result from Save is treated as failure; RemoveSavedLayout runs before
                 // saving, so this branch must restore the old XML.
@@ -94,6 +94,7 @@ namespace Aplicacion.Views
             }
             catch (Exception ex)
             {
+                _conf.Xml = anterior;
                 MessageBox.Show("Error al eliminar el layout:" + Environment.NewLine + Environment.NewLine + ex.Message,
                     "Atención", MessageBoxButton.OK, MessageBoxImage.Warning);
             }
