@@ -179,7 +179,15 @@ namespace Aplicacion.Views
 
                 if (startHuella)
                 {
-                    DigitalPersona.Start();
+                    try
+                    {
+                        DigitalPersona.Start();
+                    }
+                    catch (Exception exStart) when (exStart.Message.Contains("Failed to start acquisition"))
+                    {
+                        System.Windows.Forms.MessageBox.Show("El lector está siendo utilizado en otra pantalla. Se iniciará sin conexión al lector.");
+                        DigitalPersona.Connected = false;
+                    }
                 }
 
                 // Connected is read after the optional Start, so a reader that was not started
@@ -216,12 +224,18 @@ namespace Aplicacion.Views
                 if(ex.Message.Contains("Failed to start acquisition"))
                 {
                     System.Windows.Forms.MessageBox.Show("El lector está siendo utilizado en otra pantalla. Se iniciará sin conexión al lector.");
-                    DigitalPersona.Connected = false;
+                    if (DigitalPersona != null)
+                    {
+                        DigitalPersona.Connected = false;
+                    }
                 }
                 else
                 {
                     System.Windows.Forms.MessageBox.Show(ex.Message);
-                    DigitalPersona.Connected = false;
+                    if (DigitalPersona != null)
+                    {
+                        DigitalPersona.Connected = false;
+                    }
                 }
             }
         }
@@ -642,7 +656,7 @@ namespace Aplicacion.Views
 
                 if (result.Estado)
                 {
-                    if (DigitalPersona.Connected)
+                    if (DigitalPersona.Connected && !Editando)
                     {
                         Huellas_dactilares huella = new Huellas_dactilares() { Id = Guid.NewGuid(), 
                             Tipo = (byte)TipoHuella.Visitante, 
@@ -666,7 +680,10 @@ namespace Aplicacion.Views
                     _estado = Estado.Visita;
                     // The visitor is added to the cached list so a search by ID finds it without
                     // reloading.
-                    _visitantes.Add(_visitante);
+                    if (!Editando)
+                    {
+                        _visitantes.Add(_visitante);
+                    }
 
                     CrearVisita();           
 
