@@ -160,7 +160,7 @@ namespace Aplicacion.Views
 
         private void BtnTogglePassword_Click(object sender, RoutedEventArgs e)
         {
-            if (txtEditPasswordVisible.Visibility == Visibility.Collapsed)
+            if (txtEditPasswordVisible.Visibility != Visibility.Visible)
             {
                 // Mostrar contraseña
                 txtEditPasswordVisible.Text = txtEditPassword.Password;
@@ -185,7 +185,7 @@ namespace Aplicacion.Views
         /// </summary>
         private void BtnToggleRepitePassword_Click(object sender, RoutedEventArgs e)
         {
-            if (txtEditRepitePasswordVisible.Visibility == Visibility.Collapsed)
+            if (txtEditRepitePasswordVisible.Visibility != Visibility.Visible)
             {
                 // Mostrar contraseña
                 txtEditRepitePasswordVisible.Text = txtEditRepitePassword.Password;
