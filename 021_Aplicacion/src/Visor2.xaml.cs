@@ -165,7 +165,7 @@ namespace Aplicacion
                 visor = null;
             }
             this.Content = null;
-            if (loader.reporte != null)
+            if (loader != null && loader.reporte != null)
             {
                 loader.reporte.Close();
                 loader.reporte.Dispose();
