@@ -283,6 +283,9 @@ namespace WpfTwainAdvancedDemo {
 
             this.Cursor = System.Windows.Input.Cursors.Wait;
 
+            try
+            {
+
             if (vresult == 1)
             {
                 // Every page is saved to the same path with PdfMultiPage set, so the PDF case
@@ -363,6 +366,13 @@ namespace WpfTwainAdvancedDemo {
 
                 }
 
+            }
+            }
+            catch (Exception exExc)
+            {
+                this.Cursor = System.Windows.Input.Cursors.Arrow;
+                System.Windows.MessageBox.Show("Error en guardar:\n" + GetFullExceptionMessage(exExc));
+                return;
             }
 
             this.Cursor = System.Windows.Input.Cursors.Arrow;
