@@ -358,7 +358,15 @@ namespace Aplicacion
             btnActualizarPrecioCoste.Content = "Actualizando...";
             System.Threading.Tasks.Task.Run(() =>
             {
-                ApiResp resp = OAS.Uow.OperacionesEspeciales.ACTUALIZAR_PRECIO_COSTE_ARTICULO();
+                ApiResp resp;
+                try
+                {
+                    resp = OAS.Uow.OperacionesEspeciales.ACTUALIZAR_PRECIO_COSTE_ARTICULO();
+                }
+                catch (Exception ex)
+                {
+                    resp = new ApiResp(true, ex.Message);
+                }
                 Application.Current.Dispatcher.Invoke(() =>
                 {
                     btnActualizarPrecioCoste.IsEnabled = true;
