@@ -463,11 +463,10 @@ namespace Aplicacion
                         }
                         else if (_importUI.Imp_Sobrescribir)
                         {
-                            // Only CEBE and CECO are overwritten. If one of those columns was not
-                            // mapped, its value is null, so the existing value is replaced with
-                            // null.
-                            existente.Cebe_SAP = f.Cebe_SAP;
-                            existente.Ceco_SAP = f.Ceco_SAP;
+                            // Only CEBE and CECO are overwritten. A column that was not mapped
+                            // keeps the existing value.
+                            if (_importUI.Imp_ColCebe > 0) existente.Cebe_SAP = f.Cebe_SAP;
+                            if (_importUI.Imp_ColCeco > 0) existente.Ceco_SAP = f.Ceco_SAP;
                             if (repo.Update(existente))
                             {
                                 actualizados++;
