@@ -228,6 +228,7 @@ namespace Aplicacion
         {
 
             this.Model.NuevoDato();
+            lngCodigo.IsEnabled = true;
             // Only the fields are rebound. The grid keeps its last search results.
             this.grdCampos.DataContext = _DatoActivo;
             this.ucOperario.txtOperario.Focus();
