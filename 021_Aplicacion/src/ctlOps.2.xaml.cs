@@ -101,7 +101,7 @@ namespace Aplicacion
                         AD = new FiltroAccesoDirecto();
                         AD.SerieTipoDoc = "OP";
                         AD.Serie = ser?.Serie;
-                        AD.Numero = (long)ser?.Numero;
+                        AD.Numero = ser?.Numero ?? 0;
                         AD.Id = cierrehecho.Id;
                         AD.Centro = _DatoActivo.Fk_centro;
                         AD.FechaFin = _DatoActivo.Fecha_caducidad;
@@ -453,9 +453,9 @@ namespace Aplicacion
         {
             if (((FrameworkElement)sender).DataContext is DataRecord)
             {
-                // The record comes from the grid's ActiveRecord, not from the clicked button's
-                // DataContext.
-                var opOperacionesRegistro = (Op_operaciones_registro)((DataRecord)DataGridOpOperacionesRegistro.ActiveRecord).DataItem;
+                // The record comes from the clicked button's DataContext, not from the grid's
+                // ActiveRecord.
+                var opOperacionesRegistro = (Op_operaciones_registro)((DataRecord)((FrameworkElement)sender).DataContext).DataItem;
                 var opOperaciones = _DatoActivo.Op_operaciones.FirstOrDefault(x => x.Id == opOperacionesRegistro.Fk_op_operaciones);
 
                 if (opOperaciones != null)
