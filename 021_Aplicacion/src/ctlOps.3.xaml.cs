@@ -109,9 +109,9 @@ namespace Aplicacion
                     return;
                 }
 
-                // The palet comes from the grid's active record and is matched to the order by
+                // The palet comes from the clicked row's record and is matched to the order by
                 // SSCC. SingleOrDefault throws if two palets in the list share one SSCC.
-                Palet slectedItem = (Palet)((DataRecord)DataGridEtiquetasPalets.ActiveRecord).DataItem;
+                Palet slectedItem = (Palet)selectedRecord.DataItem;
                 var itemToRemove = _DatoActivo.ListaPalets.SingleOrDefault(x => x.SSCC == slectedItem.SSCC);
                 if (itemToRemove != null)
                 {
@@ -565,18 +565,18 @@ namespace Aplicacion
                     // are reset only when that child's week group differs from the moved item's.
                     DTO_Op_planificacion ItemGrupo = ItemToMove.Children.FirstOrDefault();
 
+                    ItemToMove_OpMemorizado.Children.Remove(OpMemoria);
                     if (ItemGrupo != null)
                     {
-                        ItemToMove_OpMemorizado.Children.Remove(OpMemoria);
                         OpMemoria.Fk_centro = ItemGrupo.Fk_centro;
                         OpMemoria.Desc_centro = ItemGrupo.Desc_centro;
                         OpMemoria.Fk_maquina = ItemGrupo.Fk_maquina;
                         OpMemoria.Desc_maquina = ItemGrupo.Desc_maquina;
                         if (OpMemoria.AñoMesSemanaGrupo != ItemGrupo.AñoMesSemanaGrupo)
                         {
-                            // Start and end are both set to the date computed from AñoGrupo and
-                            // SemanaNumero, so the moved order spans a single day.
-                            OpMemoria.Fecha_inicio = Funciones.FirstDateOfWeekISO8601(OpMemoria.AñoGrupo.ToInt(), OpMemoria.SemanaNumero.ToInt());
+                            // Start and end are both set to the date computed from the group's
+                            // AñoGrupo and SemanaNumero, so the moved order spans a single day.
+                            OpMemoria.Fecha_inicio = Funciones.FirstDateOfWeekISO8601(ItemGrupo.AñoGrupo.ToInt(), ItemGrupo.SemanaNumero.ToInt());
                             OpMemoria.Fecha_fin = OpMemoria.Fecha_inicio;
                         }
                     }
