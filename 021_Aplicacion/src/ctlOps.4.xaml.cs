@@ -487,9 +487,8 @@ namespace Aplicacion
         {
             if ((sender as FrameworkElement).DataContext is DataRecord dr)
             {
-                // The record to delete is taken from the grid's active record, not from the row
-                // that owns the clicked button.
-                var reg = (Op_operaciones_registroDto)(DataGridOpOperacionesRegistro.ActiveRecord as DataRecord).DataItem;
+                // The record to delete is taken from the row that owns the clicked button.
+                var reg = (Op_operaciones_registroDto)dr.DataItem;
                 var op = _DatoActivo.Op_operaciones.FirstOrDefault(x => x.Id == reg.Fk_op_operaciones);
                 if (op != null)
                 {
