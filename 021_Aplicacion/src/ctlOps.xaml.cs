@@ -211,7 +211,8 @@ namespace Aplicacion
 
                 // The editor is reloaded as a fresh copy of the stored operation, so it never
                 // holds the same instance as the list.
-                EditarOperacion(escandalloOperacion.Id);
+                if (!LimpiarDatos)
+                    EditarOperacion(escandalloOperacion.Id);
 
                 RefrescaContextos();
                 return true;
@@ -323,9 +324,9 @@ namespace Aplicacion
                             escandalloOperacion.Op_operaciones_comp.FirstOrDefault(x => x.Id == tipo.Id);
                         if (escandalloOperacionComp != null)
                             escandalloOperacion.Op_operaciones_comp.Remove(escandalloOperacionComp);
-                    }
 
-                    EditarOperacion(escandalloOperacion.Id);
+                        EditarOperacion(escandalloOperacion.Id);
+                    }
                     if (Extensions.LiteralManager.HasErrors())
                         MyAppCommands.ShowMessages();
 
@@ -340,7 +341,7 @@ namespace Aplicacion
             {
                 if (fel.DataContext is DataRecord dataRecordComp)
                 {
-                    var dataRecord = (DataRecord)DataGridOperaciones.ActiveRecord;
+                    var dataRecord = dataRecordComp;
                     var tipo = (Op_operaciones)dataRecord.DataItem;
 
                     var escandalloOperacion = _DatoActivo.Op_operaciones.SingleOrDefault(x=> x.Id == tipo.Id);
