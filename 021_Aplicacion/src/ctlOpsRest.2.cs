@@ -117,7 +117,7 @@ namespace Aplicacion
 		{
 			if (DataGridPlanifConsulta.ActiveRecord is GroupByRecord)
 			{
-				var g = DataGridPlanificacion.ActiveRecord as GroupByRecord;
+				var g = DataGridPlanifConsulta.ActiveRecord as GroupByRecord;
 				g.IsExpanded = !g.IsExpanded;
 			}
 		}
