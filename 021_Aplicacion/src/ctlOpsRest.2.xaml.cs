@@ -193,8 +193,8 @@ namespace Aplicacion
                 var cPaneG1 = new Infragistics.Windows.DockManager.ContentPane();
                 cPaneG1.AllowClose = true;
                 cPaneG1.AllowDocking = true;
-                // PanelDocumentacion always points at the newly created control, even when an
-                // existing documentation pane is reused and this one is never added.
+                // PanelDocumentacion starts at the newly created control and is switched to the
+                // existing one when an existing documentation pane is reused.
                 PanelDocumentacion = new Controls.ctlControlDocumentacion();
                 cPaneG1.Content = PanelDocumentacion;
                 ((Controls.ctlControlDocumentacion)cPaneG1.Content).SerieTipoDoc = "OP";
@@ -235,6 +235,7 @@ namespace Aplicacion
                     if (a.Content is Controls.ctlControlDocumentacion)
                     {
                         a.Visibility = Visibility.Visible;
+                        PanelDocumentacion = (Controls.ctlControlDocumentacion)a.Content;
                         existeDoc = true;
                     }
                 }
@@ -567,8 +568,8 @@ namespace Aplicacion
             // Clearing the component row style removes any style applied for the previous order.
             DataGridComponentes.FieldLayoutSettings.DataRecordPresenterStyle = null;
 
-            // Runs even when no record was loaded, where it relies on _DatoActivo not being null.
-            ArticuloAnterior = _DatoActivo.Fk_articulo;
+            // Runs even when no record was loaded, where the previous article is left null.
+            ArticuloAnterior = _DatoActivo?.Fk_articulo;
         }
 
         public void EditarPorSerieNumero(string Serie, long Numero)
