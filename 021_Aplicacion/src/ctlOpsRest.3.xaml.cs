@@ -512,10 +512,12 @@ namespace Aplicacion
         {
             int selIndex = xamDataGrid1.ActiveRecord.Index;
             int index = selIndex - 1;
-            while (xamDataGrid1.Records[index].VisibilityResolved != Visibility.Visible)
+            while (index >= 0 && xamDataGrid1.Records[index].VisibilityResolved != Visibility.Visible)
             {
                 index--;
             }
+            if (index < 0)
+                return;
             xamDataGrid1.Records[selIndex].IsActive = false;
             xamDataGrid1.Records[index].IsActive = true;
 
@@ -526,10 +528,12 @@ namespace Aplicacion
         {
             int selIndex = xamDataGrid1.ActiveRecord.Index;
             int index = selIndex + 1;
-            while (xamDataGrid1.Records[index].VisibilityResolved != Visibility.Visible)
+            while (index < xamDataGrid1.Records.Count && xamDataGrid1.Records[index].VisibilityResolved != Visibility.Visible)
             {
                 index++;
             }
+            if (index >= xamDataGrid1.Records.Count)
+                return;
             xamDataGrid1.Records[selIndex].IsActive = false;
             xamDataGrid1.Records[index].IsActive = true;
 
