@@ -89,9 +89,8 @@ namespace Aplicacion
 				{
 					return;
 				}
-				// The label is taken from the grid's active record, not from the button's row; the
-				// DataContext check above only confirms that a row was clicked.
-				PaletsDto dr = (PaletsDto)((DataRecord)((DataPresenterBase)DataGridEtiquetasPalets).ActiveRecord).DataItem;
+				// The label is taken from the button's own row, found through its DataContext.
+				PaletsDto dr = (PaletsDto)((DataRecord)((FrameworkElement)sender).DataContext).DataItem;
                 // The grid item is matched back to the order's own list by SSCC so that the
                 // removal acts on the instance the order holds. SingleOrDefault throws if the list
                 // holds the same SSCC twice, and does nothing if none matches.
