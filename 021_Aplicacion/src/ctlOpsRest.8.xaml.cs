@@ -49,21 +49,21 @@ namespace Aplicacion
                     // order keeps its old centre and machine.
                     OpPlanificacionDto centro_Maquinas = lineaActiva.Children.FirstOrDefault();
 
+                    //Cambio de colección. Elimino de actual y luego añado a la nueva colección.
+                    destino.Children.Remove(OpMemoria);
                     if (centro_Maquinas != null)
                     {
-                        //Cambio de colección. Elimino de actual y luego añado a la nueva colección.
-                        destino.Children.Remove(OpMemoria);
                         OpMemoria.Fk_centro  = centro_Maquinas.Fk_centro;
                         OpMemoria.Desc_centro = centro_Maquinas.Desc_centro;
                         OpMemoria.Fk_maquina = centro_Maquinas.Fk_maquina;
                         OpMemoria.Desc_maquina = centro_Maquinas.Desc_maquina;
                         // When the target belongs to a different year-month-week group, the dates
                         // are reset. Both start and end become the Monday of the ISO week taken
-                        // from the order's own AñoGrupo and SemanaNumero.
+                        // from the target order's AñoGrupo and SemanaNumero.
                         if (OpMemoria.AñoMesSemanaGrupo != centro_Maquinas.AñoMesSemanaGrupo)
                         {
                             OpMemoria.Fecha_inicio = Funciones.FirstDateOfWeekISO8601(
-                                            OpMemoria.AñoGrupo.ToInt(), OpMemoria.SemanaNumero.ToInt());
+                                            centro_Maquinas.AñoGrupo.ToInt(), centro_Maquinas.SemanaNumero.ToInt());
                             OpMemoria.Fecha_fin = OpMemoria.Fecha_inicio;
                         }
                     }
