@@ -93,9 +93,8 @@ namespace Aplicacion
             var rec = (sender as FrameworkElement).DataContext as DataRecord;
             if (rec != null)
             {
-                // The row to delete is read from the grid's active record, not from the clicked
-                // button's record; both are assumed to be the same row.
-                var row = (Op_operacionesDto)((DataRecord)DataGridOperaciones.ActiveRecord).DataItem;
+                // The row to delete is read from the clicked button's record.
+                var row = (Op_operacionesDto)rec.DataItem;
 
                 var item = _DatoActivo.Op_operaciones.SingleOrDefault(x => x.Id == row.Id);
 
@@ -180,6 +179,7 @@ namespace Aplicacion
                 comp.Cantidad_real = item.Cantidad_real;
                 comp.Cantidad = item.Cantidad;
                 comp.Fk_articulo_operacion = item.Fk_articulo_operacion;
+                comp.Fk_op_operaciones = src.Id;
             }
 
             //actualizamos los operarios
@@ -194,6 +194,7 @@ namespace Aplicacion
                 }
                 undbItem.Orden = item.Orden;
                 undbItem.Fecha_inicio = item.Fecha_inicio;
+                undbItem.Fk_op_operaciones = src.Id;
                 undbItem.Fk_operario = item.Fk_operario;
             }
 
@@ -208,6 +209,7 @@ namespace Aplicacion
                     tgt.Registros.Add(undbItem);
                 }
                 undbItem.Minutos = item.Minutos;
+                undbItem.Fk_op_operaciones = src.Id;
                 undbItem.Fecha_hora = item.Fecha_hora;
                 undbItem.Fk_operario = item.Fk_operario;
                 undbItem.Cantidad = item.Cantidad;
@@ -223,6 +225,7 @@ namespace Aplicacion
         {
             tgt.Id = src.Id;
             tgt.Fk_articulo_operacion = src.Fk_articulo_operacion;
+            tgt.Fk_op_operaciones = src.Fk_op_operaciones;
             tgt.Cantidad = src.Cantidad;
             tgt.Cantidad_real = src.Cantidad_real;
             tgt.Cantidad_unitaria = src.Cantidad_unitaria;
@@ -412,9 +415,9 @@ namespace Aplicacion
             DataRecord rec = (sender as FrameworkElement).DataContext as DataRecord;
             if (rec != null)
             {
-                // As with operations, the row is taken from the grid's active record. A null
+                // As with operations, the row is taken from the clicked button's record. A null
                 // parent operation makes the following EditarOperacion throw.
-                var row = (Op_operaciones_operariosDto)((DataRecord)DataGridOpOperacionesOperarios.ActiveRecord).DataItem;
+                var row = (Op_operaciones_operariosDto)rec.DataItem;
 
                 var item = _DatoActivo.Op_operaciones.FirstOrDefault(x => x.Id == row.Fk_op_operaciones);
 
