@@ -598,14 +598,14 @@ namespace Aplicacion
                     // A fresh filter, so no dates or other fields carry into the code change.
                     oItem = new FiltroAccesoDirecto();
                     // Two or more selected rows go as ListaStrings. With exactly one, Persona is
-                    // the edited person or the active row, not necessarily the selected row.
+                    // the selected row.
                     if (lista.Any() && lista.Count > 1)
                     {
                         oItem.ListaStrings = lista;
                     }
                     else
                     {
-                        oItem.Persona = persona;
+                        oItem.Persona = lista[0];
                     }
                     // The control itself is passed on with the filter.
                     oItem.objetoGenerico = this;
