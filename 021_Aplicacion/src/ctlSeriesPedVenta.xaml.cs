@@ -190,6 +190,7 @@ namespace Aplicacion
             {
                 Busqueda();
                 OAS.colSeriesPedidosVenta.Refresh();
+                NuevoDato();
             }
             MyAppCommands.ShowMessages();
         }
