@@ -370,7 +370,7 @@ namespace Aplicacion
                                     return;
                                 }
 
-                                var iRet = OAS.Uow.MiNegocio.SituacionEmpresaGetVentasPrevisiones(dteFechaDesde.Value.ToDateTime(), dteFechaHasta.Value.ToDateTime(), dteFechaHasta.Value.ToDateTime(), GetSeries(), optFechaRecepcion.IsChecked.GetValueOrDefault());
+                                var iRet = OAS.Uow.MiNegocio.SituacionEmpresaGetVentasPrevisiones(dteFechaDesde.Value.ToDateTime(), dteFechaHasta.Value.ToDateTime(), dteFechaActual.Value.ToDateTime(), GetSeries(), optFechaRecepcion.IsChecked.GetValueOrDefault());
 
                                 DataGridPrevisiones.DataContext = iRet;
 
