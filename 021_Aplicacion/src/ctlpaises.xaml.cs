@@ -106,6 +106,8 @@ namespace Aplicacion
                 if (OAS.Uow.Paises.Exist(filtre))
                 {
                     _restColModel.GetEntity(filtre);
+                    GetGruposPais();
+                    lngCodigo.IsEnabled = false;
                     ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO | EnumFlagsEstadoMantenimiento.CONSULTA | EnumFlagsEstadoMantenimiento.CONSULTA);
                 }
             }
@@ -151,6 +153,7 @@ namespace Aplicacion
         void IFormControl.Nuevo(object sender, ExecutedRoutedEventArgs e)
         {
             _restColModel.NewEntity();
+            paises_grupos.Clear();
             RefrescaContextos();
             // The code is enabled and cleared so the user types a new key. Its LostFocus handler
             // then loads an existing country with that code.
@@ -237,7 +240,7 @@ namespace Aplicacion
         {
             Paises_gruposDto grupo = (Paises_gruposDto)cboGrupoPais.SelectedItem;
             // A group can only be added when one is selected and a country is loaded.
-            if (grupo != null && this._DatoActivo!=null )
+            if (grupo != null && this._DatoActivo!=null && this._DatoActivo.Id_isonum != null )
             {
                 OAS.Uow.PaisesGrupos.AddPaisGrupo((int)_DatoActivo.Id_isonum, grupo.Codigo);
                 this.GetGruposPais();
