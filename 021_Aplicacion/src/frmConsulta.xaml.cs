@@ -213,7 +213,10 @@ namespace Aplicacion
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                {
+                    Debugger.Break();
+                }
                 return new string[] { };
             }
         }
@@ -235,7 +238,10 @@ namespace Aplicacion
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                {
+                    Debugger.Break();
+                }
                 return new string[] { };
             }
         }
@@ -399,7 +405,10 @@ namespace Aplicacion
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                {
+                    Debugger.Break();
+                }
                 return new string[] { };
             }
         }
@@ -420,7 +429,10 @@ namespace Aplicacion
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                {
+                    Debugger.Break();
+                }
                 return new string[] { };
             }
         }
@@ -442,7 +454,10 @@ namespace Aplicacion
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                {
+                    Debugger.Break();
+                }
                 return new string[] { };
             }
         }
@@ -463,7 +478,10 @@ namespace Aplicacion
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                {
+                    Debugger.Break();
+                }
                 return new string[] { };
             }
         }
@@ -547,6 +565,7 @@ namespace Aplicacion
                 // Filters on different fields are joined with Or, so a record stays visible when
                 // any field matches.
                 grdConsulta.FieldLayouts[0].Settings.RecordFiltersLogicalOperator = LogicalOperator.Or;
+                grdConsulta.FieldLayouts[0].RecordFilters.Clear();
                 ComparisonOperator compOper;
 
                 if (optContiene.IsChecked == true)
