@@ -57,6 +57,7 @@ namespace Aplicacion
                     words = new string[] { txtFiltro.Text };
                 try
                 {
+                    grdConsulta.FieldLayouts[0].RecordFilters.Clear();
                     // Each field gets its own filter, so every column is searched.
                     for (int i = 0; i < grdConsulta.FieldLayouts[0].Fields.Count; i++)
                     {
