@@ -14,9 +14,15 @@ namespace Aplicacion
     public partial class UCPersonaDireccion : UserControl
     {
         /// <summary>
-        /// With no metadata supplied, the default value is false.
+        /// The default value is false; changes update the delete button's visibility.
         /// </summary>
-        public static readonly System.Windows.DependencyProperty MostrarBorrarProperty = System.Windows.DependencyProperty.Register("MostrarBorrar", typeof(bool), typeof(UCPersonaDireccion), null);
+        public static readonly System.Windows.DependencyProperty MostrarBorrarProperty = System.Windows.DependencyProperty.Register("MostrarBorrar", typeof(bool), typeof(UCPersonaDireccion), new System.Windows.PropertyMetadata(false, OnMostrarBorrarChanged));
+
+        private static void OnMostrarBorrarChanged(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e)
+        {
+            var uc = (UCPersonaDireccion)d;
+            uc.btnBorrarDireccion.Visibility = (bool)e.NewValue ? System.Windows.Visibility.Visible : System.Windows.Visibility.Hidden;
+        }
         public UCPersonaDireccion()
         {
             this.InitializeComponent();
