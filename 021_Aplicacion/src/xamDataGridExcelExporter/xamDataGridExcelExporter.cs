@@ -26,10 +26,12 @@ namespace xamDataGridExcelExporter
 
         public void Export(XamDataGrid xamDataGrid, string FileName)
         {
+            excelWorkbook = new Workbook();
+            excelWorksheet = excelWorkbook.Worksheets.Add("XamDataGridWorkSheet1");
             this.ExportXamDataGridRecords(xamDataGrid.Records);
 
             excelWorkbook.Save(FileName,null);
-            // Only the row cursor is reset, so a later export writes again from row 0 of the same
+            // The row cursor is reset, and a later export writes from row 0 of a fresh
             // worksheet.
             this.excelWorksheetCounter = 0;
 
@@ -40,6 +42,8 @@ namespace xamDataGridExcelExporter
         /// </summary>
         public void Export(XamDataGrid xamDataGrid, Stream FileStreamLocation)
         {
+            excelWorkbook = new Workbook();
+            excelWorksheet = excelWorkbook.Worksheets.Add("XamDataGridWorkSheet1");
             this.ExportXamDataGridRecords(xamDataGrid.Records);
 
             excelWorkbook.Save(FileStreamLocation, null);
@@ -75,7 +79,8 @@ namespace xamDataGridExcelExporter
                         if (record.HasChildren)
                         {
                             if (record is DataRecord)
-                                ExportXamDataGridRecords(((DataRecord)record).ChildRecords[((DataRecord)record).ChildRecords.Count - 1].ChildRecords);
+                                for (int c = 0; c < ((DataRecord)record).ChildRecords.Count; c++)
+                                    ExportXamDataGridRecords(((DataRecord)record).ChildRecords[c].ChildRecords);
                             else
                             {
                                 GroupByRecord gbr = record as GroupByRecord;
