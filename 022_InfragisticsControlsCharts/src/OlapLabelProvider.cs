@@ -192,9 +192,10 @@ namespace Infragistics.Controls.Charts
                     // When the member matches the previous tuple's member at a position other than
                     // the last, the existing label is reused so GetLabels can merge it across
                     // columns.
-                    if (prevTuple != null && ((IOlapElement)prevTuple.Members[j]).UniqueName == ((IOlapElement)member).UniqueName && this.LabelsInfo.Count > 0 && this.LabelsInfo[0].Lables.Count - 1 > j)
+                    int prevInfoIndex = addedInfo ? 1 : 0;
+                    if (prevTuple != null && ((IOlapElement)prevTuple.Members[j]).UniqueName == ((IOlapElement)member).UniqueName && this.LabelsInfo.Count > prevInfoIndex && this.LabelsInfo[prevInfoIndex].Lables.Count - 1 > j)
                     {
-                        OlapLabel tmpLabel = LabelsInfo[0].Lables[j];
+                        OlapLabel tmpLabel = LabelsInfo[prevInfoIndex].Lables[j];
 
                         if (((IOlapElement)tmpLabel.Member).UniqueName == ((IOlapElement)member).UniqueName)
                         {
