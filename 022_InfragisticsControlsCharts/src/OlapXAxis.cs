@@ -445,9 +445,9 @@ namespace Infragistics.Controls.Charts
                 OlapLabel label = labels[i];
                 if (label != null)
                 {
-                    // The control index follows the list index, while count keeps only the
-                    // non-null labels; the trailing controls are trimmed to that count.
-                    OlapLabelControl labelControl = LabelControls[i];
+                    // The control index follows count, which keeps only the non-null
+                    // labels; the trailing controls are trimmed to that count.
+                    OlapLabelControl labelControl = LabelControls[count];
                     labelControl.Content = label.Member;
                     labelControl.Label = label;
                     count++;
