@@ -199,13 +199,17 @@ namespace Infragistics.Documents.RichText
 						double childX = offsetX + ((BlockLayoutNode)node).RelativeOffsetX.LogicalPixels;
 						double childY = offsetY + ((BlockLayoutNode)node).RelativeOffsetY.LogicalPixels;
 
-						// Children come in increasing offset order, so once one starts past the
-						// viewport's right or bottom edge, no later child can be visible.
-						if (childX > viewport.Right || childY > viewport.Bottom)
+						// Children come in increasing Y offset order, so once one starts past the
+						// viewport's bottom edge, no later child can be visible.
+						if (childY > viewport.Bottom)
 						{
 							// Bail out in case we do not have any more nodes to consider in viewport.
 							break;
 						}
+
+						// A child past the right edge is not visible, but later children may be.
+						if (childX > viewport.Right)
+							continue;
 
 						double height = ((BlockLayoutNode)node).Height.LogicalPixels;
 						double width = ((BlockLayoutNode)node).Width.LogicalPixels;
