@@ -524,6 +524,9 @@ namespace Infragistics.Documents.RichText
             if (settings1._fontSize != settings2._fontSize)
                 return false;
 
+            if (settings1.GetFontSize(characterType) != settings2.GetFontSize(characterType))
+                return false;
+
             if (settings1._fontKerning != settings2._fontKerning)
                 return false;
 
@@ -559,8 +562,8 @@ namespace Infragistics.Documents.RichText
                 hashCode ^= font.GetHashCode();
 
             // GetFontSize is derived from _fontSize and _complexScriptFontSize;
-            // _complexScriptFontSize is not compared in AreFontSettingsEquivalent, so mixing it in
-            // here can give equivalent settings different hashes when that field differs.
+            // AreFontSettingsEquivalent compares the same resolved size, so equivalent settings
+            // still produce the same hash.
             var fontSize = this.GetFontSize(characterType);
             hashCode ^= fontSize.GetHashCode();
 
