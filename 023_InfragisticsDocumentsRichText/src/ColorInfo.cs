@@ -626,6 +626,11 @@ namespace Infragistics.Documents.RichText
 					culture ?? CultureInfo.CurrentCulture,
 					out value))
 				{
+					if (value < -1 || 1 < value)
+					{
+						return false;
+					}
+
 					tint = value;
 				}
             }
@@ -649,8 +654,16 @@ namespace Infragistics.Documents.RichText
             else
             {
                 // ColorConverter throws on an unknown name rather than returning null, so that
-                // failure leaves this method as an exception instead of false.
-                object resultObj = ColorConverter.ConvertFromString(colorName);
+                // failure is caught here and reported as false.
+                object resultObj;
+                try
+                {
+                    resultObj = ColorConverter.ConvertFromString(colorName);
+                }
+                catch (FormatException)
+                {
+                    return false;
+                }
                 if (resultObj == null)
                 {
                     return false;
@@ -663,8 +676,8 @@ namespace Infragistics.Documents.RichText
                 }
                 else
                 {
-                    // The public constructors pass isLoading false, so a parsed tint outside -1..1
-                    // throws instead of being wrapped.
+                    // The public constructors pass isLoading false; a parsed tint outside -1..1
+                    // has already been rejected above, so it never reaches them.
                     result = new ColorInfo(colorValue, (double)tint);
                 }
 
