@@ -295,9 +295,9 @@ namespace Infragistics.Documents.RichText
         /// </remarks>
         public DocumentSpan? Intersection(DocumentSpan span)
         {
-            // Uses the raw offsets, not Start, so for spans with a negative length the left edge
-            // can fall after the true start.
-            int left = Math.Max(_offset, span._offset);
+            // Uses Start, not the raw offsets, so for spans with a negative length the left edge
+            // is the true start.
+            int left = Math.Max(Start, span.Start);
             int right = Math.Min(End, span.End);
 
             // Spans that only touch give left equal to right, so a zero-length span is returned
@@ -323,7 +323,7 @@ namespace Infragistics.Documents.RichText
         /// </remarks>
         public bool IntersectsWith(DocumentSpan span)
         {
-            int left = Math.Max(_offset, span._offset);
+            int left = Math.Max(Start, span.Start);
             int right = Math.Min(End, span.End);
             // True also when the spans only touch at an edge; OverlapsWith requires shared
             // content.
@@ -366,7 +366,7 @@ namespace Infragistics.Documents.RichText
         /// <seealso cref="Intersection"/>
         public DocumentSpan? Overlap(DocumentSpan span)
         {
-            int left = Math.Max(_offset, span._offset);
+            int left = Math.Max(Start, span.Start);
             int right = Math.Min(End, span.End);
             // Unlike Intersection, a touching or zero-width overlap returns null; spans 0..5 and
             // 5..8 intersect but do not overlap.
@@ -385,7 +385,7 @@ namespace Infragistics.Documents.RichText
         /// <returns>True if span overlaps with this one; otherwise false.</returns>
         public bool OverlapsWith(DocumentSpan span)
         {
-            int left = Math.Max(_offset, span._offset);
+            int left = Math.Max(Start, span.Start);
             int right = Math.Min(End, span.End);
             return left < right;
         }
