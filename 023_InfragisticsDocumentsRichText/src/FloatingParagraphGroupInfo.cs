@@ -277,7 +277,7 @@ namespace Infragistics.Documents.RichText
 
 					if (resetInfo != null)
 					{
-						resetInfo.RemoveParagraph(paraNode);
+						UnfloatParagraphNode(paraNode);
 						needCreate = true;
 					}
 				}
