@@ -167,11 +167,11 @@ namespace Infragistics.Documents.RichText
             this._widthOfSpace = new Extent(metricsProvider.GetTextWidth(" ", this), ExtentUnitType.Pixel);
 			this._widthOfParagraphMark = new Extent(metricsProvider.GetTextWidth("¶", this), ExtentUnitType.Pixel);
 
-            // The sample is 26 letters separated by 13 spaces. The code subtracts 13 space widths
-            // and divides by 26. For example, a width of 390 with a 5-pixel space gives (390 - 65)
-            // / 26 = 12.5.
+            // The sample is 26 letters separated by 25 spaces. The code subtracts 25 space widths
+            // and divides by 26. For example, a width of 385 with a 5-pixel space gives (385 - 125)
+            // / 26 = 10.
             this._widthOfAverageCharacter = new Extent(
-                (metricsProvider.GetTextWidth("A B C D E F G H I J K L M N O P Q R S T U V W X Y Z", this) - 13 * this._widthOfSpace.LogicalPixels) / 26,
+                (metricsProvider.GetTextWidth("A B C D E F G H I J K L M N O P Q R S T U V W X Y Z", this) - 25 * this._widthOfSpace.LogicalPixels) / 26,
                 ExtentUnitType.Pixel);
 		}
         #endregion //Member variables
