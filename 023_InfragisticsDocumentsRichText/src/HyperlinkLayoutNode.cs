@@ -399,9 +399,8 @@ namespace Infragistics.Documents.RichText
                         {
                             LayoutNodeCollection runChildren = child.ChildNodes;
 
-                            // The run's child collection is assumed non-null here, unlike in the
-                            // other members.
-                            int sc = 0, sz = runChildren.Count;
+                            // A run with no child collection contributes no leaves.
+                            int sc = 0, sz = runChildren != null ? runChildren.Count : 0;
                             
                             for (; sc < sz; sc++)
                             {
