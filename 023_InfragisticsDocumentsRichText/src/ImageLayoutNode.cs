@@ -284,9 +284,9 @@ namespace Infragistics.Documents.RichText
         {
             get
             {
-                // This is called before the null check below, so a null image node would throw
-                // here.
-                _imageNode.BeginDownload(true);
+                // The download is started only while the image node is still present.
+                if (_imageNode != null)
+                    _imageNode.BeginDownload(true);
 
                 BitmapImageLoader loader = null;
 
