@@ -64,14 +64,15 @@ internal class DictionaryPropertyStore<TItem, TValue> : SupportValueChangeNotifi
 	public virtual void SetValue( TItem item, TValue newValue )
 	{
         TValue oldValue;
-        _values.TryGetValue(item, out oldValue);
+        if ( false == _values.TryGetValue(item, out oldValue) )
+            oldValue = _defaultValue;
 
-        // Compares against what is stored. An absent entry counts as default(TValue), not the
-        // configured default.
+        // Compares against what is stored. An absent entry counts as the configured default.
         bool isDirtyChange = false == _equalityComparer.Equals(oldValue, newValue);
 
-        // A value equal to the default is never stored, so HasValue is false for it.
-        if (_equalityComparer.Equals(newValue, _defaultValue))
+        // A value equal to the default is not stored, so HasValue is false for it, unless a
+        // factory would otherwise replace it on the next read.
+        if (_equalityComparer.Equals(newValue, _defaultValue) && ( _hasDefaultValue || null == _defaultValueFactory ))
         {
             _values.Remove(item);
         }
