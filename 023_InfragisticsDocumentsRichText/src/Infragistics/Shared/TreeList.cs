@@ -1285,13 +1285,51 @@ namespace Infragistics.Shared
                 if (n != null)
                 {
                     // we have to set up the ancestors correctly.
-                    n = this._tree.GetPredecessor(n);
+                    if (this._tree._nodeHasParent)
+                    {
+                        n = this._tree.GetPredecessor(n);
+
+                        if (n != null)
+                            this.PushAncestorsHelper(n, false);
+                    }
+                    else
+                    {
+                        int index = this._tree.IndexOf(n._item) - 1;
+
+                        n = index < 0 ? null : this.PushAncestorsByIndexHelper(index);
+                    }
 
                     if (n != null)
                     {
-                        this.PushAncestorsHelper(n, false);
                         this._current = n;
                         this._version = this._tree._version;
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Walks down from the root to the node at index, pushing the same ancestors as
+            /// PushAncestorsHelper without Parent links, and returns that node.
+            /// </summary>
+            private TNode PushAncestorsByIndexHelper(int index)
+            {
+                TNode n = this._tree._root;
+
+                while (true)
+                {
+                    int leftCount = n.LeftCount;
+                    if (index == leftCount)
+                        return n;
+
+                    if (index < leftCount)
+                    {
+                        this._ancestors.Push(n);
+                        n = n._left;
+                    }
+                    else
+                    {
+                        index -= leftCount + 1;
+                        n = n._right;
                     }
                 }
             }
