@@ -87,6 +87,8 @@ namespace Infragistics.Documents.RichText
 				Extent? maxX = double.IsPositiveInfinity( viewport.Right ) ? null : (Extent?)new Extent(viewport.Right, ExtentUnitType.Devices);
 				Extent? maxY = double.IsPositiveInfinity( viewport.Bottom ) ? null : (Extent?)new Extent(viewport.Bottom, ExtentUnitType.Devices);
 
+				ValidateBlockInfo();
+
 				int startIndex = 0;
 				int count = _floatingBlocks.Count;
 
