@@ -911,8 +911,13 @@ namespace Infragistics.Documents.RichText
             // Removing every child starting at 0 is handled as a single clear.
             if (oldChildIndex == 0 && children.Count == docNodes.Count)
             {
+                List<LayoutNodeBase> clearedLayoutNodes = new List<LayoutNodeBase>(children.Count);
+                for (int i = 0; i < children.Count; i++)
+                    clearedLayoutNodes.Add(children[i]);
                 this.OnChildrenCleared();
                 children.Clear();
+                foreach (LayoutNodeBase clearedLayoutNode in clearedLayoutNodes)
+                    clearedLayoutNode.DisposeNodeAndDescendants();
                 return true;
             }
             List<LayoutNodeBase> childLayoutNodesToBeRemoved = new List<LayoutNodeBase>(docNodes.Count);
@@ -933,6 +938,8 @@ namespace Infragistics.Documents.RichText
             }
             this.OnChildrenAddedAndRemoved(null, childLayoutNodesToBeRemoved);
             children.RemoveRange(startIndex, childLayoutNodesToBeRemoved.Count);
+            foreach (LayoutNodeBase removedLayoutNode in childLayoutNodesToBeRemoved)
+                removedLayoutNode.DisposeNodeAndDescendants();
             this.OnDescendantsRemoved();
 
             if (layoutManager != null)
@@ -991,7 +998,8 @@ namespace Infragistics.Documents.RichText
                 else
                 {
                     layoutNode = LayoutNodeBase.Create(newDocNode, this.LayoutManager, this);
-                    createdLayoutNodes.Add(layoutNode);
+                    if (layoutNode != null)
+                        createdLayoutNodes.Add(layoutNode);
                 }
             }
 
@@ -1470,11 +1478,14 @@ namespace Infragistics.Documents.RichText
                     if (!_priorityNodesProcessed.Contains(node))
                         _priorityNodesProcessed.Add(node);
 
-                    // Stop once an inline node extends beyond the bottom of the current viewport.
-                    // Otherwise mark the current viewport as processed and move on to the next one.
-                    if (node.Plane == Plane.InText &&
-                        (node.OverallOffsetY + node.Height).LogicalPixels > _currentViewport._viewPort.Bottom)
-                        break;
+                    // Continue within the current viewport until an inline node extends beyond its
+                    // bottom. Then mark the current viewport as processed and move on to the next one.
+                    if (node.Plane != Plane.InText ||
+                        (node.OverallOffsetY + node.Height).LogicalPixels <= _currentViewport._viewPort.Bottom)
+                    {
+                        _currentViewport._currentIndex++;
+                        continue;
+                    }
 
                     _currentViewport._currentIndex++;
                     _viewportsProcessedMap[_currentViewport._firstNodeInViewport] = _currentViewport;
@@ -1713,6 +1724,7 @@ namespace Infragistics.Documents.RichText
                 {
                     _lastNodeProcessed.ProcessSettingsChangedAborted(_lastNodeProcessStatusInfo);
                     _lastNodeProcessStatusInfo = null;
+                    _currentProcessStatusInfo = null;
                     _lastNodeProcessed = null;
                 }
             }
@@ -1851,7 +1863,7 @@ namespace Infragistics.Documents.RichText
                     // added/removed in layout nodes on the current path.
                     int dirtyLevel = -1;
                     int currentLevels = _currentLevelIndex + 1;
-                    for (int i = 0; i < dirtyLevel; i++)
+                    for (int i = 0; i < currentLevels; i++)
                     {
                         if (_levels[i]._layoutNode.HasCollectionChangedAfterLoadBegan)
                         {
@@ -2070,7 +2082,7 @@ namespace Infragistics.Documents.RichText
 
             /// <summary>
             /// Moves one level deeper. If no layout node can be created for the document node, this
-            /// returns null and the caller skips the node. _currentLevelIndex stays advanced in
+            /// returns null and the caller skips the node. _currentLevelIndex is moved back in
             /// that case.
             /// </summary>
             private LayoutNodeBase Push(LayoutNodeBase parentLayoutNode, NodeBase node, LayoutNodeBase layoutNode = null)
@@ -2114,7 +2126,10 @@ namespace Infragistics.Documents.RichText
                     layoutNode = LayoutNodeBase.Create(node, _layoutManager, parentLayoutNode);
 
                 if (layoutNode == null)
+                {
+                    _currentLevelIndex--;
                     return null;
+                }
 
                 // While this flag is set, collection change notifications on the node only set
                 // HasCollectionChangedAfterLoadBegan and do not rebuild the children, because the
