@@ -52,7 +52,7 @@ namespace Infragistics.Documents.RichText
                 if (level >= 0 && level < count)
                 {
                     ListLevelOverride result = this[level];
-                    if (result.Level == level)
+                    if (result != null && result.Level == level)
                         return result;
                 }
 
