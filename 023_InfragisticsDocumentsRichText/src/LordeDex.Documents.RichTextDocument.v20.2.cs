@@ -344,10 +344,13 @@ namespace Infragistics.Documents.RichText
 				this._sbStartingDocumentOffset = -1; 
 			}
 
-			// The node is already recorded by BreakEncountered, but its text is neither buffered
+			// The node is recorded here, but its text is neither buffered
 			// nor counted in TotalTextLength.
 			if ( dontProcessNextNodeText )
+			{
+				this._lastAppendNode = associatedNode;
 				return;
+			}
 
 			// Only keep track of the first document offset associated with the text being appended to the string builder.
 			if ( this._sbStartingDocumentOffset < 0 && !string.IsNullOrEmpty( s ) )
@@ -566,6 +569,7 @@ namespace Infragistics.Documents.RichText
 						this._ancestors.Push( null );
 
 					this._currentEnumerator = null;
+					return;
 				}
 
 				if ( this._current.HasChildNodes )
