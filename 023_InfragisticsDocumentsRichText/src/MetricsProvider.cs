@@ -127,8 +127,13 @@ namespace Infragistics.Documents.RichText
             }
 
             MetricsProvider.MetricsInfo metrics = this.GetMetricsInfo(fontSpec);
-            // Subtracts the kerning between the character before the caret and the one at it, so
-            // characterIndex must be less than text.Length.
+            // Subtracts the kerning between the character before the caret and the one at it; at
+            // the end of the text there is no character at the caret, so the full width is used.
+            if (characterIndex == text.Length)
+            {
+                return metrics.GetStringSize(text).Width;
+            }
+
             return metrics.GetStringSize(text.Substring(0, characterIndex)).Width - metrics.GetCharacterPairKerningAdjustment(text[characterIndex - 1], text[characterIndex]);
         }
 
