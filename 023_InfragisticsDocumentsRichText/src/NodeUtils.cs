@@ -1676,6 +1676,7 @@ namespace Infragistics.Documents.RichText
 				// ---------------------------------------------------
 			}
 
+			source.ChildNodes.AddRange(ch);
 			return false;
 		}
 		#endregion //MoveParagraphContent
