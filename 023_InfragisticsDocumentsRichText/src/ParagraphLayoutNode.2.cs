@@ -512,14 +512,16 @@ namespace Infragistics.Documents.RichText
 						return null;
 
 					// loop thru the siblings of the hyperlink parent until we find an visible run node
+					ParagraphChildLayoutNodeBase currentSibling = nextHyperlinkNode;
 					do
 					{
-						ParagraphChildLayoutNodeBase sibling = this.GetRelativeVisibleChildNode(next, nextHyperlinkNode);
+						ParagraphChildLayoutNodeBase sibling = this.GetRelativeVisibleChildNode(next, currentSibling);
 
 						// if no more siblings then we are done
 						if (sibling == null)
 							return null;
 
+						currentSibling = sibling;
 						containiingRunNode = sibling as RunLayoutNode;
 						if (containiingRunNode == null)
 						{
@@ -530,7 +532,7 @@ namespace Infragistics.Documents.RichText
 							// sibling before that
 							if (containiingRunNode == null)
 							{
-								sibling = this.GetRelativeVisibleChildNode(next, nextHyperlinkNode);
+								sibling = this.GetRelativeVisibleChildNode(next, currentSibling);
 
 								// if no more siblings then we are done
 								if (sibling == null)
@@ -556,9 +558,9 @@ namespace Infragistics.Documents.RichText
 
 			if (leaf == null)
 			{
-				// A reverse walk with no starting leaf starts from a null child, so it yields
-				// nothing.
-				child = reverse ? null : this.GetRelativeVisibleChildNode(!reverse, null);
+				// With no starting leaf, the walk starts from the first or last visible child
+				// depending on direction.
+				child = this.GetRelativeVisibleChildNode(!reverse, null);
 			}
 			else
 			{
