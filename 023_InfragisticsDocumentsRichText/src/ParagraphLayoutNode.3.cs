@@ -81,7 +81,7 @@ namespace Infragistics.Documents.RichText
             }
             finally
             {
-                // During dispose neither this node nor the sibling is updated.
+                // During dispose this node is not updated, but the sibling still is.
                 if (calledFromDispose == false)
                 {
                     if (nextSibling)
@@ -94,7 +94,9 @@ namespace Infragistics.Documents.RichText
                         this.SetFlag(InternalFlags.MergesBordersWithPreviousSibling, mergeBorders);
                         this.SetFlag(InternalFlags.UseBetweenBorderWithPreviousSibling, mergeTopBottomBorders);
                     }
+                }
 
+                {
                     if (siblingParagraph != null)
                     {
                         // When called from Add, the sibling layout node is only used if it was
