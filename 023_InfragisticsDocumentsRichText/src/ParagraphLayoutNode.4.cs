@@ -260,7 +260,7 @@ namespace Infragistics.Documents.RichText
 				_tempGroups.Add(newGroup);
 
 				_currentGroup = newGroup;
-				_currentGroupContentIndex = 0;
+				_currentGroupContentIndex = -1;
 			}
 
 			/// <summary>
@@ -444,7 +444,7 @@ namespace Infragistics.Documents.RichText
 					}
 
 					// set borders
-					ParagraphBorderSettings borderSettings = _pnodeSettings.Borders;
+					ParagraphBorderSettings borderSettings = _pnodeSettings != null ? _pnodeSettings.Borders : null;
 					if (borderSettings == null)
 					{
 						_pnode.Borders = null;
@@ -851,7 +851,7 @@ namespace Infragistics.Documents.RichText
 											RichTextLineContentData rrtlcd = contentToAppend[j];
 											newContent = rrtlcd;
 											item = rrtlcd._group._contentItems.Array[rrtlcd._contentItemIndexInGroup];
-											itemWidth = RichTextGroupContentItem.CalculateOverallWidth(group._font, 1, item);
+											itemWidth = RichTextGroupContentItem.CalculateOverallWidth(rrtlcd._group._font, 1, item);
 											contentIsNewLine = item.UnderlyngContent == RichTextGroupContentItem.NewLineContentMarker;
 
 											RichTextContentGroupBase prevGroup = group;
@@ -957,13 +957,13 @@ namespace Infragistics.Documents.RichText
 							// append the next actual content item to the current line
 							this.AppendContentToLine(newContent, itemWidth);
 
+							_linePassGroupContentIndex++;
+							lineContentCountBeforeGroup = 0;
+
 							// Checked after each item is added, so resuming continues from the
 							// next item and nothing is added twice.
 							if (timeKeeper.IsTimedOut)
 								return false;
-
-							_linePassGroupContentIndex++;
-							lineContentCountBeforeGroup = 0;
 						}
 					}
 
