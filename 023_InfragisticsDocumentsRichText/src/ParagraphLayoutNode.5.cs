@@ -724,11 +724,10 @@ namespace Infragistics.Documents.RichText
 				}
 
 				_pnode._groups.InsertRange(insertAtGroupIndex, newTempGroups);
-				// The tail is inserted at the same index after the new groups, which pushes it to
-				// the front of them. The net order is new groups first, then the tail, because
-				// InsertRange has already moved the new groups along.
+				// The tail is inserted just past the last new group, so the net order is new
+				// groups first, then the tail.
 				if (splitGroup != null)
-					_pnode._groups.Insert(insertAtGroupIndex, splitGroup);
+					_pnode._groups.Insert(insertAtGroupIndex + newTempGroups.Count, splitGroup);
 
 				int tempGroupCount = newTempGroups.Count;
 				RichTextContentGroupBase tempGroup;
@@ -746,9 +745,9 @@ namespace Infragistics.Documents.RichText
 					}
 				}
 
-				// The split tail is counted in this leaf's total even though the next leaf may
-				// also start in it.
-				if (splitGroup != null)
+				// The split tail is counted in this leaf's total only when no next leaf starts
+				// in it.
+				if (splitGroup != null && _pnode.GetNextVisibleLeafNode(leafNode) == null)
 					leafNode._totalContentItems += splitGroup._contentItems.Count;
 			}
 
