@@ -1097,11 +1097,10 @@ namespace Infragistics.Documents.RichText
 			// hyperlinks or field codes)
 			RichTextLine textLine = line as RichTextLine;
 			int? startOffset = this.GetDocumentOffsetOfLine(line, includeListNumber);
-			// With no start offset for the line, the paragraph's own document offset is returned
-			// instead of a count.
+			// With no start offset for the line, a count of zero is returned.
 			if (null == startOffset)
 			{
-				return this._paragraph != null ? this._paragraph.GetDocumentOffset() : 0;
+				return 0;
 			}
 
 			int count = textLine.GetDocumentOffsetCount(includeListNumber, includeNewLine);
@@ -1156,11 +1155,11 @@ namespace Infragistics.Documents.RichText
 			}
 
 			int line, character, lineDocOffset;
-			if (this.GetLineInfoFromDocumentOffsetHelper(documentOffset, leaf,
+			if (this.GetLineInfoFromDocumentOffsetHelper(adjustedDocOffset, leaf,
 				context == LayoutManagerBase.CaretContext.EndOfSelection, out line, out character, out lineDocOffset) == false)
 				return null;
 			else
-				return new CaretLayoutInfo(this, line, character, documentOffset, lineDocOffset, settingsOverride, context);
+				return new CaretLayoutInfo(this, line, character, adjustedDocOffset, lineDocOffset, settingsOverride, context);
 		}
 
 		public Extent GetExtraSpacingAtBottom(IRichTextLine line)
