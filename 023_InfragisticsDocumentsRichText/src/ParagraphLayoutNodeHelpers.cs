@@ -632,6 +632,7 @@ namespace Infragistics.Documents.RichText
 							mmWidth._minValue = Extent.Max(minLineWidth, mmWidth._minValue);
 
 							minLineWidth = item._width;
+							maxLineWidth += item._width;
 
 							continue;
 						}
@@ -660,10 +661,9 @@ namespace Infragistics.Documents.RichText
 				mmWidth._minValue = Extent.Max(minLineWidth, mmWidth._minValue);
 				mmWidth._maxValue = Extent.Max(maxLineWidth, mmWidth._maxValue);
 
-				// Both widths get the larger indent plus half the paragraph mark width. EMUs are
-				// read here as twentieths.
+				// Both widths get the larger indent plus half the paragraph mark width.
 				Extent marginsDelta = Extent.Max(this._firstLineOffsetX, this._subsequentLineOffsetX) +
-					new Extent(this._defaultFont.WidthOfParagraphMark.Emus / 2d, ExtentUnitType.Twentieths);
+					this._defaultFont.WidthOfParagraphMark / 2d;
 
 				mmWidth._minValue += marginsDelta;
 				mmWidth._maxValue += marginsDelta;
