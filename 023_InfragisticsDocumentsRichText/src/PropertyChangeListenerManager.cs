@@ -19,7 +19,7 @@ namespace Infragistics.Documents.RichText
 			object listeners;
 			this._listeners.TryGetValue(key, out listeners);
 
-			this._listeners[key] = ListenerListEx.Add(listeners, listener);
+			this._listeners[key] = ListenerListEx.Add(listeners, listener, useWeakReference);
 		}
 
 		internal virtual void NotifyAll(object sender, string property, object extraInfo)
@@ -83,7 +83,7 @@ namespace Infragistics.Documents.RichText
 
 		internal void AddDefaultStyleListener(IPropertyChangeListener listener, bool useWeakReference)
 		{
-			this._defaultStyleListeners = ListenerListEx.Add(this._defaultStyleListeners, listener);
+			this._defaultStyleListeners = ListenerListEx.Add(this._defaultStyleListeners, listener, useWeakReference);
 		}
 
 		internal void RemoveDefaultStyleListener(IPropertyChangeListener listener)
