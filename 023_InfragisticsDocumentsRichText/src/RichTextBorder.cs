@@ -880,7 +880,7 @@ namespace Infragistics.Documents.RichText
                                 _borderType = types[1],
                                 _size = sizes[1],
                                 _color = colorToUse,
-                                _spacing = spacings[1]
+                                _spacing = null
                             };
 
                             break;
