@@ -460,11 +460,11 @@ namespace Infragistics.Documents.RichText
 
                     if (null != tableStyle)
                     {
-                        // A missing band size defaults to 1, meaning each row or column forms its
-                        // own band. A band size of zero would cause a division by zero in the
-                        // column banding test.
-                        rowsInBand = tableStyle.RowsInBand ?? 1;
-                        columnsInBand = tableStyle.ColumnsInBand ?? 1;
+                        // A missing or non-positive band size defaults to 1, meaning each row or
+                        // column forms its own band. A band size of zero would cause a division by
+                        // zero in the column banding test.
+                        rowsInBand = Math.Max(1, tableStyle.RowsInBand ?? 1);
+                        columnsInBand = Math.Max(1, tableStyle.ColumnsInBand ?? 1);
                     }
 
                     // Suspending resolution lets each area be merged in g_resolveAreas order
