@@ -37,14 +37,14 @@ namespace Infragistics.Documents.RichText
 		{
 			RichTextDocumentChange ch = startInclusive;
 
-			while (ch != null)
+			while (ch != null && ch != endExclusive)
 			{
 				yield return ch;
 
 				ch = ch.NextChange;
 
-				// The end check comes after the yield, so startInclusive is always returned even
-				// when it equals endExclusive.
+				// The end check also runs before each yield, so nothing is returned when
+				// startInclusive equals endExclusive.
 				if (ch == endExclusive)
 					break;
 			}
@@ -53,7 +53,7 @@ namespace Infragistics.Documents.RichText
 		{
 			DocumentOffsetChange ch = startInclusive;
 
-			while (ch != null)
+			while (ch != null && ch != endExclusive)
 			{
 				yield return ch;
 
