@@ -543,6 +543,8 @@ namespace Infragistics.Documents.RichText
 				this.TableLayoutNode = this.TableCellLayoutNode.ParentTable;
 			else if (this.TableRowLayoutNode != null)
 				this.TableLayoutNode = this.TableRowLayoutNode.ParentTable;
+			else
+				this.TableLayoutNode = null;
 		}
 
 		#endregion //UpdateTableLayoutNode
