@@ -160,7 +160,7 @@ namespace Infragistics.Documents.RichText
 					throw new ArgumentException(error, "filePath");
 			}
 
-			using (FileStream s = new FileStream(filePath, FileMode.Open))
+			using (FileStream s = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
 			{
 				image = CreateFrom(s, format.Value);
 
