@@ -66,6 +66,7 @@ class RichTextStringTable
 	private Dictionary<string, Extent> _textWidthCache;
 	
 	private string _lastText;
+	private FontSpecification _lastFont;
 	private Extent _lastWidth;
 
 	private IRichTextMetricsProvider _metricsProvider;
@@ -144,6 +145,7 @@ class RichTextStringTable
 			if (font != null)
 			{
 				this._lastText = text;
+				this._lastFont = font;
 				this._lastWidth = new Extent(this._metricsProvider.GetTextWidth(text, font), ExtentUnitType.Pixels);
 			}
 
@@ -221,10 +223,10 @@ class RichTextStringTable
 	/// <returns>The calculated width for the given string and font.</returns>
 	public Extent GetStringWidth(string text, FontSpecification font)
 	{
-		// The reference check skips a fresh lookup for repeated calls with the same instance. It
-		// does not compare fonts, so a same-instance call with a different font returns the width
-		// stored for the earlier font.
-		if (object.ReferenceEquals(text, this._lastText) == false)
+		// The reference check skips a fresh lookup for repeated calls with the same instance and
+		// the same font.
+		if (object.ReferenceEquals(text, this._lastText) == false ||
+			object.ReferenceEquals(font, this._lastFont) == false)
 			this.GetString(text, font);
 
 		return this._lastWidth;
@@ -248,6 +250,7 @@ class RichTextStringTable
 		// _lastText must be set before the lookup, because the out argument overwrites _lastWidth
 		// on both hit and miss.
 		this._lastText = text;
+		this._lastFont = font;
 		if (_textWidthCache.TryGetValue(text, out _lastWidth) == false)
 		{
 			this._lastWidth = new Extent(this._metricsProvider.GetTextWidth(this._lastText, font), ExtentUnitType.Pixels);
