@@ -509,8 +509,8 @@ namespace Infragistics.Documents.RichText
                         "Same RichTextStyleBase instance cannot exist in two or more RichTextStyleCollections.");
                 }
 
-                // The removal is called with the new owner rather than the current one.
-                RichTextStyleCollection.RemoveStyleListenerHelper(owner, _basedOn, this);
+                // The listener is removed from the current owner before the new one is set.
+                RichTextStyleCollection.RemoveStyleListenerHelper(_owner, _basedOn, this);
                 _owner = owner;
                 RichTextStyleCollection.AddStyleListenerHelper(_owner, _basedOn, this, false);
                 // The owner decides which base style and document defaults apply, so the cached
