@@ -154,10 +154,10 @@ namespace Infragistics.Documents.RichText
         {
             base.InitializeParent(parent);
 
-            // Run settings inherit from the paragraph, so a run placed in a new paragraph must
-            // re-resolve.
+            // Run settings inherit from the paragraph and parent, so a run placed under a new
+            // parent must re-resolve.
             ParagraphNode ownerParagraph = parent as ParagraphNode;
-            if (ownerParagraph != null)
+            if (ownerParagraph != null || parent != null)
             {
                 this.DirtyStyleInfo();
             }
