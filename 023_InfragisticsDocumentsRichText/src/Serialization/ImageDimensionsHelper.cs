@@ -141,7 +141,7 @@ namespace Infragistics.Documents.RichText.Serialization
             int width = ReadInt32(binaryReader, true);
             int height = ReadInt32(binaryReader, true);
 
-            return new Size(width, height);
+            return new Size(width, Math.Abs(height));
         }
 
         /// <summary>
@@ -216,7 +216,8 @@ namespace Infragistics.Documents.RichText.Serialization
         }
 
         /// <summary>
-        /// Walks the marker segments after SOI and stops at the first 0xC0 frame header; any byte
+        /// Walks the marker segments after SOI and stops at the first start-of-frame header (0xC0-0xCF
+        /// except 0xC4, 0xC8 and 0xCC); any byte
         /// other than 0xFF where a marker should start ends the walk with null.
         /// </summary>
         private static Size? GetJfifDimensions(BinaryReader binaryReader)
@@ -233,9 +234,9 @@ namespace Infragistics.Documents.RichText.Serialization
                 var markerByte = binaryReader.ReadByte();
                 // The length is big-endian and counts its own two bytes, hence the "- 2" when
                 // skipping.
-                var markerBlockLength = ReadInt16(binaryReader, false);  //number of bytes that follow in block
+                var markerBlockLength = ReadUInt16(binaryReader, false);  //number of bytes that follow in block
 
-                if (markerByte == 0xc0)// frame starts with 0xff 0xc0 so the next byte after this one will be the number 0xc0
+                if (markerByte >= 0xc0 && markerByte <= 0xcf && markerByte != 0xc4 && markerByte != 0xc8 && markerByte != 0xcc)// frame starts with 0xff followed by a start-of-frame marker byte (0xc0 for baseline, 0xc2 for progressive, etc.)
                 {
                     //Read through the constant values in the header
                     binaryReader.ReadByte();                    
