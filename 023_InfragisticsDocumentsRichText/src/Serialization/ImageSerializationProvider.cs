@@ -181,6 +181,14 @@ namespace Infragistics.Documents.RichText.Serialization
 				// versions, so it is read rather than assumed to be 40.
 				int headerSize = dibHeader.biSize;
 
+				// a zero colour count means the full palette for bit depths of 8 or less
+				int colorCount = dibHeader.biClrUsed;
+				if (colorCount == 0 && dibHeader.biBitCount > 0 && dibHeader.biBitCount <= 8)
+					colorCount = 1 << dibHeader.biBitCount;
+
+				// bitfields with a 40-byte info header are followed by three colour masks
+				int maskSize = (dibHeader.biCompression == 3 && headerSize == 40) ? 12 : 0;
+
 				// the file size is the size of the file header, the info header
 				// and the image data
 				int fileSize = BITMAPFILEHEADER.Size + dibHeader.biSize + dibHeader.biSizeImage;
@@ -192,10 +200,10 @@ namespace Infragistics.Documents.RichText.Serialization
 					bfSize = fileSize,
 					bfReserved1 = 0,
 					bfReserved2 = 0,
-					bfOffBits = BITMAPFILEHEADER.Size + headerSize + (dibHeader.biClrUsed * 4)
+					bfOffBits = BITMAPFILEHEADER.Size + headerSize + maskSize + (colorCount * 4)
 				};
 
-				// Example: a 40-byte info header with biClrUsed of 0 places the pixels at offset
+				// Example: a 40-byte info header of a 24-bit image with no palette places the pixels at offset
 				// 14 + 40 + 0 = 54; with 256 palette entries the offset becomes 54 + 1024 = 1078.
 				byte[] fileHeaderBytes = fileHeader.ToByteArray();
 
