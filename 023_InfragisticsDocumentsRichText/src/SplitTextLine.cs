@@ -37,7 +37,7 @@ namespace Infragistics.Documents.RichText
             lineContent._splitContent = new RichTextGroupContentItem( subString, widthOfSubstring, trailingSpaces, 1 );
 
             // subtract the width of the content and add the width of our substring
-            lineContent._width -= sourceLine[contentItemCount - 1].ContentWidth - widthOfSubstring;
+            lineContent._width = sourceLine._width - (sourceLine[contentItemCount - 1].ContentWidth - widthOfSubstring);
 
             return lineContent;
         }
