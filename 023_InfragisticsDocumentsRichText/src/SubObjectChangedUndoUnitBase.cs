@@ -176,8 +176,8 @@ namespace Infragistics.Documents.RichText
             // it along as-is...
             //
             value.ApplyUndo(_targetProp._key, _oldValue);
-            // Always returns false, even after the old value has been applied.
-            return false;
+            // Returns true once the old value has been applied.
+            return true;
         }
 
         // ----------------------------------------------------------------------
