@@ -305,9 +305,8 @@ namespace Infragistics.Documents.RichText
                 case UndoCollectionChangeAction.Replace:
                     {
                         var oldTab = collectionChange.OldValue;
-                        // Only position and alignment are restored. The leader falls back to its
-                        // default.
-                        this.AddTab(oldTab.Position, oldTab.Alignment);
+                        // The whole tab stop is restored, including its leader.
+                        this.ProcessAdd(oldTab);
                     }
                     break;
             }
