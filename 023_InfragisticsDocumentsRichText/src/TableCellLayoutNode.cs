@@ -427,8 +427,11 @@ namespace Infragistics.Documents.RichText
 				}
 			}
 
-			// When no child block reports a hit, or the point lies outside the cell, the cell
-			// itself is returned as the result.
+			// A point outside the cell gives no result. When no child block reports a hit, the
+			// cell itself is returned as the result.
+			if ( overallRect != null && !overallRect.Value.Contains( layoutPoint ) )
+				return null;
+
 			return new RichTextHitTestResult( RichTextHitTestResultArea.TableCell, this, this, this );
 		}
 
