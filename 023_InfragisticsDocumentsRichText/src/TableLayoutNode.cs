@@ -1307,7 +1307,7 @@ namespace Infragistics.Documents.RichText
                 {
                     SpannedColumnsInfo spanningInfo = col._spanningInfo[j];
                     int spanStart = spanningInfo._key._index;
-                    int spanEnd = spanStart + spanningInfo._key._span;
+                    int spanEnd = spanStart + spanningInfo._key._span - 1;
                     int overlapStart = Math.Max( firstColumn, spanStart );
                     int overlapEnd = Math.Min( lastColumn, spanEnd );
 
@@ -2836,7 +2836,7 @@ namespace Infragistics.Documents.RichText
 
                     // This is the number of grid columns left after this row's cells, which
                     // becomes the new trailing empty count when it differs.
-                    var tableRowIndex = leadingEmptyCells + tableRowCellIndex - this._columns.Count;
+                    var tableRowIndex = this._columns.Count - (leadingEmptyCells + tableRowCellIndex);
 
                     var node = row.DocumentNode as TableRowNode;
                     var rowSettings = node.Settings;
