@@ -144,9 +144,10 @@ namespace Infragistics.Documents.RichText
 			}
 
 			Extent extent;
-			// Negative extents are refused here so the constructor is not reached with them; a
-			// zero extent with Exact still reaches the constructor, which throws.
-			if (Extent.TryParse(value, formatProvider, out extent) && extent.Emus >= 0)
+			// Negative extents, and Exact extents below one twip, are refused here so the
+			// constructor is not reached with them.
+			if (Extent.TryParse(value, formatProvider, out extent) && extent.Emus >= 0 &&
+				(rule != ExtentRule.Exact || extent.Twips >= 1))
 			{
 				result = new TableRowHeight(extent, rule);
 				return true;
