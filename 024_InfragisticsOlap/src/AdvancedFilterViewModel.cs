@@ -339,6 +339,9 @@ namespace Infragistics.Olap
 		{
 			var supportFilters = OlapViewModel as ISupportFilters;
 
+			if ( LabelConditionViewModels == null )
+				return;
+
 			if ( supportFilters != null && supportFilters.FilterExpressions != null )
 			{
 				ClearLabelConditions();
