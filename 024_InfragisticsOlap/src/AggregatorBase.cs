@@ -528,9 +528,9 @@ namespace Infragistics.Olap
 				// Removing from the end avoids shifting the remaining elements. Each RemoveAt goes
 				// through RemoveItem, so a Remove notification is raised per item before the final
 				// Reset.
-				while (this.Count > 0)
+				for (int i = this.Count - 1; i >= 0; i--)
 				{
-					this.RemoveAt(this.Items.Count - 1);
+					this.RemoveAt(i);
 				}
 
 				this.OnPropertyChanged("Count");
@@ -681,10 +681,8 @@ namespace Infragistics.Olap
 			// Int64.MaxValue when none are present, so no shift is applied. items is enumerated
 			// several times and must stay stable between passes.
 			var minIndex = Int64.MaxValue;
-			// itemsCount starts as the number of all elements of items and is reduced for each
-			// present item at or after index. It ends as the number of moved items that sit before
-			// the destination.
-			var itemsCount = items.Count();
+			// itemsCount counts the present moved items that sit before the destination.
+			var itemsCount = 0;
 
 			foreach (var item in items)
 			{
@@ -692,9 +690,9 @@ namespace Infragistics.Olap
 				{
 					int itemIndex = this.IndexOf(item);
 
-					if (itemIndex >= index)
+					if (itemIndex < index)
 					{
-						--itemsCount;
+						++itemsCount;
 					}
 
 					minIndex = Math.Min(minIndex, itemIndex);
