@@ -98,8 +98,13 @@ namespace Infragistics.Olap
         public IAggregationResult Evaluate(IAggregationResult oldResult, object value)
         {
             // Because `as` is used, a result of the wrong type is treated like null and starts a
-            // new average. A null value with a non-nullable T throws, while a null with a nullable
-            // T is still counted in ItemsCount without changing the sum.
+            // new average. A null value is skipped and does not count in ItemsCount.
+            if (value == null)
+            {
+                var existing = oldResult as IAggregationResult<decimal?, AverageValue<T>>;
+                return existing ?? new AverageResult<T>(null, new AverageValue<T>());
+            }
+
             return this.Evaluate(oldResult as IAggregationResult<decimal?, AverageValue<T>>, (T)value);
         }
         #endregion // IAggregator<decimal?,AverageValue<T>,T> Members
