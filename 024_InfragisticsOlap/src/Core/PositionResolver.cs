@@ -19,6 +19,7 @@ namespace Infragistics.Olap.Core
 		private PositionItemInfo<TKey, TSortKey> _rootPositionInfo;
 		private TKey _rootTupleInfoKey;
 		private TKey _rootTupleInfoParentKey;
+		private readonly object _registrationLock = new object();
 		#endregion // Members
 
 		#region Constructor
@@ -317,24 +318,27 @@ namespace Infragistics.Olap.Core
 			if (position.IsEmpty && 1 == Positions.Count && Positions[0].IsEmpty)
 				return 0;
 
-			// Tries the tree first. A miss is final only once every position has been registered.
-			if (_registeredPositionsCount > 0)
+			lock (_registrationLock)
 			{
-				var registeredIndex = GetPositionIndexImpl(position);
-				if (registeredIndex > -1)
-					return registeredIndex;
+				// Tries the tree first. A miss is final only once every position has been registered.
+				if (_registeredPositionsCount > 0)
+				{
+					var registeredIndex = GetPositionIndexImpl(position);
+					if (registeredIndex > -1)
+						return registeredIndex;
 
-				if (_registeredPositionsCount == Positions.Count)
-					return -1;
+					if (_registeredPositionsCount == Positions.Count)
+						return -1;
+				}
+
+				return RegisterAndGetPositionIndex(position);
 			}
-
-			return RegisterAndGetPositionIndex(position);
 		}
 
 	    /// <summary>
 	    /// Runs GetPositionIndex on a BackgroundWorker and reports the result through
-	    /// GetPositionIndexCompleted. The tree is shared with synchronous callers without any
-	    /// locking shown here.
+	    /// GetPositionIndexCompleted. The tree is shared with synchronous callers; registration
+	    /// and lookup are serialized by a lock.
 	    /// </summary>
 	    public void GetPositionIndexAsync(IPosition<TKey, TSortKey> position)
 		{
@@ -403,6 +407,7 @@ namespace Infragistics.Olap.Core
 		{			
 			var noLookupPosition = (null == lookupPosition);
 			var result = -1;
+			lock (_registrationLock)
 			for(int i = _registeredPositionsCount; i < Positions.Count;i++)
 			{
 				var position = Positions[i];
