@@ -2509,7 +2509,7 @@ namespace Infragistics.Olap
             MeasureGroup = null;
             _metadata.Clear();
             FullResult = Data.Base.Result.Empty;
-            Result = Data.Base.Result.Empty;
+            RawResult = Data.Base.Result.Empty;
             HierarchizedResult = Data.Base.Result.Empty;
             Result = Data.Base.Result.Empty;
             Processing = false;
