@@ -273,9 +273,8 @@ namespace Infragistics.Olap
         /// </summary>
         public void WaitToLoad()
         {
-            // Reset before waiting, so a signal left from an earlier load does not release this
-            // caller. A load that finished before the Reset is missed and the call blocks.
-            this._waitToLoad.Reset();
+            // The signal is reset when a load starts, so a signal left from an earlier load does
+            // not release this caller, and a load that already finished does not block it.
             this._waitToLoad.WaitOne();
         }
 
@@ -681,7 +680,7 @@ namespace Infragistics.Olap
                     completed = true;
                 }
 
-                if (hier != null)
+                if (hier != null && hier == this.Hierarchy)
                 {
                     FillFromHierarchyMembers(hier);
                     completed = true;
@@ -733,6 +732,7 @@ namespace Infragistics.Olap
             if (this._providerSimultaneouslyCalls == 0)
             {
                 this.IsLoadingMembers = true;
+                this._waitToLoad.Reset();
 
                 this.DataProvider.LoadMembersCompleted += ProviderLoadMembersCompleted;
             }
@@ -873,6 +873,7 @@ namespace Infragistics.Olap
                     }
                 }
 
+                this._nonCommitedSelectionStateMembers.Clear();
                 this.HasPendingChanges = false;
             }
         }        
