@@ -98,9 +98,9 @@ namespace Infragistics.Olap
 						bool all = true;
 						for ( int i = 0; i < cParams.Length; i++ )
 						{
-							// A parameter passes if its type can be assigned to the connector
-							// type. For example, a connector typed object accepts any parameter.
-							if ( !interfaceConnectors[ i ].IsAssignableFrom( cParams[ i ].ParameterType ) )
+							// A parameter passes if the connector type can be assigned to its
+							// type. For example, a parameter typed object accepts any connector.
+							if ( !cParams[ i ].ParameterType.IsAssignableFrom( interfaceConnectors[ i ] ) )
 							{
 								all = false;
 							}
@@ -137,9 +137,8 @@ namespace Infragistics.Olap
 					{
 						if ( constructorSet == null )
 						{
-							// Creates partType itself when it is a class, not the registered key
-							// type.
-							return ( partType.IsClass ) ? Activator.CreateInstance( partType ) : Activator.CreateInstance( kvp.Key );
+							// Creates the registered key type with its default constructor.
+							return Activator.CreateInstance( kvp.Key );
 						}
 
 						object[] args = new object[ constructorSet.Length ];
