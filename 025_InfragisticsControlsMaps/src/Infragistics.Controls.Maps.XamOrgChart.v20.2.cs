@@ -864,6 +864,13 @@ namespace Infragistics.Controls.Maps
 			// entry.
 			if (this.ChildPropertyNamesByItemsSource.ContainsKey(itemsSource) && this.ChildPropertyNamesByItemsSource[itemsSource] == childrenPropertyName)
 				return;
+
+			if (this.ChildPropertyNamesByItemsSource.ContainsKey(itemsSource))
+			{
+				FastItemsSource oldFastItemsSource = this.FastItemsSourcesByItemsSource[itemsSource];
+				this.RemoveChildItems(oldFastItemsSource, 0, oldFastItemsSource.Count);
+				this.RemoveItemsSource(itemsSource);
+			}
 			
 			this.ItemsSources.Add(itemsSource);
 			this.ChildPropertyNamesByItemsSource[itemsSource] = childrenPropertyName;
@@ -1323,7 +1330,7 @@ namespace Infragistics.Controls.Maps
 					// A Change event for a child means one of its properties changed; only a
 					// property that the child uses as a children collection causes its child nodes
 					// to be rebuilt.
-					OrgChartNode node = this.ChildItems[ea.Position];
+					OrgChartNode node = this.ChildItems[this.GetItemsSourceStartIndex(fis) + ea.Position];
 
 					if (node.NodeLayout != null && node.ChildPropertyNamesByItemsSource.ContainsValue(ea.PropertyName))
 					{
