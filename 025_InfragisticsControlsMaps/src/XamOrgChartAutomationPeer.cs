@@ -171,10 +171,14 @@ namespace Infragistics.Controls.Maps
 
 			foreach (var node in this.XamOrgChart.SelectedNodes)
 			{
+				if (node.Control == null)
+					continue;
+
 				var peer = UIElementAutomationPeer.FromElement(node.Control) ??
 					UIElementAutomationPeer.CreatePeerForElement(node.Control);
 
-				peers.Add(this.ProviderFromPeer(peer));
+				if (peer != null)
+					peers.Add(this.ProviderFromPeer(peer));
 			}
 				
 			return peers.ToArray();
