@@ -198,7 +198,7 @@ namespace Infragistics.Controls
 					if ( MaxWidth == 0 || IGFormattedTextUtilities.LessThanOrClose( MaxWidth, line.WidthIncludingTrailingWhitespace ) )
 						line.Draw( dc, pt, InvertAxes.None );
 					else
-						line.Draw( dc, new Point( (MaxWidth - line.Width) /2f, pt.Y ), InvertAxes.None );
+						line.Draw( dc, new Point( pt.X + (MaxWidth - line.Width) /2f, pt.Y ), InvertAxes.None );
 					break;
 
 				case IGTextAlignment.Fill:
