@@ -192,8 +192,9 @@ namespace Infragistics.Documents.Excel
             if (context != null)
             {
                 _cachedItem = null;
-                // cellFormatDataWasCleared is not reset here, so a reused instance can carry over
+                // cellFormatDataWasCleared is reset here, so a reused instance does not carry over
                 // a true flag from its previous use.
+                context.cellFormatDataWasCleared = false;
                 context.columnIndex = columnIndex;
                 context.cellBlock = cellBlock;
                 context.cellFormatData = cellFormatData;
