@@ -396,7 +396,7 @@ namespace Infragistics.Documents.Excel
         {
             _ChangeInfos[IsProtectedID].OnChangeProcessed<SheetChangeInfoContext, Sheet>(this._changeInfoContext, this, this);
 
-            this.RaisePropertyChanged("Protected");
+            this.RaisePropertyChanged("IsProtected");
         }
 
         internal virtual void OnRemovedFromCollection()
