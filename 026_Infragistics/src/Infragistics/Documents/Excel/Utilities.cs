@@ -1118,10 +1118,8 @@ namespace Infragistics.Documents.Excel
 			byte blue = (byte)((value & 0x0000FF00) >> 8);
 			byte green = (byte)((value & 0x00FF0000) >> 16);
 			byte red = (byte)((value & 0xFF000000) >> 24);
-			// The argument order red, alpha, blue, green matches how this encoding packs its
-			// bytes, so alpha comes from the high byte and the other channels from the lower
-			// three.
-			return Color.FromArgb(red, alpha, blue, green);
+			// The channels read from the RGBA encoding are passed in ARGB order.
+			return Color.FromArgb(alpha, red, green, blue);
 		}
 		#endregion //DecodeLongRGBA
 
