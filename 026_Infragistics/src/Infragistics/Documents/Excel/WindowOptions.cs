@@ -285,7 +285,7 @@ namespace Infragistics.Documents.Excel
 						var s = this.workbook.Sheets[i];
 						otherDisplayOptions = this.GetDisplayOptionsForSheet(s);
 
-						if (otherDisplayOptions.Visibility == WorksheetVisibility.Visible)
+						if (null == otherDisplayOptions || otherDisplayOptions.Visibility == WorksheetVisibility.Visible)
 						{
 							this.selectedSheet = s;
 							return;
@@ -298,7 +298,7 @@ namespace Infragistics.Documents.Excel
 						var s = this.workbook.Sheets[i];
 						otherDisplayOptions = this.GetDisplayOptionsForSheet(s);
 
-						if (otherDisplayOptions.Visibility == WorksheetVisibility.Visible)
+						if (null == otherDisplayOptions || otherDisplayOptions.Visibility == WorksheetVisibility.Visible)
 						{
 							this.selectedSheet = s;
 							return;
@@ -456,7 +456,7 @@ namespace Infragistics.Documents.Excel
 			{
 				if (this.tabBarWidth != value)
 				{
-					if(this.tabBarWidth < 0 || 1000 < this.tabBarWidth)
+					if(value < 0 || 1000 < value)
 						throw Utilities.CreateArgumentOutOfRangeException("value",value,Utilities.GetString("LE_ArgumentOutOfRangeException_TabBarWidth"));
 					
 					_ChangeInfos[TabBarWidthID].UpdateField<WindowOptions, int>( this, ref this.tabBarWidth, value );
