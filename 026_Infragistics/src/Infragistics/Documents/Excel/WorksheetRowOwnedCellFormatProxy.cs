@@ -56,9 +56,9 @@ namespace Infragistics.Documents.Excel
 
 		/// <summary>
 		/// Shared by all instances. A row-format change is allowed when either the cell-format or
-		/// the column-format permission is granted.
+		/// the row-format permission is granted.
 		/// </summary>
-		private static readonly ChangeInfo[] _ChangeInfos = WorksheetCellFormatProxy.CreateChangeInfos(ExcelChangeAction.RowFormat, WorksheetPermissions.FormatCells | WorksheetPermissions.FormatColumns);
+		private static readonly ChangeInfo[] _ChangeInfos = WorksheetCellFormatProxy.CreateChangeInfos(ExcelChangeAction.RowFormat, WorksheetPermissions.FormatCells | WorksheetPermissions.FormatRows);
 
 		#endregion Private/Internal vars
 	}
