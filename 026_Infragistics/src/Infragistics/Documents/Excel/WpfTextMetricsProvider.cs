@@ -70,8 +70,8 @@ namespace Infragistics.Documents.Excel
 		{
 			var rp = this.GetTextRunProperties(format);
 			StringTextSource strSource = new StringTextSource(text, 0, text.Length, rp);
-			// Wrapping only applies when the caller supplies a size and the format wraps text.
-			TextWrapping wrapping = proposedSize.HasValue && format.ComputedWrapText ? TextWrapping.Wrap : TextWrapping.NoWrap;
+			// Wrapping only applies when the caller supplies a size, the format wraps text and single-line rendering is not forced.
+			TextWrapping wrapping = !forceSingleLine && proposedSize.HasValue && format.ComputedWrapText ? TextWrapping.Wrap : TextWrapping.NoWrap;
 			IGTextParagraphProperties pp = new IGTextParagraphProperties(FlowDirection.LeftToRight,
 				rp, wrapping, IGTextAlignment.Left);
 
