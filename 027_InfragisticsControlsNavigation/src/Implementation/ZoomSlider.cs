@@ -290,12 +290,12 @@ namespace Infragistics.Controls.Navigation.Implementation
             }
             else
             {
-                // The sizes here are not clamped, so the insets and BarExtent must fit inside the
-                // viewport for the Rect to be built.
+                // Clamped at 0 as in the horizontal case, so oversized insets or BarExtent give an
+                // empty track instead.
                 this.InsetViewport = new Rect(Viewport.Left, Viewport.Top + StartInset, 
-                    Viewport.Width, Viewport.Height - StartInset - EndInset);
+                    Viewport.Width, System.Math.Max(0, Viewport.Height - StartInset - EndInset));
                 this.TrackViewport = new Rect(InsetViewport.Left, InsetViewport.Top + TrackStartInset, 
-                    InsetViewport.Width - BarExtent, InsetViewport.Height - TrackStartInset - TrackEndInset);
+                    System.Math.Max(0, InsetViewport.Width - BarExtent), System.Math.Max(0, InsetViewport.Height - TrackStartInset - TrackEndInset));
             }
             // The layout changed, so the next UpdateVisuals must recompute every visual.
             this.TrackDirty();
