@@ -311,9 +311,10 @@ namespace Infragistics.Controls.Navigation.Implementation
             }
 
             // Compared by reference to the last font seen by this view, which is shared by both
-            // callouts. If the other callout already applied this font, this text block keeps its
-            // old font.
-            if (_currentCalloutFontInfo != fontInfo)
+            // callouts, and to this text block's own font values.
+            if (_currentCalloutFontInfo != fontInfo
+                || calloutText.FontFamily != fontInfo.FontFamily
+                || (fontInfo.FontSize != null && calloutText.FontSize != fontInfo.FontSize.Value))
             {
                 _currentCalloutFontInfo = fontInfo;
 
