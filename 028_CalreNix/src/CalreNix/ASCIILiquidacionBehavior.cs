@@ -36,13 +36,13 @@ namespace CalreNix
                 listaCuentas.AddRange(
                     ListLiquidaciones
                     .Select(x => x.Persona)
-                    .Select(x => x.ACC_cuenta_contable_cliente)
+                    .Select(x => x?.ACC_cuenta_contable_cliente)
                     .ToList());
 
                 listaCuentas.AddRange(
                     ListLiquidaciones
                     .Select(x => x.Persona)
-                    .Select(x => x.ACC_cuenta_contable_proveedor)
+                    .Select(x => x?.ACC_cuenta_contable_proveedor)
                     .ToList());
 
                 // Removes repeated accounts so each is written once. Two settlements for the same
@@ -286,7 +286,7 @@ namespace CalreNix
                 // the field is blank.
                 if (obj.Importe_ret_despues_imp != null)
                 {
-                    if (obj.Persona.Fk_cc_retencion_desp_imp.HasValue())
+                    if (obj.Persona != null && obj.Persona.Fk_cc_retencion_desp_imp.HasValue())
                     {
                         CodigoCuentaContable = obj.Persona.Fk_cc_retencion_desp_imp;
                     }
