@@ -726,9 +726,9 @@ namespace CalreNix
             nullable1 = Fk_mot_devolucion;
             Motivos_devolucion = null;
             Fk_mot_devolucion = nullable1;
-            Guid? nullable3 = Codigo_direccion_fiscal;
+            Guid? nullable3 = Codigo_direccion_destino;
             Personas_direcciones = null;
-            Codigo_direccion_fiscal = nullable3;
+            Codigo_direccion_destino = nullable3;
             // Tax rows on the note get the same treatment: stop tracking, keep the key, drop the
             // reference, clear original values, restart tracking. Each child does this on its own,
             // because stopping tracking on the note does not reach its children.
@@ -753,7 +753,7 @@ namespace CalreNix
             // For each line, every referenced article, tax, analytic centre, origin and account is
             // detached and its key restored, then the same is done for the line's lots, taxes and
             // distributions.
-            for (int i = 0; i < _alb_compra_lineas.Count(); i++)
+            for (int i = 0; i < Alb_compra_lineas.Count(); i++)
             {
                 ObjectWithChangeTrackerExtensions.StopTracking(_alb_compra_lineas[i]);
                 str = _alb_compra_lineas[i].Fk_articulo;
