@@ -623,7 +623,7 @@ namespace CalreNix
                                 // statements reference the lot.
                                 db.SaveChanges();
                                 //Arrastrar la añada y la tabla de variedades de Lote
-                                if (db.Articulos.FirstOrDefault(x => x.Codigo == lin.Fk_articulo).Control_añada_variedad_compras.ToBool())
+                                if (artAux != null && artAux.Control_añada_variedad_compras.ToBool())
                                 {
                                     // Year and varieties are copied from the lot on the linked
                                     // order line, but only when that order lot has a year and its
@@ -648,7 +648,7 @@ namespace CalreNix
                                             var añadaGuardada = auxdsAñadayVariaedades.Tables[0].Rows[0]["Añada"].ToIntNullable();
                                             var cuentaVariedades = auxdsAñadayVariaedades.Tables[0].Rows[0]["Proporcion"].ToDecimalNullable();
                                             var artPedido = auxdsAñadayVariaedades.Tables[0].Rows[0]["Fk_articulo"].ToString();
-                                            var lotePedido = auxdsAñadayVariaedades.Tables[0].Rows[0]["Lote"];
+                                            var lotePedido = auxdsAñadayVariaedades.Tables[0].Rows[0]["Lote"].ToString();
 
                                             if (!añadaGuardada.HasValue || cuentaVariedades < LongitudMinimaPesoProteico)
                                             {
@@ -680,7 +680,8 @@ namespace CalreNix
                                         }
                                         else
                                         {
-                                            Global.LiteralList.Add($"El Lote {auxdsAñadayVariaedades.Tables[0].Rows[0]["Lote"]} del pedido {auxdsAñadayVariaedades.Tables[0].Rows[0]["Serie"]}-{auxdsAñadayVariaedades.Tables[0].Rows[0]["Numero"]} no está registrado en la tabla lotes previamente. No podemos arrastrar los valores hacia el albarán.\n\nRecuerde ir a la tabla lotes e introducirlas manualmente para el artículo{lin.Articulo} y el lote {linLote.Lote} de este albarán.");
+                                            var filaPedido = auxdsAñadayVariaedades.Tables[0].Rows.Count > 0 ? auxdsAñadayVariaedades.Tables[0].Rows[0] : null;
+                                            Global.LiteralList.Add($"El Lote {filaPedido?["Lote"]} del pedido {filaPedido?["Serie"]}-{filaPedido?["Numero"]} no está registrado en la tabla lotes previamente. No podemos arrastrar los valores hacia el albarán.\n\nRecuerde ir a la tabla lotes e introducirlas manualmente para el artículo{lin.Articulo} y el lote {linLote.Lote} de este albarán.");
                                         }
                                     }
                                     else
