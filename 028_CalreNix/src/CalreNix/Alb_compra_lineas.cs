@@ -2546,7 +2546,6 @@ namespace CalreNix
 
         public void ActualizaImportes(decimal? dto_pp, decimal? dto_esp, Divisa divisa)
         {
-            dto_esp = 0m;
             // The currency entity is converted to its DTO with the MC_News configuration before
             // the calculation runs.
             ActualizaImportes(dto_pp, dto_esp, divisa.Adapt<DivisasDto>(MapsterConfigClass.MC_News));
@@ -2737,6 +2736,7 @@ namespace CalreNix
                     // the example, the third lot goes from 5 to 10 - 8 = 2. A lot that exactly
                     // equals the remainder also lands here and keeps its value.
                     lote.Cantidad = (Cantidad - cantidades_lotes_recorridas).ToDecimal();
+                    cantidades_lotes_recorridas += lote.Cantidad;
                 }
             }
             // Removal happens after the walk because removing inside the foreach would change the
