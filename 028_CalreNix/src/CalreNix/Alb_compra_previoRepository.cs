@@ -31,7 +31,7 @@ namespace CalreNix
             {
                 if (sqlWhere != "")
                 {
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
                     {
                         clausula = clausula + "it." + sqlAnd + " AND (";
                      
@@ -44,7 +44,7 @@ namespace CalreNix
                     clausula = clausula + "  ||  it.Observaciones LIKE @busqueda";
                     clausula = clausula + "  ||  CAST( it.Estado AS System.String) LIKE @busqueda";
 
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
                     {
                         clausula = clausula + ")";
                     }
