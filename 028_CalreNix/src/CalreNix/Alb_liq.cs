@@ -2596,7 +2596,6 @@ namespace CalreNix
             Campañas = null;
             Fk_campaña = idCamp;
             Seccione = null;
-            Centro = null;
             // Each line gets the same save, clear and restore per reference: Articulo with
             // Articulo1, Fk_articulo_repartir with Articulo2, Almacen with Almacene, and Do_1 to
             // Do_3 with Denom_origen to Denom_origen2.
