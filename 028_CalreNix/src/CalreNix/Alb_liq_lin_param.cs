@@ -36,9 +36,9 @@ namespace CalreNix
                             throw new InvalidOperationException("The property 'Serie' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                         }
                     }
-                    else if (!IsDeserializing)
+                    if (!IsDeserializing)
                     {
-                        // With tracking off, a key that no longer matches the loaded parent
+                        // A key that no longer matches the loaded parent
                         // detaches it. Detaching also removes this entity from the parent's
                         // collection. This step is skipped while deserializing, when fixups are
                         // suppressed.
@@ -72,7 +72,7 @@ namespace CalreNix
                             throw new InvalidOperationException("The property 'Numero' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                         }
                     }
-                    else if (!IsDeserializing)
+                    if (!IsDeserializing)
                     {
                         if (Alb_liq_lin != null && Alb_liq_lin.Numero != value)
                         {
@@ -101,7 +101,7 @@ namespace CalreNix
                             throw new InvalidOperationException("The property 'Linea' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                         }
                     }
-                    else if (!IsDeserializing)
+                    if (!IsDeserializing)
                     {
                         if (Alb_liq_lin != null && Alb_liq_lin.Linea != value)
                         {
@@ -130,7 +130,7 @@ namespace CalreNix
                             throw new InvalidOperationException("The property 'Parametro' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                         }
                     }
-                    else if (!IsDeserializing)
+                    if (!IsDeserializing)
                     {
                         // The same detach rule applies here, against Parametros_analisis.Codigo.
                         if (Parametros_analisis != null && Parametros_analisis.Codigo != value)
