@@ -199,7 +199,7 @@ namespace CalreNix
 
             // Each line's article, kit article, VAT and ledger account references are detached in
             // the same way, keeping only their key values.
-            for (int i = 0; i < _alb_venta_lineas.Count(); i++)
+            for (int i = 0; _alb_venta_lineas != null && i < _alb_venta_lineas.Count(); i++)
             {
                 var temps = _alb_venta_lineas[i].Fk_articulo; _alb_venta_lineas[i].Articulo = null; _alb_venta_lineas[i].Fk_articulo = temps;
                 temps = _alb_venta_lineas[i].Fk_articulo_kit; _alb_venta_lineas[i].Articulo1 = null; _alb_venta_lineas[i].Fk_articulo_kit = temps;
