@@ -309,7 +309,8 @@ namespace CalreNix
                     var it = item.Value;
                     int decimales = divisa.Decimales_importes.ToInt();
                     var ivabaseaux = this.Alb_venta_ivas.FirstOrDefault(cond =>
-                        item.Value.Valor_iva == cond.Valor_iva
+                        cond.Codigo_iva == item.Key
+                        && item.Value.Valor_iva == cond.Valor_iva
                         && item.Value.Valor_recargo == cond.Valor_recargo
                         && item.Value.Valor_irpf == cond.Valor_irpf
                     );
