@@ -2762,7 +2762,7 @@ namespace CalreNix
                 {
                     unidades += item.Cantidad;
                 }
-                else if (Math.Abs(Cantidad.ToDecimal()) > Math.Abs(unidades.ToDecimal()) + Math.Abs(item.Cantidad.ToDecimal()))
+                else if (Math.Abs(Cantidad.ToDecimal()) == Math.Abs(unidades.ToDecimal()) + Math.Abs(item.Cantidad.ToDecimal()))
                 {
                     unidades += item.Cantidad;
                 }
