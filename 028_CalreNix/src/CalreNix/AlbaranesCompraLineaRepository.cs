@@ -211,6 +211,8 @@ namespace CalreNix
                     fechaInicio = Extensores.ToDateTime(filtro.FechaFin);
                 }
 
+                // The page ends on that day and starts three months earlier.
+                DateTime fechaFinPagina = fechaInicio;
                 fechaMaxima = SqlDateTime.MinValue.Value;
                 // Stepping back three months is skipped when it would fall below
                 // SqlDateTime.MinValue (1 Jan 1753), which SQL Server datetime cannot hold. For
@@ -224,7 +226,12 @@ namespace CalreNix
 
                 string temp = string.Format("{0} {1}", sql, GeneraQuery(filtro));
 
-                ObjectResult<AlbaranesCompraLinea> AlbaranesCompraLinea = db.ExecuteStoreQuery<AlbaranesCompraLinea>(temp);
+                string campoFechaPagina = filtro.TipoFecha == 1 ? "Fecha_alb_proveedor" : "Fecha";
+                temp += " AND " + campoFechaPagina + "<=@fechaFinPagina AND " + campoFechaPagina + ">=@fechaInicioPagina";
+
+                ObjectResult<AlbaranesCompraLinea> AlbaranesCompraLinea = db.ExecuteStoreQuery<AlbaranesCompraLinea>(temp,
+                    new SqlParameter("@fechaFinPagina", Funciones.FechaConHoraMaxima(fechaFinPagina)),
+                    new SqlParameter("@fechaInicioPagina", Funciones.FechaConHoraMinima(fechaInicio)));
 
                 ObjGlobal aux = new ObjGlobal();
                 aux.Serializa(AlbaranesCompraLinea.ToList());
