@@ -841,7 +841,7 @@ namespace CalreNix {
                     sqlAlb += " AND Alb_venta.Fecha_hora >= CONVERT(DATETIME, '" + Globales.Funciones.FechaConHoraMinima(condicion.FechaInicio) + "', 103)";
                 }
                 if (condicion.FechaFin < System.Data.SqlTypes.SqlDateTime.MaxValue.Value) {
-                    sqlAlb += " AND Alb_venta.Fecha_hora <= CONVERT(DATETIME, '" + Globales.Funciones.FechaConHoraMinima(condicion.FechaFin) + "', 103)";
+                    sqlAlb += " AND Alb_venta.Fecha_hora <= " + Globales.Funciones.DTSqlServerHoraMax(condicion.FechaFin);
                 }
                 if (articulos != "") {
                     sqlAlb += string.Format(" AND Fk_articulo IN ({0})", articulos);
@@ -857,7 +857,7 @@ namespace CalreNix {
                     sqlFactSimp += " AND Facturas_simpl_cabecera.Fecha_hora >= CONVERT(DATETIME, '" + Globales.Funciones.FechaConHoraMinima(condicion.FechaInicio) + "', 103)";
                 }
                 if (condicion.FechaFin < System.Data.SqlTypes.SqlDateTime.MaxValue.Value) {
-                    sqlFactSimp += " AND Facturas_simpl_cabecera.Fecha_hora <= CONVERT(DATETIME, '" + Globales.Funciones.FechaConHoraMinima(condicion.FechaFin) + "', 103)";
+                    sqlFactSimp += " AND Facturas_simpl_cabecera.Fecha_hora <= " + Globales.Funciones.DTSqlServerHoraMax(condicion.FechaFin);
                 }
                 if (articulos != "") {
                     sqlFactSimp += string.Format(" AND Facturas_simpl_lineas.Fk_articulo IN ({0})", articulos);
@@ -874,7 +874,7 @@ namespace CalreNix {
                     sqlOp += " AND Op.Fecha_inicio >= CONVERT(DATETIME, '" + Globales.Funciones.FechaConHoraMinima(condicion.FechaInicio) + "', 103)";
                 }
                 if (condicion.FechaFin < System.Data.SqlTypes.SqlDateTime.MaxValue.Value) {
-                    sqlOp += " AND Op.Fecha_inicio <= CONVERT(DATETIME, '" + Globales.Funciones.FechaConHoraMinima(condicion.FechaFin) + "', 103)";
+                    sqlOp += " AND Op.Fecha_inicio <= " + Globales.Funciones.DTSqlServerHoraMax(condicion.FechaFin);
                 }
                 if (articulos != "") {
                     sqlOp += string.Format(" AND Fk_articulo_componente IN ({0})", articulos);
