@@ -199,6 +199,7 @@ namespace CalreNix
                                   .Skip(VariablesGlobales.TAMAÑO_PAG * nPag)
                                   .Take(VariablesGlobales.TAMAÑO_PAG);
                 ObjGlobal objG = new ObjGlobal();
+                objG.Estado = true;
                 objG.Serializa(items.ToList());
                 return objG;
 
