@@ -229,13 +229,19 @@ namespace CalreNix
                 sql = @"ALTER TABLE dbo.Liquidaciones DROP CONSTRAINT Fk_Liquidaciones_centros";
                 db.ExecuteStoreCommand(sql);
 
-                sql = @"ALTER TABLE Liquidaciones DROP COLUMN Fk_centro";
+                // The line column is added nullable, filled from each line's header and then made
+                // NOT NULL, all before the header column is dropped, so the centre moves with its
+                // data.
+                sql = @"ALTER TABLE Liquidaciones_lineas ADD Fk_centro int NULL";
                 db.ExecuteStoreCommand(sql);
 
-                // The column is NOT NULL and has no default. SQL Server only accepts this when
-                // Liquidaciones_lineas has no rows, so the centre moves from header to line
-                // without carrying data.
-                sql = @"ALTER TABLE Liquidaciones_lineas ADD Fk_centro int NOT NULL";
+                sql = @"UPDATE l SET l.Fk_centro = c.Fk_centro FROM Liquidaciones_lineas l INNER JOIN Liquidaciones c ON c.Id = l.Fk_liquidacion";
+                db.ExecuteStoreCommand(sql);
+
+                sql = @"ALTER TABLE Liquidaciones_lineas ALTER COLUMN Fk_centro int NOT NULL";
+                db.ExecuteStoreCommand(sql);
+
+                sql = @"ALTER TABLE Liquidaciones DROP COLUMN Fk_centro";
                 db.ExecuteStoreCommand(sql);
                 
                 sql = @"ALTER TABLE dbo.Liquidaciones_lineas ADD CONSTRAINT
