@@ -128,9 +128,9 @@ namespace CalreNix
             sql = @"ALTER TABLE dbo.Pagos_cuenta_lineas ADD CONSTRAINT FK_Pagos_cuenta_lineas_Facturas_venta FOREIGN KEY (Fk_serie_fac_venta,Fk_numero_fac_venta) REFERENCES dbo.Facturas_venta(Serie,Numero) ON UPDATE  NO ACTION ON DELETE  NO ACTION";
 
             db.ExecuteStoreCommand(sql);
-            // This key is on Id, not on Fk_vencimiento, so every payment line's own Id must
+            // This key is on Fk_vencimiento, so a non-null due date on a payment line must
             // already exist as a cartera_vencimientos id before the line can be inserted.
-            sql = @"ALTER TABLE dbo.Pagos_cuenta_lineas ADD CONSTRAINT FK_Pagos_cuenta_lineas_cartera_vencimientos FOREIGN KEY(Id) REFERENCES dbo.cartera_vencimientos(id) ON UPDATE  NO ACTION ON DELETE  NO ACTION";
+            sql = @"ALTER TABLE dbo.Pagos_cuenta_lineas ADD CONSTRAINT FK_Pagos_cuenta_lineas_cartera_vencimientos FOREIGN KEY(Fk_vencimiento) REFERENCES dbo.cartera_vencimientos(id) ON UPDATE  NO ACTION ON DELETE  NO ACTION";
 
             db.ExecuteStoreCommand(sql);
 
