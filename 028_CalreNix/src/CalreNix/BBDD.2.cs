@@ -144,21 +144,11 @@ namespace CalreNix
         [DateTimeAttribute("27/08/2012")]
         public void Actualizacion27_08_2012_1()
         {
-            // Deletes run child to parent (line parts and params, then lines, then headers, then
-            // crops, plots and farms) so that no delete hits a row still referenced by a foreign
-            // key. Reordering them makes the step fail on any database that holds data. Every row
-            // in these seven tables is lost, including settlement documents that have nothing to
-            // do with the schema change.
-            string strSQL = "delete from alb_liq_lin_part";
-            db.ExecuteStoreCommand(strSQL);
-
-            strSQL = "delete from alb_liq_lin_param";
-            db.ExecuteStoreCommand(strSQL);
-
-            strSQL = "delete from alb_liq_lin";
-            db.ExecuteStoreCommand(strSQL);
-
-            strSQL = "delete from alb_liq";
+            // Settlement lines keep their rows and only lose their parcel link. Deletes run child
+            // to parent (crops, plots, then farms) so that no delete hits a row still referenced
+            // by a foreign key. Reordering them makes the step fail on any database that holds
+            // data. Every row in these three tables is lost.
+            string strSQL = "update alb_liq_lin set Finca = NULL, Parcela = NULL";
             db.ExecuteStoreCommand(strSQL);
 
             strSQL = "delete from Fincas_cultivos";
