@@ -403,24 +403,34 @@ namespace CalreNix
             db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('EXW','Ex works. Franco fábrica. Domicilio vendedor.')";
+            db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('FCA','Free carrier. Franco transportista. Fábrica o puerto o aeropuerto salida.')";
+            db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('FOB','Free on Board. Franco a bordo. Puerto de sálida.')";
+            db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('FAS','Free alongside ship. Frando al lado del buque. Puerto de salida.')";
+            db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('CPT','Carriage paid to. Transporte pagado hasta lugar acordado destino.')";
+            db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('CFR','Cost and freight. Coste y flete. Puerto de llegada.')";
+            db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('CIP','Carriage and insurance paid to. Transporte y seguro pagado hasta logar acordado destino.')";
+            db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('CIF','Cost,insurance and freight. Coste, seguro y flete. Puerto de llegada.')";
+            db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('DAT','Delivery at terminal. Entrega en terminal. Terminal de llegada(pto. arpto. FFCC, TIR).')";
+            db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('DAP','Delivery at place. Entrega lugar acordado. Lugar convenido destino.')";
+            db.ExecuteStoreCommand(sql);
 
             sql = @"INSERT INTO Incoterm(Codigo,Descripcion) VALUES ('DDP','Delivery duty paid. Entrega lugar acordado derechos pagados. Lugar convenido destino.')";
             db.ExecuteStoreCommand(sql);
