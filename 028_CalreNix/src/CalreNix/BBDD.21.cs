@@ -511,24 +511,24 @@ namespace CalreNix
         public void Actualizacion_2014_07_31_1()
         {
             // The subquery reads Serie_albaran and Numero_albaran from the safata row being
-            // updated. It must return at most one row per safata row, or the UPDATE fails. When it
+            // updated. When several lines hold the parameter, the lowest line's value is taken. When it
             // finds nothing, the column is set to NULL. Valor is turned into a decimal by swapping
             // a comma for a dot, so "1,2500" becomes 1.2500. A NULL Valor becomes 0. A text that
             // still isn't numeric, or exceeds 999.9999, makes the cast fail.
             string t_sql = "update safata set Rendimiento_industrial =\r\n" +
-            "            (select cast(replace(isnull(p.Valor,0), ',', '.') as decimal(7,4)) as Rendimiento from alb_liq_lin_param p\r\n" +
+            "            (select top 1 cast(replace(isnull(p.Valor,0), ',', '.') as decimal(7,4)) as Rendimiento from alb_liq_lin_param p\r\n" +
             "            inner join alb_liq_lin l\r\n" +
             "            on p.Serie = l.Serie and p.Numero = l.Numero and p.Linea = l.Linea\r\n" +
-            "            where p.Serie = Serie_albaran and p.Numero = Numero_albaran and p.Parametro = 1020)";
+            "            where p.Serie = Serie_albaran and p.Numero = Numero_albaran and p.Parametro = 1020 order by p.Linea)";
             db.ExecuteStoreCommand(t_sql);
 
             // This uses the same lookup as above, with parameter 1000, and fills Rendimiento. The
-            // same one-row rule and NULL-on-no-match rule apply.
+            // same lowest-line rule and NULL-on-no-match rule apply.
             t_sql = "update safata set Rendimiento =\r\n" +
-            "            (select cast(replace(isnull(p.Valor,0), ',', '.') as decimal(7,4)) as Rendimiento from alb_liq_lin_param p\r\n" +
+            "            (select top 1 cast(replace(isnull(p.Valor,0), ',', '.') as decimal(7,4)) as Rendimiento from alb_liq_lin_param p\r\n" +
             "            inner join alb_liq_lin l\r\n" +
             "            on p.Serie = l.Serie and p.Numero = l.Numero and p.Linea = l.Linea\r\n" +
-            "            where p.Serie = Serie_albaran and p.Numero = Numero_albaran and p.Parametro = 1000)";
+            "            where p.Serie = Serie_albaran and p.Numero = Numero_albaran and p.Parametro = 1000 order by p.Linea)";
             db.ExecuteStoreCommand(t_sql);
         }
 
@@ -539,10 +539,10 @@ namespace CalreNix
             // parameter 1021. Rows that have no 1021 parameter become NULL even if the earlier
             // step gave them a value.
             string t_sql = "update safata set Rendimiento_industrial =\r\n" +
-            "            (select cast(replace(isnull(p.Valor,0), ',', '.') as decimal(7,4)) from alb_liq_lin_param p\r\n" +
+            "            (select top 1 cast(replace(isnull(p.Valor,0), ',', '.') as decimal(7,4)) from alb_liq_lin_param p\r\n" +
             "            inner join alb_liq_lin l\r\n" +
             "            on p.Serie = l.Serie and p.Numero = l.Numero and p.Linea = l.Linea\r\n" +
-            "            where p.Serie = Serie_albaran and p.Numero = Numero_albaran and p.Parametro = 1021)";
+            "            where p.Serie = Serie_albaran and p.Numero = Numero_albaran and p.Parametro = 1021 order by p.Linea)";
             db.ExecuteStoreCommand(t_sql);
         }
 
