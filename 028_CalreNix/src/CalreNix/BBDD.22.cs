@@ -464,10 +464,12 @@ namespace CalreNix
             sql = @"ALTER TABLE Expediente_tarea DROP CONSTRAINT Fk_expediente_tarea_tarea";
             this.db.ExecuteStoreCommand(sql);
 
-            // Every row in this table is discarded. The new table gets Ids from IDENTITY(1,1), so
+            // The rows are kept in a staging table and copied back with their original Ids, so
             // existing values in Expediente_tarea.Fk_tarea and
-            // Tipos_expediente_tareas.Fk_expediente_tarea must match the new Ids before the keys
-            // below can be added again.
+            // Tipos_expediente_tareas.Fk_expediente_tarea still match when the keys
+            // below are added again.
+            sql = @"SELECT * INTO Expediente_tareas_generales_tmp FROM [dbo].[Expediente_tareas_generales]";
+            this.db.ExecuteStoreCommand(sql);
             sql = @"DROP TABLE [dbo].[Expediente_tareas_generales]";
             this.db.ExecuteStoreCommand(sql);
 
@@ -481,6 +483,13 @@ namespace CalreNix
 	            Es_acta binary(10) DEFAULT 0 NOT NULL)";
             this.db.ExecuteStoreCommand(sql);
             sql = @"ALTER TABLE Expediente_tareas_generales ADD CONSTRAINT PK_Expediente_tareas_generales PRIMARY KEY CLUSTERED (Id)";
+            this.db.ExecuteStoreCommand(sql);
+            sql = @"SET IDENTITY_INSERT Expediente_tareas_generales ON;
+                INSERT INTO Expediente_tareas_generales (Id, Descripcion, Envio_correo, Conlleva_documento, Publico, Es_acta)
+                SELECT Id, Descripcion, Envio_correo, Conlleva_documento, Publico, CAST(Es_acta AS binary(10)) FROM Expediente_tareas_generales_tmp;
+                SET IDENTITY_INSERT Expediente_tareas_generales OFF;";
+            this.db.ExecuteStoreCommand(sql);
+            sql = @"DROP TABLE Expediente_tareas_generales_tmp";
             this.db.ExecuteStoreCommand(sql);
             // This key is added with the default check, so it fails while any Expediente_tarea row
             // points at an Id missing from the rebuilt table.
