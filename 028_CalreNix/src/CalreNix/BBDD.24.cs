@@ -154,9 +154,9 @@ namespace CalreNix
         [DateTime("05/10/2014")]
         public void Actualizacion_2014_10_05_1()
         {
-            // NOT NULL with no DEFAULT can only be added while the table has no rows; on a
-            // populated table this statement fails and the steps below never run.
-            string sql = @"ALTER TABLE [dbo].[Expediente_tarea_documento] ADD Fk_documentacion bigint NOT NULL";
+            // The column is nullable so it can be added while the table already has rows;
+            // existing rows keep NULL until they are linked to a document.
+            string sql = @"ALTER TABLE [dbo].[Expediente_tarea_documento] ADD Fk_documentacion bigint NULL";
             db.ExecuteStoreCommand(sql);
 
             sql = @"ALTER TABLE [dbo].[Expediente_tarea_documento] drop column Fecha";
