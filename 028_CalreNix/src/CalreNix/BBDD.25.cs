@@ -529,9 +529,11 @@ namespace CalreNix
             sql = "ALTER TABLE [dbo].[Expediente_tareas_generales] ADD Dias_limite_cierre smallint";
             this.db.ExecuteStoreCommand(sql);
 
+            sql = "UPDATE [dbo].[Expediente_tareas_generales] SET Dias_limite_cierre = Dias_limiete_cierre";
+            this.db.ExecuteStoreCommand(sql);
+
             // The new correctly spelled column is added before the misspelled one is dropped, and
-            // no data is copied between them, so any values stored in Dias_limiete_cierre are lost
-            // when this runs.
+            // the values stored in Dias_limiete_cierre are copied into it before the drop.
             sql = "ALTER TABLE [dbo].[Expediente_tareas_generales] DROP COLUMN Dias_limiete_cierre";
             this.db.ExecuteStoreCommand(sql);
         }
