@@ -285,9 +285,10 @@ namespace CalreNix
 
             // This runs after the foreign key exists and before the old column is dropped, because
             // the old codigo_arancelario values are the only source for the new code table. Every
-            // non-null value becomes a row, so two articles with the same code would break the
-            // primary key on Codigo. Values longer than 10 characters fail the cast.
-            db.ExecuteStoreCommand("INSERT INTO Codigos_arancelarios(Codigo)  SELECT CAST(codigo_arancelario as nvarchar(10)) FROM Articulos WHERE codigo_arancelario IS NOT NULL");
+            // distinct non-null value becomes one row, so articles sharing a code share that row
+            // and each article then points to it. Values longer than 10 characters fail the cast.
+            db.ExecuteStoreCommand("INSERT INTO Codigos_arancelarios(Codigo)  SELECT DISTINCT CAST(codigo_arancelario as nvarchar(10)) FROM Articulos WHERE codigo_arancelario IS NOT NULL");
+            db.ExecuteStoreCommand("UPDATE Articulos SET Fk_codigo_arancelario = CAST(codigo_arancelario as nvarchar(10)) WHERE codigo_arancelario IS NOT NULL");
 
             // The old column can only be dropped once its values have been copied into
             // Codigos_arancelarios.
