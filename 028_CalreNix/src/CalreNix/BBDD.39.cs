@@ -382,9 +382,9 @@ namespace CalreNix
             sql += "\t\t\t\t\t\t\t\t\tFOR UPDATE OF saldo \r\n";
             sql += "\r\n";
             // When no earlier line exists this SELECT assigns nothing, so @EjercicioACTUAL and
-            // @SaldoAux keep their declared NULL; with a NULL year the reset test is never true
-            // and NULL plus an amount stays NULL, so the first fiscal year of such an account is
-            // written with NULL balances.
+            // @SaldoAux keep the 0 set just before it and the balance starts from zero.
+            sql += "SET @SaldoAux=0 \r\n";
+            sql += "SET @EjercicioACTUAL=0 \r\n";
             sql += "SELECT TOP 1 @EjercicioACTUAL=ISNULL(Asientos_cabecera.fk_ejercicio_contable,0), @SaldoAux=ISNULL(Asientos_linea.saldo,0)\r\n";
             sql += "\t\t\t\t\tFROM Asientos_linea \r\n";
             sql += "\t\t\t\t\tINNER JOIN Asientos_cabecera\r\n";
