@@ -149,17 +149,18 @@ namespace CalreNix
         [DateTime("17/01/2013")]
         public void Actualizacion_2013_01_17_1()
         {
-            // The defaults for these columns are added only after all five columns exist, in the
+            // A temporary default fills existing rows with 0 and is dropped at once; the named
+            // defaults for these columns are added only after all five columns exist, in the
             // steps below.
-            string SQL = "ALTER TABLE Liquidaciones ADD Importe_pagar decimal(15,6) NOT NULL";
+            string SQL = "ALTER TABLE Liquidaciones ADD Importe_pagar decimal(15,6) NOT NULL CONSTRAINT [DF_Liquidaciones_Importe_pagar_alta] DEFAULT ((0)); ALTER TABLE Liquidaciones DROP CONSTRAINT [DF_Liquidaciones_Importe_pagar_alta]";
             db.ExecuteStoreCommand(SQL);
-            SQL = "ALTER TABLE Liquidaciones ADD Importe_iva decimal(15,6) NOT NULL";
+            SQL = "ALTER TABLE Liquidaciones ADD Importe_iva decimal(15,6) NOT NULL CONSTRAINT [DF_Liquidaciones_Importe_iva_alta] DEFAULT ((0)); ALTER TABLE Liquidaciones DROP CONSTRAINT [DF_Liquidaciones_Importe_iva_alta]";
             db.ExecuteStoreCommand(SQL);
-            SQL = "ALTER TABLE Liquidaciones ADD Importe_irpf decimal(15,6) NOT NULL";
+            SQL = "ALTER TABLE Liquidaciones ADD Importe_irpf decimal(15,6) NOT NULL CONSTRAINT [DF_Liquidaciones_Importe_irpf_alta] DEFAULT ((0)); ALTER TABLE Liquidaciones DROP CONSTRAINT [DF_Liquidaciones_Importe_irpf_alta]";
             db.ExecuteStoreCommand(SQL);
-            SQL = "ALTER TABLE Pagos_cuenta ADD Importe_iva decimal(15,6) NOT NULL";
+            SQL = "ALTER TABLE Pagos_cuenta ADD Importe_iva decimal(15,6) NOT NULL CONSTRAINT [DF_Pagos_cuenta_Importe_iva_alta] DEFAULT ((0)); ALTER TABLE Pagos_cuenta DROP CONSTRAINT [DF_Pagos_cuenta_Importe_iva_alta]";
             db.ExecuteStoreCommand(SQL);
-            SQL = "ALTER TABLE Pagos_cuenta ADD Importe_pagar decimal(15,6) NOT NULL";
+            SQL = "ALTER TABLE Pagos_cuenta ADD Importe_pagar decimal(15,6) NOT NULL CONSTRAINT [DF_Pagos_cuenta_Importe_pagar_alta] DEFAULT ((0)); ALTER TABLE Pagos_cuenta DROP CONSTRAINT [DF_Pagos_cuenta_Importe_pagar_alta]";
             db.ExecuteStoreCommand(SQL);
 
             // Each default is created under a fixed name, so the step cannot be run twice.
@@ -177,7 +178,7 @@ namespace CalreNix
         [DateTime("18/01/2013")]
         public void Actualizacion_2013_01_18_1()
         {
-            string SQL = "ALTER TABLE Liquidaciones ADD Importe_base decimal(15,6) NOT NULL";
+            string SQL = "ALTER TABLE Liquidaciones ADD Importe_base decimal(15,6) NOT NULL CONSTRAINT [DF_Liquidaciones_Importe_base_alta] DEFAULT ((0)); ALTER TABLE Liquidaciones DROP CONSTRAINT [DF_Liquidaciones_Importe_base_alta]";
             db.ExecuteStoreCommand(SQL);
             SQL = "ALTER TABLE [dbo].[Liquidaciones] ADD  CONSTRAINT [DF_Liquidaciones_Importe_base]  DEFAULT ((0)) FOR [Importe_base]";
             db.ExecuteStoreCommand(SQL);
@@ -222,7 +223,7 @@ namespace CalreNix
             SQL = "ALTER TABLE Campañas ADD Fk_codigo_reparto smallint  NULL";
             db.ExecuteStoreCommand(SQL);
 
-            SQL = @"ALTER TABLE [dbo].[Alb_liq_lin]  WITH CHECK ADD  CONSTRAINT [FK_Campañas_repartos] FOREIGN KEY([Fk_codigo_reparto])
+            SQL = @"ALTER TABLE [dbo].[Campañas]  WITH CHECK ADD  CONSTRAINT [FK_Campañas_repartos] FOREIGN KEY([Fk_codigo_reparto])
                     REFERENCES [dbo].[Asientos_codigos_reparto] ([Codigo])";
             db.ExecuteStoreCommand(SQL);
 
@@ -289,8 +290,8 @@ namespace CalreNix
             SQL = @"CREATE TABLE [dbo].[Representante_visita](
 	            [Id] [int] IDENTITY(1,1) NOT NULL,
 	            [Fecha] [date] NOT NULL,
-	            [Fk_representante] [int] NOT NULL,
-	            [Fk_cliente] [int] NOT NULL,
+	            [Fk_representante] [nvarchar](15) NOT NULL,
+	            [Fk_cliente] [nvarchar](15) NOT NULL,
              CONSTRAINT [PK_Representante_visita] PRIMARY KEY CLUSTERED 
             (
 	            [Id] ASC
