@@ -104,9 +104,6 @@ namespace CalreNix
             ALTER TABLE [dbo].[Contratos_venta]  WITH CHECK ADD  CONSTRAINT [FK_Contratos_venta_Representante2] FOREIGN KEY([Representante2])
             REFERENCES [dbo].[Personas] ([Codigo]) ;
             ALTER TABLE [dbo].[Contratos_venta] CHECK CONSTRAINT [FK_Contratos_venta_Representante2];
-            ALTER TABLE [dbo].[Contratos_venta]  WITH CHECK ADD  CONSTRAINT [FK_Contratos_venta_Series_Contratos_venta] FOREIGN KEY([Serie])
-            REFERENCES [dbo].[Series_pedidos_compra] ([Serie]) ;
-            ALTER TABLE [dbo].[Contratos_venta] CHECK CONSTRAINT [FK_Contratos_venta_Series_Contratos_venta];
             ALTER TABLE [dbo].[Contratos_venta]  WITH CHECK ADD  CONSTRAINT [FK_Contratos_venta_Transportista] FOREIGN KEY([Codigo_transportista])
             REFERENCES [dbo].[Personas] ([Codigo]) ;
             ALTER TABLE [dbo].[Contratos_venta] CHECK CONSTRAINT [FK_Contratos_venta_Transportista];";
@@ -312,9 +309,9 @@ namespace CalreNix
             // already exists.
             db.ExecuteStoreCommand(sql);
 
-            // Series_contratos_venta is created on its own, and no foreign key in this method
-            // references it. Ultimo_numero and Cerrada allow nulls, so code that reads a series
-            // must handle rows where neither has been set.
+            // Series_contratos_venta is created here, and the foreign key from Contratos_venta.Serie
+            // to it is added in the same command, once the table exists. Ultimo_numero and Cerrada
+            // allow nulls, so code that reads a series must handle rows where neither has been set.
             sql = "CREATE TABLE [dbo].[Series_contratos_venta](" +
 	        "[Serie] [nvarchar](4) NOT NULL," +
 	        "[Descripcion] [nvarchar](100) NULL," +
@@ -324,7 +321,10 @@ namespace CalreNix
             "(" +
 	        "[Serie] ASC" +
             ")WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]" +
-            ") ON [PRIMARY]";
+            ") ON [PRIMARY];" +
+            "ALTER TABLE [dbo].[Contratos_venta]  WITH CHECK ADD  CONSTRAINT [FK_Contratos_venta_Series_Contratos_venta] FOREIGN KEY([Serie])" +
+            "REFERENCES [dbo].[Series_contratos_venta] ([Serie]);" +
+            "ALTER TABLE [dbo].[Contratos_venta] CHECK CONSTRAINT [FK_Contratos_venta_Series_Contratos_venta];";
 
             // The three commands run one after another, and the method does not wrap them in a
             // transaction. A failure in any one of them leaves the earlier tables created.
