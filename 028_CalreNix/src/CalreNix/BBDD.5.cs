@@ -135,7 +135,7 @@ REFERENCES [dbo].[Personas] ([Codigo])";
 	[Id] [uniqueidentifier] NOT NULL,
 	[Fecha_hora] [datetime] NOT NULL,
 	[Fk_persona] nvarchar(15) NOT NULL,
-	[Fk_representante] [int] NULL,
+	[Fk_representante] nvarchar(15) NULL,
 	[Observaciones] [nvarchar](200) NULL,
  CONSTRAINT [PK_Ped_venta_previo] PRIMARY KEY CLUSTERED 
 ([Id] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]
