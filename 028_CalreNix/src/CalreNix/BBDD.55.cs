@@ -483,9 +483,8 @@ namespace CalreNix
         {
             // Precios_autoconsumo has no primary key other than Id, so several rows can share one
             // Fk_campaña. Rows in Precios_autoconsumo_lineas go with their header because of ON
-            // DELETE CASCADE on Fk_Id. The second statement adds its foreign key to
-            // Precios_campañas, not to the table created here, and fails if that table already has
-            // a constraint with the same name.
+            // DELETE CASCADE on Fk_Id. The second statement adds its foreign key to the table
+            // created here, so Fk_campaña is checked against Campañas.
             string str = @"CREATE TABLE [dbo].[Precios_autoconsumo](
 	                                [Id] [uniqueidentifier] NOT NULL,
 	                                [Fk_campaña] [int] NULL,
@@ -496,7 +495,7 @@ namespace CalreNix
                                 )WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]
                                 ) ON [PRIMARY];
 
-                                ALTER TABLE [dbo].[Precios_campañas]  WITH CHECK ADD  CONSTRAINT [FK_Precios_autoconsumo_Campañas] FOREIGN KEY([Fk_campaña])
+                                ALTER TABLE [dbo].[Precios_autoconsumo]  WITH CHECK ADD  CONSTRAINT [FK_Precios_autoconsumo_Campañas] FOREIGN KEY([Fk_campaña])
                                 REFERENCES [dbo].[Campañas] ([Codigo]);
 
                                 CREATE TABLE [dbo].[Precios_autoconsumo_lineas](
