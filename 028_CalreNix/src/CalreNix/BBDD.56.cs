@@ -799,13 +799,13 @@ namespace CalreNix
 		{
 
 
-            db.ExecuteStoreCommand(@"IF EXISTS (SELECT * FROM Parametros WHERE Descripcion='PAÑO FRUITS')
-							EXEC dbo.sp_executesql @statement = N'SELECT  ''UPDATE Parametros set Permitir_borrar_componentes_en_cierre=1'' ' ");
-
-
             // The column is added as nullable, so existing Parametros rows read NULL until set.
             db.ExecuteStoreCommand(@"ALTER TABLE dbo.Parametros ADD
 	                                Permitir_borrar_componentes_en_cierre BIT NULL");
+
+
+            db.ExecuteStoreCommand(@"IF EXISTS (SELECT * FROM Parametros WHERE Descripcion='PAÑO FRUITS')
+							EXEC dbo.sp_executesql @statement = N'UPDATE Parametros set Permitir_borrar_componentes_en_cierre=1' ");
 
 
 
