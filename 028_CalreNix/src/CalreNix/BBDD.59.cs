@@ -614,7 +614,7 @@ namespace CalreNix
             
             string sql = @"ALTER TABLE Perfiles_jornadas ADD Desc_abreviada nvarchar(15) NULL,Tipo_perfil tinyint NULL";
             db.ExecuteStoreCommand(sql);
-            sql = @"ALTER TABLE Parametros ADD Inicio_horario_nocturno timestamp  NULL";
+            sql = @"ALTER TABLE Parametros ADD Inicio_horario_nocturno time  NULL";
                         db.ExecuteStoreCommand(sql);
             // Only Id is required. Both overtime margin columns accept NULL.
             db.ExecuteStoreCommand(@" CREATE TABLE dbo.Departamentos
