@@ -42,16 +42,17 @@ namespace CalreNix
         [DateTime("02/01/2020")]
         public void Actualizacion_2020_01_02()
         {
-            // The unique constraint covers a nullable column, and SQL Server lets such a
-            // constraint hold only one NULL row. Creation fails if Emcs already holds two rows
-            // with the same Num_ref_local, or more than one row where it is NULL. After it is
-            // created, a second row with a NULL local reference is rejected.
-            db.ExecuteStoreCommand(@"ALTER TABLE dbo.Emcs ADD CONSTRAINT
-                                    IX_Emcs UNIQUE NONCLUSTERED
+            // The unique index covers a nullable column and is filtered to non-NULL values, so
+            // any number of rows may leave Num_ref_local NULL. Creation fails if Emcs already
+            // holds two rows with the same Num_ref_local. After it is created, a duplicate
+            // non-NULL local reference is rejected.
+            db.ExecuteStoreCommand(@"CREATE UNIQUE NONCLUSTERED INDEX
+                                    IX_Emcs ON dbo.Emcs
                                     (
                                     Num_ref_local
 
-                                    ) WITH(STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON[PRIMARY]");
+                                    ) WHERE Num_ref_local IS NOT NULL
+                                    WITH(STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON[PRIMARY]");
         }
 
         [DateTime("03/01/2020")]
