@@ -59,7 +59,7 @@ namespace CalreNix
             // IGNORE_DUP_KEY = OFF makes a duplicate Id_mensaje insert fail the whole statement
             // instead of being skipped with a warning.
             db.ExecuteStoreCommand(
-                "CREATE UNIQUE NONCLUSTERED INDEX IX_Mensajes_edi ON dbo.Mensajes_edi ( Id_mensaje) "
+                "CREATE UNIQUE NONCLUSTERED INDEX IX_Mensajes_edi ON dbo.Mensajes_edi ( Id_mensaje) WHERE Id_mensaje IS NOT NULL "
                 + "WITH(STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON[PRIMARY]");
         }
         [DateTime("05/03/2020")]
