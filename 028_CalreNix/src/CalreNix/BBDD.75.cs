@@ -144,8 +144,8 @@ namespace CalreNix
             // Rebuilds Dav so that its key becomes a uniqueidentifier Id instead of
             // Numero_referencia. The four foreign keys from Dav are dropped first, and
             // FK_Dav_lineas_Dav is dropped before DROP TABLE, because SQL Server refuses to drop a
-            // table that is still referenced. No rows are copied into Tmp_Dav before the old table
-            // is dropped, so any existing Dav data does not survive this step. After the rename,
+            // table that is still referenced. Existing rows are copied into Tmp_Dav with a new Id
+            // before the old table is dropped. After the rename,
             // the primary key and the four foreign keys are created again under their original
             // names. Dav_lineas then gets Fk_cabecera pointing at the new Id, and the old
             // Fk_numero_referencia column is removed. The statements run as one batch, so their
@@ -191,6 +191,9 @@ namespace CalreNix
                                         )  ON[PRIMARY]
                                     ;
 
+                                    INSERT INTO dbo.Tmp_Dav (Numero_referencia, Usuario_creacion, Usuario_modificacion, Fecha_creacion, Fecha_modificacion, Fecha_expedicion, Fk_centro_salida, Fk_destinatario, Fk_transportista, Indicaciones_transportista, Lugar_de_entrega, Autoridad_competente_lugar_salida, Datos_complementarios_ac, Certificados, Controles_ac, Fk_empresa, Firma_nombre, Firma_fecha, Firma_localidad, Autorizado_por, Numero_autorizacion, Medio_transporte, Matricula, SerieTipoDoc, Serie_documento, Numero_documento, Id)
+                                        SELECT Numero_referencia, Usuario_creacion, Usuario_modificacion, Fecha_creacion, Fecha_modificacion, Fecha_expedicion, Fk_centro_salida, Fk_destinatario, Fk_transportista, Indicaciones_transportista, Lugar_de_entrega, Autoridad_competente_lugar_salida, Datos_complementarios_ac, Certificados, Controles_ac, Fk_empresa, Firma_nombre, Firma_fecha, Firma_localidad, Autorizado_por, Numero_autorizacion, Medio_transporte, Matricula, SerieTipoDoc, Serie_documento, Numero_documento, NEWID() FROM dbo.Dav
+                                    ;
                                     ALTER TABLE dbo.Dav_lineas DROP CONSTRAINT FK_Dav_lineas_Dav
                                     ;
                                     DROP TABLE dbo.Dav
@@ -252,6 +255,8 @@ namespace CalreNix
                                          ON DELETE  NO ACTION
                                     ;
                                     ALTER TABLE dbo.Dav_lineas ADD  Fk_cabecera uniqueidentifier NULL
+                                    ;
+                                    EXEC('UPDATE L SET L.Fk_cabecera = D.Id FROM dbo.Dav_lineas L INNER JOIN dbo.Dav D ON D.Numero_referencia = L.Fk_numero_referencia')
                                     ;
                                     ALTER TABLE dbo.Dav_lineas ADD CONSTRAINT
                                         FK_Dav_lineas_Dav1 FOREIGN KEY
