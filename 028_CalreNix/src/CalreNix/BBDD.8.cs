@@ -274,7 +274,7 @@ namespace CalreNix
         [DateTime("6/07/2013")]
         public void Actualizacion_2013_07_06_1()
         {
-            var q = "alter table Op ADD Fk_centro int  NOT NULL";
+            var q = "alter table Op ADD Fk_centro int  NOT NULL DEFAULT(1)";
             db.ExecuteStoreCommand(q);
 
             q = $@"ALTER TABLE dbo.Op ADD CONSTRAINT
