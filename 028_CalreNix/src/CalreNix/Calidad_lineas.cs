@@ -852,7 +852,12 @@ namespace CalreNix
             get
             {
                 if (_dto == null)
-                    return _dto = new CalidadLineasDTO() { Valor = this.Valor, TipoValor = Parametros_analisis.Tipo_valor };
+                {
+                    _dto = new CalidadLineasDTO() { Valor = this.Valor };
+                    if (Parametros_analisis != null)
+                        _dto.TipoValor = Parametros_analisis.Tipo_valor;
+                    return _dto;
+                }
                 else
                     return _dto;
             }
