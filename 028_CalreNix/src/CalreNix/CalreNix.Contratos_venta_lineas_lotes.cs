@@ -299,6 +299,8 @@ namespace CalreNix
             IsDeserializing = false;
             // Objects rebuilt from a message start with tracking on, so later edits are recorded.
             ChangeTracker.ChangeTrackingEnabled = true;
+            // A freshly loaded object has no unsaved edits.
+            PuedeCerrar = true;
         }
     
         /// <summary>
@@ -412,8 +414,8 @@ namespace CalreNix
         #endregion
 
         /// <summary>
-        /// Starts true. Any primitive property change sets it to false, and nothing in this class
-        /// sets it back.
+        /// Starts true, and is true again once deserialization completes. Any later primitive
+        /// property change sets it to false.
         /// </summary>
         public bool PuedeCerrar { get => _PuedeCerrar; set => _PuedeCerrar = value; }
 
