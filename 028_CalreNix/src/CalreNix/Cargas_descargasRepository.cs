@@ -145,7 +145,7 @@ namespace CalreNix
                 if (sqlWhere != "")
                 {
                     sqlWhere = sqlWhere?.Replace("'", "''");
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
                     {
                         statement += "it." + sqlAnd + " AND (";
                     }
@@ -175,7 +175,7 @@ namespace CalreNix
                     statement += "  ||  it.Acta_m_rep_comprador LIKE '%" + sqlWhere + "%'";
                     statement += "  ||  it.Fk_almacen LIKE '%" + sqlWhere + "%'";
                     statement += "  ||  it.Usuario_modificacion LIKE '%" + sqlWhere + "%'";
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
                     {
                         statement += ")";
                     }
