@@ -248,8 +248,8 @@ namespace CalreNix
             {
                     // The stored _displayValue is ignored. The text is always rebuilt: Codigo "A1"
                     // with Descripcion "Peón" gives "A1 - Peón", and a null Descripcion gives "A1
-                    // - ". A null Codigo throws on ToString.
-                    return _codigo.ToString() + " - " + this.Descripcion;
+                    // - ". A null Codigo is treated as empty text.
+                    return _codigo + " - " + this.Descripcion;
             }
             set
             {
