@@ -1232,7 +1232,10 @@ namespace CalreNix
     
             if (Pais != null)
             {
-                Pais.Contactoes.Add(this);
+                if (!Pais.Contactoes.Contains(this))
+                {
+                    Pais.Contactoes.Add(this);
+                }
                 // The key follows the new reference. Because the values now match, the Fk_pais
                 // setter leaves Pais in place.
                 Fk_pais = Pais.Id_isonum;
