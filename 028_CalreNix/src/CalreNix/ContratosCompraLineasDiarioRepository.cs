@@ -61,7 +61,7 @@ namespace CalreNix
                 }
                 if (!string.IsNullOrEmpty(filtro.Persona))
                 {
-                    sqlQuery = sqlQuery + " AND ContratosCompraLineasDiario.codigo_cliente=@persona";
+                    sqlQuery = sqlQuery + " AND ContratosCompraLineasDiario.codigo_persona=@persona";
                     parametros.Add(new SqlParameter("@persona", filtro.Persona));
                 }
                 ObjectResult<int> numRegistros = db.ExecuteStoreQuery<int>(sqlQuery, parametros.ToArray());
