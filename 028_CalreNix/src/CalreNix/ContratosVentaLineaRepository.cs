@@ -75,7 +75,7 @@ namespace CalreNix
 
                 if (!string.IsNullOrEmpty(filtro.Persona))
                 {
-                    query += " AND ContratosVentaLineas.codigo_cliente=@persona";
+                    query += " AND ContratosVentaLineas.codigo_persona=@persona";
                     parametros.Add(new SqlParameter("@persona", filtro.Persona));
                 }
 
