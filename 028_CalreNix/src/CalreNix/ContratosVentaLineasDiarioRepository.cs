@@ -74,7 +74,7 @@ namespace CalreNix
 
                 if (!string.IsNullOrEmpty(filtro.Persona))
                 {
-                    query += " AND ContratosVentaLineasDiario.codigo_cliente=@persona";
+                    query += " AND ContratosVentaLineasDiario.codigo_persona=@persona";
                     parametros.Add(new SqlParameter("@persona", filtro.Persona));
                 }
 
