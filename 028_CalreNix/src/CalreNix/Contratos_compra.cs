@@ -2768,11 +2768,11 @@ namespace CalreNix
             int? c = this.Forma_pago; Formas_de_pago = null; Forma_pago = c;
             Int16? g = this.Divisa;Divisa1 = null;Divisa = g;
             Int16? z;
-            // Reads the backing field, so the lines collection must already exist; Count() on a
-            // null source throws ArgumentNullException. Each line gets the same save, clear and
+            // Reads the backing field; when the lines collection was never created there are no
+            // lines to treat. Each line gets the same save, clear and
             // restore treatment for its article and its IVA, and inside it for its taxes and its
             // lot warehouses.
-            for (int x = 0; x < _contratos_compra_lineas.Count(); x++)
+            for (int x = 0; _contratos_compra_lineas != null && x < _contratos_compra_lineas.Count(); x++)
             {
                 f = _contratos_compra_lineas[x].Fk_articulo;
                 _contratos_compra_lineas[x].Articulo = null;
@@ -2821,7 +2821,7 @@ namespace CalreNix
             // One entry per Codigo_iva, in ascending code order. Lines with a null code form a
             // group of their own. Amounts are summed across each group, while the rate fields take
             // the group's Max.
-            var ivaDesglosadoLineas = this.Contratos_compra_lineas.GroupBy(a => a.Codigo_iva).Select(a => new { codigo_iva=a.Key, Importe_neto = a.Sum(v => v.Importe_neto), Imp_dto_pp = a.Sum(v => v.Imp_dto_pp), Imp_dto_esp = a.Sum(v => v.Imp_dto_esp), Importe_base = a.Sum(v => v.Importe_base), Valor_iva = a.Max(v => v.Valor_iva), Importe_iva = a.Sum(v => v.Importe_iva), Valor_recargo = a.Max(v => v.Valor_recargo), Importe_recargo = a.Sum(v => v.Importe_recargo), Valor_irpf = a.Max(v => v.Valor_recargo), Importe_irpf = a.Sum(v => v.Importe_irpf), Importe_total_linea = a.Sum(v => v.Importe_total_linea) }).OrderBy(a => a.codigo_iva).ToList();
+            var ivaDesglosadoLineas = this.Contratos_compra_lineas.GroupBy(a => a.Codigo_iva).Select(a => new { codigo_iva=a.Key, Importe_neto = a.Sum(v => v.Importe_neto), Imp_dto_pp = a.Sum(v => v.Imp_dto_pp), Imp_dto_esp = a.Sum(v => v.Imp_dto_esp), Importe_base = a.Sum(v => v.Importe_base), Valor_iva = a.Max(v => v.Valor_iva), Importe_iva = a.Sum(v => v.Importe_iva), Valor_recargo = a.Max(v => v.Valor_recargo), Importe_recargo = a.Sum(v => v.Importe_recargo), Valor_irpf = a.Max(v => v.Valor_irpf), Importe_irpf = a.Sum(v => v.Importe_irpf), Importe_total_linea = a.Sum(v => v.Importe_total_linea) }).OrderBy(a => a.codigo_iva).ToList();
             // With no lines at all, the else branch removes every IVA summary. Total_factura then
             // holds only the other taxes that are passed on to the document total.
             if (ivaDesglosadoLineas.Count > 0)
