@@ -93,7 +93,7 @@ namespace CalreNix
             ObjGlobal obj = new ObjGlobal(); ;
             try
             {
-                var list = db.V_DocLinEstados.Where(x => x.Tipo_doc == "PC" && x.Serie == serie && x.Numero == numero).ToList();
+                var list = db.V_DocLinEstados.Where(x => x.Tipo_doc == "CC" && x.Serie == serie && x.Numero == numero).ToList();
                 if (list != null)
                 {
                     foreach (var lin in list)
