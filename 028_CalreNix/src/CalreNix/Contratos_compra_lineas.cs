@@ -130,9 +130,9 @@ public partial class Contratos_compra_lineas
                 Imp_linFactVta.Valor_impuesto = Imp.Impuesto.Valor_impuesto.ValidaDecimal();
                 Imp_linFactVta.Cantidad = Imp.Unidades.Valida() * this.Cantidad;
                 Imp_linFactVta.Importe_base = Imp_linFactVta.Tipo_valor != 0 ? (Imp_linFactVta.Cantidad * ((this.Importe_base * Imp_linFactVta.Valor_impuesto) / PorcentajeDivisor)) : (Imp_linFactVta.Cantidad * Imp_linFactVta.Valor_impuesto);
-                // Worked example: Cantidad 3 × Valor_impuesto 0.5 gives Importe_base 1.5. With
-                // Valor_iva 21, Importe_iva = 1.5 × 21 / 100 = 0.315, and Importe_total = 1.815.
-                Imp_linFactVta.Importe_base = Imp_linFactVta.Cantidad * Imp_linFactVta.Valor_impuesto;
+                // Worked example of a fixed amount (Tipo_valor 0): Cantidad 3 × Valor_impuesto 0.5
+                // gives Importe_base 1.5. With Valor_iva 21, Importe_iva = 1.5 × 21 / 100 = 0.315,
+                // and Importe_total = 1.815.
                 Imp_linFactVta.Importe_iva = (Imp_linFactVta.Importe_base * Imp_linFactVta.Valor_iva) / PorcentajeDivisor;
                 Imp_linFactVta.Importe_total = Imp_linFactVta.Importe_base + Imp_linFactVta.Importe_iva;
 
