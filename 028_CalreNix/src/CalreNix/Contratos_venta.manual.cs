@@ -86,12 +86,15 @@ namespace CalreNix
         #endregion
         #region Métodos
         /// <summary>
-        /// Only the lines receive the new Numero. VAT and tax summary rows keep theirs.
+        /// Only the lines receive the new Serie and Numero. VAT and tax summary rows keep theirs.
         /// </summary>
         public void ActualizaSerieNumeroCascada()
         {
             for (int i = 0; i < Contratos_venta_lineas.Count; i++)
+            {
+                Contratos_venta_lineas[i].Serie = this.Serie;
                 Contratos_venta_lineas[i].Numero = this.Numero;
+            }
         }
         /// <summary>
         /// Obtenemos el siguiente número de línea para la venta
@@ -210,7 +213,7 @@ namespace CalreNix
                                                 Importe_iva = v.Sum(x => x.Importe_iva),
                                                 Valor_recargo = v.Max(x => x.Valor_recargo),
                                                 Importe_recargo = v.Sum(x => x.Importe_recargo),
-                                                Valor_irpf = v.Max(x => x.Valor_recargo),
+                                                Valor_irpf = v.Max(x => x.Valor_irpf),
                                                 Importe_irpf = v.Sum(x => x.Importe_irpf),
                                                 Importe_total = v.Sum(x => x.Importe_total_linea)
                                             }).OrderBy(x => x.codigo_iva).ToList();
