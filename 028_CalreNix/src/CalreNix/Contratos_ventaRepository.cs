@@ -46,9 +46,8 @@ namespace CalreNix
         }
         public Contratos_venta Contratos_venta_GetByIdIncludeLineas(string Serie, long Numero)
         {
-            // SingleOrDefault returns null when no contract matches Serie and Numero. d is then
-            // dereferenced below, so a missing contract throws NullReferenceException instead of
-            // returning null.
+            // SingleOrDefault returns null when no contract matches Serie and Numero, and the
+            // method then returns null.
             Contratos_venta d = db.Contratos_venta.Include("Divisa1").Include("Formas_de_pago").Include("Formas_envio")
                 .Include("Contratos_venta_lineas")
                 .Include("Persona").Include("Persona1").Include("Persona2").Include("Persona3")
@@ -62,6 +61,10 @@ namespace CalreNix
                 .Include("Contratos_venta_lineas.Contratos_venta_lineas_lotes").Include("Contratos_venta_lineas.Contratos_venta_lineas_lotes.Almacene")
                 .Include("Contratos_venta_lineas.Centros_analiticos").Include("Contratos_venta_lineas.Centros_analiticos1")
                 .SingleOrDefault(e => e.Serie == Serie && e.Numero == Numero);
+            if (d == null)
+            {
+                return null;
+            }
 
             // ids is a deferred query over the in-memory lines, so it is re-enumerated by the
             // Contains in the next query and again for every line in the loop below. It holds only
