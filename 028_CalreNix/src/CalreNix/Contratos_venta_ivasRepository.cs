@@ -39,6 +39,8 @@ namespace CalreNix
         {
             get
             {
+                if (_dataManager != null)
+                    return _dataManager;
                 return _dataManager = new DataManager(variablesConexion);
             }
             set { _dataManager = value; }
