@@ -472,10 +472,10 @@ namespace CalreNix
                                         // When the requested number was taken, the old number
                                         // inside an incoming lot code is replaced with the new
                                         // one. For example, moving from 57 to 63 turns "L57" into
-                                        // "L63". Every occurrence of the digits is replaced, not
-                                        // only a suffix.
-                                        copLinea.Lote = copLinea.Lote.Replace(serieOriginade.ToString(), obj.Numero.ToString());
-                                        copLinea.Movimiento.Lote = copLinea.Movimiento.Lote.Replace(serieOriginade.ToString(), obj.Numero.ToString());
+                                        // "L63". Only the last occurrence of the digits is
+                                        // replaced.
+                                        copLinea.Lote = ReemplazarUltimaAparicion(copLinea.Lote, serieOriginade.ToString(), obj.Numero.ToString());
+                                        copLinea.Movimiento.Lote = ReemplazarUltimaAparicion(copLinea.Movimiento.Lote, serieOriginade.ToString(), obj.Numero.ToString());
                                     }
                                 }
                             }
@@ -785,6 +785,12 @@ namespace CalreNix
                     return objGlobal;
                 }
             }
+        }
+
+        private static string ReemplazarUltimaAparicion(string texto, string viejo, string nuevo)
+        {
+            int pos = texto.LastIndexOf(viejo, StringComparison.Ordinal);
+            return pos < 0 ? texto : texto.Substring(0, pos) + nuevo + texto.Substring(pos + viejo.Length);
         }
 
         private CopageAuditoriaCabeceraDto GetFotoAuditoriaSiFinalizado(Guid id)
