@@ -228,7 +228,7 @@ namespace CalreNix
                             }
                             if(cond.NewOrden==null)
                             { 
-                                maxOrden = ((int?)db.Escandallo_linea.Where(x => x.Fk_escandallo_cabecera == guidAux).OrderByDescending(x => x.Orden).First().Orden) ?? 10;
+                                maxOrden = db.Escandallo_linea.Where(x => x.Fk_escandallo_cabecera == guidAux).Max(x => (int?)x.Orden) ?? 10;
                                 maxOrden = maxOrden + 10;
                             }
                             else
