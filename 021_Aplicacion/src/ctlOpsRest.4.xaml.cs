@@ -524,7 +524,8 @@ namespace Aplicacion
                     OpOperacionComponenteActiva = new Op_operaciones_compDto();
                 }
 
-                EditarOperacion(op_op_existe.Id);
+                if (!LimpiarDatos)
+                    EditarOperacion(op_op_existe.Id);
                 RefrescaContextos();
                 return true;
             }

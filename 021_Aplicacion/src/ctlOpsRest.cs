@@ -73,11 +73,11 @@ namespace Aplicacion
                     {
                         item.Componentes.Remove(comp);
                     }
-                }
 
-                // Reloads the edited copy from the stored operation so the grid drops the removed
-                // component. When no operation matched, item is null and this line throws.
-                EditarOperacion(item.Id);
+                    // Reloads the edited copy from the stored operation so the grid drops the
+                    // removed component.
+                    EditarOperacion(item.Id);
+                }
 
                 if (LiteralManager.HasErrors())
                 {
