@@ -199,7 +199,7 @@ namespace Aplicacion
 
             // After a delete, a new empty entity takes the place of the deleted one as the active
             // entity.
-            colDatosModel.NewEntity();
+            NuevoDato();
 
             MyAppCommands.ShowMessages();
         }
