@@ -2769,9 +2769,10 @@ namespace CalreNix
                 else
                 {
                     // Otherwise the lot is set to Cantidad minus unidades, keeping that sign
-                    // (Cantidad -10 after lots -4 and -4 gives -2). unidades is not advanced here,
-                    // so any later lot is compared against the same remainder.
+                    // (Cantidad -10 after lots -4 and -4 gives -2). unidades then reaches
+                    // Cantidad, so any later lot is listed for removal.
                     item.Cantidad = (Cantidad - unidades).ToDecimal();
+                    unidades += item.Cantidad;
                 }
             }
             // Removal waits for this second pass so the lot collection is not changed while the

@@ -2142,8 +2142,8 @@ using System.Collections.Specialized;
         /// Trims the lots so their quantities fit the line's Cantidad. It walks them in collection
         /// order and keeps a running total of the quantities already accepted. A lot that fits
         /// below the remaining quantity is kept as is and added to the total. The first lot that
-        /// does not fit is set to the remainder, and the total is not advanced. Example: Cantidad
-        /// 100 with lots 40, 50, 30 gives 40, 50, 10.
+        /// does not fit is set to the remainder, and the total reaches Cantidad, so later lots are
+        /// removed. Example: Cantidad 100 with lots 40, 50, 30 gives 40, 50, 10.
         /// </summary>
         public void RecalculaCantidadesLotesSegunCantidadPrincipal()
         {
@@ -2161,8 +2161,7 @@ using System.Collections.Specialized;
                 }
 
                 // The comparison is strict. A lot exactly equal to the remaining quantity goes to
-                // the else branch, which gives it the same value and leaves the running total
-                // where it was.
+                // the else branch, which gives it the same value and adds it to the running total.
                 if (this.Cantidad - cantidad_hasta > item.Cantidad)
                 {
                     cantidad_hasta += item.Cantidad;
@@ -2176,6 +2175,7 @@ using System.Collections.Specialized;
                     // When this.Cantidad is null, none of the comparisons above holds, so every
                     // lot reaches this branch.
                     item.Cantidad = (this.Cantidad - cantidad_hasta).ToDecimal();
+                    cantidad_hasta += item.Cantidad;
                 }
             }
 
