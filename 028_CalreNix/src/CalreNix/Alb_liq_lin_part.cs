@@ -36,7 +36,7 @@ namespace CalreNix
                             throw new InvalidOperationException("The property 'Serie' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                         }
                     }
-                    else if (!IsDeserializing)
+                    if (!IsDeserializing)
                     {
                         if (Alb_liq_lin != null && Alb_liq_lin.Serie != value)
                         {
@@ -65,7 +65,7 @@ namespace CalreNix
                             throw new InvalidOperationException("The property 'Numero' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                         }
                     }
-                    else if (!IsDeserializing)
+                    if (!IsDeserializing)
                     {
                         if (Alb_liq_lin != null && Alb_liq_lin.Numero != value)
                         {
@@ -94,7 +94,7 @@ namespace CalreNix
                             throw new InvalidOperationException("The property 'Linea' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                         }
                     }
-                    else if (!IsDeserializing)
+                    if (!IsDeserializing)
                     {
                         if (Alb_liq_lin != null && Alb_liq_lin.Linea != value)
                         {
@@ -123,10 +123,10 @@ namespace CalreNix
                             throw new InvalidOperationException("The property 'Persona' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                         }
                     }
-                    else if (!IsDeserializing)
+                    if (!IsDeserializing)
                     {
-                        // With tracking off, a Persona that no longer matches Persona1.Codigo
-                        // detaches the loaded person.
+                        // A Persona that no longer matches Persona1.Codigo detaches the loaded
+                        // person.
                         if (Persona1 != null && Persona1.Codigo != value)
                         {
                             Persona1 = null;
@@ -242,8 +242,7 @@ namespace CalreNix
                     ChangeTracker.RecordOriginalValue("Fk_buzon_documentos", _fk_buzon_documentos);
                     if (!IsDeserializing)
                     {
-                        // This runs whether or not tracking is on, unlike the key setters, which
-                        // detach only with tracking off.
+                        // This runs whether or not tracking is on, as in the key setters.
                         if (buzon_documento != null && buzon_documento.id != value)
                         {
                             buzon_documento = null;
