@@ -104,7 +104,7 @@ namespace CalreNix
                 if (sqlWhere != "")
                 {
                     parametros = new[] { new ObjectParameter("filtro", "%" + sqlWhere + "%") };
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
                     {
                         varWhere = varWhere + "it." + sqlAnd + " AND (";
                     }
@@ -114,7 +114,7 @@ namespace CalreNix
                     varWhere = varWhere + "  ||  it.Observaciones LIKE @filtro";
                     varWhere = varWhere + "  ||  CAST( it.Estado AS System.String) LIKE @filtro";
 
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrWhiteSpace(sqlAnd))
                     {
                         varWhere += ")";
                     }
