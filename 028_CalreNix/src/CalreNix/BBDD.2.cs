@@ -88,7 +88,7 @@ namespace CalreNix
             // rowversion-style timestamp that the server fills in, not a time of day.
             strSQL = "CREATE TABLE [dbo].[Incidencia](\r\n" +
                     "               [Id] [bigint] IDENTITY(1,1) NOT NULL,\r\n" +
-                    "               [Fk_cliente] [int] NULL,\r\n" +
+                    "               [Fk_cliente] [nvarchar](15) NULL,\r\n" +
                     "               [Fecha_inicio] [datetime] NULL,\r\n" +
                     "               [Fecha_fin] [datetime] NULL,\r\n" +
                     "               [Fk_usuario] [int] NULL,\r\n" +
@@ -257,7 +257,7 @@ namespace CalreNix
                     "\t                [Id] [uniqueidentifier] NOT NULL,\r\n" +
                     "\t                [Id_finca] [int] NOT NULL,\r\n" +
                     "\t                [Id_parcela] [int] NOT NULL,\r\n" +
-                    "\t                [Articulo] [int] NULL,\r\n" +
+                    "\t                [Articulo] [nvarchar](15) NULL,\r\n" +
                     "\t                [Fecha_plant_desde] [date] NULL,\r\n" +
                     "\t                [Fecha_plant_hasta] [date] NULL,\r\n" +
                     "\t                [Semana_desde] [smallint] NULL,\r\n" +

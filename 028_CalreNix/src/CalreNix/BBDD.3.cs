@@ -401,7 +401,7 @@ REFERENCES [dbo].[Tipo_informe] ([Codigo])";
             db.ExecuteStoreCommand(comando);
             comando = @"CREATE TABLE dbo.Articulos_imagenes
 	                    (
-	                    Articulo int NOT NULL,
+	                    Articulo nvarchar(15) NOT NULL,
 	                    Imagen image NOT NULL
 	                    )  ON [PRIMARY]
 	                     TEXTIMAGE_ON [PRIMARY]";
@@ -436,7 +436,7 @@ REFERENCES [dbo].[Tipo_informe] ([Codigo])";
             db.ExecuteStoreCommand(comando);
             comando = @"CREATE TABLE dbo.Personas_imagenes
 	                    (
-	                    Persona int NOT NULL,
+	                    Persona nvarchar(15) NOT NULL,
 	                    Imagen image NOT NULL
 	                    )  ON [PRIMARY]
 	                     TEXTIMAGE_ON [PRIMARY]";

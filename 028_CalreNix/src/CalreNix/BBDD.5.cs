@@ -358,7 +358,7 @@ REFERENCES [dbo].[Ped_venta_previo] ([Id])";
         [DateTime("28/04/2013")]
         public void Actualizacion_2013_04_28_1()
         {
-            String SQL = @"ALTER TABLE [dbo].[Documentacion] ADD Fk_representante [int] NULL";
+            String SQL = @"ALTER TABLE [dbo].[Documentacion] ADD Fk_representante [nvarchar](15) NULL";
             db.ExecuteStoreCommand(SQL);
 
             SQL = @"ALTER TABLE [dbo].[Documentacion]  WITH CHECK ADD  CONSTRAINT [FK_Documentacion_Representante] FOREIGN KEY([Fk_representante])
@@ -469,7 +469,7 @@ REFERENCES [dbo].[Ped_venta_previo] ([Id])";
 	            [Tara] [decimal](15, 6) NULL,
 	            [Peso] [decimal](15, 6) NULL,
 	            [Desviacion] [decimal](10, 4) NULL,
-	            [Fk_cliente] [int] NULL,
+	            [Fk_cliente] [nvarchar](15) NULL,
 	            [Fecha] [datetime] NULL,
              CONSTRAINT [PK_OP_control_pesos_cabecera] PRIMARY KEY CLUSTERED 
             (
