@@ -38,6 +38,7 @@ SELECT TOP 1 @EjercicioACTUAL=ISNULL(Asientos_cabecera.fk_ejercicio_contable,0),
 					AND (Asientos_cabecera.fecha < @Fecha) 
 					ORDER BY Asientos_cabecera.fecha DESC, Asientos_cabecera.numero_asiento DESC, Asientos_linea.num_linea DESC
 SET @SaldoAux=ISNULL(@SaldoAux,0)
+SET @EjercicioACTUAL=ISNULL(@EjercicioACTUAL,0)
 OPEN Tb 
 FETCH NEXT FROM Tb INTO @Ejercicio, @Importe, @cuenta_debe, @cuenta_haber, @Saldo 
 WHILE @@FETCH_STATUS = 0 
