@@ -2733,13 +2733,13 @@ namespace CalreNix
         /// </summary>
         public decimal? _Total_impuestos = 0, _Total_irpf = 0, _Total_recargo = 0, _Total_iva = 0, _Total_base = 0;
         /// <summary>
-        /// Copies only Numero to every line; Serie is not copied. Lines added later are not
-        /// covered.
+        /// Copies Serie and Numero to every line. Lines added later are not covered.
         /// </summary>
         public void ActualizaSerieNumeroCascada()
         {
             for (int x = 0; x < Contratos_compra_lineas.Count; x++)
             {
+                Contratos_compra_lineas[x].Serie = Serie;
                 Contratos_compra_lineas[x].Numero = Numero;
             }
         }
