@@ -57,8 +57,8 @@ namespace CalreNix
             {
                 // The text is built from Codigo and Descripcion each time it is read, and the
                 // stored _displayValue is not used here. For example, Codigo "A1" and Descripcion
-                // "Cortar" give "A1 - Cortar". _codigo must be set before this is read.
-                return _codigo.ToString() + " - " + this.Descripcion;
+                // "Cortar" give "A1 - Cortar". A null Codigo is treated as empty text.
+                return _codigo + " - " + this.Descripcion;
             }
             set
             {
