@@ -39,8 +39,8 @@ namespace Infragistics.Documents.RichText
                 ParagraphSettings mySettings = this.SettingsResolved;
                 ParagraphSettings siblingSettings = siblingParagraph.SettingsResolved;
 
-                ParagraphIndentationSettings myIndentation = mySettings.Indentation;
-                ParagraphIndentationSettings siblingIndentation = siblingSettings.Indentation;
+                ParagraphIndentationSettings myIndentation = mySettings != null ? mySettings.Indentation : null;
+                ParagraphIndentationSettings siblingIndentation = siblingSettings != null ? siblingSettings.Indentation : null;
 
                 if (myIndentation != null)
                 {
@@ -55,8 +55,8 @@ namespace Infragistics.Documents.RichText
                     return;
                 }
 
-                ParagraphBorderSettings myBorders = mySettings.Borders;
-                ParagraphBorderSettings siblingBorders = siblingSettings.Borders;
+                ParagraphBorderSettings myBorders = mySettings != null ? mySettings.Borders : null;
+                ParagraphBorderSettings siblingBorders = siblingSettings != null ? siblingSettings.Borders : null;
 
                 if (myBorders != null)
                 {
