@@ -424,7 +424,13 @@ namespace Infragistics.Olap
 				}
 				else
 				{
-					foreach (IFilterViewModel filterViewModel in this.filterViewModelsToAdd)
+					IFilterViewModel[] createdFilterViewModels;
+					lock (this.filterViewModelsToAdd)
+					{
+						createdFilterViewModels = this.filterViewModelsToAdd.ToArray();
+					}
+
+					foreach (IFilterViewModel filterViewModel in createdFilterViewModels)
 					{
 						this.ProcessFilterViewModel(filterViewModel);
 					}
@@ -496,11 +502,17 @@ namespace Infragistics.Olap
 					if (filterViewModel.IsLoadingMembers)
 					{
 						filterViewModel.LoadFilterMembersCompleted += this.ProcessFilterViewModelMembers;
-						this.filterViewModelsToAdd.Add(filterViewModel);
+						lock (this.filterViewModelsToAdd)
+						{
+							this.filterViewModelsToAdd.Add(filterViewModel);
+						}
 					}
 					else
 					{
-						this.filterViewModelsToAdd.Add(filterViewModel);
+						lock (this.filterViewModelsToAdd)
+						{
+							this.filterViewModelsToAdd.Add(filterViewModel);
+						}
 						ProcessFilterViewModelMembers(filterViewModel, new AsyncCompletedEventArgs(null, false, false));
 					}
 				}
