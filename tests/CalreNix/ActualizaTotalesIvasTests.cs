@@ -88,5 +88,30 @@ namespace Tests.CalreNix
             Assert.Equal(22m, iva2.Importe_total);
             Assert.Equal(235.44m, alb.Total_factura);
         }
+
+        [Fact]
+        public void Contrato_de_compra_guarda_en_el_pie_el_tipo_de_irpf_de_sus_lineas()
+        {
+            var contrato = new Contratos_compra { Serie = "A", Numero = 1 };
+            contrato.Contratos_compra_lineas.Add(new Contratos_compra_lineas
+            {
+                Linea = 1,
+                Codigo_iva = 1,
+                Valor_iva = 21m,
+                Valor_recargo = 5.2m,
+                Valor_irpf = 15m,
+                Importe_base = 100m,
+                Importe_iva = 21m,
+                Importe_recargo = 5.2m,
+                Importe_irpf = 15m
+            });
+
+            contrato.ActualizaTotalesIvasImpuestos();
+
+            var iva = contrato.Contratos_compra_ivas.Single();
+            Assert.Equal(15m, iva.Valor_irpf);
+            Assert.Equal(5.2m, iva.Valor_recargo);
+            Assert.Equal(111.2m, iva.Importe_total);
+        }
     }
 }

@@ -62,6 +62,18 @@ namespace Tests.CalreNix
         }
 
         [Fact]
+        public void Liquidacion_sin_persona_sale_con_la_cuenta_del_proveedor_en_blanco()
+        {
+            var liq = Liquidacion();
+            liq.Persona = null;
+            var behavior = new ASCIILiquidacionBehavior { DataSource = new List<Liquidacione> { liq } };
+
+            var cabecera = behavior.GetFileLines().Single(x => x.StartsWith("102011"));
+
+            Assert.Equal(new string(' ', 10), cabecera.Substring(38, 10));
+        }
+
+        [Fact]
         public void Serie_de_la_serie_de_compras_manda_sobre_el_libro()
         {
             var liq = Liquidacion();
