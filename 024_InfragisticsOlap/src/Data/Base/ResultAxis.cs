@@ -48,8 +48,8 @@ namespace Infragistics.Olap.Data.Base
                 if (this._tupleResolver == null)
                 {
                     // Built on first use and cached. Only tuples of the concrete Tuple type are
-                    // passed on, and the last cumulative depth is used as the resolver's position
-                    // size.
+                    // passed on, and the member count (the length of MaxDepthAxis) is used as the
+                    // resolver's position size.
                     this._tupleResolver = new TupleResolver(this.Tuples.OfType<Tuple>(), this.MaxDepthAxis.Length);
                 }
                 return this._tupleResolver;
@@ -127,8 +127,7 @@ namespace Infragistics.Olap.Data.Base
         {
             if (this.Tuples.Count < 1)
             {
-                // An axis with no tuples still gets one entry, so the resolver gets a position
-                // size of 0.
+                // An axis with no tuples still gets one entry.
                 return new int[1] { 0 };
             }
 
