@@ -39,8 +39,8 @@ namespace Infragistics.Documents.RichText
                 ParagraphSettings mySettings = this.SettingsResolved;
                 ParagraphSettings siblingSettings = siblingParagraph.SettingsResolved;
 
-                ParagraphIndentationSettings myIndentation = mySettings.Indentation;
-                ParagraphIndentationSettings siblingIndentation = siblingSettings.Indentation;
+                ParagraphIndentationSettings myIndentation = mySettings != null ? mySettings.Indentation : null;
+                ParagraphIndentationSettings siblingIndentation = siblingSettings != null ? siblingSettings.Indentation : null;
 
                 if (myIndentation != null)
                 {
@@ -55,8 +55,8 @@ namespace Infragistics.Documents.RichText
                     return;
                 }
 
-                ParagraphBorderSettings myBorders = mySettings.Borders;
-                ParagraphBorderSettings siblingBorders = siblingSettings.Borders;
+                ParagraphBorderSettings myBorders = mySettings != null ? mySettings.Borders : null;
+                ParagraphBorderSettings siblingBorders = siblingSettings != null ? siblingSettings.Borders : null;
 
                 if (myBorders != null)
                 {
@@ -81,7 +81,7 @@ namespace Infragistics.Documents.RichText
             }
             finally
             {
-                // During dispose neither this node nor the sibling is updated.
+                // During dispose this node is not updated, but the sibling still is.
                 if (calledFromDispose == false)
                 {
                     if (nextSibling)
@@ -94,7 +94,9 @@ namespace Infragistics.Documents.RichText
                         this.SetFlag(InternalFlags.MergesBordersWithPreviousSibling, mergeBorders);
                         this.SetFlag(InternalFlags.UseBetweenBorderWithPreviousSibling, mergeTopBottomBorders);
                     }
+                }
 
+                {
                     if (siblingParagraph != null)
                     {
                         // When called from Add, the sibling layout node is only used if it was

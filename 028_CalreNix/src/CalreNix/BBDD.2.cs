@@ -88,7 +88,7 @@ namespace CalreNix
             // rowversion-style timestamp that the server fills in, not a time of day.
             strSQL = "CREATE TABLE [dbo].[Incidencia](\r\n" +
                     "               [Id] [bigint] IDENTITY(1,1) NOT NULL,\r\n" +
-                    "               [Fk_cliente] [int] NULL,\r\n" +
+                    "               [Fk_cliente] [nvarchar](15) NULL,\r\n" +
                     "               [Fecha_inicio] [datetime] NULL,\r\n" +
                     "               [Fecha_fin] [datetime] NULL,\r\n" +
                     "               [Fk_usuario] [int] NULL,\r\n" +
@@ -144,21 +144,11 @@ namespace CalreNix
         [DateTimeAttribute("27/08/2012")]
         public void Actualizacion27_08_2012_1()
         {
-            // Deletes run child to parent (line parts and params, then lines, then headers, then
-            // crops, plots and farms) so that no delete hits a row still referenced by a foreign
-            // key. Reordering them makes the step fail on any database that holds data. Every row
-            // in these seven tables is lost, including settlement documents that have nothing to
-            // do with the schema change.
-            string strSQL = "delete from alb_liq_lin_part";
-            db.ExecuteStoreCommand(strSQL);
-
-            strSQL = "delete from alb_liq_lin_param";
-            db.ExecuteStoreCommand(strSQL);
-
-            strSQL = "delete from alb_liq_lin";
-            db.ExecuteStoreCommand(strSQL);
-
-            strSQL = "delete from alb_liq";
+            // Settlement lines keep their rows and only lose their parcel link. Deletes run child
+            // to parent (crops, plots, then farms) so that no delete hits a row still referenced
+            // by a foreign key. Reordering them makes the step fail on any database that holds
+            // data. Every row in these three tables is lost.
+            string strSQL = "update alb_liq_lin set Finca = NULL, Parcela = NULL";
             db.ExecuteStoreCommand(strSQL);
 
             strSQL = "delete from Fincas_cultivos";
@@ -267,7 +257,7 @@ namespace CalreNix
                     "\t                [Id] [uniqueidentifier] NOT NULL,\r\n" +
                     "\t                [Id_finca] [int] NOT NULL,\r\n" +
                     "\t                [Id_parcela] [int] NOT NULL,\r\n" +
-                    "\t                [Articulo] [int] NULL,\r\n" +
+                    "\t                [Articulo] [nvarchar](15) NULL,\r\n" +
                     "\t                [Fecha_plant_desde] [date] NULL,\r\n" +
                     "\t                [Fecha_plant_hasta] [date] NULL,\r\n" +
                     "\t                [Semana_desde] [smallint] NULL,\r\n" +

@@ -135,7 +135,7 @@ REFERENCES [dbo].[Personas] ([Codigo])";
 	[Id] [uniqueidentifier] NOT NULL,
 	[Fecha_hora] [datetime] NOT NULL,
 	[Fk_persona] nvarchar(15) NOT NULL,
-	[Fk_representante] [int] NULL,
+	[Fk_representante] nvarchar(15) NULL,
 	[Observaciones] [nvarchar](200) NULL,
  CONSTRAINT [PK_Ped_venta_previo] PRIMARY KEY CLUSTERED 
 ([Id] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]
@@ -358,7 +358,7 @@ REFERENCES [dbo].[Ped_venta_previo] ([Id])";
         [DateTime("28/04/2013")]
         public void Actualizacion_2013_04_28_1()
         {
-            String SQL = @"ALTER TABLE [dbo].[Documentacion] ADD Fk_representante [int] NULL";
+            String SQL = @"ALTER TABLE [dbo].[Documentacion] ADD Fk_representante [nvarchar](15) NULL";
             db.ExecuteStoreCommand(SQL);
 
             SQL = @"ALTER TABLE [dbo].[Documentacion]  WITH CHECK ADD  CONSTRAINT [FK_Documentacion_Representante] FOREIGN KEY([Fk_representante])
@@ -469,7 +469,7 @@ REFERENCES [dbo].[Ped_venta_previo] ([Id])";
 	            [Tara] [decimal](15, 6) NULL,
 	            [Peso] [decimal](15, 6) NULL,
 	            [Desviacion] [decimal](10, 4) NULL,
-	            [Fk_cliente] [int] NULL,
+	            [Fk_cliente] [nvarchar](15) NULL,
 	            [Fecha] [datetime] NULL,
              CONSTRAINT [PK_OP_control_pesos_cabecera] PRIMARY KEY CLUSTERED 
             (
