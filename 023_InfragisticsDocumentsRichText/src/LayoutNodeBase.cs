@@ -1478,16 +1478,14 @@ namespace Infragistics.Documents.RichText
                     if (!_priorityNodesProcessed.Contains(node))
                         _priorityNodesProcessed.Add(node);
 
+                    _currentViewport._currentIndex++;
+
                     // Continue within the current viewport until an inline node extends beyond its
                     // bottom. Then mark the current viewport as processed and move on to the next one.
                     if (node.Plane != Plane.InText ||
                         (node.OverallOffsetY + node.Height).LogicalPixels <= _currentViewport._viewPort.Bottom)
-                    {
-                        _currentViewport._currentIndex++;
                         continue;
-                    }
 
-                    _currentViewport._currentIndex++;
                     _viewportsProcessedMap[_currentViewport._firstNodeInViewport] = _currentViewport;
                     _currentViewport = null;
                     _currentViewportIndex++;

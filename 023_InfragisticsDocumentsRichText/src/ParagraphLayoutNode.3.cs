@@ -96,44 +96,42 @@ namespace Infragistics.Documents.RichText
                     }
                 }
 
+                if (siblingParagraph != null)
                 {
-                    if (siblingParagraph != null)
+                    // When called from Add, the sibling layout node is only used if it was
+                    // passed in. It is not looked up here.
+                    if (siblingLayoutNode == null && calledFromAdd == false)
+                        siblingLayoutNode = this.GetSiblingParagraph(nextSibling, false, null);
+
+                    if (siblingLayoutNode != null && siblingLayoutNode.DocumentNode != null)
                     {
-                        // When called from Add, the sibling layout node is only used if it was
-                        // passed in. It is not looked up here.
-                        if (siblingLayoutNode == null && calledFromAdd == false)
-                            siblingLayoutNode = this.GetSiblingParagraph(nextSibling, false, null);
-
-                        if (siblingLayoutNode != null && siblingLayoutNode.DocumentNode != null)
+                        var oldFlags = siblingLayoutNode._flags;
+                        // The sibling's flags are set only when its layout node belongs to the
+                        // same paragraph that was compared. The mirrored flag, previous versus
+                        // next, is set on it.
+                        if (siblingLayoutNode.DocumentNode == siblingParagraph)
                         {
-                            var oldFlags = siblingLayoutNode._flags;
-                            // The sibling's flags are set only when its layout node belongs to the
-                            // same paragraph that was compared. The mirrored flag, previous versus
-                            // next, is set on it.
-                            if (siblingLayoutNode.DocumentNode == siblingParagraph)
+                            if (nextSibling)
                             {
-                                if (nextSibling)
-                                {
-                                    siblingLayoutNode.SetFlag(InternalFlags.MergesBordersWithPreviousSibling, mergeBorders);
-                                    siblingLayoutNode.SetFlag(InternalFlags.UseBetweenBorderWithPreviousSibling, mergeTopBottomBorders);
-                                }
-                                else
-                                {
-                                    siblingLayoutNode.SetFlag(InternalFlags.MergesBordersWithNextSibling, mergeBorders);
-                                    siblingLayoutNode.SetFlag(InternalFlags.UseBetweenBorderWithNextSibling, mergeTopBottomBorders);
-                                }
+                                siblingLayoutNode.SetFlag(InternalFlags.MergesBordersWithPreviousSibling, mergeBorders);
+                                siblingLayoutNode.SetFlag(InternalFlags.UseBetweenBorderWithPreviousSibling, mergeTopBottomBorders);
+                            }
+                            else
+                            {
+                                siblingLayoutNode.SetFlag(InternalFlags.MergesBordersWithNextSibling, mergeBorders);
+                                siblingLayoutNode.SetFlag(InternalFlags.UseBetweenBorderWithNextSibling, mergeTopBottomBorders);
+                            }
 
-                                if (oldFlags != siblingLayoutNode._flags)
+                            if (oldFlags != siblingLayoutNode._flags)
+                            {
+                                // The sibling's settings are marked dirty only when its flags
+                                // really changed during an add or dispose, and only when its
+                                // subtree is loaded and its groups are valid.
+                                if ((calledFromDispose || calledFromAdd)
+                                    && siblingLayoutNode.IsSubTreeLoaded == true
+                                    && siblingLayoutNode.GetFlag(InternalFlags.AreGroupsValid))
                                 {
-                                    // The sibling's settings are marked dirty only when its flags
-                                    // really changed during an add or dispose, and only when its
-                                    // subtree is loaded and its groups are valid.
-                                    if ((calledFromDispose || calledFromAdd)
-                                        && siblingLayoutNode.IsSubTreeLoaded == true
-                                        && siblingLayoutNode.GetFlag(InternalFlags.AreGroupsValid))
-                                    {
-                                        siblingLayoutNode.DirtySettings();
-                                    }
+                                    siblingLayoutNode.DirtySettings();
                                 }
                             }
                         }

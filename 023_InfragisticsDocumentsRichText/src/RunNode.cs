@@ -156,8 +156,7 @@ namespace Infragistics.Documents.RichText
 
             // Run settings inherit from the paragraph and parent, so a run placed under a new
             // parent must re-resolve.
-            ParagraphNode ownerParagraph = parent as ParagraphNode;
-            if (ownerParagraph != null || parent != null)
+            if (parent != null)
             {
                 this.DirtyStyleInfo();
             }

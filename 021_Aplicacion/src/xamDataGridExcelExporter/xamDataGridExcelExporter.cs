@@ -20,8 +20,6 @@ namespace xamDataGridExcelExporter
         public xamDataGridExcelExporter()
         {
             excelWorksheetCounter = 0;
-            excelWorkbook = new Workbook();
-            excelWorksheet = excelWorkbook.Worksheets.Add("XamDataGridWorkSheet1");
         }
 
         public void Export(XamDataGrid xamDataGrid, string FileName)

@@ -216,9 +216,9 @@ namespace Infragistics.Documents.RichText.Serialization
         }
 
         /// <summary>
-        /// Walks the marker segments after SOI and stops at the first start-of-frame header (0xC0-0xCF
-        /// except 0xC4, 0xC8 and 0xCC); any byte
-        /// other than 0xFF where a marker should start ends the walk with null.
+        /// Walks the marker segments after SOI and stops at the first start-of-frame header
+        /// (0xC0-0xCF except 0xC4, 0xC8 and 0xCC); any byte other than 0xFF where a marker should
+        /// start ends the walk with null.
         /// </summary>
         private static Size? GetJfifDimensions(BinaryReader binaryReader)
         {

@@ -39,9 +39,7 @@ namespace CalreNix
         {
             get
             {
-                if (_dataManager != null)
-                    return _dataManager;
-                return _dataManager = new DataManager(variablesConexion);
+                return _dataManager ?? (_dataManager = new DataManager(variablesConexion));
             }
             set { _dataManager = value; }
         }
