@@ -294,7 +294,16 @@ namespace CalreNix
                 connexio.Open();
                 // executem la consulta, i recollim el resultat en un DataReader
                 SqlCommand comanda = new SqlCommand(Sql, connexio);
-                dr = comanda.ExecuteReader();
+                try
+                {
+                    // la connexió es tanca quan es tanca el DataReader
+                    dr = comanda.ExecuteReader(CommandBehavior.CloseConnection);
+                }
+                catch
+                {
+                    connexio.Close();
+                    throw;
+                }
             }
             catch (SqlException e)
             {
