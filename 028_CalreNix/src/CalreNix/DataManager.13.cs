@@ -155,10 +155,9 @@ namespace CalreNix
                         foreach (var linea in articulosAgrupados)
                         {
                             // This runs one query per article. An article code not found in
-                            // Articulos makes this null, and reading Estado_inventario then
-                            // throws.
+                            // Articulos is skipped without an error.
                             var articulo = Db.Articulos.FirstOrDefault(x => x.Codigo == linea.Articulo);
-                            if (articulo.Estado_inventario == 0)
+                            if (articulo != null && articulo.Estado_inventario == 0)
                             {
                                 ArticuloCantidadDTO encontrado = listTotalAFuturo.FirstOrDefault(x => x.Articulo == linea.Articulo);
                                 // An article with no other movements, or whose future total is
