@@ -33,9 +33,9 @@ namespace CalreNix
             bool fifoDelCentro = cen?.Fifo_almacen_habitual.ToBool() == true;
 
             // The article's per-centre usual warehouse wins; without one, the article's entry
-            // warehouse is used. cen is dereferenced here, so an unknown centre code throws even
-            // when fifoDelCentro would be false.
-            string almacenFifoDelCentro = articulo.Articulos_centros.FirstOrDefault(x => x.Fk_centro == cen.Codigo) != null ? articulo.Articulos_centros.FirstOrDefault(x => x.Fk_centro == cen.Codigo).Fk_almacen_habitual : articulo.Fk_almacen_entradas;
+            // warehouse is used. An unknown centre code also falls back to the entry
+            // warehouse.
+            string almacenFifoDelCentro = cen != null && articulo.Articulos_centros.FirstOrDefault(x => x.Fk_centro == cen.Codigo) != null ? articulo.Articulos_centros.FirstOrDefault(x => x.Fk_centro == cen.Codigo).Fk_almacen_habitual : articulo.Fk_almacen_entradas;
 
             // Only lot selection value 1 (stock discount) produces lines; any other value,
             // including null, returns an empty list.
@@ -259,10 +259,9 @@ namespace CalreNix
 
                 bool fifoDelCentro = cen?.Fifo_almacen_habitual.ToBool() == true;
 
-                // Computed, but the loops below compare against the article's entry warehouse
-                // instead. cen is dereferenced here, so an unknown centre throws and ends up in
-                // the catch as a failed state.
-                string almacenFifoDelCentro = articulo.Articulos_centros.FirstOrDefault(x => x.Fk_centro == cen.Codigo) != null ? articulo.Articulos_centros.FirstOrDefault(x => x.Fk_centro == cen.Codigo).Fk_almacen_habitual : articulo.Fk_almacen_entradas;
+                // The loops below compare against this warehouse. An unknown centre code falls
+                // back to the entry warehouse.
+                string almacenFifoDelCentro = cen != null && articulo.Articulos_centros.FirstOrDefault(x => x.Fk_centro == cen.Codigo) != null ? articulo.Articulos_centros.FirstOrDefault(x => x.Fk_centro == cen.Codigo).Fk_almacen_habitual : articulo.Fk_almacen_entradas;
 
                 switch (tipo)
                 {
@@ -324,7 +323,7 @@ namespace CalreNix
                                 // dated ones.
                                 foreach (var row in dades.OrderBy(x => x.Fecha_hora))
                                 {
-                                    if (fifoDelCentro == false || fifoDelCentro == true && (articulo.Fk_almacen_entradas == row.Almacen))
+                                    if (fifoDelCentro == false || fifoDelCentro == true && (almacenFifoDelCentro == row.Almacen))
                                     {
                                         // With reservations considered, a lot counts only its
                                         // unreserved quantity, so a lot with stock but fully
@@ -364,7 +363,7 @@ namespace CalreNix
                             {
                                 foreach (var row in dades.OrderBy(x => x.Fecha_hora))
                                 {
-                                    if (fifoDelCentro == false || fifoDelCentro == true && articulo.Fk_almacen_entradas == row.Almacen)
+                                    if (fifoDelCentro == false || fifoDelCentro == true && almacenFifoDelCentro == row.Almacen)
                                     {
                                         var cantidad = TenerEnCuentaCantidadReservada ? row.Cantidad_disponible.ToDecimal() : row.Cantidad.ToDecimal();
                                         // A lot whose available quantity is zero after
