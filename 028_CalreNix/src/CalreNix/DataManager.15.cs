@@ -85,9 +85,7 @@ namespace CalreNix
             using (var dbTemp = new Entities(Variables.CadenaConexio))
             {
                 // Group filtering replaces listArticulos with the items that belong to the groups,
-                // narrowed to the given items if any. If no item matches, the list comes back
-                // empty and the later item filter is skipped, so the main query is not limited by
-                // item.
+                // narrowed to the given items if any. If no item matches, no stock is returned.
                 if (listaGruposArticulos != null && listaGruposArticulos.Any())
                 {
                     var sqlArticulos = "select DISTINCT codigo from articulos A inner join Articulos_agrupaciones G ON A.Codigo = G.Codigo_articulo WHERE 1 = 1";
@@ -96,6 +94,8 @@ namespace CalreNix
                     sqlArticulos += " AND G.Codigo_grupo IN " + Funciones.GetAggregateListSql(listaGruposArticulos, true) + " ";
 
                     listArticulos = dbTemp.ExecuteStoreQuery<string>(sqlArticulos).ToList();
+                    if (!listArticulos.Any())
+                        return new List<VEstocLote>();
                 }
 
                 // The window starts at the last consolidation before AFecha, and only movements
