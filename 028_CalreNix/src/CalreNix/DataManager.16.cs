@@ -19,6 +19,12 @@ namespace CalreNix
 			var resultado = new ObjGlobal();
 			try
 			{
+				using (var scope = new TransactionScope(TransactionScopeOption.Required,
+					new TransactionOptions
+					{
+						IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted,
+						Timeout = TransactionManager.MaximumTimeout
+					}))
 				using (Entities contexto = new Entities(Variables.CadenaConexio))
 				{
 					var timeout = contexto.CommandTimeout;
@@ -242,6 +248,7 @@ namespace CalreNix
 					}
 
 					contexto.SaveChanges();
+					scope.Complete();
 					contexto.CommandTimeout = timeout;
 					resultado.Estado = true;
 					resultado.Mensaje = "Ajuste inventario generado correctamente";
