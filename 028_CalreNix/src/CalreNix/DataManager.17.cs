@@ -30,6 +30,12 @@ namespace CalreNix
 
             try
             {
+                using (TransactionScope trans = new TransactionScope(TransactionScopeOption.Required,
+                    new TransactionOptions
+                    {
+                        IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted,
+                        Timeout = TransactionManager.MaximumTimeout
+                    }))
                 using (CalreNix.Entities dbAux = new CalreNix.Entities(Variables.CadenaConexio))
                 {
                     // The import is checked against the storage places in codi_tina before
@@ -262,7 +268,7 @@ namespace CalreNix
                                     "AI",
                                     tipoMovimiento,
                                     nuevoMovimiento,
-                                    nLinea++,
+                                    ++nLinea,
                                     articulo,
                                     descripcion,
                                     r3["codi_tina"].ToString(),
@@ -277,8 +283,9 @@ namespace CalreNix
                     }
 
                     // This saves the header, its lines and the exit movements; the deletes and
-                    // entry INSERTs above have already been executed.
+                    // entry INSERTs above have already been executed in the same transaction.
                     dbAux.SaveChanges();
+                    trans.Complete();
 
                     /// ------------------------------------------------------------
                     #endregion
