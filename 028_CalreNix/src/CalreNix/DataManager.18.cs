@@ -35,18 +35,18 @@ namespace CalreNix
                         string SoloLetras = "";
                         string SoloNumeros = "";
 
-                        // Characters are judged by position: only the first two characters can go
-                        // into the series and only digits from the third character on go into the
+                        // Letters are judged by position: only the first two characters can go
+                        // into the series, and every digit, wherever it sits, goes into the
                         // number. For "AB1234" the series is "AB" and the number 1234; for
-                        // "A12345" the series is "A" and the digit 1 is dropped, giving 2345.
+                        // "A12345" the series is "A" and the number 12345.
                         foreach (var l in f.Su_referencia.ToCharArray())
                         {
                             if (!l.IsNumeric() && n < 2)
                                 SoloLetras += l.ToString();
                             // A letter after the second position is dropped, so "AB12C3" gives
-                            // number 123. If no digit comes after position two, SoloNumeros stays
+                            // number 123. If the reference has no digit, SoloNumeros stays
                             // empty and is what gets passed to ToLong.
-                            if (l.IsNumeric() && n >= 2)
+                            if (l.IsNumeric())
                                 SoloNumeros += l.ToString();
 
                             n++;
