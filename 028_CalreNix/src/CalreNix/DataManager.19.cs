@@ -352,12 +352,13 @@ namespace CalreNix
             try
             {
                 // The delete filters on fecha_documento while the invoice query filters on
-                // Fecha_hora. Both bounds use DTSqlServerHoraMin.
+                // Fecha_hora. The start bound uses DTSqlServerHoraMin and the end bound
+                // DTSqlServerHoraMax.
                 var sql = @"DELETE FROM Cartera_vencimientos WHERE SerieTipoDoc='FC' ";
                 if (cond.FechaInicio.EsFechaValida())
                     sql += " AND  fecha_documento>=" + cond.FechaInicio.ToDateTime().DTSqlServerHoraMin();
                 if (cond.FechaFin.EsFechaValida())
-                    sql += " AND  fecha_documento<=" + cond.FechaFin.ToDateTime().DTSqlServerHoraMin();
+                    sql += " AND  fecha_documento<=" + cond.FechaFin.ToDateTime().DTSqlServerHoraMax();
                 db.ExecuteStoreCommand(sql);
 
 
@@ -368,7 +369,7 @@ namespace CalreNix
                 if (cond.FechaInicio.EsFechaValida())
                     sql += " AND  Fecha_hora>=" + cond.FechaInicio.ToDateTime().DTSqlServerHoraMin();
                 if (cond.FechaFin.EsFechaValida())
-                    sql += " AND  Fecha_hora<=" + cond.FechaFin.ToDateTime().DTSqlServerHoraMin();
+                    sql += " AND  Fecha_hora<=" + cond.FechaFin.ToDateTime().DTSqlServerHoraMax();
 
                 foreach (SerieNumero item in db.ExecuteStoreQuery<dm.SerieNumero>(sql).ToList())
                 {
