@@ -24,8 +24,8 @@ namespace CalreNix
             List<AnexoIE_MesDTO> ListaAnexoIE = new List<AnexoIE_MesDTO>();
             DataSet dts = new DataSet();
 
-            string fechaInicio = condicion.FechaInicio.ToDateTime().ToString("dd-MM-yyyy");
-            string fechaFin = condicion.FechaFin.ToDateTime().ToString("dd-MM-yyyy");
+            string fechaInicio = condicion.FechaInicio.ToDateTime().ToString("yyyyMMdd");
+            string fechaFin = condicion.FechaFin.ToDateTime().ToString("yyyyMMdd");
             DateTime fechaFinDT = condicion.FechaFin.ToDateTimeHoraMaxima();
             DateTime fechaInicioDT = condicion.FechaInicio.ToDateTimeHoraMinima();
             // This stays 1 unless Parametros says bulk oil is kept in litres. In that case oil
@@ -65,9 +65,8 @@ namespace CalreNix
             "            ) as FECHAS ON A.Año=FECHAS.Año AND A.Mes=FECHAS.Mes AND A.Dia=FECHAS.Dia\r\n" +
             "            ORDER BY FECHAS.Año,FECHAS.Mes,FECHAS.Dia";
 
-            // Both dates are formatted as dd-MM-yyyy and embedded as literals. Their
-            // interpretation by SQL Server depends on the session's date format, unlike the
-            // convert(...,103) used in the other filters.
+            // Both dates are formatted as yyyyMMdd and embedded as literals. This form is read
+            // the same way by SQL Server whatever the session's date format.
             sqlfechas = string.Format(sqlfechas, fechaInicio, fechaFin);
 
 
@@ -343,8 +342,7 @@ namespace CalreNix
                         // The closing balance is opening plus inputs minus outputs. If either the
                         // opening or the input figure is null, the nullable arithmetic makes the
                         // result null.
-                        if (salidasTotal.HasValue)
-                            datosGenerales.Existencias_final_mes = datosGenerales.Existencias_inicio_campaña + datosGenerales.Entradas_total_campaña - datosGenerales.Salidas_total_campaña;
+                        datosGenerales.Existencias_final_mes = datosGenerales.Existencias_inicio_campaña + datosGenerales.Entradas_total_campaña - datosGenerales.Salidas_total_campaña.ToDecimal();
                     }
                 }
 
