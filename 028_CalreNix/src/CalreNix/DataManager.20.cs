@@ -31,7 +31,7 @@ namespace CalreNix
                 if (cond.FechaInicio.EsFechaValida())
                     squery += " AND  Fecha_hora>=" + cond.FechaInicio.ToDateTime().DTSqlServerHoraMin();
                 if (cond.FechaFin.EsFechaValida())
-                    squery += " AND  Fecha_hora<=" + cond.FechaFin.ToDateTime().DTSqlServerHoraMin();
+                    squery += " AND  Fecha_hora<" + cond.FechaFin.ToDateTime().AddDays(1).DTSqlServerHoraMin();
 
                 var lstFacs = db.ExecuteStoreQuery<SerieNumero>(squery).ToList();
                 
@@ -42,7 +42,7 @@ namespace CalreNix
                 {
                     //comprobamos que no hay ya formas de vencimientos
                     if (!db.cartera_vencimientos.Any(x => x.SerieTipoDoc == "FC" && x.serie_documento == FacVenta.Serie
-                        && x.numero_documento == FacVenta.Numero && x.importe_cobrado != null && x.importe_cobrado > 0 && x.Cerrado == true))
+                        && x.numero_documento == FacVenta.Numero && ((x.importe_cobrado != null && x.importe_cobrado > 0) || x.Cerrado == true)))
                     {
                         // When AuxBool is true, invoices that already have any due dates are left
                         // as they are, so only invoices with none get due dates created.
@@ -59,8 +59,8 @@ namespace CalreNix
 
                         // Existing due dates are deleted before the invoice is loaded, so that
                         // Vencimientos reflects what remains after the delete. Only invoices
-                        // without a closed due date that has a collected amount above zero get
-                        // this far.
+                        // without a due date that is closed or has a collected amount above zero
+                        // get this far.
                         squery = "DELETE FROM Cartera_vencimientos WHERE SerieTipoDoc='FC' AND Serie_documento={0} AND Numero_documento={1}";
 
                         db.ExecuteStoreCommand(squery, FacVenta.Serie, FacVenta.Numero);
