@@ -81,8 +81,15 @@ namespace CalreNix
                     foreach (Liquidaciones_ivas item in entCabeza.Liquidaciones_ivas)
                     {
                         // The base is recomputed for every tax line on the settlement, including
-                        // ones whose VAT code no longer appears in the lines, so stale rows keep
-                        // their old gross and before-tax retention.
+                        // ones whose VAT code no longer appears in the lines, whose amounts are
+                        // set to zero first.
+                        if (!aux.Any(a => a.Codigo_iva == item.Codigo_iva))
+                        {
+                            item.Cantidad_bruta = 0;
+                            item.Cantidad_neta = 0;
+                            item.Importe_bruto = 0;
+                            item.Importe_ret_antes_imp = 0;
+                        }
                         item.Importe_base = (item.Importe_bruto.ToDecimal() - item.Importe_ret_antes_imp.ToDecimal());
 
                         if (item.Valor_iva == null) { item.Valor_iva = 0; }
