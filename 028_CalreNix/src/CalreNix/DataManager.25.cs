@@ -410,9 +410,9 @@ filtro.FechaInicio.FechaConHoraMinima(), filtro.FechaFin.FechaConHoraMaxima());
                 }
                 if (cond.FechaFin.EsFechaValida())
                 {
-                    // The end date also uses the minimum time of day, so records later on the end
-                    // day are left out unless Fecha holds no time part.
-                    whereCond += " AND C.Fecha<=" + cond.FechaFin.ToDateTime().DTSqlServerHoraMin();
+                    // The end date uses the maximum time of day, so records at any time on the end
+                    // day are included.
+                    whereCond += " AND C.Fecha<=" + cond.FechaFin.ToDateTime().DTSqlServerHoraMax();
                 }
 
                 // The update goes through the joined header so the series and date filters apply
