@@ -317,11 +317,11 @@ namespace CalreNix
                 long? numero_libre = 1L;
                 ultimo_fac_compra = db.ExecuteStoreQuery<long?>("SELECT MAX(Numero) as Numero FROM Fac_compra WHERE SErie={0} and numero like {1} + '%'", fk_libro ?? "", raiz ?? "").FirstOrDefault();
                 ultimo_liquidacion = db.ExecuteStoreQuery<long?>("SELECT MAX(Libro_orden) as Numero FROM Liquidaciones WHERE Fk_libro={0} and Libro_orden like {1} + '%'", fk_libro ?? "", raiz ?? "").FirstOrDefault();
-                // When both maxima are equal and positive, neither branch below fires and
-                // numero_libre stays 1.
+                // When both maxima are equal and positive, the first branch below takes that
+                // value plus one.
                 if (ultimo_fac_compra.ToLong() > 0 || ultimo_liquidacion.ToLong() > 0)
                 {
-                    if (ultimo_fac_compra.ToLong() > ultimo_liquidacion.ToLong())
+                    if (ultimo_fac_compra.ToLong() >= ultimo_liquidacion.ToLong())
                         numero_libre = ultimo_fac_compra.ToLong() + 1;
                     if (ultimo_liquidacion.ToLong() > ultimo_fac_compra.ToLong())
                         numero_libre = ultimo_liquidacion.ToLong() + 1;
@@ -358,11 +358,11 @@ namespace CalreNix
                 ultimo_liquidacion = db.ExecuteStoreQuery<long?>("SELECT MAX(Libro_orden) as Numero FROM Liquidaciones WHERE Fk_libro={0}", fk_libro ?? "").FirstOrDefault();
             }
             // The maxima stay 0 unless the collision check above ran, so numero_obtenido is
-            // returned as is when it is free. If both maxima are equal, the counter-based number
-            // is also returned.
+            // returned as is when it is free. If both maxima are equal, that value plus one is
+            // returned.
             if (ultimo_fac_compra.ToLong() > 0 || ultimo_liquidacion.ToLong() > 0)
             {
-                if (ultimo_fac_compra.ToLong() > ultimo_liquidacion.ToLong())
+                if (ultimo_fac_compra.ToLong() >= ultimo_liquidacion.ToLong())
                     return ultimo_fac_compra.ToLong() + 1;
                 if (ultimo_liquidacion.ToLong() > ultimo_fac_compra.ToLong())
                     return ultimo_liquidacion.ToLong() + 1;
