@@ -30,6 +30,7 @@ namespace CalreNix
                     {
                         db.Asientos_cabecera.AddObject(ac);
                     }
+                    db.SaveChanges();
 
                     foreach (BelteFen.SerieNumero snAsAut in listaAsientosPago)
                     {
@@ -54,9 +55,8 @@ namespace CalreNix
                            , snAsAut.Id, snAsAut.Numero);
                     }
 
-                    // The entry headers are only written here, after the store commands; the due
-                    // item takes its entry number from a join on Asientos_cabecera, so that join
-                    // may find no row yet.
+                    // The entry headers are written above, before the store commands, so the join
+                    // on Asientos_cabecera that gives the due item its entry number finds them.
                     db.SaveChanges();
                     myRet.Estado = true;
                     // Without Complete the scope rolls back on dispose, including the store
