@@ -53,6 +53,7 @@ namespace CalreNix
 
                         //cargamos los datos del destino repartir
                         short lineanum = 0;
+                        var lotesNuevos = new List<Lote>();
                         // Destinations with a zero or negative quantity are skipped, so they
                         // produce no line and do not use a line number. Line numbers restart at 1
                         // because every original line is replaced.
@@ -138,19 +139,21 @@ namespace CalreNix
                             albaran.Alb_liq_lin.Add(nuevaLinea);
 
                             //Añadir el lote si no existe
-                            if (!db.Lotes.Any(x => x.Fk_articulo == nuevaLinea.Articulo && x.Lote1 == nuevaLinea.Lote))
+                            if (!db.Lotes.Any(x => x.Fk_articulo == nuevaLinea.Articulo && x.Lote1 == nuevaLinea.Lote)
+                                && !lotesNuevos.Any(x => x.Fk_articulo == nuevaLinea.Articulo && x.Lote1 == nuevaLinea.Lote))
                             {
                                 var lote = new Lote()
                                 {
                                     Id = Guid.NewGuid(),
                                     Fecha_lote = albaran.Fecha,
-                                    Fk_articulo = destino.Articulo,
+                                    Fk_articulo = nuevaLinea.Articulo,
                                     Lote1 = nuevaLinea.Lote,
                                     Grado = nuevaLinea.Alb_liq_lin_param.FirstOrDefault(x => x.Parametro == Convert.ToInt16(BelteFen.ParametrosAnalisisFijos.Grado))?.Valor.ToDecimalNullable(),
                                     Km0 = nuevaLinea.Km0,
                                     Tipo_lote = (byte)Globales.TipoLoteEnum.Coop
                                 };
                                 db.Lotes.ApplyChanges(lote);
+                                lotesNuevos.Add(lote);
                             }
                         }
 
