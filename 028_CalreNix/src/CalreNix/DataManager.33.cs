@@ -314,7 +314,7 @@ namespace CalreNix
 
                 foreach (var itEan in listEans)
                 {
-                    if (db.Articulos.Any(x => x.Codigo == itEan.Articulo))
+                    if (db.Articulos.Any(x => x.Codigo == itEan.Articulo) || lst.Any(a => a.Articulo == itEan.Articulo))
                     {
                         // A barcode counts as a duplicate only for the same code and article pair,
                         // so one code can be linked to several articles.
@@ -331,7 +331,7 @@ namespace CalreNix
 
                 foreach (var itOferta in listOfertas)
                 {
-                    if (db.Articulos.Any(x => x.Codigo == itOferta.Articulo))
+                    if (db.Articulos.Any(x => x.Codigo == itOferta.Articulo) || lst.Any(a => a.Articulo == itOferta.Articulo))
                     {
                         // An offer is identified by article plus exact start and end dates. A
                         // match has its price overwritten; any other range creates a new row with
