@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.Entity;
@@ -93,6 +94,7 @@ namespace CalreNix
             try
             {
                 DateTime _dt = DateTime.Now;
+                var parametros = new List<object>();
                 var sql = @"SELECT Serie,Numero  FROM Alb_venta WHERE 1=1";
                 if (cond.FechaInicio.EsFechaValida())
                 {
@@ -108,7 +110,7 @@ namespace CalreNix
                 }
                 if (cond.ListaSerieNumero.Any())
                 {
-                    sql += " AND Serie IN " + cond.ListaSerieNumero.Select(x=>x.Serie).ToList().GetAggregateListSql();
+                    sql += " AND Serie + '-' + CAST(Numero as nvarchar) IN " + ListaParametrosIn(cond.ListaSerieNumero.Select(x => x.Serie + "-" + x.Numero), parametros);
                 }
 
                 if (!(cond.AuxBool.ToBool()))
@@ -116,7 +118,7 @@ namespace CalreNix
                     sql += " AND Fecha_integracion IS NULL";
 
                 }
-                var _listSerieNumero = db.ExecuteStoreQuery<BelteFen.SerieNumero>(sql).ToList();
+                var _listSerieNumero = db.ExecuteStoreQuery<BelteFen.SerieNumero>(sql, parametros.ToArray()).ToList();
                 var sql2 = @"UPDATE Alb_venta SET Fecha_integracion=" + _dt.DTSqlServer() + " ";
                 sql2 += " WHERE Serie + '-'+ CAST(Numero as nvarchar) IN" +_listSerieNumero.Select(x=>x.Serie+"-"+ x.Numero).ToList().GetAggregateListSql();
                 
@@ -145,6 +147,7 @@ namespace CalreNix
             try
             {
                 DateTime _dt = DateTime.Now;
+                var parametros = new List<object>();
                 var sql = @"SELECT Serie,Numero  FROM Facturas_venta WHERE 1=1";
                 if (cond.FechaInicio.EsFechaValida())
                 {
@@ -160,7 +163,7 @@ namespace CalreNix
                 }
                 if (cond.ListaSerieNumero.Any())
                 {
-                    sql += " AND Serie IN " + cond.ListaSerieNumero.Select(x => x.Serie).ToList().GetAggregateListSql();
+                    sql += " AND Serie + '-' + CAST(Numero as nvarchar) IN " + ListaParametrosIn(cond.ListaSerieNumero.Select(x => x.Serie + "-" + x.Numero), parametros);
                 }
 
                 if (!(cond.AuxBool.ToBool()))
@@ -168,7 +171,7 @@ namespace CalreNix
                     sql += " AND Fecha_integracion IS NULL";
 
                 }
-                var _listSerieNumero = db.ExecuteStoreQuery<BelteFen.SerieNumero>(sql).ToList();
+                var _listSerieNumero = db.ExecuteStoreQuery<BelteFen.SerieNumero>(sql, parametros.ToArray()).ToList();
                 var sql2 = @"UPDATE Facturas_venta SET Fecha_integracion=" + _dt.DTSqlServer() + " ";
                 sql2 += " WHERE Serie + '-'+ CAST(Numero as nvarchar) IN" + _listSerieNumero.Select(x => x.Serie + "-" + x.Numero).ToList().GetAggregateListSql();
 
@@ -214,6 +217,7 @@ namespace CalreNix
                                         from Personas P LEFT OUTER JOIN V_PersonasDireccionFiscal D ON P.Codigo=D.Codigo_persona WHERE P.Fk_pais IS NULL AND D.fk_pais IS NOT NULL");
 
                 //obtener lista de albaranes con firma completa si exige firma
+                var parametros = new List<object>();
                 var sql = @"SELECT A.Serie,A.Numero  FROM Alb_venta A LEFT OUTER JOIN V_firmasEstados ON V_FirmasEstados.SerieTipoDoc='AV' AND A.Serie=V_FirmasEstados.Serie AND A.Numero=V_FirmasEstados.Numero WHERE 1=1";
                 if (cond.FechaInicio.EsFechaValida())
                 {
@@ -229,7 +233,7 @@ namespace CalreNix
                 }
                 if (cond.ListaSerieNumero.Any())
                 {
-                    sql += " AND A.Serie IN " + cond.ListaSerieNumero.Select(x => x.Serie).ToList().GetAggregateListSql();
+                    sql += " AND A.Serie + '-' + CAST(A.Numero as nvarchar) IN " + ListaParametrosIn(cond.ListaSerieNumero.Select(x => x.Serie + "-" + x.Numero), parametros);
                 }
 
                 if (!(cond.AuxBool.ToBool()))
@@ -244,7 +248,7 @@ namespace CalreNix
 
                 }
 
-                var _listSerieNumero = db.ExecuteStoreQuery<BelteFen.SerieNumero>(sql).ToList();
+                var _listSerieNumero = db.ExecuteStoreQuery<BelteFen.SerieNumero>(sql, parametros.ToArray()).ToList();
 
                 if (_listSerieNumero.Count > 0)
                 {
