@@ -140,6 +140,8 @@ namespace CalreNix
                     if (usarFiltroSII) SQLUpdate += ")";
 
                 }
+                else if (usarFiltroSII)
+                    SQLUpdate += " WHERE " + sqlBloqueoSII;
                 var numFilasAfectadas = EjecutarSql(SQLUpdate);
 
                 respuesta.Estado = true;
