@@ -88,9 +88,9 @@ WHERE LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.AJustesContadores + @"
                 }
                 foreach (var aux in datosmescompletos.OrderBy(x => x.Dia))
                 {
-                    // A day with no movements has null Entradas and Salidas, and decimal?
-                    // arithmetic with a null makes the balance null from that day on.
-                    existenciasant = (existenciasant + aux.Entradas) - aux.Salidas;
+                    // A day with no movements has null Entradas and Salidas, which count as
+                    // zero so the balance carries over to the following days.
+                    existenciasant = (existenciasant + (aux.Entradas ?? 0)) - (aux.Salidas ?? 0);
                     aux.Existencias = (decimal?)existenciasant;
                 }
                 ds = TornaDataSetConsulta(string.Format(consultasaldoanterior, fechaini, fechafin));
@@ -147,7 +147,7 @@ WHERE LOTES.Tipo_lote=" + (int)Globales.TipoLoteEnum.AJustesContadores + @"
                 decimal? existenciasant = condicion.AnexoDTO.Adquirido_existencias_inicio_mes;
                 foreach (var aux in datosmescompletos.OrderBy(x => x.Dia))
                 {
-                    existenciasant = (existenciasant + aux.Entradas) - aux.Salidas;
+                    existenciasant = (existenciasant + (aux.Entradas ?? 0)) - (aux.Salidas ?? 0);
                     aux.Existencias = existenciasant;
                 }
                 ds.Tables.Add(datosmescompletos.ToDataTable("DatosMes"));
