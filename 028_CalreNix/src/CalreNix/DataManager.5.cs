@@ -189,10 +189,10 @@ AND( M.SerieTipoDoc<>'AV' )  AND (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_li
                     dt = lista.ToDataSet();
                     break;
                 case TipoRegistroAceite.Aceite_granel_salida_extracciones:
-                    // Packaged articles that have a capacity are converted to volume without
-                    // negation; for example, 12 units of capacity 5 give 60. Any other article is
+                    // Packaged articles that have a capacity are converted to volume and
+                    // negated; for example, 12 units of capacity 5 give 60. Any other article is
                     // only negated. Only 'AV' exits of book type 3 are listed.
-                    sql = "SELECT CASE WHEN A.Tipo_formato=1 AND A.Capacidad IS NOT NULL THEN M.Cantidad*A.Capacidad ELSE\r\n-M.Cantidad END AS Cantidad,M.Fecha_hora as Fecha,m.Serie_tipo_mov + '-' + CAST(m.Num_movimiento as nvarchar) AS Num_albaran_o_lote,P.NombreCompleto as Nombre_razon_social,P.Identificacion as Identificador_nif" + Environment.NewLine;
+                    sql = "SELECT CASE WHEN A.Tipo_formato=1 AND A.Capacidad IS NOT NULL THEN -M.Cantidad*A.Capacidad ELSE\r\n-M.Cantidad END AS Cantidad,M.Fecha_hora as Fecha,m.Serie_tipo_mov + '-' + CAST(m.Num_movimiento as nvarchar) AS Num_albaran_o_lote,P.NombreCompleto as Nombre_razon_social,P.Identificacion as Identificador_nif" + Environment.NewLine;
 
                     sql += $@",AlbaranesVenta.Fiscal_direccion_completa as Direccion_completa,AlbaranesVenta.Fiscal_municipio as Desc_municipio,AlbaranesVenta.Fiscal_codigo_postal as Codigo_postal
 FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo 
@@ -243,7 +243,7 @@ LEFT OUTER JOIN
 V_personas P ON M.codigo_cliente=P.codigo 
 
 WHERE (M.Tipo_articulo_libros=0 OR M.Tipo_articulo_libros=4) AND (A.Tipo_almacen IS NULL OR A.Tipo_almacen<>1)
- AND M.Fecha>=convert(datetime, '{Globales.Funciones.FechaConHoraMinima(fechaDesde)}', 103)AND M.Fecha<=convert(datetime,'{Globales.Funciones.FechaConHoraMinima(fechaHasta)}', 103) 
+ AND M.Fecha>=convert(datetime, '{Globales.Funciones.FechaConHoraMinima(fechaDesde)}', 103)AND M.Fecha<=convert(datetime,'{Globales.Funciones.FechaConHoraMaxima(fechaHasta)}', 103) 
 AND (P.Cliente_interno IS NULL OR P.Cliente_interno=0)
  GROUP BY Fecha,M.Serie,M.Numero,Codigo_cliente,M.NombreCompleto,Fk_articulo,Articulo_descripcion,ISNULL(M.Capacidad,0),ISNULL(Articulo_peso_neto,0),L.Id";
             var res = db.ExecuteStoreQuery<AnexoII_DetalleDTO>(sql);
