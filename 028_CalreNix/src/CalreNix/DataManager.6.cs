@@ -238,8 +238,8 @@ AND Fecha_hora<=convert(datetime, '" + fechaFin.FechaConHoraMaxima() + @"', 103)
             }
             #endregion
             // Output adjustments are mill outputs that are not sales ('AV', 'FS') and have no
-            // input on the same document. The sign is flipped so the value is positive. This
-            // filter has no Tipo_articulo_libros condition.
+            // input on the same document. The sign is flipped so the value is positive. Only
+            // oil items (Tipo_articulo_libros 0 or 4) are counted.
             sql = @"SELECT SUM(-Cantidad*peso_neto) FROM V_Movimientos_estoc M 
                     left outer JOIN (
 			            SELECT DISTINCT SerieTipoDoc,Serie_tipo_mov,Num_movimiento FROM V_Movimientos_estoc M LEFT OUTER JOIN Almacenes ALM
@@ -247,7 +247,7 @@ AND Fecha_hora<=convert(datetime, '" + fechaFin.FechaConHoraMaxima() + @"', 103)
                 ON M.SerieTipoDoc=L.SerieTipoDoc AND M.Serie_tipo_mov=L.Serie_tipo_mov AND M.Num_movimiento=L.Num_movimiento
                     INNER JOIN Articulos A ON M.Articulo=A.Codigo
                     LEFT OUTER JOIN Almacenes ALM ON M.Almacen=ALM.Codigo
-                    WHERE M.E_S_N='S'  AND ALM.Tipo_almacen=1  
+                    WHERE M.E_S_N='S'  AND ALM.Tipo_almacen=1  AND (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_libros=4)
                     AND(M.SerieTipoDoc <> 'AV' AND M.SerieTipoDoc <> 'FS') 
                     AND L.SerieTipoDoc IS NULL 
                     " + filtroDates + @"  AND A.Tipo_formato=0";
@@ -318,14 +318,14 @@ AND Fecha_hora<=convert(datetime, '" + fechaFin.FechaConHoraMaxima() + @"', 103)
                 anexoii.Alm_exis_inicio_mes_terceros = condicion.AnexoDTO.Alm_inicio_mes_terceros;
             }
 
-            // This query has no NoUsarInputs check and always runs. Its cutoff is the day before
-            // fechaFin, not fechaFin itself.
+            // This query has no NoUsarInputs check and always runs. Its cutoff is the end of
+            // fechaFin.
             sql = @"SELECT SUM(cantidad) as Cantidad FROM V_Movimientos_estoc M INNER JOIN articulos A ON A.Codigo=M.Articulo 
             LEFT OUTER JOIN Almacenes ON M.Almacen=Almacenes.Codigo INNER JOIN Centros ON M.Fk_centro=Centros.Codigo
             WHERE (A.Tipo_articulo_libros=0 OR A.Tipo_articulo_libros=4)
             AND Almacenes.Tipo_almacen=1 AND Centros.Tipo_centro=1  AND A.Tipo_formato=0
              AND Fecha_consolidacion_inventario IS NULL" +
-                " AND M.Fecha_hora<=convert(datetime, '" + fechaFin.AddDays(-1).FechaConHoraMaxima() + "', 103)";
+                " AND M.Fecha_hora<=convert(datetime, '" + fechaFin.FechaConHoraMaxima() + "', 103)";
             aux_dec = db.ExecuteStoreQuery<Decimal?>(sql).FirstOrDefault();
             if (aux_dec != null)
             {
@@ -526,7 +526,7 @@ AND Fecha_hora<=convert(datetime, '" + fechaFin.FechaConHoraMaxima() + @"', 103)
             aux_dec = db.ExecuteStoreQuery<Decimal?>(sql).FirstOrDefault();
             if (aux_dec != null)
             {
-                anexoii.Env_entrada_almazara_v = aux_dec * factor;
+                anexoii.Env_entrada_almazara_v = aux_dec;
             }
             sql = @"SELECT SUM(Cantidad*peso_neto) FROM V_Movimientos_estoc M 
                     left outer JOIN (
@@ -607,7 +607,7 @@ AND Fecha_hora<=convert(datetime, '" + fechaFin.FechaConHoraMaxima() + @"', 103)
             AND (M.SerieTipoDoc<>'AV' AND M.SerieTipoDoc<>'FS') AND (P.Cliente_interno IS NULL OR P.Cliente_interno=0)
                 WHERE M.E_S_N='E' AND (ALM.Tipo_almacen IS NULL OR ALM.Tipo_almacen<>1)  AND L.SerieTipoDoc IS NULL
                 " + filtroDates + @" AND (A.Tipo_articulo_libros=4) " +
-                  @" AND A.Tipo_formato=0";
+                  @" AND M.SerieTipoDoc<>'AC' AND A.Tipo_formato=0";
 
 
 
@@ -1172,7 +1172,7 @@ AND L.SerieTipoDoc IS NULL AND (P.Cliente_interno IS NULL OR P.Cliente_interno=0
             }
 
 
-            sql = @"SELECT SUM(ISNULL(L.Cantidad,0)) as Cantidad FROM V_Movimientos_estoc M 
+            sql = @"SELECT SUM(ISNULL(M.Cantidad*A.Peso_neto,0)) as Cantidad FROM V_Movimientos_estoc M 
             INNER JOIN (
 			            SELECT DISTINCT SErie_tipo_mov,num_movimiento,SUM(Cantidad*Peso_neto) as Cantidad FROM V_Movimientos_estoc C LEFT OUTER JOIN Almacenes ALM
 			            ON C.Almacen=ALM.Codigo INNER JOIN articulos A ON A.Codigo=C.Articulo
@@ -1182,8 +1182,8 @@ AND L.SerieTipoDoc IS NULL AND (P.Cliente_interno IS NULL OR P.Cliente_interno=0
              ON M.SerieTipoDoc='OP' AND M.Serie_tipo_mov=L.SErie_tipo_mov AND M.Num_movimiento=L.num_movimiento
              INNER JOIN Articulos A ON M.Articulo=A.Codigo
              LEFT OUTER JOIN Almacenes ALM ON M.Almacen=ALM.Codigo
-             WHERE M.SerieTipoDoc='OP' AND M.E_S_N='S' AND A.Tipo_articulo_libros = 4
-              AND A.Tipo_formato=0";
+             WHERE M.SerieTipoDoc='OP' AND M.E_S_N='E' AND ALM.Tipo_almacen=2 AND A.Tipo_articulo_libros = 4
+              AND A.Tipo_formato=1";
             sql += filtroDates;
             nullity = db.ExecuteStoreQuery<decimal?>(sql).FirstOrDefault();
             if (nullity.HasValue)
