@@ -152,7 +152,7 @@ namespace CalreNix {
                     // but only its year and month are used.
                     DateTime dtFinal = new DateTime(venta.Year, venta.Mes, DateTime.DaysInMonth(venta.Year, venta.Mes), 23, 59, 59);
                     DateTime dtInicio = dtFinal.AddMonths(-11);
-                    DateTime fechaDesde = new DateTime(dtInicio.Year, dtInicio.Month, 1, 0, 0, 1);
+                    DateTime fechaDesde = new DateTime(dtInicio.Year, dtInicio.Month, 1, 0, 0, 0);
                     var totalVentaAnyoCorrido = db.FacturasVentas.Where(x => x.Fecha_hora.HasValue && x.Fecha_hora.Value <= dtFinal && x.Fecha_hora.Value >= fechaDesde).Sum(x => x.Importe_base);
                     venta.TAM = totalVentaAnyoCorrido ?? 0;
                 }
@@ -189,7 +189,7 @@ namespace CalreNix {
             lstClientes = lstClientes.OrderByDescending(x => x.Fecha).ToList();
             for (int i = 0; i < numMeses; i++) {
                 PeriodicidadClientes cliente = lstClientes[i];
-                var dtInicio = cliente.Fecha.AddMonths(-numMeses);
+                var dtInicio = cliente.Fecha.AddMonths(-12);
                 decimal total = lstClientes.Where(x => x.Fecha > dtInicio && x.Fecha < cliente.Fecha).Sum(x => x.ClientesNuevos);
                 cliente.ClientesTAM = total + cliente.ClientesNuevos;
             }
