@@ -240,8 +240,8 @@ namespace CalreNix
         /// </summary>
         public void Series_ActualizaUltimoNumero(TipoSerie tipoSerie, string codigo, long ultimoNumero)
         {
-            // Every exception is swallowed here, so the caller cannot tell whether the number was
-            // stored.
+            // Any exception is passed on to the caller, so a failed update is never taken as a
+            // stored number.
             try
             {
                 string tipoTabla;
@@ -292,6 +292,7 @@ namespace CalreNix
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
