@@ -260,7 +260,7 @@ GROUP BY Fk_centro, Fk_articulo, Almacen, Lote
 FROM            dbo.Traspasos INNER JOIN
                          dbo.Traspasos_lineas ON dbo.Traspasos.Id = dbo.Traspasos_lineas.Fk_traspaso
 WHERE        ((dbo.Traspasos.Estado = 0) OR (dbo.Traspasos.Estado = 1)) 
-AND 'TC-' +dbo.Traspasos.Fk_serie+ '/' + CAST(dbo.Traspasos.Numero AS nvarchar)<>'PV-Serie/Numero'
+AND 'TC-' +dbo.Traspasos.Fk_serie+ '/' + CAST(dbo.Traspasos.Numero AS nvarchar)<>'TC-Serie/Numero'
 													 
 GROUP BY dbo.Traspasos.Fk_centro_origen, dbo.Traspasos_lineas.Fk_articulo, dbo.Traspasos_lineas.Fk_almacen, dbo.Traspasos_lineas.Fk_lote
 
