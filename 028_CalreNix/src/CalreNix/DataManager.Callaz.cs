@@ -156,10 +156,10 @@ namespace CalreNix
 
                 foreach (BelteFen.SerieNumero liq in liquidaciones)
                 {
-                    // Any liquidation with a due date that is both collected and closed is left
+                    // Any liquidation with a due date that is collected or closed is left
                     // untouched, so its payments are never deleted.
                     if (this.db.cartera_vencimientos.Any(x => x.SerieTipoDoc == "LIQ" && x.serie_documento == liq.Serie
-                        && x.numero_documento == liq.Numero && x.importe_cobrado > 0 && x.Cerrado == true))
+                        && x.numero_documento == liq.Numero && (x.importe_cobrado > 0 || x.Cerrado == true)))
                     {
                         continue;
                     }
