@@ -59,9 +59,9 @@ namespace CalreNix
                 dt.TableName = "OpsSupervision";
                 ds.Tables.Add(dt);
 
-                // The OR has no parentheses, so an appended "AND Fecha_lanzada<=..." binds only to
-                // Estado=2. Orders in state 1 are listed whatever their launch date.
-                sql = "SELECT * FROM V_Op WHERE Estado=1 or Estado=2";
+                // The OR is in parentheses, so an appended "AND Fecha_lanzada<=..." applies to
+                // both Estado=1 and Estado=2.
+                sql = "SELECT * FROM V_Op WHERE (Estado=1 or Estado=2)";
                 if (cond.FechaFin.EsFechaValida())
                 {
                     sql += " AND Fecha_lanzada<=" + cond.FechaFin.ToDateTime().DTSqlServerHoraMax();
