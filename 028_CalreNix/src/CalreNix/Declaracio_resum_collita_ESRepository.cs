@@ -82,9 +82,9 @@ namespace CalreNix
             ObjectParameter[] parametros = new ObjectParameter[0];
             try
             {
-                if (sqlWhere != "")
+                if (!string.IsNullOrEmpty(sqlWhere))
                 {
-                    if (sqlAnd != "" )
+                    if (!string.IsNullOrEmpty(sqlAnd))
                     {
                         strSql = strSql + "it." + sqlAnd + " AND (";
                     }
@@ -94,12 +94,12 @@ namespace CalreNix
              strSql += "  ||  CAST( it.Declaracio_resum_collita AS System.String) LIKE @filtro";
              strSql += "  ||  it.Lot LIKE @filtro";
              parametros = new ObjectParameter[] { new ObjectParameter("filtro", "%" + sqlWhere + "%") };
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrEmpty(sqlAnd))
                     {
                         strSql += ")";
                     }
                 }
-                else if (sqlAnd != "" )
+                else if (!string.IsNullOrEmpty(sqlAnd))
                 {
                     strSql = strSql + "it." + sqlAnd;
                 }
