@@ -382,7 +382,8 @@ namespace CalreNix
 
           
             // A document that already has an ARC is refused no matter which fields were changed.
-            if (obj.Arc.HasValue()) { retorno.LiteralList.AddError("Este documento ya se registro en Hacienda y tiene su correspondiente ARC. NO SE PUEDE MODIFICAR."); }
+            string arcGuardado = db.Emcss.Where(x => x.Id == obj.Id).Select(x => x.Arc).FirstOrDefault();
+            if (arcGuardado.HasValue()) { retorno.LiteralList.AddError("Este documento ya se registro en Hacienda y tiene su correspondiente ARC. NO SE PUEDE MODIFICAR."); }
             if (retorno.LiteralList.Count > 0) { retorno.Estado = false; }
             return retorno;
 		}
