@@ -250,6 +250,13 @@ namespace CalreNix
                 && Object.Equals(Convert.ToString(x.CurrentValues[columnaClave]), clave)
                 && (columnaNumero == null || Largo(x.CurrentValues[columnaNumero]) == numero));
             int? yaGrabada = padre == null ? null : Entero(padre.CurrentValues["Fk_empresa"]);
+            ReglaEmpresa reglaPadre;
+
+            /* El padre que se graba sin empresa la recibe antes que sus hijos */
+            if (padre != null && !yaGrabada.HasValue && ReglasEmpresa.TryGetValue(tabla, out reglaPadre)) {
+                AplicarEmpresa(entradas, padre, reglaPadre);
+                yaGrabada = Entero(padre.CurrentValues["Fk_empresa"]);
+            }
 
             if (yaGrabada.HasValue)
                 return yaGrabada;
