@@ -1123,10 +1123,9 @@ namespace CalreNix
                 this.Fac_compra_impuestos[i].Impuesto = null;         //si no se pone a null no actualiza clave externa
                 this.Fac_compra_impuestos[i].Codigo_impuesto = kI4.ToShort();
             }
-            // This loop reads the backing field directly, so it throws if the line collection has
-            // never been read or assigned. The loops above go through the lazily creating getters
-            // instead.
-            for (int i = 0; i < this._fac_compra_lineas.Count(); i++)
+            // This loop counts through the lazily creating getter, like the loops above, and then
+            // reads the backing field that the getter has already created.
+            for (int i = 0; i < this.Fac_compra_lineas.Count(); i++)
             {
                 var km3 = _fac_compra_lineas[i].Fk_articulo;
                 _fac_compra_lineas[i].Articulo = null;   //si no se pone a null no actualiza clave externa
