@@ -33,7 +33,7 @@ namespace CalreNix
                 decimal? impuestoAIR = imp.Importe_total.ValidaDecimal();
                 decimal? impuestoTOSUM = imp.Importe_total.ValidaDecimal();
 
-                imp.Importe_total = impuestoAIR + impuestoTOSUM;
+                imp.Importe_total = impuestoAIR;
             }
         }
 
