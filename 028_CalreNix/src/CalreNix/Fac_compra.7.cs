@@ -260,6 +260,8 @@ namespace CalreNix
                 // Withholding is not part of this total.
                 fvlin.Total = (fvlin.Base ?? 0) + fvlin.Importe_iva + fvlin.Importe_recargo;
             }
+
+            _ivaLogica = null;
         }
 
         /// <summary>
