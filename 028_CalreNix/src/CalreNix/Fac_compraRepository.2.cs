@@ -143,7 +143,7 @@ namespace CalreNix
             {
                 if (Condition == "")
                 {
-                    Condition += " AND (";
+                    Condition += " AND ((";
                 }
                 else
                 {
@@ -259,7 +259,10 @@ namespace CalreNix
                     }
                     strgr += " AND " + Funciones.SqlListaStringOr(cond.ListGruposArt, "G", "Codigo_grupo", false);
                     var list = db.ExecuteStoreQuery<string>(strgr).ToList();
-                    cond.ListArticulos = list;//Existen articulos para la consulta de grupos de articulos
+                    if (list.Any())
+                        cond.ListArticulos = list;//Existen articulos para la consulta de grupos de articulos
+                    else
+                        Condition += " AND 1 = 0";
                 }
 
                 //Articulos
@@ -293,7 +296,7 @@ namespace CalreNix
                 Condition += ")";
             }
 
-            return Condition;
+            return Condition == "" ? Condition : Condition + ")";
         }
 
 
