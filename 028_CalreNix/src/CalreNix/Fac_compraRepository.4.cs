@@ -294,8 +294,8 @@ namespace CalreNix
                     break;
                 case TipoAbcVentas.Representante_articulo:
                     str = @"select L.Representante1 as Codigo_g1,RN.NombreCompleto as Nombre_g1,L.Fk_articulo as Codigo_g2,A.descripcion as Nombre_g2,
-                                SUM(ISNULL(L.Cantidad,0)) as Unidades, SUM(ISNULL(L.Importe_neto,0)) as Importe ,
-                                CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos
+                                SUM(ISNULL(L.Cantidad,0)) as Unidades, SUM(ISNULL(L.Importe_neto,0)) as Importe ," + SqlCamposQuilosLitros_NUEVO((ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados).ToBool(), "L") + @"
+                                ,CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos
                                 FROM " + campoTabla + @" L  INNER JOIN Articulos A ON L.Fk_articulo=A.Codigo
                                 LEFT OUTER JOIN V_PersonasSoloNombre RN ON L.Representante1=RN.Codigo";
                     str += " WHERE 1=1 ";
