@@ -20,9 +20,9 @@ namespace CalreNix
             {
                List <Globales.DTO_Fac_compra_braririx> allsfacturas = new List<Globales.DTO_Fac_compra_braririx>();
                 List<SerieNumero> ListSerieNumero = Fac_compra_getListSerieNumeroByCondiciones(ListCondiciones);
-                // An empty list leaves the query without a WHERE clause, so every invoice line in
-                // the table is returned.
-                string condicionesSerieNumero = ListSerieNumero.Any() ? GenerateSqlFilter(ListSerieNumero,"F.Serie","F.Numero") : string.Empty;
+                // An empty list gives a WHERE clause that matches nothing, so no invoice line is
+                // returned.
+                string condicionesSerieNumero = ListSerieNumero.Any() ? GenerateSqlFilter(ListSerieNumero,"F.Serie","F.Numero") : " WHERE 1 = 0";
 
 
                 // The rows are one per invoice line, not one per invoice, so an invoice's header
