@@ -70,7 +70,7 @@ namespace CalreNix
                     if (!lin.EsTexto)
                     {
                         Articulo art = db.Articulos.Where(x => x.Codigo == lin.Fk_articulo).FirstOrDefault();
-                        db.Detach(art);
+                        if (art != null) db.Detach(art);
                         // Lines with a zero gross price never update the article price.
                         if (art != null && Extensores.ToDecimal(lin.Precio_bruto) != 0)
                         {
