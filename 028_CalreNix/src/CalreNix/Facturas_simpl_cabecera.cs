@@ -3947,9 +3947,9 @@ namespace CalreNix
 
             // On each line, the article and VAT references go while their codes stay. Originals
             // are cleared before tracking restarts, so the restored codes do not show as changes.
-            for (int i = 0; i < _facturas_simpl_lineas.Count(); i++)
+            for (int i = 0; i < Facturas_simpl_lineas.Count(); i++)
             {
-                var linea = _facturas_simpl_lineas[i];
+                var linea = Facturas_simpl_lineas[i];
                 linea.StopTracking();
                 string fkArticulo = linea.Fk_articulo;
                 linea.Articulo = null;
@@ -3962,9 +3962,9 @@ namespace CalreNix
             }
 
             // Same treatment for the payment method reference on each payment row.
-            for (int i = 0; i < _facturas_simpl_formas_pago.Count(); i++)
+            for (int i = 0; i < Facturas_simpl_formas_pago.Count(); i++)
             {
-                var formaPago = _facturas_simpl_formas_pago[i];
+                var formaPago = Facturas_simpl_formas_pago[i];
                 formaPago.StopTracking();
                 int fkFormaPago = formaPago.Fk_forma_pago;
                 formaPago.Formas_de_pago = null;
