@@ -261,7 +261,7 @@ namespace CalreNix
                     }
                     if (obj.Aux_Id_ped_venta_previo.HasValue)
                     {
-                        db.ExecuteStoreCommand("UPDATE Ped_venta_previo set estado={0},Doc_destino={1} WHERE Id={2}", (byte)1, string.Format("{0}-{1}-{2}", "AV", obj.Serie, obj.Numero.ToString()), obj.Aux_Id_ped_venta_previo);
+                        db.ExecuteStoreCommand("UPDATE Ped_venta_previo set estado={0},Doc_destino={1} WHERE Id={2}", (byte)1, string.Format("{0}-{1}-{2}", "AV", alb.Serie, alb.Numero.ToString()), obj.Aux_Id_ped_venta_previo);
                     }
 
                     if (retornarDataSetParaImpresion)
