@@ -224,7 +224,7 @@ namespace CalreNix
 
                         ivabase.Imp_dto_pp = Extensores.TruncateDecimal(base_pp * Dto_pp / cMULTIPLICADOR, divisa.Decimales_importes.ToByte());
 
-                        var debase = (item.Importe_iva_incluido - item.Importe_dto1 - item.Importe_dto2) - item.Imp_dto_esp - item.Imp_dto_pp;
+                        var debase = (item.Importe_iva_incluido - item.Importe_dto1 - item.Importe_dto2) - ivabase.Imp_dto_esp - ivabase.Imp_dto_pp;
                         // The base is taken out of the discounted tax-inclusive amount. Example at
                         // 21%: 121.00 / 1.21 = 100.00 base. VAT is the remainder, left unrounded,
                         // so base plus VAT always equals the gross amount.
