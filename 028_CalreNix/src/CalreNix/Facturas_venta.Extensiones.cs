@@ -317,9 +317,9 @@ namespace CalreNix
                 condicion.FechaFin = DateTime.MaxValue;
 
             }
-            // When the start of period 2 is unset, the end of period 2 is widened to
+            // When the end of period 2 is unset, the end of period 2 is widened to
             // DateTime.MaxValue.
-            if (condicion.FechaInicioPeriodo2 == DateTime.MinValue)
+            if (condicion.FechaFinPeriodo2 == DateTime.MinValue)
             {
                 condicion.FechaFinPeriodo2 = DateTime.MaxValue;
             }
