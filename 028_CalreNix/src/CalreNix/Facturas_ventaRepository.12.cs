@@ -32,21 +32,21 @@ namespace CalreNix
             ObjGlobal oG = new ObjGlobal();
             try
             {
-                // Cutoff is Años years before now; it is computed but the query below does not use
-                // it.
-                DateTime lastYear = DateTime.Now.AddYears(-filtro.Años);
+                // Cutoff is the start of the day Años years before today; only invoices dated on or
+                // after it are returned, so the whole cutoff day is kept.
+                DateTime lastYear = DateTime.Today.AddYears(-filtro.Años);
 
                 // {1} is only put into the SQL when an article is given; the second argument is
                 // still always passed.
                 var sql = @"select DISTINCT C.Fecha_hora,C.Serie,C.Numero,c.Total_factura
                         from Facturas_venta_lineas L INNER JOIN Facturas_venta C ON C.Serie = L.Serie AND C.Numero = L.Numero
-                        WHERE C.Codigo_cliente={0}
+                        WHERE C.Codigo_cliente={0} AND C.Fecha_hora >= {2}
                         " + (filtro.Articulo.IsNullOrEmptyOrWhiteSpace() ? "" : " AND L.Articulo = {1}") + @" 
                         order by C.serie, C.Numero";
 
                 // Null customer or article are sent as empty strings so the parameter array has no
                 // nulls.
-                List<EstadisticaFacturaVenta> pre = db.ExecuteStoreQuery<EstadisticaFacturaVenta>(sql, filtro.Persona ?? string.Empty, filtro.Articulo ?? string.Empty).ToList();
+                List<EstadisticaFacturaVenta> pre = db.ExecuteStoreQuery<EstadisticaFacturaVenta>(sql, filtro.Persona ?? string.Empty, filtro.Articulo ?? string.Empty, lastYear).ToList();
 
                 oG.Estado = true;
                 oG.Serializa(pre);
