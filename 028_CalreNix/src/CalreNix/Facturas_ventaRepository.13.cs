@@ -137,7 +137,7 @@ namespace CalreNix
   	                            ) as datos_irpf
 	                          ON datos_irpf.Serie = F.Serie AND datos_irpf.Numero = F.Numero 
                             "+Condiciones+@"
-                            ORDER BY Fecha_factura ASC";
+                            ORDER BY F.Fecha_hora ASC";
 
                 auxLists = db.ExecuteStoreQuery<Globales.DTO_Fac_venta_inca>(SQL_SELECT).ToList();
                     
