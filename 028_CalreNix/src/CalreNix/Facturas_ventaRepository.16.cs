@@ -257,10 +257,10 @@ namespace CalreNix
                                     " + (promocion ? "" : @"and ""Ventas"".""Es_una_promocion"" = false 
                                     ") + (preciosCero ? "" : @"and ""Ventas"".""Importe_liquido""  <> 0    
                                     ") +
-                                    @" and ""Ventas"".""Codigo_cliente"" in ({2})"
+                                    @" and ""Ventas"".""Codigo_cliente"" in (" + MarcadoresIn(listPersonas) + ")"
 
                                     + @"GROUP BY ""Ventas"".""Codigo_articulo_grupo_id"", ""Personas"".""Nombre_completo"", ""Ventas"".""Nombre_grupo"", MESVENTAS, ""AÑO"",  ""Personas"".""Direccion"", ""Personas"".""Poblacion"", ""Personas"".""Codigo_Postal"", ""Personas"".""Numero_identificacion"", ""Ventas"".""Id_provincia"", ""Personas"".""Codigo"", ""Personas"".""E_Mail""  ORDER BY ""AÑO"", MESVENTAS";
-            var resultadoSQL = await db.Database.SqlQuery<AbcVentasGrupoArticuloPersonaMes>(consultaSQL, fechaDesde, fechaHasta, string.Join(",", listPersonas)).AsNoTracking().ToListAsync();
+            var resultadoSQL = await db.Database.SqlQuery<AbcVentasGrupoArticuloPersonaMes>(consultaSQL, ParametrosIn(fechaDesde, fechaHasta, listPersonas)).AsNoTracking().ToListAsync();
             return resultadoSQL;
         }
         public async Task<List<AbcVentasGrupoArticuloPersonaMes>> GetCargaReal(DateTime fechaDesde, DateTime fechaHasta, bool promocion, bool preciosCero, List<string> listPersonas)
@@ -272,10 +272,19 @@ namespace CalreNix
                                     WHERE v_hojas_carga.Fecha_hora BETWEEN {0} AND {1} 
                                     and Tipo_documento = 'HC'
                                     and articulo_es_linea = 0 " + (promocion ? "" : @"and v_hojas_carga.Promocion = false ") + (preciosCero ? "" : @"and v_hojas_carga.Importe_liquido  <> 0 ") +
-                                    " and v_hojas_carga.Codigo_persona in ({2}) "
+                                    " and v_hojas_carga.Codigo_persona in (" + MarcadoresIn(listPersonas) + ") "
                                     + @"GROUP BY v_hojas_carga.Codigo_articulo_grupo_id, v_hojas_carga.Codigo_articulo, v_hojas_carga.Unidad_venta2,  v_hojas_carga.Numero, v_hojas_carga.Serie, v_hojas_carga.Codigo_persona, personas.Nombre_completo, v_hojas_carga.Nombre_grupo, v_hojas_carga.Nombre_articulo, v_hojas_carga.Articulo_kit, v_hojas_carga.Linea_kit, MESVENTAS, ANO, v_hojas_carga.Fecha_hora, CLIENTEDIRECCIONCOMPLETA, CLIENTEMAIL, v_hojas_carga.Tipo_doc_asociado, v_hojas_carga.Serie_doc_asociado, v_hojas_carga.Numero_doc_asociado, v_hojas_carga.Id_doc_asociado, personas.Codigo_Postal, personas.poblacion ORDER BY ANO, MESVENTAS;";
-            var resultadoSQL = await db.Database.SqlQuery<AbcVentasGrupoArticuloPersonaMes>(consultaSQL, fechaDesde, fechaHasta, string.Join(",", listPersonas)).AsNoTracking().ToListAsync();
+            var resultadoSQL = await db.Database.SqlQuery<AbcVentasGrupoArticuloPersonaMes>(consultaSQL, ParametrosIn(fechaDesde, fechaHasta, listPersonas)).AsNoTracking().ToListAsync();
             return resultadoSQL;
+        }
+        private static string MarcadoresIn(List<string> listPersonas)
+        {
+            return string.Join(",", Enumerable.Range(2, Math.Max(listPersonas.Count, 1)).Select(i => "{" + i + "}"));
+        }
+        private static object[] ParametrosIn(DateTime fechaDesde, DateTime fechaHasta, List<string> listPersonas)
+        {
+            var valores = listPersonas.Count == 0 ? new List<string> { "" } : listPersonas;
+            return new object[] { fechaDesde, fechaHasta }.Concat(valores).ToArray();
         }
     }
     #endregion
