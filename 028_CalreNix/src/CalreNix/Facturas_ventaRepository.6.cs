@@ -241,10 +241,10 @@ namespace CalreNix
                 // number must exist in V_ArticulosNombre.
                 sSQL += string.Format(" ,SUM(L.cantidad * ISNULL(A.Tarifa{0},0)) as Importe", numTarifa);
             }
-            // Lines with zero quantity give 0 packages without dividing. A nonzero quantity is
-            // still divided by Cantidad_por_bulto, and each line is rounded to 2 decimals before
-            // the sum.
-            sSQL = sSQL + ",CAST(SUM(ROUND(CASE WHEN L.Cantidad<>0 THEN L.Cantidad/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos" +
+            // Lines with zero quantity, or whose article has zero Cantidad_por_bulto, give 0
+            // packages without dividing. Otherwise the quantity is divided by Cantidad_por_bulto,
+            // and each line is rounded to 2 decimals before the sum.
+            sSQL = sSQL + ",CAST(SUM(ROUND(CASE WHEN L.Cantidad<>0 AND A.Cantidad_por_bulto<>0 THEN L.Cantidad/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos" +
              "\r\n                    FROM  " + tabla + " L " +
              "\r\n                    INNER JOIN V_ArticulosNombre A ON L.Fk_articulo=A.Codigo" +
              "\r\n                    LEFT OUTER JOIN V_PersonasSoloNombre PN ON L.Codigo_cliente=PN.Codigo" +
