@@ -17,6 +17,7 @@ namespace CalreNix
             // The stored invoice is looked up by Serie and Numero, not by Id. The Includes load
             // every child collection so the deletions below see all existing rows.
             var c= dbAux.Facturas_venta
+                        .Include("Facturas_venta_fp")
                         .Include("Facturas_venta_ivas")
                         .Include("Facturas_venta_impuestos")
                         .Include("Facturas_venta_lineas")
