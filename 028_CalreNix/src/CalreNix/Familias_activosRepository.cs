@@ -21,7 +21,7 @@ namespace CalreNix
         /// </summary>
         public override object GetNumeroLibre()
         {
-            var cod = db.Familias_activos.OrderByDescending(x => x.Codigo).Select(z => z.Codigo);
+            var cod = db.Familias_activos.Select(z => z.Codigo).ToList().Where(c => c.IsNumeric()).OrderByDescending(c => c.ToInt());
 
             var cooo = (cod.FirstOrDefault());
             if (cooo.IsNumeric())
