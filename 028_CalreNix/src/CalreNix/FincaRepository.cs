@@ -540,7 +540,7 @@ namespace CalreNix
                                 objG.Mensaje += "\r\nError en la importación, el productor " + auxil[1].Trim() + " - " + auxil[0].Trim() + " no existe (" + codicolliura + ").";
                                 objG.Estado = true;
                             }
-                            auxil[2] = auxil[2].Trim().Substring(0, auxil[2].Length - 1);
+                            auxil[2] = auxil[2].Trim().Substring(0, auxil[2].Trim().Length - 1);
                             productor.Particion = auxil[2].ToDecimal();
                             productor.Regimen_tenencia = 2;
                             foreach (var aux2 in item.Propietaris.Split('|'))
@@ -713,7 +713,7 @@ namespace CalreNix
                                 objetoparcela.Id_finca = ObjetoFinca.Codigo;
                             }
 
-                            var objetocultivo = db.Fincas_cultivos.FirstOrDefault(x => x.Id_finca == ObjetoFinca.Codigo);
+                            var objetocultivo = db.Fincas_cultivos.FirstOrDefault(x => x.Id_finca == ObjetoFinca.Codigo && x.Id_parcela == 1);
                             if (objetocultivo == null)
                             {
                                 objetocultivo = new Fincas_cultivos();
@@ -779,7 +779,7 @@ namespace CalreNix
                                     objG.Mensaje += "\r\nError en la importación, el productor " + auxil[1].Trim() + " - " + auxil[0].Trim() + " no existe (" + codicolliura + ").";
                                     objG.Estado = true;
                                 }
-                                auxil[2] = auxil[2].Trim().Substring(0, auxil[2].Length - 1);
+                                auxil[2] = auxil[2].Trim().Substring(0, auxil[2].Trim().Length - 1);
                                 productor.Particion = auxil[2].ToDecimal();
                                 productor.Regimen_tenencia = 2;
                                 foreach (var aux2 in item.Propietaris.Split('|'))
@@ -859,6 +859,7 @@ namespace CalreNix
                 catch (Exception ex)
                 {
                     objG.Mensaje += "\r\nError en el controlador: " + ex.Message + ".  (" + codicolliura + "). No se ha actualizado ninguna finca existente.";
+                    db = null;
                 }
             }
             if (tipo == 2)
@@ -1349,6 +1350,7 @@ namespace CalreNix
                 catch (Exception ex)
                 {
                     objG.Mensaje += "\r\nError en el controlador: " + ex.Message + ".  (" + codicolliura + "). No se ha actualizado ninguna finca existente.";
+                    db = null;
                 }
             }
             if (tipo == 2 && ModifierExist.Count > 0)
