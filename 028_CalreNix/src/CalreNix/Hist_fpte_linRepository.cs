@@ -362,12 +362,12 @@ namespace CalreNix
 			try
 			{
 				StringBuilder sbSql = new StringBuilder();
-				sbSql.Append(@"SELECT  COUNT(DISTINCT Hist_fpte_lin.Id) as cuenta FROM Hist_fpte_lin ");
+				sbSql.Append(@"SELECT  COUNT(DISTINCT Hist_fpte_lin.IdAuto) as cuenta FROM Hist_fpte_lin ");
 
 				sbSql.Append(" WHERE 1=1");
 				if (filtro.Numero.HasValue && filtro.Numero != 0)
 				{
-					sbSql.Append(String.Format(" AND Hist_fpte_lin.Fk_campaña={0}", filtro.Numero));
+					sbSql.Append(String.Format(" AND Hist_fpte_lin.Fk_campana={0}", filtro.Numero));
 				}
 				var result = db.ExecuteStoreQuery<Int32>(sbSql.ToString());
 				int rslt = result.FirstOrDefault();
