@@ -273,7 +273,7 @@ namespace CalreNix
                     lin.NombreConsignatario = item.Key.Persona.NombreCompletoRazonSocial.NullOff().Left(35).PadRight(35);
 
                     //La dirección y la localidad son campos obligatorios para llevar a cabo toda gestión de envío
-                    if(item.Key.Envio_direccion.IsNullOrEmptyOrWhiteSpace() && item.Key.Envio_municipio.IsNullOrEmptyOrWhiteSpace())
+                    if(item.Key.Envio_direccion.IsNullOrEmptyOrWhiteSpace() || item.Key.Envio_municipio.IsNullOrEmptyOrWhiteSpace())
                     {
                         rt.Estado = false; 
                         rt.Mensaje = "Falta la dirección en el albarán " + item.Key.Serie + "-" + item.Key.Numero + " del cliente " + item.Key.Codigo_cliente + " - " + item.Key.Persona.NombreCompletoRazonSocial;
@@ -284,13 +284,13 @@ namespace CalreNix
                     lin.DireccionConsignatario = item.Key.Envio_direccion.NullOff().Left(60).PadRight(60);
 
                     //Población destino debe indicarse con exactitud
-                    lin.PoblacionConsignatario = item.Key.Envio_municipio.NullOff().PadRight(35);
+                    lin.PoblacionConsignatario = item.Key.Envio_municipio.NullOff().Left(35).PadRight(35);
 
                     //Código postal con un máximo de 10 caracteres
-                    lin.CodigoPostalConsignatario = item.Key.Envio_codigo_postal.NullOff().PadRight(10);
+                    lin.CodigoPostalConsignatario = item.Key.Envio_codigo_postal.NullOff().Left(10).PadRight(10);
 
                     //Nombre o código de la provincia con un máximo de caracteres 25.
-                    lin.ProvinciaConsignatario = item.Key.Envio_provincia.NullOff().PadRight(25);
+                    lin.ProvinciaConsignatario = item.Key.Envio_provincia.NullOff().Left(25).PadRight(25);
 
                     //Código del país destino
                     if(!item.Key.Envio_fk_pais.HasValue)
