@@ -629,10 +629,11 @@ namespace CalreNix
         private void MapInformeSeguro(V_SegurosEstadistica seguroEstadistica, Globales.InformeSegurosMes informeReturn,
             decimal segurosTotales, decimal importeTotal)
         {
+            informeReturn.ImporteTotal = importeTotal;
+            informeReturn.SegurosTotales = segurosTotales;
+
             if (seguroEstadistica == null)
                 return;
-
-            informeReturn.ImporteTotal = importeTotal;
 
             informeReturn.Seguros = seguroEstadistica.Seguros.ToDecimal();
             informeReturn.SegurosPreviousYear = seguroEstadistica.SegurosPreviousYear.ToDecimal();
