@@ -107,7 +107,7 @@ namespace CalreNix
 
         private string ConsultaBase_V_LibrosMovimientos(List<LibrosCondicion> ListCondiciones)
         {
-            string qb = " FROM V_LibrosMovimientos WHERE 1=0";
+            string qb = " FROM V_LibrosMovimientos WHERE (1=0";
 
             string sqlCondiciones = "";
             foreach (BelteFen.LibrosCondicion cond in ListCondiciones)
@@ -187,7 +187,7 @@ namespace CalreNix
                 sqlCondiciones += ")";
             }
 
-            return qb + sqlCondiciones;
+            return qb + sqlCondiciones + ")";
         }
 
         public DataSet GetDataSetListadoRegistro(List<LibrosCondicion> ListCondiciones, TipoRegistroVino tipo)
@@ -352,15 +352,15 @@ namespace CalreNix
                 else
                 {
                     DateTime? fechaAux = filtro.FechaFin.FechaConHoraMaxima().ToDateTimeNullable();
-                    if (db.Hoja_carga_cabecera.Any())
+                    if (db.Libros_movimientos.Any())
                     {
                         if (filtro.FechaFin.IsDate())
                         {
-                            fechaAux = (from x in db.Hoja_carga_cabecera select x.Fecha_hora).Where(fecha => fecha <= fechaAux).Max(x => x).ToDateTimeNullable();
+                            fechaAux = (from x in db.Libros_movimientos select x.Fecha).Where(fecha => fecha <= fechaAux).Max(x => x).ToDateTimeNullable();
                         }
                         else
                         {
-                            fechaAux = (from x in db.Hoja_carga_cabecera select x.Fecha_hora).Max(x => x).ToDateTimeNullable();
+                            fechaAux = (from x in db.Libros_movimientos select x.Fecha).Max(x => x).ToDateTimeNullable();
                         }
                     }
                     maxFecha = fechaAux.GetValueOrDefault(DateTime.Now);
@@ -409,7 +409,7 @@ namespace CalreNix
         public long GetNumOrdenLibre(int libro)
         {
             var max = db.Libros_movimientos.Where(x => x.Fk_libro == libro).Max(x => x.Orden);
-            return max ?? 1;
+            return (max + 1) ?? 1;
         }
 
         public ObjGlobal GetOrigenesById(Guid id)
