@@ -717,11 +717,11 @@ namespace CalreNix
                             if (ExistsNumero(liq.Serie, liq.Numero, db))
                             {
                                 liq.Numero = GetNumeroSerieLibre(liq.Serie, db);
-                                liq.Usuario_creacion = variablesConexion.UsuarioApp;
-                                liq.Fecha_creacion = DateTime.Now;
-                                liq.Usuario_modificacion = null;
-                                liq.Fecha_modificacion = null;
                             }
+                            liq.Usuario_creacion = variablesConexion.UsuarioApp;
+                            liq.Fecha_creacion = DateTime.Now;
+                            liq.Usuario_modificacion = null;
+                            liq.Fecha_modificacion = null;
                             if ((liq.Fk_libro.HasValue() && !liq.Libro_orden.HasValue) || dataManager.ExisteLibroYOrdenEnLiqsOEnFacCompra(liq.Fk_libro, liq.Libro_orden.ToLong()))
                                 liq.Libro_orden = dataManager.LibroYOrden_GetUltimoNumero_EnLiqsOEnFacCompra(liq.Fk_libro);
                         }
@@ -993,7 +993,9 @@ namespace CalreNix
             {
                 return db.Liquidaciones.Where(x => x.Clase_liquidacion == clase && x.Fk_Campaña == campana && x.Fk_Seccion == seccion && x.Tipo_liquidacion == tipoliquidacion
                                                         && (centro == null || x.Fk_centro == centro)
-                                                        && (empresa == null || x.Fk_empresa == empresa))
+                                                        && (empresa == null || x.Fk_empresa == empresa)
+                                                        && (fechaInicio == null || x.Fecha >= fechaInicio) && (fechaFin == null || x.Fecha <= fechaFin)
+                                                        && (!hasPersonas || listPersonas.Contains(x.Fk_persona)))
                                                    .OrderBy(x => x.Fecha).ThenBy(x => x.Serie).ThenBy(x => x.Numero).ToList();
             }
 
@@ -1457,7 +1459,7 @@ namespace CalreNix
 
                 //Comprobación si hay datos con las condiciones del informe--------
                 var listidfaccompra = GetListIdByCondiciones(ListCondiciones);
-                string sqlFiltroIds = listidfaccompra.Any() ? GenerateSqlFilter_Inca(listidfaccompra, "L.Id") : string.Empty;
+                string sqlFiltroIds = listidfaccompra.Any() ? GenerateSqlFilter_Inca(listidfaccompra, "L.Id") : " WHERE 1=0";
                 //--------------------------------------------------
                 string strQuery = @"select 
                             L.Fk_libro as Serie,L.Libro_orden as Numero
@@ -1498,7 +1500,7 @@ namespace CalreNix
 	                          ON datos_irpf.Fk_liquidacion = L.Id
                             " + sqlFiltroIds +
                 @"
-                            ORDER BY Fecha_liquidacion ASC";
+                            ORDER BY L.Fecha ASC";
 
                 listData = db.ExecuteStoreQuery<Globales.DTO_Liquidaciones_inca>(strQuery).ToList();
 
