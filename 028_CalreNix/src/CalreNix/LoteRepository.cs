@@ -96,7 +96,7 @@ namespace CalreNix
             var facVenta = this.db.Facturas_venta_lineas.Where(x => x.Facturas_venta_lineas_lotes.Where(y => y.Lote == dto.Lote).Any()).ToList();
             if (facVenta.Any())//fac de venta
             {
-                foreach (var item in facVenta)
+                foreach (var item in facVenta.GroupBy(x => new { x.Serie, x.Numero }).Select(g => g.First()))
                 {
                     result.AddRange(new Facturas_ventaRepository(this.db, this.dataManager.Variables).GetLineasFromSerieNumero(item.Serie, item.Numero));
                 }
@@ -106,7 +106,7 @@ namespace CalreNix
             var facCompra = this.db.Fac_compra_lineas.Where(x => x.Fac_compra_lineas_lotes.Where(y => y.Lote == dto.Lote).Any()).ToList();
             if (facCompra.Any())
             {
-                foreach (var item in facCompra)
+                foreach (var item in facCompra.GroupBy(x => new { x.Serie, x.Numero }).Select(g => g.First()))
                 {
                     result.AddRange(new Fac_compraRepository(this.db, this.dataManager.Variables).GetLineasFromSerieNumero(item.Serie, item.Numero));
                 }
@@ -116,7 +116,7 @@ namespace CalreNix
             var albVenta = this.db.Alb_venta_lineas.Where(x => x.Alb_venta_lineas_lotes.Where(y => y.Lote == dto.Lote).Any()).ToList();
             if (albVenta.Any())
             {
-                foreach (var item in albVenta)
+                foreach (var item in albVenta.GroupBy(x => new { x.Serie, x.Numero }).Select(g => g.First()))
                 {
                     result.AddRange(new Alb_ventaRepository(this.db, this.dataManager.Variables).GetLineasFromSerieNumero(item.Serie, item.Numero));
                 }
@@ -126,7 +126,7 @@ namespace CalreNix
             var albCompra = this.db.Alb_compra_lineas.Where(x => x.Alb_compra_lineas_lotes.Where(y => y.Lote == dto.Lote).Any()).ToList();
             if (albCompra.Any())
             {
-                foreach (var item in albCompra)
+                foreach (var item in albCompra.GroupBy(x => new { x.Serie, x.Numero }).Select(g => g.First()))
                 {
                     result.AddRange(new Alb_compraRepository(this.db, this.dataManager.Variables).GetLineasFromSerieNumero(item.Serie, item.Numero));
                 }
@@ -136,7 +136,7 @@ namespace CalreNix
             var pedVenta = this.db.Ped_venta_lineas.Where(x => x.Ped_venta_lineas_lotes.Where(y => y.Lote == dto.Lote).Any()).ToList();
             if (pedVenta.Any())
             {
-                foreach (var item in pedVenta)
+                foreach (var item in pedVenta.GroupBy(x => new { x.Serie, x.Numero }).Select(g => g.First()))
                 {
                     result.AddRange(new Ped_ventaRepository(this.db, this.dataManager.Variables).GetLineasFromSerieNumero(item.Serie, item.Numero));
                 }
@@ -146,7 +146,7 @@ namespace CalreNix
             var hojaCarga = this.db.Hoja_carga_linea.Where(x => x.Lote == dto.Lote).ToList();
             if (hojaCarga.Any())
             {
-                foreach (var item in hojaCarga)
+                foreach (var item in hojaCarga.GroupBy(x => new { x.Serie, x.Numero }).Select(g => g.First()))
                 {
                     result.AddRange(new Hoja_carga_cabeceraRepository(this.db, this.dataManager.Variables).GetLineasFromSerieNumero(item.Serie, item.Numero.Value));
                 }
@@ -156,7 +156,7 @@ namespace CalreNix
             var Alb_liq_lin = this.db.Alb_liq_lin.Where(x => x.Lote == dto.Lote).ToList();
             if (Alb_liq_lin.Any())
             {
-                foreach (var item in Alb_liq_lin)
+                foreach (var item in Alb_liq_lin.GroupBy(x => new { x.Serie, x.Numero }).Select(g => g.First()))
                 {
                     result.AddRange(new Alb_liqRepository(this.db, this.dataManager.Variables).GetLineasFromSerieNumero(item.Serie, item.Numero));
                 }
@@ -224,8 +224,11 @@ namespace CalreNix
                             }
                         }
 
-                        graduTotal += (origen.Grado.ToDecimal() * origen.Cantidad);//parcial de grado ponderado
-                        cantidadTotalGrado += origen.Cantidad;//total de cnatidad de grado pnderado
+                        if (origen.Grado.ToDecimal() > 0)
+                        {
+                            graduTotal += (origen.Grado.ToDecimal() * origen.Cantidad);//parcial de grado ponderado
+                            cantidadTotalGrado += origen.Cantidad;//total de cnatidad de grado pnderado
+                        }
 
                         foreach (var lin in lotesvariedades)
                         {//por cada lote con sus variedades
@@ -576,10 +579,22 @@ namespace CalreNix
                     lote.Grado_oficial = loteAux.Grado_oficial;
                 }
 
-                lote.Fk_ficha_tecnica = loteAux.Fk_ficha_tecnica;
-                lote.Fk_persona = loteAux.Fk_persona;
-                lote.Observaciones = loteAux.Observaciones;
-                lote.Bloqueado = loteAux.Bloqueado;
+                if (loteAux.Fk_ficha_tecnica != null)
+                {
+                    lote.Fk_ficha_tecnica = loteAux.Fk_ficha_tecnica;
+                }
+                if (loteAux.Fk_persona != null)
+                {
+                    lote.Fk_persona = loteAux.Fk_persona;
+                }
+                if (loteAux.Observaciones != null)
+                {
+                    lote.Observaciones = loteAux.Observaciones;
+                }
+                if (loteAux.Bloqueado != null)
+                {
+                    lote.Bloqueado = loteAux.Bloqueado;
+                }
 
                 if (!lote.Fecha_caducidad.HasValue || !lote.Fecha_consumo_preferente.HasValue)
                 {
