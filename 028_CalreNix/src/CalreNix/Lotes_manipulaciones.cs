@@ -25,7 +25,7 @@ namespace CalreNix
         {
             get
             {
-                return Globales.Funciones.SerieTipoDocGetDescripcion(_serieTipoDoc) + " " + _serie.ToString() + " - " + _numero.ToString();
+                return Globales.Funciones.SerieTipoDocGetDescripcion(_serieTipoDoc) + " " + _serie + " - " + _numero.ToString();
             }
             set {
                 _displayValue = value;
