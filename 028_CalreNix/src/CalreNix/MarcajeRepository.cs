@@ -512,9 +512,9 @@ namespace CalreNix
                                     opOperacionRegistro.Minutos = minutosPorcentaje;
                                 }
                                 marcajeRegistro.Minutos = minutosPorcentaje;
-                                // The cost is the hourly price multiplied by minutes, not hours. A
+                                // The cost is the hourly price multiplied by the minutes converted to hours. A
                                 // null price gives a null cost.
-                                marcajeRegistro.Coste_operacion = marcajeRegistro.Operario.Precio_hora * (decimal?)(minutosPorcentaje);
+                                marcajeRegistro.Coste_operacion = marcajeRegistro.Operario.Precio_hora * (decimal?)(minutosPorcentaje) / 60m;
 
 
                                 marcajeRegistro.Fecha_hasta = obj.Fecha_hasta;
