@@ -172,7 +172,7 @@ using System.Data;
             {
                 try
                 {
-                    dataManager.EjecutarSql("DELETE FROM emcs WHERE Id='" + obj.Id.ToString() + "'");
+                    dataManager.EjecutarSql("DELETE FROM Mensajes_edi WHERE Id='" + obj.Id.ToString() + "'");
 
 
                     scope.Complete();
