@@ -57,9 +57,14 @@ namespace CalreNix
             {
                 try
                 {
-                    // The delete result is ignored; a false return still lets the inserts run
-                    // within the scope.
-                    this.DeleteAllByTipus(SerieTipoDoc, Id_usuario);
+                    // A false delete result disposes the scope without Complete and returns before
+                    // any insert runs.
+                    if (!this.DeleteAllByTipus(SerieTipoDoc, Id_usuario))
+                    {
+                        aux.Estado = false;
+                        trans.Dispose();
+                        return aux;
+                    }
 
                     foreach (Movimientos_temporales mov in listMovimientos)
                     {
