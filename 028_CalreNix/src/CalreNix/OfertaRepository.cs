@@ -133,9 +133,10 @@ namespace CalreNix
                         .Where(obj => obj.Id == auxReturn.Id).OrderBy(obj => obj.Id);
                         
 
-                if (o != null)
+                var encontrada = o.FirstOrDefault();
+                if (encontrada != null)
                 {
-                    auxReturn = o.FirstOrDefault();
+                    auxReturn = encontrada;
                     oGlobal.Serializa<Oferta>(auxReturn);
                     oGlobal.Estado = true;
                     return oGlobal;
