@@ -179,9 +179,9 @@ namespace CalreNix
                     HastaFecha = new DateTime(2900, 12, 31, 23, 59, 59);
                 }
 
-                // This count filters on Fecha_inicio while GetFechasPag filters on Fecha, so the
-                // page count and the pages returned can be based on different dates.
-                numeroPaginas = db.V_Op.Where(x => x.Fecha_inicio >= DesdeFecha && x.Fecha_inicio <= HastaFecha).Count();
+                // This count filters on Fecha, the same field GetFechasPag filters on, so the
+                // page count and the pages returned are based on the same date.
+                numeroPaginas = db.V_Op.Where(x => x.Fecha >= DesdeFecha && x.Fecha <= HastaFecha).Count();
 
 
                 if (NumRegistros < numeroPaginas && NumRegistros > 0)
