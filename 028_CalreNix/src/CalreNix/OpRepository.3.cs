@@ -434,8 +434,8 @@ namespace CalreNix
 
                     int diasHastaFin = 0;
                     // The chain starts at the real start date of the order passed in and not at
-                    // its planned start.
-                    DateTime? fechaPrev = op.Fecha_inicio_real;
+                    // its planned start; without it, at the end date of the moved order.
+                    DateTime? fechaPrev = op.Fecha_inicio_real ?? opOriginal.Fecha_fin;
                     //Aqui controlamos las fechas i su prioridad 
                     for (int i = 0; i < ops.Count(); i++)
                     {
