@@ -53,7 +53,8 @@ namespace CalreNix
                     db.ExecuteStoreCommand($"DELETE FROM Op_cierres WHERE Id='{idCierre}'");
                     // The lot row is matched on article, lot and label, with a null label compared
                     // as an empty string, so lots stored without a label are still found.
-                    db.ExecuteStoreCommand("DELETE FROM Lotes WHERE Fk_articulo={0} AND Lote={1} AND ISNULL(Lote_etiqueta,'')={2}", opBase.Fk_articulo ?? string.Empty, ocBase.Lote ?? string.Empty, ocBase.Lote_etiqueta.ToString());
+                    if (!db.V_Movimientos.Any(x => x.Lote == ocBase.Lote && x.Articulo == opBase.Fk_articulo))
+                        db.ExecuteStoreCommand("DELETE FROM Lotes WHERE Fk_articulo={0} AND Lote={1} AND ISNULL(Lote_etiqueta,'')={2}", opBase.Fk_articulo ?? string.Empty, ocBase.Lote ?? string.Empty, ocBase.Lote_etiqueta.ToString());
 
                     db.SaveChanges();
 
@@ -209,10 +210,10 @@ namespace CalreNix
 
 						// The highest existing line of this order's movements is the base for
 						// numbering; new lines carry on after it.
-						var mDevoluciones = db.Movimientos.Where(x => x.SerieTipoDoc == "OP" && x.Tipo_movimiento == obj.Fk_serie && x.Movimiento1 == obj.Numero).OrderByDescending(x => x.Movimiento1).FirstOrDefault();                      
+						var mDevoluciones = db.Movimientos.Where(x => x.SerieTipoDoc == "OP" && x.Tipo_movimiento == obj.Fk_serie && x.Movimiento1 == obj.Numero).OrderByDescending(x => x.Linea).FirstOrDefault();                      
                         int linea = 0;
                         if (mDevoluciones != null)
-                            linea = mDevoluciones.Movimiento1.ToInt();
+                            linea = Convert.ToInt32(mDevoluciones.Linea);
 
                         Movimiento mov = new Movimiento();
 
