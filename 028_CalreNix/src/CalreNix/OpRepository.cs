@@ -79,8 +79,6 @@ namespace CalreNix
                     objGlobal.LiteralList.AddError(string.Format("El lote {0} del cierre nº{1} ya se ha utilizado con posterioridad",cierre.Lote,cierre.Aux_num_cierre));
                 }
 
-                objGlobal.Estado = false;
-
                 //no puedes borrar  si la fecha del cierre es inferior a la tabla Parametros.Fecha_control_cierre_movimientos;
                 if (parametros.Fecha_control_cierre_movimientos!=null && cierre.Fecha <= parametros.Fecha_control_cierre_movimientos) 
                 {
@@ -92,7 +90,6 @@ namespace CalreNix
                     objGlobal.Estado = false;
 
                 }
-                return objGlobal;
             }
 
             if (objGlobal.LiteralList.Count > 0)
@@ -452,16 +449,17 @@ namespace CalreNix
                     {
                     
                         Centro centroCab = db.Centros.FirstOrDefault(x => x.Codigo == item.Fk_centro);
-                        // New pallets are saved through the change tracker with a fresh SSCC.
+                        // New pallets are saved through the change tracker, with a fresh SSCC
+                        // when their centre exists.
                         // Pallets that already exist are linked by a direct update keyed on SSCC,
                         // and the copy returned to the caller is then updated to match.
-                        if (centroCab != null && item.ChangeTracker.State == ObjectState.Added)
+                        if (item.ChangeTracker.State == ObjectState.Added)
                         {
-                            SSCCHelper.AsignaSSCCLibreYRecalculaCodigosBarras(db, item, centroCab);
+                            if (centroCab != null) SSCCHelper.AsignaSSCCLibreYRecalculaCodigosBarras(db, item, centroCab);
                             item.Fecha_hora_registrada = aux.Fecha;
                             item.Fk_cierre = idCierreGenerado;
                             db.Palets.ApplyChanges(item);
-                            SSCCHelper.AvanzaContadorGs1(db, centroCab, item.SSCC);
+                            if (centroCab != null) SSCCHelper.AvanzaContadorGs1(db, centroCab, item.SSCC);
                             db.SaveChanges();
                             item.ChangeTracker.AcceptChanges();
                         }
@@ -521,8 +519,8 @@ namespace CalreNix
                     .Where(x =>
                         //fecha que empieza desde / hasta
                         (!cond.FechaInicio.HasValue || !x.Fecha_inicio.HasValue || (x.Fecha_inicio >= cond.FechaInicio && x.Fecha_inicio <= cond.FechaFin || x.Fecha_inicio >= cond.FechaInicio && !cond.FechaFin.HasValue))
-                        && (!cond.FechaPrevistaFinDesde.HasValue || !x.Fecha.HasValue || (x.Fecha >= cond.FechaPrevistaFinDesde && x.Fecha <= cond.FechaPrevistaFinHasta))
-                        && (!cond.FechaRealFinDesde.HasValue || !x.Fecha_fin.HasValue || (x.Fecha_fin >= cond.FechaRealFinDesde && x.Fecha_fin <= cond.FechaRealFinHasta))
+                        && (!cond.FechaPrevistaFinDesde.HasValue || !x.Fecha.HasValue || (x.Fecha >= cond.FechaPrevistaFinDesde && (!cond.FechaPrevistaFinHasta.HasValue || x.Fecha <= cond.FechaPrevistaFinHasta)))
+                        && (!cond.FechaRealFinDesde.HasValue || !x.Fecha_fin.HasValue || (x.Fecha_fin >= cond.FechaRealFinDesde && (!cond.FechaRealFinHasta.HasValue || x.Fecha_fin <= cond.FechaRealFinHasta)))
                          && (!(hasClientes) || (!string.IsNullOrEmpty(x.Fk_persona) && listclientes.Contains(x.Fk_persona)))
                         && ((!(hasSeries)) || (cond.ListSeries.Contains(x.Fk_serie)))
                         && ((!hasCentros) || cond.ListCentros.Contains(x.Fk_centro))
