@@ -178,10 +178,10 @@ namespace CalreNix
             ObjGlobal resultado = new ObjGlobal();
             try {
                 Operario auxReturn=aux.DeSerializa<Operario>();
-                var aux2 = db.Operarios.Include("Operarios_operaciones").Where(obj => obj.Codigo == auxReturn.Codigo).OrderBy(obj => obj.Codigo);
+                var aux2 = db.Operarios.Include("Operarios_operaciones").Where(obj => obj.Codigo == auxReturn.Codigo).OrderBy(obj => obj.Codigo).FirstOrDefault();
                 if (aux2 != null)
                 {
-                    auxReturn=aux2.FirstOrDefault();
+                    auxReturn=aux2;
                     resultado.Serializa<Operario>(auxReturn);
                     resultado.Estado = true;
                     return resultado;
