@@ -498,12 +498,17 @@ namespace CalreNix
             {
                 try
                 {
+                    HashSet<Tuple<string, long>> usados = new HashSet<Tuple<string, long>>();
                     foreach (Pagos_cuenta objg in listPagos)
                     {
-                        if (ExistsNumero(objg.Fk_serie, objg.Numero, db))
+                        if (ExistsNumero(objg.Fk_serie, objg.Numero, db) || usados.Contains(Tuple.Create(objg.Fk_serie, objg.Numero)))
                         {
-                            objg.Numero = GetNumeroSerieLibre(objg.Fk_serie, db);
+                            long libre = GetNumeroSerieLibre(objg.Fk_serie, db);
+                            while (usados.Contains(Tuple.Create(objg.Fk_serie, libre)))
+                                libre++;
+                            objg.Numero = libre;
                         }
+                        usados.Add(Tuple.Create(objg.Fk_serie, objg.Numero));
                         objg.AceptaFKs();
                         db.Pagos_cuenta.AddObject(objg);
                     }
