@@ -30,10 +30,10 @@ namespace CalreNix
             try
                 {
                 Palet auxObj = aux.DeSerializa<Palet>();
-                var temp = db.Palets.Include("Palets_lineas").Include("Articulo").Include("Almacene").Include("Centro").Where(obj => obj.SSCC == auxObj.SSCC);
+                var temp = db.Palets.Include("Palets_lineas").Include("Articulo").Include("Almacene").Include("Centro").FirstOrDefault(obj => obj.SSCC == auxObj.SSCC);
                 if (temp != null)
                     { 
-                    auxObj = temp.FirstOrDefault();
+                    auxObj = temp;
                     myObjGl.Serializa(auxObj);
                     myObjGl.Estado = true;
                     return myObjGl;
