@@ -40,7 +40,7 @@ namespace CalreNix
             {
                 if (item.Fecha_ultima_factura == null)
                     codigos.Add(item.Codigo);
-                else
+                else if (item.Periodicidad.HasValue)
                     switch ((Globales.PeriodicidadPatronEnum)item.Periodicidad.Value)
                     {
                         case Globales.PeriodicidadPatronEnum.Mensual:
