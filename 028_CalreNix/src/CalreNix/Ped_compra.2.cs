@@ -109,9 +109,10 @@ namespace CalreNix
         /// </summary>
         public void ActualizaSerieNumeroCascada()
         {
-            // Only Numero is copied to the lines; Serie on the lines is left as it is.
+            // Serie and Numero are copied to the lines.
             for (int i = 0; i < Ped_compra_lineas.Count; i++)
             {
+                Ped_compra_lineas[i].Serie = Serie;
                 Ped_compra_lineas[i].Numero = Numero;
             }
         }
@@ -546,6 +547,8 @@ namespace CalreNix
                     // line, so the last line processed decides them.
                     f.Valor_iva = it.Valor_iva.ValidaDecimal();
                     f.Importe_iva = f.Importe_iva.ValidaDecimal() + it.Importe_iva.ValidaDecimal();
+                    f.Importe_recargo = f.Importe_recargo.ValidaDecimal() + it.Importe_recargo.ValidaDecimal();
+                    f.Importe_irpf = f.Importe_irpf.ValidaDecimal() + it.Importe_irpf.ValidaDecimal();
                     f.Importe_total = f.Importe_total.ValidaDecimal() + it.Importe_total.ValidaDecimal();
                     f.Repercutir_total_documento = (it.Impuesto?.Repercutir_total_documento).ToBool();
                 }
