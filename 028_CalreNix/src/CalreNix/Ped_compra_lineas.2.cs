@@ -499,14 +499,27 @@ namespace CalreNix
 
         private void FixupPed_compra_repartos(object sender, NotifyCollectionChangedEventArgs e)
         {
-            // Only additions are handled: each new share is pointed at this line, and its fixup
-            // copies this Id into fk_linea. Removed items keep their reference, and events with no
-            // new items do nothing here.
+            // Each new share is pointed at this line, and its fixup copies this Id into fk_linea.
+            // Removed shares drop their reference to this line, and the removal is recorded.
             if (e.NewItems != null)
             {
                 foreach (Ped_compra_repartos item in e.NewItems)
                 {
                     item.Ped_compra_lineas = this;
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Ped_compra_repartos item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Ped_compra_lineas, this))
+                    {
+                        item.Ped_compra_lineas = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Ped_compra_repartos", item);
+                    }
                 }
             }
         }
@@ -518,6 +531,20 @@ namespace CalreNix
                 foreach (Ped_compra_seguimiento_compra item in e.NewItems)
                 {
                     item.Ped_compra_lineas = this;
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Ped_compra_seguimiento_compra item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Ped_compra_lineas, this))
+                    {
+                        item.Ped_compra_lineas = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Ped_compra_seguimiento_compra", item);
+                    }
                 }
             }
         }
