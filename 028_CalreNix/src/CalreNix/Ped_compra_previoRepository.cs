@@ -34,11 +34,11 @@ namespace CalreNix
             .OrderBy(ord => ord.Id)
             .ToList();
 
-            // Persona is filled by hand, one query per order that has Fk_persona set. First throws
-            // if no person has that Codigo, so one dangling reference fails the whole list.
+            // Persona is filled by hand, one query per order that has Fk_persona set. Persona stays
+            // null if no person has that Codigo.
             foreach (Ped_compra_previo item in preddetalle)
                 if (item.Fk_persona!=null)
-                   item.Persona = db.Personas.First(x => x.Codigo == item.Fk_persona);
+                   item.Persona = db.Personas.FirstOrDefault(x => x.Codigo == item.Fk_persona);
             return preddetalle;
         }
 
