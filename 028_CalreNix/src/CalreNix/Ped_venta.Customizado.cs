@@ -87,13 +87,14 @@ namespace CalreNix
             }
         }
         /// <summary>
-        /// Copies the order Numero onto every line so lines stay keyed to the order after it is
-        /// renumbered. The serie is not copied here.
+        /// Copies the order Serie and Numero onto every line so lines stay keyed to the order after
+        /// it is renumbered.
         /// </summary>
         public void ActualizaSerieNumeroCascada()
         {
             for (int i = 0; i < this.Ped_venta_lineas.Count; i++)
             {
+                this.Ped_venta_lineas[i].Serie = this.Serie;
                 this.Ped_venta_lineas[i].Numero = this.Numero;
             }
         }
@@ -122,8 +123,9 @@ namespace CalreNix
 
             // The same key-preserving re-link is applied to every line's article and VAT code, and
             // then to each lot's warehouse and each line tax's tax code. The loops read
-            // _ped_venta_lineas directly, so they need that collection to be already loaded or
-            // they throw on null.
+            // _ped_venta_lineas directly, so they are skipped when that collection was never
+            // loaded.
+            if (this._ped_venta_lineas != null)
             for (int i = 0; i < this._ped_venta_lineas.Count(); i++)
             {
                 valor = this._ped_venta_lineas[i].Fk_articulo; this._ped_venta_lineas[i].Articulo = null; this._ped_venta_lineas[i].Fk_articulo = valor;
