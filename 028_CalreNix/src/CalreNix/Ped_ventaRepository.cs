@@ -257,11 +257,13 @@ namespace CalreNix
             Globales.ObjGlobal aux = new Globales.ObjGlobal();
             try
             {
-                var aux2 = pedidos.Select(x => x.Serie + x.Numero.ToString()).ToList();
+                var aux2 = pedidos.Select(x => x.Serie).Distinct().ToList();
+                var numeros = pedidos.Select(x => x.Numero).Distinct().ToList();
                 List<Ped_venta> PedVenta = db.Ped_venta.Include("Series_pedidos_venta")
                                                 .Include("Ped_venta_lineas")
                                                 .Include("Persona")
-                                                .Where(e => aux2.Contains(e.Serie + SqlFunctions.StringConvert((double?)e.Numero).Trim())).ToList();
+                                                .Where(e => aux2.Contains(e.Serie) && numeros.Contains(e.Numero)).ToList()
+                                                .Where(e => pedidos.Any(p => string.Equals(p.Serie, e.Serie, StringComparison.OrdinalIgnoreCase) && p.Numero == e.Numero)).ToList();
 
                 aux.Estado = true;
                 aux.Serializa<List<Ped_venta>>(PedVenta);
