@@ -63,9 +63,9 @@ namespace CalreNix
 
                 if (!string.IsNullOrEmpty(filtro.Persona))
                 {
-                    // Persona is compared with codigo_cliente here, but with codigo_persona in
+                    // Persona is compared with codigo_persona here, as in
                     // GetPagFiltrado.
-                    sql += " AND PedidosCompraDiario.codigo_cliente=@persona";
+                    sql += " AND PedidosCompraDiario.codigo_persona=@persona";
                     parametros.Add(new SqlParameter("@persona", filtro.Persona));
                 }
 
