@@ -77,9 +77,8 @@ namespace CalreNix
 
                 if (!string.IsNullOrEmpty(filtro.Persona))
                 {
-                    // This filters on codigo_cliente, while GetPagFiltrado filters the same
-                    // Persona on codigo_persona.
-                    sql += " AND PedidosCompraLineas.codigo_cliente=@persona";
+                    // This filters Persona on codigo_persona, as GetPagFiltrado does.
+                    sql += " AND PedidosCompraLineas.codigo_persona=@persona";
                     parametros.Add(new SqlParameter("@persona", filtro.Persona));
                 }
 
