@@ -17,8 +17,8 @@ namespace CalreNix
 
         public override object GetNumeroLibre()
         {
-            short numero = db.Plantilla_actualizacion.OrderByDescending(x => x.Codigo).Select(z => z.Codigo).FirstOrDefault();
-            return numero == 0 ? (short)1 : (short)(numero + 1);
+            int numero = db.Plantilla_conversion.OrderByDescending(x => x.Codigo).Select(z => z.Codigo).FirstOrDefault();
+            return numero == 0 ? 1 : numero + 1;
         }
 
         public List<Plantilla_conversion_linea> ObtenerLineas(int código)
