@@ -59,13 +59,15 @@ namespace CalreNix
 					if (fechaMax > filtro.FechaFin)
 						fechaMax = filtro.FechaFin.ToDateTime();
 				
+                DateTime fechaMin = SqlDateTime.MinValue.Value;
                 if (fechaMax > SqlDateTime.MinValue.Value.AddMonths(3))
-                    fechaMax.AddMonths(-3);
+                    fechaMin = fechaMax.AddMonths(-3);
                 
                 string select = "SELECT * ";
                 string query = string.Format("{0} {1}", select, GeneraQuery(filtro));
+                query = query + " AND Fecha_inicio>={0} AND Fecha_inicio<={1}";
 
-                ObjectResult<Portal_WebLog> resul = db.ExecuteStoreQuery<Portal_WebLog>(query);
+                ObjectResult<Portal_WebLog> resul = db.ExecuteStoreQuery<Portal_WebLog>(query, Funciones.FechaConHoraMinima(fechaMin), Funciones.FechaConHoraMaxima(fechaMax));
                 ObjGlobal objResul = new ObjGlobal();
                 objResul.Serializa(resul.ToList());
                 return objResul;
