@@ -258,6 +258,7 @@ namespace CalreNix
                    && x.Fk_seccion == aux.Fk_seccion
                    && ((aux.Fecha_desde >= x.Fecha_desde && aux.Fecha_desde <= x.Fecha_hasta)
                         || (aux.Fecha_hasta >= x.Fecha_desde && aux.Fecha_hasta <= x.Fecha_hasta)
+                        || (aux.Fecha_desde <= x.Fecha_desde && aux.Fecha_hasta >= x.Fecha_hasta)
                         )
                    && (int?)x.Tipo_liq == aux.Tipo_liq
                    && (int?)x.Tipo_prov_def == aux.Tipo_prov_def
