@@ -1767,7 +1767,8 @@ namespace CalreNix
             // Líneas
             for (int i = 0; i < this.Pres_venta_lineas.Count; i++)
             {
-                // Only Numero is copied to the lines; their Serie is left as it is.
+                // Serie and Numero are both copied to the lines.
+                this.Pres_venta_lineas[i].Serie = Serie;
                 this.Pres_venta_lineas[i].Numero = Numero;
             }
         }
@@ -1818,7 +1819,7 @@ namespace CalreNix
             Fk_centro = Globales.Extensores.ToInt(aux3);
             // This loop reads the backing field directly, so it does not create the collection the
             // way the property getter does.
-            for (int i = 0; i < _pres_venta_lineas.Count(); i++)
+            for (int i = 0; _pres_venta_lineas != null && i < _pres_venta_lineas.Count(); i++)
             {
                 aux1 = _pres_venta_lineas[i].Fk_articulo;
                 _pres_venta_lineas[i].Articulo = null;
@@ -2379,11 +2380,11 @@ namespace CalreNix
                     }
                     aux.Importe_base = aux.Importe_base.ValidaDecimal() + imp.Importe_base.ValidaDecimal();
                     // Rate and pass-to-total flag are overwritten by each line tax of the code, so
-                    // the last one processed wins.
+                    // the last one processed wins. The flag is kept when the Impuesto is not loaded.
                     aux.Valor_iva = imp.Valor_iva.ValidaDecimal();
                     aux.Importe_iva = aux.Importe_iva.ValidaDecimal() + imp.Importe_iva.ValidaDecimal();
                     aux.Importe_total = aux.Importe_total.ValidaDecimal() + imp.Importe_total.ValidaDecimal();
-                    aux.Repercutir_total_documento = (imp.Impuesto?.Repercutir_total_documento).ToBool();
+                    aux.Repercutir_total_documento = imp.Impuesto?.Repercutir_total_documento ?? aux.Repercutir_total_documento;
                 }
             }
 
