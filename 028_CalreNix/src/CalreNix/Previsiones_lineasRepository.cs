@@ -35,7 +35,7 @@ namespace CalreNix
         {
             get
             {
-                   
+                if (_dataManager == null)
                     _dataManager = new DataManager(variablesConexion);
                 return _dataManager;
             }
