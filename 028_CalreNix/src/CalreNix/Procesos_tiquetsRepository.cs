@@ -110,7 +110,7 @@ namespace CalreNix
 
 
             Int64 result = db.Procesos_tiquets.OrderByDescending(x => x.Numero).Select(z => z.Numero).FirstOrDefault();
-            return result == 0 ? (short)1 : (short)(result + 1);
+            return result == 0 ? (Int64)1 : result + 1;
         }
 
         public override int GetNumRegistrosFiltrado(FiltroBusquedaServicio filtro)
