@@ -74,7 +74,7 @@ namespace CalreNix
 
             // Lines are grouped by tax code. Rates and the withholding mark are taken from the
             // first line of each group, so all lines under one code are expected to share them.
-            // Groups with a net amount of zero or less are dropped.
+            // Groups without a tax code or with a net amount of zero or less are dropped.
             var query = (from tot in Ped_venta_lineas
                          group tot by tot.Codigo_iva into resumen
                          select new
@@ -95,7 +95,7 @@ namespace CalreNix
                              Importe_iva = resumen.Sum(x => x.Importe_iva),
                              Importe_recargo = resumen.Sum(x => x.Importe_recargo),
                              sumaTotalDto = (resumen.Sum(x => x.Importe_impuestos_incluidos) - resumen.Sum(x => x.Importe_dto1) - resumen.Sum(x => x.Importe_dto2) - resumen.Sum(x => x.Imp_dto_esp) - resumen.Sum(x => x.Imp_dto_pp))
-                         }).Where(x => x.Importe_neto > 0).OrderBy(X => X.codigo_iva).ToList();
+                         }).Where(x => x.codigo_iva.HasValue && x.Importe_neto > 0).OrderBy(X => X.codigo_iva).ToList();
 
             // Extra line taxes that count toward the document total and carry a VAT code are
             // grouped by that code and their bases summed. Their other fields are placeholders of zero or null.
