@@ -42,6 +42,7 @@ namespace CalreNix
             }
             catch (Exception)
             {
+                throw;
             }
             return ds;
 
