@@ -90,12 +90,14 @@ namespace CalreNix
                 }
                 catch (OptimisticConcurrencyException)
                 {
+                    db = null;
                     aux.Estado = false;
                     aux.Mensaje = "Concurrencia";
                     return aux;
                 }
                 catch (Exception ex)
                 {
+                    db = null;
                     aux.Estado = false;
                     aux.Mensaje = ex.Message.ToString();
                     aux.Mensaje += ex.InnerException != null ? ex.InnerException.Message : string.Empty;
