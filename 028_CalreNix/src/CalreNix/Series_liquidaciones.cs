@@ -23,7 +23,7 @@ namespace CalreNix
         {
             get 
             {
-                return Serie.ToString() + " - " + Descripcion;
+                return Serie + " - " + Descripcion;
             }
             set
             {
