@@ -77,11 +77,11 @@ namespace CalreNix
                 else
                 {
                     DateTime? fechaAux = Globales.Extensores.ToDateTimeNullable(Globales.Funciones.FechaConHoraMaxima(filtro.FechaFin));
-                    // With no page date, the cut-off is the latest Fecha in V_OpControlMermas, up
-                    // to the end of FechaFin when one is given. This is a different view from the
+                    // With no page date, the cut-off is the latest Fecha in V_SalidasAceiteGranelOPVentas, up
+                    // to the end of FechaFin when one is given. This is the same view as the
                     // one being paged. It falls back to now when that view has no rows.
-                    DateTime? fechaMaxima = Globales.Funciones.IsDate(filtro.FechaFin) ? db.V_OpControlMermas.Select(x => x.Fecha).Where(fecha => fecha <= fechaAux).Max(x => x) :
-                                db.V_OpControlMermas.Select(x => x.Fecha).Max(x => x);
+                    DateTime? fechaMaxima = Globales.Funciones.IsDate(filtro.FechaFin) ? db.V_SalidasAceiteGranelOPVentas.Select(x => (DateTime?)x.Fecha).Where(fecha => fecha <= fechaAux).Max(x => x) :
+                                db.V_SalidasAceiteGranelOPVentas.Select(x => (DateTime?)x.Fecha).Max(x => x);
                     if (fechaMaxima == null)
                         fechaInicioBusqueda = DateTime.Now;
                     else
