@@ -103,7 +103,11 @@ namespace CalreNix
                         Fecha_desde = tarifa_Persona.Fecha_desde,
                         Fecha_hasta = tarifa_Persona.Fecha_hasta,
                         Fk_representante = tarifa_Persona.Fk_representante,
-                        Precio = tarifa_Persona.Precio
+                        Precio = tarifa_Persona.Precio,
+                        Tipo_tarifa = tarifa_Persona.Tipo_tarifa,
+                        Tarifa_iva_incluido = tarifa_Persona.Tarifa_iva_incluido,
+                        Tarifa_sin_descuentos = tarifa_Persona.Tarifa_sin_descuentos,
+                        Q_mayor_igual = tarifa_Persona.Q_mayor_igual
                     };
 
                     db.Tarifas_articulo_persona.AddObject(tap);
