@@ -225,7 +225,7 @@ namespace CalreNix
                                 ld.Lote_etiqueta = t.Lote_etiqueta;
                                 ld.Añada = l.Añada;
                                 ld.Grado = l.Grado;
-                                ld.Grado_oficial = l.Grado;
+                                ld.Grado_oficial = l.Grado_oficial;
                                 ld.Lote_granel = l.Lote_granel;
                                 ld.Fecha_lote = DateTime.Now;
                                 ld.Fecha_caducidad = l.Fecha_caducidad;
