@@ -71,7 +71,7 @@ namespace CalreNix
 
                 if (sqlWhere != "")
                 {
-                    if (sqlAnd != "")
+                    if (!String.IsNullOrWhiteSpace(sqlAnd))
                     {
                         sql = sql + "it." + sqlAnd + " AND (";
                     }
@@ -80,14 +80,14 @@ namespace CalreNix
 sql = sql + "  ||  it.Descripcion LIKE '%" + filtro + "%'" ;
 sql = sql + "  ||  it.URL1 LIKE '%" + filtro + "%'" ;
              
-                    if (sqlAnd != "")
+                    if (!String.IsNullOrWhiteSpace(sqlAnd))
                     {
                         sql = sql + ")";
                     }
                 }
                 else
                 {
-                    if (sqlAnd != "")
+                    if (!String.IsNullOrWhiteSpace(sqlAnd))
                     {
                         sql = sql + "it." + sqlAnd;
                     }
