@@ -88,7 +88,8 @@ namespace CalreNix
                     SqlFormat.Append(" AND V_AlbaranesVenta.Tpv=1");
                 }
 
-                SqlFormat.Append(" AND V_AlbaranesVenta.Fecha >= convert(datetime, '" + filtro.FechaInicio.FechaConHoraMinima().ToString() + @"', 103)");
+                if (filtro.FechaInicio.IsDate())
+                    SqlFormat.Append(" AND V_AlbaranesVenta.Fecha >= convert(datetime, '" + filtro.FechaInicio.FechaConHoraMinima().ToString() + @"', 103)");
                 SqlFormat.Append(" ORDER BY V_AlbaranesVenta.Fecha DESC");
                 var query = db.ExecuteStoreQuery<V_AlbaranesVenta>(SqlFormat.ToString(), parametros.ToArray());
                 var objGlobal = new Globales.ObjGlobal();
