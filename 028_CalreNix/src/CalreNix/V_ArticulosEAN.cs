@@ -578,6 +578,7 @@ PuedeCerrar=false;
             // during deserialization do not mark the object Modified and the Id key check does not
             // fire.
             ChangeTracker.ChangeTrackingEnabled = true;
+            PuedeCerrar = true;
         }
     	
         /// <summary>
