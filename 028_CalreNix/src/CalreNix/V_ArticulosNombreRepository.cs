@@ -18,7 +18,7 @@ namespace CalreNix
             string sql = "SELECT A.* FROM V_ArticulosNombre A ";
             if (tipo == 2 || tipo == 3)
             {
-                sql += " WHERE Codigo IN (SELECT DISTINCT Articulo FROM V_Movimientos WHERE 1=1 ";
+                sql += " WHERE Codigo NOT IN (SELECT DISTINCT Articulo FROM V_Movimientos WHERE Articulo IS NOT NULL ";
                 if (inicio != null)
                 {
                     sql += " AND Fecha_hora >= " + Funciones.DTSqlServerHoraMin(inicio.ToDateTime());
