@@ -290,9 +290,15 @@ aux = aux + "  ||  it.Usuario_modificacion LIKE @busqueda";
                
                 string fields = "SELECT * ";
                 query = string.Format("{0} {1}", fields, GeneraQuery(filtro));
+                var parametros = new List<object>();
+                if (filtro.FechaUltimaPagina.IsDate())
+                {
+                    query += " AND fecha_cabecera<=convert(datetime, @fechaHasta, 103)";
+                    parametros.Add(new System.Data.SqlClient.SqlParameter("@fechaHasta", Globales.Funciones.FechaConHoraMaxima(ini).ToString()));
+                }
                 query += " ORDER BY fecha_cabecera DESC"; //equivale a order by desc a diferencia de las demás que son ASC
 
-                var registros = this.db.ExecuteStoreQuery<V_AsientosCabecera>(query);
+                var registros = this.db.ExecuteStoreQuery<V_AsientosCabecera>(query, parametros.ToArray());
 
                 Globales.ObjGlobal aux = new ObjGlobal();
                 aux.Serializa<List<V_AsientosCabecera>>(registros.ToList());
