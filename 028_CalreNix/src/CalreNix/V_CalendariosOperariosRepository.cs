@@ -144,7 +144,7 @@ namespace CalreNix
                 sqlWhere = sqlWhere?.Replace("'", "''");
                 if (sqlWhere != "")
                 {
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrEmpty(sqlAnd))
                     {
                         queryString += "it." + sqlAnd + " AND (";
                     }
@@ -156,12 +156,12 @@ namespace CalreNix
                     queryString += "  ||  it.Nombre LIKE '%" + sqlWhere + "%'";
                     queryString += "  ||  CAST( it.Horas_laborables_teoricas AS System.String) LIKE '%" + sqlWhere + "%'";
                     queryString += "  ||  CAST( it.Horas_vacaciones_teoricas AS System.String) LIKE '%" + sqlWhere + "%'";
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrEmpty(sqlAnd))
                     {
                         queryString += ")";
                     }
                 }
-                else if (sqlAnd != "")
+                else if (!string.IsNullOrEmpty(sqlAnd))
                 {
                     queryString += "it." + sqlAnd;
                 }
