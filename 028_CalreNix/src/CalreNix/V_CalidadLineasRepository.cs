@@ -103,7 +103,7 @@ namespace CalreNix
                 else
                 {
                     var fechaAux = Funciones.FechaConHoraMaxima(filtro.FechaFin).ToDateTimeNullable();
-                    fechaAux = Funciones.IsDate(filtro.FechaFin) ? db.V_LotesTratamientos.Select(x => x.Fecha_hora).Where(fecha => fecha <= fechaAux).Max(x => x) : db.V_LotesTratamientos.Select(x => x.Fecha_hora).Max(x => x);
+                    fechaAux = Funciones.IsDate(filtro.FechaFin) ? db.V_CalidadLineas.Select(x => (DateTime?)x.Fecha_hora).Where(fecha => fecha <= fechaAux).Max(x => x) : db.V_CalidadLineas.Select(x => (DateTime?)x.Fecha_hora).Max(x => x);
                     
                     fechaFin = fechaAux ?? DateTime.Now;
                 }
