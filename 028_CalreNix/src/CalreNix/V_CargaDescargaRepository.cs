@@ -376,7 +376,7 @@ namespace CalreNix
                     fechaMenor = filtro.FechaFin.ToDateTime();
 
                 if (fechaMenor > SqlDateTime.MinValue.Value.AddMonths(3))
-                    fechaMenor.AddMonths(-3);
+                    fechaMenor = fechaMenor.AddMonths(-3);
 
                 string vselect = "SELECT *";
                 string vsql = vselect + " " + this.GeneraQuery(filtro);
