@@ -435,10 +435,15 @@ namespace CalreNix
                 {
                     query = query + " AND Fecha<=convert(datetime, '" + Funciones.FechaConHoraMaxima(filtro.FechaFin) + "', 103)";
                 }
-                if (!string.IsNullOrWhiteSpace(filtro.SerieTraspaso))
+                if (filtro.Centro != null)
+                {
+                    query = query + " AND Fk_centro=@centro";
+                    parametros.Add(new SqlParameter("@centro", filtro.Centro));
+                }
+                if (!string.IsNullOrWhiteSpace(filtro.SerieCopage))
                 {
                     query = query + " AND Fk_serie=@serie";
-                    parametros.Add(new SqlParameter("@serie", filtro.SerieTraspaso));
+                    parametros.Add(new SqlParameter("@serie", filtro.SerieCopage));
                 }
 
                 query = query + " AND Fecha <= convert(datetime, '" + Funciones.FechaConHoraMaxima(fechaHasta) + "', 103) AND Fecha>=convert(datetime, '" + Funciones.FechaConHoraMinima(fechaDesde) + "', 103)";
