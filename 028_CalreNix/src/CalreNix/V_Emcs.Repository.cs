@@ -103,7 +103,7 @@ namespace CalreNix
                 sqlWhere = sqlWhere?.Replace("'", "''");
                 if (sqlWhere != "")
                 {
-                    if (sqlAnd != "")
+                    if (!String.IsNullOrEmpty(sqlAnd))
                     {
                         where += "it." + sqlAnd + " AND (";
                     }
@@ -127,12 +127,12 @@ namespace CalreNix
                     where += "  ||  it.Nif_persona LIKE '%" + sqlWhere + "%'";
                     where += "  ||  it.Usuario_creacion LIKE '%" + sqlWhere + "%'";
                     where += "  ||  it.Usuario_modificacion LIKE '%" + sqlWhere + "%'";
-                    if (sqlAnd != "")
+                    if (!String.IsNullOrEmpty(sqlAnd))
                     {
                         where += ")";
                     }
                 }
-                else if (sqlAnd != "")
+                else if (!String.IsNullOrEmpty(sqlAnd))
                 {
                     where += "it." + sqlAnd;
                 }
