@@ -236,7 +236,7 @@ namespace CalreNix
                 else
                 {
                     DateTime? fMaximaCompleta = Funciones.FechaConHoraMaxima(filtro.FechaFin).ToDateTimeNullable();
-                    DateTime fFecha = (filtro.FechaFin == null ? db.V_ExpedientesTareasEstado.Select(x => x.Fecha_apertura).Max() : db.V_ExpedientesTareasEstado.Select(x => x.Fecha_apertura).Where(fecha => fecha <= fMaximaCompleta).Max());
+                    DateTime fFecha = (filtro.FechaFin == null ? db.V_ExpedientesTareasEstado.Select(x => (DateTime?)x.Fecha_apertura).Max() : db.V_ExpedientesTareasEstado.Select(x => (DateTime?)x.Fecha_apertura).Where(fecha => fecha <= fMaximaCompleta).Max()) ?? SqlDateTime.MinValue.Value;
                     nuevafecha = fFecha;
                 }
 
