@@ -672,7 +672,7 @@ namespace CalreNix
                                     INNER JOIN Calendarios_operarios_lineas L ON C.Id=L.Fk_cabecera 
                                     LEFT OUTER JOIN V_PerfilesJornada PJ ON L.Fk_perfil_jornada=PJ.Id 
                                     WHERE PJ.Tipo_perfil=0
-                                    GROUP BY C.Fk_operario,L.Fecha ) CALENDARIO ON MARCAJES.Fecha_marcaje = CALENDARIO.Fecha_calendario
+                                    GROUP BY C.Fk_operario,L.Fecha ) CALENDARIO ON MARCAJES.Fecha_marcaje = CALENDARIO.Fecha_calendario AND MARCAJES.Fk_operario = CALENDARIO.Fk_operario_calendario
                                     LEFT OUTER JOIN Operarios OPER ON Fk_operario=OPER.Codigo WHERE 1=1";
                 if (cond.ListOperarios.Any())
                 {
@@ -845,7 +845,7 @@ namespace CalreNix
 
                 wsqlT.AppendLine("SELECT TOP 1 * FROM Parametros;");
 
-                wsqlT.AppendLine("SELECT OperariosMeses.Codigo, OperariosMeses.Nombre, OperariosMeses.Mes, OperariosMeses.NombreMes, ISNULL(V_CalendariosOperariosLineas.Año, 2022) AS Año, COUNT(V_CalendariosOperariosLineas.Fk_perfil_jornada) AS NPerfs");
+                wsqlT.AppendLine($"SELECT OperariosMeses.Codigo, OperariosMeses.Nombre, OperariosMeses.Mes, OperariosMeses.NombreMes, ISNULL(V_CalendariosOperariosLineas.Año, {cond.Año}) AS Año, COUNT(V_CalendariosOperariosLineas.Fk_perfil_jornada) AS NPerfs");
                 wsqlT.AppendLine("FROM OperariosMeses");
 
                 wsqlT.AppendLine("LEFT JOIN V_CalendariosOperariosLineas");
