@@ -141,7 +141,7 @@ namespace CalreNix
             {
                 if (sqlWhere != "")
                 {
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrEmpty(sqlAnd))
                     {
                         w += "it." + sqlAnd + " AND (";
                     }
@@ -219,7 +219,7 @@ namespace CalreNix
 					w += "  ||  it.Fk_viticultor LIKE '%" + sqlWhere + "%'";
             
 					w += "  ||  it.NombreCultivador LIKE '%" + sqlWhere + "%'";
-                    if (sqlAnd != "")
+                    if (!string.IsNullOrEmpty(sqlAnd))
                     {
                         w += ")";
                     }
