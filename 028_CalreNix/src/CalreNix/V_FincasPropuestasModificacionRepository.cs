@@ -348,7 +348,7 @@ namespace CalreNix
                 StringBuilder sbSql = new StringBuilder();
                 List<object> parametros = new List<object>();
                 sbSql.Append(@"SELECT  COUNT(DISTINCT V_FincasPropuestasModificacion.Id) as cuenta FROM V_FincasPropuestasModificacion ");
-                sbSql.Append(@" WHERE V_FincasPropuestasModificacion.Fecha is null or ( 1=1");
+                sbSql.Append(@" WHERE (V_FincasPropuestasModificacion.Fecha is null or ( 1=1");
                 if (filtro.FechaInicio.IsDate())
                 {
                     sbSql.Append(@" AND V_FincasPropuestasModificacion.Fecha>=convert(datetime, '" + filtro.FechaInicio.FechaConHoraMinima().ToString() + "', 103)");
@@ -357,12 +357,12 @@ namespace CalreNix
                 {
                     sbSql.Append(@" AND V_FincasPropuestasModificacion.Fecha<=convert(datetime, '" + filtro.FechaFin.FechaConHoraMaxima().ToString() + "', 103)");
                 }
+                sbSql.Append(@"))");
                 if (!string.IsNullOrEmpty(filtro.Persona))
                 {
                     sbSql.Append(@" AND V_FincasPropuestasModificacion.Fk_entidad={0}");
                     parametros.Add(filtro.Persona);
                 }
-                sbSql.Append(@")");
                 return db.ExecuteStoreQuery<int>(sbSql.ToString(), parametros.ToArray()).FirstOrDefault();
             }
             catch (Exception exc)
@@ -408,8 +408,9 @@ namespace CalreNix
                 }
                 //Añadimos el recorrido de la p?gina o el total
                 StringBuilder sbSql = new StringBuilder();
+                List<object> parametros = new List<object>();
                 sbSql.Append(@"SELECT DISTINCT V_FincasPropuestasModificacion.*  FROM  V_FincasPropuestasModificacion ");
-                if (filtro.NPag == 0) sbSql.AppendLine(@" WHERE V_FincasPropuestasModificacion.Fecha is null or ( 1=1");
+                if (filtro.NPag == 0) sbSql.AppendLine(@" WHERE (V_FincasPropuestasModificacion.Fecha is null or ( 1=1");
                 else sbSql.Append(@" WHERE 1=1");
                 if (filtro.FechaInicio.IsDate())
                 {
@@ -420,10 +421,15 @@ namespace CalreNix
                     sbSql.Append(@" AND V_FincasPropuestasModificacion.Fecha<=convert(datetime, '" + filtro.FechaFin.FechaConHoraMaxima().ToString() + "', 103)");
                 }
                 sbSql.Append(@" AND V_FincasPropuestasModificacion.Fecha <= convert(datetime, '" + FechafinPag.FechaConHoraMaxima().ToString() + "', 103) AND V_FincasPropuestasModificacion.Fecha >=convert(datetime, '" + FechaInicio.FechaConHoraMinima().ToString() + "', 103)");
-                if (filtro.NPag == 0) sbSql.AppendLine(")");
+                if (filtro.NPag == 0) sbSql.AppendLine("))");
+                if (!string.IsNullOrEmpty(filtro.Persona))
+                {
+                    sbSql.Append(@" AND V_FincasPropuestasModificacion.Fk_entidad={0}");
+                    parametros.Add(filtro.Persona);
+                }
                 sbSql.Append(@" ORDER BY V_FincasPropuestasModificacion.Fecha DESC");
 
-                var tags = this.db.ExecuteStoreQuery<V_FincasPropuestasModificacion>(sbSql.ToString());
+                var tags = this.db.ExecuteStoreQuery<V_FincasPropuestasModificacion>(sbSql.ToString(), parametros.ToArray());
                 ObjGlobal lista = new ObjGlobal();
                 List<V_FincasPropuestasModificacion> lstsalida = tags.ToList();
                 lista.Serializa(lstsalida);
@@ -452,7 +458,7 @@ namespace CalreNix
         public List<V_FincasPropuestasModificacion> ObtenerErroresPoligono(List<V_FincasPropuestasModificacion> propuestas)
         {
             var ids = propuestas.Select(x => x.Id).ToArray();
-            return db.V_FincasPropuestasModificacion.Where(x => db.Poligonos_excluidos.All(y => y.Id_municipio == x.Codigo_municipio && y.Poligono != x.Poligono) && ids.Contains(x.Id)).ToList();
+            return db.V_FincasPropuestasModificacion.Where(x => db.Poligonos_excluidos.Any(y => y.Id_municipio == x.Codigo_municipio && y.Poligono == x.Poligono) && ids.Contains(x.Id)).ToList();
         }
     }
 }
