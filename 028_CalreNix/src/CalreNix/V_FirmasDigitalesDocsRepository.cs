@@ -36,6 +36,17 @@ namespace CalreNix
                     sqlSelect += @" AND (Numero=" + filtro.Numero + ")";
                 }
 
+                if (filtro.Articulo != null)
+                {
+                    sqlSelect += @" AND (Fk_articulo={" + parametros.Count + "})";
+                    parametros.Add(filtro.Articulo);
+                }
+                if (!filtro.Lote.IsNullOrEmptyOrWhiteSpace())
+                {
+                    sqlSelect += @" AND (Lote={" + parametros.Count + "})";
+                    parametros.Add(filtro.Lote);
+                }
+
                 return db.ExecuteStoreQuery<int>(sqlSelect, parametros.ToArray()).FirstOrDefault();
             }
             catch (Exception ex)
@@ -91,6 +102,17 @@ namespace CalreNix
 				{
 					sqlSelect += @" AND (Lote={" + parametros.Count + "})";
 					parametros.Add(filtro.Lote);
+				}
+
+				if (filtro.SerieGeneral != null)
+				{
+					sqlSelect += @" AND (Serie={" + parametros.Count + "})";
+					parametros.Add(filtro.SerieGeneral);
+				}
+				if (filtro.Numero != null)
+				{
+					sqlSelect += @" AND (Numero={" + parametros.Count + "})";
+					parametros.Add(filtro.Numero);
 				}
 
 				sqlSelect += @" ORDER BY Fecha_hora DESC";
