@@ -223,7 +223,7 @@ namespace CalreNix
                 }
                 if (cond.Fecha_hasta.EsFechaValida())
                 {
-                    sqlcons += " AND Fecha_inicio<=" + Globales.Funciones.DTSqlServerHoraMin(cond.Fecha_hasta.ToDateTime()) + " ";
+                    sqlcons += " AND Fecha_inicio<=" + Globales.Funciones.DTSqlServerHoraMax(cond.Fecha_hasta.ToDateTime()) + " ";
                 }
                 if (cond.año != null)
                 {
