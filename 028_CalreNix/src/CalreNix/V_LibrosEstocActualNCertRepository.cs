@@ -50,7 +50,7 @@ namespace CalreNix
             {
                 var hasCentro = filtro.Centro.HasValue;
                 var FechaFin = filtro.FechaFin.HasValue ? filtro.FechaFin.Value.FechaConHoraMaxima() : DateTime.Now.FechaConHoraMaxima();
-                var aux = db.fn_GetLibrosEstocNcert(FechaFin).Where(x => (!hasCentro || x.Fk_centro == filtro.Centro.Value)).OrderBy(x => new { x.Fk_centro, x.Fk_libro, x.Fk_denom_origen, x.Fk_color, x.Anyada, x.Fk_variedad, x.Fk_tipo_producto, x.Fk_almacen, x.Numero_doc_certificacion }).Skip(VariablesGlobales.TAMAÑO_PAG * filtro.NPag.ToInt()).Take(VariablesGlobales.TAMAÑO_PAG);
+                var aux = db.fn_GetLibrosEstocNcert(FechaFin).Where(x => (!hasCentro || x.Fk_centro == filtro.Centro.Value)).OrderBy(x => x.Fk_centro).ThenBy(x => x.Fk_libro).ThenBy(x => x.Fk_denom_origen).ThenBy(x => x.Fk_color).ThenBy(x => x.Anyada).ThenBy(x => x.Fk_variedad).ThenBy(x => x.Fk_tipo_producto).ThenBy(x => x.Fk_almacen).ThenBy(x => x.Numero_doc_certificacion).Skip(VariablesGlobales.TAMAÑO_PAG * filtro.NPag.ToInt()).Take(VariablesGlobales.TAMAÑO_PAG);
                 var auxobj = new ObjGlobal();
                 var lis = aux.ToList();
                 auxobj.Serializa(lis);
