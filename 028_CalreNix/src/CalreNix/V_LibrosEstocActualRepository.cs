@@ -42,7 +42,7 @@ namespace CalreNix
               DateTime fechaComprobar = (filtro.FechaFin != null)?Funciones.FechaConHoraMaxima(filtro.FechaFin.Value) : Funciones.FechaConHoraMaxima(DateTime.Now);
               var iq = db.fn_GetLibrosEstoc(fechaComprobar).Where(x => (!hasCentro || x.Fk_centro == filtro.Centro.Value));
               int n = (int)(filtro.NPag);
-              var aux = iq.OrderBy((x)=>  new { x.Fk_centro,x.Fk_libro,x.Fk_denom_origen,x.Fk_color,x.Anyada,x.Fk_variedad,x.Fk_tipo_producto,x.Desc_almacen }).Skip(VariablesGlobales.TAMAÑO_PAG * n).Take(VariablesGlobales.TAMAÑO_PAG); // el filtro
+              var aux = iq.OrderBy((x) => x.Fk_centro).ThenBy((x) => x.Fk_libro).ThenBy((x) => x.Fk_denom_origen).ThenBy((x) => x.Fk_color).ThenBy((x) => x.Anyada).ThenBy((x) => x.Fk_variedad).ThenBy((x) => x.Fk_tipo_producto).ThenBy((x) => x.Desc_almacen).Skip(VariablesGlobales.TAMAÑO_PAG * n).Take(VariablesGlobales.TAMAÑO_PAG); // el filtro
               var objG = new ObjGlobal(); // nuevo objeto global
               List<fn_GetLibrosEstoc_Result> input = aux.ToList();
               objG.Serializa(input);
