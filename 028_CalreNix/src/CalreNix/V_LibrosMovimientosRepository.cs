@@ -69,7 +69,7 @@ namespace CalreNix
                 else
                 {
                     DateTime? fechaAux = Funciones.FechaConHoraMaxima(filtro.FechaFin).ToDateTimeNullable();
-                    if (db.Hoja_carga_cabecera.Any())
+                    if (db.Libros_movimientos.Any())
                     {
                         fechaAux = filtro.FechaFin.IsDate() ?
                                                             ((db.Libros_movimientos.Select(x => x.Fecha).Where(fecha => fecha <= fechaAux).Select(x => x).Max()).ToDateTimeNullable()) :
