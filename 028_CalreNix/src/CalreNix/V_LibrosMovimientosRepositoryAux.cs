@@ -29,6 +29,7 @@ namespace CalreNix
         public DataManager dataManager { 
             get 
             {
+                if (_dataManager == null)
                     _dataManager = new DataManager(variablesConexion);
                 return _dataManager;
             } 
