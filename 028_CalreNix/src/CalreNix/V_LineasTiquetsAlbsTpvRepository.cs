@@ -68,7 +68,7 @@ namespace CalreNix
         }
 
         /// <summary>
-        /// Returns all matching ticket and delivery-note lines as one serialized list.
+        /// Returns the matching ticket and delivery-note lines of one date window as one serialized list.
         /// </summary>
         public override ObjGlobal GetPagFiltrado(BelteFen.FiltroBusquedaServicio filtro)
         {
@@ -113,10 +113,10 @@ namespace CalreNix
 
                 string sqlQuery = "SELECT * ";
 
-                var sqlQuery2 = $"{sqlQuery} {GeneraQuery(filtro)}";
+                var sqlQuery2 = $"{sqlQuery} {GeneraQuery(filtro)} AND Fecha_hora>={{0}} AND Fecha_hora<={{1}}";
 
 
-                ObjectResult<V_LineasTiquetsAlbsTpv> lista = this.db.ExecuteStoreQuery<V_LineasTiquetsAlbsTpv>(sqlQuery2);
+                ObjectResult<V_LineasTiquetsAlbsTpv> lista = this.db.ExecuteStoreQuery<V_LineasTiquetsAlbsTpv>(sqlQuery2, Funciones.FechaConHoraMinima(fechaDesde), Funciones.FechaConHoraMaxima(fechaHasta));
 
                 ObjGlobal aux = new ObjGlobal();
 
