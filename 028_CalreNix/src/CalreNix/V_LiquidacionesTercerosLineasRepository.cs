@@ -132,6 +132,11 @@ namespace CalreNix
                 {
                     sql = sql + " AND Fecha<=convert(datetime, '" + filtro.FechaFin.FechaConHoraMaxima().ToString() + "', 103)";
                 }
+                if (filtro.Centro.HasValue)
+                {
+                    sql = sql + " AND Fk_centro=@centro";
+                    parametros.Add(new SqlParameter("@centro", filtro.Centro.Value));
+                }
                 if (!string.IsNullOrWhiteSpace(filtro.SerieLiquidacion))
                 {
                     sql = sql + " AND Serie=@serie";
