@@ -96,6 +96,10 @@ namespace CalreNix
                     sql += " AND (Lote={" + parametros.Count + "})";
                     parametros.Add(filtro.Lote);
                 }
+                sql += " AND Fecha_lote>={" + parametros.Count + "}";
+                parametros.Add(fechaInicioPag.Date);
+                sql += " AND Fecha_lote<{" + parametros.Count + "}";
+                parametros.Add(fechaFinPag.Date.AddDays(1));
                 sql += " ORDER BY Fecha_lote DESC,Articulo_lote";
 
                 var lista = db.ExecuteStoreQuery<V_LotesVariedades>(sql, parametros.ToArray());
