@@ -90,7 +90,7 @@ namespace CalreNix
                 else
                 {
                     DateTime? fechaAux = filtro.FechaFin.FechaConHoraMaxima().ToDateTimeNullable();
-                    sqlFechaHasta = filtro.FechaFin.IsDate() ? db.Marcajes.Select(x => x.Fecha_desde).Where(fecha => fecha <= fechaAux).Max(x => x) : db.Marcajes.Select(x => x.Fecha_desde).Max(x => x);
+                    sqlFechaHasta = (filtro.FechaFin.IsDate() ? db.Marcajes.Select(x => (DateTime?)x.Fecha_desde).Where(fecha => fecha <= fechaAux).Max(x => x) : db.Marcajes.Select(x => (DateTime?)x.Fecha_desde).Max(x => x)) ?? sqlDateMin;
                 }
                 if (filtro.FechaFin.IsDate() && sqlFechaHasta > filtro.FechaFin)
                 {
