@@ -22,8 +22,6 @@ namespace CalreNix
                     sSQL = sSQL + " AND Fecha_propuesta>=convert(datetime, '" + filtro.FechaInicio.FechaConHoraMinima().ToString() + "', 103)";
                 if (filtro.FechaFin.IsDate())
                     sSQL = sSQL + " AND Fecha_propuesta<=convert(datetime, '" + filtro.FechaFin.FechaConHoraMaxima().ToString() + "', 103)";
-                if (filtro.Centro!=null)
-                    sSQL = sSQL + " AND Fk_centro=" + filtro.Centro.ToString();
                 if (!string.IsNullOrWhiteSpace(filtro.SerieCopage))
                 {
                     sSQL = sSQL + " AND Serie={0}";
@@ -71,10 +69,10 @@ namespace CalreNix
                     sSQL = sSQL + " AND Fecha_propuesta>=convert(datetime, '" + filtro.FechaInicio.FechaConHoraMinima().ToString() + "', 103)";
                 if (filtro.FechaFin.IsDate())
                     sSQL = sSQL + " AND Fecha_propuesta<=convert(datetime, '" + filtro.FechaFin.FechaConHoraMaxima().ToString() + "', 103)";
-                if (!string.IsNullOrWhiteSpace(filtro.SerieTraspaso))
+                if (!string.IsNullOrWhiteSpace(filtro.SerieCopage))
                 {
                     sSQL = sSQL + " AND Serie={0}";
-                    parametros.Add(filtro.SerieTraspaso);
+                    parametros.Add(filtro.SerieCopage);
                 }
                 sSQL += " AND Fecha_propuesta <= convert(datetime, '" + ((DateTime)fechaInicioXMaximoRegistro.FechaConHoraMaxima()).ToString() + "', 103)" +
                     " AND Fecha_propuesta>=convert(datetime, '" + ((DateTime)fechaProximaPagina.FechaConHoraMinima()).ToString() + "', 103)";
