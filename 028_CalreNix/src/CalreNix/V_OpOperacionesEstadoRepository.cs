@@ -137,10 +137,15 @@ namespace CalreNix
                 {
                     query += " AND V_OpOperacionesEstado.Fk_centro=" + filtro.Centro;
                 }
-                if (!string.IsNullOrWhiteSpace(filtro.SerieFacVenta))
+                if (!string.IsNullOrWhiteSpace(filtro.SerieOp))
                 {
                     query += " AND V_OpOperacionesEstado.Serie=@serie";
-                    parametros.Add(new SqlParameter("@serie", filtro.SerieFacVenta));
+                    parametros.Add(new SqlParameter("@serie", filtro.SerieOp));
+                }
+                if (!string.IsNullOrEmpty(filtro.Persona))
+                {
+                    query += " AND V_OpOperacionesEstado.codigo_cliente=@persona";
+                    parametros.Add(new SqlParameter("@persona", filtro.Persona));
                 }
                 if (!string.IsNullOrEmpty(filtro.Articulo))
                 {
