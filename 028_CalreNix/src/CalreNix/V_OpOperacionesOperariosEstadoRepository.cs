@@ -141,10 +141,10 @@ namespace CalreNix
                 {
                     query += " AND V_OpOperacionesOperariosEstado.Fk_centro=" + filtro.Centro;
                 }
-                if (!string.IsNullOrWhiteSpace(filtro.SerieFacVenta))
+                if (!string.IsNullOrWhiteSpace(filtro.SerieOp))
                 {
                     query += " AND V_OpOperacionesOperariosEstado.Serie=@serie";
-                    parametros.Add(new SqlParameter("@serie", filtro.SerieFacVenta));
+                    parametros.Add(new SqlParameter("@serie", filtro.SerieOp));
                 }
                 if (!string.IsNullOrEmpty(filtro.Articulo))
                 {
