@@ -66,10 +66,10 @@ namespace CalreNix
                 {
                     consulta += " AND Fk_centro=" + filtro.Centro.ToString();
                 }
-                if (!string.IsNullOrWhiteSpace(filtro.SerieAlbCompra))
+                if (!string.IsNullOrWhiteSpace(filtro.SerieOp))
                 {
                     consulta += " AND Fk_serie=@serie";
-                    parametros.Add(new SqlParameter("@serie", filtro.SerieAlbCompra));
+                    parametros.Add(new SqlParameter("@serie", filtro.SerieOp));
                 }
                 if (!string.IsNullOrWhiteSpace(filtro.Articulo))
                 {
