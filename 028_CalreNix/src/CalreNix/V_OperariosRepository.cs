@@ -67,7 +67,6 @@ namespace CalreNix
 					queryLike += @"  ||  it.Matricula LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Identificacion LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Fk_categoria_profesional LIKE '%" + sqlWhere + "%'";
-					queryLike += @"  ||  it.Contrasenya LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Direccion LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  CAST( it.Fk_municipio AS System.String) LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Codigo_postal LIKE '%" + sqlWhere + "%'";
@@ -92,7 +91,6 @@ namespace CalreNix
 					queryLike += @"  ||  it.Provincia LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Cargo LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Id_fichaje LIKE '%" + sqlWhere + "%'";
-					queryLike += @"  ||  it.Pwd_fichaje LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  CAST( it.Card_id_fichaje AS System.String) LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Num_afiliacion_ss LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Fk_perfil_jornada LIKE '%" + sqlWhere + "%'";
@@ -164,7 +162,6 @@ namespace CalreNix
 					queryLike += @"  ||  it.Matricula LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Identificacion LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Fk_categoria_profesional LIKE '%" + sqlWhere + "%'";
-					queryLike += @"  ||  it.Contrasenya LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Direccion LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  CAST( it.Fk_municipio AS System.String) LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Codigo_postal LIKE '%" + sqlWhere + "%'";
@@ -189,7 +186,6 @@ namespace CalreNix
 					queryLike += @"  ||  it.Provincia LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Cargo LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Id_fichaje LIKE '%" + sqlWhere + "%'";
-					queryLike += @"  ||  it.Pwd_fichaje LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  CAST( it.Card_id_fichaje AS System.String) LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Num_afiliacion_ss LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Fk_perfil_jornada LIKE '%" + sqlWhere + "%'";
@@ -251,7 +247,6 @@ namespace CalreNix
 					queryLike += @"  ||  it.Matricula LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Identificacion LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Fk_categoria_profesional LIKE '%" + sqlWhere + "%'";
-					queryLike += @"  ||  it.Contrasenya LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Direccion LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  CAST( it.Fk_municipio AS System.String) LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Codigo_postal LIKE '%" + sqlWhere + "%'";
@@ -276,7 +271,6 @@ namespace CalreNix
 					queryLike += @"  ||  it.Provincia LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Cargo LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Id_fichaje LIKE '%" + sqlWhere + "%'";
-					queryLike += @"  ||  it.Pwd_fichaje LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  CAST( it.Card_id_fichaje AS System.String) LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Num_afiliacion_ss LIKE '%" + sqlWhere + "%'";
 					queryLike += @"  ||  it.Fk_perfil_jornada LIKE '%" + sqlWhere + "%'";
