@@ -449,7 +449,7 @@ namespace CalreNix
                 {
                     //Obtengo la última fecha registrada, hasta la fecha fin si se ha indicado
                     DateTime? FechaFinCondición = Funciones.FechaConHoraMaxima(filtro.FechaFin).ToDateTimeNullable();
-                    DateTime? fechaAux = Funciones.IsDate(filtro.FechaFin) ? db.V_OpControlMermas.Select(x => x.Fecha).Where(fecha => fecha <= FechaFinCondición).Max(x => x) : db.V_OpControlMermas.Select(x => x.Fecha).Max(x => x);
+                    DateTime? fechaAux = Funciones.IsDate(filtro.FechaFin) ? db.V_OpsAcabadoCantidadMatPrimaOSemiGastada.Select(x => (DateTime?)x.Fecha_hora).Where(fecha => fecha <= FechaFinCondición).Max(x => x) : db.V_OpsAcabadoCantidadMatPrimaOSemiGastada.Select(x => (DateTime?)x.Fecha_hora).Max(x => x);
                     FechaMasGrande = fechaAux.GetValueOrDefault(DateTime.Now);
                 }
 
