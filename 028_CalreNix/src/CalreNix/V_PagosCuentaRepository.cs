@@ -33,7 +33,7 @@ namespace CalreNix
                 if (!string.IsNullOrWhiteSpace(filtro.SerieFacVenta))
                 {
                     Query += @" AND V_PagosCuenta.fk_serie=@serie";
-                    parametros.Add(new SqlParameter("@serie", filtro.SeriePagoCuenta ?? string.Empty));
+                    parametros.Add(new SqlParameter("@serie", filtro.SerieFacVenta));
                 }
                 if (!String.IsNullOrEmpty(filtro.Persona))
                 {
