@@ -19,7 +19,7 @@ namespace CalreNix
       public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();
       private Entities _db;
       public Entities db { get { return _db ?? (_db = new Entities (variablesConexion.CadenaConexio)); } set { _db = value;}}
-      public DataManager dataManager { get { return _dataManager = new DataManager(variablesConexion); } set { _dataManager = value; } }
+      public DataManager dataManager { get { return _dataManager ?? (_dataManager = new DataManager(variablesConexion)); } set { _dataManager = value; } }
 
       
         /// <summary>
