@@ -249,7 +249,7 @@ namespace CalreNix
                         whereText += "(it." + sqlAnd + " AND (";
                     }
 
-                    whereText += "  ||  it.Desc_compra_venta LIKE @busqueda";
+                    whereText += "it.Desc_compra_venta LIKE @busqueda";
                     whereText += "  ||  it.Serie LIKE @busqueda";
                     whereText += "  ||  CAST( it.Numero AS System.String) LIKE @busqueda";
                     whereText += "  ||  it.Hora LIKE @busqueda";
@@ -325,7 +325,7 @@ namespace CalreNix
                         whereText += "(it." + sqlAnd + " AND (";
                     }
 
-                    whereText += "  ||  it.Desc_compra_venta LIKE @busqueda";
+                    whereText += "it.Desc_compra_venta LIKE @busqueda";
                     whereText += "  ||  it.Serie LIKE @busqueda";
                     whereText += "  ||  CAST( it.Numero AS System.String) LIKE @busqueda";
                     whereText += "  ||  it.Hora LIKE @busqueda";
