@@ -73,7 +73,7 @@ namespace CalreNix
 
                 if (db.Safatas.Any())
                 {
-                    FiltroHasta = Funciones.IsDate(filtro.FechaFin) ? (((Extensores.ToDateTimeNullable(db.Safatas.Select(x => x.Fecha).Where(fecha => fecha <= FiltroHasta).Max(x => x))))).GetValueOrDefault(DateTime.Now) : (((Extensores.ToDateTimeNullable(db.Safatas.Select(x => x.Fecha).Max(x => x)))).GetValueOrDefault(DateTime.Now));
+                    FiltroHasta = (Funciones.IsDate(filtro.FechaFin) || Funciones.IsDate(filtro.FechaUltimaPagina)) ? (((Extensores.ToDateTimeNullable(db.Safatas.Select(x => x.Fecha).Where(fecha => fecha <= FiltroHasta).Max(x => x))))).GetValueOrDefault(DateTime.Now) : (((Extensores.ToDateTimeNullable(db.Safatas.Select(x => x.Fecha).Max(x => x)))).GetValueOrDefault(DateTime.Now));
                     
                 }
 
