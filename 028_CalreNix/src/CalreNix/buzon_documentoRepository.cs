@@ -60,7 +60,8 @@ public class buzon_documentoRepository : Repository<buzon_documento> {
         foreach (var buzonDocumento in listaDocumentos) {
             buzon_documento_contenido buzonDocumentoContenido = db.buzon_documento_contenido
                 .FirstOrDefault(x => x.fk_documento == buzonDocumento.id);
-            db.buzon_documento_contenido.DeleteObject(buzonDocumentoContenido);
+            if (buzonDocumentoContenido != null)
+                db.buzon_documento_contenido.DeleteObject(buzonDocumentoContenido);
             db.buzon_documento.DeleteObject(buzonDocumento);
 
             ListaIdEliminados.Add((int)buzonDocumento.id_exportacion);
