@@ -47,9 +47,10 @@ namespace CalreNix
                 Aux = string.Format("{0} {1} {2}", Concepto, Serie_fac_proveedor, Numero_fac_proveedor);
 
 
-            Aux = string.Format("{0} {1} {2}", Concepto, serie_documento, numero_documento);
-
             if (Aux == "")
+                Aux = string.Format("{0} {1} {2}", Concepto, serie_documento, numero_documento);
+
+            if (string.IsNullOrWhiteSpace(Aux))
             {
                 if (isPago)
                     Aux = "PAGO";
