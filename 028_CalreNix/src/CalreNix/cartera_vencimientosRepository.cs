@@ -102,7 +102,7 @@ namespace  CalreNix
             Vencimientos de previsión entre la fecha de inicio de previsiones y la de fin
              */
             var PrevisionesCobrosPagosPendientesAgrupados = db.cartera_vencimientos.Where(x=>x.fecha_vencimiento >= fechaInicioPrevision)
-                                                    .Where(x => (x.cobro_pago == 3 || x.cobro_pago == 3) && x.fecha_vencimiento <= fechaFin && x.Cerrado == false)
+                                                    .Where(x => (x.cobro_pago == 2 || x.cobro_pago == 3) && x.fecha_vencimiento <= fechaFin && x.Cerrado == false)
                                                     .GroupBy(x => new { x.cobro_pago, x.fk_forma_pago }).Select(x => new VencimientoAgrupadoDTO
                                                     {
                                                         FkFormaPago = x.Key.fk_forma_pago,
