@@ -239,8 +239,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "cLinEstadosContratosVenta.AsociadoParcial], \r\n            T.AnuladoTotal AS [V_DocLinEst" +
                     "adosContratosVenta.AnuladoTotal], \r\n            T.AsociadoAnuladoTotal AS [V_DocLinEstadosC" +
                     "ontratosVenta.AsociadoAnuladoTotal], \r\n            T.PendienteAnuladoParte AS [V_DocLinEs" +
-                    "tadosContratosVenta.PendienteAnuladoParte], \r\n            True AS _from0\r\n        FROM Ag" +
-                    "rocoopModelStoreContainer.V_DocLinEstadosContratosVenta AS T\r\n    ) AS T1");
+                    "tadosContratosVenta.PendienteAnuladoParte], \r\n            True AS _from0\r\n        FROM " +
+                    "SolrelorModelStoreContainer.V_DocLinEstadosContratosVenta AS T\r\n    ) AS T1");
             return new System.Collections.Generic.KeyValuePair<string, string>("Entities.V_DocLinEstadosContratosVenta", builder.ToString());
         }
         /// <summary>
