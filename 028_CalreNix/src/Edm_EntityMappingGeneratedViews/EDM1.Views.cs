@@ -15,11 +15,11 @@ namespace Edm_EntityMappingGeneratedViews
             // The pieces split identifiers and bracketed names at arbitrary points. Only the
             // joined string matters, so an edit has to keep the concatenation intact and must not
             // trim or pad any piece.
-            builder.Append("\r\n    SELECT VALUE -- Constructing Actualizacion_tarifas_articulo\r\n        [Agro");
+            builder.Append("\r\n    SELECT VALUE -- Constructing Actualizacion_tarifas_articulo\r\n        [Solrelor");
             // The argument order of the type constructor must follow the property order the
             // conceptual model declares for this type. Swapping two Tarifa arguments would assign
             // one rate column's values to another property, or fail if their types differ.
-            builder.Append("coopModel.Actualizacion_tarifas_articulo](T1.[Actualizacion_tarifas_articulo.Id]");
+            builder.Append("Model.Actualizacion_tarifas_articulo](T1.[Actualizacion_tarifas_articulo.Id]");
             builder.Append(", T1.[Actualizacion_tarifas_articulo.Fk_articulo], T1.[Actualizacion_tarifas_art");
             builder.Append("iculo.Tarifa1], T1.[Actualizacion_tarifas_articulo.Tarifa2], T1.[Actualizacion_t");
             builder.Append("arifas_articulo.Tarifa3], T1.[Actualizacion_tarifas_articulo.Tarifa4], T1.[Actua");
@@ -60,11 +60,11 @@ namespace Edm_EntityMappingGeneratedViews
             // The constant _from0 column marks the rows that come from this single store set. No
             // other column or filter uses it, so it has no effect on the result and is kept for
             // the shape of the view.
-            builder.Append("cion_tarifas_articulo.Tarifa20], \r\n            True AS _from0\r\n        FROM Agro");
+            builder.Append("cion_tarifas_articulo.Tarifa20], \r\n            True AS _from0\r\n        FROM Solrelor");
             // The view has no WHERE clause. Every row of the store table becomes one entity,
             // including rows with null columns, and nullability is enforced only by the model's
             // property types.
-            builder.Append("coopModelStoreContainer.Actualizacion_tarifas_articulo AS T\r\n    ) AS T1");
+            builder.Append("ModelStoreContainer.Actualizacion_tarifas_articulo AS T\r\n    ) AS T1");
             return new System.Collections.Generic.KeyValuePair<string, string>("Entities.Actualizacion_tarifas_articulo", builder.ToString());
         }
         /// <summary>
