@@ -275,8 +275,8 @@ namespace Edm_EntityMappingGeneratedViews {
 
             // Constructing Contratos_compra_lineas_impuestos
             // elementQuery
-            viewQueryBuilder.Append("\r\n    SELECT VALUE -- Constructing Contratos_compra_lineas_impuestos\r\n        [A" +
-                    "grocoopModel.Store.Contratos_compra_lineas_impuestos](T1.[Contratos_compra_linea" +
+            viewQueryBuilder.Append("\r\n    SELECT VALUE -- Constructing Contratos_compra_lineas_impuestos\r\n        [S" +
+                    "olrelorModel.Store.Contratos_compra_lineas_impuestos](T1.[Contratos_compra_linea" +
                     "s_impuestos.Id], T1.[Contratos_compra_lineas_impuestos.fk_Id_linea], T1.[Contrat" +
                     "os_compra_lineas_impuestos.Codigo_impuesto], T1.[Contratos_compra_lineas_impuest" +
                     "os.Cantidad], T1.[Contratos_compra_lineas_impuestos.Tipo_valor], T1.[Contratos_c" +
