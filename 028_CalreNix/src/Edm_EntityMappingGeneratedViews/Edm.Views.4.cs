@@ -26,11 +26,11 @@ namespace Edm_EntityMappingGeneratedViews
             // here to the closing parenthesis must therefore follow the property order of the
             // store type exactly; a swapped or missing column moves every later value into the
             // wrong property.
-            builder.Append("\r\n    SELECT VALUE -- Constructing ContratosCompra\r\n        [A");
+            builder.Append("\r\n    SELECT VALUE -- Constructing ContratosCompra\r\n        [S");
             // The query text is split at arbitrary character positions, often in the middle of an
             // identifier, so an edit must be checked against the joined string and never against
             // one fragment on its own.
-            builder.Append("grocoopModel.Store.ContratosCompra](T1.ContratosCompra_Serie, T1.ContratosC");
+            builder.Append("olrelorModel.Store.ContratosCompra](T1.ContratosCompra_Serie, T1.ContratosC");
             builder.Append("ompra_Numero, T1.[ContratosCompra.Fecha_hora], T1.[ContratosCompra.Fecha_ho");
             // Some columns are read under underscore aliases such as ContratosCompra_Divisa while
             // others use bracketed dotted aliases such as [ContratosCompra.Fecha_hora]. Each name
