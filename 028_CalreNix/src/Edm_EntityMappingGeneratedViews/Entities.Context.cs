@@ -169,8 +169,8 @@ namespace Edm_EntityMappingGeneratedViews
             // The inner query reads the extent named on the next piece, and its columns are
             // projected unchanged, with no conversions. Any type change between the store and
             // conceptual columns therefore has to hold without a cast.
-            builder.Append("[V_EscandallosLineas.Peso_bruto], \r\n            True AS _from0\r\n        FROM Agr");
-            builder.Append("ocoopModelStoreContainer.V_EscandallosLineas AS T\r\n    ) AS T1");
+            builder.Append("[V_EscandallosLineas.Peso_bruto], \r\n            True AS _from0\r\n        FROM Sol");
+            builder.Append("relorModelStoreContainer.V_EscandallosLineas AS T\r\n    ) AS T1");
             // The conceptual set name used as the key must match the one the store-side views read
             // from, which is Entities.V_EscandallosLineas.
             return new System.Collections.Generic.KeyValuePair<string, string>("Entities.V_EscandallosLineas", builder.ToString());
