@@ -25,13 +25,13 @@ namespace Edm_EntityMappingGeneratedViews
             // against database tables. The initial capacity of 10686 is only a sizing hint: if the
             // text grows past it, StringBuilder expands the buffer, so a stale number costs an
             // extra allocation but never changes the result.
-            builder.Append("\r\n    SELECT VALUE -- Constructing V_VencimientosDescripciones\r\n        [Agrocoo");
+            builder.Append("\r\n    SELECT VALUE -- Constructing V_VencimientosDescripciones\r\n        [Solrelo");
             // Everything inside the constructor's parentheses is passed by position. Entity SQL
             // matches the arguments to the store type's properties in declaration order, not by
             // name. Inserting, dropping or moving one argument shifts every later value onto the
             // next property. A type clash then makes the view fail to load, while a compatible
             // clash silently stores a value in the wrong column.
-            builder.Append("pModel.Store.V_VencimientosDescripciones](T1.[V_VencimientosDescripciones.i");
+            builder.Append("rModel.Store.V_VencimientosDescripciones](T1.[V_VencimientosDescripciones.i");
             builder.Append("d], T1.[V_VencimientosDescripciones.Grupo_vencimientos], T1.[V_Vencimientos");
             builder.Append("Descripciones.cobro_pago], T1.[V_VencimientosDescripciones.Cerrado], T1.[V_");
             builder.Append("VencimientosDescripciones.SerieTipoDoc], T1.[V_VencimientosDescripciones.ser");
