@@ -262,12 +262,15 @@ AND Alb_compra_lineas.Fk_articulo=A.Fk_articulo";
             try
             {
                 //Obtener todos los movimientos no cerrados
-                SqlDataReader dr = TornaDataReaderConsulta(@"SELECT Id,Fecha_hora  FROM Solrelor69.dbo.Movimientos WHERE Fecha_cierre_inv IS NULL AND Fecha_consolidacion_inventario IS NULL order by  CAST(Fecha_hora as date)");
-                while (dr.Read())
+                using (SqlDataReader dr = TornaDataReaderConsulta(@"SELECT Id,Fecha_hora  FROM Solrelor69.dbo.Movimientos WHERE Fecha_cierre_inv IS NULL AND Fecha_consolidacion_inventario IS NULL order by  CAST(Fecha_hora as date)"))
                 {
-                    // The reader stays open while each UPDATE runs, so the connection from
-                    // TornaDataReaderConsulta has to allow this next to the context's command.
-                    db.ExecuteStoreCommand("UPDATE Movimientos SET Fecha_hora=" + Funciones.DTSqlServer(dr["Fecha_hora"].ToDateTime()) + " WHERE Id={0}", dr["Id"].ToString());
+                    while (dr.Read())
+                    {
+                        // The reader stays open while each UPDATE runs, so the connection from
+                        // TornaDataReaderConsulta has to allow this next to the context's command.
+                        // Closing the reader also closes that connection.
+                        db.ExecuteStoreCommand("UPDATE Movimientos SET Fecha_hora=" + Funciones.DTSqlServer(dr["Fecha_hora"].ToDateTime()) + " WHERE Id={0}", dr["Id"].ToString());
+                    }
                 }
 
                 retorno.Estado = true;

@@ -68,6 +68,7 @@ namespace CalreNix
                 {
                     respuesta.Estado = false;
                     respuesta.Mensaje = "El campo " + obj.CampoAActualizar + " no existe en la tabla " + obj.NombreTabla;
+                    RS_tipoCampoAActualizar.Close();
                     return respuesta;
                 }
 
