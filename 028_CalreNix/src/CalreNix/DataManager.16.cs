@@ -230,14 +230,12 @@ namespace CalreNix
 
 
 									// NumLinea continues from the outgoing lines, so incoming
-									// movements share one line sequence per document number;
-									// post-increment means the first incoming line reuses the last
-									// outgoing number.
+									// movements share one line sequence per document number.
 									contexto.ExecuteStoreCommand(cadena, Guid.NewGuid().ToString(), "E",
 										Funciones.FechaConHoraMaxima(fecha),
 										"AI",
 										tiposerie,
-										movimiento, NumLinea++, auxArticulo, descripcion,
+										movimiento, ++NumLinea, auxArticulo, descripcion,
 										Fila["Magatzem"].ToString(),
 										fkCentro, auxLote,
 										cantidad,
