@@ -39,7 +39,7 @@ namespace CalreNix
 
                 if (cond.FechaFin.EsFechaValida())
                 {
-                    sql += " AND  Fecha_hora<="  + cond.FechaFin.ToDateTime().DTSqlServerHoraMin();
+                    sql += " AND  Fecha_hora<="  + cond.FechaFin.ToDateTime().DTSqlServerHoraMax();
                 }
 
                 List<SerieNumero> lstRes = db.ExecuteStoreQuery<SerieNumero>(sql).ToList();
