@@ -52,9 +52,8 @@ namespace CalreNix
                 if (cond.FechaFin.EsFechaValida()) sql += " AND A.Fecha_hora<=" + Funciones.DTSqlServerHoraMax(cond.FechaFin.ToDateTime());
                 if (cond.ListEmpresas.Any()) sql += " AND A.Fk_empresa IN " + ListaParametrosSql(cond.ListEmpresas, parametros);
 
-                // Only the Serie of each pair is used. Every invoice in a listed series matches,
-                // whatever its Numero.
-                if (cond.ListaSerieNumero.Any())  sql += " AND A.Serie IN " + ListaParametrosSql(cond.ListaSerieNumero.Select(x => x.Serie).ToList(), parametros);
+                // Each pair matches only the invoice with that Serie and Numero.
+                if (cond.ListaSerieNumero.Any())  sql += " AND A.Serie + '-' + CAST(A.Numero as nvarchar) IN " + ListaParametrosSql(cond.ListaSerieNumero.Select(x => x.Serie + "-" + x.Numero).ToList(), parametros);
 
                 // When AuxBool is false, only invoices without Fecha_integracion are returned.
                 // When it is true, already integrated invoices are included too.
@@ -199,7 +198,7 @@ namespace CalreNix
                 if (cond.FechaFin.EsFechaValida()) sql += " AND A.Fecha_hora<=" + Funciones.DTSqlServerHoraMax(cond.FechaFin.ToDateTime());
                 if (cond.ListEmpresas.Any()) sql += " AND A.Fk_empresa IN " + ListaParametrosSql(cond.ListEmpresas, parametros);
 
-                if (cond.ListaSerieNumero.Any()) sql += " AND A.Serie IN " + ListaParametrosSql(cond.ListaSerieNumero.Select(x => x.Serie).ToList(), parametros);
+                if (cond.ListaSerieNumero.Any()) sql += " AND A.Serie + '-' + CAST(A.Numero as nvarchar) IN " + ListaParametrosSql(cond.ListaSerieNumero.Select(x => x.Serie + "-" + x.Numero).ToList(), parametros);
 
                 if (!cond.AuxBool.ToBool()) sql += " AND A.Fecha_integracion IS NULL";
                 var facs = this.db.ExecuteStoreQuery<SerieNumero>(sql, parametros.ToArray()).ToList();
