@@ -275,8 +275,9 @@ namespace CalreNix
         }
 
         /// <summary>
-        /// Each condition becomes one bracketed block and the blocks are joined with OR, so a line
-        /// passes if it meets any condition. Passed dates replace the ones stored in the first
+        /// Each condition becomes one bracketed block and the blocks are joined with OR inside one
+        /// more bracket, so a line passes if it meets any condition and filters appended after it
+        /// apply to every block. Passed dates replace the ones stored in the first
         /// condition, and all conditions share them.
         /// </summary>
         private string GetSqlFilterABCVentasByCondiciones_NUEVO(List<FacturacionCondicion> ListCondiciones, TipoObjeto tipoTabla, DateTime? fechaInicio = null,
@@ -293,7 +294,7 @@ namespace CalreNix
             foreach (FacturacionCondicion condicion in ListCondiciones)
             {
                 if (sWhere == "")
-                    sWhere += " AND (";
+                    sWhere += " AND ((";
                 else
                     sWhere += " OR (";
 
@@ -490,7 +491,7 @@ namespace CalreNix
                 sWhere += ")";
             }
 
-            return sWhere;
+            return sWhere == "" ? sWhere : sWhere + ")";
         }
 
         #endregion
