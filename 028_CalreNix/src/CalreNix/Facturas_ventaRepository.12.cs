@@ -115,15 +115,14 @@ namespace CalreNix
                 }
 
                 // Orders are reached two ways: through the delivery notes just loaded and directly
-                // from the invoice lines below. The two sets are concatenated without a second
-                // Distinct, so an order linked both ways is loaded twice.
+                // from the invoice lines below. An order linked both ways is added once.
                 List<LineaDocumentoDTO> lineasPv = lineasAsociadas.Where(x => x.Tipo_doc_asociado == "PV").ToList();
                 List<BelteFen.SerieNumero> conjuntoSerieNumerosPV = lineasPv.Select(x => new BelteFen.SerieNumero() { Serie = x.Serie_doc_asociado, Numero = x.Numero_doc_asociado.GetValueOrDefault(0) }).Distinct().ToList();
                 // These are Ids of the linked lines, not order numbers; loading sheets are matched
                 // on these Ids below.
                 List<Guid> idPedidosAsociados = lineasPv.Select(x => x.Id).Distinct().ToList();
 
-                conjuntoSerieNumerosPV.AddRange(lineasFact.Where(x => x.Tipo_doc_asociado == "PV").Select(x => new BelteFen.SerieNumero() { Serie = x.Serie_doc_asociado, Numero = x.Numero_doc_asociado.GetValueOrDefault(0) }).Distinct().ToList());
+                conjuntoSerieNumerosPV.AddRange(lineasFact.Where(x => x.Tipo_doc_asociado == "PV").Select(x => new BelteFen.SerieNumero() { Serie = x.Serie_doc_asociado, Numero = x.Numero_doc_asociado.GetValueOrDefault(0) }).Distinct().Where(x => !conjuntoSerieNumerosPV.Any(y => y.Serie == x.Serie && y.Numero == x.Numero)).ToList());
                 idPedidosAsociados.AddRange(lineasFact.Where(x => x.Tipo_doc_asociado == "PV").Select(x => x.Id).Distinct().ToList());
 
                 foreach (var serieNumero in conjuntoSerieNumerosPV)
