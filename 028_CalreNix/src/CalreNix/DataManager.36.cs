@@ -367,8 +367,7 @@ WHERE S.Tipo_seccion='AL'";
                             {
                                 // Without a source lot nothing is copied or created. A missing
                                 // destination lot is created from the source lot's attributes,
-                                // with Grado_oficial taken from the source Grado and the lot date
-                                // set to now.
+                                // with the lot date set to now.
                                 if (loteEntrada == null)
                                 {
                                     loteEntrada = new Lote();
@@ -378,7 +377,7 @@ WHERE S.Tipo_seccion='AL'";
                                     loteEntrada.Lote_etiqueta = itLinTrapaso.Lote_etiqueta;
                                     loteEntrada.Añada = loteSalida.Añada;
                                     loteEntrada.Grado = loteSalida.Grado;
-                                    loteEntrada.Grado_oficial = loteSalida.Grado;
+                                    loteEntrada.Grado_oficial = loteSalida.Grado_oficial;
                                     loteEntrada.Lote_granel = loteSalida.Lote_granel;
                                     loteEntrada.Fecha_lote = DateTime.Now;
                                     loteEntrada.Fecha_caducidad = loteSalida.Fecha_caducidad;
