@@ -56,6 +56,22 @@ namespace Tests.CalreNix
         }
 
         [Fact]
+        public void Factura_de_compra_recalcular_los_totales_no_dobla_el_total_de_otros_impuestos()
+        {
+            var fac = new Fac_compra { Serie = "A", Numero = 1 };
+            fac.Fac_compra_ivas.Add(new Fac_compra_ivas { Codigo_iva = 1, Importe_base = 100m, Importe_iva = 21m, Importe_recargo = 0m, Importe_irpf = 0m });
+            fac.Fac_compra_impuestos.Add(new Fac_compra_impuestos { Codigo_impuesto = 1, Importe_total = 10m });
+
+            // La pantalla recalcula los totales cada vez que cambia algo del pie.
+            fac.ActualizaTotalesFactura();
+            fac.ActualizaTotalesFactura();
+
+            Assert.Equal(10m, fac.Fac_compra_impuestos.Single().Importe_total);
+            Assert.Equal(10m, fac.Total_impuestos);
+            Assert.Equal(121m, fac.Total_factura);
+        }
+
+        [Fact]
         public void Albaran_de_venta_da_a_cada_iva_de_otros_impuestos_su_pie_con_su_propio_tipo()
         {
             var alb = new Alb_venta { Serie = "A", Numero = 1, Dto_esp = 10m, Dto_pp = 2m };
@@ -90,6 +106,33 @@ namespace Tests.CalreNix
         }
 
         [Fact]
+        public void Pedido_de_venta_deja_fuera_de_los_pies_las_lineas_sin_codigo_de_iva()
+        {
+            var pedido = new Ped_venta { Serie = "A", Numero = 1, Dto_esp = 0m, Dto_pp = 0m };
+            pedido.Ped_venta_lineas.Add(new Ped_venta_lineas
+            {
+                Linea = 1,
+                Codigo_iva = 1,
+                Valor_iva = 21m,
+                Valor_recargo = 0m,
+                Valor_irpf = 0m,
+                Importe_neto = 100m,
+                Importe_base = 100m,
+                Importe_iva = 21m
+            });
+            // Línea con importe y sin código de IVA.
+            pedido.Ped_venta_lineas.Add(new Ped_venta_lineas { Linea = 2, Importe_neto = 50m, Importe_base = 50m });
+
+            pedido.ActualizaTotalesIvasImpuestos();
+
+            var iva = pedido.Ped_venta_ivas.Single();
+            Assert.Equal((short)1, iva.Codigo_iva);
+            Assert.Equal(100m, iva.Importe_base);
+            Assert.Equal(121m, iva.Importe_total);
+            Assert.Equal(121m, pedido.Total_factura);
+        }
+
+        [Fact]
         public void Contrato_de_compra_guarda_en_el_pie_el_tipo_de_irpf_de_sus_lineas()
         {
             var contrato = new Contratos_compra { Serie = "A", Numero = 1 };
@@ -112,6 +155,41 @@ namespace Tests.CalreNix
             Assert.Equal(15m, iva.Valor_irpf);
             Assert.Equal(5.2m, iva.Valor_recargo);
             Assert.Equal(111.2m, iva.Importe_total);
+        }
+
+        [Fact]
+        public void Pedido_de_compra_acumula_en_el_pie_de_otros_impuestos_el_recargo_y_el_irpf_de_sus_lineas()
+        {
+            var grupoPersona = OtrosImpuestosResolver.GetGrupoIvaPersona;
+            var ivaByGrupos = OtrosImpuestosResolver.GetIvaByGrupos;
+            OtrosImpuestosResolver.GetGrupoIvaPersona = (persona, compra) => 1;
+            OtrosImpuestosResolver.GetIvaByGrupos = (gp, ga) => new global::BelteFen.IvasDto { Codigo = 2, Pc_iva = 21m, Pc_re = 5.2m, Pc_irpf = 1m, Aplicacion_irpf = 1 };
+            try
+            {
+                var articulo = new Articulo();
+                articulo.Articulos_impuestos.Add(new Articulos_impuestos
+                {
+                    Codigo_impuesto = 7,
+                    Unidades = 1m,
+                    Impuesto = new Impuesto { Codigo = 7, Tipo_valor = 0, Valor_impuesto = 10m, Repercutir_total_documento = true, Fk_grupo_iva_compras = 1 }
+                });
+                var pedido = new Ped_compra { Serie = "A", Numero = 1, Codigo_persona = "P1" };
+                pedido.Ped_compra_lineas.Add(new Ped_compra_lineas { Linea = 1, Cantidad = 10m, Articulo = articulo });
+
+                pedido.ActualizaTotalesOtrosImpuestos();
+
+                // Base 10 x 10 = 100; recargo 5,2 % = 5,2; IRPF 1 % sobre la base = 1.
+                var pie = pedido.Ped_compra_impuestos.Single();
+                Assert.Equal(100m, pie.Importe_base);
+                Assert.Equal(5.2m, pie.Importe_recargo);
+                Assert.Equal(1m, pie.Importe_irpf);
+                Assert.Equal(125.2m, pie.Importe_total);
+            }
+            finally
+            {
+                OtrosImpuestosResolver.GetGrupoIvaPersona = grupoPersona;
+                OtrosImpuestosResolver.GetIvaByGrupos = ivaByGrupos;
+            }
         }
     }
 }

@@ -122,5 +122,21 @@ namespace Tests.CalreNix
             var guardado = FicheroGuardado(12);
             Assert.Throws<InvalidOperationException>(() => guardado.Id = 13);
         }
+
+        [Fact]
+        public void Aceptar_las_claves_de_un_ticket_sin_lineas_ni_pagos_leidos_guarda_sus_claves_sin_cambios()
+        {
+            var ticket = new Facturas_simpl_cabecera { Serie = "T", Numero = 1, Fk_cliente = "430001", Fk_centro = 2 };
+            ticket.AcceptChanges();
+            ticket.StartTracking();
+            ticket.Fk_cliente = "430002";
+
+            ticket.AceptaFKs();
+
+            Assert.Equal("430002", ticket.Fk_cliente);
+            Assert.Equal(2, ticket.Fk_centro);
+            Assert.Empty(ticket.ChangeTracker.OriginalValues);
+            Assert.True(ticket.ChangeTracker.ChangeTrackingEnabled);
+        }
     }
 }
