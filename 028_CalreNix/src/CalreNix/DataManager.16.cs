@@ -19,6 +19,12 @@ namespace CalreNix
 			var resultado = new ObjGlobal();
 			try
 			{
+				using (var scope = new TransactionScope(TransactionScopeOption.Required,
+					new TransactionOptions
+					{
+						IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted,
+						Timeout = TransactionManager.MaximumTimeout
+					}))
 				using (Entities contexto = new Entities(Variables.CadenaConexio))
 				{
 					var timeout = contexto.CommandTimeout;
@@ -224,14 +230,12 @@ namespace CalreNix
 
 
 									// NumLinea continues from the outgoing lines, so incoming
-									// movements share one line sequence per document number;
-									// post-increment means the first incoming line reuses the last
-									// outgoing number.
+									// movements share one line sequence per document number.
 									contexto.ExecuteStoreCommand(cadena, Guid.NewGuid().ToString(), "E",
 										Funciones.FechaConHoraMaxima(fecha),
 										"AI",
 										tiposerie,
-										movimiento, NumLinea++, auxArticulo, descripcion,
+										movimiento, ++NumLinea, auxArticulo, descripcion,
 										Fila["Magatzem"].ToString(),
 										fkCentro, auxLote,
 										cantidad,
@@ -242,6 +246,7 @@ namespace CalreNix
 					}
 
 					contexto.SaveChanges();
+					scope.Complete();
 					contexto.CommandTimeout = timeout;
 					resultado.Estado = true;
 					resultado.Mensaje = "Ajuste inventario generado correctamente";

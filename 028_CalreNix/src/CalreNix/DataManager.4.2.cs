@@ -68,6 +68,7 @@ namespace CalreNix
                 {
                     respuesta.Estado = false;
                     respuesta.Mensaje = "El campo " + obj.CampoAActualizar + " no existe en la tabla " + obj.NombreTabla;
+                    RS_tipoCampoAActualizar.Close();
                     return respuesta;
                 }
 
@@ -140,6 +141,8 @@ namespace CalreNix
                     if (usarFiltroSII) SQLUpdate += ")";
 
                 }
+                else if (usarFiltroSII)
+                    SQLUpdate += " WHERE " + sqlBloqueoSII;
                 var numFilasAfectadas = EjecutarSql(SQLUpdate);
 
                 respuesta.Estado = true;
