@@ -83,7 +83,7 @@ namespace CalreNix {
 
 
                     reg.Importe_total = reg.Importe_total.ValidaDecimal() + it.Importe_total.ValidaDecimal();
-                    if (it.Impuesto != null) reg.Repercutir_total_documento = (it.Impuesto?.Repercutir_total_documento).ToBool();
+                    if (it.Impuesto != null) reg.Repercutir_total_documento = it.Impuesto.Repercutir_total_documento.ToBool();
                 }
             }
 

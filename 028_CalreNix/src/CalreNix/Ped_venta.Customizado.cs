@@ -125,8 +125,7 @@ namespace CalreNix
             // then to each lot's warehouse and each line tax's tax code. The loops read
             // _ped_venta_lineas directly, so they are skipped when that collection was never
             // loaded.
-            if (this._ped_venta_lineas != null)
-            for (int i = 0; i < this._ped_venta_lineas.Count(); i++)
+            for (int i = 0; this._ped_venta_lineas != null && i < this._ped_venta_lineas.Count(); i++)
             {
                 valor = this._ped_venta_lineas[i].Fk_articulo; this._ped_venta_lineas[i].Articulo = null; this._ped_venta_lineas[i].Fk_articulo = valor;
                 valor2 = this._ped_venta_lineas[i].Codigo_iva; this._ped_venta_lineas[i].Iva = null; this._ped_venta_lineas[i].Codigo_iva = valor2;
