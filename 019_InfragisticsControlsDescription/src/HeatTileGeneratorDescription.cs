@@ -73,8 +73,8 @@ namespace Infragistics.Controls.Description
 		#region Properties
 
 		/// <summary>
-		/// An override, like the separator descriptions, so a call through a base reference
-		/// reaches this value.
+		/// An override of TileGeneratorDescription.Type, so a call through a TileGeneratorDescription
+		/// reference reaches this value.
 		/// </summary>
 		public override String Type
 		{

@@ -270,7 +270,6 @@ namespace Aplicacion
                 {
                     System.Windows.MessageBox.Show("Código de persona existente."
                         , "Alta personas", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
-                    m.Close();
                     return;
                 }
             }
@@ -286,7 +285,6 @@ namespace Aplicacion
                     MessageBox.Show("Ya existe una persona con el mismo identificador / NIF." +
                     "Persona: " + Environment.NewLine + personan.Codigo + " - " + personan.NombreCompletoRazonSocial, "Alta personas",
                             MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                    m.Close();
                     return;
                 }
             }

@@ -451,11 +451,11 @@ namespace Aplicacion
         }
         private void deleteOperacionRegistro_Click(object sender, RoutedEventArgs e)
         {
-            if (((FrameworkElement)sender).DataContext is DataRecord)
+            if (((FrameworkElement)sender).DataContext is DataRecord dr)
             {
                 // The record comes from the clicked button's DataContext, not from the grid's
                 // ActiveRecord.
-                var opOperacionesRegistro = (Op_operaciones_registro)((DataRecord)((FrameworkElement)sender).DataContext).DataItem;
+                var opOperacionesRegistro = (Op_operaciones_registro)dr.DataItem;
                 var opOperaciones = _DatoActivo.Op_operaciones.FirstOrDefault(x => x.Id == opOperacionesRegistro.Fk_op_operaciones);
 
                 if (opOperaciones != null)

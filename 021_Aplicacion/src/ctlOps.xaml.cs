@@ -341,8 +341,7 @@ namespace Aplicacion
             {
                 if (fel.DataContext is DataRecord dataRecordComp)
                 {
-                    var dataRecord = dataRecordComp;
-                    var tipo = (Op_operaciones)dataRecord.DataItem;
+                    var tipo = (Op_operaciones)dataRecordComp.DataItem;
 
                     var escandalloOperacion = _DatoActivo.Op_operaciones.SingleOrDefault(x=> x.Id == tipo.Id);
                     if (escandalloOperacion != null)

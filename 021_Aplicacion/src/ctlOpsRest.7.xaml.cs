@@ -77,7 +77,7 @@ namespace Aplicacion
 
 		private void deleteEtiquetaPalet_Click(object sender, System.Windows.RoutedEventArgs e)
 		{
-			if (((FrameworkElement)sender).DataContext is DataRecord)
+			if (((FrameworkElement)sender).DataContext is DataRecord rec)
 			{
 				bool Forzar = true;
 				if (Keyboard.Modifiers == ModifierKeys.Control)
@@ -90,7 +90,7 @@ namespace Aplicacion
 					return;
 				}
 				// The label is taken from the button's own row, found through its DataContext.
-				PaletsDto dr = (PaletsDto)((DataRecord)((FrameworkElement)sender).DataContext).DataItem;
+				PaletsDto dr = (PaletsDto)rec.DataItem;
                 // The grid item is matched back to the order's own list by SSCC so that the
                 // removal acts on the instance the order holds. SingleOrDefault throws if the list
                 // holds the same SSCC twice, and does nothing if none matches.

@@ -137,10 +137,10 @@ namespace Aplicacion
         //El menú tiene que llamar a esta función justo antes de cerrar----------------------
         public void OnClose()
         {
+            this.Model.GetWPagCompleted -= Model_GetWPagCompleted;
             // This must be the last call on the control. Model.OnClose runs while Model is still
             // set, and Model ends up null, so any later search, save or record activation throws
             // NullReferenceException.
-            this.Model.GetWPagCompleted -= Model_GetWPagCompleted;
             this.Model.OnClose();
             //8.2.17 Como el control se resiste a desaparecer quito manualmente todas las referencias
             this.xamDataGrid1.RecordActivated -= new EventHandler<RecordActivatedEventArgs>(xamDataGrid1_RecordActivated);

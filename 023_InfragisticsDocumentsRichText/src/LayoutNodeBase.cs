@@ -911,9 +911,7 @@ namespace Infragistics.Documents.RichText
             // Removing every child starting at 0 is handled as a single clear.
             if (oldChildIndex == 0 && children.Count == docNodes.Count)
             {
-                List<LayoutNodeBase> clearedLayoutNodes = new List<LayoutNodeBase>(children.Count);
-                for (int i = 0; i < children.Count; i++)
-                    clearedLayoutNodes.Add(children[i]);
+                List<LayoutNodeBase> clearedLayoutNodes = new List<LayoutNodeBase>(children);
                 this.OnChildrenCleared();
                 children.Clear();
                 foreach (LayoutNodeBase clearedLayoutNode in clearedLayoutNodes)

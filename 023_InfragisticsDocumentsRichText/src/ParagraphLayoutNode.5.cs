@@ -680,6 +680,7 @@ namespace Infragistics.Documents.RichText
 				RichTextContentGroupBase existingGroup = count > 0 ? _pnode._groups.Array[insertAtGroupIndex] : null;
 				int existingGroupItemCount = existingGroup != null ? existingGroup._contentItems.Count : 0;
 				RichTextContentGroupBase splitGroup = null;
+				LeafLayoutNode nextNode = null;
 
 				if (insertAtGroupContentIndex > 0)
 				{
@@ -702,7 +703,7 @@ namespace Infragistics.Documents.RichText
 
 						// We need to update the new node if this is not empty.
 						//
-						LeafLayoutNode nextNode = _pnode.GetNextVisibleLeafNode(leafNode);
+						nextNode = _pnode.GetNextVisibleLeafNode(leafNode);
 						// The split tail now starts the next visible leaf, so that leaf and the
 						// tail group are linked to each other.
 						if (nextNode != null)
@@ -747,7 +748,7 @@ namespace Infragistics.Documents.RichText
 
 				// The split tail is counted in this leaf's total only when no next leaf starts
 				// in it.
-				if (splitGroup != null && _pnode.GetNextVisibleLeafNode(leafNode) == null)
+				if (splitGroup != null && nextNode == null)
 					leafNode._totalContentItems += splitGroup._contentItems.Count;
 			}
 

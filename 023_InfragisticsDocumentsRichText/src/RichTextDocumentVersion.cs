@@ -37,16 +37,13 @@ namespace Infragistics.Documents.RichText
 		{
 			RichTextDocumentChange ch = startInclusive;
 
+			// The end check runs before each yield, so nothing is returned when startInclusive
+			// equals endExclusive.
 			while (ch != null && ch != endExclusive)
 			{
 				yield return ch;
 
 				ch = ch.NextChange;
-
-				// The end check also runs before each yield, so nothing is returned when
-				// startInclusive equals endExclusive.
-				if (ch == endExclusive)
-					break;
 			}
 		}
 		private static IEnumerable<DocumentOffsetChange> GetOffsetChangesHelper(DocumentOffsetChange startInclusive, DocumentOffsetChange endExclusive)
@@ -58,9 +55,6 @@ namespace Infragistics.Documents.RichText
 				yield return ch;
 
 				ch = ch.NextChange;
-
-				if (ch == endExclusive)
-					break;
 			}
 		}
 		#endregion //Private Methods

@@ -415,7 +415,11 @@ namespace Infragistics.Documents.RichText
 
 			if ( overallRect != null )
 			{
-				if ( overallRect.Value.Contains( layoutPoint ) && this.HasChildBlocks )
+				// A point outside the cell gives no result.
+				if ( !overallRect.Value.Contains( layoutPoint ) )
+					return null;
+
+				if ( this.HasChildBlocks )
 				{
 					foreach ( ILayoutBlock block in this.GetChildBlocksInViewPort( overallRect.Value ) )
 					{
@@ -427,11 +431,7 @@ namespace Infragistics.Documents.RichText
 				}
 			}
 
-			// A point outside the cell gives no result. When no child block reports a hit, the
-			// cell itself is returned as the result.
-			if ( overallRect != null && !overallRect.Value.Contains( layoutPoint ) )
-				return null;
-
+			// When no child block reports a hit, the cell itself is returned as the result.
 			return new RichTextHitTestResult( RichTextHitTestResultArea.TableCell, this, this, this );
 		}
 

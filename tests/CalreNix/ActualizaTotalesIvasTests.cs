@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests.CalreNix
 {
-    // Pies de IVA de los albaranes a partir de sus líneas y de los otros impuestos que repercuten al total.
+    // Pies de IVA de los documentos a partir de sus líneas y de los otros impuestos que repercuten al total.
     public class ActualizaTotalesIvasTests
     {
         private static Alb_compra_lineas_impuestos Impuesto(short codigoIva, decimal valorIva, decimal importeBase)

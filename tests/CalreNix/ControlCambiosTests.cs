@@ -4,7 +4,8 @@ using Xunit;
 
 namespace Tests.CalreNix
 {
-    // Reglas del registro de cambios de las entidades, a través de un fichero N43 y sus registros 11.
+    // Reglas del registro de cambios de las entidades, a través de un fichero N43 y sus registros 11
+    // y de un tiquet del TPV.
     public class ControlCambiosTests
     {
         private static N43Files FicheroGuardado(long id)
@@ -128,7 +129,6 @@ namespace Tests.CalreNix
         {
             var ticket = new Facturas_simpl_cabecera { Serie = "T", Numero = 1, Fk_cliente = "430001", Fk_centro = 2 };
             ticket.AcceptChanges();
-            ticket.StartTracking();
             ticket.Fk_cliente = "430002";
 
             ticket.AceptaFKs();

@@ -378,9 +378,9 @@ namespace Aplicacion.Controls
                 return;
             }
 
+            _seccionArrastrada = null;
             // El arrastre de las secciones empieza sólo desde su cabecera: si no, no se podría
             // arrastrar ningún campo (se lleva por delante al expander que lo contiene)
-            _seccionArrastrada = null;
             var contenida = SeccionEnCabecera(contenedor, punto);
             if (contenida == null) return;
 

@@ -234,9 +234,9 @@ namespace Aplicacion.Model
         {
             try
             {
+                var estadoPrevio = Entitat.ChangeTracker.State;
                 // The deleted state has to be set before wrapping, because it travels inside the
                 // ObjGlobal.
-                var estadoPrevio = Entitat.ChangeTracker.State;
                 Entitat.MarkAsDeleted();
                 ObjGlobal ObjG = new ObjGlobal(Entitat);
                 ObjGlobal Return = gnu.ProxiDeleteObjetoGlobal(TipoObjeto.Calendarios_operarios, ObjG);

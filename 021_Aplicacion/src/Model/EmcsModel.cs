@@ -640,7 +640,7 @@ namespace Aplicacion.Model
 
                         oPartida.EmpaquetadoExterno[0].TipoEnvase = dsL.Tables[0].Rows[r]["Emcs_emp_externo_tipo_emb"].ToString();
 
-                        if (dsL.Tables[0].Rows[r]["Cantidad_por_bulto"].ToDecimalNullable().HasValue && dsL.Tables[0].Rows[r]["Cantidad_por_bulto"].ToDecimal() != 0)
+                        if (dsL.Tables[0].Rows[r]["Cantidad_por_bulto"].ToDecimal() != 0)
                         {
                             // Outer package count is quantity ÷ units per package, rounded to
                             // whole units. For example, 120 ÷ 6 gives 20. A stored value of 0

@@ -38,10 +38,7 @@ namespace Aplicacion.Model
             if (e.Result is ExpedienteAnalisisResultadoDTO)
             {
                 ExpedienteAnalisisResultadoDTO resultado = (ExpedienteAnalisisResultadoDTO) e.Result;
-                foreach (string error in this.Resultado.ListErrores)
-                {
-                    resultado.ListErrores.Add(error);
-                }
+                resultado.ListErrores.AddRange(this.Resultado.ListErrores);
                 this.Resultado = resultado;
             }
             this.ProgressFinished(sender, new EventArgs());

@@ -36,8 +36,8 @@ namespace Aplicacion.Model
             _Entitat = new Sepa_cabecera();
             // The shared company account list is only refreshed when it has no entries, and payer
             // account lookups read from it.
-            if (OAS.colCuentasBancoEmpresa == null || !OAS.colCuentasBancoEmpresa.Any())
-                OAS.colCuentasBancoEmpresa?.Refresh();
+            if (OAS.colCuentasBancoEmpresa != null && !OAS.colCuentasBancoEmpresa.Any())
+                OAS.colCuentasBancoEmpresa.Refresh();
         }
 
         public void NuevoDato()

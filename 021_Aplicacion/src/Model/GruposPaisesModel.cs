@@ -27,9 +27,9 @@ namespace Aplicacion.Model
 
         public void NuevoDato()
         {
+            _Entitat = new CalreNix.Paises_grupos();
             // Tracking is paused so that resetting the code and description doesn't register as
             // user edits on the freshly added record.
-            _Entitat = new CalreNix.Paises_grupos();
             Entitat.StopTracking();
             Entitat.MarkAsAdded();
             var numeroLibre = ProxyServicio.ProxiGetNumeroLibre(TipoObjeto.GruposPaises);

@@ -531,7 +531,7 @@ namespace Aplicacion.Model
                             Fk_serie_pago_cuenta = pago.Fk_serie,
                             Fk_numero_pago_cuenta = pago.Numero,
                             fk_persona = pago.Fk_persona,
-                            fk_divisa = pago.Divisa != null ? pago.Fk_divisa : OAS.ParametrosGenerales.Divisa,
+                            fk_divisa = pago.Fk_divisa ?? OAS.ParametrosGenerales.Divisa,
                             importe_vencimiento = pago.Importe_total,
                             serie_documento = pago.Fk_serie,
                             numero_documento = pago.Numero,

@@ -1667,8 +1667,6 @@ namespace Aplicacion.Model
                                 w2Person.password = List_Person_info.password == 1048575 ? "" : List_Person_info.password.ToString().PadLeft(List_Person_info.password_len, '0');
                                 w2Person.card_id = List_Person_info.card_id == 4294967295 ? "-1" : List_Person_info.card_id.ToString();
                                 listPersonasTerminal.Add(w2Person);
-                                NotifyPropertyChanged(nameof(HayPersonasTerminal));
-                                continue;
                             }
                             else if (((DevTypeFlag) & 0xff) == 0x02)
                             {
@@ -1695,8 +1693,6 @@ namespace Aplicacion.Model
                                 ansiPerson.CurIdx = m_ListPersonInfo.CurIdx;
                                 ansiPerson.TotalCnt = m_ListPersonInfo.TotalCnt;
                                 listPersonasTerminal.Add(ansiPerson);
-                                NotifyPropertyChanged(nameof(HayPersonasTerminal));
-                                continue;
                             }
                             else
                             {

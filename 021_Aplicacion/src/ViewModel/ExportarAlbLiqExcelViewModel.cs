@@ -351,14 +351,13 @@ namespace Aplicacion.ViewModel
                 if (LiteralManager.LiteralList.HasErrors())
                 {
                     MyAppCommands.ShowAllMessages();
-                    BotonExportarOpfhIsEnabled = true;
                 }
                 else
                 {
                     PBValue = 0;
                     TextoPB = "";
-                    BotonExportarOpfhIsEnabled = true;
                 }
+                BotonExportarOpfhIsEnabled = true;
             }
         }
 

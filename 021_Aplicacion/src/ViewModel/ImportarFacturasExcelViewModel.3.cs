@@ -88,9 +88,9 @@ namespace Aplicacion.ViewModel
 
             try
             {
+            wbs = app.Workbooks;
             // The third argument opens the workbook read-only, so the spreadsheet file is never
             // modified by the import.
-            wbs = app.Workbooks;
             wbo = wbs.Open(RutaFichero, null, true);
             wss = wbo.Sheets;
 

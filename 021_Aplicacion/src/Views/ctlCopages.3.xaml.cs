@@ -50,8 +50,7 @@ namespace Aplicacion.Views
                 }
                 cont = cantEntrada;
                 // A null total also passes this test and yields a null average. A zero total
-                // clears dblPmp, so there is no division by
-                // zero.
+                // clears dblPmp, so there is no division by zero.
                 if (cont != 0)
                 {
                     dblPmp.Value = PmpEntrada / cantEntrada;

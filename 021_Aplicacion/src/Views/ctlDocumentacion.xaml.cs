@@ -130,10 +130,10 @@ namespace Aplicacion.Views
                     cboTipoDocumento.SelectedItem =
                         EnumColecciones.colTipoDocumento.FirstOrDefault(x => x.strCodigo == SerieTipoDocEditarDirecto);
 
-                    var series = cboSerie.ItemsSource == null ? null : cboSerie.ItemsSource.OfType<SerieDescripcion>().ToList();
+                    var series = cboSerie.ItemsSource?.OfType<SerieDescripcion>().ToList();
                     cboSerie.ItemsSource = series;
                     cboSerie.SelectedItem =
-                        series == null ? null : series.FirstOrDefault(x => x.Serie == SerieEditarDirecto);
+                        series?.FirstOrDefault(x => x.Serie == SerieEditarDirecto);
 
                     lngNumero.Value = NumeroEditarDirecto;
                     // The search uses the stored constructor values rather than the combos, so the

@@ -110,13 +110,12 @@ namespace Aplicacion.Views {
                 System.Windows.MessageBox.Show("No se puede borrar una empresa que está registrada en la API VeriFactu.", "ATENCIÓN", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
                 return;
             }
-            // NuevoDato runs only when the deletion went through, so a cancelled or failed
-            // deletion leaves the current record on screen.
+            // BorrarDato calls NuevoDato only when the deletion went through, so a cancelled or
+            // failed deletion leaves the current record on screen.
             var datoBorrado = _DatoActivo;
             BorrarDato();
             if (!ReferenceEquals(_DatoActivo, datoBorrado))
             {
-                NuevoDato();
                 BB.MostrarEstado("NUEVO");
             }
         }

@@ -173,9 +173,9 @@ namespace Aplicacion.Views
             // Only an exactly empty path is rejected. A path of blanks still starts an import.
             if (txtFileName.Text != string.Empty)
             {
+                if (worker.IsBusy) return;
                 // The path is copied before the worker starts, so the background thread never
                 // reads the TextBox.
-                if (worker.IsBusy) return;
                 FileName = txtFileName.Text;
                 // RunWorkerAsync requires that the worker is not already busy.
                 worker.RunWorkerAsync();

@@ -296,8 +296,8 @@ namespace Aplicacion.Views
                 if (item.Pmp_lote.HasValue)
                     fila["Pmp_lote"] = item.Pmp_lote;
                 ds.Trazabilidad.Rows.Add(fila);
-                //Llamamos recursivamente al método para que coja los datos de los hijos de los hijos y así sucesivamente.
                 var filasAntes = ds.Trazabilidad.Rows.Count;
+                //Llamamos recursivamente al método para que coja los datos de los hijos de los hijos y así sucesivamente.
                 this.llamadaRecursiva(item.ListMovimientosHijos.ToList(), ds, contador);
                 contador += ds.Trazabilidad.Rows.Count - filasAntes;
             }

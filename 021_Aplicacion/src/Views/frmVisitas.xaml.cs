@@ -224,18 +224,14 @@ namespace Aplicacion.Views
                 if(ex.Message.Contains("Failed to start acquisition"))
                 {
                     System.Windows.Forms.MessageBox.Show("El lector está siendo utilizado en otra pantalla. Se iniciará sin conexión al lector.");
-                    if (DigitalPersona != null)
-                    {
-                        DigitalPersona.Connected = false;
-                    }
                 }
                 else
                 {
                     System.Windows.Forms.MessageBox.Show(ex.Message);
-                    if (DigitalPersona != null)
-                    {
-                        DigitalPersona.Connected = false;
-                    }
+                }
+                if (DigitalPersona != null)
+                {
+                    DigitalPersona.Connected = false;
                 }
             }
         }

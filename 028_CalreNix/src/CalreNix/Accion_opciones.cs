@@ -350,10 +350,7 @@ namespace CalreNix
             {
                 // Adding triggers the parent's collection fixup, which assigns item.Accion = this
                 // again. That is a no-op, because the reference is already set.
-                if (!Accion.Accion_opciones.Contains(this))
-                {
-                    Accion.Accion_opciones.Add(this);
-                }
+                Accion.Accion_opciones.Add(this);
                 Fk_accion = Accion.Id;
             }
             else if (!skipKeys)
@@ -394,10 +391,7 @@ namespace CalreNix
     
             if (Motivos_devolucion != null)
             {
-                if (!Motivos_devolucion.Accion_opciones.Contains(this))
-                {
-                    Motivos_devolucion.Accion_opciones.Add(this);
-                }
+                Motivos_devolucion.Accion_opciones.Add(this);
                 // The key follows the reference, taken from Codigo.
                 Fk_mot_devolucion = Motivos_devolucion.Codigo;
             }

@@ -2471,10 +2471,7 @@ namespace CalreNix
     
             if (this.Activo1 != null)
             {
-                if (!this.Activo1.Activos1.Contains(this))
-                {
-                    this.Activo1.Activos1.Add(this);
-                }
+                this.Activo1.Activos1.Add(this);
                 Id_activo_destino_subvencion = this.Activo1.Codigo;
             }
             else if (!skipKeys)

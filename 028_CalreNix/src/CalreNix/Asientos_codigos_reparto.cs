@@ -1130,10 +1130,7 @@ namespace CalreNix
                 // This entity is added to the new campaign's collection before the key is copied.
                 // The key then matches Campañas.Codigo, so the Fk_campaña setter keeps the
                 // reference.
-                if (!Campañas.Asientos_codigos_reparto.Contains(this))
-                {
-                    Campañas.Asientos_codigos_reparto.Add(this);
-                }
+                Campañas.Asientos_codigos_reparto.Add(this);
                 Fk_campaña = Campañas.Codigo;
             }
             else if (!skipKeys)
@@ -1183,10 +1180,7 @@ namespace CalreNix
     
             if (Seccione != null)
             {
-                if (!Seccione.Asientos_codigos_reparto.Contains(this))
-                {
-                    Seccione.Asientos_codigos_reparto.Add(this);
-                }
+                Seccione.Asientos_codigos_reparto.Add(this);
                 Fk_seccion = Seccione.Codigo;
             }
             else if (!skipKeys)
@@ -1228,10 +1222,7 @@ namespace CalreNix
     
             if (Asientos_tipo_reparto != null)
             {
-                if (!Asientos_tipo_reparto.Asientos_codigos_reparto.Contains(this))
-                {
-                    Asientos_tipo_reparto.Asientos_codigos_reparto.Add(this);
-                }
+                Asientos_tipo_reparto.Asientos_codigos_reparto.Add(this);
                 fk_tipo_reparto = Asientos_tipo_reparto.codigo;
             }
             else if (!skipKeys)

@@ -1232,10 +1232,7 @@ namespace CalreNix
     
             if (Pais != null)
             {
-                if (!Pais.Contactoes.Contains(this))
-                {
-                    Pais.Contactoes.Add(this);
-                }
+                Pais.Contactoes.Add(this);
                 // The key follows the new reference. Because the values now match, the Fk_pais
                 // setter leaves Pais in place.
                 Fk_pais = Pais.Id_isonum;

@@ -317,14 +317,9 @@ namespace CalreNix
                 long? numero_libre = 1L;
                 ultimo_fac_compra = db.ExecuteStoreQuery<long?>("SELECT MAX(Numero) as Numero FROM Fac_compra WHERE SErie={0} and numero like {1} + '%'", fk_libro ?? "", raiz ?? "").FirstOrDefault();
                 ultimo_liquidacion = db.ExecuteStoreQuery<long?>("SELECT MAX(Libro_orden) as Numero FROM Liquidaciones WHERE Fk_libro={0} and Libro_orden like {1} + '%'", fk_libro ?? "", raiz ?? "").FirstOrDefault();
-                // When both maxima are equal and positive, the first branch below takes that
-                // value plus one.
                 if (ultimo_fac_compra.ToLong() > 0 || ultimo_liquidacion.ToLong() > 0)
                 {
-                    if (ultimo_fac_compra.ToLong() >= ultimo_liquidacion.ToLong())
-                        numero_libre = ultimo_fac_compra.ToLong() + 1;
-                    if (ultimo_liquidacion.ToLong() > ultimo_fac_compra.ToLong())
-                        numero_libre = ultimo_liquidacion.ToLong() + 1;
+                    numero_libre = Math.Max(ultimo_fac_compra.ToLong(), ultimo_liquidacion.ToLong()) + 1;
                 }
 
                 obj.Estado = true;
@@ -358,14 +353,10 @@ namespace CalreNix
                 ultimo_liquidacion = db.ExecuteStoreQuery<long?>("SELECT MAX(Libro_orden) as Numero FROM Liquidaciones WHERE Fk_libro={0}", fk_libro ?? "").FirstOrDefault();
             }
             // The maxima stay 0 unless the collision check above ran, so numero_obtenido is
-            // returned as is when it is free. If both maxima are equal, that value plus one is
-            // returned.
+            // returned as is when it is free.
             if (ultimo_fac_compra.ToLong() > 0 || ultimo_liquidacion.ToLong() > 0)
             {
-                if (ultimo_fac_compra.ToLong() >= ultimo_liquidacion.ToLong())
-                    return ultimo_fac_compra.ToLong() + 1;
-                if (ultimo_liquidacion.ToLong() > ultimo_fac_compra.ToLong())
-                    return ultimo_liquidacion.ToLong() + 1;
+                return Math.Max(ultimo_fac_compra.ToLong(), ultimo_liquidacion.ToLong()) + 1;
             }
             return numero_obtenido;
         }

@@ -30,6 +30,8 @@ namespace CalreNix
                     {
                         db.Asientos_cabecera.AddObject(ac);
                     }
+                    // The entry headers are written here, before the store commands, so the join
+                    // on Asientos_cabecera that gives the due item its entry number finds them.
                     db.SaveChanges();
 
                     foreach (BelteFen.SerieNumero snAsAut in listaAsientosPago)
@@ -55,9 +57,6 @@ namespace CalreNix
                            , snAsAut.Id, snAsAut.Numero);
                     }
 
-                    // The entry headers are written above, before the store commands, so the join
-                    // on Asientos_cabecera that gives the due item its entry number finds them.
-                    db.SaveChanges();
                     myRet.Estado = true;
                     // Without Complete the scope rolls back on dispose, including the store
                     // commands already run.

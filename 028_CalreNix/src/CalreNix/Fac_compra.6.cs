@@ -30,10 +30,7 @@ namespace CalreNix
 
             foreach (Fac_compra_impuestos imp in Fac_compra_impuestos)
             {
-                decimal? impuestoAIR = imp.Importe_total.ValidaDecimal();
-                decimal? impuestoTOSUM = imp.Importe_total.ValidaDecimal();
-
-                imp.Importe_total = impuestoAIR;
+                imp.Importe_total = imp.Importe_total.ValidaDecimal();
             }
         }
 

@@ -220,7 +220,7 @@ namespace CalreNix
 				//PEDIDO
 				List<SerieNumero> pedidos = LineasAsociadas.Where(x=> x.Tipo_doc_asociado == "PC").Select(x => new SerieNumero() { Serie = x.Serie_doc_asociado, Numero = x.Numero_doc_asociado.GetValueOrDefault(0) }).Distinct().ToList();
 				List<SerieNumero> pedidosDirectos = lineas.Where(x => x.Tipo_doc_asociado == "PC").Select(x => new SerieNumero() { Serie = x.Serie_doc_asociado, Numero = x.Numero_doc_asociado.GetValueOrDefault(0) }).Distinct().ToList();
-				pedidos.AddRange(pedidosDirectos.Where(x => !pedidos.Any(y => y.Serie == x.Serie && y.Numero == x.Numero)).ToList());
+				pedidos.AddRange(pedidosDirectos.Except(pedidos).ToList());
 				foreach (var lineaPedido in pedidos)
 				{
 					LineasAsociadas.AddRange(new Ped_compraRepository(db, dataManager.Variables).GetLineasFromSerieNumero(lineaPedido.Serie, lineaPedido.Numero));

@@ -129,14 +129,13 @@ namespace CalreNix
 
                 // Ofertas_lineas is included so the quotation comes back with its lines in one
                 // query.
-                IOrderedQueryable<Oferta> o = db.Ofertas.Include("Ofertas_lineas")
-                        .Where(obj => obj.Id == auxReturn.Id).OrderBy(obj => obj.Id);
+                Oferta o = db.Ofertas.Include("Ofertas_lineas")
+                        .Where(obj => obj.Id == auxReturn.Id).OrderBy(obj => obj.Id).FirstOrDefault();
                         
 
-                var encontrada = o.FirstOrDefault();
-                if (encontrada != null)
+                if (o != null)
                 {
-                    auxReturn = encontrada;
+                    auxReturn = o;
                     oGlobal.Serializa<Oferta>(auxReturn);
                     oGlobal.Estado = true;
                     return oGlobal;

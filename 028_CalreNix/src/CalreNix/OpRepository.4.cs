@@ -51,9 +51,12 @@ namespace CalreNix
                     db.ExecuteStoreCommand($"DELETE FROM Movimientos WHERE Fk_op_cierre='{idCierre}'");
                     db.ExecuteStoreCommand($"DELETE FROM Op_componentes_lotes_real WHERE Fk_cierre='{idCierre}'");
                     db.ExecuteStoreCommand($"DELETE FROM Op_cierres WHERE Id='{idCierre}'");
+                    // A lot still referenced by any other movement of the same article is kept; it
+                    // is marked deleted only when no movement uses it any more.
+                    var existeMovimiento = db.V_Movimientos.Any(x =>  x.Lote== ocBase.Lote && x.Articulo== opBase.Fk_articulo) ;
                     // The lot row is matched on article, lot and label, with a null label compared
                     // as an empty string, so lots stored without a label are still found.
-                    if (!db.V_Movimientos.Any(x => x.Lote == ocBase.Lote && x.Articulo == opBase.Fk_articulo))
+                    if (!existeMovimiento)
                         db.ExecuteStoreCommand("DELETE FROM Lotes WHERE Fk_articulo={0} AND Lote={1} AND ISNULL(Lote_etiqueta,'')={2}", opBase.Fk_articulo ?? string.Empty, ocBase.Lote ?? string.Empty, ocBase.Lote_etiqueta.ToString());
 
                     db.SaveChanges();
@@ -67,10 +70,6 @@ namespace CalreNix
 						db.ExecuteStoreCommand($"UPDATE Op SET Estado={(byte)EstadoOpEnum.Lanzada} WHERE Id='{opBase.Id}'");
 
 					db.ExecuteStoreCommand($"UPDATE Op SET Cantidad_real={Funciones.DecimalSqlServer(cantidadReal)} WHERE Id='{opBase.Id}'");
-
-                    // A lot still referenced by any other movement of the same article is kept; it
-                    // is marked deleted only when no movement uses it any more.
-                    var existeMovimiento = db.V_Movimientos.Any(x =>  x.Lote== ocBase.Lote && x.Articulo== opBase.Fk_articulo) ;
 
                     if (!existeMovimiento)
                     {
@@ -213,7 +212,7 @@ namespace CalreNix
 						var mDevoluciones = db.Movimientos.Where(x => x.SerieTipoDoc == "OP" && x.Tipo_movimiento == obj.Fk_serie && x.Movimiento1 == obj.Numero).OrderByDescending(x => x.Linea).FirstOrDefault();                      
                         int linea = 0;
                         if (mDevoluciones != null)
-                            linea = Convert.ToInt32(mDevoluciones.Linea);
+                            linea = mDevoluciones.Linea.ToInt();
 
                         Movimiento mov = new Movimiento();
 

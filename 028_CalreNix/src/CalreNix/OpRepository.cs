@@ -85,11 +85,6 @@ namespace CalreNix
                     objGlobal.LiteralList.AddError(string.Format("Fecha del cierre inferior a la fecha de cierre {0}. No se puede borrar", cierre.Aux_num_cierre));
 
                 }
-               if (objGlobal.LiteralList.Count > 0)
-                {
-                    objGlobal.Estado = false;
-
-                }
             }
 
             if (objGlobal.LiteralList.Count > 0)

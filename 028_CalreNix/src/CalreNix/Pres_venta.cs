@@ -2384,7 +2384,7 @@ namespace CalreNix
                     aux.Valor_iva = imp.Valor_iva.ValidaDecimal();
                     aux.Importe_iva = aux.Importe_iva.ValidaDecimal() + imp.Importe_iva.ValidaDecimal();
                     aux.Importe_total = aux.Importe_total.ValidaDecimal() + imp.Importe_total.ValidaDecimal();
-                    aux.Repercutir_total_documento = imp.Impuesto?.Repercutir_total_documento ?? aux.Repercutir_total_documento;
+                    aux.Repercutir_total_documento = RepercuteAlTotal(imp);
                 }
             }
 

@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests.Aplicacion.Informes
 {
     /// <summary>
-    /// Las exportaciones a la contabilidad y al SII: el fichero SUENLACE.DAT de A3 y la factura
-    /// emitida que se pasa a EasySII.
+    /// Las exportaciones a la contabilidad y al SII: el fichero SUENLACE.DAT de A3, el de Belbeza y
+    /// la factura emitida que se pasa a EasySII.
     /// </summary>
     public class IntegracionesTests
     {

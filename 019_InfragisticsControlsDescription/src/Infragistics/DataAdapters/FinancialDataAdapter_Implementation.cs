@@ -124,10 +124,10 @@ namespace Infragistics.DataAdapters
                 // symbols back in.
                 _StockSymbols = this.ExtToArray(removed);
 
-                // Removes prices for every old symbol, then regenerates each remaining symbol,
-                // because all of them were dropped from the cache.
                 this.CachedPositions.Clear();
                 this.StockPositions.Clear();
+                // Removes prices for every old symbol, then regenerates each remaining symbol,
+                // because all of them were dropped from the cache.
                 this.StockGenerate(this.ExtToArray(removedNames), this.ExtToArray(removed));
             }
         }

@@ -165,10 +165,7 @@ namespace Infragistics.DataAdapters
             
             var min = DateEnd.AddMinutes(-range);
             // Moves the start so it lies a whole number of intervals before the end.
-            if (DateStart.Ticks != min.Ticks)
-            {
-                DateStart = min;
-            }
+            DateStart = min;
             
             // The lookup returns the shared stored point itself, so the changes below also change
             // that symbol's base values for later calls.

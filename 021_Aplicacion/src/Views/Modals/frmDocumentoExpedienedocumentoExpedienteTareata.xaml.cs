@@ -66,11 +66,6 @@ namespace Aplicacion.Views.Modals
             this.Hide();
         }
 
-        private static string EscaparTexto(string texto)
-        {
-            return texto?.Replace("\\", "\\\\").Replace("'", "\\'");
-        }
-
         private void BtnAceptar(object sender, RoutedEventArgs e)
         {
             // Upload runs only when the file picker reports a confirmed selection; otherwise
@@ -86,7 +81,7 @@ namespace Aplicacion.Views.Modals
              
                 // Null dates concatenate as empty text. FechaI feeds FechaCaducidad and FechaF
                 // feeds FechaExpedicion, matching the XAML labels.
-                HttpContent stringContent = new StringContent("{Descripcion:'"+ EscaparTexto(Descripcion)  +"',FechaCaducidad:'" + FechaI.Value?.ToString() + "', FechaExpedicion:'" + FechaF.Value?.ToString()+"' ,IdTarea: '" + IdTarea.ToString()+"'}");
+                HttpContent stringContent = new StringContent("{Descripcion:'"+ Descripcion?.Replace("\\", "\\\\").Replace("'", "\\'")  +"',FechaCaducidad:'" + FechaI.Value?.ToString() + "', FechaExpedicion:'" + FechaF.Value?.ToString()+"' ,IdTarea: '" + IdTarea.ToString()+"'}");
                
 
                 using (HttpClient client = new HttpClient())
