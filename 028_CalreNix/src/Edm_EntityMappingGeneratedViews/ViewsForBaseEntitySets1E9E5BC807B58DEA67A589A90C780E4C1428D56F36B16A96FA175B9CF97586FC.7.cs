@@ -284,8 +284,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append(".Clase_proyecto AS [Proyecto.Clase_proyecto], \r\n            T.Valoracion_total A");
             // The FROM container name is split across two fragments. The join must reproduce the
             // container name exactly as it is written.
-            builder.Append("S [Proyecto.Valoracion_total], \r\n            True AS _from0\r\n        FROM Agroco");
-            builder.Append("opModelStoreContainer.Proyecto AS T\r\n    ) AS T1");
+            builder.Append("S [Proyecto.Valoracion_total], \r\n            True AS _from0\r\n        FROM Solrel");
+            builder.Append("orModelStoreContainer.Proyecto AS T\r\n    ) AS T1");
             // This key is the name Entity Framework uses to find this view for the Proyectoes set.
             return new KeyValuePair<string, string>("Entities.Proyectoes", builder.ToString());
         }
