@@ -177,8 +177,8 @@ namespace Edm_EntityMappingGeneratedViews
             // The type named here, SolrelorModel.ContratosVentaLineasDiario, has to be the entity
             // type of Entities.ContratosVentaLineasDiarios as the conceptual model declares it.
             // Its arguments follow that type's property order.
-            builder.Append("\r\n    SELECT VALUE -- Constructing ContratosVentaLineasDiarios\r\n        [Agrocoo");
-            builder.Append("pModel.ContratosVentaLineasDiario](T1.ContratosVentaLineasDiario_ctdContrato, T1");
+            builder.Append("\r\n    SELECT VALUE -- Constructing ContratosVentaLineasDiarios\r\n        [Solrelor");
+            builder.Append("Model.ContratosVentaLineasDiario](T1.ContratosVentaLineasDiario_ctdContrato, T1");
             builder.Append(".ContratosVentaLineasDiario_ctdPedido, T1.ContratosVentaLineasDiario_ctdAlbaran,");
             builder.Append(" T1.ContratosVentaLineasDiario_ctdCom, T1.ContratosVentaLineasDiario_ctdPend, T1");
             builder.Append(".ContratosVentaLineasDiario_Fecha, T1.[ContratosVentaLineasDiario.Codigo_persona");
