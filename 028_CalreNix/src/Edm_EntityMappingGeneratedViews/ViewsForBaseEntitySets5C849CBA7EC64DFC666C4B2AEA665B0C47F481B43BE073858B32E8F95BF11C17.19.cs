@@ -154,11 +154,11 @@ namespace Edm_EntityMappingGeneratedViews
             // The fragment boundaries fall inside identifiers here as well. The type name and the
             // first column alias run across several appends, so each piece depends on its
             // neighbours staying in place.
-            builder.Append("\r\n    SELECT VALUE -- Constructing Alb_compra_lineas_impuestos\r\n        [Agrocoo");
+            builder.Append("\r\n    SELECT VALUE -- Constructing Alb_compra_lineas_impuestos\r\n        [Solrelo");
             // There is one constructor argument per store column, in store property order. The
             // sixteen arguments here line up one-to-one with the sixteen aliased columns in the
             // inner SELECT below.
-            builder.Append("pModel.Store.Alb_compra_lineas_impuestos](T1.[Alb_compra_lineas_impuestos.Id], T");
+            builder.Append("rModel.Store.Alb_compra_lineas_impuestos](T1.[Alb_compra_lineas_impuestos.Id], T");
             builder.Append("1.[Alb_compra_lineas_impuestos.fk_Id_linea], T1.[Alb_compra_lineas_impuestos.Cod");
             builder.Append("igo_impuesto], T1.[Alb_compra_lineas_impuestos.Cantidad], T1.[Alb_compra_lineas_");
             builder.Append("impuestos.Tipo_valor], T1.[Alb_compra_lineas_impuestos.Valor_impuesto], T1.[Alb_");
