@@ -80,8 +80,8 @@ namespace Edm_EntityMappingGeneratedViews
             // The initial capacity is 2797 here. It is only a sizing hint, like the other builders
             // in this class.
             System.Text.StringBuilder builder = new System.Text.StringBuilder(2797);
-            builder.Append("\r\n    SELECT VALUE -- Constructing Plantilla_alb_liq_per_sec_camp\r\n        [Agro");
-            builder.Append("coopModel.Store.Plantilla_alb_liq_per_sec_camp](T1.[Plantilla_alb_liq_per_sec_ca");
+            builder.Append("\r\n    SELECT VALUE -- Constructing Plantilla_alb_liq_per_sec_camp\r\n        [Solr");
+            builder.Append("elorModel.Store.Plantilla_alb_liq_per_sec_camp](T1.[Plantilla_alb_liq_per_sec_ca");
             builder.Append("mp.Id], T1.[Plantilla_alb_liq_per_sec_camp.Fk_persona], T1.[Plantilla_alb_liq_pe");
             builder.Append("r_sec_camp.Fk_seccion], T1.[Plantilla_alb_liq_per_sec_camp.Fk_campanya], T1.[Pla");
             builder.Append("ntilla_alb_liq_per_sec_camp.Fk_serie_alb_liq], T1.[Plantilla_alb_liq_per_sec_cam");
