@@ -296,10 +296,10 @@ namespace Edm_EntityMappingGeneratedViews
             StringBuilder builder = new StringBuilder(2179);
             builder.Append(@"
     SELECT VALUE -- Constructing Fac_compra_lineas_impuestos
-        [Agrocoo");
+        [Solrelo");
             // Same rule as GetView38: the pieces split identifiers such as "Cod" + "igo_impuesto".
             // Reordering or dropping one call breaks the query.
-            builder.Append(@"pModel.Store.Fac_compra_lineas_impuestos](T1.[Fac_compra_lineas_impuestos.Id], T");
+            builder.Append(@"rModel.Store.Fac_compra_lineas_impuestos](T1.[Fac_compra_lineas_impuestos.Id], T");
             builder.Append(@"1.[Fac_compra_lineas_impuestos.fk_Id_linea], T1.[Fac_compra_lineas_impuestos.Cod");
             builder.Append(@"igo_impuesto], T1.[Fac_compra_lineas_impuestos.Cantidad], T1.[Fac_compra_lineas_");
             builder.Append(@"impuestos.Tipo_valor], T1.[Fac_compra_lineas_impuestos.Valor_impuesto], T1.[Fac_");
