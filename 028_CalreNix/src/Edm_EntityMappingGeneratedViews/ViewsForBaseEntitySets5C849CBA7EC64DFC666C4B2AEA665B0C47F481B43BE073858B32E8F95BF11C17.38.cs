@@ -23,14 +23,14 @@ namespace Edm_EntityMappingGeneratedViews
             // entity type's properties in declaration order, so reordering, adding or dropping a
             // column here without the matching model change shifts every later value into the
             // wrong property.
-            builder.Append("\r\n    SELECT VALUE -- Constructing Facturas_simpl_lineas\r\n        [Agrocoo");
+            builder.Append("\r\n    SELECT VALUE -- Constructing Facturas_simpl_lineas\r\n        [Solrelor");
             // Adjacent literals joined with + are folded into one constant at compile time.
             // Splitting in the middle of an identifier is harmless as long as the pieces still
             // concatenate to the exact names. The inner SELECT gives every store column a
             // "Set.Column" alias, and the outer constructor reads back those exact aliases. The
             // constant True AS _from0 column is part of the generated shape and is not passed to
             // the constructor.
-            builder.Append("pModel.Facturas_simpl_lineas](T1.[Facturas_simpl_lineas.Id], T1.[Facturas_s" +
+            builder.Append("Model.Facturas_simpl_lineas](T1.[Facturas_simpl_lineas.Id], T1.[Facturas_s" +
                     "impl_lineas.Serie], T1.[Facturas_simpl_lineas.Numero], T1.[Facturas_simpl_lineas." +
                     "Linea], T1.[Facturas_simpl_lineas.Fk_articulo], T1.[Facturas_simpl_lineas.Articul" +
                     "o_descripcion], T1.[Facturas_simpl_lineas.No_inventariable], T1.[Facturas_simpl_l" +
