@@ -143,8 +143,8 @@ namespace Edm_EntityMappingGeneratedViews
             // "Entity.Property". The outer constructor reads those aliases in the order of the
             // entity type's properties. Each alias must appear in both places with the same
             // spelling, including the lower-case "fk_Id_linea".
-            builder.Append("\r\n    SELECT VALUE -- Constructing Alb_compra_lineas_impuestos\r\n        [Agrocoo" +
-                    "pModel.Alb_compra_lineas_impuestos](T1.[Alb_compra_lineas_impuestos.Id], T1.[Alb" +
+            builder.Append("\r\n    SELECT VALUE -- Constructing Alb_compra_lineas_impuestos\r\n        [Solrelor" +
+                    "Model.Alb_compra_lineas_impuestos](T1.[Alb_compra_lineas_impuestos.Id], T1.[Alb" +
                     "_compra_lineas_impuestos.fk_Id_linea], T1.[Alb_compra_lineas_impuestos.Codigo_im" +
                     "puesto], T1.[Alb_compra_lineas_impuestos.Cantidad], T1.[Alb_compra_lineas_impues" +
                     "tos.Tipo_valor], T1.[Alb_compra_lineas_impuestos.Valor_impuesto], T1.[Alb_compra" +
