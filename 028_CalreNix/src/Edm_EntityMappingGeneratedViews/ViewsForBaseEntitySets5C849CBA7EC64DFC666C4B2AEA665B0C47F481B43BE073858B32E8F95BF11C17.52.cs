@@ -112,10 +112,10 @@ namespace Edm_EntityMappingGeneratedViews
 		private KeyValuePair<string, string> GetView780()
 		{
 			global::System.Text.StringBuilder builder = new global::System.Text.StringBuilder(2810);
-            // The constructed type's qualified name is split across two pieces ("Agro" then
-            // "coopModel"), so a text search for the whole name will not find it here.
-            builder.Append("\r\n    SELECT VALUE -- Constructing Plantilla_alb_liq_per_sec_camp\r\n        [Agro");
-            builder.Append("coopModel.Plantilla_alb_liq_per_sec_camp](T1.[Plantilla_alb_liq_per_sec_camp.Id]");
+            // The constructed type's qualified name is split across two pieces ("Solrelor" then
+            // "Model"), so a text search for the whole name will not find it here.
+            builder.Append("\r\n    SELECT VALUE -- Constructing Plantilla_alb_liq_per_sec_camp\r\n        [Solrelor");
+            builder.Append("Model.Plantilla_alb_liq_per_sec_camp](T1.[Plantilla_alb_liq_per_sec_camp.Id]");
             builder.Append(", T1.[Plantilla_alb_liq_per_sec_camp.Fk_persona], T1.[Plantilla_alb_liq_per_sec_");
             builder.Append("camp.Fk_seccion], T1.[Plantilla_alb_liq_per_sec_camp.Fk_campanya], T1.[Plantilla");
             builder.Append("_alb_liq_per_sec_camp.Fk_serie_alb_liq], T1.[Plantilla_alb_liq_per_sec_camp.Tipo");
