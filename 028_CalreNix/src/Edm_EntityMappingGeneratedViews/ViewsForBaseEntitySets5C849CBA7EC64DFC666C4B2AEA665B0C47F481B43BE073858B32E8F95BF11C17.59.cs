@@ -180,8 +180,8 @@ namespace Edm_EntityMappingGeneratedViews
             // The type named in the constructor must exist in the conceptual model under exactly
             // this namespace and name. The other views here name SolrelorModel, so any rename of
             // the model must reach every such reference.
-            builder.Append("\r\n    SELECT VALUE -- Constructing Liquidaciones_terceros_lineas\r\n        [Agroc");
-            builder.Append("oopModel.Liquidaciones_terceros_lineas](T1.[Liquidaciones_terceros_lineas.Id], T");
+            builder.Append("\r\n    SELECT VALUE -- Constructing Liquidaciones_terceros_lineas\r\n        [Solre");
+            builder.Append("lorModel.Liquidaciones_terceros_lineas](T1.[Liquidaciones_terceros_lineas.Id], T");
             builder.Append("1.[Liquidaciones_terceros_lineas.Serie], T1.[Liquidaciones_terceros_lineas.Numer");
             builder.Append("o], T1.[Liquidaciones_terceros_lineas.Linea], T1.[Liquidaciones_terceros_lineas.");
             builder.Append("SerieTipoDoc], T1.[Liquidaciones_terceros_lineas.Serie_doc], T1.[Liquidaciones_t");
