@@ -82,7 +82,7 @@ namespace Edm_EntityMappingGeneratedViews
                     " T.Serie AS FacturasVentaLineasLotes_Serie, \r\n            T.Numero AS FacturasVe" +
                     "ntaLineasLotes_Numero, \r\n            T.[Añada] AS [FacturasVentaLineasLotes_Añada]" +
                     ", \r\n            T.Fecha_caducidad AS [FacturasVentaLineasLotes.Fecha_caducidad], " +
-                    "\r\n            T.Fecha_consumo_preferente AS [FacturasVentaLineasLotes.Fecha_evnoria" +
+                    "\r\n            T.Fecha_consumo_preferente AS [FacturasVentaLineasLotes.Fecha_consum" +
                     "o_preferente], \r\n            T.Grado AS FacturasVentaLineasLotes_Grado, \r\n       " +
                     "     T.Grado_oficial AS [FacturasVentaLineasLotes.Grado_oficial], \r\n         " +
                     "   True AS _from0\r\n        FROM Entities.FacturasVentaLineasLotes AS T\r\n    ) AS T1");
