@@ -140,8 +140,8 @@ namespace Edm_EntityMappingGeneratedViews
             // The target here is the store row type ContratosCompraLineasImpuestos, plural, not
             // the conceptual entity. Its arguments must follow that type's column order: Id and
             // fk_Id_linea first, and Serie and Numero last.
-            builder.Append("\r\n    SELECT VALUE -- Constructing ContratosCompraLineasImpuestos\r\n        [Agro" +
-                    "coopModel.Store.ContratosCompraLineasImpuestos](T1.ContratosCompraLineasImpuesto" +
+            builder.Append("\r\n    SELECT VALUE -- Constructing ContratosCompraLineasImpuestos\r\n        [Solrelor" +
+                    "Model.Store.ContratosCompraLineasImpuestos](T1.ContratosCompraLineasImpuesto" +
                     "s_Id, T1.[ContratosCompraLineasImpuestos.fk_Id_linea], T1.[ContratosCompraLineas" +
                     "Impuestos.Codigo_impuesto], T1.ContratosCompraLineasImpuestos_Cantidad, T1.[Cont" +
                     "ratosCompraLineasImpuestos.Tipo_valor], T1.[ContratosCompraLineasImpuestos.Valor" +
@@ -193,8 +193,8 @@ namespace Edm_EntityMappingGeneratedViews
             // The constructor builds the singular conceptual type ContratosCompraLineasImpuesto.
             // Its arguments follow that type's property order, not the order of the store columns'
             // names.
-            builder.Append("\r\n    SELECT VALUE -- Constructing ContratosCompraLineasImpuestos\r\n        [Agro" +
-                    "coopModel.ContratosCompraLineasImpuesto](T1.ContratosCompraLineasImpuesto_Id, T1" +
+            builder.Append("\r\n    SELECT VALUE -- Constructing ContratosCompraLineasImpuestos\r\n        [Solrelor" +
+                    "Model.ContratosCompraLineasImpuesto](T1.ContratosCompraLineasImpuesto_Id, T1" +
                     ".[ContratosCompraLineasImpuesto.fk_Id_linea], T1.[ContratosCompraLineasImpuesto." +
                     "Codigo_impuesto], T1.ContratosCompraLineasImpuesto_Cantidad, T1.[ContratosCompra" +
                     "LineasImpuesto.Tipo_valor], T1.[ContratosCompraLineasImpuesto.Valor_impuesto], T" +
