@@ -210,8 +210,8 @@ namespace Edm_EntityMappingGeneratedViews {
         /// </summary>
         private KeyValuePair<string, string> GetView1120() {
             System.Text.StringBuilder builder = new System.Text.StringBuilder(3130);
-            builder.Append("\r\n    SELECT VALUE -- Constructing V_EscandallosCabecera\r\n        [Agroco");
-            builder.Append("opModel.Store.V_EscandallosCabecera](T1.[V_EscandallosCabecera.DescripcionArticulo");
+            builder.Append("\r\n    SELECT VALUE -- Constructing V_EscandallosCabecera\r\n        [Solrelor");
+            builder.Append("Model.Store.V_EscandallosCabecera](T1.[V_EscandallosCabecera.DescripcionArticulo");
             builder.Append("], T1.[V_EscandallosCabecera.Id], T1.[V_EscandallosCabecera.Fk_articulo], T1.");
             builder.Append("[V_EscandallosCabecera.Descripcion], T1.[V_EscandallosCabecera.Observaciones],");
             builder.Append(" T1.[V_EscandallosCabecera.Tipo], T1.[V_EscandallosCabecera.Fk_articulo_agrupac");
