@@ -28,8 +28,8 @@ namespace Edm_EntityMappingGeneratedViews
             // The constructor arguments are positional: each T1 column must sit at the same index
             // as the matching property in the entity type's constructor, so a column inserted,
             // dropped or reordered here shifts every later value onto the wrong property.
-            builder.Append("SELECT VALUE -- Constructing AlbaranesCompraLineasRepartos\r\n        [Agr");
-            builder.Append("ocoopModel.AlbaranesCompraLineasReparto](T1.AlbaranesCompraLineasReparto_");
+            builder.Append("SELECT VALUE -- Constructing AlbaranesCompraLineasRepartos\r\n        [");
+            builder.Append("SolrelorModel.AlbaranesCompraLineasReparto](T1.AlbaranesCompraLineasReparto_");
             // Column aliases take two forms: some use an underscore and stand bare, others use a
             // dot and must stay in square brackets, because an unbracketed dot would be read as
             // member access on T1 rather than as part of one name.
