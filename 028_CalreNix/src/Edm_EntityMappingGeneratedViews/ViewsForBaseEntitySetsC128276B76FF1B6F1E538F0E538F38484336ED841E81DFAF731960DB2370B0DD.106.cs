@@ -358,7 +358,7 @@ namespace Edm_EntityMappingGeneratedViews
                 "            T.Lote AS [V_Op.Lote], \r\n" +
                 "        " +
                 "    T.Fk_maquina AS [V_Op.Fk_maquina], \r\n" +
-                "            T.Fecha_consumo_preferente AS [V_Op.Fecha_evnoria" +
+                "            T.Fecha_consumo_preferente AS [V_Op.Fecha_consum" +
                 "o_preferente], \r\n" +
                 "            T.Tipo_op AS [V_Op.Tipo_op], \r\n" +
                 "            T.Ped_venta_serie AS [V_Op.Ped_venta_" +
