@@ -25,8 +25,8 @@ namespace Edm_EntityMappingGeneratedViews
             // line break is an Entity SQL comment, which is why a "\r\n" must follow it before the
             // query goes on. The other line breaks and spaces only make the query readable and do
             // not change it.
-            builder.Append("\r\n    SELECT VALUE -- Constructing V_FacturasVentaClientesArticulos\r\n        [Agrocoo" +
-                    "pModel.V_FacturasVentaClientesArticulos](T1.[V_FacturasVentaClientesArticulos.Id], T" +
+            builder.Append("\r\n    SELECT VALUE -- Constructing V_FacturasVentaClientesArticulos\r\n        [Solrelor" +
+                    "Model.V_FacturasVentaClientesArticulos](T1.[V_FacturasVentaClientesArticulos.Id], T" +
                     "1.[V_FacturasVentaClientesArticulos.Serie], T1.[V_FacturasVentaClientesArticulos.Num" +
                     "ero], T1.[V_FacturasVentaClientesArticulos.Fecha_hora], T1.[V_FacturasVentaCliente" +
                     "sArticulos.Fecha_hora_real], T1.[V_FacturasVentaClientesArticulos.Codigo_cliente], " +
