@@ -217,14 +217,14 @@ namespace Edm_EntityMappingGeneratedViews
             // The starting capacity of 6655 is sized to the assembled text. It is a buffer hint
             // only, as in GetView1356.
             System.Text.StringBuilder builder = new System.Text.StringBuilder(6655);
-            // The constructed type here is qualified with a different model namespace from the
-            // other views in this class. The names in the view text must resolve against the
+            // The constructed type here is qualified with the same store namespace as the
+            // other store-side views in this class. The names in the view text must resolve against the
             // loaded metadata, so any rename of a model namespace has to be carried into this
             // string too.
-            builder.Append("\r\n    SELECT VALUE -- Constructing V_AlbaranesVentaLineasPrecio\r\n        [Agroco");
+            builder.Append("\r\n    SELECT VALUE -- Constructing V_AlbaranesVentaLineasPrecio\r\n        [Solrel");
             // The first argument is Id and the last is Codigo_direccion_envio. The column order
             // must match the store type's property order, as in the views above.
-            builder.Append("opModel.Store.V_AlbaranesVentaLineasPrecio](T1.[V_AlbaranesVentaLineasPrecio.Id]");
+            builder.Append("orModel.Store.V_AlbaranesVentaLineasPrecio](T1.[V_AlbaranesVentaLineasPrecio.Id]");
             builder.Append(", T1.[V_AlbaranesVentaLineasPrecio.SerieFactura], T1.[V_AlbaranesVentaLineasPrec");
             builder.Append("io.Fk_centro], T1.[V_AlbaranesVentaLineasPrecio.Desc_centro], T1.[V_AlbaranesVen");
             builder.Append("taLineasPrecio.Fk_empresa], T1.[V_AlbaranesVentaLineasPrecio.Desc_empresa], T1.[");
