@@ -158,8 +158,8 @@ namespace Edm_EntityMappingGeneratedViews
             // As with the other views, the constructor arguments are positional and follow the
             // store type's declared property order. Adding or moving a property on that type means
             // regenerating this list, not appending to it.
-            builder.Append("\r\n    SELECT VALUE -- Constructing V_FincasPersonasTercerosEntidad\r\n        [Agr");
-            builder.Append("ocoopModel.Store.V_FincasPersonasTercerosEntidad](T1.[V_FincasPersonasTercerosEn");
+            builder.Append("\r\n    SELECT VALUE -- Constructing V_FincasPersonasTercerosEntidad\r\n        [Sol");
+            builder.Append("relorModel.Store.V_FincasPersonasTercerosEntidad](T1.[V_FincasPersonasTercerosEn");
             builder.Append("tidad.IdAuto], T1.[V_FincasPersonasTercerosEntidad.Codigo_provincia], T1.[V_Finc");
             builder.Append("asPersonasTercerosEntidad.Codigo], T1.[V_FincasPersonasTercerosEntidad.Usuario_c");
             builder.Append("reacion], T1.[V_FincasPersonasTercerosEntidad.Usuario_modificacion], T1.[V_Finca");
