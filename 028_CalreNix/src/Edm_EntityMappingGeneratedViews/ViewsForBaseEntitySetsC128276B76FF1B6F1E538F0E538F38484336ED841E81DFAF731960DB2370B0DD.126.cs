@@ -193,8 +193,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("AS [V_AlbLiqLinMin.Pa_rend_salidas_copage], \r\n            T.Pa_estimacion_ri AS [V_AlbLiqLinMin.Pa_estimacion_ri], \r\n            T.Esti");
             // Here Estimacion_rendimiento_industrial also comes last in the inner SELECT. That
             // keeps the two lists easy to compare, but only the aliases actually connect them.
-            builder.Append("macion_rendimiento_industrial AS [V_AlbLiqLinMin.Estimacion_rendimiento_industrial], \r\n            True AS _from0\r\n        FROM Agr");
-            builder.Append("ocoopModelStoreContainer.V_AlbLiqLinMin AS T\r\n    ) AS T1");
+            builder.Append("macion_rendimiento_industrial AS [V_AlbLiqLinMin.Estimacion_rendimiento_industrial], \r\n            True AS _from0\r\n        FROM Sol");
+            builder.Append("relorModelStoreContainer.V_AlbLiqLinMin AS T\r\n    ) AS T1");
             // The key is the model set name. It must match the set that GetView1418 reads from, so
             // that reads and writes refer to the same entities.
             return new System.Collections.Generic.KeyValuePair<string, string>("Entities.V_AlbLiqLinMin", builder.ToString());
