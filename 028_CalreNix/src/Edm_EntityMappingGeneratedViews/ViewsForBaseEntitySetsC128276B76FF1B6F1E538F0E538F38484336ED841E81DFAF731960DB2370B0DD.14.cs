@@ -105,8 +105,8 @@ namespace Edm_EntityMappingGeneratedViews
         private KeyValuePair<string, string> GetView304()
         {
             System.Text.StringBuilder builder = new System.Text.StringBuilder(2179);
-            builder.Append("\r\n    SELECT VALUE -- Constructing Alb_compra_lineas_impuestos\r\n        [Agrocoo");
-            builder.Append("pModel.Store.Alb_compra_lineas_impuestos](T1.[Alb_compra_lineas_impuestos.Id], T");
+            builder.Append("\r\n    SELECT VALUE -- Constructing Alb_compra_lineas_impuestos\r\n        [Solrelo");
+            builder.Append("rModel.Store.Alb_compra_lineas_impuestos](T1.[Alb_compra_lineas_impuestos.Id], T");
             builder.Append("1.[Alb_compra_lineas_impuestos.fk_Id_linea], T1.[Alb_compra_lineas_impuestos.Cod");
             builder.Append("igo_impuesto], T1.[Alb_compra_lineas_impuestos.Cantidad], T1.[Alb_compra_lineas_");
             builder.Append("impuestos.Tipo_valor], T1.[Alb_compra_lineas_impuestos.Valor_impuesto], T1.[Alb_");
