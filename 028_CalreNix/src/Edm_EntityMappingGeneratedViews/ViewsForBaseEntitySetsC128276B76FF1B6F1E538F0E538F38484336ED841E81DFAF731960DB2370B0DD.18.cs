@@ -104,8 +104,8 @@ namespace Edm_EntityMappingGeneratedViews
             System.Text.StringBuilder builder = new System.Text.StringBuilder(2797);
             // The four Fk_socio_partN and Pc_socio_partN pairs are copied column for column.
             // Nothing in this view relates the percentages to each other or limits their range.
-            builder.Append("\r\n    SELECT VALUE -- Constructing Plantilla_alb_liq_per_sec_camp\r\n        [Agro" +
-                    "coopModel.Store.Plantilla_alb_liq_per_sec_camp](T1.[Plantilla_alb_liq_per_sec_ca" +
+            builder.Append("\r\n    SELECT VALUE -- Constructing Plantilla_alb_liq_per_sec_camp\r\n        [Solrelor" +
+                    "Model.Store.Plantilla_alb_liq_per_sec_camp](T1.[Plantilla_alb_liq_per_sec_ca" +
                     "mp.Id], T1.[Plantilla_alb_liq_per_sec_camp.Fk_persona], T1.[Plantilla_alb_liq_pe" +
                     "r_sec_camp.Fk_seccion], T1.[Plantilla_alb_liq_per_sec_camp.Fk_campanya], T1.[Pla" +
                     "ntilla_alb_liq_per_sec_camp.Fk_serie_alb_liq], T1.[Plantilla_alb_liq_per_sec_cam" +
