@@ -183,8 +183,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("ero_pesada AS [Alb_liq_lin.Rvc_numero_pesada], \r\n            T.Desc_aux_finca AS");
             // The FROM clause names the store container that the select reads from. Every view in
             // this class has to resolve against the storage model that the mapping loads.
-            builder.Append(" [Alb_liq_lin.Desc_aux_finca], \r\n            True AS _from0\r\n        FROM Agroco");
-            builder.Append("opModelStoreContainer.Alb_liq_lin AS T\r\n    ) AS T1");
+            builder.Append(" [Alb_liq_lin.Desc_aux_finca], \r\n            True AS _from0\r\n        FROM Solrel");
+            builder.Append("orModelStoreContainer.Alb_liq_lin AS T\r\n    ) AS T1");
             // The entity set key is "Entities.Alb_liq_lin". The built string is returned once per
             // call and is not cached here.
             return new KeyValuePair<string, string>("Entities.Alb_liq_lin", builder.ToString());
