@@ -170,8 +170,8 @@ namespace Edm_EntityMappingGeneratedViews
             System.Text.StringBuilder builder = new System.Text.StringBuilder(3482);
             // The type name written here decides which entity type each row is built as. It must
             // name a type that the loaded model defines, or loading the view fails.
-            builder.Append("\r\n    SELECT VALUE -- Constructing Liquidaciones_terceros_lineas\r\n        [Agroc");
-            builder.Append("oopModel.Liquidaciones_terceros_lineas](T1.[Liquidaciones_terceros_lineas.Id], T");
+            builder.Append("\r\n    SELECT VALUE -- Constructing Liquidaciones_terceros_lineas\r\n        [Solre");
+            builder.Append("lorModel.Liquidaciones_terceros_lineas](T1.[Liquidaciones_terceros_lineas.Id], T");
             builder.Append("1.[Liquidaciones_terceros_lineas.Serie], T1.[Liquidaciones_terceros_lineas.Numer");
             builder.Append("o], T1.[Liquidaciones_terceros_lineas.Linea], T1.[Liquidaciones_terceros_lineas.");
             builder.Append("SerieTipoDoc], T1.[Liquidaciones_terceros_lineas.Serie_doc], T1.[Liquidaciones_t");
