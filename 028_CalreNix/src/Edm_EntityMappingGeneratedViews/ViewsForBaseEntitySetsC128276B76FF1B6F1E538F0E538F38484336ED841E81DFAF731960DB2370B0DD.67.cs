@@ -332,8 +332,8 @@ namespace Edm_EntityMappingGeneratedViews
                 "oTotal], \r\n            T.AsociadoAnuladoTotal AS [V_DocLinEstados.AsociadoAnuladoTotal], \r\n" +
                 "            T.Fecha_hora AS [V_DocLinEstados.Fecha_hora], \r\n            T.Pendiente" +
                 "AnuladoParte AS [V_DocLinEstados.PendienteAnuladoParte], \r\n            T.Fk_person" +
-                "a AS [V_DocLinEstados.Fk_persona], \r\n            True AS _from0\r\n        FROM Agrocoo" +
-                "pModelStoreContainer.V_DocLinEstados AS T\r\n    ) AS T1");
+                "a AS [V_DocLinEstados.Fk_persona], \r\n            True AS _from0\r\n        FROM Solrelor" +
+                "ModelStoreContainer.V_DocLinEstados AS T\r\n    ) AS T1");
         return keyValuePair;
     }
     }
