@@ -195,8 +195,8 @@ namespace Edm_EntityMappingGeneratedViews
     		// The capacity hint is sized to this query's text. As with the Centros view, going
     		// past it only costs a reallocation.
     		System.Text.StringBuilder builder = new System.Text.StringBuilder(2055);
-    		builder.Append("\r\n    SELECT VALUE -- Constructing Contratos_compra_lineas_lotes\r\n        [Agroc");
-    		builder.Append("oopModel.Store.Contratos_compra_lineas_lotes](T1.[Contratos_compra_lineas_lotes.");
+    		builder.Append("\r\n    SELECT VALUE -- Constructing Contratos_compra_lineas_lotes\r\n        [Solre");
+    		builder.Append("lorModel.Store.Contratos_compra_lineas_lotes](T1.[Contratos_compra_lineas_lotes.");
     		builder.Append("Id], T1.[Contratos_compra_lineas_lotes.fk_Id_linea], T1.[Contratos_compra_lineas");
     		builder.Append("_lotes.Almacen], T1.[Contratos_compra_lineas_lotes.Lote], T1.[Contratos_compra_l");
     		builder.Append("ineas_lotes.Lote_etiqueta], T1.[Contratos_compra_lineas_lotes.Precio_coste_lote]");
