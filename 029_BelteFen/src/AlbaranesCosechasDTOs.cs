@@ -98,8 +98,9 @@ namespace BelteFen
 
         public void Quitar(IEnumerable<string> claves)
         {
-            // Removal raises no change event, so bound clients are not told about it.
+            // Removal raises a single change event after the batch, so bound clients are told about it.
             foreach (string clave in claves) _valores.Remove(clave);
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs("Item[]"));
         }
     }
 
