@@ -26,7 +26,7 @@ namespace BelteFen
             // Descripcion "Clientes" give "430000 - Clientes".
             get
             {
-                return Codigo.ToString() + " - " + Descripcion;
+                return Codigo + " - " + Descripcion;
             }
             set
             {
