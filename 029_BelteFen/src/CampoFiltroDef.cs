@@ -82,7 +82,7 @@ namespace BelteFen
             // Terms for several columns are wrapped in parentheses so that a "not" or a later
             // "and" applies to the whole OR group.
             var expresion = terminos.Count == 1 ? terminos[0] : "(" + string.Join(" or ", terminos) + ")";
-            filtro.AgregarTermino(negar ? "not " + (terminos.Count == 1 ? expresion : expresion) : expresion);
+            filtro.AgregarTermino(negar ? "not " + (terminos.Count == 1 ? "(" + expresion + ")" : expresion) : expresion);
         }
 
         public IList<string> ColumnasDeTexto(ICollection<string> columnasDisponibles = null)
