@@ -97,9 +97,8 @@ public class DTO_INT_REPARTO : INotifyPropertyChanged
     }
 
     /// <summary>
-    /// Importe_base, Importe and Fk_codigo_reparto feed the computed properties, but their setters
-    /// raise only their own name, so views bound to Porcentaje_calculado, Cuadra or Estado do not
-    /// refresh when these change alone.
+    /// Importe_base, Importe and Fk_codigo_reparto feed the computed properties, so their setters
+    /// also raise the names of the computed properties that depend on them.
     /// </summary>
     private decimal? _Importe_base { get; set; } = null;
     public decimal? Importe_base
@@ -109,6 +108,9 @@ public class DTO_INT_REPARTO : INotifyPropertyChanged
         {
             _Importe_base = value;
             OnPropertyChanged();
+            OnPropertyChanged(nameof(Porcentaje_calculado));
+            OnPropertyChanged(nameof(Cuadra));
+            OnPropertyChanged(nameof(Estado));
         }
     }
 
@@ -142,6 +144,9 @@ public class DTO_INT_REPARTO : INotifyPropertyChanged
         {
             _Fk_codigo_reparto = value;
             OnPropertyChanged();
+            OnPropertyChanged(nameof(Sin_reparto));
+            OnPropertyChanged(nameof(Cuadra));
+            OnPropertyChanged(nameof(Estado));
         }
     }
 
@@ -285,6 +290,7 @@ public class DTO_INT_REPARTO : INotifyPropertyChanged
         {
             _Importe = value;
             OnPropertyChanged();
+            OnPropertyChanged(nameof(Porcentaje_calculado));
         }
     }
 
@@ -310,9 +316,9 @@ public class DTO_INT_REPARTO : INotifyPropertyChanged
             // Porcentaje_calculado falls back to this sum when Importe_base is null or zero, so
             // its dependents are re-announced here.
             OnPropertyChanged(nameof(Porcentaje_calculado));
-            // Estado also depends on Cuadra but is not re-announced, so a view bound to Estado
-            // keeps its old text until it is re-read.
+            // Estado also depends on Cuadra, so it is re-announced as well.
             OnPropertyChanged(nameof(Cuadra));
+            OnPropertyChanged(nameof(Estado));
         }
     }
 
@@ -326,6 +332,7 @@ public class DTO_INT_REPARTO : INotifyPropertyChanged
             OnPropertyChanged();
             // Only Cuadra reads this sum; Porcentaje_calculado does not.
             OnPropertyChanged(nameof(Cuadra));
+            OnPropertyChanged(nameof(Estado));
         }
     }
 
