@@ -290,7 +290,7 @@ namespace BelteFen
                     // VAT and withholdings are topped up only when the total amount falls short.
                     if (dto.FormaPagoEty.Numero_vencimientos == i)
                     {
-                        if (totalImporte < dto.Total_cobrar_pagar)
+                        if (dto.Total_cobrar_pagar >= 0 ? totalImporte < dto.Total_cobrar_pagar : totalImporte > dto.Total_cobrar_pagar)
                         {
                             v.importe_vencimiento = v.importe_vencimiento + dto.Total_cobrar_pagar - totalImporte;
                             v.Importe_base = v.Importe_base + dto.Importe_base - totalBase;
