@@ -53,6 +53,7 @@ namespace BelteFen
                 ListEmails = Correo_electronico_facturas
                     .Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries)
                     .Select(email => email.Trim())
+                    .Where(email => email.Length > 0)
                     .ToList();
             }
             //  2º email1
@@ -61,6 +62,7 @@ namespace BelteFen
                 ListEmails = Email1
                    .Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries)
                    .Select(email => email.Trim())
+                   .Where(email => email.Length > 0)
                    .ToList();
             }
         }
