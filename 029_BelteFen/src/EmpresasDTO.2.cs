@@ -33,7 +33,7 @@ namespace BelteFen {
         [StringLength(1000)]
         public string Notas { get; set; }
 
-        [RegularExpression(@"^(false|true)$")]
+        [RegularExpression(@"^([Ff]alse|[Tt]rue)$")]
         public bool Usuarioactivo { get; set; }
 
         public byte Tipolista { get; set; }
@@ -41,7 +41,7 @@ namespace BelteFen {
         [StringLength(1)]
         public string Estilo { get; set; }
 
-        [RegularExpression(@"^(false|true)$")]
+        [RegularExpression(@"^([Ff]alse|[Tt]rue)$")]
         public bool Empleado { get; set; }
 
         /// <summary>
@@ -50,10 +50,10 @@ namespace BelteFen {
         /// </summary>
         public int Pk { get; set; }
 
-        [RegularExpression(@"^(false|true)$")]
+        [RegularExpression(@"^([Ff]alse|[Tt]rue)$")]
         public bool Ocultarpestanyaseries { get; set; }
 
-        [RegularExpression(@"^(false|true)$")]
+        [RegularExpression(@"^([Ff]alse|[Tt]rue)$")]
         public bool Multiempresa { get; set; }
 
         public byte LanguageByte { get; set; }
@@ -116,7 +116,7 @@ namespace BelteFen {
         [StringLength(2147483647)]
         public string ImagenLogo { get; set; }
 
-        [RegularExpression(@"^(false|true)$")]
+        [RegularExpression(@"^([Ff]alse|[Tt]rue)$")]
         public bool V_Firma_Electronica_Activo { get; set; }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace BelteFen {
         /// </summary>
         public byte V_Firma_Electronica_Orden_Documento { get; set; }
 
-        [RegularExpression(@"^(false|true)$")]
+        [RegularExpression(@"^([Ff]alse|[Tt]rue)$")]
         public bool V_Firma_Electronica_RechazarSinFirma { get; set; }
 
         [StringLength(1)]
@@ -159,10 +159,10 @@ namespace BelteFen {
 
         public short TipoEnvioCorreo { get; set; }
 
-        [RegularExpression(@"^(false|true)$")]
+        [RegularExpression(@"^([Ff]alse|[Tt]rue)$")]
         public bool AutoenviarCorreos { get; set; }
 
-        [RegularExpression(@"^(false|true)$")]
+        [RegularExpression(@"^([Ff]alse|[Tt]rue)$")]
         public bool EnviarCorreoUsarSSL { get; set; }
 
         [StringLength(2855)]
@@ -185,10 +185,10 @@ namespace BelteFen {
         /// </summary>
         public short? IdCertificadoSII { get; set; }
 
-        [RegularExpression(@"^(false|true)$")]
+        [RegularExpression(@"^([Ff]alse|[Tt]rue)$")]
         public bool V_Firma_Electronica_209 { get; set; }
 
-        [RegularExpression(@"^(false|true)$")]
+        [RegularExpression(@"^([Ff]alse|[Tt]rue)$")]
         public bool V_Firma_Electronica_TraanferirAdobeSign { get; set; }
 
         [StringLength(2147483647)]
