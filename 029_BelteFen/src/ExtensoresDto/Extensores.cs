@@ -128,13 +128,10 @@ namespace ExtensoresDto
             {
                 return false;
             }
-            // Round-trips the value through text in the current culture before checking whether it
-            // is MinValue or MaxValue.
-            string stg = fecha.ToString();
-
+            // Checks the held value directly against MinValue and MaxValue.
             try
             {
-                DateTime dt = DateTime.Parse(stg);
+                DateTime dt = fecha.Value;
 
                 // Test for specific DateTime values...
                 if ((dt == DateTime.MinValue) || (dt == DateTime.MaxValue))
@@ -186,10 +183,9 @@ namespace ExtensoresDto
         }
         public static DateTime ToDateTime(this DateTime? str)
         {
-            DateTime aux;
-            if (str!=null && DateTime.TryParse(str.ToString(), out aux))
+            if (str!=null)
             {
-                return aux;
+                return str.Value;
             }
             return DateTime.Now;
         }
