@@ -61,6 +61,11 @@ namespace BelteFen
     {
         public override int? Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
         {
+            if (reader.TokenType == JsonTokenType.Number)
+            {
+                return reader.TryGetInt32(out var number) ? (int?)number : null;
+            }
+
             var raw = reader.GetString();
             if (string.IsNullOrEmpty(raw))
             {
@@ -76,8 +81,7 @@ namespace BelteFen
         {
             if (value.HasValue)
             {
-                // Writes a JSON number, not a string, so the output does not round-trip through
-                // Read, which expects a string.
+                // Writes a JSON number, not a string; Read accepts both forms.
                 writer.WriteNumberValue(value.Value);
                 return;
             }
