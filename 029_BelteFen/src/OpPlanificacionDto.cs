@@ -201,9 +201,9 @@ namespace BelteFen
                     // día que pertenece a la ultima semana del año anterior -> lo pﬂacemos en el año anterior
                     return ToDateTime(_Fecha_inicio).Year - 1;
                 }
-                // Week 53 is grouped into the following year, so AñoGrupo, MesGrupo and
-                // SemanaNumero can combine into keys like "20260153".
-                if (GetISOWeek(_Fecha_inicio) == 53)
+                // December days in week 1 are grouped into the following year, so AñoGrupo,
+                // MesGrupo and SemanaNumero can combine into keys like "20260101".
+                if (GetISOWeek(_Fecha_inicio) == 1 && ToDateTime(_Fecha_inicio).Month == 12)
                 {
                     // día que pertenece a la siguiente semana del próximo año -> lo pﬂacemos  el próximo año
                     return ToDateTime(_Fecha_inicio).Year + 1;
@@ -227,7 +227,7 @@ namespace BelteFen
                     // día que pertenece a la ultima semana del año anterior -> lo pﬂacemos en el mes 12 porque esta en la ultima semana del año anterior
                     return 12;
                 }
-                if (GetISOWeek(_Fecha_inicio) == 53)
+                if (GetISOWeek(_Fecha_inicio) == 1 && ToDateTime(_Fecha_inicio).Month == 12)
                 {
                     // día que pertenece a la siguiente semana del próximo año -> lo pﬂacemos en el mes 1 porque esta en la primera semana del próximo año
                     return 1;
@@ -928,7 +928,12 @@ namespace BelteFen
         /// <returns></returns>
         private static int GetISOWeek(DateTime? fecha)
         {
-            return System.Globalization.CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(ToDateTime(fecha), System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
+            DateTime dia = ToDateTime(fecha);
+            if (dia.DayOfWeek >= DayOfWeek.Monday && dia.DayOfWeek <= DayOfWeek.Wednesday)
+            {
+                dia = dia.AddDays(3);
+            }
+            return System.Globalization.CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(dia, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
         }
 
         /// <summary>
