@@ -73,12 +73,13 @@ namespace BelteFen
             set
             {
                 // The guard checks the document Fecha, not Fecha_salida. With Fecha set but no
-                // Fecha_salida, GetValueOrDefault gives 0001-01-01 plus the chosen time.
+                // Fecha_salida, the document date is used with the chosen time.
                 if (value != null && this.Fecha != null)
                 {
                     // Keeps the departure date and replaces only the time. Milliseconds are
                     // dropped: 10:15:30.500 is stored as 10:15:30.
-                    Fecha_salida = new DateTime(this.Fecha_salida.GetValueOrDefault().Year, this.Fecha_salida.GetValueOrDefault().Month, this.Fecha_salida.GetValueOrDefault().Day, value.Value.Hours, value.Value.Minutes, value.Value.Seconds);
+                    DateTime baseSalida = (DateTime)(this.Fecha_salida ?? this.Fecha);
+                    Fecha_salida = new DateTime(baseSalida.Year, baseSalida.Month, baseSalida.Day, value.Value.Hours, value.Value.Minutes, value.Value.Seconds);
                 }
             }
         }
@@ -90,11 +91,12 @@ namespace BelteFen
             get { return this.Fecha_llegada?.TimeOfDay; }
             set
             {
-                // Also guarded on the document Fecha. A missing Fecha_llegada falls back to year 1
-                // with the chosen time.
+                // Also guarded on the document Fecha. A missing Fecha_llegada falls back to the
+                // document date with the chosen time.
                 if (value != null && this.Fecha != null)
                 {
-                    Fecha_llegada = new DateTime(this.Fecha_llegada.GetValueOrDefault().Year, this.Fecha_llegada.GetValueOrDefault().Month, this.Fecha_llegada.GetValueOrDefault().Day, value.Value.Hours, value.Value.Minutes, value.Value.Seconds);
+                    DateTime baseLlegada = (DateTime)(this.Fecha_llegada ?? this.Fecha);
+                    Fecha_llegada = new DateTime(baseLlegada.Year, baseLlegada.Month, baseLlegada.Day, value.Value.Hours, value.Value.Minutes, value.Value.Seconds);
                 }
             }
         }
