@@ -246,7 +246,7 @@ namespace Infragistics.Controls.Barcodes
             {
                 currentCode = Code128Algorithm.StartC;
                 res += currentCode.ToString();
-                if (ucc) { res += FNC1_CODE_WORD; }
+                if (ucc && c != Code128Algorithm.Fnc1) { res += FNC1_CODE_WORD; }
                 ConvertDigitsForSetC(code, ref res, ref i, 2);
             }
             else if (c < 32)
