@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Markup;
@@ -114,7 +115,7 @@ namespace Infragistics.Controls.Barcodes
             {
                 bitField[0] |= (Byte)(((dataLength + 1 & 1) << 4) + (dataLength > 13 ? 8 : 0));
             }
-            if ((bitField[0] & 113) == 48)
+            if ((bitField[0] & 120) == 48)
             {
                 bitField[0] |= (Byte)(((dataLength + 1 & 1) << 1) + (dataLength > 13 ? 1 : 0));
             }
@@ -1012,7 +1013,11 @@ namespace Infragistics.Controls.Barcodes
             // 9, followed by a weight, price or date AI at fixed positions.
             if (code.Length >= 16 && code.StartsWith("01", StringComparison.CurrentCultureIgnoreCase))
             {
-                Int64 dateNum = Int64.Parse(String.IsNullOrEmpty(temp) ? "0" : temp, CultureInfoHelper.CultureToUse);
+                Int64 dateNum;
+                if (!Int64.TryParse(String.IsNullOrEmpty(temp) ? "0" : temp, NumberStyles.Integer, CultureInfoHelper.CultureToUse, out dateNum))
+                {
+                    dateNum = Int64.MaxValue;
+                }
 
                 if ((code[2] == '9') && (code.Length == 26) && (code[16] == '3') && (code[17] == '1') && (code[18] == '0') && (code[19] == '3') && dateNum <= 32767)
                 {
