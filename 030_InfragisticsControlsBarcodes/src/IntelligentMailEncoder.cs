@@ -28,7 +28,7 @@ namespace Infragistics.Controls.Barcodes
             {
                 // Each bar tests one bit of one character for its ascender and another for its
                 // descender, as given by the position tables.
-                bool ascender = ((bits[IntelligentMailAlgorithm.AscChаr[i]] & BarcodeAlgorithm.Pow(2, IntelligentMailAlgorithm.AscPos[i])) > 0);
+                bool ascender = ((bits[IntelligentMailAlgorithm.AscChar[i]] & BarcodeAlgorithm.Pow(2, IntelligentMailAlgorithm.AscPos[i])) > 0);
                 bool descender = ((bits[IntelligentMailAlgorithm.DscChar[i]] & BarcodeAlgorithm.Pow(2, IntelligentMailAlgorithm.DscPos[i])) > 0);
                 
                 if (ascender && descender)                
