@@ -400,7 +400,7 @@ namespace Infragistics.Controls.Barcodes
                 new int[] { 249, (int)CodeSet.D, 25 },
                 new int[] { 250, (int)CodeSet.D, 26 },
                 new int[] { 251, (int)CodeSet.D, 32 },
-                new int[] { 252, (int)CodeSet.C, 33 },
+                new int[] { 252, (int)CodeSet.D, 33 },
                 new int[] { 253, (int)CodeSet.D, 34 },
                 new int[] { 254, (int)CodeSet.D, 35 },
                 new int[] { 255, (int)CodeSet.D, 36 }
