@@ -143,7 +143,7 @@ namespace Infragistics.Controls.Barcodes
 				
 				// draw bulls eye
 				double cy2 = 16 * this.Dimensions.ModuleY + .5 * this.Dimensions.ModuleV + dy;
-				double cx = 14 * this.Dimensions.ModuleW + .5 * this.Dimensions.ModuleX + dx;
+				double cx = 14 * this.Dimensions.ModuleX + .5 * this.Dimensions.ModuleW + dx;
 				
 				double r = this.Dimensions.RDimensions[5];
 				// pl is the left edge of ring index 5. GetEllipsesFigures adds that radius back to
