@@ -1551,9 +1551,8 @@ namespace Infragistics.Controls.Barcodes
                     }
 
                     // Advancing by data12.Length after escaping would run past the original
-                    // characters. This line runs only for segments that are not Alphanumeric or
-                    // Byte, or when Fnc1Mode is None.
-                    start += data12.Length;
+                    // characters, so start advances by the segment's length before escaping.
+                    start += sequence.BytesNumber[i];
                 }
             }
 
