@@ -39,7 +39,7 @@ namespace Infragistics.Controls.Barcodes
 		/// </remarks>
 		/// <seealso cref="ShowText"/>
 		public static readonly DependencyProperty ShowTextProperty = DependencyProperty.Register("ShowText",
-			typeof(bool), typeof(XamGs1DataBarBarcode), new PropertyMetadata(true));
+			typeof(bool), typeof(XamGs1DataBarBarcode), new PropertyMetadata(true, OnShowTextChanged));
 
 		/// <summary>
 		/// Determines whether a text within the Barcode will be shown.
@@ -602,7 +602,7 @@ namespace Infragistics.Controls.Barcodes
             }
 
             int i;
-            if (isFirstBarWhite && (rightFinderOffset & 1) == 1 || isFirstBarWhite && (rightFinderOffset & 1) == 0)
+            if (isFirstBarWhite && (rightFinderOffset & 1) == 1 || !isFirstBarWhite && (rightFinderOffset & 1) == 0)
             {
                 fullPattern[0] = Width;
                 fullPattern[1] = (byte)(columnCount - Width);
