@@ -60,7 +60,7 @@ namespace Infragistics.Controls.Barcodes
 		/// <summary>
 		/// Identifies the <see cref="ShowText"/> dependency property
 		/// </summary>
-		public static readonly DependencyProperty ShowTextProperty = DependencyProperty.Register("ShowText", typeof(bool), typeof(XamInterleaved2Of5Barcode), new PropertyMetadata(true));
+		public static readonly DependencyProperty ShowTextProperty = DependencyProperty.Register("ShowText", typeof(bool), typeof(XamInterleaved2Of5Barcode), new PropertyMetadata(true, new PropertyChangedCallback(OnShowTextChanged)));
 
 		/// <summary>
 		/// Gets or sets show text.
