@@ -498,9 +498,9 @@ namespace Infragistics.Controls.Barcodes
 
         private void OnApplicationIndicatorChanged(string oldValue, string newValue)
         {
-            // The check only runs when newValue is null or empty. A non-empty indicator always
+            // The check only runs when newValue is not null or empty. An empty indicator always
             // schedules a relayout here and is validated later by ValidateParameters.
-            if (String.IsNullOrEmpty(newValue) && !QRCodeEncoder.IsApplicationIndicatorValid(newValue))
+            if (!String.IsNullOrEmpty(newValue) && !QRCodeEncoder.IsApplicationIndicatorValid(newValue))
             {
                 string errorMessage = this.SRP.GetString("InvalidPropertyValue").
                                               Replace("{0}", "ApplicationIndicator").
