@@ -28,7 +28,7 @@ namespace Infragistics.Controls.Barcodes
                                                         "ShowText", 
                                                         typeof(bool), 
                                                         typeof(XamRoyalMailBarcode), 
-                                                        new PropertyMetadata(true));
+                                                        new PropertyMetadata(true, new PropertyChangedCallback(XamRoyalMailBarcode.OnShowTextChanged)));
 
             // Royal Mail overrides the defaults with a module width of 0.63 and a width-to-height
             // ratio of 11; the shared callbacks are kept.
@@ -151,7 +151,7 @@ namespace Infragistics.Controls.Barcodes
         }
 
         /// <summary>
-        /// No property metadata references this callback, so changing ShowText does not invoke it.
+        /// Invoked when ShowText changes; schedules a new arrange of the view.
         /// </summary>
         private static void OnShowTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
