@@ -141,17 +141,22 @@ namespace MilaRo.DataModel.Repository
         public DateTime Doc_FechaCierreInventario()
         {
             var r = GetRaw<DateTime>("Doc/FechaCierreInventario");
-            // On any non-200 status this returns DateTime.MinValue rather than throwing, so a
-            // failed call reads as the earliest possible closing date.
-            return r.StatusCode == HttpStatusCode.OK ? r.Data : DateTime.MinValue;
+            // A 404 means no closing date and maps to DateTime.MinValue; every other non-200
+            // status throws, so a failed call never reads as a closing date.
+            if (r.StatusCode == HttpStatusCode.NotFound) return DateTime.MinValue;
+            if (r.StatusCode != HttpStatusCode.OK)
+                throw new Exception($"Error REST {UrlPart}/Doc/FechaCierreInventario: {(int)r.StatusCode} {r.Content}");
+            return r.Data;
         }
 
         public DateTime Doc_FechaConsolidacionInventario()
         {
             var r = GetRaw<DateTime>("Doc/FechaConsolidacionInventario");
-            // As with the closing date, a failed call gives DateTime.MinValue, which callers
-            // cannot tell apart from a real "no date" answer.
-            return r.StatusCode == HttpStatusCode.OK ? r.Data : DateTime.MinValue;
+            // As with the closing date, a 404 means no date; any other failure throws.
+            if (r.StatusCode == HttpStatusCode.NotFound) return DateTime.MinValue;
+            if (r.StatusCode != HttpStatusCode.OK)
+                throw new Exception($"Error REST {UrlPart}/Doc/FechaConsolidacionInventario: {(int)r.StatusCode} {r.Content}");
+            return r.Data;
         }
 
         public long Doc_NumeroLibre(string serie)
