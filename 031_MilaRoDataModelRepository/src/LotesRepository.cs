@@ -115,8 +115,11 @@ namespace MilaRo.DataModel.Repository
             // A null list is sent as an empty array.
             request.AddJsonBody(lista ?? new List<BelteFen.ArticuloLoteCantidadDTO>());
             var response = proxy.Execute<List<LoteDatosDto>>(request);
-            // The status is never checked, so a server error gives an empty list, just like lots
-            // with no data.
+            // Any status other than 200 throws; a 200 with no body gives an empty list.
+            if (response.StatusCode != System.Net.HttpStatusCode.OK)
+            {
+                throw RestErrors.BuildException(response, "obtener los datos de los lotes");
+            }
             return response.Data ?? new List<LoteDatosDto>();
         }
 
