@@ -99,7 +99,7 @@ namespace MilaRo.RepositoryV2
         {
             var column_name = "%" + column + "%";
             // para cada columna comparamos si es similar y la removemos de nuestro filtro
-            foreach (var item in valors.Keys.Where(e => e.Contains(column_name)).ToArray())
+            foreach (var item in valors.Keys.Concat(tipus_comparacio.Keys).Where(e => e.Contains(column_name)).Distinct().ToArray())
             {
                 valors.Remove(item);
                 if(tipus_comparacio.ContainsKey(item))
@@ -108,15 +108,15 @@ namespace MilaRo.RepositoryV2
         }
         
         /// <summary>
-        /// Substring matching on keys means a pk named "Id" is also satisfied by a filter on
-        /// "%ClientId%0".
+        /// A pk counts only when a key holds its whole "%column%" name, so a pk named "Id" is not
+        /// satisfied by a filter on "%ClientId%0".
         /// </summary>
         public bool ComprovarPKSAFiltres()
         {
             // si no tenemos pks devolvemos un error
             if (pks.Length == 0)
                 throw new System.Exception("Una vista no tiene primary keys.");
-            return pks.All(e => valors.Keys.Any(x => x.Contains(e)));
+            return pks.All(e => valors.Keys.Any(x => x.Contains("%" + e + "%")));
         }
         
         public void GetPKSFiltersFromEntity(T entity)
@@ -132,10 +132,10 @@ namespace MilaRo.RepositoryV2
                 propertyInfo = typeof(T).GetProperty(pk);
                 // GetProperty returns null when the entity has no property with that exact name,
                 // and that null then throws here.
-                if (propertyInfo.PropertyType != typeof(DateTime))
+                if (propertyInfo.PropertyType != typeof(DateTime) && propertyInfo.PropertyType != typeof(DateTime?))
                     NewParameter(pk, propertyInfo.GetValue(entity)?.ToString() ?? "");
                 else
-                    NewParameter(pk, DateFormat((DateTime)propertyInfo.GetValue(entity)));
+                    NewParameter(pk, DateFormat((DateTime?)propertyInfo.GetValue(entity)));
             }
         }
         
@@ -146,10 +146,10 @@ namespace MilaRo.RepositoryV2
             foreach (var item in columns)
             {
                 propertyInfo = typeof(T).GetProperty(item);
-                if (propertyInfo.PropertyType != typeof(DateTime))
+                if (propertyInfo.PropertyType != typeof(DateTime) && propertyInfo.PropertyType != typeof(DateTime?))
                     NewParameter(item, propertyInfo.GetValue(entity)?.ToString() ?? "");
                 else
-                    NewParameter(item, DateFormat((DateTime)propertyInfo.GetValue(entity)));
+                    NewParameter(item, DateFormat((DateTime?)propertyInfo.GetValue(entity)));
             }
         }
         
