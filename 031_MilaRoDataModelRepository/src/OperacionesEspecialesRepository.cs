@@ -39,6 +39,22 @@ namespace MilaRo.DataModel.Repository
         }
 
         /// <summary>
+        /// Reads an error body. Returns null when the body is empty or is not a JSON error object.
+        /// </summary>
+        private static ErrorResponse LeerError(string content, JsonSerializerOptions options)
+        {
+            if (string.IsNullOrWhiteSpace(content)) return null;
+            try
+            {
+                return System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(content, options);
+            }
+            catch (System.Text.Json.JsonException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// COMPRAVENTA_5   15/11/2022
         /// Indica si hay que calcular los otros impuestos en función de la persona.
         /// </summary>
@@ -66,7 +82,7 @@ namespace MilaRo.DataModel.Repository
                 // Error bodies are parsed case-insensitively so the server's JSON property names
                 // bind regardless of casing. When parsing yields null, the raw content is reported
                 // instead.
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -97,7 +113,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -124,7 +140,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -150,7 +166,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -177,7 +193,7 @@ namespace MilaRo.DataModel.Repository
             {
                 return response.Data;
             }
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
             if (errorsList != null)
                 throw new Exception($"Error en el procedimiento {MethodBase.GetCurrentMethod().Name}:{Environment.NewLine}Error {errorsList.title} - {errorsList.detail}");
@@ -197,7 +213,7 @@ namespace MilaRo.DataModel.Repository
             {
                 return response.Data;
             }
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
             if (errorsList != null)
                 throw new Exception($"Error en el procedimiento {MethodBase.GetCurrentMethod().Name}:{Environment.NewLine}Error {errorsList.title} - {errorsList.detail}");
@@ -252,7 +268,7 @@ namespace MilaRo.DataModel.Repository
                 return response.Data;
             }
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -274,7 +290,7 @@ namespace MilaRo.DataModel.Repository
         {
             // The error body is read case-insensitively so that lowercase JSON property names
             // still bind to title and detail.
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -298,7 +314,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -323,7 +339,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -348,7 +364,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -373,7 +389,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -398,7 +414,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -424,7 +440,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -450,7 +466,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -476,7 +492,7 @@ namespace MilaRo.DataModel.Repository
             {
                 return response.Data;
             }
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                        new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -500,7 +516,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -526,7 +542,7 @@ namespace MilaRo.DataModel.Repository
             {
                 return response.Data;
             }
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,                new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
+            var errorsList = LeerError(response.Content,                new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
             {
@@ -550,7 +566,7 @@ namespace MilaRo.DataModel.Repository
                 return response.Data;
             }
 
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -582,7 +598,7 @@ namespace MilaRo.DataModel.Repository
                 return response.Data;
             }
 
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -610,7 +626,7 @@ namespace MilaRo.DataModel.Repository
                 return response.Data;
             }
             
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -639,7 +655,7 @@ namespace MilaRo.DataModel.Repository
                 return response.Data ?? new List<EstocAlmacenTpvDto>();
             }
 
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -667,7 +683,7 @@ namespace MilaRo.DataModel.Repository
                 return response.Data ?? new List<EstocAlmacenTpvDto>();
             }
 
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -694,7 +710,7 @@ namespace MilaRo.DataModel.Repository
                 return response.Data;
             }
 
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -721,7 +737,7 @@ namespace MilaRo.DataModel.Repository
                 return response.Data;
             }
 
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -749,7 +765,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -774,7 +790,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -800,7 +816,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -834,7 +850,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -860,7 +876,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -888,7 +904,7 @@ namespace MilaRo.DataModel.Repository
                 return response.Data;
             }
 
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -915,7 +931,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -941,7 +957,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -967,7 +983,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -995,7 +1011,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+                var errorsList = LeerError(response.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorsList != null)
@@ -1020,7 +1036,7 @@ namespace MilaRo.DataModel.Repository
             {
                 return response.Data;
             }
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                       new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -1041,7 +1057,7 @@ namespace MilaRo.DataModel.Repository
             {
                 return response.Data;
             }
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                       new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -1062,7 +1078,7 @@ namespace MilaRo.DataModel.Repository
             {
                 return response.Data;
             }
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                       new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
@@ -1085,7 +1101,7 @@ namespace MilaRo.DataModel.Repository
             {
                 return response.Data;
             }
-            var errorsList = System.Text.Json.JsonSerializer.Deserialize<ErrorResponse>(response.Content,
+            var errorsList = LeerError(response.Content,
                       new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorsList != null)
