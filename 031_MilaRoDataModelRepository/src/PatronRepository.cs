@@ -64,7 +64,7 @@ namespace MilaRo.DataModel.Repository
         }
 
         /// <summary>
-        /// The response is ignored, so a failed marking is not reported to the caller.
+        /// A failed marking is reported to the caller by throwing a WebException.
         /// </summary>
         public void MarcarFacturados(IEnumerable<long> codigos, System.DateTime fecha)
         {
@@ -72,7 +72,11 @@ namespace MilaRo.DataModel.Repository
             // Codes are joined with commas, for example [5, 12] becomes "5,12".
             request.AddQueryParameter("codigos", string.Join(",", (codigos ?? Enumerable.Empty<long>()).Select(c => c.ToString())));
             request.AddQueryParameter("fecha", fecha.ToString("yyyy-MM-dd"));
-            proxy.Execute(request);
+            var response = proxy.Execute(request);
+            if (!response.IsSuccessful)
+            {
+                throw new WebException("Could not mark the templates as invoiced.", response.ErrorException);
+            }
         }
 
         public int GetNumPaginasConsulta(string busqueda, int size)
