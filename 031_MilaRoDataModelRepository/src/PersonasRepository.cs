@@ -2,6 +2,7 @@ using BelteFen;
 using RestSharp;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net;
 using MilaRo.RepositoryV2;
 using System.Text.Json;
@@ -268,9 +269,9 @@ namespace MilaRo.DataModel.Repository
 
             // Solo se añaden los query params que tienen valor
             if (fechaInicio != null)
-                request.AddParameter("fechaInicio", fechaInicio.ToString());
+                request.AddParameter("fechaInicio", fechaInicio.Value.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
             if (fechaFin != null)
-                request.AddParameter("fechaFin", fechaFin.ToString());
+                request.AddParameter("fechaFin", fechaFin.Value.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
             if (tipo != null)
                 request.AddParameter("tipo", tipo.ToString());
             // SqlAnd is sent as raw SQL text and combined with "and" on the server; an empty
