@@ -34,13 +34,12 @@ namespace MilaRo.DataModel.Repository
       RestRequest request = new RestRequest($"{path_base}/GetByIds", Method.Post);
       request.AddJsonBody(codigosArticulo);
       RestResponse<IEnumerable<V_ArticulosNombreDto>> response = proxy.Execute<IEnumerable<V_ArticulosNombreDto>>(request);
-      // Unlike GetMovimientos, a failure here is silent: an error returns an empty sequence, which
-      // looks the same as no matches.
+      // A failure here raises an exception, so it is not mistaken for no matches.
       if (response.StatusCode != System.Net.HttpStatusCode.OK)
       {
-          return Enumerable.Empty<V_ArticulosNombreDto>();
+          throw new InvalidOperationException($"GetByIds failed with status {response.StatusCode}: {response.ErrorMessage}", response.ErrorException);
       }
-      // A 200 response with no readable body also gives an empty sequence.
+      // A 200 response with no readable body gives an empty sequence.
       return response.Data ?? Enumerable.Empty<V_ArticulosNombreDto>();
     }
 
@@ -65,10 +64,10 @@ namespace MilaRo.DataModel.Repository
       RestRequest request = new RestRequest($"{path_base}/GetSinMovimientos", Method.Post);
       request.AddJsonBody(filtro);
       RestResponse<IEnumerable<V_ArticulosNombreDto>> response = proxy.Execute<IEnumerable<V_ArticulosNombreDto>>(request);
-      // An error status returns an empty sequence, the same as finding no articles.
+      // An error status raises an exception, so it is not mistaken for finding no articles.
       if (response.StatusCode != System.Net.HttpStatusCode.OK)
       {
-          return Enumerable.Empty<V_ArticulosNombreDto>();
+          throw new InvalidOperationException($"GetSinMovimientos failed with status {response.StatusCode}: {response.ErrorMessage}", response.ErrorException);
       }
       return response.Data ?? Enumerable.Empty<V_ArticulosNombreDto>();
     }
