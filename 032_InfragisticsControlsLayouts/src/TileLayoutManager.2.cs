@@ -911,9 +911,9 @@ namespace Infragistics.Controls.Layouts
 
 					scData.VerifyScrollData( scData._viewport, scData._extent );
 
-					if ( direction != ScrollDirection.Increment )
+					if ( direction == ScrollDirection.Increment )
 					{
-						// After scrolling back, the panel is measured at once so TargetRect
+						// After scrolling forward, the panel is measured at once so TargetRect
 						// reflects the new position before the line-by-line adjustment loop.
 						_panel.Measure( _panel.LastMeasureSize );
 
