@@ -331,7 +331,7 @@ namespace Infragistics.Controls.Layouts
 			if (null != itemInfo && itemInfo.Index >= 0)
 			{
 				// keep tiles that have the focus or the mouse capture
-				if (container.IsFocused || container.IsKeyboardFocusWithin || container.IsMouseCaptureWithin)
+				if (null != container && (container.IsFocused || container.IsKeyboardFocusWithin || container.IsMouseCaptureWithin))
 					return;
 
 				// maximized tiles are always kept
