@@ -251,7 +251,7 @@ namespace Infragistics.Controls.Layouts
 
 			for( int i = 0; i < columnsPerRow; i++ )
 			{
-				_normalModeRowColumnMap.SetLogicalRowColumnInfo( _scrollLogicalOffset, _scrollPosition, totalItems );
+				_normalModeRowColumnMap.SetLogicalRowColumnInfo( _scrollLogicalOffset + i, _scrollPosition + ( i * totalItems ), totalItems );
 			}
 
 			_normalModeRowColumnMap.VerifyLogicalRowColumns();
@@ -821,7 +821,7 @@ namespace Infragistics.Controls.Layouts
 				{
 					GridBagLayoutManager maximizedManager = this.GridBagLayoutMaximized;
 					int foundSlot = this.GetRowColumnSlot( isColumn, element, maximizedManager );
-					if( foundSlot < 1 )
+					if( foundSlot < 0 )
 						return -1;
 
 					switch( this._maximizedTileLocation )
@@ -843,10 +843,10 @@ namespace Infragistics.Controls.Layouts
 				}
 				else
 				{
-					// An index below 1 reports -1. The strip sits after the maximized columns/rows
+					// An index below 0 reports -1. The strip sits after the maximized columns/rows
 					// on Left/Top, and at column/row 0 on Right/Bottom.
 					int index = this.GridBagLayoutMinimized.LayoutItems.IndexOf( element );
-					if( index < 1 )
+					if( index < 0 )
 						return -1;
 
 					switch( this._maximizedTileLocation )
