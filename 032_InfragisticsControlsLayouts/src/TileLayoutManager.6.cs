@@ -915,14 +915,16 @@ namespace Infragistics.Controls.Layouts
                         // When the tile area alignment is Stretch, a row is widened, or a column
                         // lengthened, to at least the panel's TileAreaSize before its children are
                         // laid out.
-                        if (_manager._panel.GetHorizontalTileAreaAlignment() == HorizontalAlignment.Stretch)
+                        if (_manager._panel.GetHorizontalTileAreaAlignment() == HorizontalAlignment.Stretch &&
+                            !double.IsPositiveInfinity(area.Width))
                         {
                             _rect.Width = Math.Max(area.Width, _rect.Width);
                         }
                     }
                     else
                     {
-                        if (_manager._panel.GetVerticalTileAreaAlignment() == VerticalAlignment.Stretch)
+                        if (_manager._panel.GetVerticalTileAreaAlignment() == VerticalAlignment.Stretch &&
+                            !double.IsPositiveInfinity(area.Height))
                         {
                             _rect.Height = Math.Max(area.Height, _rect.Height);
                         }
