@@ -42,11 +42,10 @@ namespace Infragistics.Controls.Layouts
 		{
 			for (int i = 0, count = layoutItems.Count; i < count; i++)
 			{
-				LayoutItem li = (LayoutItem)layoutItems[i];
-				// The loop stops at the first null entry, so later items are left out of the
-				// snapshot.
+				LayoutItem li = layoutItems[i] as LayoutItem;
+				// Null or non-tile entries are skipped, so later items stay in the snapshot.
 				if (li == null)
-					return;
+					continue;
 				IGridBagConstraint gbc = li as IGridBagConstraint;
 
 				list.Add(
