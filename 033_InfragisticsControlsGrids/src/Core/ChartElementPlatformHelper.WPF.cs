@@ -253,7 +253,7 @@ namespace Infragistics.Controls.Grids.Core
                     secondaryAxis.MinimumValue = secMinValue;
                     // Setting these values makes the axis range change again, which runs this
                     // handler again.
-                    secondaryAxis.Interval = secInterval;
+                    secondaryAxis.Interval = intervalOut;
                     secondaryAxis.MaximumValue = secMaxValue;
                 }
             }));
