@@ -272,13 +272,13 @@ namespace Infragistics.Controls.Grids
             private void AddDVStockChartLineSeriesDescriptionsIfNeeded(Series excelSeriesHigh, Series excelSeriesLow, Series excelSeriesClose, Series excelSeriesOpen, Series excelSeriesVolume, List<SeriesDescription> seriesDescriptions, string xAxisref, string priceAxisRef, 
                 string volumeAxisRef = null)
             {
-                if (excelSeriesHigh != null && !(excelSeriesHigh.Line.Fill is ChartEmptyFill))
+                if (excelSeriesHigh != null && excelSeriesHigh.Line != null && !(excelSeriesHigh.Line.Fill is ChartEmptyFill))
                     seriesDescriptions.Add(GetDVStockLineSeriesDescription(excelSeriesHigh, STOCKCHART_MEMBER_PATH_HIGH, xAxisref, priceAxisRef));
-                if (excelSeriesLow != null && !(excelSeriesLow.Line.Fill is ChartEmptyFill))
+                if (excelSeriesLow != null && excelSeriesLow.Line != null && !(excelSeriesLow.Line.Fill is ChartEmptyFill))
                     seriesDescriptions.Add(GetDVStockLineSeriesDescription(excelSeriesLow, STOCKCHART_MEMBER_PATH_LOW, xAxisref, priceAxisRef));
-                if (excelSeriesClose != null && !(excelSeriesClose.Line.Fill is ChartEmptyFill))
+                if (excelSeriesClose != null && excelSeriesClose.Line != null && !(excelSeriesClose.Line.Fill is ChartEmptyFill))
                     seriesDescriptions.Add(GetDVStockLineSeriesDescription(excelSeriesClose, STOCKCHART_MEMBER_PATH_CLOSE, xAxisref, priceAxisRef));
-                if (excelSeriesOpen != null && !(excelSeriesOpen.Line.Fill is ChartEmptyFill))
+                if (excelSeriesOpen != null && excelSeriesOpen.Line != null && !(excelSeriesOpen.Line.Fill is ChartEmptyFill))
                     seriesDescriptions.Add(GetDVStockLineSeriesDescription(excelSeriesOpen, STOCKCHART_MEMBER_PATH_OPEN, xAxisref, priceAxisRef));
                 if (excelSeriesVolume != null && excelSeriesVolume.Line != null && !(excelSeriesVolume.Line.Fill is ChartEmptyFill))
                     seriesDescriptions.Add(GetDVStockLineSeriesDescription(excelSeriesVolume, STOCKCHART_MEMBER_PATH_VOLUME, xAxisref, volumeAxisRef));
@@ -1536,11 +1536,11 @@ namespace Infragistics.Controls.Grids
 
                     string seriesName = item.ExcelSeriesName;
 
-                    // Iterates over the y values. Each index is also used for xValues and sizes,
-                    // so those arrays must be at least as long.
+                    // Iterates over the y values. Each index is also used for sizes, so that array
+                    // must be at least as long; a missing x value becomes its 1-based position.
                     for (int i = 0; i < yValues.Length; i++)
                     {
-                        double xVal = xValues[i] is double ? (double)xValues[i] : (int)xValues[i];
+                        double xVal = i < xValues.Length ? (xValues[i] is double ? (double)xValues[i] : (int)xValues[i]) : i + 1;
                         double yVal = yValues[i] is double ? (double)yValues[i] : (int)yValues[i];
                         double radius = 0.0;
                         if (hasSizes)
