@@ -165,7 +165,7 @@ namespace Infragistics.Controls.Charts
 
 			// CornerRadius and possibly other types have a constructor that takes a single
 			// double and assigns it to all the values
-			if (propInfo.PropertyType != typeof(double))
+			if (value != null && propInfo.PropertyType != typeof(double))
 				typedValue = Activator.CreateInstance(propInfo.PropertyType, new object[] { value });
 
 			if (typedValue != null)
