@@ -74,13 +74,13 @@ namespace Infragistics.Controls.Charts
         protected override void InsertItem(int index, NodeBinder item)
         {
             // Attached before the base insert, so handlers raised by CollectionChanged already see
-            // the treemap. Treemap must be set before binders are inserted, because it is
-            // dereferenced below.
+            // the treemap. Treemap may still be unset here, in which case the grid step below is
+            // skipped.
             item.Treemap = Treemap;
             base.InsertItem(index, item);
             // Adds the binder as a child element of the treemap's grid. The Contains check avoids
             // adding the same binder twice.
-            if (Treemap.BindersGrid != null && !Treemap.BindersGrid.Children.Contains(item))
+            if (Treemap != null && Treemap.BindersGrid != null && !Treemap.BindersGrid.Children.Contains(item))
             {
                 Treemap.BindersGrid.Children.Add(item);
             }
