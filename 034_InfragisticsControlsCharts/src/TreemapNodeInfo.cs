@@ -685,12 +685,11 @@ namespace Infragistics.Controls.Charts
 				switch (action)
 				{
 				case FastItemsSourceEventAction.ItemRemoved:
-					// Positions are index-aligned between the source and Children. Repeated
-					// removal at a rising offset therefore shifts past removed items when e.Count
-					// is above 1.
+					// Positions are index-aligned between the source and Children. Each removal
+					// shifts the rest down, so every item is removed at the same position.
 					for (int i = 0; i < e.Count; i++)
 					{
-						this.RemoveNode(e.Position + i);
+						this.RemoveNode(e.Position);
 					}
 					break;
 				case FastItemsSourceEventAction.ItemAdded:
@@ -870,10 +869,7 @@ namespace Infragistics.Controls.Charts
 				return double.NaN;
 			}
 			double num = nodeBinder.RetrieveValue(item);
-			if (double.IsNaN(num) || num == 0.0)
-			{
-				this.IsAggregatedArea = true;
-			}
+			this.IsAggregatedArea = double.IsNaN(num) || num == 0.0;
 			return num;
 		}
 		
