@@ -53,9 +53,9 @@ namespace Infragistics.Controls.Charts
 					node.ClearValue(FrameworkElement.StyleProperty);
 				}
 				node.Text = node.NodeInfo.NodeBinder.RetrieveText(node.NodeInfo.DataContext);
-				// This goes straight to ToolTipService, so the ToolTip property, which
-				// OnMouseEnter opens, keeps its earlier value.
-				ToolTipService.SetToolTip(node, node.NodeInfo.NodeBinder.RetrieveToolTip(node.NodeInfo.DataContext));
+				// Setting the property updates ToolTipService through the property callback,
+				// and OnMouseEnter opens the ToolTip property.
+				node.ToolTip = node.NodeInfo.NodeBinder.RetrieveToolTip(node.NodeInfo.DataContext);
 			}
 			else
 			{
