@@ -461,8 +461,8 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
                 cell.CellFormat.Font.Bold = style == DialogFontStyle.Bold || style == DialogFontStyle.BoldItalic ? ExcelDefaultableBoolean.True : ExcelDefaultableBoolean.False;
             }
             cell.CellFormat.Font.ColorInfo = SelectedFontColorInfo;
-            // A null (mixed) strikeout is shown as struck out. Only an explicit false clears it.
-            cell.CellFormat.Font.Strikeout = (false == Strikeout) ? ExcelDefaultableBoolean.False : ExcelDefaultableBoolean.True;
+            // A null (mixed) strikeout is shown as not struck out. Only an explicit true sets it.
+            cell.CellFormat.Font.Strikeout = (true == Strikeout) ? ExcelDefaultableBoolean.True : ExcelDefaultableBoolean.False;
             // Subscript is checked first; the two setters keep at most one of them true.
             if (true == Subscript)
                 cell.CellFormat.Font.SuperscriptSubscriptStyle = FontSuperscriptSubscriptStyle.Subscript;
