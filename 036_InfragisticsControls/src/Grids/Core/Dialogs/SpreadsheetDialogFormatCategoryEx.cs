@@ -96,19 +96,23 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
 					}
 
 					var match = digitExpression.Match( subFormat );
-					// Each pass rebuilds the mask from the original subFormat, so only the last
-					// non-empty match's change remains.
+					// Each pass inserts the decimal part after its match in the accumulated mask,
+					// so every non-empty match keeps its change.
+					var newMask = subFormat;
+					int offset = 0;
 					while ( match != null )
 					{
 						if ( string.IsNullOrEmpty( match.Value ) == false )
 						{
-							format.Mask = subFormat.Replace( match.Value, match.Value + digitString ) + afterE;
+							newMask = newMask.Insert( match.Index + match.Length + offset, digitString.ToString() );
+							offset += digitString.Length;
+							format.Mask = newMask + afterE;
 						}
 
 						Match nextMatch = match.NextMatch();
 						if ( nextMatch != null )
 						{
-							if ( match.Value == nextMatch.Value )
+							if ( nextMatch.Success == false )
 							{
 								break;
 							}
