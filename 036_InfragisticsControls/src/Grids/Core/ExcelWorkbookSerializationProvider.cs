@@ -1448,7 +1448,7 @@ namespace Infragistics.Controls.Grids.Core
 							for (int col = wTgtRegion.FirstColumnIndex; col <= wTgtRegion.LastColumnIndex; col++)
 							{
 								int srcCol = regionMap.GetColumn(col - tgtFirstColIdx);
-								if (srcColumnBlock == null || srcCol > srcColumnBlock.LastColumnIndex)
+								if (srcColumnBlock == null || !srcColumnBlock.ContainsColumn((short)srcCol))
 									srcColumnBlock = wsSource.GetColumnBlock((short)srcCol);
 
 								int srcWidth = srcColumnBlock.Width;
