@@ -158,7 +158,7 @@ namespace Infragistics.Controls.Grids.Core {
 						// see if there is possibly an inner horzontal border
 						// first, in case the last row was fr, we don't need to do anything 
 						// because we already did before (of the if (ridx <= fr) above).
-						if (idx > 0) {
+						if (idx > fr) {
 							ihbv = builder.ProcessTwoItemBorder(ws, idx - 1, idx, fc, lc, nearRowEnumerator, farRowEnumerator, 
 								Wiz.CellFormatValue.BorderBottom, Wiz.CellFormatValue.BorderBottomColor,
 								Wiz.CellFormatValue.BorderTop, Wiz.CellFormatValue.BorderTopColor,
