@@ -167,10 +167,14 @@ namespace Infragistics.Controls.Grids.Core
                 // forceRowAllocation is false, iterates all the allocated rows
                 int count = 0;
 
-                // Counts only created rows inside each selected row range, so it matches what
-                // GetAllocatedRows yields.
+                // Counts only created rows inside each selected row range, with the same starting
+                // row that GetAllocatedRows uses, so it matches what GetAllocatedRows yields.
+                int lastProcessedRow = -1;
                 foreach (var range in _context.CellRegionMap.SourceRows)
-                    count += worksheet.Rows.GetItemsInRange(range.Start, range.End).Count();
+                {
+                    count += worksheet.Rows.GetItemsInRange(GetStartingRow(range.Start, lastProcessedRow, worksheet.Rows), range.End).Count();
+                    lastProcessedRow = range.End;
+                }
 
                 return count;
             }
