@@ -505,7 +505,10 @@ namespace Infragistics.Controls.Grids.Core
 
 				IGFormattedTextSpan childSpan = child as IGFormattedTextSpan;
 				if (childSpan != null)
-					ForEachRun(start, length, action, childSpan.Children);
+				{
+					int spanStart = Math.Max(start, childSpan.Start);
+					ForEachRun(spanStart, end - spanStart + 1, action, childSpan.Children);
+				}
 			}
 		}
 
@@ -528,7 +531,7 @@ namespace Infragistics.Controls.Grids.Core
 
 				// Only the last run of the innermost last span is checked; it must be a run.
 				IGFormattedTextSpan lastLeafSpan = Children[Children.Count - 1].GetLeafSpan();
-				if (lastLeafSpan != null)
+				if (lastLeafSpan != null && lastLeafSpan.Children.Count > 0)
 				{
 					IGFormattedTextRun lastRun = lastLeafSpan.Children[lastLeafSpan.Children.Count - 1] as IGFormattedTextRun;
 					if (lastRun.Length > 0)
