@@ -558,7 +558,7 @@ namespace Infragistics.Controls.Grids.Core
         /// </summary>
         private static void UpdateSelection(SpreadsheetSelection selection, bool isRow, SpreadsheetScrollRegion view, int newExtent)
         {
-            IList<IntRange> ranges = isRow ? selection.AllRows : selection.AllColumns;
+            var ranges = isRow ? selection.SelectedRows : selection.SelectedColumns;
             if (isRow ? selection.AreAllRowsSelected : selection.AreAllColumnsSelected)
                 view.SetItemExtentForAll(newExtent);
             else
