@@ -51,9 +51,9 @@ namespace Infragistics.Controls.Grids.Core
 				var ss = this.View.Owner.SpreadsheetOwnerState.Spreadsheet;
 				var ws = ss.SheetManager.Worksheet;
 				// The owner may decline to show the drop-down, in which case the click is ignored;
-				// GetButton can yield null when no button is under the point, and that null is
-				// passed on as it is.
-				if (ss.OnCellDropDownShowing(btn))
+				// GetButton can yield null when no button is under the point, and then no
+				// drop-down is shown.
+				if (btn != null && ss.OnCellDropDownShowing(btn))
 				{
 					// The tooltip is hidden before the menu opens so the two never overlap.
 					this.HideToolTip();
