@@ -50,7 +50,8 @@ namespace Infragistics.Controls.Grids.Core
 		{
 			if (shape.IsChart)
 			{
-				return this.Pane.Owner.SpreadsheetOwnerState.ChartAdapter.IsSupported(
+				var adapter = this.Pane.Owner.SpreadsheetOwnerState.ChartAdapter;
+				return adapter != null && adapter.IsSupported(
 					(Infragistics.Documents.Excel.WorksheetChart)shape.Shape);
 			}
 			// we can't render shape groups yet
