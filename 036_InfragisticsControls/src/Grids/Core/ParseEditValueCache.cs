@@ -252,7 +252,7 @@ namespace Infragistics.Controls.Grids.Core
                                 // Chunks are checked right to left against the group sizes; the
                                 // last size repeats for all further chunks. For sizes {3} and
                                 // "12,345,678" every chunk is at most 3 long, so it passes.
-                                int groupSizeIndex = Math.Min(i, groupSizes.Length - 1);
+                                int groupSizeIndex = Math.Min(numberChunks.Length - 1 - i, groupSizes.Length - 1);
                                 int groupSize = groupSizes[groupSizeIndex];
 
                                 // A size of zero means no further grouping, so that chunk is not
