@@ -348,7 +348,7 @@ namespace Infragistics.Controls.Grids.Core
                     var rowInfo = results[h];
                     // With skip blanks, a short row stops at its own length, so cells past its
                     // last field keep their values.
-                    int colCount = skipBlanks ? rowInfo.Length : sourceWidth;
+                    int colCount = skipBlanks ? Math.Min(rowInfo.Length, sourceWidth) : sourceWidth;
 
                     // The row index is offset from the top of the target and is never re-based for
                     // another sheet, so every sheet gets the same block.
@@ -556,7 +556,7 @@ namespace Infragistics.Controls.Grids.Core
 
                 // we also want to write out blanks if we were told to always skip blanks. otherwise the values get trimmed 
                 // over to start at the first row that had data...
-                for (; curIndex < Math.Min(heightSource.End, maxSourceRow); curIndex++)
+                for (; curIndex <= Math.Min(heightSource.End, maxSourceRow); curIndex++)
                 {
                     writer.WriteEmptyValues(srcWidthReduction - 1);
                     writer.EndLine(true);
