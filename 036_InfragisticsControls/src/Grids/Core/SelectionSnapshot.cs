@@ -99,7 +99,7 @@ namespace Infragistics.Controls.Grids.Core
                     // The new range is joined with the range of the current active cell, then
                     // widened to cover merged cells. It replaces the active range, and the active
                     // cell stays the same.
-                    SpreadsheetCellRange previous = SpreadsheetPaneManager.GetCellRange(activeCell.Row, activeCell.Column, ws);
+                    SpreadsheetCellRange previous = SpreadsheetPaneManager.GetCellRange(this.ActiveCell.Row, this.ActiveCell.Column, ws);
                     var ranges = this.CellRanges.ToList();
                     var union = range.Union(previous);
                     union = SpreadsheetPaneManager.ExtendRangeForMergedCells(ws, union, null);
