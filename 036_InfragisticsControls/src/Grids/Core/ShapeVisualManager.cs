@@ -158,7 +158,7 @@ namespace Infragistics.Controls.Grids.Core
 						return -1;
 					targetIndex++;
 				}
-				if( shape.Shapes != null )
+				if( shape.Shape.Visible && shape.Shapes != null )
 				{
 					targetIndex = this.AreVisibleShapesDirty( shape.Shapes, targetIndex );
 					if( targetIndex < 0 )
