@@ -817,14 +817,14 @@ namespace Infragistics.Controls.Grids.Core
 								object value = row.GetCellValue(cellRange.FirstColumn);
 
 								// A null value returns false, and the callers treat false as the
-								// end of the run. An empty cell therefore ends the scan, and so
-								// does a duplicate text.
+								// end of the run. An empty cell therefore ends the scan, while
+								// a duplicate text is skipped and the scan goes on.
 								if (value == null)
 									return false;
 
 								string valueStr = row.GetCellText(cellRange.FirstColumn, TextFormatMode.IgnoreCellWidth);
 								if (uniqueTexts.Contains(valueStr))
-									return false;
+									return true;
 
 								uniqueTexts.Add(valueStr);
 								return true;
@@ -843,7 +843,7 @@ namespace Infragistics.Controls.Grids.Core
 						{
 							nextRowIndex = cellRange.FirstRow - 1;
 							// Rows are walked upward from the row just above the cell. The scan
-							// stops at the first empty cell or the first repeated text, so only
+							// stops at the first empty cell, so only
 							// the unbroken run next to the cell is gathered.
 							foreach (WorksheetRow row in worksheet.Rows.GetItemsInRange(areaStart, cellRange.FirstRow - 1, false))
 							{
