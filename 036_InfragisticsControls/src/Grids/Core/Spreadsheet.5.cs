@@ -636,7 +636,7 @@ internal partial class Spreadsheet : PropertyChangeNotifierExtended, IWidgetInte
             if ((statesToQuery.High & GetHighBits(SpreadsheetStates.CanMergeCells | SpreadsheetStates.MergeCellsChecked)) != 0 && _sheetManager.ActivePane != null)
             {
                 var selection = _sheetManager.ActivePane.Selection;
-                if ((statesToQuery.High & GetHighBits(SpreadsheetStates.CanMergeCells)) != 0 && selection.CellRanges.Count > 1)
+                if ((statesToQuery.High & GetHighBits(SpreadsheetStates.CanMergeCells)) != 0 && (selection.CellRanges.Count > 1 || (selection.CellRanges.Count == 1 && !selection.CellRanges[0].IsSingleCell)))
                     state.High |= GetHighBits(SpreadsheetStates.CanMergeCells);
 
                 if ((statesToQuery.High & GetHighBits(SpreadsheetStates.MergeCellsChecked)) != 0 && selection.CellRanges.Count == 1 && selection.ActiveCellAsRange == selection.CellRanges[0])
