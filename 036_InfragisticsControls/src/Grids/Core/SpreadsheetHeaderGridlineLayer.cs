@@ -137,8 +137,10 @@ namespace Infragistics.Controls.Grids.Core
                     previousState = headerState;
                 }
 
-                if (count > 0)
+                if (count > 1)
                     allIds[count - 1] = allIds[count - 2];
+                else
+                    allIds[count - 1] = normalId;
 
                 if (isCol)
                 {
