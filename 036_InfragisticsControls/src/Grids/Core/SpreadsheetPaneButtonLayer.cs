@@ -287,9 +287,9 @@ namespace Infragistics.Controls.Grids.Core
 			double x2 = paneColumn.GetRelativeOffset(range.LastColumn, false, true) * zoomLevel;
 
 			double y1 = paneRow.GetRelativeOffset(range.FirstRow, true, true) * zoomLevel;
-			// Both edges come from FirstRow, so the button sits in the range's first row even when
-			// the range covers several rows.
-			double y2 = paneRow.GetRelativeOffset(range.FirstRow, false, true) * zoomLevel;
+			// The bottom edge comes from LastRow, so the button sits at the bottom of the range even
+			// when the range covers several rows.
+			double y2 = paneRow.GetRelativeOffset(range.LastRow, false, true) * zoomLevel;
 
 			// Height is capped at 17 and never goes below 0. For example, a 20-unit row with
 			// extraBottom 2 gives min(17, 18) = 17.
