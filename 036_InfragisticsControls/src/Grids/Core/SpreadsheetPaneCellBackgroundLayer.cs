@@ -174,9 +174,9 @@ namespace Infragistics.Controls.Grids.Core
 									// snap the right and bottom to the cell's boundary - don't want to cover the border.
 									if (cell == null || !cell.IsMergedCell)
 									{
-										if (indexY != countY - 1 && cellInfo[indexY + 1, indexX].Background != null)
+										if (indexY != countY && cellInfo[indexY + 1, indexX].Background != null)
 											bottom -= dpiFactor;
-										if (indexX != countX - 1 && cellInfo[indexY, indexX + 1].Background != null)
+										if (indexX != countX && cellInfo[indexY, indexX + 1].Background != null)
 											right -= dpiFactor;
 									}
 
