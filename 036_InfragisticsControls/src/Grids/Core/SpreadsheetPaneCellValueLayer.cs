@@ -57,6 +57,18 @@ namespace Infragistics.Controls.Grids.Core
 			double left, double top,
 			double right, double bottom)
 		{
+			if (value == null)
+			{
+				if (dv.Drawing != null)
+				{
+					using (dv.RenderOpen())
+					{
+					}
+				}
+
+				return;
+			}
+
 			// The row and column are kept on the visual so AddCellLocations can map its drawn
 			// bounds back to a cell.
 			dv.RowIndex = value.StartRowIndex;
