@@ -150,10 +150,9 @@ namespace Infragistics.Controls.Grids.Core
                                 switch (cellValueInfo.VerticalAlignment)
                                 {
                                     case VerticalCellAlignment.Top:
-                                        // In the Top case, 'top' is moved instead of iconTopSide,
-                                        // so the icon stays at the cell top while the clip
-                                        // rectangle passed below starts lower.
-                                        top = top + iconVerticalPaddingOffset;
+                                        // In the Top case, the icon is moved down by the padding
+                                        // while the clip rectangle keeps the cell top.
+                                        iconTopSide = top + iconVerticalPaddingOffset;
                                         break;
                                     case VerticalCellAlignment.Center:
                                         iconTopSide = top + (bottom -top) / 2.0 - iconSize / 2.0;
