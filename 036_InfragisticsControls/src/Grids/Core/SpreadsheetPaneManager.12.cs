@@ -566,10 +566,10 @@ namespace Infragistics.Controls.Grids.Core
 		{
 			if (ws.IsProtected)
 			{
-				// In the row checks, maxColumnIndex is MaxCount, not MaxCount - 1, so the column
-				// range passed on extends one past the last valid index. The column checks below
+				// In the row checks, maxColumnIndex is MaxCount - 1, so the column range passed
+				// on ends at the last valid index. The column checks below likewise
 				// use MaxCount - 1 for rows.
-				int columnIndex0 = 0, maxColumnIndex = ws.Columns.MaxCount;
+				int columnIndex0 = 0, maxColumnIndex = ws.Columns.MaxCount - 1;
 
                 // performance: pass in the collection of locked cell info for the specified worksheet so we dont 
                 // have to do a dictionary lookup when processing individual ranges
@@ -647,8 +647,8 @@ namespace Infragistics.Controls.Grids.Core
 
 					hasBlocksWithNoRow = true;
 				}
-				else
-					nextRow++;
+
+				nextRow = rowIndex + 1;
 
 				int nextColumn = startColumn;
 				bool rowHasFormat = row.HasCellFormat;
