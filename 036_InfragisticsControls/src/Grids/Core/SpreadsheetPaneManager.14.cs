@@ -78,7 +78,7 @@ namespace Infragistics.Controls.Grids.Core
                         //
                         for (int j = i + 1; j < rangesToProcess.Length; j++)
                         {
-                            if (range.Contains(rangesToProcess[j]))
+                            if (rangesToProcess[j].Contains(range))
                             {
                                 foundLargerRange = true;
                                 break;
@@ -769,7 +769,7 @@ namespace Infragistics.Controls.Grids.Core
                 {
                     // Other rotations cannot show an indent, so the rotation is reset and the
                     // indent starts from 0.
-                    cv.Rotation = 0;
+                    fmt.SetRotation(0, true, mergeOptions);
                     indent = 0;
                 }
 
