@@ -778,7 +778,7 @@ namespace Infragistics.Controls.Grids.Core
 							// A cell is reset when it has its own non-Normal format or when its
 							// column block is formatted.
 							if ((cell.HasFormat && cell.CellFormatData != normalCellFormatData) ||
-								checkBlocks[blockIndex - firstColIndex])
+								(checkBlocks != null && checkBlocks[blockIndex - firstColIndex]))
 							{
 								row.GetCellFormatInternal(cell.ColumnIndex).FormatOptions = WorksheetCellFormatOptions.None;
 								row.GetCellFormatInternal(cell.ColumnIndex).Style = defaultStyle;
