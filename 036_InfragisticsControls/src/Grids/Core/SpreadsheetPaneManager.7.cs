@@ -309,10 +309,14 @@ namespace Infragistics.Controls.Grids.Core
                             {
                                 lastVisibleRow = row.Index;
                             }
-                            else if (lastVisibleRow != row.Index - 1)
+                            else if ((lastVisibleRow ?? firstVisibleRow) != row.Index - 1)
                             {
                                 isNextRowInRangeHidden = true;
                                 break;
+                            }
+                            else
+                            {
+                                lastVisibleRow = row.Index;
                             }
                         }
                         // No row ending the run was found. With hidden default rows, only
