@@ -901,9 +901,9 @@ namespace Infragistics.Controls.Grids.Core
         {
             SpreadsheetSelection activeSelection = this.ActivePane.Selection;
 
-            // If one of the selected tabs is protected and doesn't allow inserting 
+            // If one of the selected tabs is protected and doesn't allow resizing 
             // rows or columns then notify the user that the action is not allowed.
-            if (this.GetSelectedTabProtectionState(rows ? WorksheetProtectionType.InsertingRows : WorksheetProtectionType.InsertingColumns) != true)
+            if (this.GetSelectedTabProtectionState(rows ? WorksheetProtectionType.ResizeRows : WorksheetProtectionType.ResizeColumns) != true)
             {
                 _onPrompt(new SpreadsheetUserPromptInfo(SpreadsheetUserPromptTrigger.InvalidProtectedWorksheetChange, null, null, null, false));
                 return;
