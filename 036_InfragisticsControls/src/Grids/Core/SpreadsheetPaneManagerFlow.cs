@@ -78,13 +78,13 @@ namespace Infragistics.Controls.Grids.Core
 
 				// Only an unfrozen pane tracks a scrolled end index. A frozen pane always shows
 				// its whole content, so nothing past its end is out of view.
-				if (!firstRegion.IsFrozen)
+				if (!measureOnly && !firstRegion.IsFrozen)
 				{
 					firstRegion.EndIndex =
 						(firstRegion.ItemPositions.Count == 0 ?
 						firstRegion.StartIndex : firstRegion.ItemPositions.Last().Index);
 				}
-				else
+				else if (!measureOnly)
 				{
 					firstRegion.EndIndexOutOfViewExtent = 0;
 				}
