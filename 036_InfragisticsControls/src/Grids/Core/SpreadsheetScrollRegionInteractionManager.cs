@@ -183,7 +183,7 @@ namespace Infragistics.Controls.Grids.Core
 				if (scrollRegion.NextVisibleItemIndex == null)
 				{
 					// If this item is not the last hidden item.
-					if (scrollRegion.ItemPositions.Last().Index < scrollRegion.MaxItemIndex)
+					if (scrollRegion.ItemPositions.Any() && scrollRegion.ItemPositions.Last().Index < scrollRegion.MaxItemIndex)
 					{
 						// Set the value passed to the autosize method to the max index, so all following hidden
 						// items will also be resized.
