@@ -349,7 +349,6 @@ namespace Infragistics.Controls.Grids.Core
             else if (!isLeftButton && _worksheet.IsTabSelected)
             {
                 // Right-clicking the tab should not change the active tab. However, if the tab is not selected, we want to select it.
-                wb.WindowOptions.SetSelectedSheet(_worksheet, false);
                 return;
             }
 
