@@ -136,16 +136,16 @@ namespace Infragistics.Controls.Grids.Core
             if (oldState != newState)
             {
                 // Pixel-level scrolling lasts only while decelerating, so inertia moves smoothly
-                // and item snapping resumes afterwards. Both regions must be non-null here.
+                // and item snapping resumes afterwards. A null region is skipped.
                 if (oldState == TouchState.Decelerating)
                 {
-                    _rowScrollRegion.ScrollInfo.ExitPixelLevelScrolling();
-                    _columnScrollRegion.ScrollInfo.ExitPixelLevelScrolling();
+                    if (_rowScrollRegion != null) _rowScrollRegion.ScrollInfo.ExitPixelLevelScrolling();
+                    if (_columnScrollRegion != null) _columnScrollRegion.ScrollInfo.ExitPixelLevelScrolling();
                 }
                 else if (newState == TouchState.Decelerating)
                 {
-                    _rowScrollRegion.ScrollInfo.EnterPixelLevelScrolling();
-                    _columnScrollRegion.ScrollInfo.EnterPixelLevelScrolling();
+                    if (_rowScrollRegion != null) _rowScrollRegion.ScrollInfo.EnterPixelLevelScrolling();
+                    if (_columnScrollRegion != null) _columnScrollRegion.ScrollInfo.EnterPixelLevelScrolling();
                 }   
             }
             // Base handling runs after the pixel-level mode is switched.
