@@ -427,9 +427,9 @@ namespace Infragistics.Controls.Grids.Core
 
                 // Width is converted from EMU to twips to pixels and clamped to at least one
                 // pixelSize, then scaled by pixelSize. Example: pixelSize 0.5 and a converted
-                // width of 2 give a thickness of 1. This dereferences worksheet even though book
-                // above allows null.
-                widthTwips = Math.Max(Workbook.ConvertTwipsToPixels(worksheet.Workbook, widthTwips, true, true), pixelSize);
+                // width of 2 give a thickness of 1. The workbook may be null when there is no
+                // worksheet.
+                widthTwips = Math.Max(Workbook.ConvertTwipsToPixels(book, widthTwips, true, true), pixelSize);
 
                 pen = new Pen(brush, pixelSize * widthTwips);
             }
@@ -851,7 +851,6 @@ namespace Infragistics.Controls.Grids.Core
                     resetList = new List<DependencyProperty>();
 
                 resetList.Add(prop);
-                break;
             }
 
             // bail if there's nothing to do
