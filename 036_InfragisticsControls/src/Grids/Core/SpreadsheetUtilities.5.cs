@@ -555,7 +555,7 @@ namespace Infragistics.Controls.Grids.Core
 												ts = ExcelCalcValue.ExcelDateToTimeOfDay(d, true);
 												if (ts != null)
 												{
-													if (ts.Value.TotalDays >= 1.0)
+													if (d >= 1.0)
 														dt = temporalDT;
 												}
 											}
