@@ -706,8 +706,8 @@ namespace Infragistics.Controls.Grids.Core
         }
 
         /// <summary>
-        /// Recomputes the column formula of each table column whose whole data area lies inside one
-        /// of the edited regions; tables named in tablesToSkip are ignored.
+        /// Recomputes the column formula of each table column whose data area intersects one of
+        /// the edited regions; tables named in tablesToSkip are ignored.
         /// </summary>
         internal static void UpdateTableColumnFormula(Worksheet ws, WorksheetRegionAddress[] regions,
             HashSet<string> tablesToSkip = null)
@@ -737,9 +737,9 @@ namespace Infragistics.Controls.Grids.Core
                     // walk thru the columns
                     foreach (var column in table.Columns)
                     {
-                        // A column is only collected when the region covers its whole data area; a
-                        // region that covers part of a column leaves that column alone.
-                        if (false == range.Contains(column.DataAreaRegion.Address))
+                        // A column is collected when the region covers any part of its data area,
+                        // so editing a few of its cells still rechecks the column formula.
+                        if (false == range.IntersectsWith(column.DataAreaRegion.Address))
                             continue;
 
                         if (columnsToUpdate == null)
