@@ -65,8 +65,10 @@ namespace Infragistics.Controls.Grids.Core
 			{
 				// An ExternalException is what GDI+ throws when it cannot encode in the requested
 				// format. Retrying once with the bitmap's own format is enough, and if that format
-				// already failed, null is returned so there is no endless recursion.
-				if (bitmap.RawFormat == preferredFormat)
+				// already failed, null is returned so there is no endless recursion. An in-memory
+				// bitmap's own format is saved as a bmp, so a failed bmp counts as its own format.
+				if (preferredFormat == null || bitmap.RawFormat.Guid == preferredFormat.Guid ||
+					(bitmap.RawFormat.Guid == System.Drawing.Imaging.ImageFormat.MemoryBmp.Guid && preferredFormat.Guid == System.Drawing.Imaging.ImageFormat.Bmp.Guid))
 					return null;
 
 				return ConvertToImageSource(bitmap, bitmap.RawFormat);
