@@ -376,7 +376,7 @@ namespace Infragistics.Controls.Grids.Core
                 }
                 // Stops at the first row holding data; the rows before it are empty and can be
                 // absorbed by a resize.
-                if (indexOfFirstRowWithContent > range.LastRowIndex)
+                if (indexOfFirstRowWithContent < range.LastRowIndex + numberOfRowsToAdd)
                 {
                     break;
                 }
