@@ -570,10 +570,10 @@ namespace Infragistics.Controls.Grids.Core
 			_sheetsToSave = new ReadOnlyCollection<Sheet>( sheetsToSaveNonGeneric );
 
 			Worksheet activeWorksheet = workbook.WindowOptions.SelectedWorksheet;
-			// When no selected worksheet is set, or it is a worksheet, the first tab-selected
+			// When no selected worksheet is set, or it is not a worksheet, the first tab-selected
 			// worksheet is used instead. With no tab-selected worksheets the map stays null and
 			// both selection flags stay false.
-			if( activeWorksheet == null || activeWorksheet.Type == SheetType.Worksheet )
+			if( activeWorksheet == null || activeWorksheet.Type != SheetType.Worksheet )
 				activeWorksheet = worksheetsToSaveNonGeneric.FirstOrDefault( );
 			if( activeWorksheet != null )
 			{
