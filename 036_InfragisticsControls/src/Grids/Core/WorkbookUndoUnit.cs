@@ -58,8 +58,8 @@ namespace Infragistics.Controls.Grids.Core
             // Writing the old value goes back through the change info, which may itself record a
             // new unit for the reverse direction.
             this._changeInfo.SetValue(this._context, this._oldValue);
-            // Always returns false, whatever SetValue did.
-            return false;
+            // Reports that the old value was written back.
+            return true;
         }
 
         /// <summary>
