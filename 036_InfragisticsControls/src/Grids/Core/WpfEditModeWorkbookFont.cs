@@ -67,14 +67,14 @@ namespace Infragistics.Controls.Grids.Core
             var fontWeight = GetPropertyValue(range, TextBlock.FontWeightProperty, default(FontWeight?));
             // When reading the whole selection, TextRange returns UnsetValue for a property that
             // differs across it, and the null fallback then means mixed; with useStartOnly a null
-            // instead maps to Default.
-            if (fontWeight == null && useStartOnly)
+            // instead falls back to the editor's value.
+            if (fontWeight == null && !useStartOnly)
                 fontInfo.Bold = ExcelDefaultableBoolean.Default;
             else
                 fontInfo.Bold = (fontWeight ?? editor.FontWeight) == FontWeights.Bold ? ExcelDefaultableBoolean.True : ExcelDefaultableBoolean.False;
 
             var fontStyle = GetPropertyValue(range, TextBlock.FontStyleProperty, default(FontStyle?));
-            if (fontStyle == null && useStartOnly)
+            if (fontStyle == null && !useStartOnly)
                 fontInfo.Italic = ExcelDefaultableBoolean.Default;
             else
                 fontInfo.Italic = (fontStyle ?? editor.FontStyle) == FontStyles.Italic ? ExcelDefaultableBoolean.True : ExcelDefaultableBoolean.False;
