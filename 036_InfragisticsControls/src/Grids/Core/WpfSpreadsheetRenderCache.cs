@@ -173,8 +173,8 @@ namespace Infragistics.Controls.Grids.Core
             IGTextSource textSource = new SheetFormattedTextSource(text, formattedTextDocument.Children[0], true, workbook, 1.0 / 15.0);
             TextRunProperties firstProps = textSource.GetTextRun(0).Properties;
             IGTextParagraphProperties pp = new IGTextParagraphProperties(FlowDirection.LeftToRight, firstProps, textWrapping, textAlignment);
-            // An available width of 0 is passed here regardless of availableWidth.
-            MultilineFormattedText fmtText = new MultilineFormattedText(textSource, firstRunProperties, pp, 0, textSource.Length, Control.TextFormatter);
+            // The caller's available width is passed through for layout.
+            MultilineFormattedText fmtText = new MultilineFormattedText(textSource, firstRunProperties, pp, availableWidth, textSource.Length, Control.TextFormatter);
 
             return new WpfSpreadsheetText(fmtText, firstRunProperties);
         }
