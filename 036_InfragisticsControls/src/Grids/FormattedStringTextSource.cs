@@ -716,7 +716,7 @@ namespace Infragistics.Controls.Grids
                     _runs.Add(new TextEndOfParagraph(carriageLength, runProperties));
 
                     // Increment the index for subsequent text cursors...
-                    curIndex = (curCharIndex + carriageReturnIndex + carriageLength) - carriageReturnLength;
+                    curIndex = carriageReturnIndex + carriageLength;
                 }
             }
 
