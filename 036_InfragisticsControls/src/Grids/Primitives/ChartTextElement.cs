@@ -97,10 +97,10 @@ namespace Infragistics.Controls.Grids.Primitives
         {
             Size renderSize = this.RenderSize;
 
-            // The cached text is reused while the render width matches the last requested width.
+            // The cached text is reused while the requested width matches the last requested width.
             // When they differ it is rebuilt, unless the last request was unconstrained and the
             // new width is also infinite or no wider than the text already measured.
-            if (_formattedText != null && renderSize.Width != _lastWidth)
+            if (_formattedText != null && width != _lastWidth)
             {
                 if (!double.IsInfinity(_lastWidth) ||
                     (!double.IsInfinity(width) && !(width <= _formattedText.WidthIncludingTrailingWhitespace)))
