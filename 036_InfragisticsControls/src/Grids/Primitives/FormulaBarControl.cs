@@ -293,6 +293,18 @@ namespace Infragistics.Controls.Grids.Primitives
             // callback already sees the connection.
             this._spreadsheetControl = spreadsheetControl;
 
+            // The parts copy the spreadsheet reference, so they are reconnected to pick up the new one.
+            if (this._formulaBarNameBox != null)
+            {
+                this._formulaBarNameBox.Initialize(null);
+                this._formulaBarNameBox.Initialize(this);
+            }
+            if (this._formulaBarTextEditor != null)
+            {
+                this._formulaBarTextEditor.Initialize(null);
+                this._formulaBarTextEditor.Initialize(this);
+            }
+
             if (spreadsheetControl == null)
             {
                 // Clearing the bindings drops the CellEditMode binding, so CellEditMode returns to
