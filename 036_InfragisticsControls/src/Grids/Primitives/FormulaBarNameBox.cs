@@ -202,7 +202,7 @@ namespace Infragistics.Controls.Grids.Primitives
 		private void Connect()
 		{
 			var formulaBarControl = this.FormulaBarControl;
-			if (formulaBarControl == null || this._nameBoxCombo == null)
+			if (formulaBarControl == null || this._nameBoxCombo == null || this.SpreadsheetControl == null)
 				return;
 
 			// The binding is one-way: the name box only shows the spreadsheet's NameBoxValue.
@@ -234,6 +234,9 @@ namespace Infragistics.Controls.Grids.Primitives
 			BindingOperations.ClearAllBindings(this);
 
 			var nameBoxCombo = this._nameBoxCombo;
+			if (nameBoxCombo == null)
+				return;
+
 			nameBoxCombo.ItemsSource = null;
 
 			nameBoxCombo.KeyDown -= this.OnNameBoxComboKeyDown;
