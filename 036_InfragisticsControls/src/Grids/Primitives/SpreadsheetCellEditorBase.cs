@@ -90,7 +90,7 @@ namespace Infragistics.Controls.Grids.Primitives
                 {
                     SpreadsheetCellEditorBase editor = (SpreadsheetCellEditorBase)o;
                     editor._inKeyDownCount++;
-                }));
+                }), true);
 
             // Outside edit mode every command is answered from the spreadsheet's mapping.
             // ContinueRouting lets ancestors still see the command when the editor reports it
@@ -386,8 +386,8 @@ namespace Infragistics.Controls.Grids.Primitives
                     break;
             }
 
-            // Base key handling runs only when not editing and the key is still unhandled.
-            if (isInEditMode || e.Handled)
+            // Base key handling runs only when the key is still unhandled.
+            if (e.Handled)
                 return;
 
             base.OnKeyDown(e);
