@@ -372,6 +372,9 @@ namespace Infragistics.Controls.Grids.Primitives
 		{
 			_tabItemContentTemplateSelector = new TabItemContentTemplateSelector(this);
 
+			if (_formatCellsDialogViewModel == null)
+				return;
+
 			if (_formatCellsDialogViewModel.IsNumberTabVisible)
 				AddTab("FormatCellsDialog_NumberTabCaption", FormatCellsDialogTab.Number);
 
