@@ -186,7 +186,7 @@ namespace Infragistics.Controls.Grids.Primitives
         private static void CanExecuteCommandHandler(object sender, CanExecuteRoutedEventArgs e)
 		{
 			SpreadsheetSortDialogControl instance = sender as SpreadsheetSortDialogControl;
-			SpreadsheetSortDialogViewModel sortDialogViewModel = instance.sortDialogViewModel;
+			SpreadsheetSortDialogViewModel sortDialogViewModel = null != instance ? instance.sortDialogViewModel : null;
 
 			e.CanExecute = false;
 
@@ -208,19 +208,19 @@ namespace Infragistics.Controls.Grids.Primitives
                 {
                     // For example, CanMoveUp is expected to be false for the first level and
                     // CanMoveDown for the last, so the buttons disable themselves.
-                    e.CanExecute = sortDialogViewModel.CanCopyLevel;
+                    e.CanExecute = null != sortDialogViewModel && sortDialogViewModel.CanCopyLevel;
                 }
                 else if (e.Command == DeleteLevelCommand)
                 {
-                    e.CanExecute = sortDialogViewModel.CanDeleteLevel;
+                    e.CanExecute = null != sortDialogViewModel && sortDialogViewModel.CanDeleteLevel;
                 }
                 else if (e.Command == MoveDownCommand)
                 {
-                    e.CanExecute = sortDialogViewModel.CanMoveDown;
+                    e.CanExecute = null != sortDialogViewModel && sortDialogViewModel.CanMoveDown;
                 }
                 else if (e.Command == MoveUpCommand)
                 {
-                    e.CanExecute = sortDialogViewModel.CanMoveUp;
+                    e.CanExecute = null != sortDialogViewModel && sortDialogViewModel.CanMoveUp;
                 }
                 else if (e.Command == ShowOptionsDialogCommand)
                 {
@@ -344,9 +344,14 @@ namespace Infragistics.Controls.Grids.Primitives
                         case "Cell Color":
                         case "Font Color":
                         case "Conditional Formatting Icon":
-                            // This indexes into the realised rows. It depends on the failing row
-                            // being realised and on the visual order matching the condition order.
-                            Infragistics.Windows.Utilities.GetDescendantFromName(this.GetSortCriteriaRows()[sortConditionIndex], "cboColor").Focus();
+                            // The failing level is scrolled into view so its row is realised, and
+                            // the row is then taken by its item index.
+                            DataGrid conditionsDataGrid = Infragistics.Windows.Utilities.GetDescendantFromName(this, "grdSortConditions") as DataGrid;
+                            conditionsDataGrid.ScrollIntoView(conditionsDataGrid.Items[sortConditionIndex]);
+                            conditionsDataGrid.UpdateLayout();
+                            DataGridRow failingRow = conditionsDataGrid.ItemContainerGenerator.ContainerFromIndex(sortConditionIndex) as DataGridRow;
+                            if (null != failingRow)
+                                Infragistics.Windows.Utilities.GetDescendantFromName(failingRow, "cboColor").Focus();
 
                             break;
                     }
