@@ -363,10 +363,10 @@ namespace Infragistics.Controls.Grids.Primitives
 		{
 			SpreadsheetTabItemPanel panel = PresentationUtilities.GetVisualAncestor<SpreadsheetTabItemPanel>(this);
 
-			if (panel != null)
+			if (panel != null && e.ChangedButton != MouseButton.Left)
 			{
-				// Any button press is offered to the layout manager; it is marked handled only
-				// when the manager took it.
+				// Presses of other buttons are offered to the layout manager here (the left button
+				// is forwarded by its own handler); it is marked handled only when the manager took it.
 				if (panel.LayoutManager.OnMouseDownTab(new MouseProxy(this, e), this))
 				{
 					e.Handled = true;
