@@ -421,6 +421,11 @@ namespace Infragistics.Controls.Grids.Primitives
                         if (null == SelectedColorInfo || Colors.Transparent == SelectedColorInfo.GetResolvedColor(this.ThemeColorPickerControlViewModel.Workbook))
                         {
                             this.IsNoColorSelected = true;
+                        }
+                        else
+                        {
+                            this.IsNoColorSelected = false;
+                            this.IsColorSelected = true;
                         }                        
                     }
                     break;
