@@ -154,8 +154,10 @@ namespace Infragistics.Controls.Grids
 					this.Sync_ColorSortingCriteriaListItems_Add(appendedItem);
 					break;
 				case NotifyCollectionChangedAction.Reset:
-					// Reset empties the copy without reading the source again.
+					// Reset empties the copy and fills it again from the source.
 					this.colorSortingCriteriaListItems.Clear();
+					foreach (var resetItem in this.Implementation.ColorSortingCriteriaListItems)
+						this.Sync_ColorSortingCriteriaListItems_Add(resetItem);
 					break;
 				case NotifyCollectionChangedAction.Remove:
 					// Removal by OldStartingIndex depends on the copy having the same order as the
