@@ -205,7 +205,7 @@ namespace Infragistics.Controls.Grids
 			{
 				// Only reached for ids defined in SpreadsheetContextMenuArea, which is where the
 				// inner provider indexer is used.
-				resource = _innerProvider[id];
+				resource = _innerProvider[(SpreadsheetContextMenuArea)id];
 			}
 
 			if (resource != null)
