@@ -66,12 +66,10 @@ namespace Infragistics.Controls.Grids.VisualData
 		/// <returns>A serialized representation of structure this class represents as a javascript object literal.</returns>
 		public override string Serialize()
 		{
-			// Shapes is passed as an already serialized string, so it takes the string branch of
-			// SerializeValue. If there are no shapes, that string is null and the "shapes"
-			// property is omitted.
+			// Shapes is passed as a list, like Items, so it is serialized as an array.
 			return SpreadsheetVisualData.SerializeValues(
 				new string[] { "relativeBounds", "items", "shapes" },
-				new object[] { this.RelativeBounds, this.Items, SpreadsheetVisualData.SerializeItems(this.Shapes) });
+				new object[] { this.RelativeBounds, this.Items, this.Shapes });
 
 		}
 
