@@ -97,8 +97,11 @@ namespace Infragistics.Controls.Grids.VisualData
 			if (value is DateTime)
 				return ((DateTime)value).ToString("o"); // o is round-trip date time string
 			
+			if (value is bool)
+				return (bool)value ? "true" : "false";
+
 			// Uses the invariant culture, so 1.5 is always written as "1.5", never "1,5". A bool
-			// is written as "True" or "False".
+			// is handled above and written as "true" or "false".
 			if (value is IConvertible)
 				return ((IConvertible)value).ToString(System.Globalization.CultureInfo.InvariantCulture);
 
