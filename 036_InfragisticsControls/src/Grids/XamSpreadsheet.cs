@@ -1868,12 +1868,12 @@ namespace Infragistics.Controls.Grids
 		#region Private
 
 		/// <summary>
-		/// The control passes itself as the parameter only to SpreadsheetCommandSource commands;
+		/// The control passes itself as the parameter only to SpreadsheetCommandBase commands;
 		/// other sources get null.
 		/// </summary>
 		private object GetCommandParameter(CommandSource source)
 		{
-			if (source.Command is SpreadsheetCommandSource)
+			if (source.Command is SpreadsheetCommandBase)
 				return this;
 
 			return null;
