@@ -84,11 +84,11 @@ namespace Infragistics.AutomationPeers
 					#region OnSubObjectPropertyChanged
 					private void OnSubObjectPropertyChanged(object sender, string property, object extraInfo)
 					{
-						// A change to the visible tab set tells clients to requery the selection.
+						// A change to the visible or selected tab set tells clients to requery the selection.
 						// Other property changes are ignored.
 						if (sender is System.Collections.Generic.IEnumerable<Infragistics.Controls.Grids.Core.SpreadsheetTabInfo> && extraInfo is System.Collections.Specialized.NotifyCollectionChangedEventArgs)
 						{
-							if (null != _tabManager && sender == _tabManager.VisibleTabs)
+							if (null != _tabManager && (sender == _tabManager.VisibleTabs || sender == _tabManager.SelectedTabs))
 							{
 								this.RaiseAutomationEvent(System.Windows.Automation.Peers.AutomationEvents.SelectionPatternOnInvalidated);
 							}
