@@ -77,7 +77,7 @@ namespace Infragistics.Controls.Primitives
 
             // Stored even when unchanged, so GetRelativeLastWindowOffset always starts from the
             // latest offset.
-            _lastUnadjustedWindowOffset = _newOffset;
+            _lastUnadjustedWindowOffset = offset;
             // The callback runs only when the adjusted offset actually changes.
             if (_newOffset != this.LastWindowOffset)
             {
