@@ -195,7 +195,7 @@ namespace Infragistics.Controls.Primitives
                     break;
 
                 case "Viewport":
-                    _scrollBar.SetViewportSize(_scrollInfo.Viewport);
+                    _scrollBar.SetViewportSize(double.IsInfinity(_scrollInfo.Viewport) ? _scrollInfo.Maximum : _scrollInfo.Viewport);
                     break;
 
                 // The bar takes no direct update for these properties. It follows Maximum,
