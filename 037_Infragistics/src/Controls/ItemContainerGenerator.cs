@@ -74,13 +74,16 @@ namespace Infragistics.Controls {
             get { return this._source; }
             set {
                 if (value != this._source) {
-                    // Swapping the source only moves the subscription; existing containers are
-                    // left as they are.
+                    // Swapping the source moves the subscription and rebuilds the container list,
+                    // reusing existing containers where the item is still present.
                     if (this._source is INotifyCollectionChanged) ((INotifyCollectionChanged)this._source).CollectionChanged -= this.OnSourceItemsChanged;
 
                     this._source = value;
 
                     if (this._source is INotifyCollectionChanged) ((INotifyCollectionChanged)this._source).CollectionChanged += this.OnSourceItemsChanged;
+
+                    this.ResetList();
+                    this._readOnlyContainers.NotifyChange(ResetArgs);
                 }
             }
         }
