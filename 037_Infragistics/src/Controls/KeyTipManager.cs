@@ -299,7 +299,7 @@ namespace Infragistics.Controls
 				KeyTipInfo	keyInfo = keytips[i];
 				if (!string.IsNullOrEmpty(keyInfo.KeyTip))
 				{
-					keyInfo.CalculatedKeyTip = keyInfo.KeyTip; 
+					keyInfo.CalculatedKeyTip = keyInfo.KeyTip.ToUpper(_culture); 
 					keytips.RemoveAt(i);
 				}
 			}
