@@ -1324,6 +1324,7 @@ namespace Infragistics.Controls.Menus
 			if (command == null)
 			{
 				_canExecute = true;
+				this.CoerceValue(IsEnabledProperty);
 				return;
 			}
 
