@@ -196,7 +196,9 @@ namespace Infragistics
             // ends, so the direction does not matter.
             return
                 ShapeUtilities.GreaterThanOrClose(ShapeUtilities.HitTestEllipse(this.Center, this.InnerRadiusX, this.InnerRadiusY, pt), 0) &&
-                ShapeUtilities.IsWithinWedgeAngle(InnerStartAngle, InnerSweepAngle, Center, this.InnerRadiusX, this.InnerRadiusY, pt);
+                (this.InnerRadiusX == 0 || this.InnerRadiusY == 0 ?
+                    ShapeUtilities.IsWithinWedgeAngle(StartAngle, SweepAngle, Center, this.RadiusX, this.RadiusY, pt) :
+                    ShapeUtilities.IsWithinWedgeAngle(InnerStartAngle, InnerSweepAngle, Center, this.InnerRadiusX, this.InnerRadiusY, pt));
         }
 
         public override System.Windows.Media.Geometry CreateGeometry(Double strokeThickness)
@@ -510,7 +512,7 @@ namespace Infragistics
 
             if (endRadians > Math.PI)
             {
-                return hitPointRadians > startRadians || hitPointRadians < endRadians + TwoPI;
+                return hitPointRadians > startRadians || hitPointRadians < endRadians - TwoPI;
             }
 
             return startRadians <= hitPointRadians && hitPointRadians <= endRadians;
