@@ -566,8 +566,8 @@ namespace Infragistics.Olap.FlatData
 
         /// <summary>
         /// The base lookup covers the pivot areas. If that fails, the hierarchies targeted by
-        /// connected slicers are tried. The loop does not stop at a match, so the result comes from
-        /// the last slicer.
+        /// connected slicers are tried. The loop stops at a match, so the result comes from
+        /// the first slicer that targets the requested hierarchy.
         /// </summary>
         protected override IFilterViewModel GetFilterViewModelFromHierarchy(IHierarchy hierarchy, out int index, out ExecutionContext? executionContext)
         {
@@ -577,7 +577,11 @@ namespace Infragistics.Olap.FlatData
                 foreach (IPivotDataSlicer slicer in GetSlicers())
                 {
                     var targetHierarchy = slicer.GetTargetHierarchy();
+                    if (targetHierarchy == null || targetHierarchy.UniqueName != hierarchy.UniqueName)
+                        continue;
                     viewModel = base.GetFilterViewModelFromHierarchy(targetHierarchy);
+                    if (viewModel != null)
+                        break;
                 }
             }
             return viewModel;
