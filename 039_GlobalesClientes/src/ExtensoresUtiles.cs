@@ -269,7 +269,8 @@ namespace GlobalesClientes
             {
                 if (item.RecordFilters.Any(x => x.FieldName == nombreColumna))
                 {
-                    item.RecordFilters.Clear();
+                    foreach (RecordFilter filtro in item.RecordFilters.Where(x => x.FieldName == nombreColumna))
+                        filtro.Conditions.Clear();
                 }
             }
         }
@@ -410,10 +411,12 @@ namespace GlobalesClientes
         {
             bool NoExportarFiltrado = Grid.PreguntaSoloElementosFiltrados();
             // Buscar si hay columnas que no se deban exportar y quitarlas
+            var quitados = new List<KeyValuePair<int, Field>>();
             for (Int32 i = 0; i < Grid.FieldLayouts[0].Fields.Count; i++)
             {
                 if (Grid.FieldLayouts[0].Fields[i].Tag != null && Grid.FieldLayouts[0].Fields[i].Tag.ToString() == "NoExportar")
                 {
+                    quitados.Add(new KeyValuePair<int, Field>(i + quitados.Count, Grid.FieldLayouts[0].Fields[i]));
                     Grid.FieldLayouts[0].Fields.Remove(Grid.FieldLayouts[0].Fields[i]);
                     // Removing a field moves the later fields down one place, so the index steps
                     // back to look at the same position again.
@@ -451,6 +454,10 @@ namespace GlobalesClientes
                 ExcludeFieldLayoutSettings = true,
                 ExcludeFieldSettings = true
             });
+
+            // Volver a poner en el grid las columnas quitadas para la exportación
+            foreach (var quitado in quitados)
+                Grid.FieldLayouts[0].Fields.Insert(quitado.Key, quitado.Value);
 
             w0rkbook.Save(File);
         }
