@@ -55,9 +55,16 @@ namespace Seagull.Services.PrintScheduler
                     // check for an exception message from the service, throw an exception if it is present.
                     if (!string.IsNullOrEmpty(response.ExceptionMessage))
                     {
-                        // The result keeps its default Status and gets no messages on this path;
-                        // only Exception is set.
+                        // The result is marked as failed and carries the service message.
                         printSchedulerResult.Exception = new Exception(response.ExceptionMessage);
+                        printSchedulerResult.Status = ActionStatus.Failure;
+                        printSchedulerResult.Messages.Add(new ActionMessage()
+                        {
+                            Severity = ActionMessage.MessageSeverity.Error,
+                            ID = 0,
+                            Text = response.ExceptionMessage,
+                            Category = "PrintAction",
+                        });
                         return printSchedulerResult;
                     }
                     // PrinterInfo is read only when the service returned no exception message.
