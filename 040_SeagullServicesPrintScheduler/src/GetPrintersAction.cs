@@ -36,9 +36,17 @@ namespace Seagull.Services.PrintScheduler
                     // check for an exception message from the service, throw an exception if it is present.
                     if (!string.IsNullOrEmpty(response.ExceptionMessage))
                     {
-                        // The result keeps its default Status and Printers stays null on this
+                        // The result is marked as failed and Printers stays null on this
                         // path.
                         printSchedulerResult.Exception = new Exception(response.ExceptionMessage);
+                        printSchedulerResult.Status = ActionStatus.Failure;
+                        printSchedulerResult.Messages.Add(new ActionMessage()
+                        {
+                            Severity = ActionMessage.MessageSeverity.Error,
+                            ID = 0,
+                            Text = response.ExceptionMessage,
+                            Category = "PrintAction",
+                        });
                         return printSchedulerResult;
                     }
                     // The list object from the response is assigned directly to the result, not
