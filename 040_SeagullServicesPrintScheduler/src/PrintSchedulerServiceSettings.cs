@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Xml.Serialization;
 using Seagull.Services.PrintScheduler.Contracts;
 using Seagull.Framework.Serialization;
@@ -169,9 +170,23 @@ namespace Seagull.Services.PrintScheduler
             if (String.IsNullOrEmpty(xml))
                 throw new ArgumentException("The xml string must not be empty or null.");
 
-            // A deserialized instance has its sections replaced by the deserializer, so they may
-            // hold contracts that are not the one Save sends.
-            return Serializer.FromString<PrintSchedulerServiceSettings>(xml);
+            // A deserialized instance has its sections replaced by the deserializer, each with a
+            // contract of its own, so the values they hold are gathered into the contract Save
+            // sends and the sections are pointed at it. Values left unset stay null.
+            PrintSchedulerServiceSettings settings = Serializer.FromString<PrintSchedulerServiceSettings>(xml);
+            foreach (ServiceSettingsContract section in new[] { settings.Cache.Contract, settings.PrintEngine.Contract, settings.Recovery.Contract })
+            {
+                foreach (PropertyInfo property in typeof(ServiceSettingsContract).GetProperties())
+                {
+                    object value = property.GetValue(section, null);
+                    if (value != null)
+                        property.SetValue(settings._serviceSettingsContract, value, null);
+                }
+            }
+            settings.Cache.Contract = settings._serviceSettingsContract;
+            settings.PrintEngine.Contract = settings._serviceSettingsContract;
+            settings.Recovery.Contract = settings._serviceSettingsContract;
+            return settings;
         }
 
         private PrintSchedulerServiceClient GetPrintSchedulerSerivceClient()
