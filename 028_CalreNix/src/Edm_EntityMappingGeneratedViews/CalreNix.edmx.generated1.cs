@@ -116,8 +116,8 @@ namespace Edm_EntityMappingGeneratedViews
             // The Fk_socio_partN and Pc_socio_partN pairs alternate by number, 1 to 4, in both the
             // constructor list and the inner SELECT. If one pair is moved in only one of the
             // lists, its values go to the wrong properties.
-            queryBuilder.Append("\r\n    SELECT VALUE -- Constructing Plantilla_alb_liq_per_sec_camp\r\n        [Agro" +
-                    "coopModel.Plantilla_alb_liq_per_sec_camp](T1.[Plantilla_alb_liq_per_sec_camp.Id]" +
+            queryBuilder.Append("\r\n    SELECT VALUE -- Constructing Plantilla_alb_liq_per_sec_camp\r\n        [Solrelor" +
+                    "Model.Plantilla_alb_liq_per_sec_camp](T1.[Plantilla_alb_liq_per_sec_camp.Id]" +
                     ", T1.[Plantilla_alb_liq_per_sec_camp.Fk_persona], T1.[Plantilla_alb_liq_per_sec_" +
                     "camp.Fk_seccion], T1.[Plantilla_alb_liq_per_sec_camp.Fk_campanya], T1.[Plantilla" +
                     "_alb_liq_per_sec_camp.Fk_serie_alb_liq], T1.[Plantilla_alb_liq_per_sec_camp.Tipo" +
