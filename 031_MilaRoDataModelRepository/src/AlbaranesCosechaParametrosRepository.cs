@@ -50,7 +50,7 @@ namespace MilaRo.DataModel.Repository
 
             // First reads the error body as a problem-style title/detail object. If that gives
             // null, the raw content goes into the message instead.
-            var errorResp = JsonSerializer.Deserialize<ErrorResponse>(resp.Content,
+            var errorResp = OperacionesEspecialesRepository.LeerError(resp.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorResp != null)

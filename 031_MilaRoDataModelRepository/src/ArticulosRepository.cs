@@ -40,9 +40,8 @@ namespace MilaRo.DataModel.Repository
                 return resp.Data;
 
             // The error body is read as a problem-style JSON object with title and detail; a body
-            // that is not JSON makes Deserialize throw its own exception before either message
-            // below is built.
-            var ss = JsonSerializer.Deserialize<ErrorResponse>(resp.Content, new JsonSerializerOptions() { PropertyNameCaseInsensitive = true });
+            // that is empty or not JSON gives the second message below.
+            var ss = OperacionesEspecialesRepository.LeerError(resp.Content, new JsonSerializerOptions() { PropertyNameCaseInsensitive = true });
             if (ss != null)
                 throw new Exception($"Error en el procedimiento { System.Reflection.MethodBase.GetCurrentMethod().Name }:{Environment.NewLine}Error {ss.title} - {ss.detail}");
 
@@ -64,7 +63,7 @@ namespace MilaRo.DataModel.Repository
             if (resp.IsSuccessful && resp.StatusCode == HttpStatusCode.OK)
                 return resp.Data;
 
-            var ss = JsonSerializer.Deserialize<ErrorResponse>(resp.Content, new JsonSerializerOptions() { PropertyNameCaseInsensitive = true });
+            var ss = OperacionesEspecialesRepository.LeerError(resp.Content, new JsonSerializerOptions() { PropertyNameCaseInsensitive = true });
             if (ss != null)
                 throw new Exception($"Error en el procedimiento { System.Reflection.MethodBase.GetCurrentMethod().Name }:{Environment.NewLine}Error {ss.title} - {ss.detail}");
 

@@ -172,9 +172,8 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                // If the error body is not valid JSON, JsonSerializer throws its own exception
-                // before either message below is built.
-                var err = JsonSerializer.Deserialize<ErrorResponse>(response.Content, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
+                // An error body that is empty or not valid JSON gives the second message below.
+                var err = OperacionesEspecialesRepository.LeerError(response.Content, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (err is not null)
                 {
@@ -206,7 +205,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                var err = JsonSerializer.Deserialize<ErrorResponse>(response.Content, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
+                var err = OperacionesEspecialesRepository.LeerError(response.Content, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (err is not null)
                 {

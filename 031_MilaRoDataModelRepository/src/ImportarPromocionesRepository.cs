@@ -46,7 +46,7 @@ namespace MilaRo.DataModel.Repository
             {
                 // The error body is read as title/detail, case-insensitively, so lower-case JSON
                 // property names match.
-                ErrorResponse? errorResponse = JsonSerializer.Deserialize<ErrorResponse>(response.Content, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
+                ErrorResponse? errorResponse = OperacionesEspecialesRepository.LeerError(response.Content, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (errorResponse is not null)
                 {

@@ -41,7 +41,7 @@ namespace MilaRo.DataModel.Repository
         /// <summary>
         /// Reads an error body. Returns null when the body is empty or is not a JSON error object.
         /// </summary>
-        private static ErrorResponse LeerError(string content, JsonSerializerOptions options)
+        internal static ErrorResponse LeerError(string content, JsonSerializerOptions options)
         {
             if (string.IsNullOrWhiteSpace(content)) return null;
             try

@@ -35,8 +35,8 @@ namespace MilaRo.DataModel.Repository
                 return response.Data;
             }
             // On failure, the body is parsed as an error response with case-insensitive property
-            // names. A body that is not valid JSON makes this line throw a JsonException instead.
-            var error = JsonSerializer.Deserialize<ErrorResponse>(response.Content, new JsonSerializerOptions() { PropertyNameCaseInsensitive = true });
+            // names. A body that is empty or not valid JSON gives null.
+            var error = OperacionesEspecialesRepository.LeerError(response.Content, new JsonSerializerOptions() { PropertyNameCaseInsensitive = true });
             if (error != null)
             {
                 // The message includes this method's name and the title and detail from the

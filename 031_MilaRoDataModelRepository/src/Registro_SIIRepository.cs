@@ -40,9 +40,9 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                // On a transport failure Content can be null or not JSON, and the deserializer
-                // then throws instead of reaching the fallback message below.
-                ErrorResponse _errorResult = JsonSerializer.Deserialize<ErrorResponse>(_respuesta.Content,
+                // On a transport failure Content can be null or not JSON; that also reaches the
+                // fallback message below.
+                ErrorResponse _errorResult = OperacionesEspecialesRepository.LeerError(_respuesta.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
                 if (_errorResult != null)
                 {
@@ -53,8 +53,8 @@ namespace MilaRo.DataModel.Repository
                 }
                 else
                 {
-                    // Reached when the body is the JSON literal null; the raw content is shown
-                    // instead of title and detail.
+                    // Reached when the body is empty, not JSON or the JSON literal null; the raw
+                    // content is shown instead of title and detail.
                     throw (new Exception("Error en el procedimiento del controlador: " + MethodBase.GetCurrentMethod().Name + ":" + Environment.NewLine + "Error:" + Environment.NewLine + _respuesta.Content));
                 }
             }
@@ -74,7 +74,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                ErrorResponse _errorResult = JsonSerializer.Deserialize<ErrorResponse>(_respuesta.Content,
+                ErrorResponse _errorResult = OperacionesEspecialesRepository.LeerError(_respuesta.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
                 if (_errorResult != null)
                 {
@@ -105,7 +105,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                ErrorResponse _errorResult = JsonSerializer.Deserialize<ErrorResponse>(_respuesta.Content,
+                ErrorResponse _errorResult = OperacionesEspecialesRepository.LeerError(_respuesta.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
                 if (_errorResult != null)
                 {
@@ -133,7 +133,7 @@ namespace MilaRo.DataModel.Repository
             }
             else
             {
-                ErrorResponse _errorResult = JsonSerializer.Deserialize<ErrorResponse>(_respuesta.Content,
+                ErrorResponse _errorResult = OperacionesEspecialesRepository.LeerError(_respuesta.Content,
                     new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
                 if (_errorResult != null)
                 {

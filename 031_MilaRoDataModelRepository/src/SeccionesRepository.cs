@@ -58,7 +58,7 @@ namespace MilaRo.DataModel.Repository
                 // The body is read as an ErrorResponse title and detail, matched
                 // case-insensitively; if that yields nothing, the raw content is put in the
                 // message.
-                var err = JsonSerializer.Deserialize<ErrorResponse>(response.Content, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
+                var err = OperacionesEspecialesRepository.LeerError(response.Content, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
                 if (err is not null)
                 {

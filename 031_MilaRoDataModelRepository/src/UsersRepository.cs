@@ -58,7 +58,7 @@ namespace MilaRo.DataModel.Repository
 
             // Tries to read the error body as title/detail. If deserialization gives null, the raw
             // response content goes into the exception instead.
-            var errorResp = JsonSerializer.Deserialize<ErrorResponse>(resp.Content,
+            var errorResp = OperacionesEspecialesRepository.LeerError(resp.Content,
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 
             if (errorResp != null)
