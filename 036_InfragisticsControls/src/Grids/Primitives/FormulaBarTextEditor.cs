@@ -226,7 +226,8 @@ namespace Infragistics.Controls.Grids.Primitives
         #region Disconnect
         private void Disconnect()
         {
-            this._formulaTextBox.Spreadsheet = null;
+            if (this._formulaTextBox != null)
+                this._formulaTextBox.Spreadsheet = null;
             BindingOperations.ClearAllBindings(this);
         }
         #endregion // Disconnect
