@@ -75,11 +75,11 @@ namespace Infragistics.Controls.Grids.VisualData
 		/// <returns>A serialized representation of structure this class represents as a javascript object literal.</returns>
 		public override string Serialize()
 		{
-			// Same pattern as the header area. Columns and rows are emitted as lists of visual
-			// data, and shapes is passed pre-serialized and left out when the list is empty.
+			// Same pattern as the header area. Columns, rows and shapes are emitted as lists of
+			// visual data, so each is serialized as an array.
 			return SpreadsheetVisualData.SerializeValues(
 				new string[] { "relativeBounds", "columns", "rows", "shapes" },
-				new object[] { this.RelativeBounds, this.Columns, this.Rows, SpreadsheetVisualData.SerializeItems(this.Shapes) });
+				new object[] { this.RelativeBounds, this.Columns, this.Rows, this.Shapes });
 		}
 		#endregion
 	}
