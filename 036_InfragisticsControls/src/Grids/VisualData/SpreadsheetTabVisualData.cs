@@ -87,7 +87,7 @@ namespace Infragistics.Controls.Grids.VisualData
 		public override string Serialize()
 		{
 			// The flags and the sheet index are value types and are always written, with bools as
-			// True or False. Color is omitted whenever it is null.
+			// true or false. Color is omitted whenever it is null.
 			return SpreadsheetVisualData.SerializeValues(
 				new string[] { "relativeBounds", "sheetIndex", "color", "isActive", "isEditing", "isProtected", "isSelected" },
 				new object[] { this.RelativeBounds, this.SheetIndex, this.Color, this.IsActive, this.IsEditing, this.IsProtected, this.IsSelected });
