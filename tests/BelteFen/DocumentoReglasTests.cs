@@ -77,5 +77,23 @@ namespace Tests.BelteFen
             Assert.Equal(24.20m, linea.Importe_base);
             Assert.Equal(0m, linea.Importe_iva);
         }
+
+        // Un abono en tres vencimientos proporcionales: el último recoge el céntimo que falta.
+        [Fact]
+        public void Los_vencimientos_de_un_abono_suman_su_total()
+        {
+            var dto = new VencimientoGenerarNetCoreDto
+            {
+                Fecha_hora = new System.DateTime(2024, 1, 10),
+                Total_cobrar_pagar = -100m, Importe_base = -100m, Importe_iva = 0m, Importe_irpf = 0m, Importe_ret_despues_imp = 0m,
+                FormaPagoEty = new Formas_de_pagoDto { Numero_vencimientos = 3, Importes_proporcionales = true, Dias_meses = 0, Venc1 = 30, Venc2 = 30, Venc3 = 30 }
+            };
+
+            var vencimientos = DocDto.GeneraVencimientos(dto, null, null);
+
+            Assert.Equal(3, vencimientos.Count);
+            Assert.Equal(-33.34m, vencimientos[2].importe_vencimiento);
+            Assert.Equal(-100m, vencimientos[0].importe_vencimiento + vencimientos[1].importe_vencimiento + vencimientos[2].importe_vencimiento);
+        }
     }
 }

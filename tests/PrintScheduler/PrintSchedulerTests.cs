@@ -227,5 +227,21 @@ namespace Tests.PrintScheduler
             Assert.Equal(3, leidos.Recovery.ResendFailedJobsRetries);
             Assert.Throws<ArgumentException>(() => PrintSchedulerServiceSettings.FromXML(""));
         }
+
+        [Fact]
+        public void Los_ajustes_leidos_de_XML_se_guardan_en_el_servicio()
+        {
+            var ajustes = new PrintSchedulerServiceSettings();
+            ajustes.Cache.OpenDocumentLimit = 60;
+            ajustes.PrintEngine.DesktopHeap = 2048;
+            var leidos = PrintSchedulerServiceSettings.FromXML(ajustes.ToXml());
+            leidos.ServerName = "127.0.0.1";
+            leidos.PortNumber = host.Puerto;
+
+            leidos.Save();
+
+            Assert.Equal(60, ServicioFalso.Ajustes.Cache_OpenDocumentLimit);
+            Assert.Equal(2048, ServicioFalso.Ajustes.PrintEngine_DesktopHeap);
+        }
     }
 }

@@ -135,5 +135,15 @@ namespace Tests.Aplicacion.Inventario
             Assert.Equal("No se ha encontrado el inventario.", LiteralManager.LiteralList.Single().LiteralMessage);
             Assert.Same(activo, model.Entitat);
         }
+
+        [Fact]
+        public void RefreshEntity_no_da_por_abierto_el_cierre_si_el_servidor_falla_al_leerlo()
+        {
+            var responder = _sesion.Servidor.Responder;
+            _sesion.Servidor.Responder = p => p.Ruta == "Inventario/Doc/FechaCierreInventario" ? (500, "") : responder(p);
+            var model = new InventarioRestModel();
+
+            Assert.ThrowsAny<Exception>(() => model.RefreshEntity("INV", 7));
+        }
     }
 }
