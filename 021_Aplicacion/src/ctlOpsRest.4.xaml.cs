@@ -523,8 +523,7 @@ namespace Aplicacion
                     UCAñadirOperacion.SetEstadoNueva();
                     OpOperacionComponenteActiva = new Op_operaciones_compDto();
                 }
-
-                if (!LimpiarDatos)
+                else
                     EditarOperacion(op_op_existe.Id);
                 RefrescaContextos();
                 return true;

@@ -677,10 +677,7 @@ namespace Infragistics.Olap
 		/// <param name="suppressMessages">Determines if events are raised for any changes (add/remove) to the collection.</param>
 		protected internal void SwapItemsInternal(IEnumerable<T> items, int index, bool suppressMessages)
 		{
-			// minIndex is the smallest current index of the moved items that are present; it stays
-			// Int64.MaxValue when none are present, so no shift is applied. items is enumerated
-			// several times and must stay stable between passes.
-			var minIndex = Int64.MaxValue;
+			// items is enumerated several times and must stay stable between passes.
 			// itemsCount counts the present moved items that sit before the destination.
 			var itemsCount = 0;
 
@@ -694,8 +691,6 @@ namespace Infragistics.Olap
 					{
 						++itemsCount;
 					}
-
-					minIndex = Math.Min(minIndex, itemIndex);
 				}
 			}
 
@@ -705,14 +700,10 @@ namespace Infragistics.Olap
 			{
 				this.RemoveRangeInternal(items, suppressMessages);
 
-				int actualIndex = index;
 				// Example: [A,B,C,D,E] with A and B moved to index 4 gives itemsCount 2. After
 				// removal the list is [C,D,E], and inserting at 4 - 2 = 2 gives [C,D,A,B,E]. The
 				// moved items land just before the element that was at the destination.
-				if (index > minIndex)
-				{
-					actualIndex = index - itemsCount;
-				}
+				int actualIndex = index - itemsCount;
 
 				this.InsertRangeInternal(actualIndex, items, suppressMessages);
 

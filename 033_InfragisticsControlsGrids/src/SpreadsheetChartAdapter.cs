@@ -266,8 +266,8 @@ namespace Infragistics.Controls.Grids
             
             /// <summary>
             /// Adds one plain line series for each given stock series whose line is not an empty
-            /// fill. Null series (missing columns) are skipped. Volume uses its own axis ref and
-            /// also needs a non-null Line.
+            /// fill. Null series (missing columns) and series without a Line are skipped. Volume
+            /// uses its own axis ref.
             /// </summary>
             private void AddDVStockChartLineSeriesDescriptionsIfNeeded(Series excelSeriesHigh, Series excelSeriesLow, Series excelSeriesClose, Series excelSeriesOpen, Series excelSeriesVolume, List<SeriesDescription> seriesDescriptions, string xAxisref, string priceAxisRef, 
                 string volumeAxisRef = null)

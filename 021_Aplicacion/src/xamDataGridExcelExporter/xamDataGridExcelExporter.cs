@@ -77,8 +77,8 @@ namespace xamDataGridExcelExporter
                         if (record.HasChildren)
                         {
                             if (record is DataRecord)
-                                for (int c = 0; c < ((DataRecord)record).ChildRecords.Count; c++)
-                                    ExportXamDataGridRecords(((DataRecord)record).ChildRecords[c].ChildRecords);
+                                foreach (ExpandableFieldRecord hijo in ((DataRecord)record).ChildRecords)
+                                    ExportXamDataGridRecords(hijo.ChildRecords);
                             else
                             {
                                 GroupByRecord gbr = record as GroupByRecord;

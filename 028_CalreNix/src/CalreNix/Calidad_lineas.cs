@@ -852,12 +852,7 @@ namespace CalreNix
             get
             {
                 if (_dto == null)
-                {
-                    _dto = new CalidadLineasDTO() { Valor = this.Valor };
-                    if (Parametros_analisis != null)
-                        _dto.TipoValor = Parametros_analisis.Tipo_valor;
-                    return _dto;
-                }
+                    return _dto = new CalidadLineasDTO() { Valor = this.Valor, TipoValor = Parametros_analisis?.Tipo_valor ?? 0 };
                 else
                     return _dto;
             }

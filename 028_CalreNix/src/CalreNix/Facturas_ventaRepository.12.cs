@@ -122,7 +122,7 @@ namespace CalreNix
                 // on these Ids below.
                 List<Guid> idPedidosAsociados = lineasPv.Select(x => x.Id).Distinct().ToList();
 
-                conjuntoSerieNumerosPV.AddRange(lineasFact.Where(x => x.Tipo_doc_asociado == "PV").Select(x => new BelteFen.SerieNumero() { Serie = x.Serie_doc_asociado, Numero = x.Numero_doc_asociado.GetValueOrDefault(0) }).Distinct().Except(conjuntoSerieNumerosPV).ToList());
+                conjuntoSerieNumerosPV.AddRange(lineasFact.Where(x => x.Tipo_doc_asociado == "PV").Select(x => new BelteFen.SerieNumero() { Serie = x.Serie_doc_asociado, Numero = x.Numero_doc_asociado.GetValueOrDefault(0) }).Except(conjuntoSerieNumerosPV).ToList());
                 idPedidosAsociados.AddRange(lineasFact.Where(x => x.Tipo_doc_asociado == "PV").Select(x => x.Id).Distinct().ToList());
 
                 foreach (var serieNumero in conjuntoSerieNumerosPV)

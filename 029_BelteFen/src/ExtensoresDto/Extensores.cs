@@ -183,11 +183,7 @@ namespace ExtensoresDto
         }
         public static DateTime ToDateTime(this DateTime? str)
         {
-            if (str!=null)
-            {
-                return str.Value;
-            }
-            return DateTime.Now;
+            return str ?? DateTime.Now;
         }
 
         /// <summary>

@@ -671,7 +671,6 @@ namespace Infragistics.Controls.Grids
 
                 int carriageReturnIndex = unformattedText.IndexOfCarriageReturn(curCharIndex, charCount);
 
-                int carriageReturnLength = 0;
                 // curIndex only advances when text is emitted, so the text from curIndex up to
                 // this run is still pending. It is flushed with the previous run's font when that
                 // font differs. With the same font it stays pending and is emitted together with
@@ -688,7 +687,6 @@ namespace Infragistics.Controls.Grids
                         //Certain types of hidden should be ignored unless the font is different
                         _runs.Add(new TextCharacters(unformattedText, curIndex, curCharIndex - curIndex,
                             cache.Get(lastRun.GetFont(workbook), thicknessToUse)));
-                        carriageReturnLength = curCharIndex - curIndex;
                         curIndex = curCharIndex;
                     }
                 }

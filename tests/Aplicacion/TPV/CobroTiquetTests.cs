@@ -11,7 +11,7 @@ namespace Tests.Aplicacion.TPV
     /// </summary>
     public class CobroTiquetTests
     {
-        private static NewTpvViewModel TpvConTiquet(decimal total)
+        internal static NewTpvViewModel TpvConTiquet(decimal total)
         {
             // Sin pantalla ni sesión: sólo el tiquet en su modelo de documento.
             var vm = (NewTpvViewModel)FormatterServices.GetUninitializedObject(typeof(NewTpvViewModel));

@@ -13,7 +13,8 @@ namespace Tests.Aplicacion.TPV
 {
     /// <summary>
     /// Las reglas de la factura simplificada del TPV que pasan antes de imprimirla: la validación
-    /// del cobro y los datos fiscales de la persona del tiquet (ctlFacturaSimplificada.ShowPopupFactura).
+    /// del cobro y los datos fiscales de la persona del tiquet (ctlFacturaSimplificada.ShowPopupFactura),
+    /// y la fecha de cierre, que bloquea los tiquets de esa fecha o anteriores, también en el TPV nuevo.
     /// </summary>
     public class FacturaSimplificadaTests
     {
@@ -82,9 +83,8 @@ namespace Tests.Aplicacion.TPV
                 Assert.False(Modelo(new Facturas_simpl_cabecera { Fecha_hora = new DateTime(2024, 4, 2, 10, 0, 0) }).DentroFechaBloqueo);
 
                 // El TPV nuevo sigue la misma regla con su documento.
-                var tpv = (NewTpvViewModel)FormatterServices.GetUninitializedObject(typeof(NewTpvViewModel));
-                typeof(NewTpvViewModel).GetField("docModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .SetValue(tpv, new DocModel { doc = new DocDto { Tipo = TipoDoc.Factura_simplificada, Fecha_hora = new DateTime(2024, 3, 15, 10, 0, 0) } });
+                var tpv = CobroTiquetTests.TpvConTiquet(0m);
+                tpv.Entitat.Fecha_hora = new DateTime(2024, 3, 15, 10, 0, 0);
                 Assert.True(tpv.DentroFechaBloqueo);
                 tpv.Entitat.Fecha_hora = new DateTime(2024, 4, 2, 10, 0, 0);
                 Assert.False(tpv.DentroFechaBloqueo);

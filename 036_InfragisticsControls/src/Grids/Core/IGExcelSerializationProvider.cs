@@ -165,18 +165,7 @@ namespace Infragistics.Controls.Grids.Core
                 // we have to count the allocated rows within our selected 
                 // rows since GetAllocatedRows (which is only called when 
                 // forceRowAllocation is false, iterates all the allocated rows
-                int count = 0;
-
-                // Counts only created rows inside each selected row range, with the same starting
-                // row that GetAllocatedRows uses, so it matches what GetAllocatedRows yields.
-                int lastProcessedRow = -1;
-                foreach (var range in _context.CellRegionMap.SourceRows)
-                {
-                    count += worksheet.Rows.GetItemsInRange(GetStartingRow(range.Start, lastProcessedRow, worksheet.Rows), range.End).Count();
-                    lastProcessedRow = range.End;
-                }
-
-                return count;
+                return GetAllocatedRows(worksheet).Count();
             }
 
             #endregion // GetAllocatedRowCount

@@ -823,9 +823,6 @@ namespace Infragistics.Controls.Grids.Core
 									return false;
 
 								string valueStr = row.GetCellText(cellRange.FirstColumn, TextFormatMode.IgnoreCellWidth);
-								if (uniqueTexts.Contains(valueStr))
-									return true;
-
 								uniqueTexts.Add(valueStr);
 								return true;
 							};

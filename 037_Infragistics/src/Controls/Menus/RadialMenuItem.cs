@@ -1341,7 +1341,7 @@ namespace Infragistics.Controls.Menus
 					this.CommandParameter);
 			}
 
-			// IsEnabled is only coerced here, after _canExecute holds the fresh value.
+			// IsEnabled is coerced only after _canExecute holds the fresh value.
 			// IsEnabledCore reads that field, so coercing earlier would reuse the old result.
 			this.CoerceValue(IsEnabledProperty);
 		}
