@@ -85,48 +85,42 @@ namespace MilaRo.DataModel.Repository
             // Only the status code is checked here, so a 200 with an unreadable body still returns
             // resp.Data, which may be null.
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
         public IEnumerable<ArticulosDto> GetFitosanitarisRetoVentaA45()
         {
             var restRequest = new RestRequest($"{UrlPart}/FitosanitarisRetoLimVentaA45", Method.Get);
             var resp = proxy.Execute<IEnumerable<ArticulosDto>>(restRequest);
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
         public IEnumerable<string> GetArtsCartaPortes()
         {
             var restRequest = new RestRequest($"{UrlPart}/GetArtsCartaPortes", Method.Get);
             var resp = proxy.Execute<IEnumerable<string>>(restRequest);
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
         public IEnumerable<string> GetTiposGas()
         {
             var restRequest = new RestRequest($"{UrlPart}/GetTiposGas", Method.Get);
             var resp = proxy.Execute<IEnumerable<string>>(restRequest);
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
         public IEnumerable<string> GetArtsRequierenNumSerie()
         {
             var restRequest = new RestRequest($"{UrlPart}/GetArtsRequierenNumSerie", Method.Get);
             var resp = proxy.Execute<IEnumerable<string>>(restRequest);
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
         public IEnumerable<ArticulosShortAppDto> GetShortArticulos()
         {
             var restRequest = new RestRequest($"{UrlPart}/GetShortArticulos", Method.Get);
             var resp = proxy.Execute<IEnumerable<ArticulosShortAppDto>>(restRequest);
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
 
         /// <summary>
@@ -172,8 +166,7 @@ namespace MilaRo.DataModel.Repository
             var restRequest = new RestRequest($"{UrlPart}/Cosecha", Method.Get);
             var resp = proxy.Execute<IEnumerable<ArticulosShortAppDto>>(restRequest);
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
 
         /// <summary>
@@ -203,16 +196,14 @@ namespace MilaRo.DataModel.Repository
             var restRequest = new RestRequest($"{UrlPart}/FitosanitarisRetoLimAlmA45", Method.Get);
             var resp = proxy.Execute<IEnumerable<ArticulosDto>>(restRequest);
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
         IEnumerable<V_ArticulosAgrupacionesDto> IArticulosRepository.GetArticulosAgrupaciones()
         {
             var restRequest = new RestRequest($"{UrlPart}/GetArticulosAgrupaciones", Method.Get);
             var resp = proxy.Execute<IEnumerable<V_ArticulosAgrupacionesDto>>(restRequest);
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
         IEnumerable<Articulos_impuestosDto> IArticulosRepository.GetArticulosImpuestos(string codigoArticulo)
         {
@@ -220,8 +211,7 @@ namespace MilaRo.DataModel.Repository
             restRequest.AddQueryParameter("articulo", codigoArticulo);
             var resp = proxy.Execute<IEnumerable<Articulos_impuestosDto>>(restRequest);
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
 
         public RespuestaArticulosParaDocumento GetDatosParaDocumento(IReadOnlyCollection<string> codigos)
@@ -248,8 +238,7 @@ namespace MilaRo.DataModel.Repository
             restRequest.AddQueryParameter("id", codigo);
             var resp = proxy.Execute<ApiResp>(restRequest);
             if (resp.StatusCode != HttpStatusCode.OK) return new ApiResp(true, resp.Content);
-            var dt = resp.Data;
-            return dt;
+            return resp.Data;
         }
         #endregion
     }

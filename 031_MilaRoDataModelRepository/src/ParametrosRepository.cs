@@ -11,8 +11,7 @@ namespace MilaRo.DataModel.Repository
         /// </summary>
         public ParametrosDto GetParametros()
         {
-            ParametrosDto parametros = proxy.GetJson<ParametrosDto>(UrlPart);
-            return parametros;
+            return proxy.GetJson<ParametrosDto>(UrlPart);
         }
 
         /// <summary>

@@ -14,8 +14,7 @@ namespace MilaRo.DataModel.Repository
 
         public IEnumerable<PedVentaPrevioDto> GetByEstado(short estado)
         {
-            IEnumerable<PedVentaPrevioDto> resp = proxy.GetJson<IEnumerable<PedVentaPrevioDto>>($"{UrlPart}/ByEstado/{estado}");
-            return resp;
+            return proxy.GetJson<IEnumerable<PedVentaPrevioDto>>($"{UrlPart}/ByEstado/{estado}");
         }
         /// <summary>
         /// Never returns null on a non-OK status: it wraps the raw response body in a new ApiResp

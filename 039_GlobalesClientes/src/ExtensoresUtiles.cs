@@ -313,11 +313,10 @@ namespace GlobalesClientes
             bool NoExportarFiltrado = grid.PreguntaSoloElementosFiltrados();
             if (NoExportarFiltrado)
             {
-                var filtrado = grid.ViewableRecords
+                return grid.ViewableRecords
                     .OfType<DataRecord>()
                     .Select(dataRecord => dataRecord.DataItem)
                     .ToList();
-                return filtrado;
             }
             else
                 return grid.DataSource;
@@ -707,15 +706,13 @@ namespace GlobalesClientes
         public static String UTF8ByteArrayToString(Byte[] ArrBytes)
         {
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
-            String stringresult = encoding.GetString(ArrBytes);
-            return stringresult;
+            return encoding.GetString(ArrBytes);
         }
 
         public static Byte[] StringToUTF8ByteArray(String XmlString)
         {
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
-            Byte[] bytes = encoding.GetBytes(XmlString);
-            return bytes;
+            return encoding.GetBytes(XmlString);
         }
     }
 }

@@ -13,9 +13,7 @@ namespace Globales.Helpers
             // round-trip.
             byte[] toEncodeAsBytes
                   = System.Text.Encoding.ASCII.GetBytes(toEncode);
-            string returnValue
-                  = System.Convert.ToBase64String(toEncodeAsBytes);
-            return returnValue;
+            return System.Convert.ToBase64String(toEncodeAsBytes);
         }
 
         public static string DecodeFrom64(string encodedData)
@@ -25,9 +23,7 @@ namespace Globales.Helpers
             encodedData = string.IsNullOrEmpty(encodedData) ? string.Empty : encodedData;
             byte[] encodedDataAsBytes
                 = System.Convert.FromBase64String(encodedData);
-            string returnValue =
-               System.Text.Encoding.ASCII.GetString(encodedDataAsBytes);
-            return returnValue;
+            return System.Text.Encoding.ASCII.GetString(encodedDataAsBytes);
         }
     }
 }

@@ -20,8 +20,7 @@ namespace ExtensoresDto
                 //Get object property    
                 var propertyInfo = type.GetProperty(property);
                 //Get object property value            
-                var retVal = propertyInfo?.GetValue(obj);
-                return retVal;
+                return propertyInfo?.GetValue(obj);
             }
             catch (Exception ex)
             {
@@ -334,8 +333,7 @@ namespace ExtensoresDto
         {
             if (aux == null)
             {
-                decimal? res = 0;
-                return res;
+                return 0;
             }
             return aux;
         }
@@ -394,8 +392,7 @@ namespace ExtensoresDto
         {
             if (aux == null)
             {
-                decimal? res = 0;
-                return res;
+                return 0;
             }
             return aux;
         }
