@@ -37,7 +37,7 @@ namespace BelteFen
 
         public static bool EsInventariable(ArticulosDto a)
         {
-            return a != null && ((int?)a.Estado_inventario == 0);
+            return a != null && (a.Estado_inventario == 0);
         }
 
         public static bool EsFitosanitario(ArticulosDto a)
@@ -51,7 +51,7 @@ namespace BelteFen
             var obligatorios = new HashSet<string>(ObligatoriosSiempre);
             if (a == null) return obligatorios;
 
-            if ((int?)a.Estado == 3) obligatorios.Add(nameof(ArticulosDto.Fecha_baja));
+            if (a.Estado == 3) obligatorios.Add(nameof(ArticulosDto.Fecha_baja));
 
             if (EsInventariable(a) || EsFitosanitario(a))
             {
@@ -99,18 +99,18 @@ namespace BelteFen
                 }
             }
 
-            if (a.Fecha_baja != null && a.Estado != null && (int?)a.Estado != 3)
+            if (a.Fecha_baja != null && a.Estado != null && a.Estado != 3)
             {
                 Error(nameof(ArticulosDto.Estado), "Un artículo con fecha de baja tiene que estar INACTIVO.");
             }
 
             const int SinLote = 2;
-            if (a.Seleccion_lotes != null && a.Seleccion_lotes_tpv != null && ((int?)a.Seleccion_lotes_tpv == SinLote) != ((int?)a.Seleccion_lotes == SinLote))
+            if (a.Seleccion_lotes != null && a.Seleccion_lotes_tpv != null && (a.Seleccion_lotes_tpv == SinLote) != (a.Seleccion_lotes == SinLote))
             {
                 Error(nameof(ArticulosDto.Seleccion_lotes_tpv), "«Sin lote» tiene que estar a la vez en ventas y en TPV.");
             }
 
-            if (EsInventariable(a) && (int?)a.Seleccion_lotes == SinLote)
+            if (EsInventariable(a) && a.Seleccion_lotes == SinLote)
             {
                 Error(nameof(ArticulosDto.Seleccion_lotes), "Un artículo INVENTARIABLE no puede ser «Sin lote».");
             }

@@ -107,8 +107,8 @@ namespace BelteFen
             if (antes.Fecha != despues.Fecha)
                 cambios.Add("Fecha del copage: " + Fecha(antes.Fecha) + " -> " + Fecha(despues.Fecha));
 
-            // Widening to int? keeps the null-aware comparison explicit; two nulls count as equal.
-            if ((int?)antes.Estado != (int?)despues.Estado)
+            // Nullable comparison: two nulls count as equal.
+            if (antes.Estado != despues.Estado)
                 cambios.Add("Estado: " + Estado(antes.Estado) + " -> " + Estado(despues.Estado));
 
             if (antes.Fk_centro != despues.Fk_centro)

@@ -83,9 +83,9 @@ namespace BelteFen
                 Fk_cc_efectos_pendientes = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ?
                     dto.PersonaNombreEty.Fk_cc_efectos_pendientes_cliente : dto.PersonaNombreEty.Fk_cc_efectos_pendientes_proveedor;
 
-                diaPago1 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? (int?)dto.PersonaNombreEty.Dia_pago1 : (int?)dto.PersonaNombreEty.Dia_pago_prov1;
-                diaPago2 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? (int?)dto.PersonaNombreEty.Dia_pago2 : (int?)dto.PersonaNombreEty.Dia_pago_prov2;
-                diaPago3 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? (int?)dto.PersonaNombreEty.Dia_pago3 : (int?)dto.PersonaNombreEty.Dia_pago_prov3;
+                diaPago1 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaNombreEty.Dia_pago1 : dto.PersonaNombreEty.Dia_pago_prov1;
+                diaPago2 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaNombreEty.Dia_pago2 : dto.PersonaNombreEty.Dia_pago_prov2;
+                diaPago3 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaNombreEty.Dia_pago3 : dto.PersonaNombreEty.Dia_pago_prov3;
 
             }
             else if (dto.PersonaEty != null)
@@ -99,9 +99,9 @@ namespace BelteFen
                 Fk_cc_efectos_pendientes = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ?
                     dto.PersonaEty.Fk_cc_efectos_pendientes_cliente : dto.PersonaEty.Fk_cc_efectos_pendientes_proveedor;
 
-                diaPago1 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? (int?)dto.PersonaEty.Dia_pago1 : (int?)dto.PersonaEty.Dia_pago_prov1;
-                diaPago2 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? (int?)dto.PersonaEty.Dia_pago2 : (int?)dto.PersonaEty.Dia_pago_prov2;
-                diaPago3 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? (int?)dto.PersonaEty.Dia_pago3 : (int?)dto.PersonaEty.Dia_pago_prov3;
+                diaPago1 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaEty.Dia_pago1 : dto.PersonaEty.Dia_pago_prov1;
+                diaPago2 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaEty.Dia_pago2 : dto.PersonaEty.Dia_pago_prov2;
+                diaPago3 = dto.TipoVencimiento == TipoVencimientoCobroPagoEnum.Cobro ? dto.PersonaEty.Dia_pago3 : dto.PersonaEty.Dia_pago_prov3;
             }
 
             if (dto.FormaPagoEty != null)

@@ -112,7 +112,7 @@ namespace BelteFen
                 // The currency itself is returned when there is no currency, when the document is
                 // not a purchase, when purchase decimals are unset, or when they equal the price
                 // decimals. In those cases no copy is needed.
-                if (misma == null || !this.EsCompra || !misma.Decimales_precio_compra.HasValue || ((int?)misma.Decimales_precio_compra == (int?)misma.Decimales_precio))
+                if (misma == null || !this.EsCompra || !misma.Decimales_precio_compra.HasValue || (misma.Decimales_precio_compra == misma.Decimales_precio))
                 {
                     return misma;
                 }
@@ -120,7 +120,7 @@ namespace BelteFen
                 // different object, or when the purchase-price decimals no longer match the copy.
                 // Otherwise the same instance is returned on every read, so callers may compare it
                 // by reference.
-                if (this._divisaPreciosCompra == null || !ReferenceEquals(this._divisaPreciosOrigen, misma) || (int?)this._divisaPreciosCompra.Decimales_precio != (int?)misma.Decimales_precio_compra)
+                if (this._divisaPreciosCompra == null || !ReferenceEquals(this._divisaPreciosOrigen, misma) || this._divisaPreciosCompra.Decimales_precio != misma.Decimales_precio_compra)
                 {
                     this._divisaPreciosOrigen = misma;
                     // The copy puts Decimales_precio_compra into Decimales_precio, so code that

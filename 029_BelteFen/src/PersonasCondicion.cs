@@ -20,7 +20,7 @@ namespace BelteFen
         /// </summary>
         public bool Equals(PersonasCondicion other)
         {
-            return (object)ListPersonas == (object)other.ListPersonas;
+            return ListPersonas == other.ListPersonas;
 
         }
 

@@ -73,15 +73,15 @@ namespace BelteFen
         /// </summary>
         private static Byte ArPresupAlbSeleccionLoteVendesAArPresupAlbSeleccionLoteCompres(Byte? seleccionVentas)
         {
-            if (seleccionVentas == null) return (Byte)1;
+            if (seleccionVentas == null) return 1;
 
             switch (seleccionVentas)
             {
                 // The two conversions are inverse only for sales values 0, 1 and 3; sales 2
                 // becomes purchases 1, which comes back as 1.
-                case 0: return (Byte)0;
-                case 3: return (Byte)2;
-                default: return (Byte)1;
+                case 0: return 0;
+                case 3: return 2;
+                default: return 1;
             }
         }
 
@@ -94,9 +94,9 @@ namespace BelteFen
 
             switch (seleccionCompras)
             {
-                case 0: return (Byte)0;
-                case 1: return (Byte)1;
-                case 2: return (Byte)3;
+                case 0: return 0;
+                case 1: return 1;
+                case 2: return 3;
                 default: return null;
             }
         }

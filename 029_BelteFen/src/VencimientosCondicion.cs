@@ -78,8 +78,8 @@ public class VencimientosCondicion : Condicion, IEquatable<VencimientosCondicion
                 && Clientes == other.Clientes
                 && Representantes == other.Representantes
                 && FormasPago == other.FormasPago
-                && (int?)Tipo == (int?)other.Tipo
-                && (int?)Estado == (int?)other.Estado
+                && Tipo == other.Tipo
+                && Estado == other.Estado
                 && Series == other.Series
                 && FechaDocumentoInicio == other.FechaDocumentoInicio)
         {
