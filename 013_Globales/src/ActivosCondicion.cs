@@ -267,8 +267,8 @@ namespace Globales
                 FechaAltaFin == other.FechaAltaFin &&
                 FechaBajaInicio == other.FechaBajaInicio &&
                 FechaBajaFin == other.FechaBajaFin &&
-                (int?)TipoActivoEnum == (int?)other.TipoActivoEnum &&
-                (int?)TipoFiltroActivoListado == (int?)other.TipoFiltroActivoListado
+                TipoActivoEnum == other.TipoActivoEnum &&
+                TipoFiltroActivoListado == other.TipoFiltroActivoListado
             );
         }
     }

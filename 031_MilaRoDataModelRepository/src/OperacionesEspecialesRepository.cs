@@ -1207,7 +1207,7 @@ namespace MilaRo.DataModel.Repository
             return DocIsSigned(TipoSerie,
                                Serie,
                                Numero,
-                               (string)null);
+                               null);
         }
 
         /// <summary>

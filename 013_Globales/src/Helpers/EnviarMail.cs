@@ -73,7 +73,7 @@ namespace Globales.Helpers
             }
 
             // Each path is handed to MAPI as given; nothing checks that the file exists.
-            if (attachments != null && ((IEnumerable<string>)attachments).Any())
+            if (attachments != null && attachments.Any())
             {
                 foreach (var file in attachments)
                 {

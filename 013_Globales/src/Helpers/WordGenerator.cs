@@ -458,7 +458,7 @@ namespace Globales.Helpers
 
                     // The workbook is opened read-only, so the Excel file is never changed.
                     excelWorkbook = excelApp.Workbooks.Open(PathExcel, 0, true, 5, "", "", true, Excel.XlPlatform.xlWindows, "\t", false, false, 0, true);
-                    Excel.Worksheet worksheet = excelApp.ActiveWorkbook.Worksheets[(object)1];
+                    Excel.Worksheet worksheet = excelApp.ActiveWorkbook.Worksheets[1];
                     worksheet.UsedRange.Copy();
                     if (doc.Application.Selection.Find.Execute(ref FindText, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing))
                     {
