@@ -97,9 +97,7 @@ namespace Seagull.Services.PrintScheduler
                 // costs a round trip each time.
                 using (PrintSchedulerServiceClient client = GetPrintSchedulerSerivceClient())
                 {
-                    // The service count is cast to int; the cast is unchecked, so a value above
-                    // int.MaxValue would wrap.
-                    return (int)client.GetPrintServiceInfo().PrintEngineCount;
+                    return client.GetPrintServiceInfo().PrintEngineCount;
                 }
             }
         }
@@ -131,7 +129,7 @@ namespace Seagull.Services.PrintScheduler
             {
                 // Zero or negative ports fall back to the default port and, as with the other
                 // setters, switch to explicit addressing.
-                if (value <= (int)0)
+                if (value <= 0)
                 {
                     _portNumber = PrintSchedulerServiceClient.Port;
                 }

@@ -112,7 +112,7 @@ namespace Seagull.Services.PrintScheduler
         [XmlAttribute]
         public string RecoverableQueueName
         {
-            get { return (string)(this.Contract.PrintEngine_RecoverableQueueName); }
+            get { return this.Contract.PrintEngine_RecoverableQueueName; }
             set { this.Contract.PrintEngine_RecoverableQueueName = value; }
         }
 

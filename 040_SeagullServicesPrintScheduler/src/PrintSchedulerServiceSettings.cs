@@ -90,7 +90,7 @@ namespace Seagull.Services.PrintScheduler
             get { return _portNumber; }
             set
             {
-                if (value <= (int)0)
+                if (value <= 0)
                 {
                     _portNumber = PrintSchedulerServiceClient.Port;
                 }
