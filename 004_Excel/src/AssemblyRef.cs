@@ -15,7 +15,7 @@ internal class AssemblyRef
     /// <summary>
     /// The name of the assembly.
     /// </summary>
-	internal const string AssemblyName = "LordeDex.Olap.Excel.v20.2";
+	internal const string AssemblyName = "InfragisticsWPF4.Olap.Excel.v20.2";
 
     /// <summary>
     /// The name of the assembly product.

@@ -9,7 +9,7 @@ internal class AssemblyRef
 	/// <summary>
 	/// The name of the Gantt assembly.
 	/// </summary>
-	internal const string AssemblyName = "LordeDex.Controls.Schedules.XamGantt.v20.2";
+	internal const string AssemblyName = "InfragisticsWPF4.Controls.Schedules.XamGantt.v20.2";
 	/// <summary>
 	/// These are constants and are compiled into the assemblies that use them. Changing one takes
 	/// effect there only after they are rebuilt.

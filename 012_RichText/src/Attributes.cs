@@ -10,7 +10,7 @@ internal class AssemblyRef
 {
     #region Infragistics.Documents.RichText.Html References
 
-    internal const string AssemblyName = "LordeDex.Documents.RichTextDocument.Html.v20.2";
+    internal const string AssemblyName = "InfragisticsWPF4.Documents.RichTextDocument.Html.v20.2";
 
     public const string BaseResourceName = "Infragistics.Documents.RichText.Html.strings";
     internal const string AssemblyDescriptionBase = "RichTextDocument RTF Serialization Provider Component for WPF";

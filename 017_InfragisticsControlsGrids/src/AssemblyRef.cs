@@ -3,7 +3,7 @@
 /// </summary>
 internal class AssemblyRef
 {
-    internal const string AssemblyName = "LordeDex.Controls.Grids.XamPivotGrid.v20.2";
+    internal const string AssemblyName = "InfragisticsWPF4.Controls.Grids.XamPivotGrid.v20.2";
     internal const string AssemblyProduct = "Infragistics Ultimate";
     internal const string AssemblyDescriptionBase = "PivotGrid Component for WPF";
 }

@@ -4,7 +4,7 @@
 /// </summary>
 internal class AssemblyRef
 {
-	internal const string AssemblyName = "LordeDex.Olap.v20.2";
+	internal const string AssemblyName = "InfragisticsWPF4.Olap.v20.2";
 	internal const string AssemblyProduct = "Infragistics Ultimate";
 	internal const string AssemblyDescriptionBase = "Olap Library for WPF";
 }

@@ -84,7 +84,7 @@ using Infragistics;
 
 internal class AssemblyRef
 {
-    internal const string AssemblyName = "LordeDex.Controls.Maps.XamOrgChart.v20.2";
+    internal const string AssemblyName = "InfragisticsWPF4.Controls.Maps.XamOrgChart.v20.2";
     #region Used by the packaging tool
 
     internal const string AssemblyProduct						="Infragistics Ultimate";

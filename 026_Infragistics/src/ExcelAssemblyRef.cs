@@ -7,7 +7,7 @@ internal class ExcelAssemblyRef
 	public const string BaseResourceName = "Infragistics.Documents.Excel.strings" + ";" + "Infragistics.Documents.Excel.strings.CalcEngine" + ";" + "Infragistics.Documents.Excel.strings.CalcManager" + ";" + "Infragistics.Documents.Excel.strings.CalcManager_Functions";
 
 	// Assembly name
-	internal const string AssemblyName = "LordeDex.Documents.Excel.v20.2";
+	internal const string AssemblyName = "InfragisticsWPF4.Documents.Excel.v20.2";
 	
 	// Assembly Product	
 	internal const string AssemblyProduct = "Infragistics Ultimate";

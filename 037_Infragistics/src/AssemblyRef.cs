@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Markup;
 
 /// <summary>
-/// Contains information about the referenced LordeDex.Controls.Menus.XamRadialMenu.v20.2 assembly.
+/// Contains information about the referenced InfragisticsWPF4.Controls.Menus.XamRadialMenu.v20.2 assembly.
 /// </summary>
 internal class AssemblyRef
 {
@@ -20,7 +20,7 @@ internal class AssemblyRef
     /// Name of the assembly.
     /// </summary>
     /// <remarks>Corresponds to the &lt;AssemblyName&gt; project property.</remarks>
-    internal const string AssemblyName = "LordeDex.Controls.Menus.XamRadialMenu.v20.2";
+    internal const string AssemblyName = "InfragisticsWPF4.Controls.Menus.XamRadialMenu.v20.2";
 
     /// <summary>
     /// Value used to set the &lt;AssemblyProduct&gt; attribute.

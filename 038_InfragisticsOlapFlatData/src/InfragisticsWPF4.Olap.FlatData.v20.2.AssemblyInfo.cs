@@ -7,7 +7,7 @@
 internal class AssemblyRef
 {
     internal const string AssemblyDescriptionBase = "Olap FlatData for WPF";
-    internal const string AssemblyName = "LordeDex.Olap.FlatData.v20.2";
+    internal const string AssemblyName = "InfragisticsWPF4.Olap.FlatData.v20.2";
     internal const string AssemblyProduct = "Infragistics Ultimate";
     public AssemblyRef()
     {
