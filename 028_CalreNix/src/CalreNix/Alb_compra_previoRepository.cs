@@ -279,7 +279,7 @@ namespace CalreNix
         /// <returns>ObjGlobal que contiene un Alb_compra_previo</returns>
         public override ObjGlobal Update(ObjGlobal aux)
         {
-            Alb_compra_previo obj = (Alb_compra_previo)aux.DeSerializa<Alb_compra_previo>();
+            Alb_compra_previo obj = aux.DeSerializa<Alb_compra_previo>();
             return Update(obj);
         }
 

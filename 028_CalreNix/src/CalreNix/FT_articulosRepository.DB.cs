@@ -20,7 +20,7 @@ namespace CalreNix
 
         public override ObjGlobal Update(ObjGlobal aux)
         {
-            FT_articulos obj = (FT_articulos)aux.DeSerializa<FT_articulos>();
+            FT_articulos obj = aux.DeSerializa<FT_articulos>();
             return Update(obj);
         }
 
@@ -94,7 +94,7 @@ namespace CalreNix
 
         public override ObjGlobal Delete(ObjGlobal obj)
         {
-            FT_articulos objAux = (FT_articulos)obj.DeSerializa<FT_articulos>();
+            FT_articulos objAux = obj.DeSerializa<FT_articulos>();
             return DeleteObjeto(objAux);
         }
 

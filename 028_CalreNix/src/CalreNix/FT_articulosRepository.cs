@@ -116,7 +116,7 @@ namespace CalreNix
             ObjGlobal rObjGlobal = new ObjGlobal();
             try
             {
-                FT_articulos auxObj = (FT_articulos)obj.DeSerializa<FT_articulos>();
+                FT_articulos auxObj = obj.DeSerializa<FT_articulos>();
 
                 FT_articulos objC = db.FT_articulos
                 .Include(nameof(FT_articulos.Contratos_venta_lineas))
@@ -361,7 +361,7 @@ namespace CalreNix
         }
         public override Boolean ExisteByIdGlobal(ObjGlobal aux)
         {
-            FT_articulos obj = (FT_articulos)aux.DeSerializa<FT_articulos>();
+            FT_articulos obj = aux.DeSerializa<FT_articulos>();
             return Existe(obj.Codigo_FT);
         }
         public override ObjGlobal GetByIdGlobal(ObjGlobal obj)
@@ -369,7 +369,7 @@ namespace CalreNix
             ObjGlobal rObjGlobal = new ObjGlobal();
             try
             {
-                FT_articulos FT_articulos = (FT_articulos)obj.DeSerializa<FT_articulos>();
+                FT_articulos FT_articulos = obj.DeSerializa<FT_articulos>();
 
                 var objC = db.FT_articulos.FirstOrDefault(e => e.Codigo_FT == FT_articulos.Codigo_FT);
                 if (objC != null)

@@ -170,7 +170,7 @@ namespace CalreNix
         /// </summary>
         public override ObjGlobal ValidaObjeto(ObjGlobal obj)
         {
-            Ped_compra classObj = (Ped_compra)obj.DeSerializa<Ped_compra>();
+            Ped_compra classObj = obj.DeSerializa<Ped_compra>();
             return Ped_compra_ValidaPedidoCompra(classObj);
         }
         /// <summary>
@@ -338,7 +338,7 @@ namespace CalreNix
         }
         public override ObjGlobal Update(ObjGlobal obj)
         {
-            Ped_compra classObj = (Ped_compra)obj.DeSerializa<Ped_compra>();
+            Ped_compra classObj = obj.DeSerializa<Ped_compra>();
             return Ped_compra_GuardaPedido(classObj);
         }
         /// <summary>
@@ -867,7 +867,7 @@ namespace CalreNix
             var result = new ObjGlobal();
             try
             {
-                Ped_compra auxObj = (Ped_compra)obj.DeSerializa<Ped_compra>();
+                Ped_compra auxObj = obj.DeSerializa<Ped_compra>();
                 Ped_compra entityUbi = db.Ped_compra
                         .Include("Alb_compra_previo")
                         .Include("Divisa1")
@@ -926,7 +926,7 @@ namespace CalreNix
         }
         public override bool ExisteByIdGlobal(ObjGlobal aux)
         {
-            var rep = (Ped_compra)aux.DeSerializa<Ped_compra>();
+            var rep = aux.DeSerializa<Ped_compra>();
             return Existe(rep.Serie, rep.Numero);
         }
         /// <summary>
@@ -938,7 +938,7 @@ namespace CalreNix
             var result = new ObjGlobal();
             try
             {
-                Ped_compra auxObj = (Ped_compra)obj.DeSerializa<Ped_compra>();
+                Ped_compra auxObj = obj.DeSerializa<Ped_compra>();
                 Ped_compra entityUbi = db.Ped_compra.FirstOrDefault(e => e.Serie == auxObj.Serie && e.Numero == auxObj.Numero);
                 if (entityUbi != null)
                 {

@@ -129,7 +129,7 @@ namespace CalreNix
         /// <returns>ObjGlobal que contiene un Personas_terceros</returns>
         public override ObjGlobal Update(ObjGlobal aux)
         {
-            Personas_terceros obj = (Personas_terceros)aux.DeSerializa<Personas_terceros>();
+            Personas_terceros obj = aux.DeSerializa<Personas_terceros>();
             return Update(obj);
         }
 

@@ -134,7 +134,7 @@ namespace CalreNix
 
         public override bool ExisteByIdGlobal(ObjGlobal aux)
         {
-            V_AlmacenesGraficos v_AlmacenesGraficos = (V_AlmacenesGraficos)aux.DeSerializa<V_AlmacenesGraficos>();
+            V_AlmacenesGraficos v_AlmacenesGraficos = aux.DeSerializa<V_AlmacenesGraficos>();
             return Existe(v_AlmacenesGraficos.Id);
         }
 
@@ -143,7 +143,7 @@ namespace CalreNix
             ObjGlobal objJSON = new ObjGlobal();
             try
             {
-                V_AlmacenesGraficos v_AlmacenesGraficos = (V_AlmacenesGraficos)obj.DeSerializa<V_AlmacenesGraficos>();
+                V_AlmacenesGraficos v_AlmacenesGraficos = obj.DeSerializa<V_AlmacenesGraficos>();
                 v_AlmacenesGraficos = db.V_AlmacenesGraficos.FirstOrDefault(e => e.Id == v_AlmacenesGraficos.Id);
                 if (v_AlmacenesGraficos != null)
                 {

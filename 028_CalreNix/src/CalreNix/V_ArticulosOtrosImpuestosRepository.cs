@@ -138,7 +138,7 @@ namespace CalreNix
 
         public override bool ExisteByIdGlobal(ObjGlobal aux)
         {
-            V_ArticulosOtrosImpuestos v_ArticulosOtrosImpuestos = (V_ArticulosOtrosImpuestos)aux.DeSerializa<V_ArticulosOtrosImpuestos>();
+            V_ArticulosOtrosImpuestos v_ArticulosOtrosImpuestos = aux.DeSerializa<V_ArticulosOtrosImpuestos>();
             return Existe(v_ArticulosOtrosImpuestos.Codigo_impuesto, v_ArticulosOtrosImpuestos.Codigo_articulo);
         }
 
@@ -147,7 +147,7 @@ namespace CalreNix
             ObjGlobal objJSON = new ObjGlobal();
             try
             {
-                V_ArticulosOtrosImpuestos v_ArticulosOtrosImpuestos = (V_ArticulosOtrosImpuestos)obj.DeSerializa<V_ArticulosOtrosImpuestos>();
+                V_ArticulosOtrosImpuestos v_ArticulosOtrosImpuestos = obj.DeSerializa<V_ArticulosOtrosImpuestos>();
                 v_ArticulosOtrosImpuestos = db.V_ArticulosOtrosImpuestos.FirstOrDefault(e => e.Codigo_impuesto == v_ArticulosOtrosImpuestos.Codigo_impuesto && e.Codigo_articulo == v_ArticulosOtrosImpuestos.Codigo_articulo);
                 if (v_ArticulosOtrosImpuestos != null)
                 {

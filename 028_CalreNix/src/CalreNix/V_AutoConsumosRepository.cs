@@ -136,7 +136,7 @@ namespace CalreNix
 
         public override bool ExisteByIdGlobal(ObjGlobal aux)
         {
-            V_AutoConsumos v_AutoConsumos = (V_AutoConsumos)aux.DeSerializa<V_AutoConsumos>();
+            V_AutoConsumos v_AutoConsumos = aux.DeSerializa<V_AutoConsumos>();
             return Existe(v_AutoConsumos.Fk_articulo, v_AutoConsumos.Fk_campana, v_AutoConsumos.Fk_persona);
         }
 
@@ -145,7 +145,7 @@ namespace CalreNix
             ObjGlobal objJSON = new ObjGlobal();
             try
             {
-                V_AutoConsumos v_AutoConsumos = (V_AutoConsumos)obj.DeSerializa<V_AutoConsumos>();
+                V_AutoConsumos v_AutoConsumos = obj.DeSerializa<V_AutoConsumos>();
                 v_AutoConsumos = db.V_AutoConsumos.FirstOrDefault(e => e.Fk_articulo == v_AutoConsumos.Fk_articulo && e.Fk_campana == v_AutoConsumos.Fk_campana && e.Fk_persona == v_AutoConsumos.Fk_persona);
                 if (v_AutoConsumos != null)
                 {

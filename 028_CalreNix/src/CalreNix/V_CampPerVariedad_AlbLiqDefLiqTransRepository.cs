@@ -103,7 +103,7 @@ namespace CalreNix
 
         public override bool ExisteByIdGlobal(ObjGlobal aux)
         {
-            V_CampPerVariedad_AlbLiqDefLiqTrans v_CampPerVariedad_AlbLiqDefLiqTrans = (V_CampPerVariedad_AlbLiqDefLiqTrans)aux.DeSerializa<V_CampPerVariedad_AlbLiqDefLiqTrans>();
+            V_CampPerVariedad_AlbLiqDefLiqTrans v_CampPerVariedad_AlbLiqDefLiqTrans = aux.DeSerializa<V_CampPerVariedad_AlbLiqDefLiqTrans>();
             return Existe(v_CampPerVariedad_AlbLiqDefLiqTrans.Fk_campaña, v_CampPerVariedad_AlbLiqDefLiqTrans.Tipo_liq, v_CampPerVariedad_AlbLiqDefLiqTrans.Fk_persona, v_CampPerVariedad_AlbLiqDefLiqTrans.Fk_articulo);
         }
 
@@ -112,7 +112,7 @@ namespace CalreNix
             ObjGlobal objJSON = new ObjGlobal();
             try
             {
-                V_CampPerVariedad_AlbLiqDefLiqTrans v_CampPerVariedad_AlbLiqDefLiqTrans = (V_CampPerVariedad_AlbLiqDefLiqTrans)obj.DeSerializa<V_CampPerVariedad_AlbLiqDefLiqTrans>();
+                V_CampPerVariedad_AlbLiqDefLiqTrans v_CampPerVariedad_AlbLiqDefLiqTrans = obj.DeSerializa<V_CampPerVariedad_AlbLiqDefLiqTrans>();
                 v_CampPerVariedad_AlbLiqDefLiqTrans = db.V_CampPerVariedad_AlbLiqDefLiqTrans.FirstOrDefault(e => e.Fk_campaña == v_CampPerVariedad_AlbLiqDefLiqTrans.Fk_campaña && e.Tipo_liq == v_CampPerVariedad_AlbLiqDefLiqTrans.Tipo_liq && e.Fk_persona == v_CampPerVariedad_AlbLiqDefLiqTrans.Fk_persona && e.Fk_articulo == v_CampPerVariedad_AlbLiqDefLiqTrans.Fk_articulo);
                 if (v_CampPerVariedad_AlbLiqDefLiqTrans != null)
                 {
