@@ -181,7 +181,7 @@ namespace CalreNix
                         if (AlbaranCosechaYaLiquidado(serie, numero))
                         {
                             //Comprobar si se puede modificar un albaran que ya esta liquidado
-                            if (!(((Parametro)db.Parametros.FirstOrDefault()).Modif_alb_cosecha_con_liqs ?? false))
+                            if (!(db.Parametros.FirstOrDefault().Modif_alb_cosecha_con_liqs ?? false))
                             {
                                 throw new Exception(string.Format("No se puede modificar un albaran de cosecha que ya está liquidado ({0} - {1}).", serie, numero));
                             }

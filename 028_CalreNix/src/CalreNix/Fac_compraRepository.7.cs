@@ -141,7 +141,7 @@ namespace CalreNix
 					}
 				}
 				if (obj.Divisa == null || !this.db.Divisas.Any(x => x.Codigo == obj.Divisa.Value)) rdo.LiteralList.AddError("Indique una divisa");
-				var param = (Parametro)this.db.Parametros.FirstOrDefault();
+				var param = this.db.Parametros.FirstOrDefault();
 
 				var serie = SeriesSql.GetSerieEmpresa(db, "Series_facturas_compra", obj.Serie);
 				int? fkEmpresaHabitual = serie?.Fk_empresa_habitual;

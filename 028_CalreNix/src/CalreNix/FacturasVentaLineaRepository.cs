@@ -449,7 +449,7 @@ namespace CalreNix
             {
                 FacturasVentaLinea temp = obj.DeSerializa<FacturasVentaLinea>();         
 
-                FacturasVentaLinea entityLN = (FacturasVentaLinea)db.FacturasVentaLineas.FirstOrDefault(e => e.Id == temp.Id);
+                FacturasVentaLinea entityLN = db.FacturasVentaLineas.FirstOrDefault(e => e.Id == temp.Id);
 
                             
                 if (entityLN != null)

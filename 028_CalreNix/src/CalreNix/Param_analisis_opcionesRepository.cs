@@ -36,7 +36,7 @@ namespace CalreNix
         }
         public Param_analisis_opciones GetById(Int32 Fk_parametro, String Codigo_opcion )
         {
-            return (Param_analisis_opciones)(from e in ObjectSet
+            return (from e in ObjectSet
                 where e.Fk_parametro == Fk_parametro && e.Codigo_opcion == Codigo_opcion
 select e)
 .SingleOrDefault();
@@ -50,7 +50,7 @@ select e).SingleOrDefault() != null;
 
         public Param_analisis_opciones GetByIdIncludes(Int32 Fk_parametro, String Codigo_opcion )
         {
-            return (Param_analisis_opciones)(from e in db.Param_analisis_opciones.Include("Parametros_analisis")
+            return (from e in db.Param_analisis_opciones.Include("Parametros_analisis")
                 where e.Fk_parametro == Fk_parametro && e.Codigo_opcion == Codigo_opcion
 select e)
 .SingleOrDefault();

@@ -36,7 +36,7 @@ namespace CalreNix
         }
         public Paths_exp_pdf_docs GetById(String Serie_tipo_doc )
         {
-            return (Paths_exp_pdf_docs)(from e in ObjectSet
+            return (from e in ObjectSet
                 where e.Serie_tipo_doc == Serie_tipo_doc
 select e)
 .SingleOrDefault();

@@ -34,7 +34,7 @@ namespace CalreNix
         }
         public Patron_lineas GetById(System.Guid Id )
         {
-            return (Patron_lineas)(from e in ObjectSet
+            return (from e in ObjectSet
                 where e.Id == Id
 select e)
 .SingleOrDefault();

@@ -46,7 +46,7 @@ namespace CalreNix
         }
         public CalreNix.V_ArticulosAgrupaciones GetById(bool No_mostrar_en_abc, string Codigo_articulo, int Codigo_grupo)
         {
-            return (CalreNix.V_ArticulosAgrupaciones)ObjectSet.SingleOrDefault(e => e.No_mostrar_en_abc == No_mostrar_en_abc && e.Codigo_articulo == Codigo_articulo && e.Codigo_grupo == Codigo_grupo);
+            return ObjectSet.SingleOrDefault(e => e.No_mostrar_en_abc == No_mostrar_en_abc && e.Codigo_articulo == Codigo_articulo && e.Codigo_grupo == Codigo_grupo);
         }
 
         public bool Existe(bool No_mostrar_en_abc, string Codigo_articulo, int Codigo_grupo)

@@ -46,7 +46,7 @@ namespace CalreNix
         }
         public CalreNix.V_ArticulosEAN GetById(string Id)
         {
-            return (CalreNix.V_ArticulosEAN)ObjectSet.SingleOrDefault(e => e.Id == Id);
+            return ObjectSet.SingleOrDefault(e => e.Id == Id);
         }
 
         public bool Existe(string Id)

@@ -44,7 +44,7 @@ namespace CalreNix
         }
         public CalreNix.V_Campañas GetById(int Codigo, int Cerrada)
         {
-            return (CalreNix.V_Campañas)ObjectSet.SingleOrDefault(e => e.Codigo == Codigo && e.Cerrada == Cerrada);
+            return ObjectSet.SingleOrDefault(e => e.Codigo == Codigo && e.Cerrada == Cerrada);
         }
 
         public bool Existe(int Codigo, int Cerrada)
