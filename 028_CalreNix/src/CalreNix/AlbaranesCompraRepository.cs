@@ -380,7 +380,7 @@ namespace CalreNix
                     search = search + "(it." + sqlAnd + ")";
                 else search = "1=1";
 
-                int count = (int)this.db.AlbaranesCompras.Where(search).Count();
+                int count = this.db.AlbaranesCompras.Where(search).Count();
 
                 return (count % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? (count / Globales.VariablesGlobales.TAMAÑO_PAG) : ((count / Globales.VariablesGlobales.TAMAÑO_PAG) + 1);
             }

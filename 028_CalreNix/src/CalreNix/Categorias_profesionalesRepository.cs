@@ -23,7 +23,7 @@ namespace CalreNix
 	        try
 	        {
 	           var numero = db.ExecuteStoreQuery<decimal>("select TOP 1  cast(codigo as decimal) from Categorias_profesionales WHERE ISNUMERIC(codigo)=1 order by cast(codigo as decimal) desc").FirstOrDefault();
-	        	decimal siguiente = numero + (decimal)1;
+	        	decimal siguiente = numero + 1;
 	            return siguiente.ToString();
 	        }
 	        catch (Exception)

@@ -27,7 +27,7 @@ namespace CalreNix
             {
 
 
-                return this._db != (Entities)null ? this._db : (this._db = new Entities(variablesConexion.CadenaConexio));
+                return this._db != null ? this._db : (this._db = new Entities(variablesConexion.CadenaConexio));
             }
 
             set

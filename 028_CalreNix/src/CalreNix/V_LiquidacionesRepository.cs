@@ -117,7 +117,7 @@ namespace CalreNix
                     {
                         fechaAux = filtro.FechaFin.IsDate() ? db.Liquidaciones.Select(x => x.Fecha).Where(fecha => fecha <= fechaAux).Max(x => x).ToDateTimeNullable() : db.Liquidaciones.Select(x => x.Fecha).Max(x => x).ToDateTimeNullable();
                     }
-                    fechaMayor = (DateTime)fechaAux.GetValueOrDefault(DateTime.Now);
+                    fechaMayor = fechaAux.GetValueOrDefault(DateTime.Now);
                 }
                 // controlar si la fecha del servicio es antes de la fecha Mayor
                 if (filtro.FechaFin.IsDate())
