@@ -78,8 +78,7 @@ namespace CalreNix
         public override bool ExisteByIdGlobal(ObjGlobal aux)
         {
             var obj = aux.DeSerializa<Escandallo_operaciones>();
-            bool Existe = this.Existe(obj.Id);
-            return Existe;
+            return this.Existe(obj.Id);
         }
 
         /// <summary>

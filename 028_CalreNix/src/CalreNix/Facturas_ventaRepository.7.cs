@@ -56,8 +56,7 @@ namespace CalreNix
         public override ObjGlobal Update(ObjGlobal obj)
         {
             Facturas_venta fac = obj.DeSerializa<Facturas_venta>();
-            var ret = GuardaFactura(fac);
-            return ret;
+            return GuardaFactura(fac);
         }
 
         public ObjGlobal InsertarFacturaVenta(Entities db, Facturas_venta factura)

@@ -1091,8 +1091,7 @@ LEFT OUTER JOIN Lotes L on L.FK_articulo = T.CodigoArticulo AND L.Lote = T.Lote
         public override ObjGlobal Update(ObjGlobal aux)
         {
             Inventario_cabecera obj = aux.DeSerializa<Inventario_cabecera>();
-            var g = Update(obj);
-            return g;
+            return Update(obj);
         }
 
         public ObjGlobal MarcaRegistroYBorraMovimientos(Inventario_cabecera obj)

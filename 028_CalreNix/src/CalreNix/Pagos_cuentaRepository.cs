@@ -150,8 +150,7 @@ namespace CalreNix
         public override Globales.ObjGlobal Update(Globales.ObjGlobal obj)
         {
             Pagos_cuenta aux = obj.DeSerializa<Pagos_cuenta>();
-            ObjGlobal pagadoguardado = GuardaPago(aux);
-            return pagadoguardado;
+            return GuardaPago(aux);
         }
         public Globales.ObjGlobal GuardaPago(Pagos_cuenta obj)
         {

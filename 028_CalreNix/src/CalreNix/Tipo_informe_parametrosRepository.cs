@@ -151,8 +151,7 @@ namespace CalreNix
         public override bool ExisteByIdGlobal(ObjGlobal aux)
         {
             Tipo_informe_parametros o = aux.DeSerializa<Tipo_informe_parametros>();
-            var res = Existe(o.Codigo);
-            return res;
+            return Existe(o.Codigo);
         }
 
         public override ObjGlobal Update(ObjGlobal aux)

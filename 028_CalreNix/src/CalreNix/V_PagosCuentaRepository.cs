@@ -348,8 +348,7 @@ namespace CalreNix
         public override bool ExisteByIdGlobal(ObjGlobal aux)
         {
             V_PagosCuenta o = aux.DeSerializa<V_PagosCuenta>();
-            var res = Existe(o.Id);
-            return res;
+            return Existe(o.Id);
         }
 
 
