@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests.Aplicacion.Base
 {
     /// <summary>
-    /// La empresa de los documentos según su serie (plan multiempresa) y la de los vencimientos
+    /// La empresa de los documentos según su serie y la de los vencimientos
     /// según la cuenta bancaria, leídas de los catálogos de la empresa elegida.
     /// </summary>
     public class ControlEmpresaSeriesTests : IDisposable
