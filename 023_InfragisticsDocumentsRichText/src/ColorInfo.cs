@@ -475,7 +475,7 @@ namespace Infragistics.Documents.RichText
 				if (documentRootNode == null)
                     throw new ArgumentNullException("documentRootNode", Utilities.GetString("LE_ArgumentException_DocOrRootNodeNull"));
 
-                ThemeColorDefinition themeColorDef = documentRootNode.ThemeRentaBexolved.ColorScheme.GetColorDefinition(_themeColorType);
+                ThemeColorDefinition themeColorDef = documentRootNode.ThemeResolved.ColorScheme.GetColorDefinition(_themeColorType);
 
                 if ( themeColorDef != null )
                 {

@@ -381,12 +381,12 @@ namespace Infragistics.Documents.RichText
         /// <summary>
         /// Resolved on first read and cached until DirtyThemeInfo clears it.
         /// </summary>
-        public RichTextThemeInfo ThemeRentaBexolved
+        public RichTextThemeInfo ThemeResolved
         {
             get
             {
-                this.EnsureThemeRentaBexolved();
-                return this.Data._themeRentaBexolved;
+                this.EnsureThemeResolved();
+                return this.Data._themeResolved;
             }
         }
 
@@ -515,10 +515,10 @@ namespace Infragistics.Documents.RichText
         /// </summary>
         internal void DirtyThemeInfo()
         {
-            if (this.Data._themeRentaBexolved != null)
+            if (this.Data._themeResolved != null)
             {
-                this.Data._themeRentaBexolved = null;
-                NotifyListeners(this, "ThemeRentaBexolved", null);
+                this.Data._themeResolved = null;
+                NotifyListeners(this, "ThemeResolved", null);
             }
         }
 
@@ -612,9 +612,9 @@ namespace Infragistics.Documents.RichText
         /// Merge order sets precedence. Properties from the user's ThemeInfo are merged before the
         /// defaults, so the defaults fill only what the user left unset.
         /// </summary>
-        private void EnsureThemeRentaBexolved()
+        private void EnsureThemeResolved()
         {
-            if (this.Data._themeRentaBexolved == null)
+            if (this.Data._themeResolved == null)
             {
                 var info = new RichTextThemeInfo();
                 var resolver = info.PropsInfo.CreateResolver(info);
@@ -623,9 +623,9 @@ namespace Infragistics.Documents.RichText
                     resolver.MergeProperties(userInfo);
 
                 resolver.MergeProperties(RichTextThemeInfo.DefaultThemeInfo);
-                this.Data._themeRentaBexolved = (RichTextThemeInfo)resolver.ResolveRemainingProperties();
+                this.Data._themeResolved = (RichTextThemeInfo)resolver.ResolveRemainingProperties();
 
-                this.RaisePropertyChanged("ThemeRentaBexolved");
+                this.RaisePropertyChanged("ThemeResolved");
             }
         }
 
@@ -795,7 +795,7 @@ namespace Infragistics.Documents.RichText
         internal DocumentSettings _settings;
         internal RichTextStyleCollection _styles;
         internal RichTextListCollection _lists;
-        internal RichTextThemeInfo _themeRentaBexolved;
+        internal RichTextThemeInfo _themeResolved;
 
         internal override NodeBase CreateNode()
         {

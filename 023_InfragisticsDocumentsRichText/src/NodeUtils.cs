@@ -525,14 +525,14 @@ namespace Infragistics.Documents.RichText
 						// Every span must be the list prefix of a paragraph in the same list at
 						// the same level as the first span. Reference equality on the list owner
 						// is used here.
-						if ((object)p.ListItemRentaBexolved.Owner != (object)list || level != p.ListItemRentaBexolved.LevelDefinition.Level)
+						if ((object)p.ListItemResolved.Owner != (object)list || level != p.ListItemResolved.LevelDefinition.Level)
 							return false;
 					}
 
 					if (0 == count)
 					{
-						list = p.ListItemRentaBexolved.Owner;
-						level = p.ListItemRentaBexolved.LevelDefinition.Level;
+						list = p.ListItemResolved.Owner;
+						level = p.ListItemResolved.LevelDefinition.Level;
 					}
 
 					++count;
@@ -686,7 +686,7 @@ namespace Infragistics.Documents.RichText
 						//Check if the document span exists and if the list prefix is within the node document span.
 						if (!nodeSpan.HasValue || nodeSpan.Value.Contains(NodeUtils.GetNodePrefixSpan(p)))
 						{
-							RichTextListItemInfo p_li = p.ListItemRentaBexolved;
+							RichTextListItemInfo p_li = p.ListItemResolved;
 							tc.Append(Utilities.GetPlainTextListIndicator(p_li, p_li.Owner.Root), p);
 							tc.Append(" ", p);
 						}

@@ -633,7 +633,7 @@ namespace Infragistics.Documents.RichText
                 this.DirtySettings();
             }
             else if (property == "IndicatorSettingsResolved" ||
-                property == "ListItemRentaBexolved")
+                property == "ListItemResolved")
             {
                 // The cached list number group is dropped so the ListNumberGroup getter rebuilds
                 // it from the new indicator settings; nothing is done when there was none and the
@@ -860,7 +860,7 @@ namespace Infragistics.Documents.RichText
 				    return _listNumberGroup;
 
 				RichTextListItemInfo listItem = this._paragraph != null
-					? this._paragraph.ListItemRentaBexolved
+					? this._paragraph.ListItemResolved
 					: null;
 				if (null == listItem)
 					return null;

@@ -276,7 +276,7 @@ namespace Infragistics.Documents.RichText
         {
             get
             {
-                return this.ListItemRentaBexolved != null;
+                return this.ListItemResolved != null;
             }
         }
 
@@ -390,11 +390,11 @@ namespace Infragistics.Documents.RichText
         /// <summary>
         /// Represents information from the <see cref="RichTextList"/> and level settings from the <see cref="RichTextStyle"/> associated with this paragraph.
         /// </summary>
-        public RichTextListItemInfo ListItemRentaBexolved
+        public RichTextListItemInfo ListItemResolved
         {
             get
             {
-                return this.Data.ListItemRentaBexolved;
+                return this.Data.ListItemResolved;
             }
         }
 
@@ -528,7 +528,7 @@ namespace Infragistics.Documents.RichText
             if (copyListItemInfo)
             {
                 // The resolved list item info is needed since it holds the level definition.
-                var listItemInfo = this.ListItemRentaBexolved;
+                var listItemInfo = this.ListItemResolved;
 
                 if (listItemInfo != null)
                 {
@@ -594,7 +594,7 @@ namespace Infragistics.Documents.RichText
             else if (resolvedId != null)
             {
                 // ensure the level indent is right as well
-                var listItemInfo = this.ListItemRentaBexolved;
+                var listItemInfo = this.ListItemResolved;
 
                 if (listItemInfo != null)
                 {
@@ -622,7 +622,7 @@ namespace Infragistics.Documents.RichText
 
             // After reprocessing, a holder with no list id and no resolved info holds nothing and
             // is dropped.
-            if ((resolvedId == null && data._listInfoHolder != null && data._listInfoHolder._listItemRentaBexolved == null))
+            if ((resolvedId == null && data._listInfoHolder != null && data._listInfoHolder._listItemResolved == null))
             {
                 data._listInfoHolder = null;
             }
@@ -637,7 +637,7 @@ namespace Infragistics.Documents.RichText
             if (_paragraphMarkSettingsResolved != null)
             {
                 _paragraphMarkSettingsResolved = null;
-                var info = this.ListItemRentaBexolved;
+                var info = this.ListItemResolved;
                 if (info != null)
                     info.DirtyIndicatorSettingsResolved();
 
@@ -645,7 +645,7 @@ namespace Infragistics.Documents.RichText
             }
             else
             {
-                var info = this.ListItemRentaBexolved;
+                var info = this.ListItemResolved;
                 if (info != null)
                     info.DirtyIndicatorSettingsResolved();
             }
@@ -709,7 +709,7 @@ namespace Infragistics.Documents.RichText
             TableCellNode tableCellNode = node.Parent as TableCellNode;
             ParagraphSettings cellParaSettings = tableCellNode != null ? tableCellNode.ParagraphSettingsResolved : null;
             CharacterSettings runSettings = tableCellNode != null ? tableCellNode.RunSettingsResolved : null;
-            var thisListInfo = node.ListItemRentaBexolved;
+            var thisListInfo = node.ListItemResolved;
 
             // Fast path: with nothing to merge, the style's resolved objects are returned directly
             // and are shared, not copied.
@@ -780,12 +780,12 @@ namespace Infragistics.Documents.RichText
 
         internal void SetResolvedListItemInfo(RichTextListItemInfo info)
         {
-            if ((object)this.ListItemRentaBexolved != (object)info)
+            if ((object)this.ListItemResolved != (object)info)
             {
                 // Holds the old membership state so a change between list item and non-item can be
                 // detected.
                 bool changed = this.IsListItemResolved;
-                this.Data.ListItemRentaBexolved = info;
+                this.Data.ListItemResolved = info;
 
                 if (changed != this.IsListItemResolved)
                 {
@@ -796,7 +796,7 @@ namespace Infragistics.Documents.RichText
                 }
 
                 this.DirtyStyleInfo();
-                this.NotifyListeners(this, "ListItemRentaBexolved");
+                this.NotifyListeners(this, "ListItemResolved");
             }
         }
         #endregion Internal

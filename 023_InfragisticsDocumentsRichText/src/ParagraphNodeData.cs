@@ -9,7 +9,7 @@ namespace Infragistics.Documents.RichText
 
         internal class ParagraphListInfoHolder
         {
-            internal RichTextListItemInfo _listItemRentaBexolved;
+            internal RichTextListItemInfo _listItemResolved;
             internal string _listId;
             internal int _listLevel;
 
@@ -64,7 +64,7 @@ namespace Infragistics.Documents.RichText
             {
                 int count = base.PrefixOffsetCount;
 
-                if (this.ListItemRentaBexolved != null)
+                if (this.ListItemResolved != null)
                     count++;
 
                 return count;
@@ -83,11 +83,11 @@ namespace Infragistics.Documents.RichText
         }
 
         // cache our list info (holds resolved level)
-        internal RichTextListItemInfo ListItemRentaBexolved
+        internal RichTextListItemInfo ListItemResolved
         {
             get
             {
-                return _listInfoHolder != null ? _listInfoHolder._listItemRentaBexolved : null;
+                return _listInfoHolder != null ? _listInfoHolder._listItemResolved : null;
             }
 
             set
@@ -96,7 +96,7 @@ namespace Infragistics.Documents.RichText
                 if (_listInfoHolder == null)
                     _listInfoHolder = new ParagraphListInfoHolder();
 
-                _listInfoHolder._listItemRentaBexolved = value;
+                _listInfoHolder._listItemResolved = value;
             }
         }
     }

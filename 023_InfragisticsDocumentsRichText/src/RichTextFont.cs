@@ -201,10 +201,10 @@ namespace Infragistics.Documents.RichText
 					Debug.Fail("A font that is not themed should have a name");
 					return null;
 				case ThemeFontType.Major:
-					set = rootNode.ThemeRentaBexolved.FontScheme.MajorFonts;
+					set = rootNode.ThemeResolved.FontScheme.MajorFonts;
 					break;
 				case ThemeFontType.Minor:
-					set = rootNode.ThemeRentaBexolved.FontScheme.MinorFonts;
+					set = rootNode.ThemeResolved.FontScheme.MinorFonts;
 					break;
 
 				// shouldn't happen since we validate the enum values in the ctor

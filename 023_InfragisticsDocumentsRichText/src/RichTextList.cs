@@ -104,7 +104,7 @@ namespace Infragistics.Documents.RichText
         #region AssignItemInfo
         private RichTextListItemInfo AssignItemInfo(ParagraphNode paragraph)
         {
-            RichTextListItemInfo newInfo = paragraph.ListItemRentaBexolved;
+            RichTextListItemInfo newInfo = paragraph.ListItemResolved;
 
             // A new info is created only when the paragraph has none or belongs to another list,
             // so numbers from earlier passes stay until the next calculation.
@@ -928,7 +928,7 @@ namespace Infragistics.Documents.RichText
                                 }
                                 else
                                 {
-                                    var itemInfo = paragraph.ListItemRentaBexolved;
+                                    var itemInfo = paragraph.ListItemResolved;
                                     if (null != itemInfo)
                                         itemInfo.Owner.ProcessParagraph(paragraph, @remove: true);
                                 }
@@ -945,7 +945,7 @@ namespace Infragistics.Documents.RichText
         #region ReprocessParagraph
         internal static void ReprocessParagraph(ParagraphNode paragraph)
         {
-            var itemInfo = paragraph.ListItemRentaBexolved;
+            var itemInfo = paragraph.ListItemResolved;
 
             if (null != itemInfo)
             {
@@ -956,7 +956,7 @@ namespace Infragistics.Documents.RichText
                 // If we removed the list from the list collection then this item info is
                 // no longer valid so the below code should handle reassigning it to the new
                 // list. If we added we'll now have an updated info.
-                itemInfo = paragraph.ListItemRentaBexolved;
+                itemInfo = paragraph.ListItemResolved;
             }
 
             if (null == itemInfo)

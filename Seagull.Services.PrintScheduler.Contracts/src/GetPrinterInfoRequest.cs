@@ -8,7 +8,7 @@ namespace Seagull.Services.PrintScheduler.Contracts
 	{
 
 		/// <summary>
-		/// The printer to look up. Its details come back in GetPrinterRentaBexponse.
+		/// The printer to look up. Its details come back in GetPrinterResponse.
 		/// </summary>
 		[DataMember(IsRequired = true)]
 		public string PrinterName 

@@ -58,13 +58,13 @@ namespace Seagull.Services.PrintScheduler.Contracts
         PrintTaskResponse GetPrintTask(Guid id);
 
         [OperationContract]
-        GetLabelRentaBexponse RequestFormatInformation(GetLabelInfoRequest request);
+        GetLabelResponse RequestFormatInformation(GetLabelInfoRequest request);
 
         /// <summary>
         /// Takes the id from the response to RequestFormatInformation.
         /// </summary>
         [OperationContract]
-        GetLabelRentaBexponse GetFormatInformation(Guid id);
+        GetLabelResponse GetFormatInformation(Guid id);
 
         [OperationContract]
         ExportFormatToImageResponse ExportFormatToImage(ExportFormatToImageRequest request);
@@ -88,7 +88,7 @@ namespace Seagull.Services.PrintScheduler.Contracts
         GetPrintersResponse GetPrinters(GetPrintersRequest request);
 
         [OperationContract]
-        GetPrinterRentaBexponse GetPrinterInfo(GetPrinterInfoRequest request);
+        GetPrinterResponse GetPrinterInfo(GetPrinterInfoRequest request);
 
         /// <summary>
         /// Accepts an id from any of the submit operations above and returns a

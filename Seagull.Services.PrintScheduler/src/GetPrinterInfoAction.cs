@@ -7,7 +7,7 @@ namespace Seagull.Services.PrintScheduler
     /// <summary>
     /// Represents an action for retrieving information about a specific printer.
     /// </summary>
-    public class GetPrinterInfoAction : PrintSchedulerAction<GetPrinterRentaBexult>
+    public class GetPrinterInfoAction : PrintSchedulerAction<GetPrinterResult>
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="GetPrinterInfoAction"/> class.
@@ -34,7 +34,7 @@ namespace Seagull.Services.PrintScheduler
         /// The request is sent once with no polling; an exception message from the service becomes
         /// the result's Exception.
         /// </summary>
-        protected override GetPrinterRentaBexult OnRun(CancellationToken token)
+        protected override GetPrinterResult OnRun(CancellationToken token)
         {
             try
             {
@@ -49,8 +49,8 @@ namespace Seagull.Services.PrintScheduler
                     request.PrinterName = PrinterName;
                     // The service is called once; there is no task ID, so nothing has to be
                     // removed from the service afterwards.
-                    Contracts.GetPrinterRentaBexponse response = client.GetPrinterInfo(request);
-                    GetPrinterRentaBexult printSchedulerResult = new GetPrinterRentaBexult();
+                    Contracts.GetPrinterResponse response = client.GetPrinterInfo(request);
+                    GetPrinterResult printSchedulerResult = new GetPrinterResult();
 
                     // check for an exception message from the service, throw an exception if it is present.
                     if (!string.IsNullOrEmpty(response.ExceptionMessage))
@@ -80,12 +80,12 @@ namespace Seagull.Services.PrintScheduler
             catch (OperationCanceledException)
             {
                 // Cancellation produces a Cancelled result with no exception and no messages.
-                return new GetPrinterRentaBexult() { Status = ActionStatus.Cancelled };
+                return new GetPrinterResult() { Status = ActionStatus.Cancelled };
             }
             catch (EndpointNotFoundException ex)
             {
                 ServiceConnectionException exception = new ServiceConnectionException("Print Scheduler could not be reached.", ex);
-                return new GetPrinterRentaBexult()
+                return new GetPrinterResult()
                 {
                     Exception = exception,
                     Status = ActionStatus.Failure,
@@ -103,7 +103,7 @@ namespace Seagull.Services.PrintScheduler
             }
             catch (Exception ex)
             {
-                return new GetPrinterRentaBexult()
+                return new GetPrinterResult()
                 {
                     Exception = ex,
                     Status = ActionStatus.Failure,

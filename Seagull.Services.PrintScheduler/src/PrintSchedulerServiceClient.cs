@@ -196,12 +196,12 @@ namespace Seagull.Services.PrintScheduler
             return Channel.GetPrintTask(taskId);
         }
 
-        public GetLabelRentaBexponse RequestFormatInformation(GetLabelInfoRequest request)
+        public GetLabelResponse RequestFormatInformation(GetLabelInfoRequest request)
         {
             return Channel.RequestFormatInformation(request);
         }
 
-        public GetLabelRentaBexponse GetFormatInformation(Guid id)
+        public GetLabelResponse GetFormatInformation(Guid id)
         {
             return Channel.GetFormatInformation(id);
         }
@@ -231,7 +231,7 @@ namespace Seagull.Services.PrintScheduler
             return Channel.GetPrinters(request);
         }
 
-        public GetPrinterRentaBexponse GetPrinterInfo(GetPrinterInfoRequest request)
+        public GetPrinterResponse GetPrinterInfo(GetPrinterInfoRequest request)
         {
             return Channel.GetPrinterInfo(request);
         }

@@ -126,7 +126,7 @@ namespace Seagull.Services.PrintScheduler
                         token.ThrowIfCancellationRequested();
                     }
                     
-                    GetLabelRentaBexponse response = printSchedulerSericeClient.RequestFormatInformation(queryDocumentRequest);
+                    GetLabelResponse response = printSchedulerSericeClient.RequestFormatInformation(queryDocumentRequest);
 
                     // An empty ID means the service did not accept the task; control falls through
                     // to the failure result, which carries the service's exception message.

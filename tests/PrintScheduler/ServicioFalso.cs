@@ -119,20 +119,20 @@ namespace Tests.PrintScheduler
             return respuesta;
         }
 
-        public GetLabelRentaBexponse RequestFormatInformation(GetLabelInfoRequest request)
+        public GetLabelResponse RequestFormatInformation(GetLabelInfoRequest request)
         {
             Consulta = request.Task;
-            return new GetLabelRentaBexponse { ID = Consulta.ID };
+            return new GetLabelResponse { ID = Consulta.ID };
         }
 
-        public GetLabelRentaBexponse GetFormatInformation(Guid id)
+        public GetLabelResponse GetFormatInformation(Guid id)
         {
             var valores = new Dictionary<string, object>();
             foreach (var clave in Consulta.Paramaters.Keys)
                 valores[clave] = clave + " de " + Consulta.Format;
             Consulta.Paramaters = valores;
             Consulta.PrintStatus = PrintSchedulerTaskStatus.Success;
-            return new GetLabelRentaBexponse { ID = id, Task = Consulta };
+            return new GetLabelResponse { ID = id, Task = Consulta };
         }
 
         public ExportFormatToImageResponse ExportFormatToImage(ExportFormatToImageRequest request)
@@ -166,10 +166,10 @@ namespace Tests.PrintScheduler
             return new GetPrintersResponse { Printers = new List<string> { "Zebra", "Brother" } };
         }
 
-        public GetPrinterRentaBexponse GetPrinterInfo(GetPrinterInfoRequest request)
+        public GetPrinterResponse GetPrinterInfo(GetPrinterInfoRequest request)
         {
             ImpresoraPedida = request.PrinterName;
-            return new GetPrinterRentaBexponse { PrinterInfo = new PrinterContract { Name = request.PrinterName, Model = "ZT410", Port = "USB001", Location = "Bodega", Comment = "" } };
+            return new GetPrinterResponse { PrinterInfo = new PrinterContract { Name = request.PrinterName, Model = "ZT410", Port = "USB001", Location = "Bodega", Comment = "" } };
         }
 
         public PrintSchedulerTaskStatus GetTaskStatus(Guid taskID)

@@ -499,7 +499,7 @@ namespace Infragistics.Documents.RichText.Serialization
 						clonedNode.CustomAttributes.Add(new NodeAttribute
 						{
 							Name = "IG_PrecedingListIndicatorText",
-							Value = Utilities.GetPlainTextListIndicatorAndSuffix(node.ListItemRentaBexolved, node.RootNode)
+							Value = Utilities.GetPlainTextListIndicatorAndSuffix(node.ListItemResolved, node.RootNode)
 						});
 					}
 				}

@@ -160,7 +160,7 @@ namespace Infragistics.Documents.RichText.Serialization
                 }
                 else if (node.IsListItemResolved)
                 {
-                    this._writeHelper.Write(Utilities.GetPlainTextListIndicatorAndSuffix(node.ListItemRentaBexolved, this._rootNode));
+                    this._writeHelper.Write(Utilities.GetPlainTextListIndicatorAndSuffix(node.ListItemResolved, this._rootNode));
                 }
 
                 base.VisitParagraphNode(node);

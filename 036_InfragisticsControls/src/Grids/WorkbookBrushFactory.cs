@@ -78,7 +78,7 @@ namespace Infragistics.Controls.Grids
 			public Brush CreateBrush(Workbook workbook, WorkbookColorInfo colorInfo)
 			{
 				// test if this is hyperlink color
-				if (workbook.Styles.GetBuiltInStyle(BuiltInStyleType.Hyperlink).StyleFormatInternal.FontColorRentaBexolved.ToResolved(workbook, false) ==
+				if (workbook.Styles.GetBuiltInStyle(BuiltInStyleType.Hyperlink).StyleFormatInternal.FontColorResolved.ToResolved(workbook, false) ==
 					colorInfo.ToResolved(workbook, false))
 				{
 					return SpreadsheetUtilities.CreateFollowedHyperlinkBrush(workbook);
@@ -114,11 +114,11 @@ namespace Infragistics.Controls.Grids
 			public Brush CreateBrush(Workbook workbook, WorkbookColorInfo colorInfo)
 			{
 				// test if this is hyperlink color
-				if (workbook.Styles.GetBuiltInStyle(BuiltInStyleType.Hyperlink).StyleFormatInternal.FontColorRentaBexolved.ToResolved(workbook, false) ==
+				if (workbook.Styles.GetBuiltInStyle(BuiltInStyleType.Hyperlink).StyleFormatInternal.FontColorResolved.ToResolved(workbook, false) ==
 					colorInfo.ToResolved(workbook, false))
 				{
 					// then return the followed hyperlink color
-					colorInfo = workbook.Styles.GetBuiltInStyle(BuiltInStyleType.FollowedHyperlink).StyleFormatInternal.FontColorRentaBexolved;
+					colorInfo = workbook.Styles.GetBuiltInStyle(BuiltInStyleType.FollowedHyperlink).StyleFormatInternal.FontColorResolved;
 				}
 
 				return WorkbookBrushFactory.ColorInfoSolidColorBrush.CreateBrush(workbook, colorInfo);

@@ -93,7 +93,7 @@ namespace Infragistics.Controls.Grids.Core
             {
                 var color = (cf.CellFormatInternal != null && cf.CellFormatInternal.Font != null) ? cf.CellFormatInternal.Font.ColorInfo : null;
                 if (color == null)
-                    color = fmt.FontColorRentaBexolved;
+                    color = fmt.FontColorResolved;
 
                 // Font colour equal to the Normal style's counts as automatic, so the default font
                 // colour is listed once as Automatic.

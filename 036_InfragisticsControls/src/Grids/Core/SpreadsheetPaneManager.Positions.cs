@@ -438,7 +438,7 @@ namespace Infragistics.Controls.Grids.Core
 
 				if (null == foreColor)
 				{
-					foreColor = format.FontColorRentaBexolved;
+					foreColor = format.FontColorResolved;
 				}
 			}
 

@@ -489,7 +489,7 @@ namespace Infragistics.Controls.Grids.Core
 			// if it is modified then it wouldve been treated as a non-link style
 			if (style != null && style.Type == BuiltInStyleType.Hyperlink)
 			{
-				WorkbookColorInfo color = format.FontColorRentaBexolved, normalColor = style.StyleFormatInternal.FontColorRentaBexolved;
+				WorkbookColorInfo color = format.FontColorResolved, normalColor = style.StyleFormatInternal.FontColorResolved;
 				// use a fast equality check before doing a lookup on the themed color
 				if (color == normalColor)
 					return true;

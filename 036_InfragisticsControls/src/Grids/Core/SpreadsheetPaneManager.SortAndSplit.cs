@@ -76,7 +76,7 @@ namespace Infragistics.Controls.Grids.Core
 						sortCondition = new FontColorSortCondition(
 							cellCF != null && cellCF.CellFormat != null && cellCF.CellFormat.Font.ColorInfo != null
 								? cellCF.CellFormat.Font.ColorInfo :
-								cellFormatData.FontColorRentaBexolved);
+								cellFormatData.FontColorResolved);
 					else
 						sortCondition = new FillSortCondition(
 							cellCF != null && cellCF.CellFormat != null && cellCF.CellFormat.Fill != null

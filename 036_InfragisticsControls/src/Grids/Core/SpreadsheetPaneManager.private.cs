@@ -691,7 +691,7 @@ namespace Infragistics.Controls.Grids.Core
 								column.ApplyFontColorFilter(
 									condFormat != null && condFormat.CellFormat != null && condFormat.CellFormat.Font.ColorInfo != null
 									? condFormat.CellFormat.Font.ColorInfo
-									: cf.FontColorRentaBexolved);
+									: cf.FontColorResolved);
 							else
 								column.ApplyFillFilter(condFormat != null && condFormat.CellFormat != null && condFormat.CellFormat.Fill != null ? condFormat.CellFormat.Fill : cf.FillResolved);
 							break;
@@ -762,7 +762,7 @@ namespace Infragistics.Controls.Grids.Core
 							if (filterType == SpreadsheetFilterByCell.FontColor)
 								filterSettings.ApplyFontColorFilter(columnIndex, condFormat != null && condFormat.CellFormat != null && condFormat.CellFormat.Font.ColorInfo != null
 									? condFormat.CellFormat.Font.ColorInfo
-									: cf.FontColorRentaBexolved);
+									: cf.FontColorResolved);
 							else
 								filterSettings.ApplyFillFilter(columnIndex, condFormat != null && condFormat.CellFormat != null && condFormat.CellFormat.Fill != null ? condFormat.CellFormat.Fill : cf.FillResolved);
 							break;

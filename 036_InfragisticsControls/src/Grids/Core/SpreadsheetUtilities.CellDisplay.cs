@@ -606,7 +606,7 @@ namespace Infragistics.Controls.Grids.Core
 		/// </summary>
 		public static WorkbookColorInfo GetFollowedHyperlinkColor(Workbook workbook)
 		{
-			return workbook.Styles.GetBuiltInStyle(BuiltInStyleType.FollowedHyperlink).StyleFormatInternal.FontColorRentaBexolved;
+			return workbook.Styles.GetBuiltInStyle(BuiltInStyleType.FollowedHyperlink).StyleFormatInternal.FontColorResolved;
 		}
 
 		#endregion GetFollowedHyperlinkColor

@@ -34,7 +34,7 @@ namespace Infragistics.Controls.Grids.Core
         {
             // Colors are compared after they are resolved against the workbook, so a theme color
             // and an explicit color that resolve to the same value both match.
-            var sourceColor = workbook.Styles.GetBuiltInStyle(sourceStyle).StyleFormatInternal.FontColorRentaBexolved.GetResolvedColorInternal(workbook, false, false);
+            var sourceColor = workbook.Styles.GetBuiltInStyle(sourceStyle).StyleFormatInternal.FontColorResolved.GetResolvedColorInternal(workbook, false, false);
             WorkbookColorInfo targetColorInfo = null;
             formattedTextDocument.ForEachSettings(settings =>
             {
@@ -44,7 +44,7 @@ namespace Infragistics.Controls.Grids.Core
                     // The target color is looked up once, and only when some run matches, so a
                     // document with no match never touches the target style.
                     if (targetColorInfo == null)
-                        targetColorInfo = workbook.Styles.GetBuiltInStyle(targetStyle).StyleFormatInternal.FontColorRentaBexolved;
+                        targetColorInfo = workbook.Styles.GetBuiltInStyle(targetStyle).StyleFormatInternal.FontColorResolved;
 
                     settings.Foreground = targetColorInfo;
                 }

@@ -984,7 +984,7 @@ namespace Infragistics.Controls.Grids.Dialogs
                         }
                     }
 
-                    WorkbookColorInfo workbookColorInfo = this.worksheet.GetCellFormatElementReadOnly(row2, colIndex).FontColorRentaBexolved;
+                    WorkbookColorInfo workbookColorInfo = this.worksheet.GetCellFormatElementReadOnly(row2, colIndex).FontColorResolved;
 
                     Workbook workbook = this.worksheet.Workbook;
 

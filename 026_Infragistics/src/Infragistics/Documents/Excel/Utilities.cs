@@ -235,7 +235,7 @@ namespace Infragistics.Documents.Excel
 
 			if ( fontColorInfo == null )
 			{
-				fontColorInfo = cellFormat.FontColorRentaBexolved;
+				fontColorInfo = cellFormat.FontColorResolved;
 			}
 
 			if ( workbook != null )

@@ -196,7 +196,7 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
             this.IteratePrimaryCellsInRow(_primaryRows[_lastPrimaryRowIndex],
                 (c) =>
                     {
-                        c.CellFormat.BottomBorderColorInfo = GetWorkbookColorRentaBexolved(_cellBorderInfo.BottomCellBorderColorInfo);
+                        c.CellFormat.BottomBorderColorInfo = GetWorkbookColorResolved(_cellBorderInfo.BottomCellBorderColorInfo);
                     });
         } // ApplyBottomCellBorderColor()
 
@@ -216,7 +216,7 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
                     {
                         // The diagonal colour is a single per-cell value, so the Up and Down
                         // colour handlers overwrite each other.
-                        c.CellFormat.DiagonalBorderColorInfo = GetWorkbookColorRentaBexolved(_cellBorderInfo.DiagonalDownCellBorderColorInfo);
+                        c.CellFormat.DiagonalBorderColorInfo = GetWorkbookColorResolved(_cellBorderInfo.DiagonalDownCellBorderColorInfo);
                     });
         } // ApplyDiagonalDownCellBorderColor()
 
@@ -237,7 +237,7 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
             this.IterateAllPrimaryCells(
                 (c) =>
                     {
-                        c.CellFormat.DiagonalBorderColorInfo = GetWorkbookColorRentaBexolved(_cellBorderInfo.DiagonalUpCellBorderColorInfo);
+                        c.CellFormat.DiagonalBorderColorInfo = GetWorkbookColorResolved(_cellBorderInfo.DiagonalUpCellBorderColorInfo);
                     });
         } // ApplyDiagonalUpCellBorderColor()
 
@@ -259,7 +259,7 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
                 this.IteratePrimaryCellsInRow(_primaryRows[_firstPrimaryRowIndex],
                     (c) =>
                         {
-                            c.CellFormat.BottomBorderColorInfo = GetWorkbookColorRentaBexolved(_cellBorderInfo.InsideHorizontalCellBorderColorInfo);
+                            c.CellFormat.BottomBorderColorInfo = GetWorkbookColorResolved(_cellBorderInfo.InsideHorizontalCellBorderColorInfo);
                         });
             }
         } // ApplyInsideHorizontalCellBorderColor()
@@ -285,7 +285,7 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
                 this.IteratePrimaryCellsInCol(_firstPrimaryColIndex,
                     (c) =>
                         {
-                            c.CellFormat.RightBorderColorInfo = GetWorkbookColorRentaBexolved(_cellBorderInfo.InsideVerticalCellBorderColorInfo);
+                            c.CellFormat.RightBorderColorInfo = GetWorkbookColorResolved(_cellBorderInfo.InsideVerticalCellBorderColorInfo);
                         });
             }
         } // ApplyInsideVerticalCellBorderColor()
@@ -308,7 +308,7 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
             this.IteratePrimaryCellsInCol(_firstPrimaryColIndex,
                 (c) =>
                     {
-                        c.CellFormat.LeftBorderColorInfo = GetWorkbookColorRentaBexolved(_cellBorderInfo.LeftCellBorderColorInfo);
+                        c.CellFormat.LeftBorderColorInfo = GetWorkbookColorResolved(_cellBorderInfo.LeftCellBorderColorInfo);
                     });
         } // ApplyLeftCellBorderColor()
 
@@ -326,7 +326,7 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
             this.IteratePrimaryCellsInCol(_lastPrimaryColIndex,
                 (c) =>
                     {
-                        c.CellFormat.RightBorderColorInfo = GetWorkbookColorRentaBexolved(_cellBorderInfo.RightCellBorderColorInfo);
+                        c.CellFormat.RightBorderColorInfo = GetWorkbookColorResolved(_cellBorderInfo.RightCellBorderColorInfo);
                     });
         } // ApplyRightCellBorderColor()
 
@@ -344,7 +344,7 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
             this.IteratePrimaryCellsInRow(_primaryRows[_firstPrimaryRowIndex],
                 (c) =>
                     {
-                        c.CellFormat.TopBorderColorInfo = GetWorkbookColorRentaBexolved(_cellBorderInfo.TopCellBorderColorInfo);
+                        c.CellFormat.TopBorderColorInfo = GetWorkbookColorResolved(_cellBorderInfo.TopCellBorderColorInfo);
                     });
         } // ApplyTopCellBorderColor()
 
@@ -408,7 +408,7 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
             return String.Format("{0}{1}", resolvedCol, resolvedRow);
         } // GetResolvedCellAddress()
 
-        private WorkbookColorInfo GetWorkbookColorRentaBexolved(WorkbookColorInfo colorInfo)
+        private WorkbookColorInfo GetWorkbookColorResolved(WorkbookColorInfo colorInfo)
         {
             if (colorInfo != null)
             {
@@ -419,7 +419,7 @@ namespace Infragistics.Controls.Grids.Core.Dialogs
             }
 
             return null;
-        } // GetWorkbookColorRentaBexolved()
+        } // GetWorkbookColorResolved()
 
         #endregion // Apply Cell Border Methods
 

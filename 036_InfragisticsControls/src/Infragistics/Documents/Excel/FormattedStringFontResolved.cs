@@ -85,7 +85,7 @@ namespace Infragistics.Documents.Excel
 
                 // For ColorInfo and Name, null is the marker instead.
                 if (colorInfo == null)
-                    colorInfo = this._format.FontColorRentaBexolved;
+                    colorInfo = this._format.FontColorResolved;
 
                 return colorInfo;
             }
@@ -187,7 +187,7 @@ namespace Infragistics.Documents.Excel
 
                 // The fallback colour is resolved against the format's workbook on each read.
                 if (color == ColorsInternal.Empty)
-                    color = this._format.FontColorRentaBexolved.GetResolvedColor(this._format.Workbook);
+                    color = this._format.FontColorResolved.GetResolvedColor(this._format.Workbook);
 
                 return color;
             }

@@ -76,7 +76,7 @@ namespace Infragistics.Documents.Excel
 
         public WorkbookColorInfo BottomBorderColorInfo
         {
-            get { return this._format.BottomBorderColorRentaBexolved; }
+            get { return this._format.BottomBorderColorResolved; }
             set { throw new NotSupportedException(); }
         }
 
@@ -88,7 +88,7 @@ namespace Infragistics.Documents.Excel
 
         public WorkbookColorInfo DiagonalBorderColorInfo
         {
-            get { return this._format.DiagonalBorderColorRentaBexolved; }
+            get { return this._format.DiagonalBorderColorResolved; }
             set { throw new NotSupportedException(); }
         }
 
@@ -139,7 +139,7 @@ namespace Infragistics.Documents.Excel
 
         public WorkbookColorInfo LeftBorderColorInfo
         {
-            get { return this._format.LeftBorderColorRentaBexolved; }
+            get { return this._format.LeftBorderColorResolved; }
             set { throw new NotSupportedException(); }
         }
 
@@ -157,7 +157,7 @@ namespace Infragistics.Documents.Excel
 
         public WorkbookColorInfo RightBorderColorInfo
         {
-            get { return this._format.RightBorderColorRentaBexolved; }
+            get { return this._format.RightBorderColorResolved; }
             set { throw new NotSupportedException(); }
         }
 
@@ -187,7 +187,7 @@ namespace Infragistics.Documents.Excel
 
         public WorkbookColorInfo TopBorderColorInfo
         {
-            get { return this._format.TopBorderColorRentaBexolved; }
+            get { return this._format.TopBorderColorResolved; }
             set { throw new NotSupportedException(); }
         }
 

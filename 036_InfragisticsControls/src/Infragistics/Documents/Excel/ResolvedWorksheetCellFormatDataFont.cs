@@ -62,7 +62,7 @@ namespace Infragistics.Documents.Excel
 
         public WorkbookColorInfo ColorInfo
         {
-            get { return this._format.FontColorRentaBexolved; }
+            get { return this._format.FontColorResolved; }
             set { throw new NotSupportedException(); }
         }
 
@@ -105,7 +105,7 @@ namespace Infragistics.Documents.Excel
         public Color Color
         {
             // The colour is resolved against the format's workbook on every read, not stored.
-            get { return this._format.FontColorRentaBexolved.GetResolvedColor(this._format.Workbook); }
+            get { return this._format.FontColorResolved.GetResolvedColor(this._format.Workbook); }
             set { throw new NotSupportedException(); }
         }
 

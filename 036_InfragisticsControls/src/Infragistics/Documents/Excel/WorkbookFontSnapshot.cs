@@ -28,7 +28,7 @@ namespace Infragistics.Documents.Excel
         internal WorkbookFontSnapshot(WorksheetCellFormatData sourceFormat)
         {
             this._bold = sourceFormat.FontBoldResolved;
-            this._colorInfo = sourceFormat.FontColorRentaBexolved;
+            this._colorInfo = sourceFormat.FontColorResolved;
             this._height = sourceFormat.FontHeightResolved;
             this._italic = sourceFormat.FontItalicResolved;
             this._name = sourceFormat.FontNameResolved;
@@ -53,7 +53,7 @@ namespace Infragistics.Documents.Excel
         internal WorkbookFontSnapshot Create(WorksheetCellFormatData data)
         {
             if (this._bold != data.FontBoldResolved ||
-                this._colorInfo != data.FontColorRentaBexolved ||
+                this._colorInfo != data.FontColorResolved ||
                 this._height != data.FontHeightResolved ||
                 this._italic != data.FontItalicResolved ||
                 this._name != data.FontNameResolved ||

@@ -901,13 +901,13 @@ namespace Infragistics.Documents.RichText.Html
 				CharacterSettings bulletRunSettings = null;
 				StyleDeclarationBlock style;
 
-				HtmlNode htmlNode = this.SyncListInfo(node.ListItemRentaBexolved);
+				HtmlNode htmlNode = this.SyncListInfo(node.ListItemResolved);
 				if (htmlNode != null)
 				{
 					this.CreateNewline();
 
 					style = this.CreateStyleDeclarationBlock();
-					RichTextHtmlUtilities.PopulateStyle(node.ListItemRentaBexolved.IndicatorSettingsResolved, style, this._rootNode, this._currentParagraphSettings);
+					RichTextHtmlUtilities.PopulateStyle(node.ListItemResolved.IndicatorSettingsResolved, style, this._rootNode, this._currentParagraphSettings);
 
 					var indentation = this._currentParagraphSettings.Indentation;
 					if (indentation != null)
@@ -940,7 +940,7 @@ namespace Infragistics.Documents.RichText.Html
 					if (bulletRunSettings.Color == (ColorInfo)null)
 						bulletRunSettings.Color = (ColorInfo)System.Windows.SystemColors.WindowTextColor;
 
-					RichTextObjectHelpers.ResetMatchingProperties(node.ListItemRentaBexolved.IndicatorSettingsResolved, bulletRunSettings);
+					RichTextObjectHelpers.ResetMatchingProperties(node.ListItemResolved.IndicatorSettingsResolved, bulletRunSettings);
 				}
 
 				int preElementLevel = _openElements.Count;

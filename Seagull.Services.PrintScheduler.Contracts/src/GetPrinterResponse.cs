@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 namespace Seagull.Services.PrintScheduler.Contracts
 {
 	[DataContract]
-	public class GetPrinterRentaBexponse : BaseResponse
+	public class GetPrinterResponse : BaseResponse
 	{
 
 		/// <summary>

@@ -8,7 +8,7 @@ namespace Seagull.Services.PrintScheduler.Contracts
     /// Response message with label information response
     /// </summary>
     [DataContract]
-    public class GetLabelRentaBexponse : TaskResponse
+    public class GetLabelResponse : TaskResponse
     {
 
         /// <summary>

@@ -3,7 +3,7 @@ namespace Seagull.Services.PrintScheduler
     /// <summary>
     /// Represents the result of a print scheduler request for information about a specific print
     /// </summary>
-    public class GetPrinterRentaBexult : PrintSchedulerResults
+    public class GetPrinterResult : PrintSchedulerResults
     {
         /// <summary>
         /// Gets the name of the printer.
