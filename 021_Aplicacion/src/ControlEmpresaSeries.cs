@@ -7,7 +7,7 @@ using BelteFen;
 namespace Aplicacion
 {
     /// <summary>
-    /// Paso 3b (plan multiempresa): asociación documento/serie -&gt; empresa y control de
+    /// Asociación documento/serie -&gt; empresa y control de
     /// cambios de serie e integridad por serie.
     /// </summary>
     public static class ControlEmpresaSeries
@@ -19,7 +19,7 @@ namespace Aplicacion
             "Facturas_venta", "Fac_compra", "Facturas_simpl_cabecera"
         };
 
-        /// Paso 3b(d): en el GUARDADO se valida la serie (antes de decidir guardar/ignorar).
+        /// En el GUARDADO se valida la serie (antes de decidir guardar/ignorar).
         /// tablaDocumentos = tabla del documento (Pedidos_venta, Albaranes_venta...), serie = serie
         /// elegida, empresa = empresa del documento, cerrada = estado del registro de la serie.
         /// True si se puede guardar.
@@ -102,7 +102,7 @@ namespace Aplicacion
         }
 
         /// <summary>
-        /// Paso 3b(d): empresa al elegir a mano la serie de un documento.
+        /// Empresa al elegir a mano la serie de un documento.
         /// Devuelve la empresa de la serie elegida, y si la serie no ofrece nada (y el tipo no
         /// liga la empresa a la serie) mantiene la empresa de la fila.
         /// Así nunca se "pierde" la empresa al cambiar la serie.
@@ -130,7 +130,7 @@ namespace Aplicacion
             return OAS.colSeriesFacturasCompra?.FirstOrDefault(x => x.Serie == serie)?.Fk_empresa_habitual;
         }
 
-        /// Paso 3b(d): empresa de una serie de albaranes de LIQUIDACIÓN.
+        /// Empresa de una serie de albaranes de LIQUIDACIÓN.
         public static int? EmpresaSerieAlbaranCosecha(string serie)
         {
             if (string.IsNullOrEmpty(serie)) return null;
@@ -138,7 +138,7 @@ namespace Aplicacion
             return OAS.colSeriesAlbLiq?.FirstOrDefault(x => x.Serie == serie)?.Empresa_habitual;
         }
 
-        /// Paso 3b(d): empresa de la serie de LIQUIDACIÓN (factura de liquidación).
+        /// Empresa de la serie de LIQUIDACIÓN (factura de liquidación).
         public static int? EmpresaSerieLiquidacion(string serie)
         {
             if (string.IsNullOrEmpty(serie)) return null;
@@ -154,7 +154,7 @@ namespace Aplicacion
         }
 
         /// <summary>
-        /// Paso 3b(d): series de factura de venta usadas que no tienen empresa (para avisar, no abortar).
+        /// Series de factura de venta usadas que no tienen empresa (para avisar, no abortar).
         /// </summary>
         public static List<string> SeriesFacturaVentaSinEmpresa(IEnumerable<string> seriesUsadas)
         {

@@ -77,7 +77,7 @@ public partial class UCParametroAnalisis : UserControl
         // and every editor keeps its current visibility and content.
         var pa = OAS.colParametrosAnalisis.FirstOrDefault(x => x.Codigo == Linea.Fk_parametro.ToInt());
 
-        // 2024/11/25 - Mantis 10096: Añadir en los parámetros de análisis el control del número de decimales con el que se mostrarán estos
+        // 2024/11/25 - Añadir en los parámetros de análisis el control del número de decimales con el que se mostrarán estos
         if (pa != null && pa.Num_decimales != null)
         {
             // Two decimals give "{double:-15.2}". When Num_decimales is null the mask is not

@@ -27,7 +27,6 @@ namespace Aplicacion.Model
 
             try
             {
-                //AJM-154
                 string consulta = "select com_venda.* from com_venda INNER JOIN (select DISTINCT com_venda.terminal,com_venda.numero_comanda from com_venda ";
                 consulta += "inner join com_venda_lin ON com_venda.terminal=com_venda_lin.terminal AND com_venda.numero_comanda=com_venda_lin.numero_comanda where 1=1";
                 // Without a section, any order with at least one line qualifies.
@@ -232,7 +231,7 @@ namespace Aplicacion.Model
                                     // This runs after every field of the line is set, because it
                                     // works from them together with the header's early-payment and
                                     // special discounts and the currency.
-                                    lin.ActualizaImportes(PedVentaBBDD.Dto_pp,PedVentaBBDD.Dto_esp, PedVentaBBDD.Divisa1); //AJM-154
+                                    lin.ActualizaImportes(PedVentaBBDD.Dto_pp,PedVentaBBDD.Dto_esp, PedVentaBBDD.Divisa1);
 
                                 }
 

@@ -12,7 +12,7 @@ namespace Aplicacion.ViewModel
     public partial class ImportarArticulosExcelViewModel : Globales.ViewModel.ViewModelBase
     {
         /// <summary>
-        /// (REDMINE 24647) Leer un excel de Fitosanitarios y actualizar los campos de fecha_cancelación, motivo cancelación y caducidad
+        /// Leer un excel de Fitosanitarios y actualizar los campos de fecha_cancelación, motivo cancelación y caducidad
         /// </summary>
         private void ImportarArticulosPorRegistroFitoSanitario()
         {
@@ -73,13 +73,13 @@ namespace Aplicacion.ViewModel
                             // reason again.
                             if (excelLin.MotivoCancelacion.HasValue())
                                 art.Notas += $" Fito motivo cancelación: {excelLin.MotivoCancelacion}";
-                            if (excelLin.Nombre_oficial.HasValue()) //(REDMINE 45)
+                            if (excelLin.Nombre_oficial.HasValue())
                                 art.Reto_nombre_oficial = excelLin.Nombre_oficial;
-                            if (excelLin.Formulado.HasValue()) //(REDMINE 45)
+                            if (excelLin.Formulado.HasValue())
                                 art.Reto_formulado = excelLin.Formulado;
-                            if (excelLin.Titular.HasValue()) //(REDMINE 45)
+                            if (excelLin.Titular.HasValue())
                                 art.Reto_titular = excelLin.Titular;
-                            if (ArticuloTieneCambios(art)) //(REDMINE 45) no guarda nada si los datos son idénticos
+                            if (ArticuloTieneCambios(art)) // no guarda nada si los datos son idénticos
                                 RegistrarCambios(art, esAlta: false, foto);
 
                             // Pumps the message queue so the window stays responsive and a cancel
@@ -125,7 +125,7 @@ namespace Aplicacion.ViewModel
                     else
                         Estados.Add($"{count} actualizados correctamente.");
                     PestanaResultado = 0;
-                    // (REDMINE 44) Mensaje visual de finalización
+                    // Mensaje visual de finalización
                     string mensajeFinalizacion = SoloSimular
                         ? "Simulación finalizada. No se ha guardado nada."
                         : "Proceso finalizado";

@@ -245,7 +245,7 @@ namespace Aplicacion.Views
 
                     // Printing is postponed until the lab results arrive only for new notes with
                     // the analysis checked on a PC where Valteria is active.
-                    var imprimir_al_recibir_resultados = Aplicacion.Valteria.RecogidaDatos.ImprimirAlRecibirResultados && OAS.ParametrosGeneralesPorPC.ValteriaActivado == "1" && chkTenilab.IsChecked == true && Model.Entitat.NuevoAlbaran; // Global #7861
+                    var imprimir_al_recibir_resultados = Aplicacion.Valteria.RecogidaDatos.ImprimirAlRecibirResultados && OAS.ParametrosGeneralesPorPC.ValteriaActivado == "1" && chkTenilab.IsChecked == true && Model.Entitat.NuevoAlbaran;
 
                     // A signed note launches the signed document instead of the normal print.
                     if (!FirmaDigital.Firmado)

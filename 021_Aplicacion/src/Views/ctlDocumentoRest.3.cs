@@ -484,7 +484,7 @@ namespace Aplicacion.Views
         }
         #endregion
 
-        #region Abrir documento desde la pantalla (#505 B)
+        #region Abrir documento desde la pantalla
 
         /// <summary>
         /// El tipo de documento del panel, tal como lo leen la búsqueda de número y la carga del documento.

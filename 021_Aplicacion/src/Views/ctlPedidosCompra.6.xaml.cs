@@ -47,7 +47,7 @@ namespace Aplicacion.Views
         /// </summary>
         public Ped_compra_lineas _LineaActiva=null;
 
-        #region #5649 
+        #region Componentes de kit
 
         /// <summary>
         /// Predicate over one line; the active line must be set before calling, because it is read

@@ -7,7 +7,7 @@ namespace Aplicacion.Views.Impresion
     //                       I M P R E S I O N   R E L A C I O N   A L B A R A N C O S
     //---------------------------------------------------------------------------------------
     /// <summary>
-    /// OT-24082 - Impresión de la Relación de Albaranes (RelacionCosechasSalida.rpt) a partir
+    /// Impresión de la Relación de Albaranes (RelacionCosechasSalida.rpt) a partir
     /// del albarán de venta de salida al que esos albaranes de cosecha están asociados.
     /// Usa ReportLoader sobre un DataSet sin schema.
     /// </summary>
