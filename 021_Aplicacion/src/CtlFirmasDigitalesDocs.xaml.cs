@@ -127,7 +127,7 @@ namespace Aplicacion
         public void SetBBValue(bool EstaBuscando)
         {
 
-            var results = ((int)this.xamDataGrid1.Records.Count()).ToInt();
+            var results = this.xamDataGrid1.Records.Count().ToInt();
             string ss = results.ToString() + " registros";
             if (EstaBuscando)
             {
@@ -469,7 +469,7 @@ namespace Aplicacion
         {
             // ViewableRecords limits the export to the rows left visible by the grid's filters.
             // Non-data records such as group headers are dropped by the type filters.
-            var v1 = this.xamDataGrid1.ViewableRecords.OfType<DataRecord>().Select(dataRecord => (object)dataRecord.DataItem).OfType<V_FirmasDigitalesDocs>().Select(x => x).ToList();
+            var v1 = this.xamDataGrid1.ViewableRecords.OfType<DataRecord>().Select(dataRecord => dataRecord.DataItem).OfType<V_FirmasDigitalesDocs>().Select(x => x).ToList();
             // With no rows the method returns here and the export is never started.
             if (v1.Count == 0)
             {

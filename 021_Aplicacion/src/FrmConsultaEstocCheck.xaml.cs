@@ -515,7 +515,7 @@ namespace Aplicacion
                     {
                         // Only the remaining part of this lot is taken, so the assigned total
                         // never exceeds Cantidad.
-                        var cantidadADevolver = (decimal)(Cantidad - CantidadPorIterar);
+                        var cantidadADevolver = Cantidad - CantidadPorIterar;
 
                         listSeleccionados[i].CantidadUtilizada = cantidadADevolver;
 

@@ -400,7 +400,7 @@ namespace Aplicacion
                 {
                     // State 0 is the PROPUESTA state named in the confirmation message; the OP is
                     // then saved again through CrearOp.
-                    _DatoActivo.Estado = (byte)0;
+                    _DatoActivo.Estado = 0;
                     PasaCalidadAlDocumento();
 
                     Presenter.CrearOp();

@@ -159,7 +159,7 @@ namespace Aplicacion
             this._DatoActivo.Fk_ped_venta_linea = LineaPedidoVenta.Id;
             this._DatoActivo.Ped_venta_serie = LineaPedidoVenta.Serie;
             this._DatoActivo.Ped_venta_numero = LineaPedidoVenta.Numero;
-            this._DatoActivo.Ped_venta_linea = (short)LineaPedidoVenta.Linea;
+            this._DatoActivo.Ped_venta_linea = LineaPedidoVenta.Linea;
             this._DatoActivo.Ped_venta_Observaciones_internas = peticion.Notas_internas;
             this._DatoActivo.RefrescaSeriePedidoNumeroLinea();
             RefrescaContextos();

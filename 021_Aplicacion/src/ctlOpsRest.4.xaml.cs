@@ -45,7 +45,7 @@ namespace Aplicacion
                 // Example: hasta 150 and quantity 50 give desde 150 - 50 + 1 = 101.
                 if (fila.Num_eti_desde == null)
                 {
-                    fila.Num_eti_desde = (fila.Num_eti_hasta - ((decimal)fila.Cantidad) + (decimal)incremento).ToLong();
+                    fila.Num_eti_desde = (fila.Num_eti_hasta - fila.Cantidad + incremento).ToLong();
                     return;
                 }
             }
@@ -66,7 +66,7 @@ namespace Aplicacion
             // give hasta 101 + 50 - 1 = 150.
             if (fila.Num_eti_desde != null && fila.Cantidad > 0)
             {
-                fila.Num_eti_hasta = (((decimal)fila.Num_eti_desde + fila.Cantidad) - (decimal)incremento).ToLong();
+                fila.Num_eti_hasta = (((decimal)fila.Num_eti_desde + fila.Cantidad) - incremento).ToLong();
                 return;
             }
         }
@@ -339,7 +339,7 @@ namespace Aplicacion
                 // from it. Example: desde 101 and quantity 50 give hasta 150.
                 if (fila.Num_eti_desde != null && fila.Cantidad > 0)
                 {
-                    fila.Num_eti_hasta   = (fila.Num_eti_desde + (decimal)(fila.Cantidad) - (decimal)Incremento).ToLong();
+                    fila.Num_eti_hasta   = (fila.Num_eti_desde + fila.Cantidad - Incremento).ToLong();
                     return;
                 }
 
@@ -372,7 +372,7 @@ namespace Aplicacion
                 // and quantity 50 give desde 101.
                 if (fila.Num_eti_hasta != null && fila.Cantidad > 0)
                 {
-                    fila.Num_eti_desde = ((fila.Num_eti_hasta - (decimal)fila.Cantidad) + (decimal)Incremento).ToLong();
+                    fila.Num_eti_desde = ((fila.Num_eti_hasta - fila.Cantidad) + Incremento).ToLong();
                     return;
                 }
             }

@@ -94,7 +94,7 @@ namespace Aplicacion
                 // The grid item is matched back to the order's own list by SSCC so that the
                 // removal acts on the instance the order holds. SingleOrDefault throws if the list
                 // holds the same SSCC twice, and does nothing if none matches.
-                PaletsDto oPaletsDto = (PaletsDto)_DatoActivo.ListaPalets.Where(x => x.SSCC == dr.SSCC).SingleOrDefault();
+                PaletsDto oPaletsDto = _DatoActivo.ListaPalets.Where(x => x.SSCC == dr.SSCC).SingleOrDefault();
 				if(oPaletsDto != null)
 				{
 					ApiResp ret = OAS.Uow.Palets.BorrarPaletsOp(new List<string>() { oPaletsDto.SSCC });
@@ -291,7 +291,7 @@ namespace Aplicacion
 		}
 		private void DataGridComponentes_RecordActivated(object sender, Infragistics.Windows.DataPresenter.Events.RecordActivatedEventArgs e)
 		{
-			Op_ComponentesDto registro = (Op_ComponentesDto)((DataRecord)((DataPresenterBase)DataGridComponentes).ActiveRecord).DataItem;
+			Op_ComponentesDto registro = (Op_ComponentesDto)((DataRecord)DataGridComponentes.ActiveRecord).DataItem;
 			if (registro != null)
 			{
 				OASView.SetArticuloEnBarraRapida(registro.Fk_articulo_componente);
@@ -300,7 +300,7 @@ namespace Aplicacion
 
 		private void DataGridComponentesLotes_RecordActivated(object sender, Infragistics.Windows.DataPresenter.Events.RecordActivatedEventArgs e)
 		{
-			if (((DataPresenterBase)DataGridComponentesLotes).ActiveRecord is DataRecord Record)
+			if (DataGridComponentesLotes.ActiveRecord is DataRecord Record)
 			{
 				Op_componentes_lotesDto registro = (Op_componentes_lotesDto)Record.DataItem;
 				if (registro != null)
@@ -312,7 +312,7 @@ namespace Aplicacion
 
 		private void DataGridCierre_RecordActivated(object sender, Infragistics.Windows.DataPresenter.Events.RecordActivatedEventArgs e)
 		{
-			if (OAS.EsDataRecord(((DataPresenterBase)DataGridCierre).ActiveRecord))
+			if (OAS.EsDataRecord(DataGridCierre.ActiveRecord))
 			{
 				Op_componentes_lotes_realDto registro = (Op_componentes_lotes_realDto)((DataRecord)DataGridCierre.ActiveRecord).DataItem;
 				if (registro != null)
@@ -355,7 +355,7 @@ namespace Aplicacion
 			frmConsulta con = new frmConsulta();
 			string[] ret = con.ConsultaLoteTemporal(TipoSerie.SERIE_OP, OAS.Usuari.Id_usuario
 				, LoteToAdd.Fk_almacen, LoteToAdd.Fk_articulo_componente== null ? "" : LoteToAdd.Fk_articulo_componente
-				, ((OpDto)_DatoActivo).Fk_centro, false,System.DateTime.Now, null);
+				, _DatoActivo.Fk_centro, false,System.DateTime.Now, null);
             // The lookup returns values by position: 1 article, 3 warehouse, 5 lot, 6 lot label, 7
             // quantity, 9 date. An empty article means nothing was picked.
             if (ret != null && ret.Any() && ret[1] != null && ret[1].ToString() != "")

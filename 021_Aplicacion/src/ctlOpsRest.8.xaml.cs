@@ -152,9 +152,9 @@ namespace Aplicacion
         /// </summary>
         private void xtg_RecordActivated(object sender, RecordActivatedEventArgs e)
         {
-            if (((DataPresenterBase)xtg).ActiveRecord is DataRecord && !(((DataPresenterBase)xtg).ActiveRecord is FilterRecord))
+            if (xtg.ActiveRecord is DataRecord && !(xtg.ActiveRecord is FilterRecord))
             {
-                OpPlanificacionDto rowData = (OpPlanificacionDto)((((DataPresenterBase)xtg).ActiveRecord as DataRecord).DataItem);
+                OpPlanificacionDto rowData = (OpPlanificacionDto)((xtg.ActiveRecord as DataRecord).DataItem);
                 if (!rowData.Grupo.HasValue && rowData.Serie_op.HasValue())                 
                 {
                     Planif_CopiaLineaActiva(rowData, ref LineaPlanificacionActiva);
@@ -353,7 +353,7 @@ namespace Aplicacion
                     MessageBoxImage.Exclamation, MessageBoxResult.Yes) == MessageBoxResult.Yes)
                 {
                     // open a reader
-                    ((FrameworkElement)xtg).DataContext = null;
+                    xtg.DataContext = null;
                     using (StreamReader wo = File.OpenText(Funciones.PathAplicacion() + "OpRest_planif_modif_temp.txt"))
                     {
                         Newtonsoft.Json.JsonSerializer serializer = new Newtonsoft.Json.JsonSerializer();
@@ -366,8 +366,8 @@ namespace Aplicacion
                             pla.AuditarModificado = true;
                         }
                     }
-                    ((FrameworkElement)DataGridPlanificacion).DataContext = null;
-                    ((FrameworkElement)DataGridPlanificacion).DataContext = Presenter.ListaPlanificacionBruta;
+                    DataGridPlanificacion.DataContext = null;
+                    DataGridPlanificacion.DataContext = Presenter.ListaPlanificacionBruta;
                     Funciones.DoEvents();
                 }
                 else
@@ -431,9 +431,9 @@ namespace Aplicacion
 
         private void xtg_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
-            if (((DataPresenterBase)xtg).ActiveRecord is DataRecord && !(((DataPresenterBase)xtg).ActiveRecord is FilterRecord))
+            if (xtg.ActiveRecord is DataRecord && !(xtg.ActiveRecord is FilterRecord))
             {
-                Expandir(((DataPresenterBase)xtg).ActiveRecord, !((DataPresenterBase)xtg).ActiveRecord.IsExpanded);
+                Expandir(xtg.ActiveRecord, !xtg.ActiveRecord.IsExpanded);
             }
         }
 
@@ -485,9 +485,9 @@ namespace Aplicacion
 
         private void DataGridPlanifConsulta_RecordActivated(object sender, RecordActivatedEventArgs e)
         {
-            if (((DataPresenterBase)DataGridPlanifConsulta).ActiveRecord is DataRecord && !(((DataPresenterBase)DataGridPlanifConsulta).ActiveRecord is FilterRecord))
+            if (DataGridPlanifConsulta.ActiveRecord is DataRecord && !(DataGridPlanifConsulta.ActiveRecord is FilterRecord))
             {
-                OpPlanificacionDto rowData = (OpPlanificacionDto)(((DataPresenterBase)DataGridPlanifConsulta).ActiveRecord as DataRecord).DataItem;
+                OpPlanificacionDto rowData = (OpPlanificacionDto)(DataGridPlanifConsulta.ActiveRecord as DataRecord).DataItem;
                 if (!rowData.Grupo.HasValue && rowData.Serie_op.HasValue())              
                 {
                     Planif_CopiaLineaActiva(rowData, ref LineaPlanificacionActiva);
@@ -561,9 +561,9 @@ namespace Aplicacion
 
         private void DataGridPlanificacion_RecordActivated(object sender, RecordActivatedEventArgs e)
         {
-            if (((DataPresenterBase)DataGridPlanificacion).ActiveRecord is DataRecord && !(((DataPresenterBase)DataGridPlanificacion).ActiveRecord is FilterRecord))
+            if (DataGridPlanificacion.ActiveRecord is DataRecord && !(DataGridPlanificacion.ActiveRecord is FilterRecord))
             {
-                OpPlanificacionDto rowData = (OpPlanificacionDto)(((DataPresenterBase)DataGridPlanificacion).ActiveRecord as DataRecord).DataItem;
+                OpPlanificacionDto rowData = (OpPlanificacionDto)(DataGridPlanificacion.ActiveRecord as DataRecord).DataItem;
                 if (!rowData.Grupo.HasValue && rowData.Serie_op.HasValue())
                 {
                     Planif_CopiaLineaActiva(rowData, ref LineaPlanificacionActiva);

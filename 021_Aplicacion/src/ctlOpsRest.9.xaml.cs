@@ -135,10 +135,10 @@ namespace Aplicacion
             pbCarga.Maximum = Math.Max(total, 1);
             // A count above the total is clamped, so the bar never passes its maximum. For
             // example, 120 loaded of 100 shows as "100 de 100".
-            pbCarga.Value = Math.Min((Int64)cargados, total);
+            pbCarga.Value = Math.Min(cargados, total);
             txtEstado.Text = total == 0 ?
                              "Sin registros" :
-                             String.Format("{0:N0} de {1:N0}", Math.Min((Int64)cargados, total), total);
+                             String.Format("{0:N0} de {1:N0}", Math.Min(cargados, total), total);
             // The record count shows the raw loaded number, not the clamped one.
             txtNumReg.Text = total == 0 ? string.Empty : String.Format("{0:N0} registros", cargados);
         }

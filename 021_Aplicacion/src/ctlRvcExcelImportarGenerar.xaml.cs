@@ -117,7 +117,7 @@ namespace Aplicacion
       {
 			this.Model.Busqueda();
          // Page 0 makes the bar show the number of records currently in the grid.
-         SetBBValue((ushort)0);
+         SetBBValue(0);
          // Reapplies the grid's sort to the records that were just loaded.
          this.xamDataGrid1.Records.RefreshSort();
 		

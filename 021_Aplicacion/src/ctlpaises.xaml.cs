@@ -67,7 +67,7 @@ namespace Aplicacion
             paises_grupos.Clear();
             // The cast requires a loaded country with a non-null Id_isonum, so call this only
             // after GetEntity has set the entity.
-            paises_grupos.AddRange<Paises_gruposDto>(OAS.Uow.PaisesGrupos.GetPaisesGruposFromPais((int)_DatoActivo.Id_isonum));
+            paises_grupos.AddRange<Paises_gruposDto>(OAS.Uow.PaisesGrupos.GetPaisesGruposFromPais(_DatoActivo.Id_isonum));
         }
 
         private void RefrescaCabecera()
@@ -242,7 +242,7 @@ namespace Aplicacion
             // A group can only be added when one is selected and a country is loaded.
             if (grupo != null && this._DatoActivo!=null && this._DatoActivo.Id_isonum != null )
             {
-                OAS.Uow.PaisesGrupos.AddPaisGrupo((int)_DatoActivo.Id_isonum, grupo.Codigo);
+                OAS.Uow.PaisesGrupos.AddPaisGrupo(_DatoActivo.Id_isonum, grupo.Codigo);
                 this.GetGruposPais();
                 this.RefrescaContextos();
             }
@@ -259,7 +259,7 @@ namespace Aplicacion
             // The button sits inside a cell template, so its DataContext is the grid row's
             // DataRecord.
             Paises_gruposDto pg = (Paises_gruposDto)((sender as FrameworkElement).DataContext as DataRecord).DataItem;
-            OAS.Uow.PaisesGrupos.BorrarGrupoPais((int)this._DatoActivo.Id_isonum, pg.Codigo);
+            OAS.Uow.PaisesGrupos.BorrarGrupoPais(this._DatoActivo.Id_isonum, pg.Codigo);
             // The bound collection is refilled in place, so no rebinding is needed here.
             this.GetGruposPais();
         }

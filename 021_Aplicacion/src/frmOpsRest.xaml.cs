@@ -46,11 +46,11 @@ namespace Aplicacion
         #region Propiedades
         void RefrescaDatosAuxiliaresFichaTecnica()
         {
-            if (((OpDto)_DatoActivo).Fk_ficha_tecnica.HasValue())
+            if (_DatoActivo.Fk_ficha_tecnica.HasValue())
             {
                 // The technical sheet entity is reloaded only when it is missing or belongs to a
                 // different sheet code than the order.
-                if (_DatoActivo.FichaTecnica == null || _DatoActivo.FichaTecnica.Ficha.Codigo_FT != ((OpDto)_DatoActivo).Fk_ficha_tecnica)
+                if (_DatoActivo.FichaTecnica == null || _DatoActivo.FichaTecnica.Ficha.Codigo_FT != _DatoActivo.Fk_ficha_tecnica)
                     Presenter.RefrescaEntidadFichaTecnica();
 
                 var lstFt = _DatoActivo.FichaTecnica;
@@ -61,24 +61,24 @@ namespace Aplicacion
                 // separator is added only when the observations already hold non-blank text.
                 foreach (var Custserv in lstFt.CustServ.Where(x => x != null))
                 {
-                    if (((OpDto)_DatoActivo).Observaciones == null)
-                        ((OpDto)_DatoActivo).Observaciones = "";
-                    if (!((OpDto)_DatoActivo).Observaciones.Contains(Custserv))
+                    if (_DatoActivo.Observaciones == null)
+                        _DatoActivo.Observaciones = "";
+                    if (!_DatoActivo.Observaciones.Contains(Custserv))
                     {
-                        if (!((OpDto)_DatoActivo).Observaciones.IsNullOrEmptyOrWhiteSpace())
-                            ((OpDto)_DatoActivo).Observaciones += "\n";
-                        ((OpDto)_DatoActivo).Observaciones += Custserv;
+                        if (!_DatoActivo.Observaciones.IsNullOrEmptyOrWhiteSpace())
+                            _DatoActivo.Observaciones += "\n";
+                        _DatoActivo.Observaciones += Custserv;
                     }
                 }
 
                 // Null observations pass the guard, and the append through += on a null string
                 // yields just the note.
                 if (lstFt.Ficha.Info_relevante_produccion.HasValue())
-                    if (((OpDto)_DatoActivo).Observaciones == null || !((OpDto)_DatoActivo).Observaciones.Contains(lstFt.Ficha.Info_relevante_produccion))
+                    if (_DatoActivo.Observaciones == null || !_DatoActivo.Observaciones.Contains(lstFt.Ficha.Info_relevante_produccion))
                     {
-                        if (!((OpDto)_DatoActivo).Observaciones.IsNullOrEmptyOrWhiteSpace())
-                            ((OpDto)_DatoActivo).Observaciones += "\n";
-                        ((OpDto)_DatoActivo).Observaciones += lstFt.Ficha.Info_relevante_produccion;
+                        if (!_DatoActivo.Observaciones.IsNullOrEmptyOrWhiteSpace())
+                            _DatoActivo.Observaciones += "\n";
+                        _DatoActivo.Observaciones += lstFt.Ficha.Info_relevante_produccion;
                     }
 
                 // The expiry label is added only when the sheet flags expiry marking and names an
@@ -86,11 +86,11 @@ namespace Aplicacion
                 // that gets appended.
                 if (lstFt.Ficha.Fecha_caducidad_marca.ToBool()
                     && !lstFt.Ficha.Fk_fecha_caducidad_com_on.IsNullOrEmptyOrWhiteSpace())
-                    if (((OpDto)_DatoActivo).Observaciones == null || !((OpDto)_DatoActivo).Observaciones.Contains("FECHA CADUCIDAD: " + lstFt.Descripcion_fecha_caducidad_com_on))
+                    if (_DatoActivo.Observaciones == null || !_DatoActivo.Observaciones.Contains("FECHA CADUCIDAD: " + lstFt.Descripcion_fecha_caducidad_com_on))
                     {
-                        if (!((OpDto)_DatoActivo).Observaciones.IsNullOrEmptyOrWhiteSpace())
-                            ((OpDto)_DatoActivo).Observaciones += "\n";
-                        ((OpDto)_DatoActivo).Observaciones += "FECHA CADUCIDAD: " + lstFt.Descripcion_fecha_caducidad_com_on;
+                        if (!_DatoActivo.Observaciones.IsNullOrEmptyOrWhiteSpace())
+                            _DatoActivo.Observaciones += "\n";
+                        _DatoActivo.Observaciones += "FECHA CADUCIDAD: " + lstFt.Descripcion_fecha_caducidad_com_on;
                     }
 
             }
@@ -103,26 +103,26 @@ namespace Aplicacion
             // Fecha_propuesta when valid, so the proposed date wins over the order date.
             var fec = DateTime.Today;
             int? diasCad = null, diasConsPref = null;
-            if (((OpDto)_DatoActivo).Fecha.EsFechaValida())
-                fec = ((OpDto)_DatoActivo).Fecha.ToDateTime();
-            if (((OpDto)_DatoActivo).Fecha_propuesta.EsFechaValida())
-                fec = ((OpDto)_DatoActivo).Fecha_propuesta.ToDateTime();
+            if (_DatoActivo.Fecha.EsFechaValida())
+                fec = _DatoActivo.Fecha.ToDateTime();
+            if (_DatoActivo.Fecha_propuesta.EsFechaValida())
+                fec = _DatoActivo.Fecha_propuesta.ToDateTime();
 
             // The day counts come from the article first and are overridden per value by the
             // technical sheet when the sheet sets them. For example, an article with 30 expiry
             // days and a sheet with 20 gives a Fecha_caducidad 20 days after the base date.
-            if (((OpDto)_DatoActivo).Fk_articulo.HasValue())
+            if (_DatoActivo.Fk_articulo.HasValue())
             {
-                if (_DatoActivo.Articulo == null || _DatoActivo.Articulo.Codigo != ((OpDto)_DatoActivo).Fk_articulo)
-                    _DatoActivo.Articulo = Presenter.Articulo(((OpDto)_DatoActivo).Fk_articulo);
+                if (_DatoActivo.Articulo == null || _DatoActivo.Articulo.Codigo != _DatoActivo.Fk_articulo)
+                    _DatoActivo.Articulo = Presenter.Articulo(_DatoActivo.Fk_articulo);
                 diasCad = _DatoActivo.Articulo?.Dias_caducidad;
                 diasConsPref = _DatoActivo.Articulo?.Dias_consumo_preferente;
-                ((OpDto)_DatoActivo).Grado_etiqueta = _DatoActivo.Articulo?.Grado_alcoholico;
+                _DatoActivo.Grado_etiqueta = _DatoActivo.Articulo?.Grado_alcoholico;
             }
 
-            if (((OpDto)_DatoActivo).Fk_articulo.HasValue() && ((OpDto)_DatoActivo).Fk_ficha_tecnica.HasValue())
+            if (_DatoActivo.Fk_articulo.HasValue() && _DatoActivo.Fk_ficha_tecnica.HasValue())
             {
-                if (_DatoActivo.FichaTecnica == null || _DatoActivo.FichaTecnica.Ficha.Codigo_FT != ((OpDto)_DatoActivo).Fk_ficha_tecnica)
+                if (_DatoActivo.FichaTecnica == null || _DatoActivo.FichaTecnica.Ficha.Codigo_FT != _DatoActivo.Fk_ficha_tecnica)
                     Presenter.RefrescaEntidadFichaTecnica();
 
                 if (_DatoActivo.FichaTecnica?.Ficha?.Dias_caducidad.HasValue == true)
@@ -135,16 +135,16 @@ namespace Aplicacion
             // A date is written only when a day count exists, so an existing expiry or best-before
             // date is kept when neither source defines one.
             if (diasCad.HasValue)
-                ((OpDto)_DatoActivo).Fecha_caducidad = fec.AddDays(diasCad.GetValueOrDefault());
+                _DatoActivo.Fecha_caducidad = fec.AddDays(diasCad.GetValueOrDefault());
             if (diasConsPref.HasValue)
-                ((OpDto)_DatoActivo).Fecha_consumo_preferente = fec.AddDays(diasConsPref.GetValueOrDefault());
+                _DatoActivo.Fecha_consumo_preferente = fec.AddDays(diasConsPref.GetValueOrDefault());
         }
 
         public void CreaComponentes(bool forzar = false)
         {
             // Components are regenerated only for orders in state 0 or with no state, unless
             // forzar is set. The usual centre and the technical sheet are refreshed in every case.
-            if (forzar || ((OpDto)_DatoActivo).Estado.GetValueOrDefault() == 0)
+            if (forzar || _DatoActivo.Estado.GetValueOrDefault() == 0)
             {
                 Presenter.CreaComponentes(forzar);
                 DataGridComponentes.Records.RefreshSort();
@@ -158,7 +158,7 @@ namespace Aplicacion
 
         void RefrescaCentroHabitualDeEscandallo()
         {
-            var fkCentro = OAS.Uow.OpAuxiliares.CentroHabitual(((OpDto)_DatoActivo).Fk_articulo, ((OpDto)_DatoActivo).Fk_ficha_tecnica);
+            var fkCentro = OAS.Uow.OpAuxiliares.CentroHabitual(_DatoActivo.Fk_articulo, _DatoActivo.Fk_ficha_tecnica);
             if (!fkCentro.HasValue)
                 lblCentroHabitual.Text = $"Centro habitual: ";
             else
@@ -193,13 +193,13 @@ namespace Aplicacion
                 // An order with no state opens the components panel. A proposed order moves to the
                 // lots panel only when it has a proposed date, and every other state keeps the
                 // current panel.
-                if (!((OpDto)_DatoActivo).Estado.HasValue)
+                if (!_DatoActivo.Estado.HasValue)
                     MuestraPanel(paneComponentes);
                 else
-                    switch ((EstadoOpEnum)((OpDto)_DatoActivo).Estado.Value)
+                    switch ((EstadoOpEnum)_DatoActivo.Estado.Value)
                     {
                         case EstadoOpEnum.Creada:
-                            if (((OpDto)_DatoActivo).Fecha_propuesta.HasValue)
+                            if (_DatoActivo.Fecha_propuesta.HasValue)
                                 MuestraPanel(paneLotes);
                             else
                                 MuestraPanel(paneComponentes);
@@ -262,7 +262,7 @@ namespace Aplicacion
                 var fila = (Op_ComponentesDto)e.Record.DataItem;
                 // Changing the unit quantity recalculates the line total as unit quantity times
                 // the order quantity. For example, 0.5 with an order of 200 gives 100.
-                fila.Cantidad = fila.Cantidad_unitaria * ((OpDto)_DatoActivo).Cantidad;
+                fila.Cantidad = fila.Cantidad_unitaria * _DatoActivo.Cantidad;
                 // A single lot line simply takes the new total. With zero or several lot lines,
                 // all of them are removed and the lot assignment is rebuilt by
                 // RevisarComponentesLotes.
@@ -331,15 +331,15 @@ namespace Aplicacion
 
             // The customer's relevant information is appended once under the "INFO RELEVANTE: "
             // prefix, using the same no-duplicate and newline rules as the technical sheet notes.
-            if (((OpDto)_DatoActivo).Fk_persona.HasValue())
+            if (_DatoActivo.Fk_persona.HasValue())
             {
-                var cliente = OAS.GetPersonaEntity(((OpDto)_DatoActivo).Fk_persona);
+                var cliente = OAS.GetPersonaEntity(_DatoActivo.Fk_persona);
                 if (cliente != null && cliente.Info_relevante_produccion.HasValue())
-                    if (((OpDto)_DatoActivo).Observaciones == null || !((OpDto)_DatoActivo).Observaciones.Contains("INFO RELEVANTE: " + cliente.Info_relevante_produccion))
+                    if (_DatoActivo.Observaciones == null || !_DatoActivo.Observaciones.Contains("INFO RELEVANTE: " + cliente.Info_relevante_produccion))
                     {
-                        if (!((OpDto)_DatoActivo).Observaciones.IsNullOrEmptyOrWhiteSpace())
-                            ((OpDto)_DatoActivo).Observaciones += "\n";
-                        ((OpDto)_DatoActivo).Observaciones += "INFO RELEVANTE: " + cliente.Info_relevante_produccion;
+                        if (!_DatoActivo.Observaciones.IsNullOrEmptyOrWhiteSpace())
+                            _DatoActivo.Observaciones += "\n";
+                        _DatoActivo.Observaciones += "INFO RELEVANTE: " + cliente.Info_relevante_produccion;
                     }
 
             }
@@ -388,14 +388,14 @@ namespace Aplicacion
                         // treated as created. On success the order is printed unless the parameter
                         // disables it, then reloaded from storage.
                         if (hayErrores)
-                            ((OpDto)_DatoActivo).Estado = null;
+                            _DatoActivo.Estado = null;
                         else
                         {
                             if (!OAS.ParametrosGenerales.No_imprimir_propuesta_op.ToBool())
                                 Imprimir(null, null);
-                            EditarPorCodigo(((OpDto)_DatoActivo).Id);
+                            EditarPorCodigo(_DatoActivo.Id);
                         }
-                        if (((OpDto)_DatoActivo).Estado == 0)
+                        if (_DatoActivo.Estado == 0)
                             MuestraPanel(paneLotes);
                     }
                     else
@@ -447,8 +447,8 @@ namespace Aplicacion
                     if (!hayErrores)
                     {
                         if (!OAS.ParametrosGenerales.No_imprimir_lanzamiento_op.ToBool())
-                            ImprimirOpLanzada(((OpDto)_DatoActivo).Fk_serie, ((OpDto)_DatoActivo).Numero);
-                        EditarPorCodigo(((OpDto)_DatoActivo).Id);
+                            ImprimirOpLanzada(_DatoActivo.Fk_serie, _DatoActivo.Numero);
+                        EditarPorCodigo(_DatoActivo.Id);
                         MuestraPanel(paneCierres);
                         NuevoCierreParcial();
                     }
@@ -471,8 +471,8 @@ namespace Aplicacion
                 MessageBox.Show("La cantidad del cierre se cambió en el ultimo momento sin recalcular.\n" +
                     "Se recalcularán los componentes, revise antes de cerrar.");
                 OAS.Auditoria_insertar(DateTime.Now, OAS.Usuari.Id_usuario, AuditoriaTipoProcesoEnum.Saltarse_controles_del_sistema, TipoObjeto.Op.ToString(),
-                    AuditoriaTipoAccion.actualizacion, $"Se cambió la cantidad de la OP {((OpDto)_DatoActivo).Fk_serie} - {((OpDto)_DatoActivo).Numero} y sin tabular se hizo cerrar para que cuele...aunque ya está controlado.xD",
-                    "", true, null, ((OpDto)_DatoActivo).Fk_serie, ((OpDto)_DatoActivo).Numero, null);
+                    AuditoriaTipoAccion.actualizacion, $"Se cambió la cantidad de la OP {_DatoActivo.Fk_serie} - {_DatoActivo.Numero} y sin tabular se hizo cerrar para que cuele...aunque ya está controlado.xD",
+                    "", true, null, _DatoActivo.Fk_serie, _DatoActivo.Numero, null);
                 CierreActivo.Cantidad = dblCantidadCierre.Value.ToDecimal();
                 RefrescaLotesRealesPorNuevoCierre();
                 return;
@@ -487,7 +487,7 @@ namespace Aplicacion
 
             // A lot that already exists for the order's centre needs explicit confirmation. Cancel
             // is the default button, so Enter aborts the close.
-            if (OAS.Uow.OpAuxiliares.ExisteLote(((OpDto)_DatoActivo).Fk_centro, CierreActivo.Lote))
+            if (OAS.Uow.OpAuxiliares.ExisteLote(_DatoActivo.Fk_centro, CierreActivo.Lote))
                 if (MessageBox.Show("Este lote ya existe ¿Desea continuar?", "Lote existente", MessageBoxButton.OKCancel, MessageBoxImage.Question, MessageBoxResult.Cancel) == MessageBoxResult.Cancel)
                     return;
             // Every field check runs even after one fails, so all errors are collected in
@@ -561,12 +561,12 @@ namespace Aplicacion
                     if (!hayErrores)
                     {
                         if (!OAS.ParametrosGenerales.No_imprimir_cierre_op.ToBool())
-                            ImprimirOpCerrada(((OpDto)_DatoActivo).Fk_serie, ((OpDto)_DatoActivo).Numero);
-                        EditarPorCodigo(((OpDto)_DatoActivo).Id);
+                            ImprimirOpCerrada(_DatoActivo.Fk_serie, _DatoActivo.Numero);
+                        EditarPorCodigo(_DatoActivo.Id);
                         // The partial-closing panel reopens only when the reloaded order is in
                         // state 1 or 2. Any other state leaves the panel as EditarPorCodigo set
                         // it.
-                        if (((OpDto)_DatoActivo).Estado == 1 || ((OpDto)_DatoActivo).Estado == 2)
+                        if (_DatoActivo.Estado == 1 || _DatoActivo.Estado == 2)
                         {
                             MuestraPanel(paneCierres);
                             NuevoCierreParcial();

@@ -120,7 +120,7 @@ namespace Aplicacion
             // Throws InvalidCastException if Host is not a DocumentContentHost or the document
             // content is not a UserControl. A UserControl that does not implement
             // IMenuAccesosDirectos gives null, and the click is ignored.
-            var ucm = (UserControl)((DocumentContentHost)Host).ActiveDocument.Content as GlobalesClientes.IMenuAccesosDirectos;
+            var ucm = (UserControl)Host.ActiveDocument.Content as GlobalesClientes.IMenuAccesosDirectos;
             if (ucm != null)
             {
                 // The document decides what the option does; an option it does not handle is up to

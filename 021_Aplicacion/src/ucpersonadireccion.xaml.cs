@@ -398,7 +398,7 @@ private void cboPais_SelectionChanged(object sender, Infragistics.Controls.Edito
                         Personas_direcciones_DOs perDirDOs = new Personas_direcciones_DOs();
                         perDirDOs.Id = Guid.NewGuid();
                         // Codigo is cast to short to fit Fk_DO.
-                        perDirDOs.Fk_DO = (short)act.Codigo;
+                        perDirDOs.Fk_DO = act.Codigo;
 
                         ctx.Personas_direcciones_DOs.Add(perDirDOs);
                     }

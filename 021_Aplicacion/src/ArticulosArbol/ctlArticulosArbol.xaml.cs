@@ -1141,7 +1141,7 @@ namespace Aplicacion.ArticulosArbol
                 decimal tarifa = CoopFunciones.Redondear(RedondeoEnum.RedondeoNormal, a.Tarifa1_compra.Value + a.Tarifa1_compra.Value * margen.Value / 100, 6);
                 // The parameter is read by name with reflection: "Tarifa{i}_iva_incluido" for i
                 // from 1 to 20; if it does not exist, the ?. gives null and VAT is not added.
-                if (((PropertyInfo)parametros.GetType().GetProperty("Tarifa" + i + "_iva_incluido"))?.GetValue(parametros).ToBool() == true)
+                if (parametros.GetType().GetProperty("Tarifa" + i + "_iva_incluido")?.GetValue(parametros).ToBool() == true)
                 {
                     // el IVA del grupo de los parámetros con el grupo de IVA de ventas del artículo
                     var iva = OAS.Uow.Ivas.GetByGrupoIvaPersonaArticulo(parametros.Fk_grupo_iva_per_act_auto_tarifa.ToShort(), a.Grupo_iva_emitido.ToShort());

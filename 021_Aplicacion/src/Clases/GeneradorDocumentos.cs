@@ -141,7 +141,7 @@ namespace Aplicacion.Clases
                     if (docGenerator.CodigoTipo == "CR")
                     {
                         path = docGenerator.GenerarFicherodoc(_listaDocumentos[i].CodigoPersona, FechaInicioAux.ToDateTime(), FechaFinAux.ToDateTime());
-                        _listaDocumentos[i].Numero =  (int)FechaFinAux.ToDateTime().Year;
+                        _listaDocumentos[i].Numero =  FechaFinAux.ToDateTime().Year;
                         _listaDocumentos[i].Fecha = FechaFinAux.ToDateTime();
                         _listaDocumentos[i].Auxiliar = _listaDocumentos[i].Serie;
                     }

@@ -86,7 +86,7 @@ namespace Aplicacion.Controls
             get
             {
                 if (GetValue(CentroCodigoProperty) != null)
-                    return ((object)GetValue(CentroCodigoProperty)).ToIntNullable();
+                    return GetValue(CentroCodigoProperty).ToIntNullable();
                 return null;
             }
             set

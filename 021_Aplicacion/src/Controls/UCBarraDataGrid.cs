@@ -215,7 +215,7 @@ namespace Aplicacion.Controls
          // Only visible columns other than the person column are taken, ordered by row and then
          // column, so the sheet follows the grid's on-screen order.
          foreach (var f in DataGrid.FieldLayouts[0].Fields
-            .Where(f => (byte)f.Visibility == (byte)System.Windows.Visibility.Visible && f.Name != campoPersona)
+            .Where(f => f.Visibility == (byte)System.Windows.Visibility.Visible && f.Name != campoPersona)
             .OrderBy(f => f.ActualPosition.Row).ThenBy(f => f.ActualPosition.Column))
          {
             // When the row property has ColumnaFormato, that attribute alone decides. If the

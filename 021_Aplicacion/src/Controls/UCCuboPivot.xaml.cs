@@ -233,7 +233,7 @@ namespace Aplicacion.Controls
             }
 
             var registros = indices
-                .Select(i => (object)this.DataSource.GetRecord(i))
+                .Select(i => this.DataSource.GetRecord(i))
                 .Where(r => r != null)
                 .ToList();
 

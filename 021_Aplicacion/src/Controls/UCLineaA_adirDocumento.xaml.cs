@@ -34,7 +34,7 @@ namespace Aplicacion.Controls
                 // An exception from the host's handler is caught here and shown to the user. When
                 // there is an inner exception, its message goes on a second line, as
                 // "Error\rDetalle".
-                AñadeLineaClicado((object)sender, (EventArgs)e);
+                AñadeLineaClicado(sender, e);
             }
             catch (Exception ex)
             {
@@ -48,7 +48,7 @@ namespace Aplicacion.Controls
             {
                 // An exception from the cancel handler is swallowed, and nothing is shown to the
                 // user.
-                CancelaLineaClicado((object)sender, (EventArgs)e);
+                CancelaLineaClicado(sender, e);
             }
             catch (Exception)
             {

@@ -138,7 +138,7 @@ namespace Aplicacion.Controls
 
             if (LoteChangedByButton != null)
             {
-                LoteChangedByButton((object)sender, (EventArgs)e);
+                LoteChangedByButton(sender, e);
             }
         }
 
@@ -152,13 +152,13 @@ namespace Aplicacion.Controls
                     if (e.KeyboardDevice.Modifiers == System.Windows.Input.ModifierKeys.Shift)
                     {
                         if (CodigoMayusTabPressed != null)
-                            CodigoMayusTabPressed((object)sender, (KeyEventArgs)e);
+                            CodigoMayusTabPressed(sender, e);
                     }
                     break;
                 case Key.F12:
                     // KeyEventArgs derives from RoutedEventArgs, so the key event can be passed to
                     // the button handler as it is.
-                    btnConsultaLote_Click((object)sender, (RoutedEventArgs)e);
+                    btnConsultaLote_Click(sender, e);
                     break;
             }
         }

@@ -109,7 +109,7 @@ namespace Aplicacion.Controls
             Extensores.Foco(this.txtMaquina);
             if (MaquinaChangedByButton != null)
             {
-                MaquinaChangedByButton((object)sender, (EventArgs)e);
+                MaquinaChangedByButton(sender, e);
             }
         }
 
@@ -119,17 +119,17 @@ namespace Aplicacion.Controls
             {
                 case Key.Enter:
                     if (IntroEnMaquinaPressed != null)
-                        IntroEnMaquinaPressed((object)sender, (KeyEventArgs)e);
+                        IntroEnMaquinaPressed(sender, e);
                     break;
                 case Key.Tab:
                     if (e.KeyboardDevice.Modifiers == System.Windows.Input.ModifierKeys.Shift)
                     {
                         if (MaquinaMayusTabPressed != null)
-                            MaquinaMayusTabPressed((object)sender, (KeyEventArgs)e);
+                            MaquinaMayusTabPressed(sender, e);
                     }
                     break;
                 case Key.F12:
-                    btnConsultaMaquina_Click((object)sender, (RoutedEventArgs)e);
+                    btnConsultaMaquina_Click(sender, e);
                     break;
             }
         }
@@ -141,7 +141,7 @@ namespace Aplicacion.Controls
             this.txtNombreMaquina.Text = !string.IsNullOrEmpty(this.txtMaquina.Text) ? OAS.GetNombreMaquina(this.txtMaquina.Text) : string.Empty;
 
             if (MaquinaCodigoChangued != null)
-                MaquinaCodigoChangued((object)sender, (EventArgs)e);
+                MaquinaCodigoChangued(sender, e);
         }
 
         public void SetFocus()
@@ -159,7 +159,7 @@ namespace Aplicacion.Controls
             // IsKeyboardFocusWithin check skips moves that stay inside the editor, and a disabled
             // editor raises nothing.
             if (MaquinaCodigoLostFocus != null && !this.txtMaquina.IsKeyboardFocusWithin && this.txtMaquina.IsEnabled)
-                MaquinaCodigoLostFocus((object)sender, (EventArgs)e);
+                MaquinaCodigoLostFocus(sender, e);
         }
 
     }

@@ -399,7 +399,7 @@ namespace Aplicacion.Model
             {
                 if (OAS.ParametrosGenerales.Divisa.HasValue)
                 {
-                    retorno.Divisa = (short)OAS.ParametrosGenerales.Divisa.Value;
+                    retorno.Divisa = OAS.ParametrosGenerales.Divisa.Value;
                 }
             }
             retorno.Fk_centro = alb.Fk_centro;

@@ -135,7 +135,7 @@ namespace Aplicacion.Model
             // Id is ignored in the mapping and replaced just below, so each copied row gets its
             // own key.
             Ped_venta_impuestos result = Mapper.Map<Pres_venta_impuestos, Ped_venta_impuestos>(impuesto);
-            ((Ped_venta_impuestos)result).MarkAsAdded();
+            result.MarkAsAdded();
             result.Id = Guid.NewGuid();
             return result;
         }
@@ -161,7 +161,7 @@ namespace Aplicacion.Model
             // Same pattern as the tax rows. Serie and Numero come from this call and Id is
             // ignored, then replaced.
             Ped_venta_ivas result = Mapper.Map<Pres_venta_ivas, Ped_venta_ivas>(iva);
-            ((Ped_venta_ivas)result).MarkAsAdded();
+            result.MarkAsAdded();
             result.Id = Guid.NewGuid();
             return result;
         }
@@ -282,7 +282,7 @@ namespace Aplicacion.Model
                 .ForMember(dest => dest.Impuesto, opt => opt.Ignore());
 
             Alb_venta_impuestos result = Mapper.Map<Pres_venta_impuestos, Alb_venta_impuestos>(impuesto);
-            ((Alb_venta_impuestos)result).MarkAsAdded();
+            result.MarkAsAdded();
             // Id is ignored in the mapping, so a fresh key is set here.
             result.Id = Guid.NewGuid();
             return result;

@@ -159,7 +159,7 @@ namespace Aplicacion.Model
                 // Integer percent is truncated, so 1 of 3 reports 33 and the last crate reports
                 // 100. The zero guard only matters if the loop runs with no items.
                 this.worker.ReportProgress(
-                    ((total > 0) ? (int)(((decimal)procesados * 100) / (decimal)total) : 100),
+                    ((total > 0) ? (int)(((decimal)procesados * 100) / total) : 100),
                     string.Format("Importando safatas ({0} / {1})", procesados, total)
                 );
 
@@ -393,11 +393,11 @@ namespace Aplicacion.Model
             }
             if (foo == typeof(int))
             {
-                return (long)reader.GetInt32(order);
+                return reader.GetInt32(order);
             }
             if (foo == typeof(short))
             {
-                return (long)reader.GetInt16(order);
+                return reader.GetInt16(order);
             }
             return null;
         }

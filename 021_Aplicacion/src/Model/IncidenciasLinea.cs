@@ -39,7 +39,7 @@ namespace Aplicacion.Model
             if ((linea.Cantidad ?? 0) == 0)
                 inc.Add("La cantidad es cero.");
 
-            if (linea.Codigo_iva == null || (int?)linea.Codigo_iva == 0)
+            if (linea.Codigo_iva == null || linea.Codigo_iva == 0)
                 inc.Add("Falta el código de IVA.");
 
             if (ExigeLote(linea) && !linea.Docs_lineas_lotes.Any())

@@ -69,7 +69,7 @@ namespace Aplicacion.Model {
                                 List<string> series, List<ParametroAnalisisCondicion> parametroAnalisisCondiciones,
                                 List<int?> secciones, List<Int32> campañas, OpcionLiquidadosEnum opcionLiquidados, byte? tipoLiquidacion) {
             // Id is the current maximum plus one, or 1 when empty; with ids 2 and 3 the next is 4.
-            int id = CosechasCondiciones.Count > 0 ? CosechasCondiciones.Max(x => ((Condicion)x).Id) + 1 : 1;
+            int id = CosechasCondiciones.Count > 0 ? CosechasCondiciones.Max(x => x.Id) + 1 : 1;
             CosechasCondicion condicion = new CosechasCondicion {
                 Id = id,
                 FechaInicio = fechaDesde,
@@ -102,7 +102,7 @@ namespace Aplicacion.Model {
 
         public void DeleteCondicion(int id) {
             // With no match, Remove receives null and nothing changes.
-            CosechasCondiciones.Remove(CosechasCondiciones.FirstOrDefault(x => ((Condicion)x).Id == id));
+            CosechasCondiciones.Remove(CosechasCondiciones.FirstOrDefault(x => x.Id == id));
         }
 
         #region Informes

@@ -500,7 +500,7 @@ namespace Aplicacion.Model
         {
             // Overlap checks apply only when the line's Tipo_aplicacion is 8. Every other type
             // returns null, so no warning is shown for it.
-            if ((int?)linea.Tipo_aplicacion != 8) return null;
+            if (linea.Tipo_aplicacion != 8) return null;
 
             // Ranges are treated as closed intervals, so touching ends count as an overlap. For
             // example, 10–20 and 20–30 overlap because 10 <= 30 and 20 >= 20. If either bound is
@@ -509,7 +509,7 @@ namespace Aplicacion.Model
             var lineasSolapadas = Entitat.Liq_plantillas_lineas
                 .Where(x =>
                 x.Id != linea.Id
-                    && (int?)x.Tipo_aplicacion == 8
+                    && x.Tipo_aplicacion == 8
                     && x.Fk_articulo == linea.Fk_articulo
                     && x.Fk_parametro == linea.Fk_parametro
                     && (x.Param_desde <= linea.Param_hasta && x.Param_hasta >= linea.Param_desde)
@@ -531,7 +531,7 @@ namespace Aplicacion.Model
             // Cleared first so a warning left from a previous line is not shown again when this
             // validation fails.
             AvisoSolapes = null;
-            var edit = (int?)LineaActiva.Tipo_aplicacion == 8;
+            var edit = LineaActiva.Tipo_aplicacion == 8;
 
             if (!LineaActiva.Descripcion.HasValue()) LiteralManager.LiteralList.AddError("La linea debe tener una descripción");
             if (!LineaActiva.Fk_articulo.HasValue()) LiteralManager.LiteralList.AddError("La linea debe tener un artículo");
@@ -558,10 +558,10 @@ namespace Aplicacion.Model
                 if (analisis != null && analisis.Tipo_valor != 0 && analisis.Tipo_valor != 1)
                     LiteralManager.LiteralList.AddError("Solo se puede modificar el valor de parámetros numéricos o de porcentaje");
             }
-            else if ((int?)LineaActiva.Tipo_aplicacion != 4
-                        && (int?)LineaActiva.Tipo_aplicacion != 6
-                        && (int?)LineaActiva.Tipo_aplicacion != 5
-                        && (int?)LineaActiva.Tipo_aplicacion != 7)
+            else if (LineaActiva.Tipo_aplicacion != 4
+                        && LineaActiva.Tipo_aplicacion != 6
+                        && LineaActiva.Tipo_aplicacion != 5
+                        && LineaActiva.Tipo_aplicacion != 7)
             {
                 if (!LineaActiva.Valor.HasValue) LiteralManager.LiteralList.AddError("Indique el valor a penalizar/bonificar");
                 if (LineaActiva.Penal_bonif == null) LiteralManager.LiteralList.AddError("Seleccione si debe penalizar o bonificar");

@@ -200,8 +200,7 @@ namespace Aplicacion.Model
 
         private bool validateEntitat()
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
         public void RefreshEntitatById(string serie, long numero)

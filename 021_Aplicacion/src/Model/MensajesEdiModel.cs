@@ -72,8 +72,7 @@ namespace Aplicacion.Model
         }
         public bool ValidarObjeto()
         {
-            bool result = true;
-            return result;
+            return true;
         }
         /// <summary>
         /// On success, the entity is replaced by the returned copy, so values set when saving are
@@ -142,8 +141,8 @@ namespace Aplicacion.Model
             _Entitat.Id = Guid.NewGuid();
             _Entitat.Id_mensaje = OAS.Uow.MensajesEdi.GetNumeroLibre();
             _Entitat.Fecha = System.DateTime.Now;
-            _Entitat.Estado = (byte)0;
-            _Entitat.Tipo = (byte)0;
+            _Entitat.Estado = 0;
+            _Entitat.Tipo = 0;
         }
 
         /// <summary>
@@ -154,7 +153,7 @@ namespace Aplicacion.Model
         {
             _Entitat = TypeAdapter.Adapt<Mensajes_ediDM>(OAS.Uow.MensajesEdi.GetById(id)) ?? new Mensajes_ediDM();
             _Entitat.Id = System.Guid.NewGuid();
-            _Entitat.Estado = (byte)0;
+            _Entitat.Estado = 0;
         }
         public void RefreshEntitatById(Guid id)
         {
@@ -171,7 +170,7 @@ namespace Aplicacion.Model
         public void BorrarDato()
         {
             // Requires a loaded entity with an Id.
-            ApiResp res = OAS.Uow.MensajesEdi.Delete((Guid)_Entitat.Id);
+            ApiResp res = OAS.Uow.MensajesEdi.Delete(_Entitat.Id);
             if (!res.Error)
             {
                 LiteralManager.LiteralList.Add("Mensaje EDI eliminado correctamente", TypeLiteralEnum.Information);

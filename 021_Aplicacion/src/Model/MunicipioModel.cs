@@ -49,8 +49,7 @@ namespace Aplicacion.Model
         public ObjGlobal Guardar()
         {
             ObjGlobal ob = new ObjGlobal(Entitat);
-            ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Municipio, ob);
-            return res;
+            return fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Municipio, ob);
         }
 
         public void NuevoDato()
@@ -68,8 +67,7 @@ namespace Aplicacion.Model
         {
             Entitat.MarkAsDeleted();
             ObjGlobal ob = new ObjGlobal(Entitat);
-            ObjGlobal res = fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Municipio, ob);
-            return res;
+            return fhw.ProxiUpdateObjetoGlobal(TipoObjeto.Municipio, ob);
         }
 
         public void GetProvinciaById(String codigo)

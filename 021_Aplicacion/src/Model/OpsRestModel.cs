@@ -2071,7 +2071,7 @@ namespace Aplicacion.Model
             {
                 Serie = serie,
                 Numero = numero,
-                Prioridad = (int)prioridadNueva,
+                Prioridad = prioridadNueva,
                 Fecha_inicio = fechaInicioNueva,
                 Fecha_fin = fechaFinNueva,
                 Fecha_inicio_siguiente = FechaInicioSiguiente

@@ -1237,7 +1237,7 @@ namespace Aplicacion.Model
                         Persona = vencimientoOrigen.fk_persona,
                         Fecha_documento = vencimientoOrigen.fecha_documento,
                         Fecha_vencimiento_origen = vencimientoOrigen.fecha_vencimiento,
-                        Fecha_vencimiento_nuevo = (DateTime?)vencimientoPendiente?.fecha_vencimiento
+                        Fecha_vencimiento_nuevo = vencimientoPendiente?.fecha_vencimiento
                             ?? vencimientoPago?.fecha_vencimiento,
                         Forma_pago_origen = vencimientoOrigen.fk_forma_pago,
                         Forma_pago_nueva = vencimientoPendiente?.fk_forma_pago

@@ -278,13 +278,11 @@ namespace Aplicacion.Model
         }
         public ObjGlobal ValidaFactura()
         {
-            ObjGlobal oG = gnu.ProxiValidaObjetoGlobal(TipoObjeto.Pagos_cuenta, new ObjGlobal(Entitat));
-            return oG;
+            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.Pagos_cuenta, new ObjGlobal(Entitat));
         }
         public ObjGlobal ValidaFacturaBorrar()
         {
-            ObjGlobal oG = gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.Pagos_cuenta, new ObjGlobal(Entitat));
-            return oG;
+            return gnu.ProxiValidaObjetoBorrarGlobal(TipoObjeto.Pagos_cuenta, new ObjGlobal(Entitat));
         }
         public void BorrarDirectoSerieNumero(string serie, Int64 numero)
         {

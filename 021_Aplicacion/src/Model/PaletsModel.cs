@@ -150,8 +150,7 @@ namespace Aplicacion.Model
 
         public ObjGlobal ValidaObjeto()
         {
-            ObjGlobal oG = gnu.ProxiValidaObjetoGlobal(TipoObjeto.Palet, new ObjGlobal(Entitat));
-            return oG;
+            return gnu.ProxiValidaObjetoGlobal(TipoObjeto.Palet, new ObjGlobal(Entitat));
         }
 
         public string GetLoteEtiquetaLotExistente(int centro, string almacen, string articulo, string lote)

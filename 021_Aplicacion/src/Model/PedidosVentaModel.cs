@@ -1086,8 +1086,7 @@ namespace Aplicacion.Model
                 serieDestino = OAS.ParametrosGenerales.Fk_serie_hoja_carga;
             }
             long numeroDestino = !string.IsNullOrEmpty(serieDestino) ? Servicio.ProxiGetNumeroLibreSeries(serieDestino, TipoSerie.SERIE_HOJA_CARGA) : 0;
-            Hoja_carga_cabecera hoja = DocumentosGenerator.CopyPedidoVentaToHojaCarga(Entitat, serieDestino, numeroDestino, lEstados, lotes);
-            return hoja;
+            return DocumentosGenerator.CopyPedidoVentaToHojaCarga(Entitat, serieDestino, numeroDestino, lEstados, lotes);
         }
 
         /// <summary>

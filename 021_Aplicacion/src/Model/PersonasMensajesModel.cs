@@ -59,14 +59,14 @@ namespace Aplicacion.Model
                     if (d==null)
                     {
                         // An Id not yet in the list is appended as the saved view row.
-                        _colDatos.Add(GetObjetoById((Guid)Entitat.Id));
+                        _colDatos.Add(GetObjetoById(Entitat.Id));
                     }
                     else
                     {
                         // Tracking is paused while the re-read view values are copied into the row
                         // already shown, so the copy is not tracked as an edit.
                         d.StopTracking();
-                        Funciones.CopiaObj(GetObjetoById((Guid)Entitat.Id),d);
+                        Funciones.CopiaObj(GetObjetoById(Entitat.Id),d);
                         d.StartTracking();
                     }
                     //--     udate entity    --

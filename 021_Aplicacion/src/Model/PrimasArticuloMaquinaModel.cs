@@ -107,7 +107,7 @@ namespace Aplicacion.Model
         public bool ValidateEntitat()
         {
             
-            if (!((MilaRo.DataModel.Repository.IRepository<ArticulosDto>)OAS.Uow.Articulos).Exist(Entitat.Fk_articulo))
+            if (!OAS.Uow.Articulos.Exist(Entitat.Fk_articulo))
             {
                 LiteralManager.LiteralList.AddError("Debe especificar artículo");
             }

@@ -146,11 +146,11 @@ namespace Aplicacion.Model
             //Nif_reg23 desde/hasta: los dos o ninguno
             if ((Entitat.Nif_reg23_desde != null && Entitat.Nif_reg23_hasta == null) || (Entitat.Nif_reg23_desde == null && Entitat.Nif_reg23_hasta != null)) LiteralManager.LiteralList.AddError("Posición NIF registro 23: Especificar los dos valores (desde y hasta) o ninguno");
             //Amp_reg22_desde < hasta
-            if (Entitat.Amp_reg22_desde != null && Entitat.Amp_reg22_hasta != null && ((int?)Entitat.Amp_reg22_desde > (int?)Entitat.Amp_reg22_hasta)) LiteralManager.LiteralList.AddError("Posición ampliación Reg22 desde no puede ser superior a Posición ampliación Reg22 hasta");
+            if (Entitat.Amp_reg22_desde != null && Entitat.Amp_reg22_hasta != null && (Entitat.Amp_reg22_desde > Entitat.Amp_reg22_hasta)) LiteralManager.LiteralList.AddError("Posición ampliación Reg22 desde no puede ser superior a Posición ampliación Reg22 hasta");
             //Amp_reg23_desde < hasta
-            if (Entitat.Amp_reg23_desde != null && Entitat.Amp_reg23_hasta != null && ((int?)Entitat.Amp_reg23_desde > (int?)Entitat.Amp_reg23_hasta)) LiteralManager.LiteralList.AddError("Posición ampliación Reg23 desde no puede ser superior a Posición ampliación Reg23 hasta");
+            if (Entitat.Amp_reg23_desde != null && Entitat.Amp_reg23_hasta != null && (Entitat.Amp_reg23_desde > Entitat.Amp_reg23_hasta)) LiteralManager.LiteralList.AddError("Posición ampliación Reg23 desde no puede ser superior a Posición ampliación Reg23 hasta");
             //Nif_reg23_desde < hasta
-            if (Entitat.Nif_reg23_desde != null && Entitat.Nif_reg23_hasta != null && ((int?)Entitat.Nif_reg23_desde > (int?)Entitat.Nif_reg23_hasta)) LiteralManager.LiteralList.AddError("Posición NIF en Reg23 desde no puede ser superior a Posición NIF en Reg23 hasta");
+            if (Entitat.Nif_reg23_desde != null && Entitat.Nif_reg23_hasta != null && (Entitat.Nif_reg23_desde > Entitat.Nif_reg23_hasta)) LiteralManager.LiteralList.AddError("Posición NIF en Reg23 desde no puede ser superior a Posición NIF en Reg23 hasta");
             // The proxy is closed once the existence query and the checks are done.
             fhw.Close();
             // Every rule runs before deciding, so all failing rules are reported together rather

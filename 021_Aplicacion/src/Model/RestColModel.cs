@@ -111,7 +111,7 @@ namespace Aplicacion.Model
             {
                 // Assumes the active document is a ContentControl holding a UserControl; otherwise
                 // the cast throws. Only IFormControl views get the wait cursor.
-                UserControl uc = (UserControl)((ContentControl)OASView.principal.Host.ActiveDocument).Content;
+                UserControl uc = (UserControl)OASView.principal.Host.ActiveDocument.Content;
                 if (uc is IFormControl) ActiveUserControl = uc;
             }
         }
@@ -395,8 +395,8 @@ namespace Aplicacion.Model
                 var fi = filtro.FechaFin.ToDateTime();
                 var totalPeriods = ComptarPeriodes(periodToUse, inici, fi);
 
-                if (BBF is not null) BBF.SetVisibilityBB((int)totalPeriods, 0);
-                if (BB is not null) BB.SetVisibilityBB((int)totalPeriods, 0);
+                if (BBF is not null) BBF.SetVisibilityBB(totalPeriods, 0);
+                if (BB is not null) BB.SetVisibilityBB(totalPeriods, 0);
 
                 Funciones.DoEvents();
 

@@ -250,7 +250,7 @@ namespace Aplicacion.Model
         {
             get
             {
-                _Control_dias_diferencia = (int)GetSetting("Solrelor", "SyncAnvizModel", "Control_dias_diferencia", "7").ToByte();
+                _Control_dias_diferencia = GetSetting("Solrelor", "SyncAnvizModel", "Control_dias_diferencia", "7").ToByte();
                 return _Control_dias_diferencia;
             }
             set
@@ -2161,7 +2161,7 @@ namespace Aplicacion.Model
                                                 // continue the numbering from Iniciar.
                                                 lvi.Id = (number + 1).ToString();
                                                 lvi.MachineId = devNetInfo.MachineId.ToString();
-                                                lvi.Type = ((int)0x3f).ToString();
+                                                lvi.Type = (0x3f).ToString();
                                                 lvi.IP = bytetoipstr(search_dev.DevNetInfo.IpAddr);
                                                 var m = OAS.colMaquinas.FirstOrDefault(x => x.Codigo == lvi.MachineId);
                                                 if(m != null)
@@ -2206,7 +2206,7 @@ namespace Aplicacion.Model
                                                 AnvizDeviceFound lvi = new AnvizDeviceFound();
                                                 lvi.Id = (number + 1).ToString();
                                                 lvi.MachineId = devNetInfo.MachineId.ToString();
-                                                lvi.Type = ((int)0xa7).ToString();
+                                                lvi.Type = (0xa7).ToString();
                                                 lvi.IP = bytetoipstr(search_dev_with_dns.BasicSearch.DevNetInfo.IpAddr);
                                                 var m = OAS.colMaquinas.FirstOrDefault(x => x.Codigo == lvi.MachineId);
                                                 if(m != null)
@@ -2242,7 +2242,7 @@ namespace Aplicacion.Model
                                                 AnvizDeviceFound lvi = new AnvizDeviceFound();
                                                 lvi.Id = (number + 1).ToString();
                                                 lvi.MachineId = devNetInfo.MachineId.ToString();
-                                                lvi.Type = ((int)0x66).ToString();
+                                                lvi.Type = (0x66).ToString();
                                                 lvi.IP = bytetoipstr(search_dev_two.CardInfo[0].IpAddr);
                                                 var m = OAS.colMaquinas.FirstOrDefault(x => x.Codigo == lvi.MachineId);
                                                 if(m != null)

@@ -34,7 +34,7 @@ namespace Aplicacion.ParametrosArbol
                         "calcular el precio con IVA.",
                     Keywords = "grupo iva actualizacion automatica tarifa",
                     Propiedad = "Fk_grupo_iva_per_act_auto_tarifa",
-                    Items = () => (IEnumerable)OAS.colIvasGruposPersonas,
+                    Items = () => OAS.colIvasGruposPersonas,
                     SelectedValuePath = "Codigo",
                     DisplayMemberPath = "DisplayValue"
                 },
@@ -46,7 +46,7 @@ namespace Aplicacion.ParametrosArbol
                         "así que cambiarla no tiene ningún efecto.",
                     Keywords = "descuentos venta intranet obsoleto",
                     Propiedad = "Tipo_dto_venta_intranet",
-                    Items = () => (IEnumerable)EnumColecciones.colTiposDtoTarifaIntranet,
+                    Items = () => EnumColecciones.colTiposDtoTarifaIntranet,
                     EnabledCuando = () => false
                 },
                 tarifasCompra,

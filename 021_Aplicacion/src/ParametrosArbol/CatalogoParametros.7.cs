@@ -86,7 +86,7 @@ namespace Aplicacion.ParametrosArbol
                         return registro != null && registro.Any() ? registro : null;
                     },
                     Acceso = AccesoFuente.De<ParametrosDto>(
-                        p => (object)p.Municipio,
+                        p => p.Municipio,
                         (p, v) =>
                         {
                             // The setter receives whatever Seleccionar returned. That is either

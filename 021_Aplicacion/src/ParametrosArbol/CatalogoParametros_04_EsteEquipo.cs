@@ -278,7 +278,7 @@ namespace Aplicacion.ParametrosArbol
                                   Keywords="articulos almacen tpv filtro busqueda" },
                 new OpcionCombo { Seccion="Este equipo/TPV", Etiqueta="TPV predeterminado", Propiedad="TpvPredeterminado", Fuente="PorPC",
                                   Keywords="tpv predeterminado maquina",
-                                  Items=()=>OAS.colMaquinas.Where(m => (int?)m.Tipo == 6), SelectedValuePath="Codigo", DisplayMemberPath="Descripcion" },
+                                  Items=()=>OAS.colMaquinas.Where(m => m.Tipo == 6), SelectedValuePath="Codigo", DisplayMemberPath="Descripcion" },
                 new OpcionCheck { Seccion="Este equipo/TPV", Etiqueta="TPV con datáfono integrado", Propiedad="TpvIntegrado", Fuente="PorPC", BoolComoUnoCero=true,
                                   Keywords="tpv integrado datafono" },
                 new OpcionCheck { Seccion="Este equipo/Visor TPV", Etiqueta="Activar el visor de cliente en báscula (Vitalis)", Propiedad="Visor_tpv_activar_visor_vitalis", Fuente="PorPC",

@@ -49,7 +49,7 @@ namespace Aplicacion.PersonasArbol
             }
 
             string error;
-            var creada = ((IRepositoryV2<Asientos_cuentas_contablesDto>)OAS.Uow.Asientos_cuentas_contables).CreateWithError(nueva, out error);
+            var creada = OAS.Uow.Asientos_cuentas_contables.CreateWithError(nueva, out error);
             // A null result means creation failed; the server message is added only when it has
             // text.
             if (creada == null)

@@ -37,7 +37,7 @@ namespace Aplicacion.Presenters
         {
             _model.Guardar();
             MyAppCommands.ShowAllMessages();
-            ((IFormDatos)View).Busqueda();
+            View.Busqueda();
         }
         public void NuevoDato()
         {

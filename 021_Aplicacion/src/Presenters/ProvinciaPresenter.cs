@@ -39,7 +39,7 @@ namespace Aplicacion.Presenters
             // Messages are shown before the search reruns, so the user sees the save result even
             // if the list reload adds more.
             MyAppCommands.ShowAllMessages();
-            ((IFormDatos)View).Busqueda();
+            View.Busqueda();
         }
 
         public void NuevoDato()

@@ -124,7 +124,7 @@ namespace Aplicacion.SII
             };
 
             // F1 → InvoiceType = 0 (Factura emitida) y ClaveRégimen = 01 (General)
-            try { inv.InvoiceType = (InvoiceType)0; } catch { }
+            try { inv.InvoiceType = 0; } catch { }
             // Each step has its own try, so a setter that throws keeps the default and the rest of
             // the mapping still runs.
             try { inv.ClaveRegimenEspecialOTrascendencia = (ClaveRegimenEspecialOTrascendencia)1; } catch { }
@@ -173,7 +173,7 @@ namespace Aplicacion.SII
                 GrossAmount = f.ImporteTotal
             };
 
-            try { inv.InvoiceType = (InvoiceType)0; } catch { }
+            try { inv.InvoiceType = 0; } catch { }
             try { inv.ClaveRegimenEspecialOTrascendencia = (ClaveRegimenEspecialOTrascendencia)1; } catch { }
 
             try

@@ -626,7 +626,7 @@ namespace Aplicacion.ViewModel
         /// <returns>Valor mínimo de los datos cargados</returns>
         override protected DateTime? DoGetFechaBeforeFiltro()
         {
-            return _colDatos.Min(x => (System.DateTime?)x.Fecha);
+            return _colDatos.Min(x => x.Fecha);
         }
 
         /// <summary>

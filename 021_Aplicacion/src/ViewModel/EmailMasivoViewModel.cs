@@ -116,7 +116,7 @@ namespace Aplicacion.ViewModel
         {
             // Only data rows are used. Rows whose key cell is null are skipped, and Distinct
             // compares the boxed values with Equals.
-            _codigosPersona = records.OfType<DataRecord>().Where(x => x.RecordType == RecordType.DataRecord).Select(dataRecord => (object)dataRecord.Cells[fk_field].Value).Where(x => x != null).ToList();
+            _codigosPersona = records.OfType<DataRecord>().Where(x => x.RecordType == RecordType.DataRecord).Select(dataRecord => dataRecord.Cells[fk_field].Value).Where(x => x != null).ToList();
             _codigosPersona = _codigosPersona.Distinct().ToList();
             ColCargosSeleccionados = OAS.colCargos.Select(x => x.Codigo).ToList();
 

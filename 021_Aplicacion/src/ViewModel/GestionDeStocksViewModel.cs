@@ -870,19 +870,19 @@ namespace Aplicacion.ViewModel
                         // Num_clase_agrup values 0 to 3 fill Tipologia, Variedad, Piel and
                         // Calibre. Any other value, or null, fills none of them. If two member
                         // groups share a class, the higher id overwrites the lower.
-                        if ((int?)proy.Tipo == 0)
+                        if (proy.Tipo == 0)
                         {
                             grupo.Tipologia = proy.Desc;
                         }
-                        if ((int?)proy.Tipo == 1)
+                        if (proy.Tipo == 1)
                         {
                             grupo.Variedad = proy.Desc;
                         }
-                        if ((int?)proy.Tipo == 2)
+                        if (proy.Tipo == 2)
                         {
                             grupo.Piel = proy.Desc;
                         }
-                        if ((int?)proy.Tipo == 3)
+                        if (proy.Tipo == 3)
                         {
                             grupo.Calibre = proy.Desc;
                         }
@@ -1149,19 +1149,19 @@ namespace Aplicacion.ViewModel
 
                     {
 
-                        if ((int?)proy.Tipo == 0)
+                        if (proy.Tipo == 0)
                         {
                             grupo.Tipologia = proy.Desc;
                         }
-                        if ((int?)proy.Tipo == 1)
+                        if (proy.Tipo == 1)
                         {
                             grupo.Variedad = proy.Desc;
                         }
-                        if ((int?)proy.Tipo == 2)
+                        if (proy.Tipo == 2)
                         {
                             grupo.Piel = proy.Desc;
                         }
-                        if ((int?)proy.Tipo == 3)
+                        if (proy.Tipo == 3)
                         {
                             grupo.Calibre = proy.Desc;
                         }

@@ -579,7 +579,7 @@ namespace Aplicacion.ViewModel
                             };
                             // If creation returns null the article keeps its previous group and no
                             // incidence is recorded.
-                            if (((IRepositoryV2<Ivas_grupos_articulosDto>)OAS.Uow.IvasGruposArticulos).Create(gruIvaNuevo) != null)
+                            if (OAS.Uow.IvasGruposArticulos.Create(gruIvaNuevo) != null)
                             {
                                 // Refreshed so the purchase group below and later rows find the
                                 // new group instead of trying to create it again. For example,
@@ -605,7 +605,7 @@ namespace Aplicacion.ViewModel
                                 Codigo = excelLin.GrupoIvaCompras.ToShort(),
                                 Descripcion = $"Grupo Iva {excelLin.GrupoIvaCompras}"
                             };
-                            if (((IRepositoryV2<Ivas_grupos_articulosDto>)OAS.Uow.IvasGruposArticulos).Create(gruIvaNuevo) != null)
+                            if (OAS.Uow.IvasGruposArticulos.Create(gruIvaNuevo) != null)
                             {
                                 OAS.colIvasGruposArticulos.Refresh();
                                 art.Grupo_iva_recibido = excelLin.GrupoIvaCompras;

@@ -603,7 +603,7 @@ namespace Aplicacion.ViewModel
                 resultHoja = 0;
                 emptiesCount = 0;
                 bool noEmptyLine = false;
-                Microsoft.Office.Interop.Excel.Range excelCell1 = (Microsoft.Office.Interop.Excel.Range)excelSheet.UsedRange;
+                Microsoft.Office.Interop.Excel.Range excelCell1 = excelSheet.UsedRange;
                 // This is the last used row. UsedRange may start below row 1, so its first row is
                 // added to its row count. Example: used range starting at row 3 with 10 rows gives
                 // 12. The loop still starts at row 1.

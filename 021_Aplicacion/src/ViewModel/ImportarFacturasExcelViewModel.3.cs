@@ -538,7 +538,7 @@ namespace Aplicacion.ViewModel
 
                                     if (regdiv != null)
                                     {
-                                        FacVen.Divisa = (short?)regdiv.Codigo;
+                                        FacVen.Divisa = regdiv.Codigo;
                                         FacVen.Divisa1 = regdiv.Adapt<Divisa>(MapsterConfigClass.MC_News);
                                         // The currency row was already created through the unit of
                                         // work, so the attached entity is marked unchanged, which

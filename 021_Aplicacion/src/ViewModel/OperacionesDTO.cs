@@ -128,7 +128,7 @@ namespace Aplicacion.ViewModel
                 // Theoretical minutes for this marking are the total prorated by the quantity
                 // marked, then truncated. For example, 600 × 50 / 200 = 150. A null or zero
                 // Cantidad leaves this at 0, so the check passes.
-                tiempoTeoricoXUnidad = (int)((decimal)TiempoTeoricoTotal.ToInt() * Cantidad_marcaje.ToDecimal() / Cantidad);
+                tiempoTeoricoXUnidad = (int)(TiempoTeoricoTotal.ToInt() * Cantidad_marcaje.ToDecimal() / Cantidad);
             }
 
             decimal margen_tiempo_Bobina = OAS.ParametrosGenerales.Pc_margen_tiempo_produccion.ToDecimal();

@@ -700,11 +700,11 @@ namespace Aplicacion.ViewModel
                 }
                 else
                 {
-                    using (System.Drawing.Bitmap capture = new System.Drawing.Bitmap((int)VideoPreviewWidth, (int)VideoPreviewHeight))
+                    using (System.Drawing.Bitmap capture = new System.Drawing.Bitmap(VideoPreviewWidth, VideoPreviewHeight))
                     {
                         using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(capture))
                         {
-                            g.CopyFromScreen(videoLocation, System.Drawing.Point.Empty, new System.Drawing.Size((int)VideoPreviewWidth, (int)VideoPreviewHeight));
+                            g.CopyFromScreen(videoLocation, System.Drawing.Point.Empty, new System.Drawing.Size(VideoPreviewWidth, VideoPreviewHeight));
                         }
                         SnapshotBitmap = new System.Drawing.Bitmap(capture);
                         SaveSnapshot(SnapshotBitmap, FotoFullFileName());

@@ -24,7 +24,7 @@ namespace Aplicacion.Views
             if (value != null)
             {               
                 string FkArticulo = value.ToString();               
-                return ((IEnumerable<ArticulosNombreDto>)OAS.colArticulos).FirstOrDefault((ArticulosNombreDto x) => x.strCodigo == FkArticulo)?.Descripcion;               
+                return OAS.colArticulos.FirstOrDefault((ArticulosNombreDto x) => x.strCodigo == FkArticulo)?.Descripcion;               
             }
             return null;
         }

@@ -70,7 +70,7 @@ namespace Aplicacion.Views
             // the controls are built.
             ESTADO.EsMantenimientoSimple = true;
             InitializeComponent();
-            _restColModel = new RestColModelV2<Escandallo_gruposDto>(BB, (IRepositoryV2<Escandallo_gruposDto>)OAS.Uow.EscandalloGrupos);
+            _restColModel = new RestColModelV2<Escandallo_gruposDto>(BB, OAS.Uow.EscandalloGrupos);
         }
 
         #region IMantenimientos

@@ -428,7 +428,7 @@ namespace Aplicacion.Views
         /// </summary>
         private void ButtonBase_OnClick(object sender, RoutedEventArgs e)
         {
-            decimal peso = ((XamTextEditor)txtPesoBascula).Value.ToDecimal();
+            decimal peso = txtPesoBascula.Value.ToDecimal();
             bool continuar = true;
 
             // Confirmation is asked only when the selected machine requires it. Only a Cancel

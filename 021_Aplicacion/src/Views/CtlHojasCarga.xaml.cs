@@ -798,7 +798,7 @@ namespace Aplicacion.Views
                     // are passed on, so the lookup can count lots already assigned on this sheet.
                     IEnumerable<Hoja_carga_linea> lineasParaMostrarBusquedaLotes = _DatoActivo.Hoja_carga_linea.Concat(linea != null && !_DatoActivo.Hoja_carga_linea.Any(x => x.Id == linea.Id) ? (new Hoja_carga_linea[] { linea }) : (new Hoja_carga_linea[] { }));
 
-                    string[] retorno = con.ConsultaLoteTemporal(TipoSerie.SERIE_HOJA_CARGA, OAS.Usuari.Id_usuario, linea.Fk_almacen, linea.Fk_articulo, (int?)_DatoActivo.Fk_centro, false, null,
+                    string[] retorno = con.ConsultaLoteTemporal(TipoSerie.SERIE_HOJA_CARGA, OAS.Usuari.Id_usuario, linea.Fk_almacen, linea.Fk_articulo, _DatoActivo.Fk_centro, false, null,
                                         new SerieNumero() { SerieTipoDoc = "HC", Serie = _DatoActivo.Serie, Numero = _DatoActivo.Numero },
                                         lineasParaMostrarBusquedaLotes.Where(l => !string.IsNullOrEmpty(l.Lote)).Select(l => new ArticuloLoteCantidadDTO() { Articulo = l.Fk_articulo, Centro = _DatoActivo.Fk_centro, Almacen = l.Fk_almacen, Lote = l.Lote, Cantidad = l.Cantidad }).ToList());
 
@@ -846,7 +846,7 @@ namespace Aplicacion.Views
                             // 7, so 84. The int cast truncates toward zero, so a negative
                             // availability above -12 becomes 0. A quotient outside the int range
                             // throws OverflowException.
-                            cantidadDisponible = (decimal) ((int)(cantidadDisponible / linea.Cantidad_por_bulto.ToDecimal()) * linea.Cantidad_por_bulto.ToDecimal());
+                            cantidadDisponible =  ((int)(cantidadDisponible / linea.Cantidad_por_bulto.ToDecimal()) * linea.Cantidad_por_bulto.ToDecimal());
                         }
 
                         //Si la cantidad de esta línea es superior a la del lote disponible, la de la línea de HC se reduce al máximo y se genera 
@@ -1356,7 +1356,7 @@ namespace Aplicacion.Views
             }
             else if (OAS.EsDataRecord(DataGridPrincipal.ActiveRecord))
             {
-                V_HojasCargaCabecera linea = ((DataRecord)((DataRecord)DataGridPrincipal.ActiveRecord)).DataItem as V_HojasCargaCabecera;
+                V_HojasCargaCabecera linea = ((DataRecord)DataGridPrincipal.ActiveRecord).DataItem as V_HojasCargaCabecera;
                 serie = linea.Serie;
                 numero = linea.Numero;
             }
@@ -1459,14 +1459,14 @@ namespace Aplicacion.Views
             object nueva;
             if (e.Field.Name == "Bultos")
             {
-                var cantidadBulto = ((ValuePresenter)CellValuePresenter.FromCell(e.Cell)).Editor.Value.ToDecimal();
+                var cantidadBulto = CellValuePresenter.FromCell(e.Cell).Editor.Value.ToDecimal();
                 // Packages are converted to units with the article's package size. Example: 3
                 // packages at 12 per package gives 36.
                 nueva = cantidadBulto * art.Cantidad_por_bulto;
             }
             else
             {
-                nueva = ((ValuePresenter)CellValuePresenter.FromCell(e.Cell)).Editor.Value;
+                nueva = CellValuePresenter.FromCell(e.Cell).Editor.Value;
             }
 
 

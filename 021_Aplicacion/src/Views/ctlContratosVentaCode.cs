@@ -1575,7 +1575,7 @@ namespace Aplicacion.Views {
             var listOrdenada = _DatoActivo.Contratos_venta_lineas.OrderBy(x => x.Orden).ThenBy(y => y.Linea);
             byte contadorOrden = 1;
             foreach (var lin in listOrdenada) {
-                lin.Orden = (short)contadorOrden;
+                lin.Orden = contadorOrden;
                 contadorOrden = (byte)(contadorOrden + 1);
             }
         }

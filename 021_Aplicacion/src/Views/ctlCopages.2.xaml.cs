@@ -68,11 +68,11 @@ namespace Aplicacion.Views
             {
                 // Row limits passed to the refresh: 15000 for headers, 10000 for lines. A ushort
                 // caps them at 65535.
-                colDatosV_CopagesModel.RefreshColDatos((ushort)15000, xamDataGrid1, cond);
+                colDatosV_CopagesModel.RefreshColDatos(15000, xamDataGrid1, cond);
             }
             else if (TabCons.SelectedItem == TabItemConsLineas)
             {
-                colDatosV_CopagesLineasModel.RefreshColDatos((ushort)10000, xamDataGridCopageslineas, cond);
+                colDatosV_CopagesLineasModel.RefreshColDatos(10000, xamDataGridCopageslineas, cond);
             }
             else if (TabCons.SelectedItem == TabItemConsVarios)
             {

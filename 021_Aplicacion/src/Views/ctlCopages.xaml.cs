@@ -497,7 +497,7 @@ namespace Aplicacion.Views
 
             if (!LiteralManager.HasErrors())
             {
-                var imp = new ImpresorDocumentos(TipoImpresionBehaviorEnum.Copage, (object)ImpresionCopagesBehavior.GetDictionary(Tmov, numero, false), "Solrelor", this.ToString());
+                var imp = new ImpresorDocumentos(TipoImpresionBehaviorEnum.Copage, ImpresionCopagesBehavior.GetDictionary(Tmov, numero, false), "Solrelor", this.ToString());
                 if (!enviarPorEmail)
                 {
                     imp.Imprimir(false, false, false, "");

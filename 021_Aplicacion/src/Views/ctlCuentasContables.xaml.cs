@@ -365,8 +365,7 @@ namespace Aplicacion.Views
             frmConsulta miConsulta = new frmConsulta();
             string[] arrayCampos = { "Codigo", "Descripcion" };
             string[] arrayTitulos = { "Codigo", "Descripción" };
-            var result = miConsulta.consulta(arrayCampos, arrayTitulos, "Plantilla_repartos", "");
-            return result;
+            return miConsulta.consulta(arrayCampos, arrayTitulos, "Plantilla_repartos", "");
         }
 
         private void cboPlantilla2_GotFocus(object sender, RoutedEventArgs e)

@@ -41,14 +41,14 @@ namespace Aplicacion.Views
         public ctlDivisas()
         {
             InitializeComponent();
-            ESTADO.Flag = (Globales.EnumFlagsEstadoMantenimiento)EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             _restColModel = new RestColModelV2<DivisasDto>(BB, OAS.Uow.Divisas);
         }
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
         {
             xamDataGrid1.ActiveRecord = null;
-            ESTADO.Flag = (Globales.EnumFlagsEstadoMantenimiento)EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             // Both panels stay disabled until a record is activated or a new one is started.
             grdCampos.IsEnabled = grdDesglose.IsEnabled = false;
@@ -130,7 +130,7 @@ namespace Aplicacion.Views
         public void Busqueda()
         {
             _restColModel.RefreshColDatos(xamDataGrid1);
-            ESTADO.Flag = (Globales.EnumFlagsEstadoMantenimiento)EnumFlagsEstadoMantenimiento.CONSULTA;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA;
             BB.MostrarEstado("CONSULTA");
             grdCampos.IsEnabled = grdDesglose.IsEnabled = false;
             this.xamDataGrid1.DataContext = this._restColModel.ColDatos;
@@ -169,11 +169,11 @@ namespace Aplicacion.Views
             {
                 // Editando holds only while the entity and its rates load. It is then replaced by
                 // Consulta combined with Nuevo.
-                ESTADO.Flag = (Globales.EnumFlagsEstadoMantenimiento)EnumFlagsEstadoMantenimiento.EDITANDO;
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.EDITANDO;
                 var registro = (DivisasDto)((DataRecord)xamDataGrid1.ActiveRecord).DataItem;
                 this._restColModel.GetEntity(registro);
                 this.setDataContext();
-                ESTADO.Flag = (Globales.EnumFlagsEstadoMantenimiento)(EnumFlagsEstadoMantenimiento.CONSULTA | EnumFlagsEstadoMantenimiento.NUEVO);
+                ESTADO.Flag = EnumFlagsEstadoMantenimiento.CONSULTA | EnumFlagsEstadoMantenimiento.NUEVO;
                 BB.MostrarEstado("EDITANDO");
                 grdCampos.DataContext = _DatoActivo;
                 // On an existing currency the code is locked. It identifies the record and is the
@@ -200,7 +200,7 @@ namespace Aplicacion.Views
             grdCampos.DataContext = _DatoActivo;
             grdCampos.IsEnabled = grdDesglose.IsEnabled = true;
             txtCodigo.IsEnabled = true;
-            ESTADO.Flag = (Globales.EnumFlagsEstadoMantenimiento)EnumFlagsEstadoMantenimiento.NUEVO;
+            ESTADO.Flag = EnumFlagsEstadoMantenimiento.NUEVO;
             BB.MostrarEstado("NUEVO");
         }
         private void setDataContext()

@@ -76,7 +76,7 @@ namespace Aplicacion.Views
             if (_cargandoDatos || _LineaActiva == null || panelFichaLinea?.DataContext == null)
                 return;
             // A null or non-byte value is ignored.
-            if (!(((ValueEditor)cboTipoLinea).Value is byte b))
+            if (!(cboTipoLinea.Value is byte b))
                 return;
             // Cada línea sólo debe atender al primer disparo de su tipo (no provocar un bucle).
             if (ReferenceEquals(_lineaTipoMostrado, _LineaActiva) && b == _tipoMostrado)
@@ -93,7 +93,7 @@ namespace Aplicacion.Views
                 AplicaVisibilidadTipoLinea();
                 // The text dialog opens only while the user is working in the combo, not when the
                 // type is set from code or while loading.
-                if (string.IsNullOrEmpty(_LineaActiva.Observaciones) && ((UIElement)cboTipoLinea).IsKeyboardFocusWithin)
+                if (string.IsNullOrEmpty(_LineaActiva.Observaciones) && cboTipoLinea.IsKeyboardFocusWithin)
                     PideTextoLinea(_LineaActiva);
             }
             else
@@ -375,7 +375,7 @@ namespace Aplicacion.Views
             NormalizaOrden();
             // For the first line the target 0 is clamped to 1, so nothing moves; likewise for the
             // last line when moving down.
-            MueveLineaAOrden(lin, (int)(lin.Orden ?? 1) - 1);
+            MueveLineaAOrden(lin, (lin.Orden ?? 1) - 1);
         }
 
         private void BajarLinea_Click(object sender, RoutedEventArgs e)
@@ -383,7 +383,7 @@ namespace Aplicacion.Views
             if (!(DataItemDesdeBoton(sender) is Doc_lineasDto lin))
                 return;
             NormalizaOrden();
-            MueveLineaAOrden(lin, (int)(lin.Orden ?? 1) + 1);
+            MueveLineaAOrden(lin, (lin.Orden ?? 1) + 1);
         }
 
         /// <summary>True si el grid de líneas está con el orden de documento vigente.</summary>
@@ -512,7 +512,7 @@ namespace Aplicacion.Views
             // destino.Orden is the target's position after normalising. Because the moved line is
             // removed before inserting, dropping a line onto a later row places it after that row,
             // which matches the lower mark drawn in DragOver.
-            MueveLineaAOrden(lin, (int)(destino.Orden ?? 1));
+            MueveLineaAOrden(lin, destino.Orden ?? 1);
             e.Handled = true;
         }
         #endregion

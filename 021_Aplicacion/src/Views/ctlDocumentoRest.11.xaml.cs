@@ -439,7 +439,7 @@ namespace Aplicacion.Views
             PegaLineas(clienteMenu);
             // When there was no active line, as in an empty document, the first editable line is
             // opened in the edit panel after pasting.
-            if ((object)_LineaActiva == null)  // documento vacío: pasar al panel de edición
+            if (_LineaActiva == null)  // documento vacío: pasar al panel de edición
                 MuestraLineaEnFicha(PrimeraLineaEditable());
         }
 

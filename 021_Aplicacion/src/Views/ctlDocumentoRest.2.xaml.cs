@@ -261,7 +261,7 @@ namespace Aplicacion.Views
 
             // Delegados con nombre propio: con += inline C# crea uno nuevo a cada disparo y
             // Remove no lo identifica, acumulando handlers
-            ((UIElement)grdLineas).AddHandler(UIElement.PreviewMouseRightButtonDownEvent,
+            grdLineas.AddHandler(UIElement.PreviewMouseRightButtonDownEvent,
                 new MouseButtonEventHandler(GrdLineas_PreviewMouseRightButtonDown), true);
             // El botón derecho apunta la selección antes del menú
             AddHandler(UIElement.PreviewMouseRightButtonDownEvent,
@@ -301,7 +301,7 @@ namespace Aplicacion.Views
                         // The change is registered at Background priority, after the focus change
                         // and any pending bindings have settled, so it records the line's final
                         // values.
-                        Dispatcher.BeginInvoke((Action)(() => RegistraCambioLinea(_LineaActiva)),
+                        Dispatcher.BeginInvoke(() => RegistraCambioLinea(_LineaActiva),
                             System.Windows.Threading.DispatcherPriority.Background);
                     }), true);
 
@@ -320,7 +320,7 @@ namespace Aplicacion.Views
         {
             // The work is deferred so that the tab switch and any loading in progress finish
             // first; every condition is checked again when the delegate runs.
-            Dispatcher.BeginInvoke((Action)(() =>
+            Dispatcher.BeginInvoke((() =>
             {
                 if (_cargandoDatos || doc == null) return;
                 if (!PuedeCrearLineas()) return;

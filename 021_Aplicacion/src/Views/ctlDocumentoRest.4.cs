@@ -46,12 +46,12 @@ namespace Aplicacion.Views
             var prop = Aplicacion.Model.EtiquetasPaletsCompra.Propuesta(Tipo, doc.Serie, doc.Numero,
                 lin.Linea, lin.Fk_articulo, DocumentoEnBD());
             _propuestaPalets = prop;
-            lngEtiquetasPaletsUnidades.Value = (object)prop.UnidadesPorBulto;
-            lngEtiquetasPaletsBultos.Value = (object)prop.BultosPorPalet;
+            lngEtiquetasPaletsUnidades.Value = prop.UnidadesPorBulto;
+            lngEtiquetasPaletsBultos.Value = prop.BultosPorPalet;
             // The labels-per-pallet value the user set is kept between lines; the default is used
             // only when the field is empty.
             if (lngEtiquetasPaletsEtiquetas.Value == null)
-                lngEtiquetasPaletsEtiquetas.Value = (object)Aplicacion.Model.EtiquetasPaletsCompra.EtiquetasPorPaletPorDefecto;
+                lngEtiquetasPaletsEtiquetas.Value = Aplicacion.Model.EtiquetasPaletsCompra.EtiquetasPorPaletPorDefecto;
             // The hint is shown while the article record lacks units per package or packages per
             // pallet, because the proposal cannot be complete then.
             txtEtiquetasPaletsFicha.Visibility = prop.UnidadesPorBulto == null || prop.BultosPorPalet == null
@@ -89,7 +89,7 @@ namespace Aplicacion.Views
                 }
             }
             else
-                lngEtiquetasPaletsNumero.Value = (object)prop.NumeroPalets;
+                lngEtiquetasPaletsNumero.Value = prop.NumeroPalets;
             RefrescaPaletsLinea(lin);
         }
 
@@ -119,7 +119,7 @@ namespace Aplicacion.Views
             _hayPaletsLinea = generados.Count > 0;
             if (PaletsPorLote && lin != null)
                 // Resumen de la línea: palets calculados o propuestos por lote.
-                lngEtiquetasPaletsNumero.Value = (object)(lin.Docs_lineas_lotes.Any(x => x.Aux_palets != null)
+                lngEtiquetasPaletsNumero.Value = (lin.Docs_lineas_lotes.Any(x => x.Aux_palets != null)
                     ? lin.Docs_lineas_lotes.Sum(x => x.Aux_palets ?? 0)
                     : (int?)null);
             var mensajes = new List<string>();

@@ -214,7 +214,7 @@ namespace Aplicacion.Views
             // is the one compared. The match is by reference to the same line object.
             var ultima = grdLineas.Records.OfType<DataRecord>().Where(r => r.VisibilityResolved == Visibility.Visible).LastOrDefault()?.DataItem;
 
-            return ultima == (object)lin;
+            return ultima == lin;
         }
 
         private static bool EsLaUltimaCelda(Cell celda)
@@ -227,7 +227,7 @@ namespace Aplicacion.Views
             // the field declaration order.
             var ultima = celda.Field.Owner.Fields.Where(f => f.VisibilityResolved == Visibility.Visible).OrderBy(f => f.ActualPosition.Column).ThenBy(f => f.ActualPosition.Row).LastOrDefault();
 
-            return ultima == (object)celda.Field;
+            return ultima == celda.Field;
         }
 
         private void AvisaSiLaCeldaEstaFijada()

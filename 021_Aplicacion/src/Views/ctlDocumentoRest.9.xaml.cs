@@ -595,7 +595,7 @@ namespace Aplicacion.Views
         {
             // The field is looked up by name across every layout of the grid. If it is absent,
             // nothing is changed.
-            Field campo = grdLineas.FieldLayouts.SelectMany(fl => fl.Fields).FirstOrDefault(f => ((FieldItem)f).Name == nombreCampo);
+            Field campo = grdLineas.FieldLayouts.SelectMany(fl => fl.Fields).FirstOrDefault(f => f.Name == nombreCampo);
             if (campo == null) return;
 
             Style estilo = new Style(typeof(XamNumericEditor));

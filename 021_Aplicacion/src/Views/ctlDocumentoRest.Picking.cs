@@ -31,7 +31,7 @@ namespace Aplicacion.Views
             // pallets. Otherwise every lot that has pallets is included. With pallets in lots A, A
             // and B the map is {A:2, B:1}: an active row on A deletes 2 pallets, and no active row
             // (or one on lot C) deletes 3.
-            var loteFila = (((DataPresenterBase)grdLotes).ActiveRecord as DataRecord)?.DataItem as Doc_lineas_lotesDto;
+            var loteFila = (grdLotes.ActiveRecord as DataRecord)?.DataItem as Doc_lineas_lotesDto;
             var lotes = loteFila != null && porLote.ContainsKey(loteFila.Lote ?? "")
                 ? new List<string> { loteFila.Lote ?? "" }
                 : porLote.Keys.ToList();
@@ -295,7 +295,7 @@ namespace Aplicacion.Views
             if (TabGeneral.SelectedIndex == 1)
                 return (doc, TabLineas.SelectedIndex == 1 ? _LineaActiva : (LineaActivaDelGrid() ?? _LineaActiva));
 
-            if (GridConsultaActivo() == DataGridLineasCons && ((DataPresenterBase)DataGridLineasCons).ActiveRecord is DataRecord r
+            if (GridConsultaActivo() == DataGridLineasCons && DataGridLineasCons.ActiveRecord is DataRecord r
                 && r.DataItem is DocConsultaLineaDto fila)
             {
                 var d = DocCompleto(ElegidoDe(fila));
@@ -322,7 +322,7 @@ namespace Aplicacion.Views
                 SerieTipoDoc = SerieTipoDocDelPerfil(),
                 Serie = doc.Serie,
                 Numero = doc.Numero,
-                NumeroLinea = (int)linea.Linea
+                NumeroLinea = linea.Linea
             };
 
             switch (tipoAccion)

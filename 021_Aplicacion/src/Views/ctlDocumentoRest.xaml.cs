@@ -297,7 +297,7 @@ namespace Aplicacion.Views
 		/// Falls back to the first tab when the selected item is none of the query tabs; this
 		/// assumes at least one tab is registered.
 		/// </summary>
-		Aplicacion.Controls.Consulta.Pestana ActivaCons => _pestanasCons.FirstOrDefault(p => (object)p.Tab == TabCons.SelectedItem) ?? _pestanasCons[0];
+		Aplicacion.Controls.Consulta.Pestana ActivaCons => _pestanasCons.FirstOrDefault(p => p.Tab == TabCons.SelectedItem) ?? _pestanasCons[0];
 
 		/// <summary>DTO de la pestaña: cabeceras o uno de los tres detalles.</summary>
 		Type DtoDeLaPestana(Aplicacion.Controls.Consulta.Pestana pestana)

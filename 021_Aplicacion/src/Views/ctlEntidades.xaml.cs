@@ -191,7 +191,7 @@ namespace Aplicacion.Views
             }
             else
             {
-                BB.PB.Value = (double)nPag;
+                BB.PB.Value = nPag;
                 SetStringEstado(nPag);
             }
 

@@ -445,7 +445,7 @@ namespace Aplicacion.Views
                 var tipoDeNumeracion = (NumeracionFacturacionEnum)((cboNumeracion.SelectedItem as ColCombo)?.byteCodigo ?? 0);
                 var tipoDeFecha = (TipoFechaFacturacionTpvEnum)2;
                 var fechaFactura = dteFechaFactura.Fecha.HasValue ? dteFechaFactura.Fecha.Value : DateTime.Now;
-                var tipoPago = (((Infragistics.Controls.Editors.ComboEditorBase<Infragistics.Controls.Editors.ComboRow, Infragistics.Controls.Editors.Primitives.ComboCellsPanel>)cboFormaPago).SelectedItem as Formas_de_pagoDto)?.Codigo;
+                var tipoPago = (cboFormaPago.SelectedItem as Formas_de_pagoDto)?.Codigo;
                 bool facturarQuilosBrutos = Extensores.ToBool(chkFacturarQuilosBrutos.IsChecked);
                 decimal? precioQuilosBrutos = Extensores.ToDecimal(dblPrecioFacQuilosBrutos.Value);
                 string articuloAFacturarQuilosBrutos = ucArticuloFacQuilosBrutos.ArticuloCodigo;

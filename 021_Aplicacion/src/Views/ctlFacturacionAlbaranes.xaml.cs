@@ -487,7 +487,7 @@ namespace Aplicacion.Views
                     row.Cells["Fk_articulo"].Value = codigoArt;
                     row.Cells["Albaran"].Value = string.Format("{0} - {1}", linea.Serie_doc_asociado, linea.Numero_doc_asociado);
                     // The discount shown is rounded to 2 decimals.
-                    row.Cells["Descuento"].Value = decimal.Round((decimal)dto, 2);
+                    row.Cells["Descuento"].Value = decimal.Round(dto, 2);
                 }
             }
 

@@ -52,7 +52,7 @@ namespace Aplicacion.Views
             // writes through it.
             Presenter = new GeneradorFicheroSepaPresenter(this);
             InitializeComponent();
-            ComboAgrupar = (byte) 0;
+            ComboAgrupar =  0;
 
         }
         public byte? ComboAgrupar

@@ -251,7 +251,7 @@ namespace Aplicacion.Views {
                     // Each call removes one country, by its Id_isonum, from the group whose Codigo
                     // is active. The grid is rebound only after the loop, so the records being
                     // enumerated stay in place.
-                    OAS.Uow.PaisesGrupos.BorrarGrupoPais((int)paisGrupo.Id_isonum, this._DatoActivo.Codigo);
+                    OAS.Uow.PaisesGrupos.BorrarGrupoPais(paisGrupo.Id_isonum, this._DatoActivo.Codigo);
                 }
                 Funciones.DoEvents();
                 BusquedaPaisesGrupoSeleccionado();

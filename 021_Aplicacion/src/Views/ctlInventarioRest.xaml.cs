@@ -1703,7 +1703,7 @@ namespace Aplicacion.Views
             string codigoAlmacen = (cboAlmacenArchivo.SelectedItem as AlmacenesDto).Codigo;
             return new Inventario_linea
             {
-                Cantidad_real = decimal.Parse(row[2]) * (decimal)art.Cantidad,
+                Cantidad_real = decimal.Parse(row[2]) * art.Cantidad,
                 Fk_articulo = art.Fk_articulo,
                 Fk_lote = (lote ?? txtLoteArticulo.Text).Trim(),
                 Codigo_barras = row[1],

@@ -58,7 +58,7 @@ namespace Aplicacion.Views
         {
             get
             {
-                return (Liquidaciones_terceros)this.Model.Entitat;
+                return this.Model.Entitat;
             }
         }
         
@@ -795,7 +795,7 @@ namespace Aplicacion.Views
                         return new SerieNumero()
                         {
                             Serie = registroform2_dg.Serie,
-                            Numero = (long)registroform2_dg.Numero,
+                            Numero = registroform2_dg.Numero,
                             SerieTipoDoc = registroform2_dg.Tipo_seccion
                         };
 

@@ -115,7 +115,7 @@ namespace Aplicacion.Views
         {
             if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
-                Obnero_vino_mosto emcslinea = (Obnero_vino_mosto)((((DataPresenterBase)xamDataGrid1).ActiveRecord as DataRecord).DataItem);
+                Obnero_vino_mosto emcslinea = (Obnero_vino_mosto)((xamDataGrid1.ActiveRecord as DataRecord).DataItem);
 
                 var id = emcslinea.Id;
                 // The flag is EDITANDO while loading; RefrescaDatosDespuesDeEditar then moves it
@@ -138,7 +138,7 @@ namespace Aplicacion.Views
             cboMeses.IsEnabled = false;
             if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
             {
-                Obnero_vino_mosto emcslinea = (Obnero_vino_mosto)((((DataPresenterBase)xamDataGrid1).ActiveRecord as DataRecord).DataItem);
+                Obnero_vino_mosto emcslinea = (Obnero_vino_mosto)((xamDataGrid1.ActiveRecord as DataRecord).DataItem);
 
                 var id = emcslinea.Id;
                 EditarPorCodigo(emcslinea.Id);
@@ -385,7 +385,7 @@ namespace Aplicacion.Views
             }
             else
             {
-                BB.PB.Value = (double)nPag;
+                BB.PB.Value = nPag;
                 SetStringEstado(nPag);
             }
         }
@@ -402,7 +402,7 @@ namespace Aplicacion.Views
 
             if (estaBuscando)
             {
-                BB.PB.Value = (double)nTotal;
+                BB.PB.Value = nTotal;
                 BB.SetStringEstado(nTotal);
             }
             else

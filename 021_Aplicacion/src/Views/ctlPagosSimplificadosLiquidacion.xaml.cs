@@ -377,7 +377,7 @@ namespace Aplicacion.Views
           (decimal)this.txtPorcentaje.Value : 0;
             var porcentajeIvaIncluido = !string.IsNullOrEmpty(this.txtPorcentajeIvaIncluido.Text) && (this.txtPorcentajeIvaIncluido.Value != null &&
             this.txtPorcentajeIvaIncluido.Value != System.DBNull.Value && this.txtPorcentajeIvaIncluido.Value is decimal) ?
-            (decimal)this.txtPorcentajeIvaIncluido.Value.ToDecimal() : 0;
+            this.txtPorcentajeIvaIncluido.Value.ToDecimal() : 0;
             var ultimoPago = this.chkUltimoPago.IsChecked.HasValue ? this.chkUltimoPago.IsChecked.Value : false;
             if (validateData(listContabilizar, fechaPago, numPagos, Porcentaje, ultimoPago, porcentajeIvaIncluido))
             {
@@ -575,7 +575,7 @@ namespace Aplicacion.Views
           (decimal)this.txtPorcentaje.Value : 0;
             var porcentajeIvaIncluido = !string.IsNullOrEmpty(this.txtPorcentajeIvaIncluido.Text) && (this.txtPorcentajeIvaIncluido.Value != null &&
             this.txtPorcentajeIvaIncluido.Value != System.DBNull.Value && this.txtPorcentajeIvaIncluido.Value is decimal) ?
-            (decimal)this.txtPorcentajeIvaIncluido.Value.ToDecimal() : 0;
+            this.txtPorcentajeIvaIncluido.Value.ToDecimal() : 0;
             var ultimoPago = this.chkUltimoPago.IsChecked.HasValue ? this.chkUltimoPago.IsChecked.Value : false;
             var seriesRegGeneral = this.cboSerieRegGeneral.SelectedItem as Series_documentos_pagoDto;
             var seriesRegAgrario = this.cboSerieRegAgrario.SelectedItem as Series_documentos_pagoDto;

@@ -1765,7 +1765,7 @@ namespace Aplicacion.Views
                 : OAS.colTiposSeccion?.FirstOrDefault(t => t.Codigo == art.Tipo_seccion)?.Descripcion;
             linea.Desc_tipo_articulo = art?.Fk_articulo_tipo == null
                 ? null
-                : OAS.colArticulosTipos?.FirstOrDefault(t => t.Codigo == (int?)art.Fk_articulo_tipo)?.Descripcion;
+                : OAS.colArticulosTipos?.FirstOrDefault(t => t.Codigo == art.Fk_articulo_tipo)?.Descripcion;
         }
 
         /// <summary>Descripción de un artículo del maestro.</summary>

@@ -204,9 +204,8 @@ namespace Aplicacion.Views
         {
             // Returns true only when there are unsaved changes and the user answers Yes. Answering
             // No discards nothing here; the caller simply goes on.
-            bool result = _modificado && MessageBox.Show("Hay cambios sin guardar. ¿Quiere guardar los cambios antes de cerrar?",
+            return _modificado && MessageBox.Show("Hay cambios sin guardar. ¿Quiere guardar los cambios antes de cerrar?",
                 "Guardar", MessageBoxButton.YesNo) == MessageBoxResult.Yes;
-            return result;
         }
 
         public void Cancelar(object sender, ExecutedRoutedEventArgs e)
@@ -537,7 +536,7 @@ namespace Aplicacion.Views
             }
             else
             {
-                BB.PB.Value = (Double)nPag;
+                BB.PB.Value = nPag;
                 BB.SetStringEstado(nPag);
             }
         }

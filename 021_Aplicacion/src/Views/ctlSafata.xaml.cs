@@ -237,7 +237,7 @@ namespace Aplicacion.Views
                 // reprinted with the repeat button.
                 lngDesdeEtiqueta.Value = ultima_etiqueta_gestadas;
                 lngHastaEtiqueta.Value = ultima_etiqueta_generada;
-                Views.Impresion.DocPrinter.EtiquetasSafata(UCCliente.PersonaCodigo, (long)ultima_etiqueta_gestadas, ultima_etiqueta_generada);
+                Views.Impresion.DocPrinter.EtiquetasSafata(UCCliente.PersonaCodigo, ultima_etiqueta_gestadas, ultima_etiqueta_generada);
             }
             else
             {

@@ -198,7 +198,7 @@ namespace Aplicacion.Views
             }
             else
             {
-                BB.PB.Value = (double)nPag;
+                BB.PB.Value = nPag;
                 SetStringEstado(nPag);
             }
         }

@@ -97,7 +97,7 @@ namespace Aplicacion.Views
         }
         public void ExportarExcel(object sender, ExecutedRoutedEventArgs e)
         {
-            ExtensoresUtiles.ExportaExcel((XamDataGrid)this.xamDataGrid1, OAS.OpcionesExcel);
+            ExtensoresUtiles.ExportaExcel(this.xamDataGrid1, OAS.OpcionesExcel);
         }
         public void ExportarXPS(object sender, ExecutedRoutedEventArgs e)
         {

@@ -564,8 +564,7 @@ namespace Aplicacion.Views
             try
             {
                 // GetActiveObject throws when Outlook is not running, and that is mapped to null.
-                var application = (Microsoft.Office.Interop.Outlook.Application)Marshal.GetActiveObject("Outlook.Application");
-                return application; // Devuelve la instancia activa de Outlook
+                return (Microsoft.Office.Interop.Outlook.Application)Marshal.GetActiveObject("Outlook.Application"); // Devuelve la instancia activa de Outlook
             }
             catch (System.Exception)
             {

@@ -48,7 +48,7 @@ namespace Aplicacion.Views
             this.lblEstado.Text = "Iniciando...";
             // Maximum is clamped to at least 1, so zero or negative totals give a bar that never
             // divides by zero. For example, maximo = 0 gives Maximum = 1, and Value 0 shows 0%.
-            this.PB.Maximum = (double)Math.Max(1L, maximo);
+            this.PB.Maximum = Math.Max(1L, maximo);
             this.PB.Value = 0d;
             this.ActualizaPorcentaje();
 
@@ -104,7 +104,7 @@ namespace Aplicacion.Views
             this.lblOperacion.Text = titulo ?? "Operación";
             this.lblSubtitulo.Text = subtitulo ?? string.Empty;
             this.lblEstado.Text = "Iniciando...";
-            this.PB.Maximum = (double)Math.Max(1L, maximo);
+            this.PB.Maximum = Math.Max(1L, maximo);
             this.PB.Value = 0d;
             this.ActualizaPorcentaje();
 
@@ -128,7 +128,7 @@ namespace Aplicacion.Views
         public void IniciaPB(long maximo)
         {
             this.PB.Value = 0d;
-            this.PB.Maximum = (double)Math.Max(1L, maximo);
+            this.PB.Maximum = Math.Max(1L, maximo);
             this.ActualizaPorcentaje();
             Funciones.DoEvents();
         }
@@ -140,7 +140,7 @@ namespace Aplicacion.Views
             // Values above the total are clamped to Maximum, so the label never passes 100%.
             // Negative values are passed on unclamped and the ProgressBar coerces them to its
             // Minimum of 0.
-            this.PB.Value = Math.Min((double)x_de_y, this.PB.Maximum);
+            this.PB.Value = Math.Min(x_de_y, this.PB.Maximum);
             this.ActualizaPorcentaje();
             Funciones.DoEvents();
         }
@@ -157,7 +157,7 @@ namespace Aplicacion.Views
         {
             // Same clamp as SetEstado: extra increments stop at Maximum, for example 148 + 5 with
             // Maximum 150 stays at 150.
-            this.PB.Value = Math.Min(this.PB.Value + (double)incremento, this.PB.Maximum);
+            this.PB.Value = Math.Min(this.PB.Value + incremento, this.PB.Maximum);
             this.ActualizaPorcentaje();
             Funciones.DoEvents();
         }
@@ -192,13 +192,13 @@ namespace Aplicacion.Views
             }
             ListBoxItem item = new ListBoxItem()
             {
-                Content = (object)string.Format("{0:HH:mm:ss}  {1}{2}", (object)DateTime.Now, (object)icono, (object)texto),
-                Foreground = (Brush)brush
+                Content = string.Format("{0:HH:mm:ss}  {1}{2}", DateTime.Now, icono, texto),
+                Foreground = brush
             };
-            this.lstLog.Items.Add((object)item);
+            this.lstLog.Items.Add(item);
             // The list scrolls to each new line so the latest entry stays visible during long
             // runs.
-            this.lstLog.ScrollIntoView((object)item);
+            this.lstLog.ScrollIntoView(item);
             Funciones.DoEvents();
         }
         #endregion
@@ -243,7 +243,7 @@ namespace Aplicacion.Views
                 // containing object, so Stop must be given the window too. The try/catch covers
                 // the case where it is asked to stop before Loaded has begun it.
                 Storyboard sb = (System.Windows.Media.Animation.Storyboard)this.Resources["PM_SpinnerStoryboard"];
-                sb?.Stop((FrameworkElement)this);
+                sb?.Stop(this);
             }
             catch
             {
@@ -269,7 +269,7 @@ namespace Aplicacion.Views
             // The zero check is a second guard; every setter in this class keeps Maximum >= 1. For
             // example, Value 37 with Maximum 150 gives 24.67, which Math.Round shows as "25%".
             double pct = this.PB.Maximum == 0d ? 0d : (this.PB.Value / this.PB.Maximum) * 100d;
-            this.lblPorcentaje.Text = string.Format("{0}%", (object)Math.Round(pct));
+            this.lblPorcentaje.Text = string.Format("{0}%", Math.Round(pct));
         }
 
         private void btnCancelar_Click(object sender, RoutedEventArgs e)

@@ -663,8 +663,8 @@ namespace Aplicacion.Integraciones_contables.Alralia
 				case TipoImpuestoEnum.Iva:
 					importe = iva.Importe_iva.GetValueOrDefault(0);
 					clase = "I";
-					ColCombo ColClaseIva = EnumColecciones.ColClaseIva.FirstOrDefault(x => x.byteCodigo == (int?)iva.Clase_iva);
-					ColCombo ColSubClaseIva = EnumColecciones.ColSubClaseIva.FirstOrDefault(x => x.byteCodigo == (int?)iva.Subclase_iva);
+					ColCombo ColClaseIva = EnumColecciones.ColClaseIva.FirstOrDefault(x => x.byteCodigo == iva.Clase_iva);
+					ColCombo ColSubClaseIva = EnumColecciones.ColSubClaseIva.FirstOrDefault(x => x.byteCodigo == iva.Subclase_iva);
 					if (ColClaseIva != null)
 					{
 						subclase = ColClaseIva.strCodigo;
@@ -698,7 +698,7 @@ namespace Aplicacion.Integraciones_contables.Alralia
 				case TipoImpuestoEnum.IRPF:
 					importe = iva.Importe_irpf.GetValueOrDefault(0);
 					clase = "T";
-					ColCombo ColClaseRet = EnumColecciones.ColClaseRetencion.FirstOrDefault(x => x.byteCodigo == (int?)iva.Clase_retencion);
+					ColCombo ColClaseRet = EnumColecciones.ColClaseRetencion.FirstOrDefault(x => x.byteCodigo == iva.Clase_retencion);
 					if (ColClaseRet != null)
 					{
 						subclase = ColClaseRet.strCodigo;

@@ -304,7 +304,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
         {
             // Each iteration writes only to its own line, so the loop can run in parallel. The
             // line becomes its own associated document of type AV.
-            Parallel.ForEach(listLineas, (Action<Doc_lineasDto>)(linea =>
+            Parallel.ForEach(listLineas, (linea =>
             {
                 linea.Serie_doc_asociado = linea.Serie;
                 linea.Numero_doc_asociado = linea.Numero;

@@ -287,7 +287,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                 // Each customer advances progress by an equal share, including customers that are
                 // skipped. With 3 customers each adds 33.33, so the reported values are 33, 66 and
                 // 100.
-                Double incremento_persona = (clientes.Count > 0) ? (100D / (Double)clientes.Count) : 100D;
+                Double incremento_persona = (clientes.Count > 0) ? (100D / clientes.Count) : 100D;
                 if (!clientes.Any())
                 {
                     ErrorList.Add("No hay ningún albarán pendiente de facturar con los criterios especificados.");

@@ -63,7 +63,7 @@ namespace Aplicacion.Model.MovimientosTemporales
                 SerieTipoDoc = SerieTipoDoc,
                 Tipo_movimiento = linea.Serie,
                 Movimiento = linea.Numero,
-                Linea = (int)linea.Linea,
+                Linea = linea.Linea,
                 Articulo = linea.Fk_articulo,
                 Articulo_descripcion = linea.Articulo_descripcion,
                 Almacen = lote.Almacen,

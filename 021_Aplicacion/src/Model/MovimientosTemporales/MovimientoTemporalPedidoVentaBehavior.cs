@@ -82,7 +82,7 @@ namespace Aplicacion.Model.MovimientosTemporales
                 SerieTipoDoc = "PV",
                 Tipo_movimiento = linea.Serie,
                 Movimiento = linea.Numero,
-                Linea = (int)linea.Linea,
+                Linea = linea.Linea,
                 Articulo = linea.Fk_articulo,
                 Articulo_descripcion = linea.Articulo_descripcion,
                 Almacen = lote.Almacen,

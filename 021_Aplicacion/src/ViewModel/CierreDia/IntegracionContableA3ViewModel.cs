@@ -552,7 +552,7 @@ namespace Aplicacion.ViewModel.CierreDia
                     // NumeroOriginal, for example series "A" and number 125 give "A-125".
                     try
                     {
-                        var sql = $"UPDATE {sqlTable} set Fecha_integracion=" + Funciones.DTSqlServerHoraMin((DateTime)fechaIntegracion)
+                        var sql = $"UPDATE {sqlTable} set Fecha_integracion=" + Funciones.DTSqlServerHoraMin(fechaIntegracion)
                             + " WHERE Serie+'-' + CAST(Numero as nvarchar(50)) IN ("
                             + Funciones.GetAggregateListSql(lista.Select(x => x.SerieOriginal + "-" + x.NumeroOriginal).ToList()) + ")";
                         OAS.Uow.BasesDeDatos.ExecuteSql(sql);

@@ -1324,7 +1324,7 @@ namespace Aplicacion.ViewModel.CierreDia
                 // The pre-validation only has the summary VAT lines of the headers. Codes that
                 // appear only on detail lines are checked again when the documents are actually
                 // integrated.
-                List<string> erroresImpuestos = ValidarImpuestos(UsosIva((IEnumerable<DTO_INT_CAB>)documentos), resolv, tipoUsoImpuesto);
+                List<string> erroresImpuestos = ValidarImpuestos(UsosIva(documentos), resolv, tipoUsoImpuesto);
                 if (erroresImpuestos.Any())
                 {
                     MostrarErroresImpuestos(erroresImpuestos, resolv, tipoUsoImpuesto);
@@ -1443,7 +1443,7 @@ namespace Aplicacion.ViewModel.CierreDia
             try
             {
                 // The master is indexed by code. When codes repeat, the last row read wins.
-                List<IvasDto> ivas = ((IRepositoryV2<IvasDto>)OAS.Uow.Ivas).GetAll((CreadorFiltres<IvasDto>)null)?.ToList() ?? new List<IvasDto>();
+                List<IvasDto> ivas = OAS.Uow.Ivas.GetAll((CreadorFiltres<IvasDto>)null)?.ToList() ?? new List<IvasDto>();
                 _ivasSolrelor = new Dictionary<short, IvasDto>();
                 foreach (IvasDto iva in ivas) _ivasSolrelor[iva.Codigo] = iva;
                 return true;
@@ -1490,13 +1490,13 @@ namespace Aplicacion.ViewModel.CierreDia
             try
             {
                 _codigosReparto = new Dictionary<short, Asientos_codigos_repartoDto>();
-                IEnumerable<Asientos_codigos_repartoDto> codigos = ((IRepositoryV2<Asientos_codigos_repartoDto>)OAS.Uow.AsientosCodigosReparto).GetAll((CreadorFiltres<Asientos_codigos_repartoDto>)null) ?? Enumerable.Empty<Asientos_codigos_repartoDto>();
+                IEnumerable<Asientos_codigos_repartoDto> codigos = OAS.Uow.AsientosCodigosReparto.GetAll((CreadorFiltres<Asientos_codigos_repartoDto>)null) ?? Enumerable.Empty<Asientos_codigos_repartoDto>();
                 // Codes and types are both indexed by their short code, and the last row read wins
                 // on duplicates.
                 foreach (Asientos_codigos_repartoDto c in codigos) _codigosReparto[c.codigo] = c;
 
                 _tiposReparto = new Dictionary<short, Asientos_tipo_repartoDto>();
-                IEnumerable<Asientos_tipo_repartoDto> tipos = ((IRepositoryV2<Asientos_tipo_repartoDto>)OAS.Uow.AsientosTipoReparto).GetAll((CreadorFiltres<Asientos_tipo_repartoDto>)null) ?? Enumerable.Empty<Asientos_tipo_repartoDto>();
+                IEnumerable<Asientos_tipo_repartoDto> tipos = OAS.Uow.AsientosTipoReparto.GetAll((CreadorFiltres<Asientos_tipo_repartoDto>)null) ?? Enumerable.Empty<Asientos_tipo_repartoDto>();
                 foreach (Asientos_tipo_repartoDto t in tipos) _tiposReparto[t.codigo] = t;
                 return true;
             }

@@ -16,7 +16,7 @@ namespace Aplicacion.ViewModel.TPV
         {
             get
             {
-                if (((bool?)MONEDERO).ToBool())
+                if (MONEDERO.ToBool())
                 {
                     return System.Windows.Visibility.Visible;
                 }
@@ -726,7 +726,7 @@ namespace Aplicacion.ViewModel.TPV
                 // With stored credit active, the line's stored-credit discount is shown in the
                 // first discount slot and the stored-credit fields are cleared. Adapt builds a new
                 // object, so these edits touch only the copy and never the selected line.
-                if (((bool?)MONEDERO).ToBool())
+                if (MONEDERO.ToBool())
                 {
                     LineaOperaciones.DTO.Valor_dto1 = LineaOperaciones.DTO.Valor_dto_monedero;
                     LineaOperaciones.DTO.Importe_dto1 = LineaOperaciones.DTO.Importe_dto_monedero;
@@ -944,7 +944,7 @@ namespace Aplicacion.ViewModel.TPV
                 // current.
                 NotifyPropertyChanged("MONEDEROVisibility");
 
-                if (((bool?)MONEDERO).ToBool())
+                if (MONEDERO.ToBool())
                 {
                     OnPropertyChanged("SaldoMonederoDisponible");
                     OnPropertyChanged("SaldoMonederoActual");
@@ -958,7 +958,7 @@ namespace Aplicacion.ViewModel.TPV
         {
             get
             {
-                if (((bool?)MONEDERO).ToBool())
+                if (MONEDERO.ToBool())
                     return GetSaldoMonederoDisponible().ToString("N2");
 
                 return "0";
@@ -968,7 +968,7 @@ namespace Aplicacion.ViewModel.TPV
         {
             get
             {
-                if (((bool?)MONEDERO).ToBool())
+                if (MONEDERO.ToBool())
                     return OAS.GetSaldoMonederoAFecha(Entitat.Fk_cliente, Entitat.Fecha_hora.ToDateTime()).ToString("N2");
 
                 return "0";
@@ -977,7 +977,7 @@ namespace Aplicacion.ViewModel.TPV
 
         public decimal GetSaldoMonederoDisponible()
         {
-            if (!((bool?)MONEDERO).ToBool())
+            if (!MONEDERO.ToBool())
                 return 0;
 
             // Type 1 uses the balance as of the previous month and type 2 the balance at the

@@ -227,7 +227,7 @@ namespace Aplicacion.ViewModel.TPV
                     if (Importe_total_entregado + Importe_entregado <= Entitat.Total_factura) createOrUpdateFormaPago(Importe_entregado, TransactionId, TransactionNumero);
                     else createOrUpdateFormaPago(Entitat.Total_factura != null ? (decimal)(Entitat.Total_factura - Importe_total_entregado) : 0, TransactionId, TransactionNumero);
 
-                    Importe_total_entregado = Importe_total_entregado + ((decimal)Importe_entregado);
+                    Importe_total_entregado = Importe_total_entregado + Importe_entregado;
                     // The next suggested entry is the remaining balance, or 0 once it is covered.
                     // For total 50 and delivered 30, it suggests 20.
                     Importe_entregado = (Importe_total_entregado < Entitat.Total_factura) ? ((decimal)Entitat.Total_factura - Importe_total_entregado) : 0;
@@ -598,7 +598,7 @@ namespace Aplicacion.ViewModel.TPV
             if (OAS.ParametrosGeneralesPorPC.TPV_Nombre_impresora_tickets.IsNullOrEmptyOrWhiteSpace())
                 return;
 
-            byte[] OPEN_CASHDRAWER = new byte[] { (byte)27, (byte)112, (byte)0, (byte)25, (byte)250 };
+            byte[] OPEN_CASHDRAWER = new byte[] { 27, 112, 0, 25, 250 };
             RawPrinterHelper.SendBytesToPrinter(OAS.ParametrosGeneralesPorPC.TPV_Nombre_impresora_tickets, OPEN_CASHDRAWER);
         }
 

@@ -432,9 +432,9 @@ namespace Aplicacion.ViewModel.TPV
                 // the next save removes it.
                 if (linea.ChangeTracker.State == ObjectState.Added)
                 {
-                    ((IObjectWithChangeTracker)Entitat).StopTracking();
+                    Entitat.StopTracking();
                     Entitat.Facturas_simpl_lineas.Remove(linea);
-                    ((IObjectWithChangeTracker)Entitat).StartTracking();
+                    Entitat.StartTracking();
                 }
                 else
                 {
@@ -498,9 +498,9 @@ namespace Aplicacion.ViewModel.TPV
 			// paused, and a saved split is marked deleted.
 			if (r.ChangeTracker.State == ObjectState.Added)
 			{
-				((IObjectWithChangeTracker)lin).StopTracking();
+				lin.StopTracking();
 				lin.Facturas_simpl_lineas_repartos.Remove(r);
-				((IObjectWithChangeTracker)lin).StartTracking();
+				lin.StartTracking();
 			}
 			else
 			{

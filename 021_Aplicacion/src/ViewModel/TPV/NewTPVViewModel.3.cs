@@ -793,7 +793,7 @@ namespace Aplicacion.ViewModel.TPV
             get {
                 // A line counts when its article's phytosanitary category appears in the
                 // phytosanitary category catalogue.
-                return Entitat.Docs_lineas.Any(x => OAS.ColCatFitosanitarios.Any(y => y.Codigo == (int?)OAS.colArticulos.FirstOrDefault(z => z.Codigo == x.Fk_articulo).Fito_categoria));
+                return Entitat.Docs_lineas.Any(x => OAS.ColCatFitosanitarios.Any(y => y.Codigo == OAS.colArticulos.FirstOrDefault(z => z.Codigo == x.Fk_articulo).Fito_categoria));
             }
         }
 
@@ -802,7 +802,7 @@ namespace Aplicacion.ViewModel.TPV
                 if (Entitat != null && Entitat.Docs_lineas != null) {
                     // This is the same test as ConFitosanitarios, but restricted to categories
                     // that require an applicator licence.
-                    return Entitat.Docs_lineas.Any(x => OAS.ColCatFitosanitarios.Any(y => y.Codigo == (int?)OAS.colArticulos.FirstOrDefault(z => z.Codigo == x.Fk_articulo).Fito_categoria && y.Carnet_aplicador));
+                    return Entitat.Docs_lineas.Any(x => OAS.ColCatFitosanitarios.Any(y => y.Codigo == OAS.colArticulos.FirstOrDefault(z => z.Codigo == x.Fk_articulo).Fito_categoria && y.Carnet_aplicador));
                 }
                 return false;
             }

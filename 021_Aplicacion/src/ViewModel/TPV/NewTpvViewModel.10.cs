@@ -157,7 +157,7 @@ namespace Aplicacion.ViewModel.TPV
             var envasesAgrupados = Entitat.Docs_lineas
                 .Join(OAS.colEnvases,
                     facturaLinea => facturaLinea.FS_Fk_envase,
-                    envase => (int?)envase.Codigo,
+                    envase => envase.Codigo,
                     (facturaLinea, envase) => new { facturaLinea, envase })
                 .Where(a => !string.IsNullOrEmpty(a.envase.Fk_articulo_asociado))
                 .Select(a => new { Numero_envases = a.facturaLinea.FS_Numero_envases, Articulo_asociado = a.envase.Fk_articulo_asociado })

@@ -427,7 +427,7 @@ namespace Aplicacion.ViewModel.TPV
                     {
                         // Setting the series can leave the company empty. The previous company is
                         // put back so a new ticket keeps it.
-                        int? fk_empresa_old = (int?)Entitat.Fk_empresa;
+                        int? fk_empresa_old = Entitat.Fk_empresa;
 
                         SetSerieFacturaSimplificada(EsRectificativa);
                         Entitat.Serie = SelectedSerie;

@@ -78,7 +78,7 @@ namespace Aplicacion.ViewModel.TPV
         {
             // A null tarifa never matches. Example: loaded with tarifa 3, tarifa 3 gives true, 4
             // or null give false.
-            return Modificacion && _DocCargado_Tarifa.HasValue && (int?)tarifa == (int?)_DocCargado_Tarifa;
+            return Modificacion && _DocCargado_Tarifa.HasValue && tarifa == _DocCargado_Tarifa;
         }
 
         public string TextoPanelCabecera => Entitat.Tipo == TipoDoc.Albaranes_venta ? "Datos Generales - Editando albarán " + Entitat.Serie + "-" + Entitat.Numero.ToString() + " (edite lo que necesite y guardé como albarán como la primera vez)" : "Datos Generales";

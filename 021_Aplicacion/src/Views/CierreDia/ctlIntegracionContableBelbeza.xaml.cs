@@ -137,7 +137,7 @@ namespace Aplicacion.Views.CierreDia
             // casts throw.
             foreach (var item in this.DataGridCabecera.RecordManager.GetFilteredInDataRecords())
             {
-                DTO_INT_CAB _rec = (DTO_INT_CAB)((DataRecord)item).DataItem;
+                DTO_INT_CAB _rec = (DTO_INT_CAB)item.DataItem;
                 _rec.IsChecked = true;
             }
         }
@@ -149,7 +149,7 @@ namespace Aplicacion.Views.CierreDia
             foreach (var item in this.DataGridCabecera.RecordManager.GetFilteredInDataRecords())
             {
 
-                DTO_INT_CAB _rec = (DTO_INT_CAB)((DataRecord)item).DataItem;
+                DTO_INT_CAB _rec = (DTO_INT_CAB)item.DataItem;
 
                 _rec.IsChecked = false;
             }

@@ -32,7 +32,7 @@ namespace Aplicacion.Views.MiNegocio {
                 // These names must match the Field Name values in the XAML layout. The indexer
                 // lookup needs an existing field, so renaming one side alone breaks this loop.
                 foreach (var campo in new[] { "SerieTipoDoc", "Serie", "Numero" })
-                    ((Infragistics.Windows.DataPresenter.FieldItem)DataGridDetalle.FieldLayouts[0].Fields[campo]).Visibility = Visibility.Collapsed;
+                    DataGridDetalle.FieldLayouts[0].Fields[campo].Visibility = Visibility.Collapsed;
             }
 
             DataGridDetalle.DataSource = lineas;

@@ -379,7 +379,7 @@ namespace Aplicacion.Views.TPV
                             return xamDataGridConsulta.SelectedItems
                                                      .Select(x => x as Record)
                                                      .OrderBy(x => x.Index)
-                                                     .Select(x => (((Record)x) as DataRecord).DataItem as V_FacturasSimplCabeceraDto)
+                                                     .Select(x => (x as DataRecord).DataItem as V_FacturasSimplCabeceraDto)
                                                      .Select(x => new FiltroAccesoDirecto { Serie = x.Serie, Numero = x.Numero, Centro = x.Fk_centro, Empresa = x.Fk_empresa })
                                                      .ToList();
                         }
@@ -419,7 +419,7 @@ namespace Aplicacion.Views.TPV
                             return xamDataGridConsultaLineas.SelectedItems
                                     .Select(x => x as Record)
                                     .OrderBy(x => x.Index)
-                                    .Select(x => (((Record)x) as DataRecord).DataItem as V_FacturasSimplLineasDto)
+                                    .Select(x => (x as DataRecord).DataItem as V_FacturasSimplLineasDto)
                                     .Select(x => new FiltroAccesoDirecto { Serie = x.Serie, Numero = x.Numero, Centro = x.Fk_centro })
                                     .ToList();
                         }
@@ -850,7 +850,7 @@ namespace Aplicacion.Views.TPV
                 var pedidoPrevioSeleccionadas = DataGridPrePedidos.SelectedItems
                                                                   .Select(x => x as Record)
                                                                   .OrderBy(x => x.Index)
-                                                                  .Select(x => (((Record)x) as DataRecord).DataItem as PedVentaPrevioDto)
+                                                                  .Select(x => (x as DataRecord).DataItem as PedVentaPrevioDto)
                                                                   .Select(x => x.Id)
                                                                   .ToList();
 
