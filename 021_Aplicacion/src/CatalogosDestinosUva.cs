@@ -18,7 +18,7 @@ namespace Aplicacion
         {
             // Any value other than 2, including a missing parameter set or a null field, falls
             // back to Catalunya, so a new ámbito code would silently behave as 1.
-            get { return OAS.ParametrosGenerales?.Destinos_uva_ambito == 2 ? AmbitoEspana : AmbitoCatalunya; }
+            get { return OAS.ParametrosGenerales?.Destinos_uva_ambito == AmbitoEspana ? AmbitoEspana : AmbitoCatalunya; }
         }
 
         /// <summary>Resuelve un código contra el catálogo compartido; null si está vacío/no existe.</summary>

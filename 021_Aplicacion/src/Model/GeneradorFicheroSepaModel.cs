@@ -48,7 +48,7 @@ namespace Aplicacion.Model
                 Entitat.StopTracking();
             _Entitat = new Sepa_cabecera();
             Entitat.StartTracking();
-            Entitat.Estado = 0;
+            Entitat.Estado = (byte)DocumentoSepaEstado.Borrador;
         }
 
         public void Guardar()
@@ -304,7 +304,7 @@ namespace Aplicacion.Model
                     var result = fichero.GeneraFicheroSepa();
                     if (result.Estado)
                     {
-                        Entitat.Estado = 1;
+                        Entitat.Estado = (byte)DocumentoSepaEstado.Enviado;
                         Entitat.Nombre_archivo = fichero.NombreFichero;
                         // The state, file name and generated file are set together so that a
                         // single update stores the header with its file.

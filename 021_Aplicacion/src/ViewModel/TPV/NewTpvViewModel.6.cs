@@ -29,10 +29,10 @@ namespace Aplicacion.ViewModel.TPV
             {
                 Entitat.Codigo_direccion_fiscal = null;
                 DireccionesDocumento.LimpiarFiscal(Entitat);
-                Entitat.Fiscal_fk_pais = 724;
+                Entitat.Fiscal_fk_pais = ValidacionDireccion.CodigoPaisEspana;
                 // The description is null when the country code is not in colPaises. Only the
                 // country key is set then.
-                Entitat.Fiscal_pais = OAS.colPaises.FirstOrDefault(x => x.Id_isonum == 724)?.Descripcion;
+                Entitat.Fiscal_pais = OAS.colPaises.FirstOrDefault(x => x.Id_isonum == ValidacionDireccion.CodigoPaisEspana)?.Descripcion;
                 return;
             }
 
