@@ -1,4 +1,4 @@
-// Partes del DataSet tipado DSDocumento que ninguna de sus piezas (DSDocumento.Designer.cs, DSDocumento.2.Designer.cs) contiene y que
+// Partes del DataSet tipado DSDocumento que ninguna de sus piezas (DSDocumento.Designer.cs, DSDocumento.CabeceraRow.Designer.cs) contiene y que
 // esas piezas usan: tablas, filas, eventos de fila y miembros del conjunto, escritos como los escribe
 // el generador de DataSets tipados, con las columnas que las piezas declaran en InitClass (o, si una
 // pieza solo nombra la columna, con el tipo que tiene en la entidad de la misma tabla o en las otras tablas).

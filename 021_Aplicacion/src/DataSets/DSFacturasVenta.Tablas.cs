@@ -1,4 +1,4 @@
-// Partes del DataSet tipado DSFacturasVenta que ninguna de sus piezas (DSFacturasVenta.cs, DSFacturasVenta.2.cs) contiene y que
+// Partes del DataSet tipado DSFacturasVenta que ninguna de sus piezas (DSFacturasVenta.cs, DSFacturasVenta.FACTURASVENTADataTable.cs) contiene y que
 // esas piezas usan: tablas, filas, eventos de fila y miembros del conjunto, escritos como los escribe
 // el generador de DataSets tipados, con las columnas que las piezas declaran en InitClass (o, si una
 // pieza solo nombra la columna, con el tipo que tiene en la entidad de la misma tabla o en las otras tablas).

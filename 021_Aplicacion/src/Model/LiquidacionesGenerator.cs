@@ -8,7 +8,7 @@ namespace Aplicacion.Model
 	using System.Windows;
 
 
-	public class LiquidacionesGenerator : BaseModel
+	public partial class LiquidacionesGenerator : BaseModel
 	{
 		/// <summary>
 		/// Fills GeneratorDTO.ListLiquidaciones with corrective copies of listLiqTotal. With

@@ -1,7 +1,7 @@
 namespace Aplicacion.SolrelorService {
     /// <summary>
     /// Las lecturas por clave de los maestros que editan los modelos de mantenimiento, con la misma
-    /// forma que las de SolrelorServiceClient.2.cs: el objeto con su clave al punto genérico del
+    /// forma que las de SolrelorServiceClient.AutoCloseAaO.cs: el objeto con su clave al punto genérico del
     /// servicio, el cierre si Cerrar, y la entidad si el servicio la encuentra (null si no).
     /// </summary>
     public partial class SolrelorServiceClient {

@@ -2,7 +2,7 @@ namespace Aplicacion.SolrelorService {
     /// <summary>
     /// Los métodos del cliente que piden los modelos de la J a la P: las páginas de pedidos de
     /// venta previos (como las de albaranes de compra previos) y las lecturas por clave con la
-    /// forma de SolrelorServiceClient.2.cs.
+    /// forma de SolrelorServiceClient.AutoCloseAaO.cs.
     /// </summary>
     public partial class SolrelorServiceClient {
 

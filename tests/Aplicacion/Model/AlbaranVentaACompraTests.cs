@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests.Aplicacion.Model
 {
     /// <summary>
-    /// El albarán de venta copiado a albarán de compra (DocumentosGenerator.6): serie y número
+    /// El albarán de venta copiado a albarán de compra (DocumentosGenerator.AlbaranVentaACompra): serie y número
     /// propios, líneas, lotes e ivas con claves nuevas, y sin las direcciones del cliente.
     /// </summary>
     public class AlbaranVentaACompraTests

@@ -13,7 +13,7 @@ namespace Aplicacion.Model
     /// Loads representatives and then customers from an external database into contact records, and
     /// provides parsing and error helpers.
     /// </summary>
-    internal class PersonasImporter
+    internal partial class PersonasImporter
     {
         private Persona per;
 
