@@ -13,7 +13,7 @@ namespace BelteFen
         public string? Numero { get; set; }
         public string? Serie_Proveedor { get; set; }
         public string? Numero_Proveedor { get; set; }
-        public string? NumealveRelraEmisor { get; set; }
+        public string? NumeroFacturaEmisor { get; set; }
         public string? Razon_social_Proveedor { get; set; }
         /// <summary>
         /// NIFProveedor and Tipo_identificacion are declared non-null but start null until set.
@@ -56,7 +56,7 @@ namespace BelteFen
         public string? Dev_numero { get; set; }
         public DateTime? Dev_fecha { get; set; }
 
-        public string? RectificaNumealveRelraEmisor { get; set; }
+        public string? RectificaNumeroFacturaEmisor { get; set; }
         public DateTime? RectificaFechaExpedicion { get; set; }
 
         public DateTime? SII_Fecha { get; set; }

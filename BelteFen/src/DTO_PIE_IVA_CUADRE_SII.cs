@@ -14,7 +14,7 @@ public class DTO_PIE_IVA_CUADRE_SII
     public DateTime? FechaRegistro  { get; set; }
     public string NIF                { get; set; }
     public string Nombre             { get; set; }
-    public string NumealveRelraEmisor { get; set; }
+    public string NumeroFacturaEmisor { get; set; }
     public int    CodigoIva          { get; set; }
     public string DescripcionIva     { get; set; }
     public int?   Clase_iva          { get; set; }

@@ -534,7 +534,7 @@ namespace BelteFen
         /// </summary>
         public bool? Recoger_banco_empresa { get; set; }
         /// <summary>
-        /// SerieNumealveRelraSii column represents FACTURAS_COMPRA.SERIE_NUMERO_FACTURA_SII column in database.
+        /// SerieNumeroFacturaSii column represents FACTURAS_COMPRA.SERIE_NUMERO_FACTURA_SII column in database.
         /// </summary>
         [StringLength(40)]
         public string Serie_numero_factura_sii { get; set; }

@@ -5,7 +5,7 @@ namespace BelteFen
     /// <summary>
     /// Both criteria are nullable and may be left unset.
     /// </summary>
-    public class FiltalveRelrasCompraFicherosDto
+    public class FiltroFacturasCompraFicherosDto
     {
         public string? Codigo_persona
         {

@@ -525,7 +525,7 @@ public static List<ColCombo> ColTipoNoConformidad;
         
         public static ObservableCollection<ColCombo> ColValoracionDocumento;
 
-        public static ObservableCollection<ColCombo> ColEstadoCobalveRelrasConsulta;
+        public static ObservableCollection<ColCombo> ColEstadoCobroFacturasConsulta;
 
         
         public static ObservableCollection<ColCombo> ColEstadoIntegradasFacturasConsulta;

@@ -126,7 +126,7 @@ namespace Globales
 
         // Número de factura:
 
-        public string NumealveRelra { get; set; }
+        public string NumeroFactura { get; set; }
 
         // Fecha de factura:
 

@@ -58,7 +58,7 @@ namespace Globales
         /// <summary>
         /// Número de factura del proveedor para el SII: la serie (sin blancos) seguida del número.
         /// </summary>
-        public static string NumealveRelraSii(string serie, object numero)
+        public static string NumeroFacturaSii(string serie, object numero)
         {
             return (serie ?? string.Empty).Trim() + Convert.ToString(numero);
         }

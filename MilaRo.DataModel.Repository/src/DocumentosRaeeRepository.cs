@@ -88,12 +88,12 @@ namespace MilaRo.DataModel.Repository
             return response.Data;
         }
 
-        public RaeeGruposFacturaResultDto GetGruposFactura(string serieTipoDoc, string serieFactura, long numealveRelra)
+        public RaeeGruposFacturaResultDto GetGruposFactura(string serieTipoDoc, string serieFactura, long numeroFactura)
         {
             var request = new RestRequest(UrlPart + "/GruposFactura", Method.Get);
             request.AddQueryParameter("serieTipoDoc", serieTipoDoc);
             request.AddQueryParameter("serieFactura", serieFactura);
-            request.AddQueryParameter("numealveRelra", numealveRelra.ToString());
+            request.AddQueryParameter("numeroFactura", numeroFactura.ToString());
             var response = proxy.Execute<RaeeGruposFacturaResultDto>(request);
 
             if (response.StatusCode != HttpStatusCode.OK)

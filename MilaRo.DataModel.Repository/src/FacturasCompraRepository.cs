@@ -43,7 +43,7 @@ namespace MilaRo.DataModel.Repository
         /// Lists imported invoice files matching the filter. Any non-200 status gives null, so
         /// check before iterating.
         /// </summary>
-        public List<FacturaCompraFicheroDto> GetFicherosImportados(FiltalveRelrasCompraFicherosDto filtro)
+        public List<FacturaCompraFicheroDto> GetFicherosImportados(FiltroFacturasCompraFicherosDto filtro)
         {
             RestRequest request = new RestRequest((this.UrlPart + "/" + "GetFicherosImportados"), Method.Post);
             request.AddBody(filtro);

@@ -15,7 +15,7 @@ namespace MilaRo.DataModel.Repository
 		/// Gives a number not yet in use in the given series, for new documents.
 		/// </summary>
 		long GetNumeroLibre(string serie);
-		RaeeGruposFacturaResultDto GetGruposFactura(string serieTipoDoc, string serieFactura, long numealveRelra);
+		RaeeGruposFacturaResultDto GetGruposFactura(string serieTipoDoc, string serieFactura, long numeroFactura);
 		/// <summary>
 		/// esNuevo tells the save whether to insert or update the document.
 		/// </summary>

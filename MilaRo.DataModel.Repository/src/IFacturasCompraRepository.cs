@@ -13,6 +13,6 @@ namespace MilaRo.DataModel.Repository
         /// </summary>
         List<SerieNumeroRespDto> GetListSerieNumeroByCondicion(FiltroGetListSerieNumeroByCondicionDto condiciones);
 
-        List<FacturaCompraFicheroDto> GetFicherosImportados(FiltalveRelrasCompraFicherosDto filtro);
+        List<FacturaCompraFicheroDto> GetFicherosImportados(FiltroFacturasCompraFicherosDto filtro);
     }
 }

@@ -59,12 +59,12 @@ namespace MilaRo.DataModel.Repository
             return response.Data;
         }
         /// <summary>
-        /// Posts to UpdateRegistalveRelrasSII. The route name differs from the method name, so
+        /// Posts to UpdateRegistroFacturasSII. The route name differs from the method name, so
         /// renaming the method must not change the route.
         /// </summary>
         public IEnumerable<DTO_FACTURA_VENTAS_SII> UpdateListadoFacturasSII(FiltroUpdateSII filtro)
         {
-            var request = new RestRequest(path + "/UpdateRegistalveRelrasSII", Method.Post);
+            var request = new RestRequest(path + "/UpdateRegistroFacturasSII", Method.Post);
             request.AddJsonBody(filtro);
             var response = proxy.Execute<IEnumerable<DTO_FACTURA_VENTAS_SII>>(request);
             if (response.StatusCode != HttpStatusCode.OK)

@@ -171,9 +171,9 @@ namespace MilaRo.DataModel.Repository
         public IEnumerable<DTO_FACTURA_VENTAS_SII> UpdateListadoFacturasSII(FiltroUpdateSII filtro)
         {
 
-            // The route name differs from the method name (UpdateRegistalveRelrasSII); the server
+            // The route name differs from the method name (UpdateRegistroFacturasSII); the server
             // route must keep matching it.
-            RestRequest _restRequest = new RestRequest(path + "/UpdateRegistalveRelrasSII", Method.Post);
+            RestRequest _restRequest = new RestRequest(path + "/UpdateRegistroFacturasSII", Method.Post);
             _restRequest.AddJsonBody(filtro);
 
             RestResponse<IEnumerable<DTO_FACTURA_VENTAS_SII>> _respuesta = proxy.Execute<IEnumerable<DTO_FACTURA_VENTAS_SII>>(_restRequest);

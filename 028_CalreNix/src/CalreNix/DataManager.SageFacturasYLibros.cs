@@ -92,7 +92,7 @@ namespace CalreNix
                                     "                                    ,NULL AS ObservacionExportacion\r\n" +
                                     "                                    ,E_DEV.codigo AS EjercicioFacturaDevoluacionA\r\n" +
                                     "                                    ,Facturas_venta.Dev_serie AS SerieFacturaDevolucionA\r\n" +
-                                    "                                    ,Facturas_venta.Dev_numero AS NumealveRelraDevolucionA\r\n" +
+                                    "                                    ,Facturas_venta.Dev_numero AS NumeroFacturaDevolucionA\r\n" +
                                     "                                    ,Facturas_venta.Cae\r\n" +
                                     "                                    ,Facturas_venta.Numero_EMCS\r\n" +
                                     "                                    ,SER.Canal_sage\r\n" +

@@ -867,7 +867,7 @@ namespace CalreNix
             if (obj.ChangeTracker.State == ObjectState.Added && !esImportación)
             {
                 obj.Fecha_hora = DateTime.Now; // Siempre, venga de donde venga.
-                changeNumealveRelraIfExists(obj, db);
+                changeNumeroFacturaIfExists(obj, db);
             }
             obj.Fecha_modificacion = DateTime.Now; obj.Usuario_modificacion = obj.Usuario;
             obj.Fecha_operacion = DateTime.Now; ;
@@ -965,7 +965,7 @@ namespace CalreNix
                 {
                     obj.Fecha_hora = DateTime.Now;
                 }
-                changeNumealveRelraIfExists(obj, db);
+                changeNumeroFacturaIfExists(obj, db);
             }
             else
             {
@@ -1235,7 +1235,7 @@ namespace CalreNix
             {
                 if (obj.ChangeTracker.State == ObjectState.Added)
                 {
-                    changeNumealveRelraIfExists(obj, db);
+                    changeNumeroFacturaIfExists(obj, db);
                 }
 
                 obj.Fecha_modificacion = DateTime.Now; obj.Usuario_modificacion = usuario;
@@ -1522,7 +1522,7 @@ namespace CalreNix
 
         #endregion
 
-        private void changeNumealveRelraIfExists(Facturas_simpl_cabecera obj, Entities db)
+        private void changeNumeroFacturaIfExists(Facturas_simpl_cabecera obj, Entities db)
         {
             if (ExistsNumero(obj.Serie, obj.Numero, db))
             {

@@ -319,7 +319,7 @@ namespace CalreNix
                     lin.ValorAsegurado = "".PadRight(11);                   
 
                     //Vacío
-                    lin.NumealveRelra = "".PadRight(12);
+                    lin.NumeroFactura = "".PadRight(12);
                     lin.FechaFactura = "".PadRight(8);
                     lin.ImporteFactura = "".PadRight(13);
                     lin.ImporteReembolso = "".PadRight(13);

@@ -70,7 +70,7 @@ namespace Aplicacion.GeneracionesASCII
                 {
                     l.Referencia, l.CodigoRemitente, l.CodigoConsignatario, l.NombreConsignatario, l.DireccionConsignatario,
                     l.PoblacionConsignatario, l.CodigoPostalConsignatario, l.ProvinciaConsignatario, l.PaisConsignatario,
-                    l.LineaProducto, l.Bultos, l.Peso, l.Volumen, l.TipoPortes, l.ValorAsegurado, l.NumealveRelra,
+                    l.LineaProducto, l.Bultos, l.Peso, l.Volumen, l.TipoPortes, l.ValorAsegurado, l.NumeroFactura,
                     l.FechaFactura, l.ImporteFactura, l.ImporteReembolso, l.Observaciones, l.Observaciones2, l.Observaciones3,
                     l.DevolverAlbaranFirmado, l.EmailConsignatario, l.TelefonoConsignatario, l.FechaEntregaConcertada,
                     l.NombreRemitente, l.DireccionRemitente, l.PoblacionRemitente, l.CodigoPostalRemitente, l.ProvinciaRemitente

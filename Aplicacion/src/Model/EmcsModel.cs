@@ -227,7 +227,7 @@ namespace Aplicacion.Model
 
                     // The document number fills both the invoice number and the document number
                     // fields.
-                    IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.NumealveRelra = fila["Numero"].ToString();
+                    IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.NumeroFactura = fila["Numero"].ToString();
 
                     IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.TipoOrigenString = "1";
                     IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.RegimenFiscal = "S";
@@ -820,7 +820,7 @@ namespace Aplicacion.Model
                         IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.FechaFacturaSpecified = false;
                     }
 
-                    IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.NumealveRelra = fila["Numero"].ToString();
+                    IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.NumeroFactura = fila["Numero"].ToString();
 
                     IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.TipoOrigenString = "1";
                     IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.RegimenFiscal = "S";
@@ -1344,7 +1344,7 @@ namespace Aplicacion.Model
                         IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.FechaFacturaSpecified = false;
                     }
 
-                    IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.NumealveRelra = fila["Numero"].ToString();
+                    IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.NumeroFactura = fila["Numero"].ToString();
 
                     IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.TipoOrigenString = "1";
                     IE115_v2.Cuerpo.BorradorEad.DatosExpedicion.RegimenFiscal = "S";

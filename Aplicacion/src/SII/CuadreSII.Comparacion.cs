@@ -78,10 +78,10 @@ namespace Aplicacion.SII
             foreach (var kv in porClave)
             {
                 var p = kv.Value[0];
-                var k = emitidas ? Normaliza(p.NumealveRelraEmisor) : Normaliza(p.NIF) + "|" + Normaliza(p.NumealveRelraEmisor);
+                var k = emitidas ? Normaliza(p.NumeroFacturaEmisor) : Normaliza(p.NIF) + "|" + Normaliza(p.NumeroFacturaEmisor);
                 // On a duplicate number the first Solrelor document wins, and later ones get no
                 // fallback match. Documents with an empty invoice number are never indexed.
-                if (!string.IsNullOrEmpty(p.NumealveRelraEmisor) && !porNumero.ContainsKey(k)) porNumero[k] = kv.Key;
+                if (!string.IsNullOrEmpty(p.NumeroFacturaEmisor) && !porNumero.ContainsKey(k)) porNumero[k] = kv.Key;
             }
 
             // Las anuladas no se cruzan: solo marcan, con su clave, los documentos de Solrelor anulados en la AEAT.

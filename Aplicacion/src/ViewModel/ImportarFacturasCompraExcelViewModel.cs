@@ -71,15 +71,15 @@ namespace Aplicacion.ViewModel
             OAS.colSeriesFacturasCompra.Refresh();
             FechaFactura = default(DateTime?);
             FechaRecepcion = default(DateTime?);
-            NumealveRelra = default(long?);
+            NumeroFactura = default(long?);
             // Settings are read at construction. Each setter writes its value back, so loading
             // re-saves the same values.
             Tipo_archivo = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "Tipo_archivo", "0").ToByte();
             ColFechaFactura = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "ColFechaFactura", "").ToIntNullable();
             ColFechaRecepcion = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "ColFechaRecepcion", "").ToIntNullable();
-            LibalveRelra = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "LibalveRelra", "") ?? "";
-            ColLibalveRelra = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "ColLibalveRelra", "").ToIntNullable();
-            ColNumealveRelra = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "ColNumealveRelra", "").ToIntNullable();
+            LibroFactura = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "LibroFactura", "") ?? "";
+            ColLibroFactura = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "ColLibroFactura", "").ToIntNullable();
+            ColNumeroFactura = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "ColNumeroFactura", "").ToIntNullable();
             ColPersona = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "ColPersona", "").ToIntNullable();
             ColArticulo = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "ColArticulo", "").ToIntNullable();
             ColPrecio = Globales.Funciones.GetSetting("Solrelor", SETTINGS_SECTION, "ColPrecio", "").ToIntNullable();
@@ -104,24 +104,24 @@ namespace Aplicacion.ViewModel
         {
             NotHasColFechaFactura = (ColFechaFactura == null);
             // A book counts as missing when it is null or empty.
-            NotHasLibalveRelra = (LibalveRelra == null || LibalveRelra == "");
-            NotHasColLibalveRelra = (ColLibalveRelra == null);
-            NotHasColNumealveRelra = (ColNumealveRelra == null);
+            NotHasLibroFactura = (LibroFactura == null || LibroFactura == "");
+            NotHasColLibroFactura = (ColLibroFactura == null);
+            NotHasColNumeroFactura = (ColNumeroFactura == null);
             // A fixed number must be positive to count as set.
-            NotHasNumealveRelra = (NumealveRelra == null || NumealveRelra <= 0);
+            NotHasNumeroFactura = (NumeroFactura == null || NumeroFactura <= 0);
             NotHasColPrecio = (ColPrecio == null);
             NotHasColImporte = (ColImporte == null);
 
             // A fixed number and a number column cannot both apply. When both are set, the fixed
-            // number is cleared and the column wins. Setting NumealveRelra calls this method
-            // again, and the second pass finds NotHasNumealveRelra true and changes nothing more.
-            if (!NotHasNumealveRelra && !NotHasColNumealveRelra)
+            // number is cleared and the column wins. Setting NumeroFactura calls this method
+            // again, and the second pass finds NotHasNumeroFactura true and changes nothing more.
+            if (!NotHasNumeroFactura && !NotHasColNumeroFactura)
             {
-                NumealveRelra = null;
+                NumeroFactura = null;
             }
             // The one-row-per-invoice option only matters when numbers are generated from the
             // fixed starting number, so it is enabled only when there is no number column.
-            CadaFilaIsEnabled = NotHasColNumealveRelra;
+            CadaFilaIsEnabled = NotHasColNumeroFactura;
         }
         int? _ColFechaFactura;
         public int? ColFechaFactura
@@ -209,94 +209,94 @@ namespace Aplicacion.ViewModel
                 OnPropertyChanged("NotHasColFechaRecepcion");
             }
         }
-        string _LibalveRelra;
-        public string LibalveRelra
+        string _LibroFactura;
+        public string LibroFactura
         {
-            get { return _LibalveRelra; }
+            get { return _LibroFactura; }
             set
             {
-                _LibalveRelra = value;
-                OnPropertyChanged("LibalveRelra");
+                _LibroFactura = value;
+                OnPropertyChanged("LibroFactura");
                 // Changing the book fetches that book's next free number as the new fixed number.
                 // That number then goes through the same state refresh.
-                NumealveRelra = OAS.Uow.Docs.GetNumeroLibreSeries(_LibalveRelra, TipoSerie.SERIE_FACTURA_COMPRA).ToLong();
-                Globales.Funciones.SaveSetting("Solrelor", SETTINGS_SECTION, "LibalveRelra", _LibalveRelra ?? "");
+                NumeroFactura = OAS.Uow.Docs.GetNumeroLibreSeries(_LibroFactura, TipoSerie.SERIE_FACTURA_COMPRA).ToLong();
+                Globales.Funciones.SaveSetting("Solrelor", SETTINGS_SECTION, "LibroFactura", _LibroFactura ?? "");
                 RefrescaVariablesEstado();
             }
         }
-        bool _NotHasLibalveRelra;
-        public bool NotHasLibalveRelra
+        bool _NotHasLibroFactura;
+        public bool NotHasLibroFactura
         {
-            get { return _NotHasLibalveRelra; }
+            get { return _NotHasLibroFactura; }
             set
             {
-                _NotHasLibalveRelra = value;
-                OnPropertyChanged("NotHasLibalveRelra");
+                _NotHasLibroFactura = value;
+                OnPropertyChanged("NotHasLibroFactura");
             }
         }
-        int? _ColLibalveRelra;
-        public int? ColLibalveRelra
+        int? _ColLibroFactura;
+        public int? ColLibroFactura
         {
-            get { return _ColLibalveRelra; }
+            get { return _ColLibroFactura; }
             set
             {
-                _ColLibalveRelra = value;
-                OnPropertyChanged("ColLibalveRelra");
+                _ColLibroFactura = value;
+                OnPropertyChanged("ColLibroFactura");
                 RefrescaVariablesEstado();
-                Globales.Funciones.SaveSetting("Solrelor", SETTINGS_SECTION, "ColLibalveRelra", _ColLibalveRelra.ToString());
+                Globales.Funciones.SaveSetting("Solrelor", SETTINGS_SECTION, "ColLibroFactura", _ColLibroFactura.ToString());
             }
         }
-        bool _NotHasColLibalveRelra;
-        public bool NotHasColLibalveRelra
+        bool _NotHasColLibroFactura;
+        public bool NotHasColLibroFactura
         {
-            get { return _NotHasColLibalveRelra; }
+            get { return _NotHasColLibroFactura; }
             set
             {
-                _NotHasColLibalveRelra = value;
-                OnPropertyChanged("NotHasColLibalveRelra");
+                _NotHasColLibroFactura = value;
+                OnPropertyChanged("NotHasColLibroFactura");
             }
         }
-        int? _ColNumealveRelra;
-        public int? ColNumealveRelra
+        int? _ColNumeroFactura;
+        public int? ColNumeroFactura
         {
-            get { return _ColNumealveRelra; }
+            get { return _ColNumeroFactura; }
             set
             {
-                _ColNumealveRelra = value;
-                OnPropertyChanged("ColNumealveRelra");
+                _ColNumeroFactura = value;
+                OnPropertyChanged("ColNumeroFactura");
                 RefrescaVariablesEstado();
-                Globales.Funciones.SaveSetting("Solrelor", SETTINGS_SECTION, "ColNumealveRelra", _ColNumealveRelra.ToString());
+                Globales.Funciones.SaveSetting("Solrelor", SETTINGS_SECTION, "ColNumeroFactura", _ColNumeroFactura.ToString());
             }
         }
-        bool _NotHasColNumealveRelra;
-        public bool NotHasColNumealveRelra
+        bool _NotHasColNumeroFactura;
+        public bool NotHasColNumeroFactura
         {
-            get { return _NotHasColNumealveRelra; }
+            get { return _NotHasColNumeroFactura; }
             set
             {
-                _NotHasColNumealveRelra = value;
-                OnPropertyChanged("NotHasColNumealveRelra");
+                _NotHasColNumeroFactura = value;
+                OnPropertyChanged("NotHasColNumeroFactura");
             }
         }
-        long? _NumealveRelra;
-        public long? NumealveRelra
+        long? _NumeroFactura;
+        public long? NumeroFactura
         {
-            get { return _NumealveRelra; }
+            get { return _NumeroFactura; }
             set
             {
-                _NumealveRelra = value;
-                OnPropertyChanged("NumealveRelra");
+                _NumeroFactura = value;
+                OnPropertyChanged("NumeroFactura");
                 RefrescaVariablesEstado();
             }
         }
-        bool _NotHasNumealveRelra;
-        public bool NotHasNumealveRelra
+        bool _NotHasNumeroFactura;
+        public bool NotHasNumeroFactura
         {
-            get { return _NotHasNumealveRelra; }
+            get { return _NotHasNumeroFactura; }
             set
             {
-                _NotHasNumealveRelra = value;
-                OnPropertyChanged("NotHasNumealveRelra");
+                _NotHasNumeroFactura = value;
+                OnPropertyChanged("NotHasNumeroFactura");
             }
         }
 
@@ -526,11 +526,11 @@ namespace Aplicacion.ViewModel
                 LiteralManager.LiteralList.AddError("Indique una fecha de recepción válida");
             }
 
-            if (!LibalveRelra.HasValue() && ColLibalveRelra == null)
+            if (!LibroFactura.HasValue() && ColLibroFactura == null)
             {
                 LiteralManager.LiteralList.AddError("Indique un libro de factura o una columna para el libro.");
             }
-            if (NumealveRelra == null && ColNumealveRelra == null)
+            if (NumeroFactura == null && ColNumeroFactura == null)
             {
                 LiteralManager.LiteralList.AddError("Indique un número factura o una columna para el número de factura.");
             }
@@ -565,7 +565,7 @@ namespace Aplicacion.ViewModel
             ListFacturas.Clear();
             // This is captured before reading. It decides later whether existing documents are
             // checked. With correlative numbering the existence check at grouping time is skipped.
-            EsNumeracionCorrelativa = !NotHasNumealveRelra;
+            EsNumeracionCorrelativa = !NotHasNumeroFactura;
 
             Microsoft.Office.Interop.Excel.Application excelApp = null;
             Microsoft.Office.Interop.Excel.Workbooks excelWorkbooks = null;
@@ -576,7 +576,7 @@ namespace Aplicacion.ViewModel
             int result2 = 0;
             int resultUpdated2 = 0;
             int erroresTotales = 0;
-            long? numero = NumealveRelra;
+            long? numero = NumeroFactura;
             var listLin = new List<FactExcelAux>();
             int emptiesCount = 0;
 
@@ -593,7 +593,7 @@ namespace Aplicacion.ViewModel
             PBMaximo = excelSheets.Count;
             PBValue = 0;
             Globales.Funciones.DoEvents();
-            var listColumnas = (new int?[]{ ColArticulo, ColPersona, ColNif, ColFechaFactura, ColFechaRecepcion,ColLibalveRelra, ColNumealveRelra,
+            var listColumnas = (new int?[]{ ColArticulo, ColPersona, ColNif, ColFechaFactura, ColFechaRecepcion,ColLibroFactura, ColNumeroFactura,
             ColPrecio, ColImporte, ColCantidad, ColSuRef, ColSerieFacProveedor, ColNumeroFacProveedor}).Where(c => c.HasValue).Select(c => c.Value).Distinct().ToList();
 
             foreach (Microsoft.Office.Interop.Excel.Worksheet excelSheet in excelSheets)
@@ -745,16 +745,16 @@ namespace Aplicacion.ViewModel
                                 lin.SerieFacProveedor = value?.ToString();
                             }
                             // A fixed book always takes priority over the book column.
-                            lin.Serie = !NotHasLibalveRelra ? LibalveRelra : (excelSheet.Cells[excelRowIndex, ColLibalveRelra.ToInt()] as Microsoft.Office.Interop.Excel.Range)?.Value2?.ToString();
+                            lin.Serie = !NotHasLibroFactura ? LibroFactura : (excelSheet.Cells[excelRowIndex, ColLibroFactura.ToInt()] as Microsoft.Office.Interop.Excel.Range)?.Value2?.ToString();
                             // When no fixed number is in effect, the number comes from the column.
                             // Otherwise the running counter is used. It advances only when each
-                            // row is its own invoice. Example: with NumealveRelra 100 and three
+                            // row is its own invoice. Example: with NumeroFactura 100 and three
                             // rows, CadaFilaEsUnaFactura gives 100, 101 and 102. Without it, all
                             // three rows get 100 and so become lines of one invoice in the same
                             // book.
-                            if (NotHasNumealveRelra)
+                            if (NotHasNumeroFactura)
                             {
-                                object entAux = (excelSheet.Cells[excelRowIndex, ColNumealveRelra.ToInt()] as Microsoft.Office.Interop.Excel.Range)?.Value2;
+                                object entAux = (excelSheet.Cells[excelRowIndex, ColNumeroFactura.ToInt()] as Microsoft.Office.Interop.Excel.Range)?.Value2;
                                 lin.Numero = entAux.ToLong();
                             }
                             else
@@ -970,7 +970,7 @@ namespace Aplicacion.ViewModel
                         fc.Su_referencia = excelFactLins.First().SuReferencia;
                         fc.Serie_fac_proveedor = excelFactLins.First().SerieFacProveedor;
                         fc.Numero_fac_proveedor = excelFactLins.First().NumeroFacProveedor;
-                        fc.Serie_numero_factura_sii = Globales.Funciones.NumealveRelraSii(fc.Serie_fac_proveedor, fc.Numero_fac_proveedor);
+                        fc.Serie_numero_factura_sii = Globales.Funciones.NumeroFacturaSii(fc.Serie_fac_proveedor, fc.Numero_fac_proveedor);
                         // A payment method chosen on screen overrides the supplier's default
                         // payment method.
                         if (FormaPago != null)

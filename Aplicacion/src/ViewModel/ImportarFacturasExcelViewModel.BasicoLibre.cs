@@ -34,8 +34,8 @@ namespace Aplicacion.ViewModel
                 && ColSerieFactura == null)
                 LiteralManager.LiteralList.AddError("Indique una serie de factura o una columna para la serie.");
 
-            if (NumealveRelra == null
-                && ColNumealveRelra == null)
+            if (NumeroFactura == null
+                && ColNumeroFactura == null)
                 LiteralManager.LiteralList.AddError("Indique un número factura o una columna para el número de factura.");
 
             if (ColPersona == null
@@ -69,7 +69,7 @@ namespace Aplicacion.ViewModel
 
             // When invoice numbers come from a sheet column, numbering is not sequential, and each
             // number is later checked against existing documents instead.
-            EsNumeracionCorrelativa = !NotHasNumealveRelra;
+            EsNumeracionCorrelativa = !NotHasNumeroFactura;
 
             // https://learn.microsoft.com/en-us/dotnet/framework/interop-how-to-access-office-excel-spreadsheet-in-c-sharp-code
 
@@ -103,7 +103,7 @@ namespace Aplicacion.ViewModel
             // Local running counter. It starts at the fixed invoice number and only advances when
             // each row is its own invoice; otherwise every row shares this number and is grouped
             // into a single invoice.
-            long? numero = NumealveRelra;
+            long? numero = NumeroFactura;
 
             DivisasDto? divisa = OAS.colDivisas.FirstOrDefault(x => x.Codigo == (OAS.ParametrosGenerales.Divisa ?? (int?)null));
 
@@ -120,7 +120,7 @@ namespace Aplicacion.ViewModel
                         ColNif,
                         ColFechaFactura,
                         ColSerieFactura,
-                        ColNumealveRelra,
+                        ColNumeroFactura,
                         ColPrecio,
                         ColImporte,
                         ColCantidad,
@@ -250,9 +250,9 @@ namespace Aplicacion.ViewModel
 
                             linExcel.Serie = NotHasSerieFactura ? ((Microsoft.Office.Interop.Excel.Range)ws.Cells[fila, Globales.Extensores.ToInt(ColSerieFactura)]).Value2?.ToString() : SerieFactura;
 
-                            if (NotHasNumealveRelra)
+                            if (NotHasNumeroFactura)
                             {
-                                object numeroExcel = ((Microsoft.Office.Interop.Excel.Range)ws.Cells[fila, Globales.Extensores.ToInt(ColNumealveRelra)]).Value2;
+                                object numeroExcel = ((Microsoft.Office.Interop.Excel.Range)ws.Cells[fila, Globales.Extensores.ToInt(ColNumeroFactura)]).Value2;
                                 linExcel.Numero = Globales.Extensores.ToLong(numeroExcel);
                             }
                             else

@@ -59,7 +59,7 @@ namespace Aplicacion.ViewModel
 
             
 
-            if (NumealveRelra == null)
+            if (NumeroFactura == null)
             {
                 LiteralManager.LiteralList.AddError("Indique un número factura.");
             }
@@ -171,9 +171,9 @@ namespace Aplicacion.ViewModel
             var ListFacturasExcel = new List<FactExcelAux>();
 
             // Invoice numbers are handed out in sheet order and then row order, starting from
-            // NumealveRelra. They are assigned while reading, so a row that is later skipped
+            // NumeroFactura. They are assigned while reading, so a row that is later skipped
             // during invoice building leaves a gap in the numbering.
-            long NumFactura = NumealveRelra.ToLong();
+            long NumFactura = NumeroFactura.ToLong();
 
             try
             {

@@ -27,7 +27,7 @@ namespace Aplicacion.ViewModel
 			// Date and number are never restored from saved settings; they start empty on each
 			// opening.
 			this.FechaFactura = null;
-			this.NumealveRelra = null;
+			this.NumeroFactura = null;
 			// Every setting lives under the same "Solrelor" / "ImportarFacturasExcel" section, so
 			// keys must match those used when the layout is saved.
 			this.Tipo_archivo = (
@@ -40,8 +40,8 @@ namespace Aplicacion.ViewModel
 				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "SerieFactura", "")) ?? "";
 			this.ColSerieFactura = (
 				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColSerieFactura", "")).ToIntNullable();
-			this.ColNumealveRelra = (
-				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColNumealveRelra", "")).ToIntNullable();
+			this.ColNumeroFactura = (
+				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColNumeroFactura", "")).ToIntNullable();
 			this.ColPersona = (
 				Globales.Funciones.GetSetting("Solrelor", "ImportarFacturasExcel", "ColPersona", "")).ToIntNullable();
 			this.ColArticulo = (

@@ -89,7 +89,7 @@ namespace Aplicacion.ViewModel
         /// <summary>
         /// Recomputes the "missing value" flags from the backing fields and settles which numbering
         /// source wins. Every column setter that feeds a flag calls this, and so do SerieFactura
-        /// and NumealveRelra.
+        /// and NumeroFactura.
         /// </summary>
         public void RefrescaVariablesEstado ()
         {
@@ -99,26 +99,26 @@ namespace Aplicacion.ViewModel
             // An empty series counts as missing, the same as null.
             NotHasSerieFactura = (_SerieFactura == null || _SerieFactura == "");
             NotHasColSerieFactura = (_ColSerieFactura == null);
-            NotHasColNumealveRelra = (_ColNumealveRelra == null);
+            NotHasColNumeroFactura = (_ColNumeroFactura == null);
             // Zero or a negative number counts as no starting number.
-            NotHasNumealveRelra = (_NumealveRelra == null || _NumealveRelra <= 0);
+            NotHasNumeroFactura = (_NumeroFactura == null || _NumeroFactura <= 0);
             NotHasColPrecio = (_ColPrecio == null);
             NotHasColImporte = (_ColImporte == null);
 
             // A fixed starting number and a number column exclude each other, and the column wins.
-            // If series "A" proposes 57 while ColNumealveRelra is 2, the 57 is dropped and the
+            // If series "A" proposes 57 while ColNumeroFactura is 2, the 57 is dropped and the
             // numbers are read from column 2.
-            if (NotHasNumealveRelra == false && NotHasColNumealveRelra == false)
+            if (NotHasNumeroFactura == false && NotHasColNumeroFactura == false)
             {
                 // This goes through the property setter, which calls this method again. The nested
-                // pass sees NumealveRelra as null, so NotHasNumealveRelra is true and this branch
+                // pass sees NumeroFactura as null, so NotHasNumeroFactura is true and this branch
                 // is skipped, which ends the recursion after one level.
-                this.NumealveRelra = null;
+                this.NumeroFactura = null;
             }
 
             // The "each row is an invoice" option can only be changed while no number column is
             // chosen.
-            CadaFilaIsEnabled = NotHasColNumealveRelra;
+            CadaFilaIsEnabled = NotHasColNumeroFactura;
 
 
         }
@@ -188,12 +188,12 @@ namespace Aplicacion.ViewModel
                 _SerieFactura = value;
                 OnPropertyChanged("SerieFactura");
                 // Proposes the next free number for the new series as the starting number. If a
-                // number column is already set, the refresh inside the NumealveRelra setter clears
+                // number column is already set, the refresh inside the NumeroFactura setter clears
                 // the proposal at once.
-                this.NumealveRelra = Globales.Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeries(_SerieFactura, TipoSerie.SERIE_FACTURA_VENTA));
+                this.NumeroFactura = Globales.Extensores.ToLong(OAS.Uow.Docs.GetNumeroLibreSeries(_SerieFactura, TipoSerie.SERIE_FACTURA_VENTA));
 
                 Globales.Funciones.SaveSetting("Solrelor", "ImportarFacturasExcel", "SerieFactura", _SerieFactura ?? "");
-                // The flags are already refreshed through NumealveRelra. This second call also
+                // The flags are already refreshed through NumeroFactura. This second call also
                 // covers the case where that value did not change the state.
                 this.RefrescaVariablesEstado();
 
@@ -254,29 +254,29 @@ namespace Aplicacion.ViewModel
             }
         }
 
-        private int? _ColNumealveRelra;
-        public int? ColNumealveRelra
+        private int? _ColNumeroFactura;
+        public int? ColNumeroFactura
         {
-            get { return _ColNumealveRelra; }
+            get { return _ColNumeroFactura; }
             set
             {
-                _ColNumealveRelra = value;
-                OnPropertyChanged("ColNumealveRelra");
+                _ColNumeroFactura = value;
+                OnPropertyChanged("ColNumeroFactura");
                 this.RefrescaVariablesEstado();
-                Globales.Funciones.SaveSetting("Solrelor", "ImportarFacturasExcel", "ColNumealveRelra", _ColNumealveRelra.ToString());
+                Globales.Funciones.SaveSetting("Solrelor", "ImportarFacturasExcel", "ColNumeroFactura", _ColNumeroFactura.ToString());
 
             }
         }
 
 
-        private bool _NotHasColNumealveRelra;
-        public bool NotHasColNumealveRelra
+        private bool _NotHasColNumeroFactura;
+        public bool NotHasColNumeroFactura
         {
-            get { return _NotHasColNumealveRelra; }
+            get { return _NotHasColNumeroFactura; }
             set
             {
-                _NotHasColNumealveRelra = value;
-                OnPropertyChanged("NotHasColNumealveRelra");
+                _NotHasColNumeroFactura = value;
+                OnPropertyChanged("NotHasColNumeroFactura");
             }
         }
 
@@ -284,27 +284,27 @@ namespace Aplicacion.ViewModel
         /// Not saved to settings. It is proposed again from the series whenever SerieFactura is
         /// set.
         /// </summary>
-        private long? _NumealveRelra;
-        public long? NumealveRelra
+        private long? _NumeroFactura;
+        public long? NumeroFactura
         {
-            get { return _NumealveRelra; }
+            get { return _NumeroFactura; }
             set
             {
-                _NumealveRelra = value;
-                OnPropertyChanged("NumealveRelra");
+                _NumeroFactura = value;
+                OnPropertyChanged("NumeroFactura");
                 this.RefrescaVariablesEstado();
 
             }
         }
 
-        private bool _NotHasNumealveRelra;
-        public bool NotHasNumealveRelra
+        private bool _NotHasNumeroFactura;
+        public bool NotHasNumeroFactura
         {
-            get { return _NotHasNumealveRelra; }
+            get { return _NotHasNumeroFactura; }
             set
             {
-                _NotHasNumealveRelra = value;
-                OnPropertyChanged("NotHasNumealveRelra");
+                _NotHasNumeroFactura = value;
+                OnPropertyChanged("NotHasNumeroFactura");
             }
         }
 

@@ -43,7 +43,7 @@ namespace Aplicacion.ViewModel
             string serie;
             long numero;
             // No invoice is generated when the number cannot be split into series and number.
-            if (!TrySepararSerieNumealveRelraAlvic(numFacturaFichero, out serie, out numero))
+            if (!TrySepararSerieNumeroFacturaAlvic(numFacturaFichero, out serie, out numero))
             {
                 Errores.Add($"[Error] Factura (fichero {numFacturaFichero}): no se puede separar la serie y el número.");
                 return false;

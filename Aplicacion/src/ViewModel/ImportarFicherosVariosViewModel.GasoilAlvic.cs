@@ -100,7 +100,7 @@ namespace Aplicacion.ViewModel
             {
                 // Format errors skip the series and existence checks for this invoice, but the
                 // loop continues so all invoice problems are reported together.
-                if (!TrySepararSerieNumealveRelraAlvic(numFactura, out string serieFacturaFichero, out long numealveRelraFichero))
+                if (!TrySepararSerieNumeroFacturaAlvic(numFactura, out string serieFacturaFichero, out long numeroFacturaFichero))
                 {
                     Errores.Add("La factura " + numFactura + " del fichero no tiene el formato esperado (serie + número).");
                     continue;
@@ -119,9 +119,9 @@ namespace Aplicacion.ViewModel
                 }
                 // Only a successful response that carries a document counts as already existing;
                 // an error response or an empty payload lets the import go ahead.
-                if (OAS.Uow.Docs.GetDoc(TipoDoc.FacturaVenta, serieFacturaFichero, numealveRelraFichero) is var yaExiste && yaExiste is not null && !yaExiste.Error && !string.IsNullOrEmpty(yaExiste.JsonObject))
+                if (OAS.Uow.Docs.GetDoc(TipoDoc.FacturaVenta, serieFacturaFichero, numeroFacturaFichero) is var yaExiste && yaExiste is not null && !yaExiste.Error && !string.IsNullOrEmpty(yaExiste.JsonObject))
                 {
-                    Errores.Add(string.Format("La factura {0}-{1} (fichero {2}) ya existe en Solrelor.", serieFacturaFichero, numealveRelraFichero, numFactura));
+                    Errores.Add(string.Format("La factura {0}-{1} (fichero {2}) ya existe en Solrelor.", serieFacturaFichero, numeroFacturaFichero, numFactura));
                 }
             }
 
@@ -456,7 +456,7 @@ namespace Aplicacion.ViewModel
         /// letras seguidas de dígitos, las letras son la serie de facturación y los dígitos el número. Si no
         /// termina en dígitos la referencia no es válida.
         /// </summary>
-        private static bool TrySepararSerieNumealveRelraAlvic(string numFactura, out string serie, out long numero)
+        private static bool TrySepararSerieNumeroFacturaAlvic(string numFactura, out string serie, out long numero)
         {
             serie = null;
             numero = 0;

@@ -1084,7 +1084,7 @@ namespace Aplicacion.Views
 
         private List<SerieNumero> GenerarFacturasDesdeListaAlbaranes(List<SerieNumero> listaNumerosAlbaranes, string seriePorDefecto)
         {
-            List<SerieNumero> listSerieNumealveRelrasGeneradas = new List<SerieNumero>();
+            List<SerieNumero> listSerieNumeroFacturasGeneradas = new List<SerieNumero>();
             
             return Model.GenerarFacturasDesdeListaAlbaranes(listaNumerosAlbaranes, seriePorDefecto);
         }
@@ -1700,7 +1700,7 @@ namespace Aplicacion.Views
                 Funciones.DoEvents();
                 OASView.SetStatusBar("Validando hoja de carga",appProgressVlaue: 20);
                 List<SerieNumero> listaNumerosAlbaranes = new List<SerieNumero>();
-                List<SerieNumero> listSerieNumealveRelrasGeneradas = new List<SerieNumero>();
+                List<SerieNumero> listSerieNumeroFacturasGeneradas = new List<SerieNumero>();
 
                 if (GuardarDato(false, false, true, false))
                 {
@@ -1746,14 +1746,14 @@ namespace Aplicacion.Views
                 {
                     Funciones.DoEvents();
                     OASView.SetStatusBar("Creando facturas de venta",appProgressVlaue: 80);
-                    listSerieNumealveRelrasGeneradas = this.GenerarFacturasDesdeListaAlbaranes(listaNumerosAlbaranes, serieFacturasPorDefecto);
+                    listSerieNumeroFacturasGeneradas = this.GenerarFacturasDesdeListaAlbaranes(listaNumerosAlbaranes, serieFacturasPorDefecto);
 
                     Funciones.DoEvents();
-                    if (listSerieNumealveRelrasGeneradas != null && listSerieNumealveRelrasGeneradas.Any())
+                    if (listSerieNumeroFacturasGeneradas != null && listSerieNumeroFacturasGeneradas.Any())
                     {
                         Task.Run(() =>
                         {
-                            this.ImprimirFacturas(listSerieNumealveRelrasGeneradas);
+                            this.ImprimirFacturas(listSerieNumeroFacturasGeneradas);
                         });
                     }
                 }

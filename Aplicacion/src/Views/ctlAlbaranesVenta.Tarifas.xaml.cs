@@ -116,10 +116,10 @@ namespace Aplicacion.Views
 
         private void lngNumero_ValueChanged(object sender, EventArgs e)
         {
-            ActualizaNumealveRelraEnLineas();
+            ActualizaNumeroFacturaEnLineas();
         }
 
-        private void ActualizaNumealveRelraEnLineas()
+        private void ActualizaNumeroFacturaEnLineas()
         {
             // Keeps every line's Serie and Numero in step with the header. This runs on number
             // changes and on series renumbering.
@@ -153,7 +153,7 @@ namespace Aplicacion.Views
             if ((ESTADO.Flag != EnumFlagsEstadoMantenimiento.Consultar) && (temp != null) && (_DatoActivo.ChangeTracker.State == ObjectState.Added))
             {
                 Model.GetNumeroLibreSeries(temp.Serie, TipoSerie.Ventas);
-                ActualizaNumealveRelraEnLineas();
+                ActualizaNumeroFacturaEnLineas();
 
                 // The active line is updated on its own because it need not be in Alb_venta_lineas
                 // yet.

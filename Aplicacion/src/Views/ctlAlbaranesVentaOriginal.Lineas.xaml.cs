@@ -371,10 +371,10 @@ namespace Aplicacion.Views
 
         private void lngNumero_ValueChanged(object sender, EventArgs e)
         {
-            ActualizaNumealveRelraEnLineas();
+            ActualizaNumeroFacturaEnLineas();
         }
 
-        private void ActualizaNumealveRelraEnLineas()
+        private void ActualizaNumeroFacturaEnLineas()
         {
             for (int i = 0; i < _DatoActivo.Alb_venta_lineas.Count; i++)
             {
@@ -414,7 +414,7 @@ namespace Aplicacion.Views
             if (ESTADO.Flag != EnumFlagsEstadoMantenimiento._CopiarRegistro && Ser.SelectedItem != null && _DatoActivo.ChangeTracker.State == ObjectState.Added)
             {
                 Model.GetNumeroLibreSeries(((Series_albaranes_venta)(Ser.SelectedItem)).Serie, TipoSerie.C_Alb_venta);
-                ActualizaNumealveRelraEnLineas();
+                ActualizaNumeroFacturaEnLineas();
                 _LineaActiva.Numero = _DatoActivo.Numero;
                 _LineaActiva.Serie = _DatoActivo.Serie;
             }

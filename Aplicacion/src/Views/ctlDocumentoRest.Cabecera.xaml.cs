@@ -43,7 +43,7 @@ namespace Aplicacion.Views
             if (_cargandoDatos) return;
 
             doc.Serie_numero_factura_sii =
-                Funciones.NumealveRelraSii(doc.Serie_fac_proveedor, doc.Numero_fac_proveedor);
+                Funciones.NumeroFacturaSii(doc.Serie_fac_proveedor, doc.Numero_fac_proveedor);
         }
 
         #region Fecha y cambio de precios

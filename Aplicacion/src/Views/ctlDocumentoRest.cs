@@ -404,16 +404,16 @@ namespace Aplicacion.Views
         {
             object item = e.Cell.Record?.DataItem;
             string csv = null, serieFactura = null;
-            long numealveRelra = 0;
-            if (item is BelteFen.DocConsultaCabeceraDto cab) { csv = cab.SII_CSV; serieFactura = cab.Serie; numealveRelra = cab.Numero; }
-            else if (item is BelteFen.DocConsultaLineaDto lin) { csv = lin.SII_CSV; serieFactura = lin.Serie; numealveRelra = lin.Numero; }
+            long numeroFactura = 0;
+            if (item is BelteFen.DocConsultaCabeceraDto cab) { csv = cab.SII_CSV; serieFactura = cab.Serie; numeroFactura = cab.Numero; }
+            else if (item is BelteFen.DocConsultaLineaDto lin) { csv = lin.SII_CSV; serieFactura = lin.Serie; numeroFactura = lin.Numero; }
             // Only rows with a non-blank SII_CSV are blocked. Rows of any other DTO type have no
             // CSV and are never cancelled.
             if (string.IsNullOrWhiteSpace(csv)) return;
             // The edit is cancelled before the warning is raised, so the cell never enters edit
             // mode for these rows.
             e.Cancel = true;
-            AvisaMotivoDiferido($"La factura {serieFactura}-{numealveRelra} ya está comunicada al SII (registro {csv}) y no se puede modificar desde el grid. Ábrala en la ficha o use la actualización masiva: quedará pendiente de volver a enviarla al SII.", "Edición en el grid");
+            AvisaMotivoDiferido($"La factura {serieFactura}-{numeroFactura} ya está comunicada al SII (registro {csv}) y no se puede modificar desde el grid. Ábrala en la ficha o use la actualización masiva: quedará pendiente de volver a enviarla al SII.", "Edición en el grid");
         }
 
         /// <summary>

@@ -335,7 +335,7 @@ namespace Aplicacion.Views
 
         private void RefrescaNFactSii(object sender, RoutedEventArgs e)
         {
-            _DatoActivo.Serie_numero_factura_sii = Funciones.NumealveRelraSii(_DatoActivo.Serie_fac_proveedor, _DatoActivo.Numero_fac_proveedor);
+            _DatoActivo.Serie_numero_factura_sii = Funciones.NumeroFacturaSii(_DatoActivo.Serie_fac_proveedor, _DatoActivo.Numero_fac_proveedor);
         }
         private void btnBuscaRaiz_Click(object sender, RoutedEventArgs e)
         {

@@ -274,11 +274,11 @@ namespace Aplicacion.Views
 
             // An empty Id list gives null, and the queries below then run with no WHERE over all
             // invoices and lines. This also happens on any tab not matched above.
-            string filtalveRelras = facturasIds != null && facturasIds.Any() ? string.Join(",", facturasIds.Select(x => $"'{x}'")) : null;
+            string filtroFacturas = facturasIds != null && facturasIds.Any() ? string.Join(",", facturasIds.Select(x => $"'{x}'")) : null;
 
             // Both statements run in one batch. Tables[0] holds the headers and Tables[1] holds
             // the lines.
-            DataSet dsResultado = OAS.Uow.BasesDeDatos.GetDataSet($"SELECT * FROM FacturasVenta{(filtalveRelras != null ? $" WHERE Id IN ({filtalveRelras})" : "")}; SELECT * FROM FacturasVentaLineas{(filtalveRelras != null ? $" WHERE Id_cabecera IN ({filtalveRelras})" : "")}");
+            DataSet dsResultado = OAS.Uow.BasesDeDatos.GetDataSet($"SELECT * FROM FacturasVenta{(filtroFacturas != null ? $" WHERE Id IN ({filtroFacturas})" : "")}; SELECT * FROM FacturasVentaLineas{(filtroFacturas != null ? $" WHERE Id_cabecera IN ({filtroFacturas})" : "")}");
             dsResultado.Tables[0].TableName = "FacturasVenta";
             DataSet ds = new DataSet();
             // A DataTable can belong to only one DataSet, so each table is copied into its own set

@@ -236,7 +236,7 @@ namespace Aplicacion.Views
       _LineaActiva.Numero = _DatoActivo.Numero;
     }
 
-    private void ActualizaNumealveRelraEnLineas()
+    private void ActualizaNumeroFacturaEnLineas()
     {
       // Every line takes the header series and number.
       for (int i = 0; i < _DatoActivo.Facturas_venta_lineas.Count; i++)

@@ -403,7 +403,7 @@ namespace Aplicacion.Views
                     doc.CopyEntityToDoc(factura);
 
                     string serie = doc.doc.Serie;
-                    long numealveRelra = doc.doc.Numero;
+                    long numeroFactura = doc.doc.Numero;
                     // In sequential mode only the first invoice of each series keeps the number it
                     // was generated with. Later invoices of that series take the number that
                     // follows the last one saved. Example: the first invoice of series A has 100;
@@ -416,8 +416,8 @@ namespace Aplicacion.Views
                         }
                         // After a failed save the entry for the series is not moved on, so the
                         // next invoice of that series reuses the same number.
-                        numealveRelra = proximoPorSerie[serie];
-                        doc.doc.Numero = numealveRelra;
+                        numeroFactura = proximoPorSerie[serie];
+                        doc.doc.Numero = numeroFactura;
                     }
 
                     // A document already stored under this series and number before saving cannot
@@ -425,7 +425,7 @@ namespace Aplicacion.Views
                     bool existiaAntes = true;
                     try
                     {
-                        existiaAntes = OAS.Uow.Docs.ExistDoc("FC", serie, numealveRelra);
+                        existiaAntes = OAS.Uow.Docs.ExistDoc("FC", serie, numeroFactura);
                     }
                     catch
                     {
@@ -458,7 +458,7 @@ namespace Aplicacion.Views
                     if (textoError == null && respuesta != null && !respuesta.Error)
                     {
                         // Se toma el número con el que realmente se ha guardado la factura
-                        long numeroGuardado = numealveRelra;
+                        long numeroGuardado = numeroFactura;
                         // The stored number is read from the response because the server may save
                         // under a different number from the one sent. If the JSON cannot be read,
                         // or yields null, the number that was sent is kept.
@@ -492,7 +492,7 @@ namespace Aplicacion.Views
                         {
                             // If the check itself throws, the invoice is treated as not saved and
                             // is reported as an error.
-                            yaExiste = !existiaAntes && OAS.Uow.Docs.ExistDoc("FC", serie, numealveRelra);
+                            yaExiste = !existiaAntes && OAS.Uow.Docs.ExistDoc("FC", serie, numeroFactura);
                         }
                         catch
                         {
@@ -503,11 +503,11 @@ namespace Aplicacion.Views
                             if (VM.EsNumeracionCorrelativa)
                             {
                                 // Ha guardado con su numero de serie: no debe reutilizarse ese numero
-                                proximoPorSerie[serie] = numealveRelra + 1;
+                                proximoPorSerie[serie] = numeroFactura + 1;
                             }
                             facturasGeneradas++;
-                            VM.Estados.Add($"Factura {serie}-{numealveRelra} generada");
-                            OAS.LogMessageToFile($"IMPORTAR EXCEL FACTURAS COMPRA - AVISO: respuesta de error pero la factura SÍ se ha guardado. {DescribeFactura(factura)} (nº {numealveRelra})");
+                            VM.Estados.Add($"Factura {serie}-{numeroFactura} generada");
+                            OAS.LogMessageToFile($"IMPORTAR EXCEL FACTURAS COMPRA - AVISO: respuesta de error pero la factura SÍ se ha guardado. {DescribeFactura(factura)} (nº {numeroFactura})");
                         }
                         else
                         {
@@ -545,9 +545,9 @@ namespace Aplicacion.Views
                 }
 
                 // Próximo número de factura (si esta en modo correlativo)
-                if (VM.EsNumeracionCorrelativa && !VM.NotHasLibalveRelra)
+                if (VM.EsNumeracionCorrelativa && !VM.NotHasLibroFactura)
                 {
-                    VM.NumealveRelra = OAS.Uow.Docs.GetNumeroLibreSeries(VM.LibalveRelra, TipoSerie.SERIE_FACTURA_COMPRA).ToLong();
+                    VM.NumeroFactura = OAS.Uow.Docs.GetNumeroLibreSeries(VM.LibroFactura, TipoSerie.SERIE_FACTURA_COMPRA).ToLong();
                 }
             }
             finally

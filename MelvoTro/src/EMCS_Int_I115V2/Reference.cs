@@ -262,7 +262,7 @@ namespace MelvoTro.EMCS_Int_I115V2 {
         
         private string regimenFiscalField;
         
-        private string numealveRelraField;
+        private string numeroFacturaField;
 
         private System.DateTime fechaFacturaField;
 
@@ -314,13 +314,13 @@ namespace MelvoTro.EMCS_Int_I115V2 {
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string NumealveRelra {
+        public string NumeroFactura {
             get {
-                return this.numealveRelraField;
+                return this.numeroFacturaField;
             }
             set {
-                this.numealveRelraField = value;
-                this.RaisePropertyChanged("NumealveRelra");
+                this.numeroFacturaField = value;
+                this.RaisePropertyChanged("NumeroFactura");
             }
         }
         

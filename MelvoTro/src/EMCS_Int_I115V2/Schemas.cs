@@ -557,7 +557,7 @@ namespace MelvoTro.EMCS_Int_I115V2 {
         
         private string regimenFiscalField;
         
-        private string numealveRelraField;
+        private string numeroFacturaField;
         
         private System.DateTime fechaFacturaField;
         
@@ -613,13 +613,13 @@ namespace MelvoTro.EMCS_Int_I115V2 {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string NumealveRelra {
+        public string NumeroFactura {
             get {
-                return this.numealveRelraField;
+                return this.numeroFacturaField;
             }
             set {
-                this.numealveRelraField = value;
-                this.RaisePropertyChanged("NumealveRelra");
+                this.numeroFacturaField = value;
+                this.RaisePropertyChanged("NumeroFactura");
             }
         }
         

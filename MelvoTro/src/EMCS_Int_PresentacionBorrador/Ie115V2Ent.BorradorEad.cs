@@ -289,7 +289,7 @@ namespace MelvoTro.EMCS_Int_PresentacionBorrador {
         
         private string regimenFiscalField;
         
-        private string numealveRelraField;
+        private string numeroFacturaField;
         
         private System.DateTime fechaFacturaField;
         
@@ -345,13 +345,13 @@ namespace MelvoTro.EMCS_Int_PresentacionBorrador {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string NumealveRelra {
+        public string NumeroFactura {
             get {
-                return this.numealveRelraField;
+                return this.numeroFacturaField;
             }
             set {
-                this.numealveRelraField = value;
-                this.RaisePropertyChanged("NumealveRelra");
+                this.numeroFacturaField = value;
+                this.RaisePropertyChanged("NumeroFactura");
             }
         }
         

@@ -16,7 +16,7 @@ namespace MelvoTro.Interno {
         
         private string regimenFiscalField;
         
-        private string numealveRelraField;
+        private string numeroFacturaField;
         
         private System.DateTime fechaFacturaField;
         
@@ -68,13 +68,13 @@ namespace MelvoTro.Interno {
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string NumealveRelra {
+        public string NumeroFactura {
             get {
-                return this.numealveRelraField;
+                return this.numeroFacturaField;
             }
             set {
-                this.numealveRelraField = value;
-                this.RaisePropertyChanged("NumealveRelra");
+                this.numeroFacturaField = value;
+                this.RaisePropertyChanged("NumeroFactura");
             }
         }
         

@@ -544,7 +544,7 @@ namespace MelvoTro.Interno
 
         private string regimenFiscalField;
 
-        private string numealveRelraField;
+        private string numeroFacturaField;
 
         private System.Nullable<System.DateTime> fechaFacturaField;
 
@@ -571,15 +571,15 @@ namespace MelvoTro.Interno
         public string TipoOrigenString { get { return _TipoOrigenString; } set { _TipoOrigenString = value; RaisePropertyChanged("TipoOrigenString"); tipoOrigenField = (TipoOrigenTipo)Enum.Parse(typeof(TipoOrigenTipo), "Item" + _TipoOrigenString); } }
             [System.Xml.Serialization.XmlIgnore]
         public string Tipo_documento { get { return _Tipo_documento; } set { _Tipo_documento = value;
-                // NumealveRelra is the two parts joined, e.g. "F" and "123" give "F123". Both
+                // NumeroFactura is the two parts joined, e.g. "F" and "123" give "F123". Both
                 // setters recompute it, so the order of entry does not matter, and a null part
-                // joins as empty. Setting NumealveRelra directly does not split it back.
-                NumealveRelra = Tipo_documento + Numero_documento;
+                // joins as empty. Setting NumeroFactura directly does not split it back.
+                NumeroFactura = Tipo_documento + Numero_documento;
                 RaisePropertyChanged("Tipo_documento");
             } }
         [System.Xml.Serialization.XmlIgnore]
         public string Numero_documento { get { return _Numero_documento; } set { _Numero_documento = value;
-                NumealveRelra = Tipo_documento + Numero_documento;
+                NumeroFactura = Tipo_documento + Numero_documento;
                 RaisePropertyChanged("Numero_documento");
             } }
 
@@ -656,16 +656,16 @@ namespace MelvoTro.Interno
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order = 3)]
-        public string NumealveRelra
+        public string NumeroFactura
         {
             get
             {
-                return this.numealveRelraField;
+                return this.numeroFacturaField;
             }
             set
             {
-                this.numealveRelraField = value;
-                this.RaisePropertyChanged("NumealveRelra");
+                this.numeroFacturaField = value;
+                this.RaisePropertyChanged("NumeroFactura");
             }
         }
 

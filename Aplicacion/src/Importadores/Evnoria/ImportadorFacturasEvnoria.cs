@@ -90,7 +90,7 @@ public class ImportadorFacturasEvnoria
         }
 
         _estado("Comprobando qué facturas de Evnoria ya están en Solrelor...");
-        List<FacturaCompraFicheroDto> importadas = OAS.Uow.FacturasCompra.GetFicherosImportados(new FiltalveRelrasCompraFicherosDto { Codigo_persona = _cfg.CodigoProveedor, Fecha_desde = _cfg.FechaDesdeDuplicados });
+        List<FacturaCompraFicheroDto> importadas = OAS.Uow.FacturasCompra.GetFicherosImportados(new FiltroFacturasCompraFicherosDto { Codigo_persona = _cfg.CodigoProveedor, Fecha_desde = _cfg.FechaDesdeDuplicados });
         if (importadas == null)
         {
             _error("No se ha podido consultar qué facturas están ya importadas. Se cancela la importación para no duplicar nada.");
