@@ -141,7 +141,7 @@ namespace Aplicacion
             grpCalidad, grupoDocumentosFirmaTableta, grpCalidadHomologacion, grpCalidadInformes, grpCalidadPrimas,
             barraVisitas, ribbonGrupoPresencia, barraAnviz,
             grupoDocumentos, grupoDocumentosFtp, grupoDocumentosFirmaTableta2,
-            menuZENLANIA_grp_zenlania, menuZENLANIA_grp_maquinas, menuZENLANIA_grp_operaciones,
+            menuSAT_grp_sat, menuSAT_grp_maquinas, menuSAT_grp_operaciones,
             grpMiNegocio, grpComercial, grpMiNegocioPowerBi;
 
         /// <summary>
@@ -436,13 +436,13 @@ namespace Aplicacion
             util_docs_web, util_upload_docs, ugdocumental_documentos_a_firmar2, Firmas_digitales_docs2;
 
         /// <summary>
-        /// Options of barraUGSAT. The menu_ZENLANIA_ prefix separates them from the machine and
+        /// Options of barraUGSAT. The menu_SAT_ prefix separates them from the machine and
         /// operation tables on BarraTablas and the marking entries on barraProduccion.
         /// </summary>
-        internal ButtonTool menu_ZENLANIA_ordenes_trabajo, menu_ZENLANIA_asignacion_trabajos, zenlania_informes_produccion,
-            menu_ZENLANIA_tablas_maquinas, menu_ZENLANIA_tablas_maquinas_operaciones,
-            menu_ZENLANIA_tablas_tipos_movimientos, menu_ZENLANIA_tablas_operaciones_grupos, menu_ZENLANIA_tablas_operaciones,
-            menu_ZENLANIA_Produccion_marcajes_operaciones, menu_ZENLANIA_Mantenimiento_marcajes, menu_ZENLANIA_Consulta_operaciones;
+        internal ButtonTool menu_SAT_ordenes_trabajo, menu_SAT_asignacion_trabajos, sat_informes_produccion,
+            menu_SAT_tablas_maquinas, menu_SAT_tablas_maquinas_operaciones,
+            menu_SAT_tablas_tipos_movimientos, menu_SAT_tablas_operaciones_grupos, menu_SAT_tablas_operaciones,
+            menu_SAT_Produccion_marcajes_operaciones, menu_SAT_Mantenimiento_marcajes, menu_SAT_Consulta_operaciones;
 
         /// <summary>
         /// Options of barraMiNegocio, all sharing MenuTablasClick.
@@ -1273,23 +1273,23 @@ namespace Aplicacion
                     ugdocumental_documentos_a_firmar2 = Opcion(nameof(ugdocumental_documentos_a_firmar2)),
                     Firmas_digitales_docs2 = Opcion(nameof(Firmas_digitales_docs2))));
 
-            // The field-service tab. Every option carries the menu_ZENLANIA_ prefix to stay apart from
+            // The field-service tab. Every option carries the menu_SAT_ prefix to stay apart from
             // the machine, operation and marking entries elsewhere.
             barraUGSAT = NuevaBarra(nameof(barraUGSAT),
-                menuZENLANIA_grp_zenlania = NuevoGrupo(nameof(menuZENLANIA_grp_zenlania),
-                    menu_ZENLANIA_ordenes_trabajo = Opcion(nameof(menu_ZENLANIA_ordenes_trabajo)),
-                    menu_ZENLANIA_asignacion_trabajos = Opcion(nameof(menu_ZENLANIA_asignacion_trabajos)),
-                    zenlania_informes_produccion = Opcion(nameof(zenlania_informes_produccion))),
-                menuZENLANIA_grp_maquinas = NuevoGrupo(nameof(menuZENLANIA_grp_maquinas),
-                    menu_ZENLANIA_tablas_maquinas = Opcion(nameof(menu_ZENLANIA_tablas_maquinas)),
-                    menu_ZENLANIA_tablas_maquinas_operaciones = Opcion(nameof(menu_ZENLANIA_tablas_maquinas_operaciones))),
-                menuZENLANIA_grp_operaciones = NuevoGrupo(nameof(menuZENLANIA_grp_operaciones),
-                    menu_ZENLANIA_tablas_tipos_movimientos = Opcion(nameof(menu_ZENLANIA_tablas_tipos_movimientos)),
-                    menu_ZENLANIA_tablas_operaciones_grupos = Opcion(nameof(menu_ZENLANIA_tablas_operaciones_grupos)),
-                    menu_ZENLANIA_tablas_operaciones = Opcion(nameof(menu_ZENLANIA_tablas_operaciones)),
-                    menu_ZENLANIA_Produccion_marcajes_operaciones = Opcion(nameof(menu_ZENLANIA_Produccion_marcajes_operaciones)),
-                    menu_ZENLANIA_Mantenimiento_marcajes = Opcion(nameof(menu_ZENLANIA_Mantenimiento_marcajes)),
-                    menu_ZENLANIA_Consulta_operaciones = Opcion(nameof(menu_ZENLANIA_Consulta_operaciones))));
+                menuSAT_grp_sat = NuevoGrupo(nameof(menuSAT_grp_sat),
+                    menu_SAT_ordenes_trabajo = Opcion(nameof(menu_SAT_ordenes_trabajo)),
+                    menu_SAT_asignacion_trabajos = Opcion(nameof(menu_SAT_asignacion_trabajos)),
+                    sat_informes_produccion = Opcion(nameof(sat_informes_produccion))),
+                menuSAT_grp_maquinas = NuevoGrupo(nameof(menuSAT_grp_maquinas),
+                    menu_SAT_tablas_maquinas = Opcion(nameof(menu_SAT_tablas_maquinas)),
+                    menu_SAT_tablas_maquinas_operaciones = Opcion(nameof(menu_SAT_tablas_maquinas_operaciones))),
+                menuSAT_grp_operaciones = NuevoGrupo(nameof(menuSAT_grp_operaciones),
+                    menu_SAT_tablas_tipos_movimientos = Opcion(nameof(menu_SAT_tablas_tipos_movimientos)),
+                    menu_SAT_tablas_operaciones_grupos = Opcion(nameof(menu_SAT_tablas_operaciones_grupos)),
+                    menu_SAT_tablas_operaciones = Opcion(nameof(menu_SAT_tablas_operaciones)),
+                    menu_SAT_Produccion_marcajes_operaciones = Opcion(nameof(menu_SAT_Produccion_marcajes_operaciones)),
+                    menu_SAT_Mantenimiento_marcajes = Opcion(nameof(menu_SAT_Mantenimiento_marcajes)),
+                    menu_SAT_Consulta_operaciones = Opcion(nameof(menu_SAT_Consulta_operaciones))));
 
             // The business-reports tab. mi_negocio_menu_powerbi is created with no items, because
             // NuevoMenu receives an empty params array and its loop adds nothing.

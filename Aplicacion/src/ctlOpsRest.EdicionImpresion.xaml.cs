@@ -277,26 +277,26 @@ namespace Aplicacion
         public void ImprimirOpLanzada(string serie, long numero)
         {
             Aplicacion.Views.Impresion.ImpresionOp Imprimir = new Aplicacion.Views.Impresion.ImpresionOp(this.ToString());
-            if (tipoOpOZenlania == TipoPantllaOpOZenlania.Ordenes_produccion)
+            if (tipoOpOSat == TipoPantllaOpOSat.Ordenes_produccion)
             {
                 Imprimir.ImprimirOpLanzada(serie, numero);
             }
-            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
+            else if (tipoOpOSat == TipoPantllaOpOSat.Sat)
             {
-                Imprimir.ImprimirOpZenlania(serie, numero);
+                Imprimir.ImprimirOpSat(serie, numero);
             }
         }
 
         public void ImprimirOpPropuesta(string serie, long numero)
         {
             Aplicacion.Views.Impresion.ImpresionOp Imprimir = new Aplicacion.Views.Impresion.ImpresionOp(this.ToString());
-            if (tipoOpOZenlania == TipoPantllaOpOZenlania.Ordenes_produccion)
+            if (tipoOpOSat == TipoPantllaOpOSat.Ordenes_produccion)
             {
                 Imprimir.ImprimirOpPropuesta(serie, numero);
             }
-            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
+            else if (tipoOpOSat == TipoPantllaOpOSat.Sat)
             {
-                Imprimir.ImprimirOpZenlania(serie, numero);
+                Imprimir.ImprimirOpSat(serie, numero);
             }
 
         }
@@ -304,13 +304,13 @@ namespace Aplicacion
         public void ImprimirOpCerrada(string serie, long numero)
         {
             Aplicacion.Views.Impresion.ImpresionOp Imprimir = new Aplicacion.Views.Impresion.ImpresionOp(this.ToString());
-            if (tipoOpOZenlania == TipoPantllaOpOZenlania.Ordenes_produccion)
+            if (tipoOpOSat == TipoPantllaOpOSat.Ordenes_produccion)
             {
                 Imprimir.ImprimirOpCerrada(serie, numero);
             }
-            else if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
+            else if (tipoOpOSat == TipoPantllaOpOSat.Sat)
             {
-                Imprimir.ImprimirOpZenlania(serie, numero);
+                Imprimir.ImprimirOpSat(serie, numero);
             }
         }
 
@@ -415,9 +415,9 @@ namespace Aplicacion
 
             if (serieNumero != null)
             {
-                if (tipoOpOZenlania == TipoPantllaOpOZenlania.Zenlania)
+                if (tipoOpOSat == TipoPantllaOpOSat.Sat)
                 {
-                    language.ImprimirOpZenlania(serieNumero.Serie, serieNumero.Numero);
+                    language.ImprimirOpSat(serieNumero.Serie, serieNumero.Numero);
                     return;
                 }
                 else

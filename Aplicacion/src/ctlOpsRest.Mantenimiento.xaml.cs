@@ -36,11 +36,11 @@ namespace Aplicacion
         /// is loaded for editing once the presenter, query and field layout are set up, because
         /// EditarPorSerieNumero relies on all three.
         /// </summary>
-        public ctlOpsRest(Globales.TipoPantllaOpOZenlania tipo = Globales.TipoPantllaOpOZenlania.Ordenes_produccion, string serie = null, long? numero = null)
+        public ctlOpsRest(Globales.TipoPantllaOpOSat tipo = Globales.TipoPantllaOpOSat.Ordenes_produccion, string serie = null, long? numero = null)
         {
             InitializeComponent();
 
-            tipoOpOZenlania = tipo;
+            tipoOpOSat = tipo;
             ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
             this.Presenter = new OpsRestPresenter(this);
 
@@ -106,11 +106,11 @@ namespace Aplicacion
         }
 
         /// <summary>
-        /// Para crear un OP desde un ZENLANIA esta es la manera de hacerlo.
+        /// Para crear un OP desde un SAT esta es la manera de hacerlo.
         /// </summary>
         public ctlOpsRest(string Serie, long Numero, short Linea) :
         
-        this(Globales.TipoPantllaOpOZenlania.Ordenes_produccion)
+        this(Globales.TipoPantllaOpOSat.Ordenes_produccion)
         {
             // Only stored here, because the presenter and grid are not ready to take a new order
             // yet. IniciaDatos reads the three values and calls CreacionOpDesdePedido.
@@ -120,7 +120,7 @@ namespace Aplicacion
         }
 
         /// <summary>
-        /// Para crear un OP desde peticion de extension de solicitud de material en ZENLANIA.
+        /// Para crear un OP desde peticion de extension de solicitud de material en SAT.
         /// </summary>
         public void CreacionOpDesdePedido(string Serie, long Numero, short Linea)
         {

@@ -28,9 +28,9 @@ namespace Aplicacion
     {
         #region Atributos
         /// <summary>
-        /// Para el tipo de pantalla (Producción o ZENLANIA).
+        /// Para el tipo de pantalla (Producción o SAT).
         /// </summary>
-        private TipoPantllaOpOZenlania tipoOpOZenlania;
+        private TipoPantllaOpOSat tipoOpOSat;
         /// <summary>
         /// Para conocer la otra pantalla del menú entre Ops y OpsMultiCentro.
         /// </summary>

@@ -612,7 +612,7 @@ namespace BelteFen{
         public string Estados_rvc_no_vinificar { get; set; }
         public bool? No_validar_lote_utilizado { get; set; }
         public bool? No_modificar_cod_barras_en_ft { get; set; }
-        public string rpt_op_zenlania { get; set; }
+        public string rpt_op_sat { get; set; }
         public bool? Servicio_rest { get; set; }
         /// <summary>
         /// Nullable int port. Int allows values outside 0 to 65535, and nothing here rejects them.

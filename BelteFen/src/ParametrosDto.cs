@@ -897,7 +897,7 @@ namespace BelteFen
         public bool? No_validar_lote_utilizado { get; set; }
         public bool? No_modificar_cod_barras_en_ft { get; set; }
         [StringLength(100)]
-        public string rpt_op_zenlania { get; set; }
+        public string rpt_op_sat { get; set; }
         public bool? Servicio_rest { get; set; }
         /// <summary>
         /// The port is a nullable int with no Range attribute. Values outside 0 through 65535 pass

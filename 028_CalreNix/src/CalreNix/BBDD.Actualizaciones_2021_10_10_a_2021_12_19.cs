@@ -674,7 +674,7 @@ namespace CalreNix
         public void Actualizacion_2021_12_12()
         {
             String sql = @"ALTER TABLE dbo.Parametros ADD
-	        rpt_op_zenlania nvarchar(100) NULL";
+	        rpt_op_sat nvarchar(100) NULL";
             this.db.ExecuteStoreCommand(sql);
         }
 

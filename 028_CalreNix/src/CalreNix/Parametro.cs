@@ -658,7 +658,7 @@ namespace CalreNix
         private string _estados_rvc_no_vinificar;
         private Nullable<bool> _no_validar_lote_utilizado;
         private Nullable<bool> _no_modificar_cod_barras_en_ft;
-        private string _rpt_op_zenlania;
+        private string _rpt_op_sat;
         private Nullable<bool> _servicio_rest;
         /// <summary>
         /// The port is a Nullable int, so it can be left unset.

@@ -530,7 +530,7 @@ namespace CalreNix
                     auxWhere += "  ||  it.Fk_arti_bonif_gobierno_gasoil LIKE '%" + sqlWhere + "%'";
                     auxWhere += "  ||  CAST( it.Fk_forma_pago_liq_con_rend AS System.String) LIKE '%" + sqlWhere + "%'";
                     auxWhere += "  ||  it.Estados_rvc_no_vinificar LIKE '%" + sqlWhere + "%'";
-                    auxWhere += "  ||  it.rpt_op_zenlania LIKE '%" + sqlWhere + "%'";
+                    auxWhere += "  ||  it.rpt_op_sat LIKE '%" + sqlWhere + "%'";
                     auxWhere += "  ||  CAST( it.Seres_ftp_port AS System.String) LIKE '%" + sqlWhere + "%'";
                     auxWhere += "  ||  it.rpt_diario_alb_cosecha LIKE '%" + sqlWhere + "%'";
                     auxWhere += "  ||  it.rpt_diario_liquidaciones LIKE '%" + sqlWhere + "%'";
@@ -902,7 +902,7 @@ namespace CalreNix
                     auxWhere += "  ||  it.Fk_arti_bonif_gobierno_gasoil LIKE '%" + sqlWhere + "%'";
                     auxWhere += "  ||  CAST( it.Fk_forma_pago_liq_con_rend AS System.String) LIKE '%" + sqlWhere + "%'";
                     auxWhere += "  ||  it.Estados_rvc_no_vinificar LIKE '%" + sqlWhere + "%'";
-                    auxWhere += "  ||  it.rpt_op_zenlania LIKE '%" + sqlWhere + "%'";
+                    auxWhere += "  ||  it.rpt_op_sat LIKE '%" + sqlWhere + "%'";
                     auxWhere += "  ||  CAST( it.Seres_ftp_port AS System.String) LIKE '%" + sqlWhere + "%'";
                     auxWhere += "  ||  it.rpt_diario_alb_cosecha LIKE '%" + sqlWhere + "%'";
                     auxWhere += "  ||  it.rpt_diario_liquidaciones LIKE '%" + sqlWhere + "%'";

@@ -707,18 +707,18 @@ public partial class Parametro : IObjectWithChangeTracker, System.ComponentModel
     /// exactly as written.
     /// </summary>
     [global::System.Runtime.Serialization.DataMemberAttribute()]
-    public string rpt_op_zenlania
+    public string rpt_op_sat
     {
         get
         {
-            return _rpt_op_zenlania;
+            return _rpt_op_sat;
         }
         set
         {
-            if (_rpt_op_zenlania != value)
+            if (_rpt_op_sat != value)
             {
-                _rpt_op_zenlania = value;
-                OnPropertyChanged("rpt_op_zenlania");
+                _rpt_op_sat = value;
+                OnPropertyChanged("rpt_op_sat");
             }
         }
     }

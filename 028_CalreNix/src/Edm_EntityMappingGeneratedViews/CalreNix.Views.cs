@@ -246,7 +246,7 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("r_recargo], T1.[Parametros.Tarifa19_aplicar_recargo], T1.[Parametros.Tarifa20_aplicar_recarg");
             builder.Append("o], T1.[Parametros.Hacer_liq_albs_con_rend], T1.[Parametros.Fk_forma_pago_liq_con_rend], ");
             builder.Append("T1.[Parametros.Estados_rvc_no_vinificar], T1.[Parametros.No_validar_lote_utilizado], T1.[P");
-            builder.Append("arametros.No_modificar_cod_barras_en_ft], T1.[Parametros.rpt_op_zenlania], T1.[Parametros.Servici");
+            builder.Append("arametros.No_modificar_cod_barras_en_ft], T1.[Parametros.rpt_op_sat], T1.[Parametros.Servici");
             builder.Append("o_rest], T1.[Parametros.Seres_ftp_port], T1.[Parametros.rpt_diario_alb_cosecha], T1.[Parame");
             builder.Append("tros.rpt_diario_liquidaciones], T1.[Parametros.Registro_productores_producto], T1.[Parametr");
             builder.Append("os.Nombre_etiqueta_caja], T1.[Parametros.Nombre_etiqueta_palet], T1.[Parametros.Tipo_sec_bo");
@@ -661,7 +661,7 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("], \r\n            T.Hacer_liq_albs_con_rend AS [Parametros.Hacer_liq_albs_con_rend], \r\n            T.Fk_forma_pago_liq_con_r");
             builder.Append("end AS [Parametros.Fk_forma_pago_liq_con_rend], \r\n            T.Estados_rvc_no_vinificar AS [Parametros.Estados_rvc_no_vinificar], \r\n     ");
             builder.Append("       T.No_validar_lote_utilizado AS [Parametros.No_validar_lote_utilizado], \r\n            T.No_modificar_cod_barr");
-            builder.Append("as_en_ft AS [Parametros.No_modificar_cod_barras_en_ft], \r\n            T.rpt_op_zenlania AS [Parametros.rpt_op_zenlania], \r\n            T.Servi");
+            builder.Append("as_en_ft AS [Parametros.No_modificar_cod_barras_en_ft], \r\n            T.rpt_op_sat AS [Parametros.rpt_op_sat], \r\n            T.Servi");
             builder.Append("cio_rest AS [Parametros.Servicio_rest], \r\n            T.Seres_ftp_port AS [Parametros.Seres_ftp_port], \r\n            T.rpt");
             builder.Append("_diario_alb_cosecha AS [Parametros.rpt_diario_alb_cosecha], \r\n            T.rpt_diario_liquidaciones AS [Parametros.rpt_d");
             builder.Append("iario_liquidaciones], \r\n            T.Registro_productores_producto AS [Parametros.Registro_productores_producto], \r\n   ");

@@ -803,7 +803,7 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("_con_rend], \r\n            T.Estados_rvc_no_vinificar AS [Parametro.Estados_rvc_n");
             builder.Append("o_vinificar], \r\n            T.No_validar_lote_utilizado AS [Parametro.No_validar");
             builder.Append("_lote_utilizado], \r\n            T.No_modificar_cod_barras_en_ft AS [Parametro.No");
-            builder.Append("_modificar_cod_barras_en_ft], \r\n            T.rpt_op_zenlania AS [Parametro.rpt_op_sa");
+            builder.Append("_modificar_cod_barras_en_ft], \r\n            T.rpt_op_sat AS [Parametro.rpt_op_sa");
             builder.Append("t], \r\n            T.Servicio_rest AS [Parametro.Servicio_rest], \r\n            T.");
             builder.Append("Seres_ftp_port AS [Parametro.Seres_ftp_port], \r\n            T.rpt_diario_alb_cos");
             builder.Append("echa AS [Parametro.rpt_diario_alb_cosecha], \r\n            T.rpt_diario_liquidaci");

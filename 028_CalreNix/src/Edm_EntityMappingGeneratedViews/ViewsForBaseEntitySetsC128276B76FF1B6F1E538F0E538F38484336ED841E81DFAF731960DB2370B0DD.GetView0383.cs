@@ -305,7 +305,7 @@ namespace Edm_EntityMappingGeneratedViews
                     "metros.Tarifa20_aplicar_recargo], T1.[Parametros.Hacer_liq_albs_con_rend], T1.[P" +
                     "arametros.Fk_forma_pago_liq_con_rend], T1.[Parametros.Estados_rvc_no_vinificar]," +
                     " T1.[Parametros.No_validar_lote_utilizado], T1.[Parametros.No_modificar_cod_barr" +
-                    "as_en_ft], T1.[Parametros.rpt_op_zenlania], T1.[Parametros.Servicio_rest], T1.[Parame" +
+                    "as_en_ft], T1.[Parametros.rpt_op_sat], T1.[Parametros.Servicio_rest], T1.[Parame" +
                     "tros.Seres_ftp_port], T1.[Parametros.rpt_diario_alb_cosecha], T1.[Parametros.rpt" +
                     "_diario_liquidaciones], T1.[Parametros.Registro_productores_producto], T1.[Param" +
                     "etros.Nombre_etiqueta_caja], T1.[Parametros.Nombre_etiqueta_palet], T1.[Parametr" +
@@ -809,7 +809,7 @@ namespace Edm_EntityMappingGeneratedViews
                     " [Parametros.Estados_rvc_no_vinificar], \r\n            T.No_validar_lote_utilizad" +
                     "o AS [Parametros.No_validar_lote_utilizado], \r\n            T.No_modificar_cod_ba" +
                     "rras_en_ft AS [Parametros.No_modificar_cod_barras_en_ft], \r\n            T.rpt_op" +
-                    "_zenlania AS [Parametros.rpt_op_zenlania], \r\n            T.Servicio_rest AS [Parametros.Se" +
+                    "_sat AS [Parametros.rpt_op_sat], \r\n            T.Servicio_rest AS [Parametros.Se" +
                     "rvicio_rest], \r\n            T.Seres_ftp_port AS [Parametros.Seres_ftp_port], \r\n " +
                     "           T.rpt_diario_alb_cosecha AS [Parametros.rpt_diario_alb_cosecha], \r\n  " +
                     "          T.rpt_diario_liquidaciones AS [Parametros.rpt_diario_liquidaciones], \r");

@@ -838,7 +838,7 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append(" AS [Parametro.Estados_rvc_no_vinificar], \r\n            T.No_validar_lote_utiliz");
             builder.Append("ado AS [Parametro.No_validar_lote_utilizado], \r\n            T.No_modificar_cod_b");
             builder.Append("arras_en_ft AS [Parametro.No_modificar_cod_barras_en_ft], \r\n            T.rpt_op");
-            builder.Append("_zenlania AS [Parametro.rpt_op_zenlania], \r\n            T.Servicio_rest AS [Parametro.Serv");
+            builder.Append("_sat AS [Parametro.rpt_op_sat], \r\n            T.Servicio_rest AS [Parametro.Serv");
             builder.Append("icio_rest], \r\n            T.Seres_ftp_port AS [Parametro.Seres_ftp_port], \r\n    ");
             builder.Append("        T.rpt_diario_alb_cosecha AS [Parametro.rpt_diario_alb_cosecha], \r\n      ");
             builder.Append("      T.rpt_diario_liquidaciones AS [Parametro.rpt_diario_liquidaciones], \r\n    ");

@@ -270,7 +270,7 @@ namespace Edm_EntityMappingGeneratedViews
                     "go], T1.[Parametros.Tarifa20_aplicar_recargo], T1.[Parametros.Hacer_liq_albs_con_r" +
                     "end], T1.[Parametros.Fk_forma_pago_liq_con_rend], T1.[Parametros.Estados_rvc_no_vi" +
                     "nificar], T1.[Parametros.No_validar_lote_utilizado], T1.[Parametros.No_modificar_c" +
-                    "od_barras_en_ft], T1.[Parametros.rpt_op_zenlania], T1.[Parametros.Servicio_rest], T1.[P" +
+                    "od_barras_en_ft], T1.[Parametros.rpt_op_sat], T1.[Parametros.Servicio_rest], T1.[P" +
                     "arametros.Seres_ftp_port], T1.[Parametros.rpt_diario_alb_cosecha], T1.[Parametros." +
                     "rpt_diario_liquidaciones], T1.[Parametros.Registro_productores_producto], T1.[Par" +
                     "ametros.Nombre_etiqueta_caja], T1.[Parametros.Nombre_etiqueta_palet], T1.[Paramet" +
@@ -937,7 +937,7 @@ namespace Edm_EntityMappingGeneratedViews
                     "\n" +
                     "            T.No_modificar_cod_barras_en_ft AS [Parametros.No_modificar_cod_barras_e" +
                     "n_ft], \r\n" +
-                    "            T.rpt_op_zenlania AS [Parametros.rpt_op_zenlania], \r\n" +
+                    "            T.rpt_op_sat AS [Parametros.rpt_op_sat], \r\n" +
                     "            T.Servicio_rest AS [Parametros.Servicio_rest], \r\n" +
                     "            T.Seres_ftp_port AS [Parametros.Seres_ftp_port], \r\n" +
                     "            T.rpt_diario_alb_cosecha AS [Parametros.rpt_diario_alb_cosecha], \r\n" +

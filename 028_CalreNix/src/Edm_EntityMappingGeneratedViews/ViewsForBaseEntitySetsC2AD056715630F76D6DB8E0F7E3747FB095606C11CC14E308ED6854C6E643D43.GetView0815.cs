@@ -219,7 +219,7 @@ namespace Edm_EntityMappingGeneratedViews
                     "T1.[Parametro.Tarifa18_aplicar_recargo], T1.[Parametro.Tarifa19_aplicar_recargo], " +
                     "T1.[Parametro.Tarifa20_aplicar_recargo], T1.[Parametro.Hacer_liq_albs_con_rend], " +
                     "T1.[Parametro.Fk_forma_pago_liq_con_rend], T1.[Parametro.Estados_rvc_no_vinificar], " +
-                    "T1.[Parametro.No_validar_lote_utilizado], T1.[Parametro.No_modificar_cod_barras_en_ft], T1.[Parametro.rpt_op_zenlania], " +
+                    "T1.[Parametro.No_validar_lote_utilizado], T1.[Parametro.No_modificar_cod_barras_en_ft], T1.[Parametro.rpt_op_sat], " +
                     "T1.[Parametro.Servicio_rest], T1.[Parametro.Seres_ftp_port], T1.[Parametro.rpt_diario_alb_cosecha], " +
                     "T1.[Parametro.rpt_diario_liquidaciones], T1.[Parametro.Registro_productores_producto], " +
                     "T1.[Parametro.Nombre_etiqueta_caja], T1.[Parametro.Nombre_etiqueta_palet], " +
@@ -740,7 +740,7 @@ namespace Edm_EntityMappingGeneratedViews
                     "            T.Estados_rvc_no_vinificar AS [Parametro.Estados_rvc_no_vinificar], \r\n" +
                     "            T.No_validar_lote_utilizado AS [Parametro.No_validar_lote_utilizado], \r\n" +
                     "            T.No_modificar_cod_barras_en_ft AS [Parametro.No_modificar_cod_barras_en_ft], \r\n" +
-                    "            T.rpt_op_zenlania AS [Parametro.rpt_op_zenlania], \r\n" +
+                    "            T.rpt_op_sat AS [Parametro.rpt_op_sat], \r\n" +
                     "            T.Servicio_rest AS [Parametro.Servicio_rest], \r\n" +
                     "            T.Seres_ftp_port AS [Parametro.Seres_ftp_port], \r\n" +
                     "            T.rpt_diario_alb_cosecha AS [Parametro.rpt_diario_alb_cosecha], \r\n" +

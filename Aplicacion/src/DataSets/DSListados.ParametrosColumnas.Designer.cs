@@ -1036,7 +1036,7 @@ namespace Aplicacion.DataSets {
             
             private global::System.Data.DataColumn columnNo_modificar_cod_barras_en_ft;
             
-            private global::System.Data.DataColumn columnrpt_op_zenlania;
+            private global::System.Data.DataColumn columnrpt_op_sat;
             
             private global::System.Data.DataColumn columnServicio_rest;
             

@@ -1034,8 +1034,8 @@ namespace Aplicacion.DataSets {
                 base.Columns.Add(this.columnNo_validar_lote_utilizado);
                 this.columnNo_modificar_cod_barras_en_ft = new global::System.Data.DataColumn("No_modificar_cod_barras_en_ft", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNo_modificar_cod_barras_en_ft);
-                this.columnrpt_op_zenlania = new global::System.Data.DataColumn("rpt_op_zenlania", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnrpt_op_zenlania);
+                this.columnrpt_op_sat = new global::System.Data.DataColumn("rpt_op_sat", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrpt_op_sat);
                 this.columnServicio_rest = new global::System.Data.DataColumn("Servicio_rest", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnServicio_rest);
                 this.columnSeres_ftp_port = new global::System.Data.DataColumn("Seres_ftp_port", typeof(int), null, global::System.Data.MappingType.Element);

@@ -534,7 +534,7 @@ namespace Aplicacion.DataSets {
                 this.columnEstados_rvc_no_vinificar = base.Columns["Estados_rvc_no_vinificar"];
                 this.columnNo_validar_lote_utilizado = base.Columns["No_validar_lote_utilizado"];
                 this.columnNo_modificar_cod_barras_en_ft = base.Columns["No_modificar_cod_barras_en_ft"];
-                this.columnrpt_op_zenlania = base.Columns["rpt_op_zenlania"];
+                this.columnrpt_op_sat = base.Columns["rpt_op_sat"];
                 this.columnServicio_rest = base.Columns["Servicio_rest"];
                 this.columnSeres_ftp_port = base.Columns["Seres_ftp_port"];
                 this.columnrpt_diario_alb_cosecha = base.Columns["rpt_diario_alb_cosecha"];

@@ -74,7 +74,7 @@ namespace Aplicacion.ParametrosArbol
                 Iso("Listados e informes/Producción", "Referencia ISO de lanzamiento de OP", "ISO_op_lanzamiento", "op lanzamiento"),
                 Rpt("Listados e informes/Producción", "Plantilla de cierre de OP", "rpt_op_cierre", "op cierre produccion"),
                 Iso("Listados e informes/Producción", "Referencia ISO de cierre de OP", "ISO_op_cierre", "op cierre"),
-                Rpt("Listados e informes/Producción", "Plantilla de orden ZENLANIA (mantenimiento)", "rpt_op_zenlania", "orden zenlania mantenimiento"),
+                Rpt("Listados e informes/Producción", "Plantilla de orden SAT (mantenimiento)", "rpt_op_sat", "orden sat mantenimiento"),
                 new OpcionTexto
                 {
                     Seccion = "Listados e informes/Producción",

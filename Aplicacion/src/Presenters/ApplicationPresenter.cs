@@ -65,7 +65,7 @@ namespace Aplicacion.Presenters
             { "tablas_conf_centros_series", new Pantalla("Series por centro", () => new ctlConfCentrosSeries()) },
             { "primas_articulo_maquina", new Pantalla("Primas por artículo y máquina", () => new ctlPrimasArticuloMaquina()) },
             { "tablas_tipos_movimientos", new Pantalla("Tipos de movimientos", () => new ctlTiposMovimientos()) },
-            { "menu_ZENLANIA_tablas_tipos_movimientos", new Pantalla("Tipos de movimientos", () => new ctlTiposMovimientos()) },
+            { "menu_SAT_tablas_tipos_movimientos", new Pantalla("Tipos de movimientos", () => new ctlTiposMovimientos()) },
             { "tablas_vias_publicas", new Pantalla("Vías públicas", () => new CtlViasPublicas()) },
             { "inmo_tipos_movimiento", new Pantalla("Tipos de movimiento de inmovilizado", () => new CtlTiposMovimientosInmovilizado()) },
             // La asistencia remota se pide y se vigila por sí misma (Pedir); no deja pantalla que abrir.
@@ -90,12 +90,12 @@ namespace Aplicacion.Presenters
             { "menu_personas_tipos", new Pantalla("Tipos de persona", () => new Aplicacion.Views.ctlTiposPersona()) },
             { "tablas_tipos_reparto", new Pantalla("Tipos de reparto", () => new Aplicacion.Views.ctlTiposReparto()) },
             { "tablas_maquinas", new Pantalla("Máquinas", () => new Aplicacion.Views.ctlMaquinas()) },
-            { "menu_ZENLANIA_tablas_maquinas", new Pantalla("Máquinas", () => new Aplicacion.Views.ctlMaquinas()) },
+            { "menu_SAT_tablas_maquinas", new Pantalla("Máquinas", () => new Aplicacion.Views.ctlMaquinas()) },
             { "tablas_motivos_devolucion", new Pantalla("Motivos de devolución", () => new Aplicacion.Views.ctlMotivosDevolucion()) },
             { "tablas_operaciones", new Pantalla("Operaciones", () => new Aplicacion.Views.ctlOperaciones()) },
-            { "menu_ZENLANIA_tablas_operaciones", new Pantalla("Operaciones", () => new Aplicacion.Views.ctlOperaciones()) },
+            { "menu_SAT_tablas_operaciones", new Pantalla("Operaciones", () => new Aplicacion.Views.ctlOperaciones()) },
             { "tablas_operaciones_grupos", new Pantalla("Grupos de operaciones", () => new Aplicacion.Views.ctlOperacionesGrupos()) },
-            { "menu_ZENLANIA_tablas_operaciones_grupos", new Pantalla("Grupos de operaciones", () => new Aplicacion.Views.ctlOperacionesGrupos()) },
+            { "menu_SAT_tablas_operaciones_grupos", new Pantalla("Grupos de operaciones", () => new Aplicacion.Views.ctlOperacionesGrupos()) },
             { "tablas_param_analisis_tipos", new Pantalla("Tipos de parámetros de análisis", () => new Aplicacion.Views.ctlParamAnalisisTipos()) },
             { "tablas_plantillas_calidad", new Pantalla("Plantillas de calidad", () => new Aplicacion.Views.ctlPlantillasCalidad()) },
             { "calidad_plantillas_homologacion", new Pantalla("Plantillas de homologación", () => new Aplicacion.Views.ctlPlantillasHomologacion()) },
@@ -199,7 +199,7 @@ namespace Aplicacion.Presenters
             // opsrest: las órdenes de producción (ctlOpsRest, también en su modo de órdenes de trabajo) y su cuadre.
             { "ordenes_produccion", new Pantalla("Órdenes de producción", () => new ctlOpsRest()) },
             { "ordenes_produccion_rest", new Pantalla("Órdenes de producción", () => new ctlOpsRest()) },
-            { "menu_ZENLANIA_ordenes_trabajo", new Pantalla("Órdenes de trabajo", () => new ctlOpsRest(Globales.TipoPantllaOpOZenlania.Zenlania)) },
+            { "menu_SAT_ordenes_trabajo", new Pantalla("Órdenes de trabajo", () => new ctlOpsRest(Globales.TipoPantllaOpOSat.Sat)) },
             { "ordenes_produccion_cuadre", new Pantalla("Cuadre de órdenes de producción", () => new Aplicacion.Views.ctlOpsCuadre()) },
             { "util_importar_fincas_dun_excel", new Pantalla("Importar fincas del DUN de Excel", () => new Aplicacion.Views.ctlImportarExcelFincas()) },
             // import: importadores de Excel de artículos y de facturas de compra, y las plantillas de actualización desde Excel.

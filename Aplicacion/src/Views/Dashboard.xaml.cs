@@ -42,7 +42,7 @@ namespace Aplicacion.Views
 
                 // Grey is set first so that an assigned shift profile's colour replaces it on
                 // weekends.
-                if (day.HolidayType == HolidayType.ZenlaniaOrSun)
+                if (day.HolidayType == HolidayType.SatOrSun)
                 {
                     background = new
                         System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Gray);
@@ -190,7 +190,7 @@ namespace Aplicacion.Views
                     // Indices 5 and 6 modulo 7 match the "Sa" and "Do" headers, because columns
                     // are laid out with the same i % 7 mapping.
                     if (index % 7 == 6 || index % 7 == 5)
-                    { newDay.HolidayType = HolidayType.ZenlaniaOrSun; }
+                    { newDay.HolidayType = HolidayType.SatOrSun; }
 
                     var linOps = calOp.Calendarios_operarios_lineas.FirstOrDefault(x => Extensores.ToDateTime(x.Fecha).Day == day && Extensores.ToDateTime(x.Fecha).Month == month);
                     if (linOps != null)

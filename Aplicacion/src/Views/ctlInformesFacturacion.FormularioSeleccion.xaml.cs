@@ -42,7 +42,7 @@ using Infragistics.Windows.DataPresenter;
 using AplicacionBase.Views.Controles;
 using NordeLin.Globales;
 using NordeLin.Helpers;
-using Aplicacion.ZENLANIA.NEGOCIO;
+using Aplicacion.SAT.NEGOCIO;
 using ExcelUG;
 using ObjectsDTO_Almacen;
 using ObjectsDTO_Articulos;

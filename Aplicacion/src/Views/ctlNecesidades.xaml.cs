@@ -494,7 +494,7 @@ namespace Aplicacion.Views
         /// </summary>
         private void Producir(NecesidadesProductosLinea linea, decimal CantidadPedirProducir)
         {
-            ctlOpsRest ctl = new ctlOpsRest(Globales.TipoPantllaOpOZenlania.Ordenes_produccion, null);
+            ctlOpsRest ctl = new ctlOpsRest(Globales.TipoPantllaOpOSat.Ordenes_produccion, null);
 
             CalreNix.Articulo entity = OAS.GetArticuloEntity(linea.Fk_articulo);
 

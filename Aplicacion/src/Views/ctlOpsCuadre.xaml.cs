@@ -102,7 +102,7 @@ namespace Aplicacion.Views
             // A double-click with no activated data row, such as on an empty grid, opens nothing.
             if (_filaActiva == null)
                 return;
-            var control = new ctlOpsRest(TipoPantllaOpOZenlania.Ordenes_produccion, _filaActiva.Serie, _filaActiva.Numero);
+            var control = new ctlOpsRest(TipoPantllaOpOSat.Ordenes_produccion, _filaActiva.Serie, _filaActiva.Numero);
             OASView.principal.AddPanel(
                 OASView.principal.Presenter.MenuName(control), control, "OP (nueva)", false);
         }

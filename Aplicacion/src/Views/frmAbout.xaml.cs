@@ -112,7 +112,7 @@ namespace Aplicacion.Views
             {
                 case "FT": return "Fichas técnicas";
                 case "ESCANER": return "Escáner";
-                case "ZENLANIA": return "ZENLANIA";
+                case "SAT": return "SAT";
                 case "DECA_QR": return "DeCA-QR";
                 // Unknown module codes are shown as received.
                 default: return codigo;

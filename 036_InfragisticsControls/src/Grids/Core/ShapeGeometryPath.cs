@@ -362,8 +362,8 @@ namespace Infragistics.Controls.Grids.Core
                     return Mod;
                 case "pin":
                     return Pin;
-                case "zenlania2":
-                    return Zenlania2;
+                case "sat2":
+                    return Sat2;
                 default:
                     return null;
             }
@@ -389,7 +389,7 @@ namespace Infragistics.Controls.Grids.Core
         /// </summary>
         internal static readonly Func<double, double, double, double> IfElse = (x, y, z) => x > 0 ? y : z;
         /// <summary>
-        /// Cat2 and Zenlania2 scale x by the cosine or sine of the direction of the vector (y, z).
+        /// Cat2 and Sat2 scale x by the cosine or sine of the direction of the vector (y, z).
         /// </summary>
         internal static readonly Func<double, double, double, double> Cat2 = (x, y, z) => x * Math.Cos(Math.Atan2(z, y));
         /// <summary>
@@ -401,7 +401,7 @@ namespace Infragistics.Controls.Grids.Core
         /// Clamps y into the range [x, z]. x is checked first, so if x &gt; z the result is z.
         /// </summary>
         internal static readonly Func<double, double, double, double> Pin = (x, y, z) => y < x ? x : y > z ? z : y;
-        internal static readonly Func<double, double, double, double> Zenlania2 = (x, y, z) => x * Math.Sin(Math.Atan2(z, y));
+        internal static readonly Func<double, double, double, double> Sat2 = (x, y, z) => x * Math.Sin(Math.Atan2(z, y));
 
         private static double ToRads(double sixyThousandsOfDegrees)
         {

@@ -9,7 +9,7 @@ namespace Aplicacion.Views.Impresion
 {
     /// <summary>
     /// Impresión de las órdenes de producción según su estado: la propuesta (componentes y lotes
-    /// propuestos), el lanzamiento, la orden cerrada (cierres y lotes reales) y la orden de Zenlania.
+    /// propuestos), el lanzamiento, la orden cerrada (cierres y lotes reales) y la orden de Sat.
     /// Cada informe recibe la cabecera y, como subinformes por posición, componentes, lotes propuestos,
     /// lotes reales, cierres y operaciones de la orden.
     /// </summary>
@@ -18,7 +18,7 @@ namespace Aplicacion.Views.Impresion
         public const string INFORME_OP_PROPUESTA = "OpPropuesta.rpt";
         public const string INFORME_OP_LANZADA = "OpLanzada.rpt";
         public const string INFORME_OP_CERRADA = "OpCerrada.rpt";
-        public const string INFORME_OP_ZENLANIA = "OpZenlania.rpt";
+        public const string INFORME_OP_SAT = "OpSat.rpt";
 
         /// <summary>Pantalla que imprime: guarda la configuración de impresora del informe.</summary>
         private readonly string _formRegistryKey;
@@ -34,7 +34,7 @@ namespace Aplicacion.Views.Impresion
 
         public void ImprimirOpCerrada(string serie, long numero) => Imprimir(INFORME_OP_CERRADA, OAS.Uow.Op.GetFull(serie, numero), serie, numero);
 
-        public void ImprimirOpZenlania(string serie, long numero) => Imprimir(INFORME_OP_ZENLANIA, OAS.Uow.Op.GetFull(serie, numero), serie, numero);
+        public void ImprimirOpSat(string serie, long numero) => Imprimir(INFORME_OP_SAT, OAS.Uow.Op.GetFull(serie, numero), serie, numero);
 
         /// <summary>Imprime la propuesta de cada orden de la lista, una tras otra.</summary>
         public void ImprimirOpsPropuestas(List<Guid> ids) => ImprimirVarias(INFORME_OP_PROPUESTA, ids);

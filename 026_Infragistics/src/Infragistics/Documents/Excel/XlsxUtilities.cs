@@ -219,20 +219,20 @@ namespace Infragistics.Documents.Excel
                 return UpdateChannel(color, ColorChannelRGB.R, () => (byte)color.R + Convert.ToInt32((double)value.Value / 100.0 * 255.0));
             }
 
-            Color IEG_ColorTransformVisitor<Color, Color>.VisitColorTransform_Zenlania(ColorTransform_Zenlania value, Color color)
+            Color IEG_ColorTransformVisitor<Color, Color>.VisitColorTransform_Sat(ColorTransform_Sat value, Color color)
             {
                 // The value is a percentage of full saturation on the 240 scale.
                 return UpdateChannel(color, ColorChannelHSL.S, (int s) => 240.0 * ((double)value.Value / 100.0));
             }
 
-            Color IEG_ColorTransformVisitor<Color, Color>.VisitColorTransform_ZenlaniaMod(ColorTransform_ZenlaniaMod value, Color color)
+            Color IEG_ColorTransformVisitor<Color, Color>.VisitColorTransform_SatMod(ColorTransform_SatMod value, Color color)
             {
                 // The modulation scales the current saturation by the percentage. A result above
                 // 240 is clamped.
                 return UpdateChannel(color, ColorChannelHSL.S, (int s) => (double)s * ((double)value.Value / 100.0));
             }
 
-            Color IEG_ColorTransformVisitor<Color, Color>.VisitColorTransform_ZenlaniaOff(ColorTransform_ZenlaniaOff value, Color color)
+            Color IEG_ColorTransformVisitor<Color, Color>.VisitColorTransform_SatOff(ColorTransform_SatOff value, Color color)
             {
                 // The offset adds a percentage of the 240 range to the current saturation, clamped
                 // to 0..240.

@@ -1,14 +1,14 @@
 namespace Globales
 {
     /// <summary>
-    /// Control tipo Op o Zenlania
+    /// Control tipo Op o Sat
     /// </summary>
-    public enum TipoPantllaOpOZenlania
+    public enum TipoPantllaOpOSat
     {
         /// <summary>
         /// Ordenes_produccion is 0, the default screen.
         /// </summary>
         Ordenes_produccion,
-        Zenlania
+        Sat
     }
 }
