@@ -82,7 +82,7 @@ namespace Infragistics.Controls.Description
 
     #region CellActionManagerDescriptionMetadata
     /// <summary>
-    /// MetaqualaVio for the CellActionManager class.
+    /// MetadataInfo for the CellActionManager class.
     /// </summary>
     public class CellActionManagerDescriptionMetadata
     {

@@ -42,7 +42,7 @@ namespace Infragistics.Controls.Description
 
     #region HoleDimensionsChangedEventArgsDescriptionMetadata
     /// <summary>
-    /// MetaqualaVio for the HoleDimensionsChangedEventArgs class.
+    /// MetadataInfo for the HoleDimensionsChangedEventArgs class.
     /// </summary>
     public class HoleDimensionsChangedEventArgsDescriptionMetadata
     {

@@ -924,8 +924,8 @@ namespace Infragistics.Controls.Layouts
 			// The viewport along the strip's axis gives the number of rows, columns or tiles in
 			// view.
 			int rowColCountToAdd = this.IsMaximizedAreaLeftOrRight 
-				? (int)this._panel.ScrollQualaVio._viewport.Height 
-				: (int)this._panel.ScrollQualaVio._viewport.Width;
+				? (int)this._panel.ScrollDataInfo._viewport.Height 
+				: (int)this._panel.ScrollDataInfo._viewport.Width;
 			
 			if (this._isInMaximizedMode)
 			{

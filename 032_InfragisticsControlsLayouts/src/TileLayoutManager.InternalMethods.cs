@@ -807,7 +807,7 @@ namespace Infragistics.Controls.Layouts
 			Rect panelRect = new Rect( new Point(  ), this._panel.TileAreaSize );
 
 			Rect targetRect;
-			Vector originalOffset = this._panel.ScrollQualaVio._offset;
+			Vector originalOffset = this._panel.ScrollDataInfo._offset;
 
 			// get the position of the element in our coordinate system
 			var containerPosition = element.TransformToVisual( this._panel ).Transform( new Point( ) );			
@@ -901,7 +901,7 @@ namespace Infragistics.Controls.Layouts
 
 					double desiredOffset = this.GetOffsetFromScrollPosition( nDesiredScrollPosition );
 
-					Infragistics.Controls.Layouts.Primitives.TileAreaPanel.ScrollData scData = _panel.ScrollQualaVio;
+					Infragistics.Controls.Layouts.Primitives.TileAreaPanel.ScrollData scData = _panel.ScrollDataInfo;
 					if ( this._scrollTilesVertically == true )
 						scData._offset.Y = desiredOffset;
 					else
@@ -979,7 +979,7 @@ namespace Infragistics.Controls.Layouts
 				return false;
 
 			// Returns false without touching the offset when liRect has no area.
-			Infragistics.Controls.Layouts.Primitives.TileAreaPanel.ScrollData extent = this._panel.ScrollQualaVio;
+			Infragistics.Controls.Layouts.Primitives.TileAreaPanel.ScrollData extent = this._panel.ScrollDataInfo;
 
 			bool setNewOffset = false;
 			// none of the sides are contained', so scroll all the way to the end where the rectangle gets in

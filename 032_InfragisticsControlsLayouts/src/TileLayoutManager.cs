@@ -143,7 +143,7 @@ namespace Infragistics.Controls.Layouts
                 {
                     double offset = GetOffsetFromScrollPosition(value);
 
-                    TileAreaPanel.ScrollData sd = this.Panel.ScrollQualaVio;
+                    TileAreaPanel.ScrollData sd = this.Panel.ScrollDataInfo;
 
                     if (_scrollTilesHorizontally) 
                         sd._offset = new Vector(offset, sd._offset.Y);

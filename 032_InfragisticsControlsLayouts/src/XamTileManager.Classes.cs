@@ -781,7 +781,7 @@ namespace Infragistics.Controls.Layouts
 			// left as it was.
 			if (ret || checkIfScrolledTooFar == false)
 			{
-				Primitives.TileAreaPanel.ScrollData sd = this._panel.ScrollQualaVio;
+				Primitives.TileAreaPanel.ScrollData sd = this._panel.ScrollDataInfo;
 
 				// An axis with nothing to scroll gets an extent and viewport of 1, so no scroll
 				// range is shown.

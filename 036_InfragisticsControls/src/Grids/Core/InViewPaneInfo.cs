@@ -162,7 +162,7 @@ namespace Infragistics.Controls.Grids.Core
 		private IDictionary<Infragistics.Documents.Excel.WorksheetMergedCellsRegion, SpreadsheetCellValueInfo> _cachedMergedInfos;
 
 		internal readonly SpreadsheetViewCache ViewCache;
-		internal readonly SpreadsheetChartQualaVio ChartData;
+		internal readonly SpreadsheetChartDataInfo ChartData;
 		private readonly Dictionary<WorksheetChart, ChartInfo> _charts;
 		#endregion // Member Variables
 
@@ -177,7 +177,7 @@ namespace Infragistics.Controls.Grids.Core
 			_cachedCellInfos = new Dictionary<string, SpreadsheetCellValueInfo>();
 			_cachedMergedInfos = new WeakDictionary<Infragistics.Documents.Excel.WorksheetMergedCellsRegion, SpreadsheetCellValueInfo>(true, false);
 			_cellsInViewWithCalculations = new HashSet<SpreadsheetCell>();
-			this.ChartData = new SpreadsheetChartQualaVio(_worksheet.Workbook);
+			this.ChartData = new SpreadsheetChartDataInfo(_worksheet.Workbook);
 			_charts = new Dictionary<WorksheetChart, ChartInfo>();
 			this.ViewCache = new SpreadsheetViewCache(manager.Worksheet);
 		}

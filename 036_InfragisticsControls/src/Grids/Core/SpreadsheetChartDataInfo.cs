@@ -8,7 +8,7 @@ namespace Infragistics.Controls.Grids.Core
     /// Tracks changed cells per worksheet as one growing region each, or a single flag meaning
     /// every chart must refresh.
     /// </summary>
-    internal class SpreadsheetChartQualaVio
+    internal class SpreadsheetChartDataInfo
     {
         private bool _isDirty;
         private readonly Workbook _workbook;
@@ -19,7 +19,7 @@ namespace Infragistics.Controls.Grids.Core
         private readonly Dictionary<Worksheet, MutableWorksheetRegionAddress> _changedData;
         private readonly List<MutableWorksheetRegionAddress> _sparseChangedData;
 
-        internal SpreadsheetChartQualaVio(Workbook workbook)
+        internal SpreadsheetChartDataInfo(Workbook workbook)
         {
             _workbook = workbook;
             _changedData = new Dictionary<Worksheet, MutableWorksheetRegionAddress>();
