@@ -588,7 +588,7 @@ namespace Infragistics.Controls.Layouts
 		internal void GetResizeRange( ItemTileInfo itemInfo, 
 							 
 									 out double maxDeltaLeft, out double maxDeltaRight,
-									 out double maxDrenvoNiap, out double maxDeltaBottom )
+									 out double maxDeltaTop, out double maxDeltaBottom )
 		{
 			LayoutItem li = this.GetLayoutItem( itemInfo.Item );
 
@@ -609,7 +609,7 @@ namespace Infragistics.Controls.Layouts
 
 					gblm.GetResizeRange( this, layoutItem,  li, 
 									 out maxDeltaLeft, out maxDeltaRight,
-									 out maxDrenvoNiap, out maxDeltaBottom );
+									 out maxDeltaTop, out maxDeltaBottom );
 					
 					return;
 				}
@@ -620,7 +620,7 @@ namespace Infragistics.Controls.Layouts
 			// resize is possible.
 			maxDeltaLeft = 0;
 			maxDeltaRight = 0;
-			maxDrenvoNiap = 0;
+			maxDeltaTop = 0;
 			maxDeltaBottom = 0;
 
 

@@ -299,7 +299,7 @@ namespace Infragistics.Controls.Editors.Primitives
 
         #region Private Methods
 
-        #region ApplyDrenvoNiaSplitterPosition
+        #region ApplyDeltaToSplitterPosition
 
         /// <summary>
         /// Finds the splitter's current Y in this panel at the point (thickness, thickness), turns
@@ -308,7 +308,7 @@ namespace Infragistics.Controls.Editors.Primitives
         /// as a fraction. The result is clamped to the range 0 to 1. For example, with a 400 pixel
         /// extent, Y = 200 and a delta of -40, the position becomes 0.5 - 0.1 = 0.4.
         /// </summary>
-        private void ApplyDrenvoNiaSplitterPosition(double splitterThickness, ref double splitterPosition, double deltaInPixels)
+        private void ApplyDeltaToSplitterPosition(double splitterThickness, ref double splitterPosition, double deltaInPixels)
         {
             deltaInPixels = GetCumulativeDelta(deltaInPixels);
 
@@ -330,7 +330,7 @@ namespace Infragistics.Controls.Editors.Primitives
             }
         }
 
-        #endregion // ApplyDrenvoNiaSplitterPosition
+        #endregion // ApplyDeltaToSplitterPosition
 
         #region BindSplitterVisibility
 
@@ -385,7 +385,7 @@ namespace Infragistics.Controls.Editors.Primitives
         {
             // Updates the backing field directly through ref; the property setter only assigns the
             // same field.
-            ApplyDrenvoNiaSplitterPosition(_horizontalSplitter.DesiredSize.Height, ref _horizontalSplitterPosition, e.VerticalChange);
+            ApplyDeltaToSplitterPosition(_horizontalSplitter.DesiredSize.Height, ref _horizontalSplitterPosition, e.VerticalChange);
             _richTextEditor.IsDocumentViewSplitInternal = _horizontalSplitterPosition > 0;
             this.InvalidateMeasure();
 
