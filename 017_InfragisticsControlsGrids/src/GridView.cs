@@ -163,7 +163,6 @@ namespace Infragistics.Controls.Grids
 
             #region TopLeftCornerControl arrange
 
-            // TFS99140
             // Use the render size of the field chooser panel instead of its
             // DesiredSize since we don't want to introduce overlapping of panel 
             // when an element (like scrollbar) shows up or hides
@@ -288,7 +287,6 @@ namespace Infragistics.Controls.Grids
             double columnsAvailableWidth = availableSize.Width;
             if (!double.IsPositiveInfinity(availableSize.Width))
             {
-                // TFS98567
                 // Don't set to zero so we can account for the additional measure pass
                 // if we end up we more columns than will fit in a single pass.
                 columnsAvailableWidth = availableSize.Width - rowsHeaderColumnWidth;

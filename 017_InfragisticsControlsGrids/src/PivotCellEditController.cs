@@ -121,11 +121,11 @@ namespace Infragistics.Controls.Grids
                 Editor = TextEditor,
                 CustomEditor = CustomEditor
             };
-            // BR09136 : Adding events for cell editing 
+            // Adding events for cell editing
             // Change the value based on new data if it is set.
             if (pivotGrid.OnCellEditing(eventArgs)) // if impelemented from client and returns true then return
             {
-                // BR11294: // if the changes are not updated even if we cancelling the eventArg then
+                // if the changes are not updated even if we cancelling the eventArg then
                 // this will force to update it
                 if (force == false)
                 {
@@ -150,7 +150,7 @@ namespace Infragistics.Controls.Grids
                 value1 = GetObject((edit.Value == null) ? string.Empty : edit.Value.ToString(), pivotGrid.DataSource.Result.Cells[rowIndex, columnIndex].Value);
             }
 
-            // BR09136 : Adding events for cell editing 
+            // Adding events for cell editing
             // Change the value based on new data if it is set.
             if (_isValidValue) // set the edit value only if it is valid
             {
@@ -287,14 +287,14 @@ namespace Infragistics.Controls.Grids
                     RowIndex = rowIndex,
                     Measure = (IMeasure)measure
                 };
-                // BR09136 : Adding events for cell editing
+                // Adding events for cell editing
                 pivotGrid.OnCellEnterEdit(eventArgs);
                 // IsEditing is set only after CellEnterEdit, so a handler can supply a
                 // CustomEditor through the event arguments.
                 pivotCell.IsEditing = true;
                 if (eventArgs.CustomEditor == null)
                 {
-                    // BR09754 : Change the text editing logic to also respect the Editor Style.
+                    // Change the text editing logic to also respect the Editor Style.
                     TextEditor.Style = pivotCell.Grid.EditorStyle;
                     ((PivotCellControl)pivotCell.Control).AttachEditor(TextEditor);
                 }

@@ -105,7 +105,7 @@ namespace Infragistics.Controls.Grids
 
         protected override Size ArrangeOverride(Size finalSize)
         {
-            // TFS106028 - optimization
+            // optimization
             // pass the finalSize into the base method
             base.ArrangeOverride(finalSize);
 
@@ -133,7 +133,7 @@ namespace Infragistics.Controls.Grids
 			this._nonReleasedRows.Clear();
 
 
-			// TFS106028 - optimization
+			// optimization
 			// use the finalSize when preparing the arrangement rect
 			var verticalScrollBar = this.ScrollInfo.VerticalScrollBar;
 			double verticalOffset = 0;
@@ -211,7 +211,6 @@ namespace Infragistics.Controls.Grids
                 while (yRowsBottom < availableSize.Height &&
                     i < this.Grid.DataRows.Count)
                 {
-					// TFS84849 
 					// Support keeping first hit table hidden until the second hit table is fully loaded
 					if (!this.GridLayout.Rows[i].IsVisible &&
 						i > 0 && !this.GridLayout.Rows[i - 1].IsVisible)
@@ -231,7 +230,7 @@ namespace Infragistics.Controls.Grids
                     {
                         double remainder = verticalScrollBar.Value - (int)verticalScrollBar.Value;
 
-                        // TFS123854 - Optimization - prevent scaling calculation if we don't need to
+                        // Optimization - prevent scaling calculation if we don't need to
                         if (remainder == 0)
                             yRowsBottom += row.Height;
                         else

@@ -61,7 +61,7 @@ namespace Infragistics.Controls.Grids
             // another cell's session.
             if (PivotCellEditController.TextEditor != this && PivotCellEditController.CustomEditor != this)
                 return;
-            // BR09136 : Adding events for cell editing
+            // Adding events for cell editing
             if (acceptChanges == true)
             {
                 PivotCellEditController.ApplyChanges(force);

@@ -207,7 +207,7 @@ namespace Infragistics.Controls.Grids
 			}
 			set
 			{
-				// The setter needs to do nothing (Issue # 105568)
+				// The setter needs to do nothing
 			}
 		}
 

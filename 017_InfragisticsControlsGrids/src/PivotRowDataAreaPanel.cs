@@ -142,7 +142,7 @@ namespace Infragistics.Controls.Grids
         /// <returns>The size that is required after the panel arranges its content.</returns>
         protected override Size ArrangeOverride(Size finalSize)
         {
-            // TFS106028 - optimization
+            // optimization
             // pass the finalSize into the base method
             base.ArrangeOverride(finalSize);
 
@@ -176,7 +176,7 @@ namespace Infragistics.Controls.Grids
 			this._nonReleasedRows.Clear();
 
 
-			// TFS106028 - optimization
+			// optimization
 			// use the finalSize when preparing the arrangement rect
 			var verticalScrollBar = this.ScrollInfo.VerticalScrollBar;
 			double verticalOffset = 0;
@@ -240,7 +240,7 @@ namespace Infragistics.Controls.Grids
 			this.GridLayout.IsBlockRowsMeasure = true;
 			bool isAvailableHeightChange = false;
 
-			// TFS103883 - Count based optimization
+			// Count based optimization
 			// if our actual available height has changed then we will need to 
 			// recalculate the vertical scroll maximum, so set a flag here for use later
 			if (this._previousDimension != availableSize.Height)

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace Infragistics.Controls.Grids
 {
-    // BR08270 : Expose the Label and String properties on the XamPivotGrid
+    // Expose the Label and String properties on the XamPivotGrid
     /// <summary>
     /// Group of string values used internally in a control. Can be used to replace the string that are generaly used inside the XamPivotGrid.
     /// </summary>
@@ -16,7 +16,7 @@ namespace Infragistics.Controls.Grids
 	{
 		#region Member Variables
 
-		// BR08270 : Expose the Label and String properties on the XamPivotGrid
+		// Expose the Label and String properties on the XamPivotGrid
         private string _emptyMeasuresAreaText;
         private string _cellTotalText;
         private string _columnsAreaBackgroundText;
@@ -36,7 +36,7 @@ namespace Infragistics.Controls.Grids
         private string _databasesDropDownInitialText;
         private string _measureGroupsDropDownInitialText;
 
-        // BR08218 : Measure filtering.
+        // Measure filtering.
         private string _measureFilterText;
         private string _measureFilterAllText;
         private string _measureFilterAnyText;
@@ -48,7 +48,7 @@ namespace Infragistics.Controls.Grids
         private string _measureFilterDisabled;
         private string _measureFilterEnable;
 
-        //BR09171 : Label filtering.
+        // Label filtering.
         private string _labelFilterAddButtonText;
         private string _labelFilterAllText;
         private string _labelFilterAnyText;
@@ -63,7 +63,7 @@ namespace Infragistics.Controls.Grids
 		/// </summary>
 		public PivotStringSettings()
 		{
-            // BR08270 : Expose the Label and String properties on the XamPivotGrid
+            // Expose the Label and String properties on the XamPivotGrid
             _emptyMeasuresAreaText = Resources.GetString("EmptyMeasuresAreaText");
             // Every default is read from resources once, here, so later changes take effect only
             // through the setters. CellTotal, SelectAll and DeferredUpdateLayoutCheckBoxLabel use
@@ -86,7 +86,7 @@ namespace Infragistics.Controls.Grids
             _databasesDropDownInitialText = Resources.GetString("DatabasesDropDownInitialText");
             _measureGroupsDropDownInitialText = Resources.GetString("MeasureGroupsDropDownInitialText");
 
-            // BR08218 : Measure filtering.
+            // Measure filtering.
             _measureFilterText = Resources.GetString("MeasureFilterText");
             _measureFilterAllText = Resources.GetString("MeasureFilterAllText");
             _measureFilterAnyText = Resources.GetString("MeasureFilterAnyText");
@@ -98,7 +98,7 @@ namespace Infragistics.Controls.Grids
             _measureFilterDisabled = Resources.GetString("MeasureFilterDisabled");
             _measureFilterEnable = Resources.GetString("MeasureFilterEnable");
 
-            //BR09171 : Label filtering.
+            // Label filtering.
             _labelFilterAddButtonText = Resources.GetString("LabelFilterAddButtonText");
             _labelFilterAllText = Resources.GetString("LabelFilterAllText");
             _labelFilterAnyText = Resources.GetString("LabelFilterAnyText");
@@ -130,7 +130,7 @@ namespace Infragistics.Controls.Grids
 
 		#endregion
 
-        // BR08270 : Expose the Label and String properties on the XamPivotGrid
+        // Expose the Label and String properties on the XamPivotGrid
         #region Properties
 
         #region Public Properties
@@ -471,7 +471,7 @@ namespace Infragistics.Controls.Grids
         }
 
         /// <summary>
-        /// BR08270 : Expose the Label and String properties on the XamPivotGrid
+        /// Expose the Label and String properties on the XamPivotGrid
         /// Gets or sets the initial text displayed in the databases dropdown.
         /// </summary>
         public string DatabasesDropDownInitialText
@@ -492,7 +492,7 @@ namespace Infragistics.Controls.Grids
         }
 
         /// <summary>
-        /// BR08270 : Expose the Label and String properties on the XamPivotGrid
+        /// Expose the Label and String properties on the XamPivotGrid
         /// Gets or sets the initial text displayed in the measure group dropdown
         /// </summary>
         public string MeasureGroupsDropDownInitialText
@@ -513,7 +513,7 @@ namespace Infragistics.Controls.Grids
             }
         }
 
-        // BR08218 : Measure filtering.
+        // Measure filtering.
         /// <summary>
         /// Gets or sets the text of the measure filter.
         /// </summary>
@@ -683,7 +683,7 @@ namespace Infragistics.Controls.Grids
                 }
             }
         }
-        // BR09171 : Label filtering
+        // Label filtering
         /// <summary>
         /// Gets or sets the add button text of the label filter
         /// </summary>

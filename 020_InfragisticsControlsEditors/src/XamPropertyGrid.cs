@@ -2099,7 +2099,7 @@ namespace Infragistics.Controls.Editors
             }
 
             //using the smallest list determine the union of the property lists
-            //TFS24469 - PropertyGridPropertyItem or field will not be added to the property grid if there are no public properties in the source object
+            // PropertyGridPropertyItem or field will not be added to the property grid if there are no public properties in the source object
             Dictionary<string, PropertyGridPropertyItem> smallestPropertyLookupTable = null;
             // Start the search from the table with the fewest entries. Only keys in that table can
             // be present in every table, so checking its keys against the others finds the
@@ -2392,7 +2392,7 @@ namespace Infragistics.Controls.Editors
                 {
                     if (this.SelectedObjects != null && _currentGeneratedPropertyItems != null && this.FlatItemList.Count > 0)
                     {
-                        //TFS15915 - select based on the default property value itself within the source object
+                        // select based on the default property value itself within the source object
                         if (this.SelectedObjects != null && this.SelectedObjects.Length > 0)
                         {
                             // The first selected object's DefaultPropertyAttribute value is

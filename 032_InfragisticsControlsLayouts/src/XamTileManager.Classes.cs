@@ -701,7 +701,6 @@ namespace Infragistics.Controls.Layouts
 
 		private bool UpdateScrollingInfo(GridBagLayoutManager gbl, Size preferredSize, bool isScrollingTilesVertically, bool checkIfScrolledTooFar)
 		{
-			// TFS 154063
 			this._scrollTilesVertically = false;
 			this._scrollTilesHorizontally = false;
 
@@ -717,7 +716,7 @@ namespace Infragistics.Controls.Layouts
 			else
 			{
 				calculateFullSize = this._owningManager.NormalModeSettingsSafe.ShowAllTiles;
-                // TFS187639 We want to calculate the full size when all tiles are shown.
+                // We want to calculate the full size when all tiles are shown.
 				showAll = calculateFullSize || this._tileLayoutOrder == TileLayoutOrder.UseExplicitRowColumnOnTile;
 			}
 
@@ -730,7 +729,7 @@ namespace Infragistics.Controls.Layouts
 			}
 			else
 			{
-				// TFS 178997 - make sure these are clear so we don't clear more items than should be.
+				// make sure these are clear so we don't clear more items than should be.
 				this._scrollPositionOfLastArrangedItem = this._sparseArray.ScrollCount - 1;
             }
 

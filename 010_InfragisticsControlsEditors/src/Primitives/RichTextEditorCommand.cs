@@ -197,7 +197,7 @@ namespace Infragistics.Controls.Editors.Primitives
             // Reached only when a case broke out or the type is not listed. The source is marked
             // handled even though the command cannot run, so the input is not passed on.
             if (this.CommandSource != null)
-                this.CommandSource.Handled = true; // This addresses BR23612
+                this.CommandSource.Handled = true;
 
             return false;
         }
@@ -531,7 +531,7 @@ namespace Infragistics.Controls.Editors.Primitives
             // Reached after every handled type and after the default case, so the source is always
             // marked handled when an editor was supplied.
             if (this.CommandSource != null)
-                this.CommandSource.Handled = true; // This addresses BR23612 
+                this.CommandSource.Handled = true;
 
             base.Execute(parameter);
         }

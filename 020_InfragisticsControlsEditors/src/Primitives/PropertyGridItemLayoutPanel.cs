@@ -76,7 +76,7 @@ namespace Infragistics.Controls.Editors.Primitives
 		{
 			var columnResizeThumb = this.PropertyGrid.ColumnResizeThumb;
 
-			// TFS82216 - support the UseAllAvailableWidthForDropdown property
+			// support the UseAllAvailableWidthForDropdown property
 			// gets the useAllAvailableWidthForDropdown property is only needed right now for the brush editor 
 			// which provides special handling where the dropdown visual can stretch accross the grid when its
 			// editor is active
@@ -300,7 +300,7 @@ namespace Infragistics.Controls.Editors.Primitives
 				recyclingManager.EndLayout(this.OnElementDiscardedForItem);
 			}
 
-			// TFS81830 - moved this logic down here
+			// moved this logic down here
 
 			if (this._measureOverrideLayoutMetricsChanged == null)
 			{
@@ -331,7 +331,7 @@ namespace Infragistics.Controls.Editors.Primitives
 			// Re-estimates unmeasured item heights only when metrics changed, which keeps repeated
 			// measures cheap.
 			if (this._measureOverrideLayoutMetricsChanged.Value)
-				this.UpdateItemMetrics(); // TFS81830 - This should only occur when the view state changes
+				this.UpdateItemMetrics(); // This should only occur when the view state changes
 
 			// if the height is unconstrained or the panel's desired height is less than that provided set it as desired
 			if (double.IsInfinity(availableSize.Height) || height < availableSize.Height)
@@ -725,11 +725,11 @@ namespace Infragistics.Controls.Editors.Primitives
 			var eh = this.EstimatedItemHeight;
 			var visibleItemCount = flatItemList.TotalDisplayableItemsThatAreVisible;
 
-			// TFS85133 - only update the aggregate info for the flaticemlist if the number of items that need an estimate
+			// only update the aggregate info for the flaticemlist if the number of items that need an estimate
 			// is relatively small (i.e. less than 20%). From our testing it was having an adverse affect on scrolling perf
 			// due to all the extra aggregate info creation that was taking place (particularly with a large number of collapesd items).
 			// also moved the final call to InvalidateAggregateInfoOnAllNodes that was in the loop to the end of this method.
-			// TFS81830 - Moved out of the arrange logic.
+			// Moved out of the arrange logic.
 			//
 			int countNeedingMeasure = visibleItemCount - flatItemList.TotalDisplayableItemsWithActualHeight;
 			// Invalidates nodes one by one only when fewer than 20% of visible items still need an

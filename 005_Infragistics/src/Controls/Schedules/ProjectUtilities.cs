@@ -808,7 +808,7 @@ namespace Infragistics.Controls.Schedules
                         // Index values can be compared among siblings.
                         for (; t1.Parent != t2.Parent; t1 = t1.Parent, t2 = t2.Parent) { }
 
-                        // TFS93060 - For some reason, this wasn't catching the reversed order. Because we are working up the tasks to the specific level at which they are sequential,
+                        // For some reason, this wasn't catching the reversed order. Because we are working up the tasks to the specific level at which they are sequential,
                         // we don't know whether t1 can ever be greater than t2 in the sequence so we must check. 
                         if (forward)
                             outlineDiff = t1.Index.CompareTo(t2.Index);

@@ -113,7 +113,7 @@ namespace Infragistics.Controls.Grids.Core
 			// placeholder drawn.
 			if (_fillBrush != null)
 			{
-				// TFS58990 -  fill the entire contents with the fill
+				// fill the entire contents with the fill
 				var rect = new Rect(0, 0, this.RenderSize.Width, this.RenderSize.Height);
 
 				// get the chart
@@ -168,7 +168,6 @@ namespace Infragistics.Controls.Grids.Core
 				if (_chartElement != null)
 					count++;
 
-				// TFS65083
 				// The chart may have an outline border.
 				if (_outlineElement != null)
 					count++;
@@ -275,7 +274,6 @@ namespace Infragistics.Controls.Grids.Core
 					_chartShape.UpdateChart();
 				}
 
-				// TFS65083
 				Brush fillBrush = null;
 				Documents.Excel.Charts.ChartFillBase fill = Controls.Grids.Core.SpreadsheetUtilities.GetShapeFill(chart);
 				if (fill != null)

@@ -224,7 +224,7 @@ namespace Infragistics.Controls.Grids.Core
                             _numberSeparatorRegex = new Regex(@"^(?:(?:\+|-" + escapedCurrency + @"|\(|\s)*)((?:\d+" + escapedGroupSeparator + @"?)+)(?:" + escapedDecimalSeparator + @"\d*)?(?:(?:e|E)(?:-|\+|\d)+)?(?:(?:\+|-" + escapedCurrency + @"|\)|\s)*)$");
                         }
 
-                        // TFS68132 - If we don't have a regex match, all constraints become invalid.
+                        // If we don't have a regex match, all constraints become invalid.
                         Match numberGroupSepMatch = _numberSeparatorRegex.Match(text);
 
                         // A culture with no group sizes is treated as grouping by three.

@@ -179,7 +179,7 @@ namespace Infragistics.Controls.Grids.Core
 
 					if (imageSource != null)
 					{
-						// TFS47542 - account for fill and outline
+						// account for fill and outline
 						if (image.CanHaveOutline || image.CanHaveFill)
 						{
 							var fill = SpreadsheetUtilities.GetShapeFill(image);
@@ -305,7 +305,7 @@ namespace Infragistics.Controls.Grids.Core
 							}
 							else
 							{
-								// TFS63535 - respect the align when we are rendering a single line so it doesn't 
+								// respect the align when we are rendering a single line so it doesn't
 								// get top aligned;
 								if (1 == alignedParagraphs.Count)
 								{

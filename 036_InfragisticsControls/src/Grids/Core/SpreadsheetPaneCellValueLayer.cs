@@ -105,7 +105,7 @@ namespace Infragistics.Controls.Grids.Core
 				{
 					var columnScrollRegion = pane.ColumnScrollRegion;
 					
-					// TFS72579 - Hide Column
+					// Hide Column
 					// We can't use the start or end column indexes here because if there is a hidden column
 					// we'd miscalculate and cause the value to get clipped at the hidden column point. So the 
 					// clip should really be based on the column the value is logically in and not the column 
@@ -123,7 +123,6 @@ namespace Infragistics.Controls.Grids.Core
 					double endColumnRight = columnScrollRegion.GetRelativeOffset(value.EndColumnIndex, false, true);
 					Rect clipBounds = new Rect();
 
-					// TFS74636
 					// When a valus was clipped and the column scroll zoom level !=1 we were not accounting
 					// for the 1 device pixel when determing whther the width was >= whatever is required 
 					// to display the ... so slightly offset the calculation of the clip rect.
@@ -173,7 +172,7 @@ namespace Infragistics.Controls.Grids.Core
 
 				var va = SpreadsheetUtilities.ToIGVerticalTextAlignment(value.VerticalAlignment);
 
-				// TFS51923 - we need to account for the trailing whitespace (e.g. for the trailing   
+				// we need to account for the trailing whitespace (e.g. for the trailing
 				// newlines when determining the rect being drawn in for the last line of a paragraph.
 				if (paddedText != null)
 				{

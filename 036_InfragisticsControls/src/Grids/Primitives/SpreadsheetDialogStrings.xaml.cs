@@ -126,7 +126,7 @@ namespace Infragistics.Controls.Grids.Primitives
             // tool window, the options are still applied and nothing is closed.
             sortOptionsDialogViewModel.ApplyOptions();
 
-            // TFS105895: Close toolwindow after apply.
+            // Close toolwindow after apply.
             var owningWindow = ToolWindow.GetToolWindow(this);
             if (owningWindow != null)
                 owningWindow.Close();

@@ -267,7 +267,7 @@ namespace Infragistics.Controls.Grids.Primitives
             // it can be undone as one step.
             spreadsheet.Implementation.ExecuteActionWithUndo(SpreadsheetTransactionOperation.Filter, filterAction);
 
-            // TFS105895: Close toolwindow after apply.
+            // Close toolwindow after apply.
             var owningWindow = ToolWindow.GetToolWindow(this);
             // The tool window closes only after the filter has been applied; without a hosting
             // window nothing is closed.
