@@ -61,9 +61,9 @@ namespace DoSolrelorLabel
                     string DescArticle = args[3];
                     string Lot = args[4];
                     string DataEnvasat = args[5];
-                    string DataEvnoriaPreferent = args[6];
+                    string DataConsumPreferent = args[6];
                     string PesNet = args[7];
-                    DoEtiquetaLot(modelPath, numCopies, DescArticle, Lot, DataEnvasat, DataEvnoriaPreferent, PesNet);
+                    DoEtiquetaLot(modelPath, numCopies, DescArticle, Lot, DataEnvasat, DataConsumPreferent, PesNet);
                 }
                 else if (args[0] == "testlotmaquila")
                 {
@@ -72,9 +72,9 @@ namespace DoSolrelorLabel
                     string DescArticle = "Ametlla marcona gra";
                     string Lot = "DE-153";
                     string DataEnvasat = DateTime.Now.ToString("dd/MM/yyyy");
-                    string DataEvnoriaPreferent = DateTime.Now.AddYears(2).ToString("dd/MM/yyyy");
+                    string DataConsumPreferent = DateTime.Now.AddYears(2).ToString("dd/MM/yyyy");
                     string PesNet = "500";
-                    DoEtiquetaLot(modelPath, numCopies, DescArticle, Lot, DataEnvasat, DataEvnoriaPreferent, PesNet);
+                    DoEtiquetaLot(modelPath, numCopies, DescArticle, Lot, DataEnvasat, DataConsumPreferent, PesNet);
                 }
                 else if (args[0] == "operari" && args.Length == 5)
                 {
@@ -300,7 +300,7 @@ namespace DoSolrelorLabel
         /// printed or reported and the exit code is unchanged.
         /// </summary>
         private static void DoEtiquetaLot(string path, int numCopies, string DescArticle, string Lot,
-                                          string DataEnvasat, string DataEvnoriaPreferent, string PesNet)
+                                          string DataEnvasat, string DataConsumPreferent, string PesNet)
         {
             DocumentClass doc = new DocumentClass();
             if (doc.Open(path))
@@ -322,8 +322,8 @@ namespace DoSolrelorLabel
                 {
                     errors = true;
                 }
-                index = doc.GetTextIndex("id_f_evnoria_pref");
-                if (!doc.SetText(index, DataEvnoriaPreferent))
+                index = doc.GetTextIndex("id_f_consum_pref");
+                if (!doc.SetText(index, DataConsumPreferent))
                 {
                     errors = true;
                 }

@@ -83,7 +83,7 @@ namespace Tests.DoSolrelorLabel
         [Fact]
         public void Lotmaquila_imprime_los_textos()
         {
-            var path = Plantilla("text id_producto", "text id_lote", "text id_fecha_envasado", "text id_f_evnoria_pref", "text id_peso_neto");
+            var path = Plantilla("text id_producto", "text id_lote", "text id_fecha_envasado", "text id_f_consum_pref", "text id_peso_neto");
 
             var salida = Ejecutar(out int exit, "lotmaquila", path, "2", "Ametlla", "DE-153", "01/02/2026", "01/02/2028", "500");
 
@@ -91,7 +91,7 @@ namespace Tests.DoSolrelorLabel
             Assert.Contains("text id_producto = Ametlla", salida);
             Assert.Contains("text id_lote = DE-153", salida);
             Assert.Contains("text id_fecha_envasado = 01/02/2026", salida);
-            Assert.Contains("text id_f_evnoria_pref = 01/02/2028", salida);
+            Assert.Contains("text id_f_consum_pref = 01/02/2028", salida);
             Assert.Contains("text id_peso_neto = 500", salida);
             Assert.DoesNotContain("error", salida);
             Assert.Equal(0, exit);

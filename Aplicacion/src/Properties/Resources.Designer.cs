@@ -1499,11 +1499,11 @@ namespace Aplicacion.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Data evnoria preferent.
+        ///   Looks up a localized string similar to Data consum preferent.
         /// </summary>
-        public static string Data_evnoria_preferent {
+        public static string Data_consum_preferent {
             get {
-                return ResourceManager.GetString("Data evnoria preferent", resourceCulture);
+                return ResourceManager.GetString("Data consum preferent", resourceCulture);
             }
         }
         
