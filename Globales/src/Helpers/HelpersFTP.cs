@@ -571,9 +571,7 @@ namespace Globales.Helpers
 
                     // The match is case-sensitive and also finds files, not only folders, with
                     // that name.
-                    var result = fileList.Contains(fileToCheck);
-
-                    return result;
+                    return fileList.Contains(fileToCheck);
                 }
                 return false;
             }
