@@ -179,9 +179,7 @@ namespace MilaRo.DataModel.Repository
             var resp = proxy.Execute<IEnumerable<ArticulosDto>>(restRequest);
 
             if (resp.StatusCode != HttpStatusCode.OK) return null;
-            var dt = resp.Data;
-
-            return dt;
+            return resp.Data;
         }
 
 

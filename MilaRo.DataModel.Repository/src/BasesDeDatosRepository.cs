@@ -37,9 +37,7 @@ namespace MilaRo.DataModel.Repository
                 {
                     return 0;
                 }
-                var respuesta = response.Data;
-
-                return respuesta;
+                return response.Data;
             }
             catch (Exception)
             {
@@ -59,9 +57,7 @@ namespace MilaRo.DataModel.Repository
                 {
                     return new ApiResp(true, "ERROR FATAL");
                 }
-                var respuesta = response.Data;
-
-                return respuesta;
+                return response.Data;
             }
             catch (Exception e)
             {
@@ -81,9 +77,7 @@ namespace MilaRo.DataModel.Repository
                 {
                     return 0;
                 }
-                var respuesta = response.Data;
-
-                return respuesta;
+                return response.Data;
             }
             catch (Exception)
             {

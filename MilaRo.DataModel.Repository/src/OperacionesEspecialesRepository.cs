@@ -1128,7 +1128,7 @@ namespace MilaRo.DataModel.Repository
             // ErrorMessage instead of an exception.
             if (response.StatusCode != System.Net.HttpStatusCode.OK && response.StatusCode!= System.Net.HttpStatusCode.NotFound)
             {
-                var resultado = new ApiResp<Firmas_digitales_docsDto>()
+                return new ApiResp<Firmas_digitales_docsDto>()
                 {
                     Value = null,
                     Error = true,
@@ -1143,16 +1143,11 @@ namespace MilaRo.DataModel.Repository
                         }
                     }
                 };
-                 
-
-                return resultado;
             }
 
             // Data is discarded on 404, so a null Value with Error false means "no signature
             // found", not a failure.
-            var result = new ApiResp<Firmas_digitales_docsDto>() { Error = false, Value = response.StatusCode == System.Net.HttpStatusCode.NotFound ? null : response.Data };
-
-            return result;
+            return new ApiResp<Firmas_digitales_docsDto>() { Error = false, Value = response.StatusCode == System.Net.HttpStatusCode.NotFound ? null : response.Data };
         }
 
         public ApiResp<Firmas_digitales_docsDto> GetFirmaDigitalInvalidada(DTO_TipoDocSerieNumero doc)
@@ -1164,7 +1159,7 @@ namespace MilaRo.DataModel.Repository
             // non-200 status is reported through the result, not thrown.
             if (response.StatusCode != System.Net.HttpStatusCode.OK && response.StatusCode != System.Net.HttpStatusCode.NotFound)
             {
-                var resultado = new ApiResp<Firmas_digitales_docsDto>()
+                return new ApiResp<Firmas_digitales_docsDto>()
                 {
                     Error = true,
                     LiteralList = new List<Literal>()
@@ -1177,14 +1172,10 @@ namespace MilaRo.DataModel.Repository
                         }
                     }
                 };
-
-                 return resultado;
             }
 
             // On 404 the Value is forced to null, whatever body the server sent.
-            var result = new ApiResp<Firmas_digitales_docsDto>() { Error = false, Value = response.StatusCode == System.Net.HttpStatusCode.NotFound ? null : response.Data };
-
-            return result;
+            return new ApiResp<Firmas_digitales_docsDto>() { Error = false, Value = response.StatusCode == System.Net.HttpStatusCode.NotFound ? null : response.Data };
         }
 
         public string DelFirmaDigital(DTO_TipoDocSerieNumeroDEL doc)

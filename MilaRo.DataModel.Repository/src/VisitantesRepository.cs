@@ -73,9 +73,7 @@ namespace MilaRo.DataModel.Repository
             request.AddQueryParameter("id", id);
 
             // Returns the server's response body as a stream for the caller to read and dispose.
-            var byteStream = proxy.DownloadStream(request);
-
-            return byteStream;
+            return proxy.DownloadStream(request);
         }
 
         public DateTime? SignAndStore(Stream streamImage, string id)
