@@ -239,7 +239,7 @@ namespace Aplicacion.Clases
                 nombreDoc = string.IsNullOrEmpty(TextoAdicionalNombre) ? string.Format("{0}-{1}", doc.Serie, doc.Numero) : string.Format("{0}-{1} {2}", doc.Serie, doc.Numero, TextoAdicionalNombre);
             // One timestamp is used for both import and creation, so the two values match exactly.
             var ahora = DateTime.Now;
-            var  documento = new Doc_buzon_documentoDto
+            return new Doc_buzon_documentoDto
             {
                 fk_tipo_documento = IdTipo,
                 nombre = nombreDoc,
@@ -250,7 +250,6 @@ namespace Aplicacion.Clases
                 Fecha_importacion = ahora,
                 Fecha_creacion = ahora,
             };
-           return documento;
         }
 
         /// <summary>
@@ -262,7 +261,7 @@ namespace Aplicacion.Clases
             var servicio = new ServicioClase();
             var persona = servicio.Proxi.Persona_GetByCodigoIncludeDireccionesCuentas(doc.CodigoPersona);
             servicio.Close();
-            var firmaDocumento = new Firmas_documentos
+            return new Firmas_documentos
             {
                 Id = Guid.NewGuid(),
                 SerieTipoDoc = doc.SerieTipoDoc,
@@ -276,7 +275,6 @@ namespace Aplicacion.Clases
                 Firmafy_nombre = persona.Firmafy_nombre,
                 Firmafy_nif = persona.Firmafy_nif,
             };
-            return firmaDocumento;
 
         }
 

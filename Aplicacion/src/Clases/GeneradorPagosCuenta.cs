@@ -59,9 +59,7 @@ namespace Aplicacion.Clases
             var carpetaTemporal = Path.GetTempPath();
             // The path comes back from Extract, not from a name built in advance as the
             // settlements generator does.
-            string fitxerSortida = imprimir.Extract(carpetaTemporal, DateTime.Now.ToString("yyyyMMddHHmmss"));
-
-            return fitxerSortida;
+            return imprimir.Extract(carpetaTemporal, DateTime.Now.ToString("yyyyMMddHHmmss"));
         }
 
         /// <summary>

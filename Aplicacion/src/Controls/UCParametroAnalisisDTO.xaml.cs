@@ -64,9 +64,7 @@ public partial class UCParametroAnalisisDTO : System.Windows.Controls.UserContro
 
     public string GetResultado()
     {
-        string resultado = string.Empty;
-
-        return resultado;
+        return string.Empty;
     }
 
     public event EventHandler TabPressed;

@@ -152,7 +152,7 @@ namespace Aplicacion.Model
         {
             // Each default is used only when the key has never been stored. A key saved as an
             // empty string reads back as null or empty, not as the default.
-            var config = new ConfiguracionImportacionObleNex
+            return new ConfiguracionImportacionObleNex
             {
                 ObleNexServer = Lee("ObleNexServer", "Server19"),
                 ObleNexDataBase = Lee("ObleNexDataBase", "ObleNex01"),
@@ -169,8 +169,6 @@ namespace Aplicacion.Model
                 Seccion = Lee("Seccion", ""),
                 Sobrescribir = Lee("Sobrescribir", "False") == "True",
             };
-
-            return config;
         }
 
         /// <summary>Guarda la configuración.</summary>

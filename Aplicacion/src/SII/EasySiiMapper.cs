@@ -200,9 +200,7 @@ namespace Aplicacion.SII
             string nombreTitular,
             string nifTitular)
         {
-            var inv = ToArInvoiceMinimal(f, nombreTitular, nifTitular);
-
-            return inv;
+            return ToArInvoiceMinimal(f, nombreTitular, nifTitular);
         }
 
         public static APInvoice ToApInvoiceWithIva(
@@ -211,9 +209,7 @@ namespace Aplicacion.SII
             string nombreTitular,
             string nifTitular)
         {
-            var inv = ToApInvoiceMinimal(f, nombreTitular, nifTitular);
-
-            return inv;
+            return ToApInvoiceMinimal(f, nombreTitular, nifTitular);
         }
     }
 }

@@ -368,9 +368,7 @@ namespace Aplicacion.Views
             var parity = OAS.ParametrosGeneralesPorPC.Bascula_OP_Paridad == "Ninguna" ? Parity.None : OAS.ParametrosGeneralesPorPC.Bascula_OP_Paridad == "Par" ? Parity.Even : Parity.Odd;
             // The fourth constructor argument is the baud rate, so Bascula_OP_Bits_Segundo goes
             // there and Bascula_OP_Bits_Datos goes into the data-bits position.
-            var serialPort = new SerialPort(comName, messageBits, parity, databits, stopbits);
-
-            return serialPort;
+            return new SerialPort(comName, messageBits, parity, databits, stopbits);
         }
 
         private void serial_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)

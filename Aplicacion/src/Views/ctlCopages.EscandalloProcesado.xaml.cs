@@ -324,13 +324,12 @@ namespace Aplicacion.Views
                     {
                         // Several selected documents are returned in grid order, by record index,
                         // not in the order they were selected.
-                        var lista = xamDataGrid1.SelectedItems.Select(x => x as Record).OrderBy(x => x.Index).Select(x => (x as DataRecord)?.DataItem as V_CopagesDto).Select(x => new SerieNumero
+                        return xamDataGrid1.SelectedItems.Select(x => x as Record).OrderBy(x => x.Index).Select(x => (x as DataRecord)?.DataItem as V_CopagesDto).Select(x => new SerieNumero
                         {
                             SerieTipoDoc = "CP",
                             Serie = x.Fk_serie,
                             Numero = x.Numero
                         }).ToList();
-                        return lista;
                     }
 
                     if (OAS.EsDataRecord(xamDataGrid1.ActiveRecord))
@@ -342,7 +341,7 @@ namespace Aplicacion.Views
                         // Otherwise null is returned.
                         if (cabe.Fk_serie != "" && cabe.Numero > 0)
                         {
-                            var x = new List<SerieNumero>
+                            return new List<SerieNumero>
                             {
                                 new SerieNumero
                                 {
@@ -351,7 +350,6 @@ namespace Aplicacion.Views
                                     Numero = cabe.Numero
                                 }
                             };
-                            return x;
                         }
 
                         // Null means there is no usable document, and callers must check for it.
@@ -364,7 +362,7 @@ namespace Aplicacion.Views
                 //Tab Cabecera
                 if (_DatoActivo.Fk_serie != "" && _DatoActivo.Numero > 0)
                 {
-                    var x = new List<SerieNumero>
+                    return new List<SerieNumero>
                     {
                         new SerieNumero
                         {
@@ -373,7 +371,6 @@ namespace Aplicacion.Views
                             Numero = _DatoActivo.Numero
                         }
                     };
-                    return x;
                 }
 
                 return null;
@@ -394,12 +391,11 @@ namespace Aplicacion.Views
                     {
                         // SerieTipoDoc is not set here. GetAction sets it where a document type is
                         // needed.
-                        SerieNumero entl = new SerieNumero
+                        return new SerieNumero
                         {
                             Serie = cabe.Fk_serie,
                             Numero = cabe.Numero
                         };
-                        return entl;
                     }
 
                     return null;
@@ -409,12 +405,11 @@ namespace Aplicacion.Views
             {
                 if (_DatoActivo.Fk_serie != "" && _DatoActivo.Numero > 0)
                 {
-                    SerieNumero entl = new SerieNumero
+                    return new SerieNumero
                     {
                         Serie = _DatoActivo.Fk_serie,
                         Numero = _DatoActivo.Numero.ToLong()
                     };
-                    return entl;
                 }
 
                 return null;

@@ -468,12 +468,11 @@ namespace Aplicacion.Views
             // duplicates are removed.
             if (sel == null || doc == null) return new List<Doc_lineasDto>();
             // Registros y celdas seleccionados; solo cuentan las líneas del documento.
-            var recs = (sel.Records?.OfType<DataRecord>() ?? Enumerable.Empty<DataRecord>())
+            return (sel.Records?.OfType<DataRecord>() ?? Enumerable.Empty<DataRecord>())
                 .Concat(sel.Cells?.OfType<Cell>().Select(c => c.Record).OfType<DataRecord>() ?? Enumerable.Empty<DataRecord>())
                 .Select(r => r.DataItem as Doc_lineasDto)
                 .Where(l => l != null && doc.Docs_lineas.Contains(l))
                 .Distinct().ToList();
-            return recs;
         }
     }
 }

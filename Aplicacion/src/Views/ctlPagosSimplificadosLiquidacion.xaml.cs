@@ -948,7 +948,7 @@ namespace Aplicacion.Views
         private ImportesResumen getImportesTotal()
         {
             var pagos = Model.PagosDTO.ListPagosGenerados.ToList();
-            ImportesResumen resumenImportes = new ImportesResumen()
+            return new ImportesResumen()
             {
                 Importe_base = pagos.Sum(x => x.Importe_base).ToDecimal(),
                 Importe_irpf = pagos.Sum(x => x.Importe_irpf),
@@ -958,8 +958,6 @@ namespace Aplicacion.Views
                 Importe_final = pagos.Sum(x => x.Importe_total).ToDecimal(),
                 Total_a_pagar = pagos.Sum(x => x.Importe_pagar).ToDecimal()
             };
-
-            return resumenImportes;
         }
         /// <summary>
         /// Shows the totals and lines of the activated payment. Rows that are not Pagos_cuenta

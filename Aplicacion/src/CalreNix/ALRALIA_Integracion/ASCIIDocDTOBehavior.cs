@@ -483,9 +483,7 @@ namespace CalreNix.ALRALIA_Integracion
             // line or the lines sum to zero, so the document still gets its cost lines.
             bool EscribirImportesCero = listaDetalles.Count <= 1 || listaDetalles.Sum(x => x.Importe) == 0;
 
-            IEnumerable<string> fileLines = listaDetalles.Where(lin => EscribirImportesCero || lin.Importe != 0).Select(lin => GenerateLineaLineasDoc(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, lin)).ToList();
-
-            return fileLines;
+            return listaDetalles.Where(lin => EscribirImportesCero || lin.Importe != 0).Select(lin => GenerateLineaLineasDoc(doc.SerieTipoDoc, doc.SerieAIntegrar, doc.Numero, lin)).ToList();
         }
 
         /// <summary>

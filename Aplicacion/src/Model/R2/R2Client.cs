@@ -446,13 +446,12 @@ namespace Aplicacion.Model.R2
         {
             // Sin redirecciones automáticas para que un error no se convierta en un GET a
             // otra URL.
-            var cliente = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false })
+            return new HttpClient(new HttpClientHandler { AllowAutoRedirect = false })
             {
                 // Ten minutes gives large uploads and downloads time to finish before HttpClient
                 // gives up.
                 Timeout = TimeSpan.FromMinutes(10)
             };
-            return cliente;
         }
     }
 }

@@ -409,13 +409,12 @@ namespace Aplicacion.Views.Impresion
         /// </summary>
         public static Dictionary<string, object> GetDictionaryInformeSituacion(List<V_estoc_articulo> datasource, InventarioParametros inventarioSituacionParametros)
         {
-            var dictionaryInforme = new Dictionary<string, object>()
+            return new Dictionary<string, object>()
             {
                 {__KEY_TIPO_INFORME, Globales.TipoInformeInventarioEnum.InventarioSituacion},
                 {__KEY_DATASOURCE, datasource.ToDataSet()},
                 {__KEY_PARAMETROS_INVENTARIO, inventarioSituacionParametros}
             };
-            return dictionaryInforme;
         }
     }
 }
