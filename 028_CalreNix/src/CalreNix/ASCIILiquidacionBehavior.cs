@@ -78,9 +78,7 @@ namespace CalreNix
                 // blank records.
                 lineas.RemoveAll(string.IsNullOrEmpty);
 
-                IEnumerable<string> resultado = lineas;
-
-                return resultado;
+                return lineas;
             }
 
             /// <summary>
@@ -340,9 +338,7 @@ namespace CalreNix
                     
                 // Uses the book and order number set by the header. This must run after
                 // GenerateLinea102010 for the same settlement.
-                var resultado = listLineas102020.Select(linea102020 => GenerateLinea102020(obj.Fk_libro, obj.Libro_orden.ToLong(), linea102020)).ToList();
-
-                return resultado;
+                return listLineas102020.Select(linea102020 => GenerateLinea102020(obj.Fk_libro, obj.Libro_orden.ToLong(), linea102020)).ToList();
             }
 
             /// <summary>

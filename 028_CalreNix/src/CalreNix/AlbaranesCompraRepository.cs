@@ -219,9 +219,7 @@ namespace CalreNix
         public AlbaranesCompra GetById(string Serie, long Numero)
         {
 
-            var result = ObjectSet.Where(e => (e.Serie == Serie && e.Numero == Numero)).SingleOrDefault();
-
-            return result;
+            return ObjectSet.Where(e => (e.Serie == Serie && e.Numero == Numero)).SingleOrDefault();
         }
 
         public bool Existe(string Serie, long Numero)

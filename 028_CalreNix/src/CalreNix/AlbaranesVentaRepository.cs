@@ -71,9 +71,7 @@ namespace CalreNix
                     query.Append(" AND Alb_venta.Tpv=1");
                 }
 
-                var res = db.ExecuteStoreQuery<int>(query.ToString(), parametros.ToArray()).FirstOrDefault();
-
-                return res;
+                return db.ExecuteStoreQuery<int>(query.ToString(), parametros.ToArray()).FirstOrDefault();
             }
             catch (Exception ex)
             {

@@ -44,8 +44,7 @@ namespace CalreNix
 
         public Almacene GetById(string Codigo)
         {
-            var Almacene = ObjectSet.SingleOrDefault(e => e.Codigo == Codigo);
-            return Almacene;
+            return ObjectSet.SingleOrDefault(e => e.Codigo == Codigo);
         }
 
         public bool Existe(string Codigo)

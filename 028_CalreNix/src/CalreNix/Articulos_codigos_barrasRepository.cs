@@ -20,8 +20,7 @@ namespace CalreNix
             var UPC13 = 4;
             var UPC14 = 5;
 
-            var list = db.Articulos_codigos_barras.Where(x => x.Fk_articulo == fk_articulo && (x.Tipo_codigo == GETIN13 || x.Tipo_codigo == GETIN14 || x.Tipo_codigo == UPC13 || x.Tipo_codigo == UPC14)).ToList();
-            return list;
+            return db.Articulos_codigos_barras.Where(x => x.Fk_articulo == fk_articulo && (x.Tipo_codigo == GETIN13 || x.Tipo_codigo == GETIN14 || x.Tipo_codigo == UPC13 || x.Tipo_codigo == UPC14)).ToList();
         }
         #endregion
 

@@ -34,8 +34,7 @@ namespace CalreNix
         public bool ExistsCodigo(int codigo)
         {
 
-            var aux = db.Articulos_grupos_comisiones.Any(x => x.Codigo == codigo);
-            return aux;
+            return db.Articulos_grupos_comisiones.Any(x => x.Codigo == codigo);
         }
 
         public List<Articulos_grupos_comisiones> GetPersonasGrupos_comisionesEnUso()
@@ -179,8 +178,7 @@ namespace CalreNix
                     ? new[] { new ObjectParameter("busqueda", "%" + sqlWhere + "%") }
                     : new ObjectParameter[0];
                 Int32 n = db.Articulos_grupos_comisiones.Where(auxWhere, parametros).Count();
-                var a = (n % VariablesGlobales.TAMAÑO_PAG == 0) ? n / VariablesGlobales.TAMAÑO_PAG : (n / VariablesGlobales.TAMAÑO_PAG) + 1;
-                return a;
+                return (n % VariablesGlobales.TAMAÑO_PAG == 0) ? n / VariablesGlobales.TAMAÑO_PAG : (n / VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception ex)
             {

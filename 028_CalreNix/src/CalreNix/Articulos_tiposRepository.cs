@@ -124,8 +124,7 @@ namespace CalreNix
 
         public Articulos_tipos GetById(Int16 Codigo)
         {
-            Articulos_tipos obj = ObjectSet.SingleOrDefault<Articulos_tipos>(e => e.Codigo == Codigo);
-            return obj;
+            return ObjectSet.SingleOrDefault<Articulos_tipos>(e => e.Codigo == Codigo);
 
         }
 

@@ -515,9 +515,7 @@ namespace CalreNix
                 if (noIntegrado) lista = lista.Where(x => (x.Fecha_integracion == null));
 
 
-                var retorno = lista.ToList();
-
-                return retorno;
+                return lista.ToList();
 
             }
             catch (Exception ex)

@@ -46,8 +46,7 @@ namespace CalreNix
             var codigosUnicos1 = codigosBancariosCuentasTPV.Where(x => !codigosBancariosCuentas.Contains(x));
             codigosBancariosCuentas.AddRange(codigosUnicos1);
 
-            var cuentasBancariasEnUso = db.Asientos_cuentas_contables.Where(x => codigosBancariosCuentas.Contains(x.Codigo)).ToList();
-            return cuentasBancariasEnUso;
+            return db.Asientos_cuentas_contables.Where(x => codigosBancariosCuentas.Contains(x.Codigo)).ToList();
         }
 
         #endregion Asientos_cuentas_contables.CUSTOM

@@ -295,8 +295,7 @@ namespace CalreNix
             {
                 if (lin != null && lin.Any())
                 {
-                    var importeFinal = lin.Sum(x => x.importe);
-                    return importeFinal;
+                    return lin.Sum(x => x.importe);
                 }
                 else return 0;
             }
@@ -305,8 +304,7 @@ namespace CalreNix
                 var repartos = lin.SelectMany(x => x.Asientos_reparto).Where(x => (int)x.fk_codigo_reparto == codigoReparto).ToList();
                 if (repartos != null && repartos.Count > 0)
                 {
-                    var finalImporte = repartos.Sum(x => x.importe);
-                    return finalImporte;
+                    return repartos.Sum(x => x.importe);
                 }
                 else return 0;
             }

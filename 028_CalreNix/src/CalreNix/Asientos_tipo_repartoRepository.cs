@@ -49,10 +49,8 @@ namespace CalreNix
 
         public Asientos_tipo_reparto GetById(Int16 codigo)
         {
-            var Asientos_tipo_reparto = this.ObjectSet
+            return this.ObjectSet
                 .SingleOrDefault(e => e.codigo == codigo);
-
-            return Asientos_tipo_reparto;
         }
 
         public bool Existe(Int16 codigo)
@@ -97,9 +95,7 @@ namespace CalreNix
                 }
 
                 int count = (db.Asientos_tipo_reparto.Where(resul, parametros)).Count();
-                int npaginas = (count % VariablesGlobales.TAMAÑO_PAG == 0) ? (count / VariablesGlobales.TAMAÑO_PAG) : (count / VariablesGlobales.TAMAÑO_PAG) + 1;
-
-                return npaginas;
+                return (count % VariablesGlobales.TAMAÑO_PAG == 0) ? (count / VariablesGlobales.TAMAÑO_PAG) : (count / VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception e)
             {

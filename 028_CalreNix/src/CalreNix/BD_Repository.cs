@@ -83,8 +83,7 @@ namespace CalreNix{
 					var listaPag = db.Parametros_app_visitas.Where(where, parametros);
 
 					var aux = listaPag.Count();
-					int n = aux % VariablesGlobales.TAMAÑO_PAG == 0 ? aux / VariablesGlobales.TAMAÑO_PAG : aux / VariablesGlobales.TAMAÑO_PAG + 1;
-					return n;
+					return aux % VariablesGlobales.TAMAÑO_PAG == 0 ? aux / VariablesGlobales.TAMAÑO_PAG : aux / VariablesGlobales.TAMAÑO_PAG + 1;
 				}
 				catch (Exception e)
 				{
@@ -507,8 +506,7 @@ namespace CalreNix{
 					var listaPag = db.Ped_compra_previo_lineas.Where(where, parametros);
 
 					var aux = listaPag.Count();
-					int n = aux % VariablesGlobales.TAMAÑO_PAG == 0 ? aux / VariablesGlobales.TAMAÑO_PAG : aux / VariablesGlobales.TAMAÑO_PAG + 1;
-					return n;
+					return aux % VariablesGlobales.TAMAÑO_PAG == 0 ? aux / VariablesGlobales.TAMAÑO_PAG : aux / VariablesGlobales.TAMAÑO_PAG + 1;
 				}
 				catch (Exception e)
 				{

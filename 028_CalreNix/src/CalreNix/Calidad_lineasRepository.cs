@@ -106,9 +106,7 @@ namespace CalreNix
                 var oCalidad_lineas = db.Calidad_lineas.Where(sqlWhereAll, parametros);
 
                 int nNumeroRows = oCalidad_lineas.Count<Calidad_lineas>();
-                int nNumeroPags = nNumeroRows % VariablesGlobales.TAMAÑO_PAG == 0 ? nNumeroRows / VariablesGlobales.TAMAÑO_PAG : nNumeroRows / VariablesGlobales.TAMAÑO_PAG + 1;
-
-                return nNumeroPags;
+                return nNumeroRows % VariablesGlobales.TAMAÑO_PAG == 0 ? nNumeroRows / VariablesGlobales.TAMAÑO_PAG : nNumeroRows / VariablesGlobales.TAMAÑO_PAG + 1;
             }
             catch (Exception e)
             {

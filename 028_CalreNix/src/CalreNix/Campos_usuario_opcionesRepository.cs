@@ -97,9 +97,7 @@ namespace CalreNix
                 var oCampos_usuario_opciones = db.Campos_usuario_opciones.Where(sqlWhereAll, parametros);
 
                 int nNumeroRows = oCampos_usuario_opciones.Count<Campos_usuario_opciones>();
-                int nNumeroPags = nNumeroRows % VariablesGlobales.TAMAÑO_PAG == 0 ? nNumeroRows / VariablesGlobales.TAMAÑO_PAG : nNumeroRows / VariablesGlobales.TAMAÑO_PAG + 1;
-
-                return nNumeroPags;
+                return nNumeroRows % VariablesGlobales.TAMAÑO_PAG == 0 ? nNumeroRows / VariablesGlobales.TAMAÑO_PAG : nNumeroRows / VariablesGlobales.TAMAÑO_PAG + 1;
             }
             catch (Exception e)
             {

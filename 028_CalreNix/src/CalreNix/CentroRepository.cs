@@ -58,8 +58,7 @@ namespace CalreNix
 
         public Boolean ExistsCodigo(int codigo)
         {
-            var resultado = db.Centros.Any(x => x.Codigo == codigo);
-            return resultado;
+            return db.Centros.Any(x => x.Codigo == codigo);
         }
 
         #endregion

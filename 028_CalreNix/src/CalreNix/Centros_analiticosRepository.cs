@@ -92,12 +92,9 @@ namespace CalreNix
 
                 int cuantos = db.Centros_analiticos.Where(eSql, parametros.ToArray()).Count();
 
-                int res = cuantos % VariablesGlobales.TAMAÑO_PAG == 0 ?
+                return cuantos % VariablesGlobales.TAMAÑO_PAG == 0 ?
                     cuantos / VariablesGlobales.TAMAÑO_PAG :
                     cuantos / VariablesGlobales.TAMAÑO_PAG + 1;
-
-
-                return res;
             }
             catch (Exception ex)
             {

@@ -51,8 +51,7 @@ namespace CalreNix
 
         public Codigos_postales GetById(Guid Id_municipio, string Codigo_postal)
         {
-            Codigos_postales listCodigos_postiles = ObjectSet.SingleOrDefault(e => e.Id_municipio == Id_municipio && e.Codigo_postal == Codigo_postal);
-            return listCodigos_postiles;
+            return ObjectSet.SingleOrDefault(e => e.Id_municipio == Id_municipio && e.Codigo_postal == Codigo_postal);
         }
 
         public bool Existe(Guid Id_municipio, string Codigo_postal)
@@ -90,8 +89,7 @@ namespace CalreNix
                 }
                 else { cadenaWhere = "1=1"; }
                 int cuantos = (from a in db.Codigos_postales.Where(cadenaWhere, parametros) select a).Count();
-                int pagsTotales = cuantos % VariablesGlobales.TAMAÑO_PAG == 0 ? cuantos / VariablesGlobales.TAMAÑO_PAG : (cuantos / VariablesGlobales.TAMAÑO_PAG) + 1;
-                return pagsTotales;
+                return cuantos % VariablesGlobales.TAMAÑO_PAG == 0 ? cuantos / VariablesGlobales.TAMAÑO_PAG : (cuantos / VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception e)
             {

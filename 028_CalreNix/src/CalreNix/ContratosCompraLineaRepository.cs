@@ -66,9 +66,7 @@ namespace CalreNix
                 }
                 ObjectResult<int> numRegistros = db.ExecuteStoreQuery<int>(sqlQuery, parametros.ToArray());
                 // An empty result gives 0.
-                int iNumReg = numRegistros.FirstOrDefault();
-
-                return iNumReg;
+                return numRegistros.FirstOrDefault();
             }
             catch (Exception aux)
             {

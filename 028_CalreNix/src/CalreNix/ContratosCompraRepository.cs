@@ -145,9 +145,7 @@ namespace CalreNix
 
 
                 var resultSQL = db.ExecuteStoreQuery<int>(consulta.ToString(), parametros.ToArray());
-                var res = resultSQL.FirstOrDefault();
-
-                return res;
+                return resultSQL.FirstOrDefault();
             }
             catch (Exception e)
             {

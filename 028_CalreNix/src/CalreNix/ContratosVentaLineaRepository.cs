@@ -83,8 +83,7 @@ namespace CalreNix
                 var resultado = db.ExecuteStoreQuery<int>(query, parametros.ToArray());
                 // The count query returns a single row; FirstOrDefault gives 0 if no row comes
                 // back.
-                int num = resultado.FirstOrDefault();
-                return num;
+                return resultado.FirstOrDefault();
 
             }
             catch (Exception ex)

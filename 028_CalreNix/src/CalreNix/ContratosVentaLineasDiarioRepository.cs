@@ -81,8 +81,7 @@ namespace CalreNix
 
                 var resultado = db.ExecuteStoreQuery<int>(query, parametros.ToArray());
                 // FirstOrDefault gives 0 if the count query returns no row.
-                int num = resultado.FirstOrDefault();
-                return num;
+                return resultado.FirstOrDefault();
 
             }
             catch (Exception ex)

@@ -89,10 +89,8 @@ namespace CalreNix
 
         public Control_importaciones_N43 GetById(Int64 Codigo)
         {
-            var Control_importaciones_N43 = this.ObjectSet
+            return this.ObjectSet
                 .SingleOrDefault(e => e.Codigo == Codigo);
-
-            return Control_importaciones_N43;
         }
 
         public bool Existe(Int64 Codigo)

@@ -1158,8 +1158,7 @@ namespace CalreNix
         public Copage GetById(System.Guid Id)
         {
             // This reads through the base ObjectSet, not through the db property.
-            var obj = ObjectSet.SingleOrDefault(e => e.Id == Id);
-            return obj;
+            return ObjectSet.SingleOrDefault(e => e.Id == Id);
         }
 
         public bool Existe(Guid Id)

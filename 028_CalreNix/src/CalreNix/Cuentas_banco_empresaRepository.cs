@@ -44,9 +44,7 @@ namespace CalreNix
             codigosBancarios.AddRange(codigosUnicos);
 
             // Buscar las cuentas bancarias en uso
-            var cuentasBancariasEnUso = db.Cuentas_banco_empresa.Where(x => codigosBancarios.Contains(x.Codigo)).ToList();
-
-            return cuentasBancariasEnUso;
+            return db.Cuentas_banco_empresa.Where(x => codigosBancarios.Contains(x.Codigo)).ToList();
         }
 
 

@@ -438,9 +438,7 @@ namespace CalreNix
             sql.AppendLine("    AND L.E_S = 'E')");
             sql.AppendLine("ORDER BY Fecha_ultimo_uso, Codigo");
 
-            string result =
-            this.db.ExecuteStoreQuery<string>(sql.ToString(), parametros.ToArray()).FirstOrDefault();
-            return result;
+            return this.db.ExecuteStoreQuery<string>(sql.ToString(), parametros.ToArray()).FirstOrDefault();
         }
 
         /// <summary>

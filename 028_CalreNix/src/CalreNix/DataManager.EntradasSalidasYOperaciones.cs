@@ -448,14 +448,13 @@ AND Alb_compra_lineas.Fk_articulo=A.Fk_articulo";
 
         public V_DocLinEstados GetEstadoLineaDocumento(string serieTipoDoc, string serieDoc, long numeroDoc, short numeroLinDoc)
         {
-            var v = db.V_DocLinEstados
+            return db.V_DocLinEstados
                       .Where(x => x.Tipo_doc == serieTipoDoc 
                                 && x.Serie == serieDoc 
                                 && x.Numero == numeroDoc 
                                 && x.Linea == numeroLinDoc)
                       .Select(x => x)
                       .FirstOrDefault<V_DocLinEstados>();
-            return v;
         }
 
         public Liq_plantillas GetPlantillaLiqPorCodigoPlantSocio(DTOGetPlantillaLiqRend pc)
@@ -464,12 +463,11 @@ AND Alb_compra_lineas.Fk_articulo=A.Fk_articulo";
             // with null treated as "". This lets a person with no price template match a template
             // stored with a null code.
             pc.Codigo_plantilla_precios_persona = Funciones.NullOff(pc.Codigo_plantilla_precios_persona);
-            Liq_plantillas plantLiquidar = db.Liq_plantillas.Include("Liq_plantillas_lineas")
+            return db.Liq_plantillas.Include("Liq_plantillas_lineas")
                 .Where(x => x.Fk_seccion == pc.seccion
                     && x.Fk_campaña == pc.campaña
                     && (x.Codigo_plantilla_precios_persona == null ? "" : x.Codigo_plantilla_precios_persona) == pc.Codigo_plantilla_precios_persona)
                 .FirstOrDefault();
-            return plantLiquidar;
         }
         /// <summary>
         /// Obtener Huellas del tipo indicado

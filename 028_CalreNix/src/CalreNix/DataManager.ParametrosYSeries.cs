@@ -221,8 +221,7 @@ namespace CalreNix
         {
             try
             {
-                var parametros = db.Parametros.Include("Divisa1").FirstOrDefault();
-                return parametros;
+                return db.Parametros.Include("Divisa1").FirstOrDefault();
             }
             catch (Exception)
             {

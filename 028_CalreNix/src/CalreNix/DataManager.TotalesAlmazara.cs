@@ -26,7 +26,9 @@ namespace CalreNix
             // The date filters go in twice: {0}/{1} narrow the inner per-movement tally and
             // {5}/{6} narrow the outer outflow lines. Both must stay in step, or a movement's
             // entry counts are taken from a different range than its outflows.
-            string strQuery = string.Format
+            // The returned text has the date bounds inlined, so callers run it as is. It yields
+            // one row whose Cantidad is NULL when no outflow matches.
+            return string.Format
             (@"SELECT -SUM(ISNULL(Cantidad,0))-SUM(ISNULL(CantidadEntradaEnAlmazara,0)) AS Cantidad
                     FROM
                     (
@@ -65,9 +67,6 @@ namespace CalreNix
                 , (byte)Globales.TipoArticuloLibrosEnum.AceiteVirgen
                 , (byte)Globales.TipoArticuloLibrosEnum.AceiteVirgenExtra
                 );
-            // The returned text has the date bounds inlined, so callers run it as is. It yields
-            // one row whose Cantidad is NULL when no outflow matches.
-            return strQuery;
         }
         private void TotalOrujoSalidasCampaña(ref Globales.ClasesGlobales.LibrosAceite.AnexoIE_DatosGeneralesDTO dtoDatosGenerales, Campañas campaña, DateTime fechaFin, decimal factorMultiplicador)
         {

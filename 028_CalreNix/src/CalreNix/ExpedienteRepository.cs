@@ -223,9 +223,8 @@ namespace CalreNix
 
         public Expediente GetByIdIncludesTablasJustas(Guid id)
         {
-            var datosout = db.Expedientes.Include("Expediente_tecnico")
+            return db.Expedientes.Include("Expediente_tecnico")
                                          .SingleOrDefault(x => x.Id == id);
-            return datosout;
         }
 
         public bool Expediente_ExistsBySerieNumero(string serie, long numero)
@@ -237,7 +236,7 @@ namespace CalreNix
         {
             // FirstOrDefault is used here, so if a series and number pair repeats, the first row
             // found is returned without an error.
-            var datosout = db.Expedientes.Include("Expediente_tecnico")
+            return db.Expedientes.Include("Expediente_tecnico")
                                          .Include("Expediente_tarea")
                                          .Include("Expediente_tarea.Expediente_tareas_generales")
                                          .Include("Expediente_tarea.Expediente_tarea_seccion_especifica")
@@ -258,7 +257,6 @@ namespace CalreNix
                                          .Include("Tipos_expediente.Tipos_expediente_tareas.Tipo_expediente_tarea_seccion.Tipo_expediente_accion.Accion")
                                          .Include("Tipos_expediente.Tipos_expediente_tareas.Tipo_expediente_tarea_seccion.Tipo_expediente_accion.Accion.Accion_opciones")
                                          .FirstOrDefault(x => x.Serie == serie && x.Numero == numero);
-            return datosout;
         }
 
         public override ObjGlobal Update(ObjGlobal obj)

@@ -59,9 +59,7 @@ namespace CalreNix
                 }
                 
                 ObjectResult<int> resultQuery = db.ExecuteStoreQuery<int>(sql, parametros.ToArray());
-                int cuenta = resultQuery.FirstOrDefault();
-             
-                return cuenta;
+                return resultQuery.FirstOrDefault();
             }
             catch (System.Exception ex)
             {

@@ -68,8 +68,7 @@ namespace CalreNix
 				}
 
 				ObjectResult<int> countT = db.ExecuteStoreQuery<int>(sqlSelect, parametros.ToArray());
-				int nRegistrosR = countT.FirstOrDefault();
-				return nRegistrosR;
+				return countT.FirstOrDefault();
 			}
 			catch (Exception ex)
 			{

@@ -112,8 +112,7 @@ namespace CalreNix
                     }
                     if (!string.IsNullOrEmpty(filtro.Fk_representante1)) { sql += dataManager.GetFiltreRepresentant("Facturas_venta", filtro.Fk_representante1); }
 
-                    int rows = db.ExecuteStoreQuery<int>(sql, parametros.ToArray()).FirstOrDefault();
-                    return rows;
+                    return db.ExecuteStoreQuery<int>(sql, parametros.ToArray()).FirstOrDefault();
 
             }
             catch (Exception ex) { throw ex; }
@@ -714,10 +713,9 @@ from FacturasVenta  WHERE 1=1
                     }
                 }
                 int cuenta = db.FacturasVentas.Where(strWhere, parametros).Count();
-                int paginas = (cuenta % Globales.VariablesGlobales.TAMAÑO_PAG == 0)
+                return (cuenta % Globales.VariablesGlobales.TAMAÑO_PAG == 0)
                                   ? (cuenta / Globales.VariablesGlobales.TAMAÑO_PAG)
                                   : (cuenta / Globales.VariablesGlobales.TAMAÑO_PAG) + 1;
-                return paginas;
             }
             catch (Exception ex) { throw ex; }
         }

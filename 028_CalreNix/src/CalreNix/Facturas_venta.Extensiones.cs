@@ -441,9 +441,7 @@ namespace CalreNix
                 .ToList();
 
             // Grouping removes the null rows left for sales without a customer code.
-            var list = getListClienteArticuloAgrupado(listSQLData);
-
-            return list;
+            return getListClienteArticuloAgrupado(listSQLData);
         }
         /// <summary>
         /// Null Bultos, Cantidad and Importe count as zero in the sums. Because the name is part of

@@ -31,7 +31,7 @@ public partial class Facturas_ventaRepository
             case TipoObjeto.Previsione: linesTable = "V_VentasPrevisionesLineas"; break;
         }
 
-        string sql = @"select L.Fk_cuenta_contable as Codigo_g1,CC.Descripcion as Nombre_g1,FORMAT(L.Mes, '00') as Codigo_g2,L.Mes as Orden_g2,
+        return @"select L.Fk_cuenta_contable as Codigo_g1,CC.Descripcion as Nombre_g1,FORMAT(L.Mes, '00') as Codigo_g2,L.Mes as Orden_g2,
                     SUM(L.Cantidad) as Unidades, SUM(L." + campoImporte + @") as Importe ,
                     CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos
                     ," + SqlCamposQuilosLitros_NUEVO((ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados).ToBool(), "L") + @"
@@ -42,8 +42,6 @@ public partial class Facturas_ventaRepository
                     " WHERE 1=1 " +
                     GetSqlFilterABCVentasByCondiciones_NUEVO(ListCondiciones, tipoTabla, fechaInicio, fechaFin) +
                     " GROUP BY L.Fk_cuenta_contable,CC.Descripcion,FORMAT(L.Mes, '00'),L.Mes";
-
-        return sql;
     }
     public DataSet GetDataSetAbcVentasRepartosCuentasContables(List<FacturacionCondicion> listCondiciones, TipoAbcVentas tipoAbc, AbcVentasParametros parametros)
     {
@@ -138,7 +136,7 @@ public partial class Facturas_ventaRepository
             case TipoObjeto.Alb_venta: linesTable = "V_VentasAlbVentaFacSimplLineas"; break;
             case TipoObjeto.Previsione: linesTable = "V_VentasPrevisionesLineas"; break;
         }
-        string sql = @"select CAST(FVR.Fk_codigo_reparto as nvarchar) as Codigo_g1,ACR.Descripcion as Nombre_g1,L.Fk_cuenta_contable as Codigo_g2,CC.Descripcion as Nombre_g2
+        return @"select CAST(FVR.Fk_codigo_reparto as nvarchar) as Codigo_g1,ACR.Descripcion as Nombre_g1,L.Fk_cuenta_contable as Codigo_g2,CC.Descripcion as Nombre_g2
                     ,ROUND(SUM(L.Cantidad*ISNULL(FVR.Porcentaje,100)/100),2) as Unidades," + SqlCamposQuilosLitros_NUEVO((ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados).ToBool(), "L") + @"
                     , SUM(FVR.Importe) as Importe
                     ,CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad*FVR.Porcentaje/100/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos
@@ -152,7 +150,6 @@ public partial class Facturas_ventaRepository
                     + GetSqlFilterABCVentasByCondiciones_NUEVO(ListCondiciones, tipoTabla, fechaInicio, fechaFin)
                     + GetSqlFilterRepartos(ListCondiciones)
                     + " GROUP BY L.Fk_cuenta_contable,CC.Descripcion,FVR.Fk_codigo_reparto,ACR.Descripcion";
-        return sql;
     }
     public DataSet GetDataSetAbcVentasRepartos_Articulos(List<FacturacionCondicion> listCondiciones, TipoAbcVentas tipoAbc, AbcVentasParametros parametros)
     {
@@ -241,7 +238,7 @@ public partial class Facturas_ventaRepository
             case TipoObjeto.Alb_venta: linesTable = "V_VentasAlbVentaFacSimplLineas"; break;
             case TipoObjeto.Previsione: linesTable = "V_VentasPrevisionesLineas"; break;
         }
-        string sql = @"select CAST(FVR.Fk_codigo_reparto as nvarchar) as Codigo_g1,ACR.Descripcion as Nombre_g1,L.Fk_articulo as Codigo_g2,A.Descripcion as Nombre_g2
+        return @"select CAST(FVR.Fk_codigo_reparto as nvarchar) as Codigo_g1,ACR.Descripcion as Nombre_g1,L.Fk_articulo as Codigo_g2,A.Descripcion as Nombre_g2
                     ,ROUND(SUM(L.Cantidad*ISNULL(FVR.Porcentaje,100)/100),2) as Unidades," + SqlCamposQuilosLitros_NUEVO((ListCondiciones.FirstOrDefault()?.ObviarMarcarNoIncluirPesosEnListados).ToBool(), "L") + @"
                     , SUM(FVR.Importe) as Importe
                     ,CAST(SUM(ROUND(CASE WHEN A.Cantidad_por_bulto<>0 THEN L.Cantidad*FVR.Porcentaje/100/A.Cantidad_por_bulto ELSE 0 END,2)) as Decimal(15,2)) as Bultos
@@ -254,7 +251,6 @@ public partial class Facturas_ventaRepository
                         + GetSqlFilterABCVentasByCondiciones_NUEVO(ListCondiciones, tipoTabla, fechaInicio, fechaFin)
                         + GetSqlFilterRepartos(ListCondiciones)
                         + " GROUP BY L.Fk_articulo,A.Descripcion,FVR.Fk_codigo_reparto,ACR.Descripcion";
-        return sql;
     }
     private string GetSqlFilterRepartos(List<FacturacionCondicion> ListCondiciones)
     {

@@ -126,8 +126,7 @@ namespace CalreNix
 
         public Finca GetById(int Codigo)
         {
-            Finca Finca = ObjectSet.Where(e => e.Codigo == Codigo).SingleOrDefault<Finca>();
-            return Finca;
+            return ObjectSet.Where(e => e.Codigo == Codigo).SingleOrDefault<Finca>();
         }
 
         public bool Existe(int Codigo)

@@ -11,14 +11,12 @@ namespace CalreNix
 		public DataManager _dataManager;
         public Fincas_cultivos GetByIdFincaParcela(int idFinca, int idParcela)
         {
-            Fincas_cultivos fincaEncontrada = db.Fincas_cultivos.FirstOrDefault(x => x.Id_finca == idFinca && x.Id_parcela == idParcela);
-            return fincaEncontrada;
+            return db.Fincas_cultivos.FirstOrDefault(x => x.Id_finca == idFinca && x.Id_parcela == idParcela);
         }
 
         public Fincas_cultivos GetByIDFincaArticuloDesdeFecha(int idFinca, string articulo, DateTime desdeFecha)
         {
-            Fincas_cultivos fincaCultivo = db.Fincas_cultivos.FirstOrDefault(x => x.Id_finca == idFinca && x.Article == articulo && x.Fecha_plant_desde == desdeFecha);
-            return fincaCultivo;
+            return db.Fincas_cultivos.FirstOrDefault(x => x.Id_finca == idFinca && x.Article == articulo && x.Fecha_plant_desde == desdeFecha);
         }
 
         public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();

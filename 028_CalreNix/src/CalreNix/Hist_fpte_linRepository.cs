@@ -370,8 +370,7 @@ namespace CalreNix
 					sbSql.Append(String.Format(" AND Hist_fpte_lin.Fk_campana={0}", filtro.Numero));
 				}
 				var result = db.ExecuteStoreQuery<Int32>(sbSql.ToString());
-				int rslt = result.FirstOrDefault();
-				return rslt;
+				return result.FirstOrDefault();
 			}
 			catch (Exception ex)
 			{

@@ -825,7 +825,7 @@ namespace CalreNix
                 condicioSQLCentro += " AND ALM.formato_almacen in (" + Funciones.GetAggregateListSql(listFormatosAlmacen, false) + ")";
             }
             // Obtiene los datos del inventario desde la fecha de inicio de inventario hasta la fecha hasta
-            string sql = @"
+            return @"
 SELECT MOVS.Articulo AS CodigoArticulo, V_ArticulosNombre.Descripcion AS NombreArticulo, V_ArticulosNombre.Codigo_grupo_habitual,V_ArticulosNombre.Desc_grupo_habitual,V_ArticulosNombre.GruposArticulo,V_ArticulosNombre.NombresGruposArticulos,MOVS.Cantidad_final AS CantidadFinal, MOVS.Centro AS Fk_centro,CEN.Descripcion as CentroDescripcion, MOVS.Almacen AS Fk_almacen
 , ALM.Descripcion AS AlmacenDescripcion, MOVS.Lote, ISNULL(L.Lote_etiqueta,'') as Lote_etiqueta,ISNULL(L.Añada,0) as Añada,L.Grado,V_ArticulosNombre.Desc_unidad,V_ArticulosNombre.Desc_unidad_breve
 ,L.Fecha_lote,L.Fk_persona as Fk_cliente,CLI.NombreCompleto as Nombre_cliente,L.Fk_proveedor,PROV.NombreCompleto as Nombre_proveedor,L.Observaciones
@@ -849,8 +849,6 @@ SELECT MOVS.Articulo AS CodigoArticulo, V_ArticulosNombre.Descripcion AS NombreA
     LEFT OUTER JOIN V_PersonasSoloNombre PROV ON L.Fk_proveedor=PROV.Codigo
 "+ condicioSQLCentro + @"
 ORDER BY Centro, Almacen, CodigoArticulo, Lote";
-
-            return sql;
         }
 
         private string getSqlInventarioMovs(int? fkCentro, List<string> articulos, List<string> almacenes, List<string> lotes, DateTime fechaDesde, DateTime fechaHasta, DateTime fechaInicioInventario, TiposEstadosConsultaArticulosEnum estadoArticulos, EstadoArticuloInventariosConsultaEnum estadoArticulosInventario, bool POR_LOTES = false,string ArticuloEmpiezaPor="")
@@ -952,7 +950,7 @@ ORDER BY Centro, Almacen, CodigoArticulo, Lote";
 
 
 
-            var sql = string.Format(@"
+            return string.Format(@"
 SELECT  T.Fk_centro as Centro, CEN.Descripcion as CentroDescripcion, T.No_inventariable, T.CodigoArticulo, ART.Descripcion AS NombreArticulo, ART.GruposArticulo, ART.NombresGruposArticulos,ART.Codigo_grupo_habitual,ART.Desc_grupo_habitual,ART.Desc_do,ART.Descripcion_abreviada,
 T.Fk_almacen, ALM.Descripcion AS AlmacenDescripcion, T.Lote, ISNULL(L.Lote_etiqueta,'') as Lote_etiqueta, ISNULL(L.Añada,0) as Añada,
 T.CantidadInicial, CASE WHEN ISNULL(ART.No_incluir_pesos_listados,0)=1 THEN 0 ELSE T.CantidadInicial * ISNULL(ART.Peso_neto,0) END AS CantidadInicialKgsLts,
@@ -1081,8 +1079,6 @@ LEFT OUTER JOIN Lotes L on L.FK_articulo = T.CodigoArticulo AND L.Lote = T.Lote
                 "CP", (byte)TipoProcesoCopageEnum.CambioLote, (byte)TipoProcesoCopageEnum.CambioAlmacen, (byte)TipoProcesoCopageEnum.CambioAlmacen, (byte)TipoProcesoCopageEnum.RegularizacionEstoc, //34..38
                 condicioSQL //39
                 );
-
-            return sql;
         }
         //------------------------------------------------------------taulesVirtuals
 

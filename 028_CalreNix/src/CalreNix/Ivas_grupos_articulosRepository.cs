@@ -24,9 +24,7 @@ namespace CalreNix
         { 
     		short UltimoNumero  = db.Ivas_grupos_articulos.OrderByDescending(x => x.Codigo).Take (1).Select(z => z.Codigo).FirstOrDefault();
     		
-            short numeroLibre = (short)(UltimoNumero + 1);
-          
-            return numeroLibre;
+            return (short)(UltimoNumero + 1);
         }
         public Ivas_grupos_articulos GetByAuxCodigo(string auxCodigo)
         {

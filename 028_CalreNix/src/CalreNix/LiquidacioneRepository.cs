@@ -1390,14 +1390,13 @@ namespace CalreNix
             var lineasActuales = db.Liquidaciones_ivas.Where(x => x.Fk_liquidacion == actual.Id)
                 .Select(x => new { x.Codigo_iva, x.Importe_base, x.Valor_iva, x.Importe_iva, x.Valor_recargo, x.Importe_recargo, x.Valor_irpf, x.Importe_irpf }).ToList();
 
-            bool cambia = DatosRegistroSII.Huella(actual.Fecha_registro, actual.Fecha_recepcion, actual.Fecha_operacion, actual.Importe_final,
+            return DatosRegistroSII.Huella(actual.Fecha_registro, actual.Fecha_recepcion, actual.Fecha_operacion, actual.Importe_final,
                     actual.Clase_liquidacion, actual.Serie_liq_rectificada, actual.Numero_liq_rectificada, actual.Fecha_liq_rectificada)
                 != DatosRegistroSII.Huella(liq.Fecha_registro, liq.Fecha_recepcion, liq.Fecha_operacion, liq.Importe_final,
                     liq.Clase_liquidacion, liq.Serie_liq_rectificada, liq.Numero_liq_rectificada, liq.Fecha_liq_rectificada)
                 || DatosRegistroSII.Pies(lineasActuales.Select(i => DatosRegistroSII.Huella(i.Codigo_iva, i.Importe_base, i.Valor_iva, i.Importe_iva, i.Valor_recargo, i.Importe_recargo, i.Valor_irpf, i.Importe_irpf))) !=
                     DatosRegistroSII.Pies((liq.Liquidaciones_ivas ?? Enumerable.Empty<Liquidaciones_ivas>()).Where(i => i.ChangeTracker.State != ObjectState.Deleted)
                         .Select(i => DatosRegistroSII.Huella(i.Codigo_iva, i.Importe_base, i.Valor_iva, i.Importe_iva, i.Valor_recargo, i.Importe_recargo, i.Valor_irpf, i.Importe_irpf)));
-            return cambia;
         }
 
         public Globales.ObjGlobal DeleteObjeto(Liquidacione obj)

@@ -60,9 +60,7 @@ using System.Data;
 
                 ObjectResult<int> oRes = this.db.ExecuteStoreQuery<int>(select);
 
-                int n = oRes.FirstOrDefault();
-
-                return n;
+                return oRes.FirstOrDefault();
 
             }
             catch(Exception ex)

@@ -55,8 +55,7 @@ namespace CalreNix
 
         public Motivos_devolucion GetById(Int16 Codigo)
         {
-            Motivos_devolucion obj = ObjectSet.SingleOrDefault<Motivos_devolucion>(e => e.Codigo == Codigo);
-            return obj;
+            return ObjectSet.SingleOrDefault<Motivos_devolucion>(e => e.Codigo == Codigo);
 
         }
 

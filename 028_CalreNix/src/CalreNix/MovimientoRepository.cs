@@ -404,9 +404,7 @@ WHERE Articulos.Articulo_deposito=0 AND M.E_S_N='E' AND M.Fecha_cierre_inv IS NU
             string SQLSelectMovimientos = string.Format(SQL_GET_ESTOC_FABRICACION_LOTE_ARTICULO, condicion1, condicion2, condicion3);
 
             //Obtenemos la lista de los datso de existencias de los artículos seleccionados hasta la fecha Fecha_hora
-            List<ExistenciasArticuloFechaLote> listaMovimientosArticuloFechaLote = db.ExecuteStoreQuery<ExistenciasArticuloFechaLote>(SQLSelectMovimientos).ToList();
-
-            return listaMovimientosArticuloFechaLote;
+            return db.ExecuteStoreQuery<ExistenciasArticuloFechaLote>(SQLSelectMovimientos).ToList();
         }
 
         public List<ExistenciasArticuloFechaLoteMovimiento> Movimientos_GetMovimientosArticuloLoteFecha(Int32? fk_centro, string Fk_almacen, string lote, string Fk_articulo, DateTime fechaHasta)
@@ -427,7 +425,7 @@ WHERE Articulos.Articulo_deposito=0 AND M.E_S_N='E' AND M.Fecha_cierre_inv IS NU
             var codigosPersonas = movimientos.Select(x => x.Codigo_persona).Distinct();
             Dictionary<string, string> DictPersonas = db.V_Personas.Where(x => codigosPersonas.Contains(x.Codigo)).Select(x => new { Codigo = x.Codigo, NombreCompleto = x.NombreCompleto }).ToDictionary(x => x.Codigo, x => x.NombreCompleto);
 
-            List<ExistenciasArticuloFechaLoteMovimiento> ListaMovimientos = movimientos.Select(x =>
+            return movimientos.Select(x =>
                 new ExistenciasArticuloFechaLoteMovimiento()
                 {
                     Serie = x.Serie_tipo_mov,
@@ -440,7 +438,6 @@ WHERE Articulos.Articulo_deposito=0 AND M.E_S_N='E' AND M.Fecha_cierre_inv IS NU
                     NombrePersona = x.Codigo_persona.HasValue() && DictPersonas.ContainsKey(x.Codigo_persona) ? DictPersonas[x.Codigo_persona] : string.Empty
 
                 }).ToList();
-            return ListaMovimientos;
         }
 
         public List<ExistenciasPmpArticuloLote> V_movimientos_GetEstocPmpAFecha(DateTime fecha)
@@ -518,8 +515,7 @@ From
         {
             var articulo = dto.Articulo;
             var lote = dto.Lote;
-            ObjGlobal obj = new ObjGlobal(db.V_Movimientos.Where(x => x.E_S_N == "E" && x.Lote == lote && x.Articulo == articulo).ToList()) { Estado = true };
-            return obj;
+            return new ObjGlobal(db.V_Movimientos.Where(x => x.E_S_N == "E" && x.Lote == lote && x.Articulo == articulo).ToList()) { Estado = true };
         }
 
         public ObjGlobal GetV_MovimientosNoCerrados(Globales.FiltroBusqueda filtro, bool SoloEntradasSinAlbaranes = false)

@@ -99,10 +99,8 @@ namespace CalreNix
 
         public Movimientos_N43 GetById(Int64 Codigo)
         {
-            var Movimientos_N43 = this.ObjectSet
+            return this.ObjectSet
                 .SingleOrDefault(e => e.Codigo == Codigo);
-
-            return Movimientos_N43;
         }
 
         public bool Existe(Int64 Codigo)

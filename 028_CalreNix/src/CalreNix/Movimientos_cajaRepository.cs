@@ -59,8 +59,7 @@ namespace CalreNix
         public Movimientos_caja GetById(long Codigo)
         {
             // SingleOrDefault throws if more than one row shares the Codigo.
-            var item = ObjectSet.SingleOrDefault(e => e.Codigo == Codigo);
-            return item;
+            return ObjectSet.SingleOrDefault(e => e.Codigo == Codigo);
         }
         public bool Existe(long Codigo)
         {

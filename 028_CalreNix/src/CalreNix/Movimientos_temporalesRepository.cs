@@ -150,9 +150,7 @@ namespace CalreNix
         /// </summary>
         public Movimientos_temporales GetById(Guid Id, string E_S_N)
         {
-            Movimientos_temporales Movimientos_temporales = ObjectSet.SingleOrDefault(e => e.Id == Id && e.E_S_N == E_S_N);
-
-            return Movimientos_temporales;
+            return ObjectSet.SingleOrDefault(e => e.Id == Id && e.E_S_N == E_S_N);
         }
 
         public bool Existe(Guid Id, string E_S_N)

@@ -346,8 +346,7 @@ namespace CalreNix
 
         public Op OP_GetBySerieNumero(string serie, long numero)
         {
-            var obj = db.Ops.Where(e => e.Fk_serie == serie && e.Numero == numero).SingleOrDefault();
-            return obj;
+            return db.Ops.Where(e => e.Fk_serie == serie && e.Numero == numero).SingleOrDefault();
         }
 
         public List<ProduccionesPrevistasArticulo> OP_GetproduccionesPrevistasMes(DateTime fecha)

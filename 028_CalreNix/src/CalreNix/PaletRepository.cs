@@ -434,9 +434,7 @@ namespace CalreNix
 
 
                 //Determinamos el nº de paginas que hay que mostrar
-                int nPag = ((rowCount) % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? ((rowCount) / Globales.VariablesGlobales.TAMAÑO_PAG) : ((int)((rowCount) / Globales.VariablesGlobales.TAMAÑO_PAG) + 1);
-
-                return nPag;
+                return ((rowCount) % Globales.VariablesGlobales.TAMAÑO_PAG == 0) ? ((rowCount) / Globales.VariablesGlobales.TAMAÑO_PAG) : ((int)((rowCount) / Globales.VariablesGlobales.TAMAÑO_PAG) + 1);
                 }
             catch (Exception ex)
                 {

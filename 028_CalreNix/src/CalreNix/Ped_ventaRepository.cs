@@ -111,9 +111,7 @@ namespace CalreNix
                 aux.Add(item.Serie + '/' + item.Numero);
             }
 
-            var sqlfilter = Environment.NewLine + "WHERE " + "SERIE + '/' + cast(NUMERO as varchar)" + " IN " + Funciones.GetAggregateListSql(aux, true, false);
-
-            return sqlfilter;
+            return Environment.NewLine + "WHERE " + "SERIE + '/' + cast(NUMERO as varchar)" + " IN " + Funciones.GetAggregateListSql(aux, true, false);
         }
 
         public DataSet GetDataSetConsultaPedVenta(List<BelteFen.FacturacionCondicion> ListCondiciones)
@@ -158,28 +156,22 @@ namespace CalreNix
 
         public Ped_venta_lineas Ped_venta_lineas_GetSerieNumeroLinea(SerieNumeroLinea sernumlin)
         {
-            Ped_venta_lineas aux =
-                    db.Ped_venta_lineas.Include("Ped_venta_lineas_impuestos").Where<Ped_venta_lineas>(x => x.Serie.Equals(sernumlin.Serie) && x.Numero.Equals(sernumlin.Numero) && x.Linea == sernumlin.Linea).FirstOrDefault();
-            return aux;
+            return db.Ped_venta_lineas.Include("Ped_venta_lineas_impuestos").Where<Ped_venta_lineas>(x => x.Serie.Equals(sernumlin.Serie) && x.Numero.Equals(sernumlin.Numero) && x.Linea == sernumlin.Linea).FirstOrDefault();
         }
 
         public List<Ped_venta_lineas> Ped_venta_lineas_GetByIds(List<Guid> listIds)
         {
-            var aux =
-                    db.Ped_venta_lineas.Include("Ped_venta_lineas_impuestos")
+            return db.Ped_venta_lineas.Include("Ped_venta_lineas_impuestos")
                         .Where(x => listIds.Contains(x.Id))
                         .ToList();
-
-            return aux;
         }
 
         public Ped_venta GetById(string Serie, Int64 Numero)
         {
-            Ped_venta aux = (from e in ObjectSet
+            return (from e in ObjectSet
                              where e.Serie == Serie
                              && e.Numero == Numero
                              select e).SingleOrDefault();
-            return aux;
         }
 
         public Ped_venta Ped_venta_GetByIdIncludeLineas(string Serie, Int64 Numero)
@@ -290,8 +282,7 @@ namespace CalreNix
                             .ToList()
                             .Select(x =>
                             {
-                                var lineaDto = x.Adapt<BelteFen.LineaDocumentoDTO>(Aplicacion.MapsterConfigClass.MC_Olds);
-                                return lineaDto;
+                                return x.Adapt<BelteFen.LineaDocumentoDTO>(Aplicacion.MapsterConfigClass.MC_Olds);
                             })
                             .ToList();
 

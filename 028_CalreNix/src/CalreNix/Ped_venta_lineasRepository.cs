@@ -93,7 +93,7 @@ LEFT OUTER JOIN FT_articulos FT ON FT.codigo_FT=L.Fk_ficha_Tecnica
         {
             // The join to V_Personas is inner, so a line whose client has no person row returns
             // null, the same as an unknown id.
-            var result = (from est in db.V_DocLinEstadosPedVenta.Where(x => x.Id == id)
+            return (from est in db.V_DocLinEstadosPedVenta.Where(x => x.Id == id)
                           join ped in db.Ped_venta on new { est.Serie, est.Numero } equals new { ped.Serie, ped.Numero }
                           join pers in db.V_Personas on ped.Codigo_cliente equals pers.Codigo
                           select new LineaPedidoViewModel
@@ -113,8 +113,6 @@ LEFT OUTER JOIN FT_articulos FT ON FT.codigo_FT=L.Fk_ficha_Tecnica
                           , Cantidad_cargada = est.Cantidad_cargada
                           , Bultos = (int?)est.Bultos
                           }).FirstOrDefault();
-
-            return result;
         }
 
         public Ped_venta_lineas GetPedidoVentaLineaById(Guid id)

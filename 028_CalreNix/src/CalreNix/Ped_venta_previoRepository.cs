@@ -21,15 +21,13 @@ namespace CalreNix
 
         public Ped_venta_previo Ped_venta_previo_GetByIdIncludeLineas(Guid Id)
         {
-            var pedido = db.Ped_venta_previo
+            return db.Ped_venta_previo
                         .Include("Empresa")
                         .Include("Persona")
                         .Include("Persona1")
                         .Include("Ped_venta_previo_lineas")
                         .Include("Ped_venta_previo_lineas.Articulo")
                 .SingleOrDefault(e => e.Id == Id);
-
-            return pedido;
 
         }
 

@@ -60,9 +60,7 @@ namespace CalreNix
         #region Método que devuelve un PedidosVentaLineasZonasReparto por Código
         public PedidosVentaLineasZonasReparto GetById(string Serie, long Numero, Int16 Linea)
         {
-            PedidosVentaLineasZonasReparto obj = ObjectSet.Where(e => e.Serie == Serie && e.Numero == Numero && e.Linea == Linea).SingleOrDefault();
-
-            return obj;
+            return ObjectSet.Where(e => e.Serie == Serie && e.Numero == Numero && e.Linea == Linea).SingleOrDefault();
         }
         #endregion
 

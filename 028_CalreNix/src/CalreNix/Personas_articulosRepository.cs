@@ -62,9 +62,7 @@ namespace CalreNix
         #region Método que devuelve un Personas_articulos por Código
         public Personas_articulos GetById(Guid Id)
         {
-            Personas_articulos obj = ObjectSet.Where(e => e.Id == Id).SingleOrDefault();
-
-            return obj;
+            return ObjectSet.Where(e => e.Id == Id).SingleOrDefault();
         }
         #endregion
 

@@ -62,9 +62,7 @@ namespace CalreNix
         #region Método que devuelve un Personas_campos_usuario por Código
         public Personas_campos_usuario GetById(string fk_persona, Guid fk_campo)
         {
-            Personas_campos_usuario obj = ObjectSet.Where(e => e.fk_persona == fk_persona && e.fk_campo == fk_campo).SingleOrDefault();
-
-            return obj;
+            return ObjectSet.Where(e => e.fk_persona == fk_persona && e.fk_campo == fk_campo).SingleOrDefault();
         }
         #endregion
 
@@ -78,9 +76,7 @@ namespace CalreNix
         #region Método que devuelve la entidad con sus entidades enlazadas
         public Personas_campos_usuario GetByIdIncludes(string fk_persona, Guid fk_campo)
         {
-            Personas_campos_usuario obj = db.Personas_campos_usuario.Include("Campos_usuario_opciones").Include("Campos_usuario").Include("Persona").Where(e => e.fk_persona == fk_persona && e.fk_campo == fk_campo).SingleOrDefault();
-
-            return obj;
+            return db.Personas_campos_usuario.Include("Campos_usuario_opciones").Include("Campos_usuario").Include("Persona").Where(e => e.fk_persona == fk_persona && e.fk_campo == fk_campo).SingleOrDefault();
         }
         #endregion
 

@@ -98,8 +98,7 @@ namespace CalreNix
 
         public Personas_grupos GetById(int Codigo)
         {
-            Personas_grupos Personas_grupos = ObjectSet.SingleOrDefault((e => e.Codigo == Codigo));
-            return Personas_grupos;
+            return ObjectSet.SingleOrDefault((e => e.Codigo == Codigo));
         }
         public bool Existe(int Codigo)
         {
@@ -146,8 +145,7 @@ namespace CalreNix
 
                 int consulta = db.Personas_grupos.Where(where, parametros).Count();
                 int Tam = VariablesGlobales.TAMAÑO_PAG;
-                int maxPag = (consulta % Tam == 0) ? (consulta / Tam) : ((consulta / Tam) + 1);
-                return maxPag;
+                return (consulta % Tam == 0) ? (consulta / Tam) : ((consulta / Tam) + 1);
             }
             catch (Exception ex)
             {

@@ -35,8 +35,7 @@ namespace CalreNix
 
         public bool ExistsCodigo(int codigo)
         {
-            var aux = db.Personas_grupos_comisiones.Any(x => x.Codigo == codigo);
-            return aux;
+            return db.Personas_grupos_comisiones.Any(x => x.Codigo == codigo);
         }
 
         public List<Personas_grupos_comisiones> GetPersonasGrupos_comisionesEnUso()
@@ -116,8 +115,7 @@ namespace CalreNix
                     ? new[] { new ObjectParameter("busqueda", "%" + sqlWhere + "%") }
                     : new ObjectParameter[0];
                 Int32 n = db.Personas_grupos_comisiones.Where(auxWhere, parametros).Count();
-                var a = (n % VariablesGlobales.TAMAÑO_PAG == 0) ? n / VariablesGlobales.TAMAÑO_PAG : (n / VariablesGlobales.TAMAÑO_PAG) + 1;
-                return a;
+                return (n % VariablesGlobales.TAMAÑO_PAG == 0) ? n / VariablesGlobales.TAMAÑO_PAG : (n / VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception ex)
             {

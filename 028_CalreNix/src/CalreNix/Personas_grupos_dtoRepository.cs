@@ -83,8 +83,7 @@ namespace CalreNix
 
         public Personas_grupos_dto GetById(Int16 Codigo)
         {
-            Personas_grupos_dto Personas_grupos_dto = ObjectSet.SingleOrDefault((e => e.Codigo == Codigo));
-            return Personas_grupos_dto;
+            return ObjectSet.SingleOrDefault((e => e.Codigo == Codigo));
         }
         public bool Existe(Int16 Codigo)
         {
@@ -130,8 +129,7 @@ namespace CalreNix
 
                 int consulta = db.Personas_grupos_dto.Where(where, parametros).Count();
                 int Tam = VariablesGlobales.TAMAÑO_PAG;
-                int maxPag = (consulta % Tam == 0) ? (consulta / Tam) : ((consulta / Tam) + 1);
-                return maxPag;
+                return (consulta % Tam == 0) ? (consulta / Tam) : ((consulta / Tam) + 1);
             }
             catch (Exception ex)
             {

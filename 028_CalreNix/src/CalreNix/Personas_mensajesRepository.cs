@@ -62,9 +62,7 @@ namespace CalreNix
         #region Método que devuelve un Personas_mensajes por Código
         public Personas_mensajes GetById(Guid Id)
         {
-            Personas_mensajes obj = ObjectSet.Where(e => e.Id == Id).SingleOrDefault();
-
-            return obj;
+            return ObjectSet.Where(e => e.Id == Id).SingleOrDefault();
         }
         #endregion
 

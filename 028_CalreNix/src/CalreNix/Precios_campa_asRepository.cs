@@ -42,8 +42,7 @@ namespace CalreNix
 
         public Precios_campañas GetById(Guid Id)
         {
-            var Precios_campañas = ObjectSet.SingleOrDefault(e => e.Id == Id);
-            return Precios_campañas;
+            return ObjectSet.SingleOrDefault(e => e.Id == Id);
         }
 
         public bool Existe(Guid Id)

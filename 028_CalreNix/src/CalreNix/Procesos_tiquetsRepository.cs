@@ -126,9 +126,7 @@ namespace CalreNix
                     sqlTable += " AND Fecha_propuesta<=convert(datetime, '" + Funciones.FechaConHoraMaxima(filtro.FechaFin) + "', 103)";
                 var etapasC = db.ExecuteStoreQuery<int>(sqlTable);
 
-                int cuenta = etapasC.FirstOrDefault();
-
-                return cuenta;
+                return etapasC.FirstOrDefault();
             }
             catch (System.Exception ex)
             {

@@ -109,15 +109,13 @@ namespace CalreNix
         public List<Representante_visita> Representante_visita_GetVisitasByIdRepresentante(string idRepresentante, int year, int month)
         {
             var hasRepre = !string.IsNullOrEmpty(idRepresentante);
-            var aux = this.ObjectSet.Where(x => (!hasRepre || x.Fk_representante == idRepresentante) && x.Fecha.Year == year && x.Fecha.Month == month).ToList();
-            return aux;
+            return this.ObjectSet.Where(x => (!hasRepre || x.Fk_representante == idRepresentante) && x.Fecha.Year == year && x.Fecha.Month == month).ToList();
         }
 
         public bool Representante_visita_CheckAgentVisitsAllClients(string representante, IEnumerable<string> listCodigosPersona)
         {
-            bool aux = !db.Personas.Where(x => (x.Fk_representante1 == representante || x.Fk_representante2 == representante))
+            return !db.Personas.Where(x => (x.Fk_representante1 == representante || x.Fk_representante2 == representante))
                 .Select(x => x.Codigo).Distinct().Any(x => !listCodigosPersona.Contains(x));
-            return aux;
         }
 
         public List<RepresentanteVisitasClienteService> Representante_visita_GetVisitasReportRepresentantesByFechas(List<string> listRepresentantes, DateTime fechaDesde, DateTime fechaHasta)

@@ -201,11 +201,10 @@ namespace CalreNix
         public override ObjGlobal GetByIdIncludesGlobal(ObjGlobal obj)
         {
             Int16 id = obj.DeSerializa<Int16>();
-            var aux = new ObjGlobal((object)db.Tipos_expediente.Include("Tipos_expediente_tareas")
+            return new ObjGlobal((object)db.Tipos_expediente.Include("Tipos_expediente_tareas")
                 .Include("Tipos_expediente_tareas.Tipo_expediente_tarea_seccion")
                 .Include("Tipos_expediente_tareas.Tipo_expediente_tarea_seccion.Tipo_expediente_accion")
                 .Include("Tipos_expediente_tareas.Tipo_expediente_tarea_seccion.Tipo_expediente_accion.Accion").SingleOrDefault(x => x.Id == id));
-            return aux;
 
         }
 

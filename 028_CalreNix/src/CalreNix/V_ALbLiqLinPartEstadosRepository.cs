@@ -67,8 +67,7 @@ namespace CalreNix
                 ObjectResult<int> resultados = db.ExecuteStoreQuery<int>(SQL, parametros.ToArray());
                 // The count query always returns one row. FirstOrDefault would give 0 if it
                 // returned none.
-                int cuenta = resultados.FirstOrDefault<int>();
-                return cuenta;
+                return resultados.FirstOrDefault<int>();
             }
             catch (Exception e)
             {
@@ -237,8 +236,7 @@ namespace CalreNix
             // This reads through the base class ObjectSet rather than db, so it may use a
             // different context. SingleOrDefault throws if more than one row matches all four
             // keys.
-            V_ALbLiqLinPartEstados entidad = ObjectSet.SingleOrDefault(e => e.Serie == Serie && e.Numero == Numero && e.Linea == Linea && e.Persona == Persona);
-            return entidad;
+            return ObjectSet.SingleOrDefault(e => e.Serie == Serie && e.Numero == Numero && e.Linea == Linea && e.Persona == Persona);
         }
         #endregion
         #region Existe(string Serie, long Numero, short Linea, string Persona)

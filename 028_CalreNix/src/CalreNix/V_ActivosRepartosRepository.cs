@@ -40,9 +40,7 @@ namespace CalreNix
 
                 var consulta = db.ExecuteStoreQuery<int>(sql.ToString(), parametros.ToArray());
 
-                var num = consulta.FirstOrDefault<int>();
-
-                return num;
+                return consulta.FirstOrDefault<int>();
             }
             catch (Exception e)
             {

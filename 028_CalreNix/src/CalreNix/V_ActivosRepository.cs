@@ -37,9 +37,7 @@ namespace CalreNix
                 }
 
                 ObjectResult<int> cu = db.ExecuteStoreQuery<int>(query.ToString(), parametros.ToArray());
-                int cuenta = cu.FirstOrDefault();
-
-                return cuenta;
+                return cu.FirstOrDefault();
             }
             catch (Exception exa)
             {
@@ -118,8 +116,7 @@ namespace CalreNix
         {
             try
             {
-                var activosRelacionados = db.ExecuteStoreQuery<Globales.EstandarDTO>("SELECT Codigo, Descripcion,Importe_maximo_subvencionable,porcentaje_subvencion FROM Activos WHERE Fk_activo_relacionado=@codigo", new System.Data.SqlClient.SqlParameter("@codigo", Codigo ?? string.Empty)).ToList();
-                return activosRelacionados;
+                return db.ExecuteStoreQuery<Globales.EstandarDTO>("SELECT Codigo, Descripcion,Importe_maximo_subvencionable,porcentaje_subvencion FROM Activos WHERE Fk_activo_relacionado=@codigo", new System.Data.SqlClient.SqlParameter("@codigo", Codigo ?? string.Empty)).ToList();
             }
             catch (Exception exa)
             {

@@ -140,9 +140,7 @@ namespace CalreNix {
                 ObjectResult<int> result = db.ExecuteStoreQuery<int>(query, parametros.ToArray());
                 // COUNT always returns one row, so the FirstOrDefault default of 0 is not reached
                 // on success.
-                int aux = result.FirstOrDefault<int>();
-                
-                return aux;
+                return result.FirstOrDefault<int>();
             }
             catch (Exception ex)
             {

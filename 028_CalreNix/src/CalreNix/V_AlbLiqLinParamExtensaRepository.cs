@@ -191,9 +191,7 @@ namespace CalreNix
 
 
                 // FirstOrDefault yields 0 if the query returns no row.
-                var result = db.ExecuteStoreQuery<int>(querys, parametros.ToArray()).FirstOrDefault();
-
-                return result;
+                return db.ExecuteStoreQuery<int>(querys, parametros.ToArray()).FirstOrDefault();
 
             }
             catch (Exception ex)

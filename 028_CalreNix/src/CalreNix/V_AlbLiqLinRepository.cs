@@ -106,8 +106,7 @@ namespace CalreNix
 		}
 		public new V_AlbLiqLin GetById(string Serie, long Numero, short Linea)
 		{
-			V_AlbLiqLin obj = ObjectSet.SingleOrDefault(e => e.Serie == Serie && e.Numero == Numero && e.Linea == Linea);
-			return obj;
+			return ObjectSet.SingleOrDefault(e => e.Serie == Serie && e.Numero == Numero && e.Linea == Linea);
 		}
 		public bool Existe(string Serie, long Numero, short Linea)
 		{

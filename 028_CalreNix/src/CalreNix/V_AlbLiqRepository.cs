@@ -103,8 +103,7 @@ namespace CalreNix
                     parametros.Add(new SqlParameter("@serie", filtro.SerieAlbLiq));
                 }
 
-                int rslt = db.ExecuteStoreQuery<int>(sql, parametros.ToArray()).FirstOrDefault<int>();
-                return rslt;
+                return db.ExecuteStoreQuery<int>(sql, parametros.ToArray()).FirstOrDefault<int>();
             }
             catch (Exception ex)
             {

@@ -58,8 +58,7 @@ namespace CalreNix
 
                 var result = db.ExecuteStoreQuery<int>(sqlString, parametros.ToArray());
 
-                var id = result.FirstOrDefault();
-                return id;
+                return result.FirstOrDefault();
 
             }
             catch (Exception err)

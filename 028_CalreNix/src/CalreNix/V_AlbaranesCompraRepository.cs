@@ -40,8 +40,7 @@ namespace CalreNix
         public bool Existe(string Serie, Int64 Numero)
         {
             var m = db.V_AlbaranesCompra.SingleOrDefault(e => e.Serie == Serie && e.Numero == Numero);
-            bool b = m == null ? false : true;
-            return b;
+            return m == null ? false : true;
         }
 
 
@@ -88,9 +87,7 @@ namespace CalreNix
                 }
 
                 ObjectResult<int> obj = db.ExecuteStoreQuery<int>(sb.ToString(), parametros.ToArray());
-                int cuenta = obj.FirstOrDefault();
-
-                return cuenta;
+                return obj.FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -253,9 +250,7 @@ namespace CalreNix
 
                 int nRegs = db.V_AlbaranesCompra.Where(wQueryOrigen, parametros.ToArray()).Count();
 
-                int numPags = nRegs % VariablesGlobales.TAMAÑO_PAG == 0 ? nRegs / VariablesGlobales.TAMAÑO_PAG : nRegs / VariablesGlobales.TAMAÑO_PAG + 1;
-
-                return numPags;
+                return nRegs % VariablesGlobales.TAMAÑO_PAG == 0 ? nRegs / VariablesGlobales.TAMAÑO_PAG : nRegs / VariablesGlobales.TAMAÑO_PAG + 1;
             }
             catch (Exception ex)
             {

@@ -24,8 +24,7 @@ namespace CalreNix
                 if (Funciones.IsDate(filtro.FechaInicio)) sqlSentencia.Append(" AND V_ArchivosRVC.fecha_hora>=convert(datetime, '" + Funciones.FechaConHoraMinima(filtro.FechaInicio) + "', 103)");
                 if (Funciones.IsDate(filtro.FechaFin)) sqlSentencia.Append(" AND V_ArchivosRVC.fecha_hora<=convert(datetime, '" + Funciones.FechaConHoraMaxima(filtro.FechaFin) + "', 103)");
                 ObjectResult<int> objectResult = db.ExecuteStoreQuery<int>(sqlSentencia.ToString());
-                int cuenta = objectResult.FirstOrDefault();
-                return cuenta;
+                return objectResult.FirstOrDefault();
             }
             catch (Exception ex)
             {

@@ -105,8 +105,7 @@ namespace CalreNix
                     sbQuery.Append(" AND V_Declaracio_resum_collita.Campaña='" + filtro.Campaña.ToString() + "'");
                 }
 
-                var query = db.ExecuteStoreQuery<int>(sbQuery.ToString(), parametros.ToArray()).FirstOrDefault();
-                return query;
+                return db.ExecuteStoreQuery<int>(sbQuery.ToString(), parametros.ToArray()).FirstOrDefault();
             }
             catch (Exception ex)
             {

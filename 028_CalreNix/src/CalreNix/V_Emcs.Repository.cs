@@ -61,9 +61,8 @@ namespace CalreNix
 
         public V_Emcs GetByIdIncludes(Guid Id)
         {
-            V_Emcs obj = db.V_Emcss
+            return db.V_Emcss
                         .SingleOrDefault(e => e.Id == Id);
-            return obj;
         }
 
         public override ObjGlobal GetByIdIncludesGlobal(ObjGlobal obj)

@@ -99,8 +99,7 @@ public DataManager _dataManager;
         /*************** Consultas Genericas ************************/
         public V_ExpedientesMarcas GetById(System.Guid Id, int Fk_marca, System.DateTime Fecha_apertura)
         {
-            V_ExpedientesMarcas V_ExpedientesMarcas = ObjectSet.SingleOrDefault(e => e.Id == Id && e.Fk_marca == Fk_marca && e.Fecha_apertura == Fecha_apertura);
-            return V_ExpedientesMarcas;
+            return ObjectSet.SingleOrDefault(e => e.Id == Id && e.Fk_marca == Fk_marca && e.Fecha_apertura == Fecha_apertura);
         }
 
         public Boolean Existe(System.Guid Id, int Fk_marca, System.DateTime Fecha_apertura)
@@ -111,8 +110,7 @@ public DataManager _dataManager;
 
         public V_ExpedientesMarcas GetByIdIncludes(System.Guid Id, int Fk_marca, System.DateTime Fecha_apertura)
         {
-            V_ExpedientesMarcas V_ExpedientesMarcas = db.V_ExpedientesMarcas.SingleOrDefault(e => e.Id == Id && e.Fk_marca == Fk_marca && e.Fecha_apertura == Fecha_apertura);
-            return V_ExpedientesMarcas;
+            return db.V_ExpedientesMarcas.SingleOrDefault(e => e.Id == Id && e.Fk_marca == Fk_marca && e.Fecha_apertura == Fecha_apertura);
         }
 
         //Requeridos por Repository

@@ -73,8 +73,7 @@ namespace CalreNix {
 				}
 
 				System.Data.Objects.ObjectResult<int> lotes = db.ExecuteStoreQuery<int>(sql, parametros.ToArray());
-				int nLotes = lotes.FirstOrDefault();
-				return nLotes;
+				return lotes.FirstOrDefault();
 			}
 			catch (Exception e)
 			{

@@ -451,9 +451,7 @@ namespace CalreNix
             {
                 string query = string.Format(CrearQuery(filtro), "COUNT(*) as cuenta");
 
-                var num = db.ExecuteStoreQuery<int>(query).FirstOrDefault();
-
-                return num;
+                return db.ExecuteStoreQuery<int>(query).FirstOrDefault();
 
             }
             catch (Exception ex)

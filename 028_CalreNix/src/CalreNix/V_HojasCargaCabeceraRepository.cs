@@ -60,9 +60,7 @@ namespace CalreNix
                     parametros.Add(new SqlParameter("@articulo", filtro.Articulo));
                 }
 
-                int nReg = db.ExecuteStoreQuery<int>(sql, parametros.ToArray()).FirstOrDefault();
-
-                return nReg;
+                return db.ExecuteStoreQuery<int>(sql, parametros.ToArray()).FirstOrDefault();
             }
             catch (Exception ex)
             {

@@ -52,8 +52,7 @@ namespace CalreNix
                     consulta += @" AND V_HojasCargaLinea.Fk_articulo=@articulo";
                     parametros.Add(new SqlParameter("@articulo", filtro.Articulo));
                 }
-                var aux = db.ExecuteStoreQuery<int>(consulta, parametros.ToArray()).FirstOrDefault();
-                return aux;
+                return db.ExecuteStoreQuery<int>(consulta, parametros.ToArray()).FirstOrDefault();
             }
             catch (Exception e)
             {

@@ -100,8 +100,7 @@ namespace CalreNix
       /// </summary>
       public V_LibrosEstocActual GetById(Guid Id)
       {
-          var rt = (from e in ObjectSet where e.Id == Id select e).SingleOrDefault();
-          return rt;
+          return (from e in ObjectSet where e.Id == Id select e).SingleOrDefault();
       }
 
 

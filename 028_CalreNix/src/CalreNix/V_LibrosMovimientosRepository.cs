@@ -441,7 +441,7 @@ namespace CalreNix
         }
         private MovimientoIterativoLibros CreateMovimientoIterativoLibros(V_LibrosMovimientos v, int id_padre = -1, int numNivel = 1)
         {
-            MovimientoIterativoLibros movimiento = new MovimientoIterativoLibros
+            return new MovimientoIterativoLibros
             {
                 Articulo_descripcion = v.Desc_variedad,
                 Cantidad = v.Cantidad_final ?? decimal.Zero,
@@ -463,7 +463,6 @@ namespace CalreNix
                 DescColor = v.Desc_color,
                 Nivel = numNivel
             };
-            return movimiento;
         }
 
     }

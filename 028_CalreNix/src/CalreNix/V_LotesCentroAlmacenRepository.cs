@@ -48,9 +48,7 @@ namespace CalreNix
                 }
 
                 ObjectResult<int> query = db.ExecuteStoreQuery<int>(sql, parametros.ToArray());
-                int registros = query.FirstOrDefault();
-
-                return registros;
+                return query.FirstOrDefault();
             }
             catch (Exception ex)
             {

@@ -329,8 +329,7 @@ namespace CalreNix
                 }
 
                 int todo = db.V_Lotes.Where(sql, parametros.ToArray()).Count();
-                var paginas = (todo % VariablesGlobales.TAMAÑO_PAG == 0 ? todo / VariablesGlobales.TAMAÑO_PAG : (todo / VariablesGlobales.TAMAÑO_PAG) + 1);
-                return paginas;
+                return (todo % VariablesGlobales.TAMAÑO_PAG == 0 ? todo / VariablesGlobales.TAMAÑO_PAG : (todo / VariablesGlobales.TAMAÑO_PAG) + 1);
             }
             catch (Exception ex)
             {

@@ -37,8 +37,7 @@ namespace CalreNix
                 }
 
                 ObjectResult<Int32> vcountFuctimado = db.ExecuteStoreQuery<Int32>(sqlCount, parametros.ToArray());
-                Int32 count = vcountFuctimado.FirstOrDefault();
-                return count;
+                return vcountFuctimado.FirstOrDefault();
 
             }
             catch (Exception ex)

@@ -62,8 +62,7 @@ namespace CalreNix
                     sql += " AND V_Marcajes.Numero=" + filtro.Numero.ToString();
                 }
 
-                int cuenta = db.ExecuteStoreQuery<int>(sql, parametros.ToArray()).FirstOrDefault();
-                return cuenta;
+                return db.ExecuteStoreQuery<int>(sql, parametros.ToArray()).FirstOrDefault();
             }
             catch (Exception ex)
             {

@@ -75,8 +75,7 @@ namespace CalreNix
                 {
                     sQuery += $" AND (Tipo_control={filtro.Tipo} OR Tipo_control IS NULL)";
                 }
-                int numRegistros = db.ExecuteStoreQuery<int>(sQuery).FirstOrDefault();
-                return numRegistros;
+                return db.ExecuteStoreQuery<int>(sQuery).FirstOrDefault();
 
             }
             catch (Exception ex)

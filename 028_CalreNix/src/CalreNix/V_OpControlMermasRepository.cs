@@ -299,9 +299,7 @@ namespace CalreNix
                     parametros.Add(new SqlParameter("@articulo", filtro.Articulo));
                 }
 
-                Int32 numRegistros = this.db.ExecuteStoreQuery<Int32>(sql, parametros.ToArray()).FirstOrDefault();
-
-                return numRegistros;
+                return this.db.ExecuteStoreQuery<Int32>(sql, parametros.ToArray()).FirstOrDefault();
             }
             catch (Exception ex)
             {

@@ -190,8 +190,7 @@ namespace CalreNix
                     clausulaWhere = "1=1";
                 }
                 int nRegistros = db.V_OpCostesTotal.Where(clausulaWhere, parametros).Count();
-                int nPaginas = (nRegistros % VariablesGlobales.TAMAÑO_PAG) == 0 ? (nRegistros / VariablesGlobales.TAMAÑO_PAG) : (nRegistros / VariablesGlobales.TAMAÑO_PAG) + 1;
-                return nPaginas;
+                return (nRegistros % VariablesGlobales.TAMAÑO_PAG) == 0 ? (nRegistros / VariablesGlobales.TAMAÑO_PAG) : (nRegistros / VariablesGlobales.TAMAÑO_PAG) + 1;
             }
             catch (Exception ex)
             {

@@ -41,8 +41,7 @@ namespace CalreNix
                     parametros.Add(new SqlParameter("@persona", filtro.Persona));
                 }
 
-                var numReg = db.ExecuteStoreQuery<int>(Query, parametros.ToArray()).FirstOrDefault();
-                return numReg;
+                return db.ExecuteStoreQuery<int>(Query, parametros.ToArray()).FirstOrDefault();
             }
 
             catch (Exception e1)

@@ -80,9 +80,7 @@ namespace CalreNix
                
 
                 var result = db.ExecuteStoreQuery<int>(vBusqueda.ToString(), parametros.ToArray()).ToList();
-                var nRegistros = result.FirstOrDefault();
-
-                return nRegistros;
+                return result.FirstOrDefault();
             }
             catch (Exception ex)
             {

@@ -53,8 +53,7 @@ namespace CalreNix
                     textQuery += dataManager.GetFiltreRepresentant("V_PedidosVentaEstadoProduccion", filtro.Fk_representante1);
                 }
                 var result = db.ExecuteStoreQuery<int>(textQuery, parametros.ToArray());
-                int num1 = result.FirstOrDefault();
-                return num1;
+                return result.FirstOrDefault();
 
             }
             catch (Exception exception)

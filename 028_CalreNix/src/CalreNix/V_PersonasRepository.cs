@@ -64,8 +64,7 @@ namespace CalreNix
         public V_Personas GetById(String Codigo)
         {
             {
-                var item = ObjectSet.SingleOrDefault(e => e.Codigo == (Codigo));
-                return item;
+                return ObjectSet.SingleOrDefault(e => e.Codigo == (Codigo));
             }
         }
 

@@ -107,8 +107,7 @@ namespace CalreNix
 
                 // COUNT(*) always returns one row, so FirstOrDefault yields the count; 0 means no
                 // matches.
-                var numRegistros = db.ExecuteStoreQuery<int>(query, parametros.ToArray()).FirstOrDefault();
-                return numRegistros;
+                return db.ExecuteStoreQuery<int>(query, parametros.ToArray()).FirstOrDefault();
             }
             catch (Exception)
             {

@@ -75,8 +75,7 @@ namespace CalreNix
           sql += " AND Fecha_inicio<=convert(datetime, '" + Funciones.FechaConHoraMaxima(filtro.FechaFin).ToString() + "', 103)";
         ObjectResult<int> resultado =
           db.ExecuteStoreQuery<int>(sql);
-        int contador = resultado.FirstOrDefault();
-        return contador;
+        return resultado.FirstOrDefault();
       }
       catch (Exception ex)
       {

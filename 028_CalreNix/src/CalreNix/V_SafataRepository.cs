@@ -17,8 +17,7 @@ namespace CalreNix
         {
             if (db.V_Safata.Any(x=>x.Serie_albaran==serie && x.Numero_albaran==numero))
             {
-                V_Safata safata = db.V_Safata.Where(x => x.Serie_albaran == serie && x.Numero_albaran == numero).First();
-                return safata;
+                return db.V_Safata.Where(x => x.Serie_albaran == serie && x.Numero_albaran == numero).First();
             }
             return new V_Safata();
         }
@@ -156,8 +155,7 @@ namespace CalreNix
         /*************** Consultas Genericas ************************/
         public V_Safata GetById(System.Int64 Codigo)
         {
-            V_Safata V_Safata = ObjectSet.SingleOrDefault(e => e.Codigo == Codigo);
-            return V_Safata;
+            return ObjectSet.SingleOrDefault(e => e.Codigo == Codigo);
         }
 
         public Boolean Existe(System.Int64 Codigo)

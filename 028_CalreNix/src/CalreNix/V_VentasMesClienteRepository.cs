@@ -115,8 +115,7 @@ namespace CalreNix
 
         public V_VentasMesCliente GetById(string Codigo_cliente, int Year, int Month)
         {
-            V_VentasMesCliente listV_VentasMesCliente = ObjectSet.SingleOrDefault(e => e.Codigo_cliente == Codigo_cliente && e.Year==Year && e.Month==Month) ;
-            return listV_VentasMesCliente;
+            return ObjectSet.SingleOrDefault(e => e.Codigo_cliente == Codigo_cliente && e.Year==Year && e.Month==Month) ;
         }
 
         public bool Existe(string Codigo_cliente, int Year, int Month)

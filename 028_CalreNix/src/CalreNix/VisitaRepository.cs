@@ -103,8 +103,7 @@ namespace CalreNix
 	    Visita visita = db.Visitas.FirstOrDefault(x => x.Fk_visitante==idVisitante && x.Fecha_entrada >= DateTime.Today && x.Fecha_salida == null);
 	    if (visita == null) return null;
 
-	    Globales.ObjGlobal aux = new Globales.ObjGlobal(visita);
-	    return aux;
+	    return new Globales.ObjGlobal(visita);
 	}
 
 	public Globales.VariablesServicio variablesConexion = new Globales.VariablesServicio();

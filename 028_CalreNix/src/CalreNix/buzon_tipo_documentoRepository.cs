@@ -63,8 +63,7 @@ namespace CalreNix
 
         public buzon_tipo_documento GetByIdIncludes(int id)
         {
-            var res = db.buzon_tipo_documento.Include("buzon_documento").SingleOrDefault(e => e.id == id);
-            return res;
+            return db.buzon_tipo_documento.Include("buzon_documento").SingleOrDefault(e => e.id == id);
         }
         public override ObjGlobal GetByIdIncludesGlobal(ObjGlobal obj)
         {
@@ -126,12 +125,9 @@ namespace CalreNix
 
                 int cuantos = db.buzon_tipo_documento.Where(eSql, parametros.ToArray()).Count();
 
-                int res = cuantos % VariablesGlobales.TAMAÑO_PAG == 0 ?
+                return cuantos % VariablesGlobales.TAMAÑO_PAG == 0 ?
                     cuantos / VariablesGlobales.TAMAÑO_PAG :
                     cuantos / VariablesGlobales.TAMAÑO_PAG + 1;
-
-
-                return res;
             }
             catch (Exception ex)
             {

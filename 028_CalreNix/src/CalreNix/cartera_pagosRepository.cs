@@ -63,8 +63,7 @@ namespace CalreNix
 
         public cartera_pagos GetByIdIncludes(Guid id)
         {
-            var res = db.cartera_pagos.Include("Divisa").Include("Formas_de_pago").Include("Asientos_cabecera").Include("cartera_vencimientos").SingleOrDefault(e => e.id == id);
-            return res;
+            return db.cartera_pagos.Include("Divisa").Include("Formas_de_pago").Include("Asientos_cabecera").Include("cartera_vencimientos").SingleOrDefault(e => e.id == id);
         }
         public override ObjGlobal GetByIdIncludesGlobal(ObjGlobal obj)
         {
@@ -187,12 +186,9 @@ namespace CalreNix
 
                 int cuantos = db.cartera_pagos.Where(eSql, parametros.ToArray()).Count();
 
-                int res = cuantos % VariablesGlobales.TAMAÑO_PAG == 0 ?
+                return cuantos % VariablesGlobales.TAMAÑO_PAG == 0 ?
                     cuantos / VariablesGlobales.TAMAÑO_PAG :
                     cuantos / VariablesGlobales.TAMAÑO_PAG + 1;
-
-
-                return res;
             }
             catch (Exception ex)
             {

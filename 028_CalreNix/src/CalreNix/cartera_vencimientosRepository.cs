@@ -138,7 +138,7 @@ namespace  CalreNix
 
         public cartera_vencimientos GetByIdIncludes(System.Guid id)
         {
-            cartera_vencimientos obj_salida = db.cartera_vencimientos.Include("Asientos_cuentas_contables")
+            return db.cartera_vencimientos.Include("Asientos_cuentas_contables")
                                                              .Include("Asientos_cuentas_contables1")
                                                              .Include("Asientos_cuentas_contables2")
                                                              .Include("Asientos_linea")
@@ -161,9 +161,6 @@ namespace  CalreNix
                                                              .Include("Persona5")
                                                              .Include("Empresa")
                                                              .SingleOrDefault(e => e.id == id);
-
-
-            return obj_salida;
         }
 
         public override ObjGlobal GetByIdIncludesGlobal(ObjGlobal obj)

@@ -233,8 +233,7 @@ namespace CalreNix.ALRALIA_Integracion
             // groups. A lone group is always written, even at zero, so every invoice keeps at
             // least one 102020 line.
             bool EscribirImportesCero = listLineas102020.Count <= 1;
-            IEnumerable<string> lineas102020 = listLineas102020.Where(lin => EscribirImportesCero || lin.Importe != 0).Select(lin => GenerateLinea102020(factura.SerieAIntegrar, factura.Numero, lin)).ToList();
-            return lineas102020;
+            return listLineas102020.Where(lin => EscribirImportesCero || lin.Importe != 0).Select(lin => GenerateLinea102020(factura.SerieAIntegrar, factura.Numero, lin)).ToList();
         }
         /// <summary>
         /// Actualiza el objeto cuenta, agregando su importe al importe en caso que encuentre otra línea con misma cuenta o agrega una nueva instancia a la coleccion
