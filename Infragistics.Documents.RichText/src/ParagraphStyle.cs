@@ -58,19 +58,19 @@ namespace Infragistics.Documents.RichText
 			ParagraphStyle us = resolver.Target as ParagraphStyle;
 			// Builds one CharacterSettings where this style's values are merged before the
 			// document defaults, so the style's own values take priority over the document's.
-			var ourPere = Utilities.CreateResolver<CharacterSettings>();
+			var ourCharResolver = Utilities.CreateResolver<CharacterSettings>();
 			if ( us.CharacterSettings != null )
 			{
-				ourPere.MergeProperties( us.CharacterSettings );
+				ourCharResolver.MergeProperties( us.CharacterSettings );
 			}
 			CharacterSettings docCharStyle = documentSettings != null ? documentSettings.DefaultCharacterSettings : null;
 			if ( docCharStyle != null )
 			{
-				ourPere.MergeProperties( docCharStyle );
+				ourCharResolver.MergeProperties( docCharStyle );
 			}
 			// Merged as a single style so the combined character settings enter the resolver in
 			// one step.
-			resolver.MergeProperties( new ParagraphStyle { CharacterSettings = ourPere.Target as CharacterSettings } );
+			resolver.MergeProperties( new ParagraphStyle { CharacterSettings = ourCharResolver.Target as CharacterSettings } );
 
 			ParagraphStyle normal = RichTextDocument.DefaultNormalStyle;
 			// Skipped when this is the default normal style itself, since resolving it would need

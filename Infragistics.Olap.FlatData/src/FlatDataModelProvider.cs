@@ -2568,10 +2568,10 @@ namespace Infragistics.Olap.FlatData
             var groupItems = items.GroupBy(levelExpression, typeof(DataRowMetadata), levelExpression.ReturnType);
             var itemsQuery = groupItems.AsQueryable();
             PropertyInfo groupingKeyInfo = itemsQuery.ElementType.GetProperty("Key");
-            foreach (IEnumerable loptic in groupItems)
+            foreach (IEnumerable grouping in groupItems)
             {
-                var dataItems = (IList<DataRowMetadata>)loptic.ToList(this._toListMethodInfo);                                
-                object key = groupingKeyInfo.GetValue(loptic, null);
+                var dataItems = (IList<DataRowMetadata>)grouping.ToList(this._toListMethodInfo);                                
+                object key = groupingKeyInfo.GetValue(grouping, null);
                 if (key != null)
                 {
                     foreach (DataRowMetadata dataRowMetadata in dataItems)
@@ -2610,10 +2610,10 @@ namespace Infragistics.Olap.FlatData
             var groupItems = items.GroupBy(levelExpression, typeof(DataRowMetadata), levelExpression.ReturnType);
             var itemsQuery = groupItems.AsQueryable();
             PropertyInfo groupingKeyInfo = itemsQuery.ElementType.GetProperty("Key");
-            foreach (IEnumerable loptic in groupItems)
+            foreach (IEnumerable grouping in groupItems)
             {               
-                var dataItems = (IList<DataRowMetadata>)loptic.ToList(this._toListMethodInfo);
-                object key = groupingKeyInfo.GetValue(loptic, null);
+                var dataItems = (IList<DataRowMetadata>)grouping.ToList(this._toListMethodInfo);
+                object key = groupingKeyInfo.GetValue(grouping, null);
                 if (key == null)
                 {
                     if (levelDescriptor.AllowNullDataLevelMember)
@@ -2751,10 +2751,10 @@ namespace Infragistics.Olap.FlatData
             //we do not care about performance here, since we are dealing with null values
             //now match all items to the grouped items
             var groupItems = items.GroupBy(drm => drm.DataLevels[levelCachedIndex]);      
-            foreach (var loptic in groupItems)
+            foreach (var grouping in groupItems)
             {
                 // we don't have to use currentGroupCopy.ToList as groupItems is final collection
-                object key = loptic.Key;
+                object key = grouping.Key;
                 if (key == null)
                 {
                     if (levelDescriptor.AllowNullDataLevelMember)
@@ -2764,7 +2764,7 @@ namespace Infragistics.Olap.FlatData
                     }
                     else
                     {
-                        foreach (DataRowMetadata dataRowMetadata in loptic)
+                        foreach (DataRowMetadata dataRowMetadata in grouping)
                         {
                             for(int i = levelDepth; i < level.ParentHierarchy.Levels.Count; i++)
                             {
@@ -2818,12 +2818,12 @@ namespace Infragistics.Olap.FlatData
                         if (!this._liveChangedDataNewAddedMembers.Contains(currentItem))
                             this._liveChangedDataNewAddedMembers.Add(currentItem);
                     }
-                    foreach (DataRowMetadata dataRowMetadata in loptic)
+                    foreach (DataRowMetadata dataRowMetadata in grouping)
                     {
                         dataRowMetadata.DataProperties[dataCacheIndex].AddMemberId(currentItem.UniqueId);
                     }
 
-                    DataRowMetadata dataItem = loptic.FirstOrDefault();
+                    DataRowMetadata dataItem = grouping.FirstOrDefault();
 
                     if (dataItem != null)
                     {
@@ -2844,12 +2844,12 @@ namespace Infragistics.Olap.FlatData
                     DataMemberMetadata dataMemberMetadata = this.DataTableMetadata.GetMemberMetadata(currentItem.UniqueId);
                     if (dataMemberMetadata != null && dataMemberMetadata.FilterSource != null)
                     {
-                        foreach (DataRowMetadata dataRowMetadata in loptic)
+                        foreach (DataRowMetadata dataRowMetadata in grouping)
                         {
                             dataRowMetadata.UpdateIsExcluded(dataMemberMetadata.FilterSource);
                         }
                     }
-                    this.DataTableMetadata.AddDataMemberMetadata(currentItem, loptic);
+                    this.DataTableMetadata.AddDataMemberMetadata(currentItem, grouping);
                     this.DataTableMetadata.AddMember(currentItem);
                 }
             }

@@ -52,7 +52,7 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 
 			// do the SMA first
 			var SMAner = supportingCalculations.SMA.Strategy(Values, Period);
-			var SMAnerator = SMAner.GetEnumerator();
+			var SMAEnumerator = SMAner.GetEnumerator();
 
 			// then shift over to DPO
 			var Shift = ((Period / 2) + 1);
@@ -72,8 +72,8 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 				// while the ring fills.
 				var Offset = i % Shift;
 				DPO[i] = 0;
-				SMAnerator.MoveNext();
-				SMAQ[Offset] = SMAnerator.Current;
+				SMAEnumerator.MoveNext();
+				SMAQ[Offset] = SMAEnumerator.Current;
 			}
 
 			// plug in rest
@@ -82,8 +82,8 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 				var Offset = i % Shift;
 				// With Shift 11, row 12 uses slot 1, which holds the value read at row 1.
 				DPO[i] = Values[i] - SMAQ[Offset];
-				SMAnerator.MoveNext();
-				SMAQ[Offset] = SMAnerator.Current;
+				SMAEnumerator.MoveNext();
+				SMAQ[Offset] = SMAEnumerator.Current;
 			}
 
 			return true;

@@ -274,14 +274,14 @@ namespace Infragistics.Documents.Parsing
                     if (kernelItem.Position == kernelProduction.Body.Count)
                         return;
 
-                    Symbol symbolAfterKernelition = kernelProduction.GetSymbolAfterPosition(kernelItem.Position);
+                    Symbol symbolAfterKernelPosition = kernelProduction.GetSymbolAfterPosition(kernelItem.Position);
                     // Skipped when the symbol is the head itself, because the sentence would only
                     // restate the production.
-                    if(symbolAfterKernelition != production.Head)
+                    if(symbolAfterKernelPosition != production.Head)
                     {
                         messageBuilder.AppendFormat("{0}Because '{1}' can begin with the '{2}' symbol.",
                                                     new string('\t', indentLevel),
-                                                    symbolAfterKernelition.GetDisplayName(),
+                                                    symbolAfterKernelPosition.GetDisplayName(),
                                                     production.Head.GetDisplayName());
                         messageBuilder.AppendLine();
                     }
