@@ -10,6 +10,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows;
 
 namespace Aplicacion.ViewModel
@@ -107,7 +109,7 @@ namespace Aplicacion.ViewModel
         public string IpFtp { get => _IpFtp; set { _IpFtp = value; OnPropertyChanged(nameof(IpFtp)); Guarda(nameof(IpFtp), value); } }
         public int? PuertoFtp { get => _PuertoFtp; set { _PuertoFtp = value; OnPropertyChanged(nameof(PuertoFtp)); Guarda(nameof(PuertoFtp), value); } }
         public string Usuario { get => _Usuario; set { _Usuario = value; OnPropertyChanged(nameof(Usuario)); Guarda(nameof(Usuario), value); } }
-        public string Password { get => _Password; set { _Password = value; OnPropertyChanged(nameof(Password)); Guarda(nameof(Password), value); } }
+        public string Password { get => _Password; set { _Password = value; OnPropertyChanged(nameof(Password)); Guarda(nameof(Password), Proteger(value)); } }
 
         /// <summary>Ruta del FTP donde están las facturas.</summary>
         public string CarpetaFtp { get => _CarpetaFtp; set { _CarpetaFtp = value; OnPropertyChanged(nameof(CarpetaFtp)); Guarda(nameof(CarpetaFtp), value); } }
@@ -570,6 +572,29 @@ namespace Aplicacion.ViewModel
             return Funciones.GetSetting("Solrelor", SETTINGS_SECTION, clave, porDefecto);
         }
 
+        /// <summary>
+        /// La contraseña del FTP se guarda cifrada con DPAPI, que solo el mismo usuario de Windows puede descifrar.
+        /// </summary>
+        private static string Proteger(string texto)
+        {
+            if (string.IsNullOrEmpty(texto)) return texto;
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(texto), null, DataProtectionScope.CurrentUser));
+        }
+
+        private static string Desproteger(string cifrado)
+        {
+            if (string.IsNullOrEmpty(cifrado)) return cifrado;
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(cifrado), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                // A password saved before it was encrypted is read as it is, and encrypted when next saved.
+                return cifrado;
+            }
+        }
+
         private void CargaSettings()
         {
             // The fields are assigned directly rather than through the properties, so loading does
@@ -581,7 +606,7 @@ namespace Aplicacion.ViewModel
             // If nothing has been saved yet, port 22 is used.
             _PuertoFtp = Lee(nameof(PuertoFtp), "22").ToIntNullable();
             _Usuario = Lee(nameof(Usuario), "");
-            _Password = Lee(nameof(Password), "");
+            _Password = Desproteger(Lee(nameof(Password), ""));
             _CarpetaFtp = Lee(nameof(CarpetaFtp), "");
             // With no folder configured, downloads go to a EvnoriaCharter subfolder of the user's
             // temp folder.
