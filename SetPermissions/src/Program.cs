@@ -7,7 +7,7 @@ namespace SetPermissions
 {
     class Program
     {
-        static void Main(string[] args)
+        static int Main(string[] args)
         {
             if (!PathAplicacionTienePermisos())
             {
@@ -27,13 +27,14 @@ namespace SetPermissions
                 }
                 catch (UnauthorizedAccessException)
                 {
-
+                    return 1;
                 }
                 catch (Exception)
                 {
-
+                    return 1;
                 }
             }
+            return 0;
         }
 
         private static bool PathAplicacionTienePermisos()
