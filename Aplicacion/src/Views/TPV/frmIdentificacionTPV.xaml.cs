@@ -37,6 +37,7 @@ namespace Aplicacion.Views.TPV
         {
             if (e.Key == Key.Enter)
             {
+                this.ViewModel.Usuario = txtUsuario.Text;
                 this.ViewModel.Password = txtContraseña.Password;
                 btnAceptar.Focus();
                 this.ViewModel.Aceptar();
