@@ -430,6 +430,12 @@ namespace Aplicacion.ViewModel
                 DocModel doc = new DocModel();
                 doc.CopyEntityToDoc(fac);
 
+                // A document already stored under this series and number before saving cannot
+                // prove afterwards that this invoice was saved.
+                bool existiaAntes = true;
+                try { existiaAntes = OAS.Uow.Docs.ExistDoc("FC", serie, numero); }
+                catch { }
+
                 ApiResp resp = null;
                 string excepcion = null;
                 try
@@ -447,12 +453,12 @@ namespace Aplicacion.ViewModel
 
                 if (!hecha)
                 {
-                    // Checks whether the invoice exists under the same series and number before
-                    // reporting a failure, so a save that reported an error but did store the
-                    // document is not retried and duplicated. If the check itself throws, the
-                    // original failure is reported.
+                    // Checks whether the invoice, absent before the save, now exists under the same
+                    // series and number before reporting a failure, so a save that reported an error
+                    // but did store the document is not retried and duplicated. If the check itself
+                    // throws, the original failure is reported.
                     bool creada = false;
-                    try { creada = OAS.Uow.Docs.ExistDoc("FC", serie, numero); }
+                    try { creada = !existiaAntes && OAS.Uow.Docs.ExistDoc("FC", serie, numero); }
                     catch { /* queda hecha=false y se informa del resultado original */ }
 
                     if (creada)
