@@ -13,9 +13,8 @@ namespace Tests.Aplicacion.Importadores
         [Fact]
         public void La_contrasena_del_ftp_se_guarda_cifrada_y_se_vuelve_a_leer()
         {
-            using (var sesion = new SesionPrueba())
+            using (new SesionPrueba())
             {
-                sesion.Tablas["Series_facturas_compra"] = sesion.Tablas["Centros"] = "[]";
                 new ImportadorFacturasViewModel().Password = "clave ftp";
 
                 Assert.NotEqual("clave ftp", Funciones.GetSetting("Solrelor", "ImportadorFacturas", "Password"));
