@@ -1715,10 +1715,10 @@ namespace Infragistics.Controls.Schedules
                             DateTime? orConstraint = null;
                             if (this._settings.AlwaysHonorTaskConstraintDates)
                             {
-                                // The finish limit is converted into a start bound by adding the
-                                // scheduled duration, and the earlier of this and the spring is
+                                // The finish limit is converted into a start bound by subtracting
+                                // the scheduled duration, and the earlier of this and the spring is
                                 // used.
-                                orConstraint = this._project.DateCalculator.Add(timeConstraint.Item2, task.ScheduledDuration, task, true, false);
+                                orConstraint = this._project.DateCalculator.Subtract(timeConstraint.Item2, task.ScheduledDuration, task, true, false);
                             }
 
                             this.UpdateEarlyStartMax(task, token, ProjectUtilities.Min(springStart, orConstraint).Value, ConflictResolutionMode.IgnoreAndAllowCrossover);
@@ -1778,9 +1778,9 @@ namespace Infragistics.Controls.Schedules
                                 if (this._settings.AlwaysHonorTaskConstraintDates)
                                 {
                                     // When constraint dates are honoured, a start limit is
-                                    // converted into a finish bound by subtracting the duration,
+                                    // converted into a finish bound by adding the duration,
                                     // and the later of this and the spring is used.
-                                    orConstraint = this._project.DateCalculator.Subtract(timeConstraint.Item2, task.ScheduledDuration, task, true, false);
+                                    orConstraint = this._project.DateCalculator.Add(timeConstraint.Item2, task.ScheduledDuration, task, true, false);
                                 }
 
                                 this.UpdateLateFinish(task, token, ProjectUtilities.Max(springFinish, orConstraint).Value, ConflictResolutionMode.IgnoreAndAllowCrossover);
