@@ -14,7 +14,7 @@ namespace Infragistics.Controls.Charts
     [Serializable]
     [XamWidget()]
     [WFWidget()]
-    [TypeConverter(typeof(EnumCollectionConverter<FinancialIndicatorType, FinancialIndicatorTypeCollection>))]
+    [TypeConverter(typeof(StringObservableCollectionConverter))]
     public class CustomIndicatorNameCollection : ObservableCollection<string>
     {
         #region Constructors

@@ -22,7 +22,7 @@ namespace Infragistics.Controls.Charts
             {
                 return base.ConvertFrom(context, culture, value);
             }
-            return new System.Collections.ObjectModel.ObservableCollection<string>(s.Split(' '));
+            return new CustomIndicatorNameCollection(s.Split(' '));
         }
     }
     /// <summary>
