@@ -757,7 +757,7 @@ namespace Infragistics.Documents.Parsing
                         return null;
                     }
                     return ignoredContent.GetStructuredNode().GetEquivalentNode(
-                        /* relativeNodeStartOffset */ ( end - nodeStartOffsetWithinIgnoredContent ),
+                        /* relativeNodeStartOffset */ ( nodeStartOffsetWithinIgnoredContent - relativeOffset ),
                         oldNode,
                         nodeMatchCondition,
                         false );
