@@ -572,11 +572,15 @@ namespace Infragistics.Controls.Charts
 
             Vector3D actualAspect;
             // A single non-positive component is enough to ignore all three user values. This path
-            // reads View.ViewportRect, so View must be set before Aspect changes. For an 800x400
-            // viewport the ratio is 2, giving (1, 0.5, 0.5). For 400x800 the ratio is 0.5, giving
-            // (0.5, 1, 0.5).
+            // reads View.ViewportRect; without a view it waits for the view's viewport size change.
+            // For an 800x400 viewport the ratio is 2, giving (1, 0.5, 0.5). For 400x800 the ratio
+            // is 0.5, giving (0.5, 1, 0.5).
             if (userAspect.X <= 0 || userAspect.Y <= 0 || userAspect.Z <= 0)
             {
+                if (this.View == null)
+                {
+                    return;
+                }
                 //derive the proportions of the box from the proportions of the viewport.
                 double ratio = this.View.ViewportRect.Width / this.View.ViewportRect.Height;
                 actualAspect = new Vector3D(Math.Min(ratio, 1), Math.Min(1 / ratio, 1), Math.Min(ratio, 1/ratio));
@@ -653,8 +657,8 @@ namespace Infragistics.Controls.Charts
 
             switch (e.PropertyName)
             {
-                // RefreshActualAspect runs even without a view, and it reads View; see the
-                // precondition there.
+                // RefreshActualAspect runs even without a view; it then keeps a user aspect and
+                // leaves a viewport-derived one for the view.
                 case AspectPropertyName:
                     RefreshActualAspect();
                     if (this.View != null)
