@@ -1317,7 +1317,7 @@ namespace Infragistics.Controls.Charts
 		/// </summary>
 		public void InvalidateCalloutContent()
 		{
-			// Sets the flag only once until the next PrepareSeries consumes it, so repeated calls
+			// Sets the flag only once until the next PrepareFrame consumes it, so repeated calls
 			// cause a single extra render.
 			if (!this._mustInvalidateContent)
 			{
@@ -1335,14 +1335,9 @@ namespace Infragistics.Controls.Charts
 		/// <param name="f">Callout Frame.</param>
 		private void PrepareSeries(Series series, CalloutLayerFrame f, List<CalloutAnnotationWrapper> activeSeriesCallouts)
 		{
-			// Read and reset once per call, so with several series only the first one prepared
-			// refreshes the content of callouts it already had.
-			bool mustInvalidateContent = false;
-			if (this._mustInvalidateContent)
-			{
-				this._mustInvalidateContent = false;
-				mustInvalidateContent = true;
-			}
+			// Read only; PrepareFrame resets the flag after every series is prepared, so each
+			// series refreshes the content of callouts it already had.
+			bool mustInvalidateContent = this._mustInvalidateContent;
 
 			// Fills the shared _points list with the series' visible points; when it returns false
 			// this series adds no callouts.
@@ -1621,6 +1616,7 @@ namespace Infragistics.Controls.Charts
 						}
 					}
 				}
+				this._mustInvalidateContent = false;
 			}
 
 			this.PrepareCallouts(f, userCallouts, seriesCallouts);
