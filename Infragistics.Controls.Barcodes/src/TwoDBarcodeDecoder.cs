@@ -100,9 +100,9 @@ namespace Infragistics.Controls.Barcodes
                 transform.TransformPoints(rowValues);
                 // Points one pixel beyond the edge are clamped onto it; anything farther throws,
                 // which the catch below turns into null.
-                FixOutsideImagePoints(rowValues, pixels);
                 try
                 {
+                    FixOutsideImagePoints(rowValues, pixels);
                     for (int el = 0; el < length; el += 2)
                     {
                         if (pixels[(int)rowValues[el + 1]][(int)rowValues[el]] == 0)
