@@ -442,11 +442,11 @@ namespace Infragistics.Controls.Grids.AutomationPeers
             {
                 if (this.CellControl.IsExpanded)
                 {
-                    RaiseExpandCollapseChangedEvent(ExpandCollapseState.Expanded, ExpandCollapseState.Collapsed);
+                    RaiseExpandCollapseChangedEvent(ExpandCollapseState.Collapsed, ExpandCollapseState.Expanded);
                 }
                 else
                 {
-                    RaiseExpandCollapseChangedEvent(ExpandCollapseState.Collapsed, ExpandCollapseState.Expanded);
+                    RaiseExpandCollapseChangedEvent(ExpandCollapseState.Expanded, ExpandCollapseState.Collapsed);
                 }
             }
         }
