@@ -1795,7 +1795,11 @@ namespace Aplicacion.Model
                     doc.PreserveWhitespace = true;
                     doc.Load(path);
                     //firma del mensaje
-                    System.Security.Cryptography.RSACryptoServiceProvider key = new System.Security.Cryptography.RSACryptoServiceProvider(new System.Security.Cryptography.CspParameters { KeyContainerName = "XML_DSIG_RSA_KEY" });
+                    // Signed with the private key of the company's AEAT certificate, the one that authenticates the request.
+                    System.Security.Cryptography.X509Certificates.X509Store store = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.My);
+                    store.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadOnly);
+                    System.Security.Cryptography.RSA key = System.Security.Cryptography.X509Certificates.RSACertificateExtensions.GetRSAPrivateKey(store.Certificates.Find(System.Security.Cryptography.X509Certificates.X509FindType.FindBySerialNumber, OAS.ParametrosGenerales.Num_serie_cert_aeat, false)[0]);
+                    store.Close();
 
                     MelvoTro.EmcsIntra.SignXml(doc, key);
                     result = doc.InnerXml;

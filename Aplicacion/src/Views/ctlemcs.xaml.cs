@@ -721,7 +721,7 @@ namespace Aplicacion.Views
                 doc.Load(miFcihero);
 
 
-                RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = "XML_DSIG_RSA_KEY" });
+                RSA rsa = signingCertificates[0].GetRSAPrivateKey();
                 EmcsIntra.SignXml(doc, rsa);                
                 _StrXML = doc.InnerXml;
 
