@@ -1796,10 +1796,7 @@ namespace Aplicacion.Model
                     doc.Load(path);
                     //firma del mensaje
                     // Signed with the private key of the company's AEAT certificate, the one that authenticates the request.
-                    System.Security.Cryptography.X509Certificates.X509Store store = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.My);
-                    store.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadOnly);
-                    System.Security.Cryptography.RSA key = System.Security.Cryptography.X509Certificates.RSACertificateExtensions.GetRSAPrivateKey(store.Certificates.Find(System.Security.Cryptography.X509Certificates.X509FindType.FindBySerialNumber, OAS.ParametrosGenerales.Num_serie_cert_aeat, false)[0]);
-                    store.Close();
+                    System.Security.Cryptography.RSA key = System.Security.Cryptography.X509Certificates.RSACertificateExtensions.GetRSAPrivateKey(Aplicacion.SII.EasySiiAdapter.FindCertBySerial(OAS.ParametrosGenerales.Num_serie_cert_aeat));
 
                     MelvoTro.EmcsIntra.SignXml(doc, key);
                     result = doc.InnerXml;
