@@ -123,7 +123,7 @@ namespace Aplicacion.Extensions
         {
             // Es_muestra is decided before the reading is added. With 5 configured tare readings,
             // the sixth reading is the first sample.
-            pesada.Tara = _taraActual;
+            pesada.Tara = TaraActual;
             pesada.Es_muestra = NTaras >= _pesadasTara;
 
             // Mean of an empty array is NaN, for example before the first tare reading. It is
@@ -156,7 +156,7 @@ namespace Aplicacion.Extensions
                 TaraCorrecta?.Invoke(pesada);
 
                 //Recalcular ds
-                float[] valores = this.Where(y => y.Tara == _taraActual && y.Es_muestra == false && (y.Activa ?? false)).Select(x => (float)(float)x.Peso_neto).ToArray();
+                float[] valores = this.Where(y => y.Tara == _taraActual && y.Es_muestra == false && (y.Activa ?? false)).Select(x => (float)(float)x.Peso_neto).Concat(new[] { (float)pesada.Peso_neto }).ToArray();
                 _taraMedia = valores.Mean();
                 _dsTara = valores.StandardDeviation();
             }

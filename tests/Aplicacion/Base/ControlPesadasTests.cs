@@ -85,6 +85,37 @@ namespace Tests.Aplicacion.Base
         }
 
         [Fact]
+        public void Con_t_de_Student_la_tara_media_cuenta_tambien_la_ultima_pesada_de_tara()
+        {
+            var control = new ControlPesadasStudent { TaraActual = 1m, NumPesadasValidar = 4, S = 2m, PesoNominal = 500m };
+
+            foreach (var neto in new[] { 10m, 20m, 30m })
+                control.Add(new OP_control_pesos_linea { Id = Guid.NewGuid(), Activa = true, Peso_neto = neto });
+            var muestra = new OP_control_pesos_linea { Id = Guid.NewGuid(), Activa = true, Peso_bruto = 520m };
+            control.Add(muestra);
+
+            Assert.Equal(20d, control.TaraMedia, 6);
+            Assert.True(muestra.Es_muestra);
+            Assert.Equal(500m, muestra.Peso_neto);
+        }
+
+        [Fact]
+        public void Con_t_de_Student_un_control_nuevo_cuenta_la_primera_pesada_de_tara()
+        {
+            var control = new ControlPesadasStudent(new OP_control_pesos_linea[0]) { NumPesadasValidar = 4, S = 2m, PesoNominal = 500m };
+
+            var primera = new OP_control_pesos_linea { Id = Guid.NewGuid(), Activa = true, Peso_neto = 10m };
+            control.Add(primera);
+            foreach (var neto in new[] { 20m, 30m })
+                control.Add(new OP_control_pesos_linea { Id = Guid.NewGuid(), Activa = true, Peso_neto = neto });
+            var muestra = new OP_control_pesos_linea { Id = Guid.NewGuid(), Activa = true, Peso_bruto = 520m, Peso_neto = 0m };
+            control.Add(muestra);
+
+            Assert.Equal(1m, primera.Tara);
+            Assert.True(muestra.Es_muestra);
+        }
+
+        [Fact]
         public void Sin_pesadas_de_tara_configuradas_no_se_puede_controlar()
         {
             OAS.ParametrosGenerales = new ParametrosDto { Pesadas_tara = 0 };
