@@ -287,7 +287,7 @@ namespace Aplicacion.ViewModel
         {
             GetWPagCompleted -= new BaseModel<OP_control_pesos_cabecera, V_OP_control_pesos_cabecera>.Proxi_GetWPagCompleted(GetPagCompleted);
         }
-        public ControlPesosStudentViewModel(IMantenimientosPagFiltrado view, BarraBusquedaFiltro BB)
+        public ControlPesosStudentViewModel(IMantenimientosPagFiltrado view, BarraBusquedaFiltro BB) : this()
         {
             _view = view;
             _BB = BB;
