@@ -239,6 +239,13 @@ namespace Aplicacion.Views
                 txtFechaHasta.Focus();
                 return;
             }
+            // The days between the dates divide the period quantity, so the end must come after the start.
+            if (getFechaHasta() <= getFechaDesde())
+            {
+                MessageBox.Show("La fecha fin debe ser posterior a la fecha inicio.", "Selección de campos", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                txtFechaHasta.Focus();
+                return;
+            }
             // Coverage days must be positive, because they multiply the daily quantity.
             if (txtDiasCobertura.Value.ToInt() <= 0)
             {
