@@ -240,11 +240,11 @@ public long? ProcesoCodigo
                        x.Numero ==  txtProceso.Text.ToIntNullable());
             if (proceso != null)
             {
-                // With the open-only restriction, the description shows only when Fecha_propuesta
+                // With the open-only restriction, the description shows only when Fecha_completado
                 // is null; otherwise it is blanked while the code stays.
                 if (SoloProcesosAbiertos.ToBool())
                 {
-                    if (proceso.Fecha_propuesta == null)
+                    if (proceso.Fecha_completado == null)
                     {
                         txtNombreProceso.Text = proceso.Descripcion;
                     }
