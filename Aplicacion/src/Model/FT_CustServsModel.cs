@@ -92,9 +92,9 @@ namespace Aplicacion.Model
                     if (ogl.Estado)
                     {
                         LiteralManager.LiteralList.Add("La operación se ha realizado correctamente", TypeLiteralEnum.Information);
-                        // First throws when no list row has this code; the catch then reports an
-                        // error after a successful delete.
-                        var borrado = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).First();
+                        // A record loaded by code may not be in the list; then there is no row to
+                        // remove and the cache is still reloaded.
+                        var borrado = _colDatos.Where(obj => obj.Codigo == Entitat.Codigo).FirstOrDefault();
                         _colDatos.Remove(borrado);
                         OAS.CargaColeccionSiEstaVacia(TipoObjeto.FT_CustServ, true);
                     }
