@@ -103,7 +103,7 @@ namespace Aplicacion.Model
                     // number as the last one used in the series.
                     if (Entitat.ChangeTracker.State == ObjectState.Added)
                     {
-                        gnu.Proxi.Series_ActualizaUltimoNumero(TipoSerie.SERIE_LIQUIDACION, Entitat.Fk_serie, Entitat.Numero);
+                        gnu.Proxi.Series_ActualizaUltimoNumero(TipoSerie.SERIE_PAGO_A_CUENTA, Entitat.Fk_serie, Entitat.Numero);
                         gnu.Close();
                     }
                 }
