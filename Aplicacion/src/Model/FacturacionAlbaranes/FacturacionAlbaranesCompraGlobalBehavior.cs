@@ -95,10 +95,11 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                     DocumentosGenerator.ActualizaDocumentoParaFacturar(f);
 
                     // Both counters advance by one for each invoice. The generator seeds both
-                    // keys. If Serie equals SerieFacProv, that one counter advances twice, for
-                    // example from 100 to 102.
+                    // keys. If Serie equals SerieFacProv, they share one counter, which advances
+                    // only once.
                     DictSeriesNumero[Serie]++;
-                    DictSeriesNumero[SerieFacProv]++;
+                    if (SerieFacProv != Serie)
+                        DictSeriesNumero[SerieFacProv]++;
 
                     listaFinal.Add(f);
                 }

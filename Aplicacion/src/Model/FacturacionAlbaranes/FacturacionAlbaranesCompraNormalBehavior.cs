@@ -144,7 +144,7 @@ namespace Aplicacion.Model.FacturacionAlbaranes
                 {
                     DictSeriesNumero[Serie]++;
                 }
-                if (!string.IsNullOrEmpty(SerieFacProv) && DictSeriesNumero.ContainsKey(SerieFacProv))
+                if (!string.IsNullOrEmpty(SerieFacProv) && SerieFacProv != Serie && DictSeriesNumero.ContainsKey(SerieFacProv))
                 {
                     DictSeriesNumero[SerieFacProv]++;
                 }
