@@ -519,17 +519,20 @@ namespace Aplicacion.Model
         private async Task<IEnumerable<V_IncidenciasDescripcionesDto>> PaginaAsync(int top, V_IncidenciasDescripcionesDto ultimo)
         {
             // Keyset paging on the pair (Fecha_inicio desc, Id desc). If the last row shown was at
-            // time T with Id 40, the next page takes rows before T, or rows at T with Id below 40.
-            // Rows that share T are then neither skipped nor repeated. The base filter excludes a
-            // null Fecha_inicio, so every row can act as a cursor.
+            // time T with Id 40, the next page takes rows before T, or rows at T with Id 40 or
+            // below, skipping the rows of Id 40 already shown. The other action lines of that
+            // incidence are then neither skipped nor repeated. The base filter excludes a null
+            // Fecha_inicio, so every row can act as a cursor.
             string filtro = _filtroEnCurso;
+            int? saltar = null;
             if (ultimo != null && ultimo.Fecha_inicio != null)
             {
                 string fecha = LiteralFechaHora(ultimo.Fecha_inicio.Value);
                 string id = ultimo.Id.ToString(CultureInfo.InvariantCulture);
-                filtro = "(" + filtro + ") and ((Fecha_inicio lt " + fecha + ") or (Fecha_inicio eq " + fecha + " and Id lt " + id + "))";
+                filtro = "(" + filtro + ") and ((Fecha_inicio lt " + fecha + ") or (Fecha_inicio eq " + fecha + " and Id le " + id + "))";
+                saltar = ColDatos.Count(x => x.Id == ultimo.Id && x.Fecha_inicio == ultimo.Fecha_inicio);
             }
-            MilaRo.DataModel.Repository.ODataResultado<V_IncidenciasDescripcionesDto> respuesta = await OAS.Uow.ODataConsultaAsync<V_IncidenciasDescripcionesDto>(EntitySet, filtro, "Fecha_inicio desc,Id desc", null, top, null, false, null);
+            MilaRo.DataModel.Repository.ODataResultado<V_IncidenciasDescripcionesDto> respuesta = await OAS.Uow.ODataConsultaAsync<V_IncidenciasDescripcionesDto>(EntitySet, filtro, "Fecha_inicio desc,Id desc", null, top, saltar, false, null);
             return respuesta.Valor;
         }
 
