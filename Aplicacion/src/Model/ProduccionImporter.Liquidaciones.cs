@@ -459,9 +459,9 @@ namespace Aplicacion.Model {
                                     unIva.Importe_imp_incluidos = itLinea["eur_total_net"].ToDecimal() - itLinea["eur_totalIRPF"].ToDecimal();
                                     // This is the sum over the whole settlement's withholdings
                                     // with Tipo_aplicacion 1 (not before taxes, see the mapping at
-                                    // import). Every VAT row receives this same sum; it is not
-                                    // split by rate.
-                                    unIva.Importe_ret_despues_imp = Obj.Liquidaciones_retenciones.Where(x => x.Tipo_aplicacion == 1).Sum(x => x.Importe_retencion);
+                                    // import). Only the first VAT row receives this sum, the
+                                    // others get zero, so it is deducted once in the totals.
+                                    unIva.Importe_ret_despues_imp = itLinea == dsIvas.Tables[0].Rows[0] ? Obj.Liquidaciones_retenciones.Where(x => x.Tipo_aplicacion == 1).Sum(x => x.Importe_retencion) : 0m;
                                     if (ivasEnt != null) {
                                         unIva.Codigo_iva = ivasEnt.Codigo;
                                     }
