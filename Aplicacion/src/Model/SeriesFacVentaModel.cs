@@ -44,9 +44,12 @@ namespace Aplicacion.Model
 
         public void Guardar()
         {
-            // Only records an error; the save below still runs with a blank series.
+            // A blank series records an error and stops the save before any call to the service.
             if (string.IsNullOrWhiteSpace(Entitat.Serie))
+            {
                 LiteralManager.LiteralList.Add("Serie en blanco. No se puede guardar", TypeLiteralEnum.Error);
+                return;
+            }
             var obj = new Globales.ObjGlobal(Entitat);
             var msg = this.fhw.ProxiUpdateObjetoGlobal(this.Tipo, obj);
             if (msg.Estado == true)

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Aplicacion.Extensions;
 using Aplicacion.Model;
 using CalreNix;
 using Xunit;
@@ -51,6 +53,19 @@ namespace Tests.Aplicacion.Model
 
             Assert.Equal(((string)null, (string)null), (modelo.Entitat.Serie, modelo.Entitat.Descripcion));
             Assert.True(modelo.Entitat.ChangeTracker.ChangeTrackingEnabled);
+        }
+
+        [Fact]
+        public void Una_serie_de_factura_de_venta_en_blanco_no_se_envia_a_guardar()
+        {
+            LiteralManager.LiteralList.Clear();
+            var modelo = new SeriesFacVentaModel();
+            modelo.Entitat.Serie = "";
+
+            modelo.Guardar();
+
+            Assert.Equal("Serie en blanco. No se puede guardar", LiteralManager.LiteralList.Single().LiteralMessage);
+            LiteralManager.LiteralList.Clear();
         }
 
         [Fact]
