@@ -51,9 +51,13 @@ namespace Aplicacion.Model
 
                 if (getSerieModificado == null)
                 {
-                    // The edited instance itself is added to the grid, so later edits to Entitat
-                    // also change that row.
-                    _colDatos.Add(Entitat);
+                    // A copy of the edited instance joins the grid, so later edits to Entitat
+                    // (such as NuevoDato blanking the key) do not change that row.
+                    Series_traspasos nuevoDato = new Series_traspasos();
+                    nuevoDato.StopTracking();
+                    Funciones.CopiaObj(Entitat, nuevoDato);
+                    nuevoDato.StartTracking();
+                    _colDatos.Add(nuevoDato);
                 }
                 else
                 {
