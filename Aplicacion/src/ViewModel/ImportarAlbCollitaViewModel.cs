@@ -839,11 +839,12 @@ namespace Aplicacion.ViewModel
                     Servicio.Close();
                     bool existe = alb != null;
                     // Existing notes are left untouched unless Sobreescribir is set. With it, the
-                    // old note must first pass the delete validation and then be deleted before it
-                    // is rebuilt.
+                    // old note must first pass the delete validation, and it is deleted only right
+                    // before the rebuilt note is saved.
                     if (!existe || Sobreescribir)
                     {
                         bool esCorrecto = true;
+                        List<string> consultas = null;
                         if (existe)
                         {
                             // Deletion is validated against a stub holding only Serie and Numero.
@@ -855,40 +856,26 @@ namespace Aplicacion.ViewModel
                                 // Order matters. First, purchase notes linked to this harvest note
                                 // under the text "AL-<serie>/<numero>", for example "AL-A/57", are
                                 // unlinked. Then the note itself is deleted. Both statements go
-                                // through as one pack, and any error keeps the old note.
-                                var consultas = new List<string>
+                                // through as one pack, run just before the save below, and any
+                                // error keeps the old note. A rebuild that stops earlier also
+                                // keeps it.
+                                consultas = new List<string>
                                 {
                                      string.Format("UPDATE Alb_compra SET Asociacion_cosecha = NULL WHERE Asociacion_cosecha = '{0}-{1}/{2}'", "AL", EscaparSql(alb.Serie), alb.Numero),
                                      string.Format("DELETE FROM Alb_liq WHERE Serie='{0}' AND Numero={1}", EscaparSql(alb.Serie), alb.Numero),
                                 };
 
-                                if (!OAS.Uow.BasesDeDatos.ExecuteSqlPack(consultas).Error)
-                                {
-                                    // The lookup is repeated after the delete. When it finds
-                                    // nothing, a new note with a new Id is built below.
-                                    alb = Servicio.Proxi.Alb_liq_GetByAuxCodigo(item["seccio"].ToString() + "-" + item["numero_albara"].ToLong().ToString());
-                                    Servicio.Close();
-                                    existe = alb != null;
-                                }
-                                else
-                                {
-                                    string mensaje = string.Format("No se pudo borrar el albarán {0}-{1}.No se podrá sobreescribir.", alb.Serie, alb.Numero);
-                                    if (!Errores.Contains(mensaje))
-                                    {
-                                        Errores.Add(mensaje);
-                                    }
-                                    esCorrecto = false;
-                                    // This continue, like those below at the same level, skips to
-                                    // the next source note. indice was already advanced at the top
-                                    // of the loop, but the progress update at the end is not
-                                    // reached for this row.
-                                    continue;
-                                }
+                                // A new note with a new Id is built below.
+                                existe = false;
                             }
                             else
                             {
                                 Errores.AddRange(palb.LiteralList.Select(x => x.LiteralMessage));
                                 esCorrecto = false;
+                                // This continue, like those below at the same level, skips to
+                                // the next source note. indice was already advanced at the top
+                                // of the loop, but the progress update at the end is not
+                                // reached for this row.
                                 continue;
                             }
                         }
@@ -2060,9 +2047,8 @@ namespace Aplicacion.ViewModel
                                 foreach (Alb_liq_lin_part participacionDocumento in lParticiones)
                                 {
                                     // Runs only when the note still exists after the overwrite
-                                    // step. A note that was deleted and looked up again comes back
-                                    // with existe false, and its lines start with no
-                                    // participations.
+                                    // step. A note being overwritten is rebuilt with existe false,
+                                    // and its lines start with no participations.
                                     if (existe) //Si se está reimportando el albarán, eliminamos las participaciones que tuviera
                                     {
                                         for (int i2 = 0; i2 < linea.Alb_liq_lin_part.Count(); i2++)
@@ -2119,8 +2105,15 @@ namespace Aplicacion.ViewModel
                         Globales.ObjGlobal res = new Globales.ObjGlobal { Estado = false };
                         if (esCorrecto)
                         {
-                            res = Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Alb_liq, obj);
-                            Servicio.Close();
+                            if (consultas != null && OAS.Uow.BasesDeDatos.ExecuteSqlPack(consultas).Error)
+                            {
+                                res.Mensaje = "No se pudo borrar el albarán anterior. No se podrá sobreescribir.";
+                            }
+                            else
+                            {
+                                res = Servicio.ProxiUpdateObjetoGlobal(Globales.TipoObjeto.Alb_liq, obj);
+                                Servicio.Close();
+                            }
                         }
                         if (res.Estado)
                         {
