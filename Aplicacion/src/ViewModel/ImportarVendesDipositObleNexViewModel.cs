@@ -485,6 +485,7 @@ namespace Aplicacion.ViewModel
                         if (!exist || Sobreescribir)
                         {
                             bool okImport = true;
+                            List<string> consultas = null;
                             if (!exist)
                             {
                                 _alb = new Alb_liq();
@@ -505,20 +506,14 @@ namespace Aplicacion.ViewModel
                                 ObjGlobal resultadoValidaciones = Servicio.ProxiValidaObjetoBorrarGlobal(TipoObjeto.Alb_liq, new ObjGlobal(new Alb_liq { Serie = _alb.Serie, Numero = (long)_alb.Numero }));
                                 if (resultadoValidaciones.Estado)
                                 {
-                                    List<string> consultas = new List<string> {
+                                    consultas = new List<string> {
                                         // Eliminar referencia en Albaranes de compra
                                         $"UPDATE Alb_compra SET Asociacion_cosecha = NULL WHERE Asociacion_cosecha = 'AL-{_alb.Serie?.Replace("'", "''")}/{_alb.Numero}'",
                                         $"DELETE FROM Alb_liq WHERE Serie='{_alb.Serie?.Replace("'", "''")}' AND Numero={_alb.Numero}"
                                     };
-                                    // When the delete pack fails, the old note stays as it was and
-                                    // this pass is skipped.
-                                    if (OAS.Uow.BasesDeDatos.ExecuteSqlPack(consultas).Error)
-                                    {
-                                        string err1 = $"No se pudo borrar el albarán {_alb.Serie}-{_alb.Numero}.No se podrá sobreescribir.";
-                                        if (!Errores.Contains(err1)) Errores.Add(err1);
-                                        okImport = false;
-                                        continue;
-                                    }
+                                    // The delete pack runs only just before the rebuilt note is
+                                    // saved. When it fails, or the rebuild stops earlier, the old
+                                    // note stays as it was.
 
                                     // An overwritten note is rebuilt from scratch with a new Id
                                     // and a newly reserved number, so its number can change. Only
@@ -1565,8 +1560,15 @@ namespace Aplicacion.ViewModel
                             // and their error was already added where the flag was cleared.
                             if (okImport)
                             {
-                                resultado = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Alb_liq, _objAlbaran);
-                                Servicio.Close();
+                                if (consultas != null && OAS.Uow.BasesDeDatos.ExecuteSqlPack(consultas).Error)
+                                {
+                                    resultado.Mensaje = "No se pudo borrar el albarán anterior. No se podrá sobreescribir.";
+                                }
+                                else
+                                {
+                                    resultado = Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Alb_liq, _objAlbaran);
+                                    Servicio.Close();
+                                }
                             }
 
                             if (resultado.Estado)
