@@ -657,7 +657,7 @@ namespace Aplicacion.ViewModel
 						libro_movimiento_art_lote_entrada.Silicie_tipo_asiento = "1";
 						libro_movimiento_art_lote_entrada.Silicie_tipo_envase = null;
 						libro_movimiento_art_lote_entrada.Silicie_regimen_fiscal = "3";
-						libro_movimiento_art_lote_entrada.Fk_art_solrelor = it.Articulo;
+						libro_movimiento_art_lote_entrada.Fk_art_solrelor = it.strAux;
 						libro_movimiento_art_lote_entrada.Silicie_num_operacion = null;
 						libro_movimiento_art_lote_entrada.Id_doc_asociado = null;
 
