@@ -260,13 +260,13 @@ namespace Aplicacion.Views.Impresion
         /// built from the filter arguments. A non-empty list is stored as it is and the filter
         /// arguments are ignored. A null list throws.
         /// </summary>
-        public static Dictionary<string, object> GetDictionary(DateTime fechaDesde, DateTime fechaHasta, List<int> formasPago, List<string> clientes, List<string> series, long numeroDesde, long numeroHasta, List<AlbaranCondicion> condiciones)
+        public static Dictionary<string, object> GetDictionary(DateTime fechaDesde, DateTime fechaHasta, List<int> formasPago, List<string> clientes, List<string> series, long numeroDesde, long numeroHasta, List<FacturacionCondicion> condiciones)
         {
             Dictionary<string, object> dictDatos = new Dictionary<string, object>();
             bool pasa = condiciones.Count > 0;
             if (!pasa)
             {
-                condiciones.Add(new AlbaranCondicion()
+                condiciones.Add(new FacturacionCondicion()
                 {
                     Id = 1,
                     FechaInicio = fechaDesde,
