@@ -266,7 +266,7 @@ namespace Aplicacion.Views.Impresion
         public static Dictionary<string, object> GetDictionary(DateTime fechaDesde, DateTime fechaHasta,
                                                                List<int> formasPago, List<string> clientes,
                                                                List<string> series, long numeroDesde, long numeroHasta,
-                                                               List<PedidoCondicion> condiciones)
+                                                               List<FacturacionCondicion> condiciones)
         {
             Dictionary<string, object> dic = new Dictionary<string, object>();
 
@@ -277,7 +277,7 @@ namespace Aplicacion.Views.Impresion
                 // Añade los filtros como una condición gestionada en el método. Esto permite mantener compatibilidad
                 // si no se han generado correctamente las condiciones.
 
-                condiciones.Add(new PedidoCondicion
+                condiciones.Add(new FacturacionCondicion
                 {
                     Id = 1,
                     FechaInicio = fechaDesde,
