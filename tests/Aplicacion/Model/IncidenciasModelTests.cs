@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using Aplicacion;
 using Aplicacion.Model;
 using BelteFen;
-using MilaRo.DataModel.Repository;
+using Tests.Aplicacion.Base;
 using Newtonsoft.Json;
 using Tests.MilaRo;
 using Xunit;
@@ -20,7 +20,7 @@ namespace Tests.Aplicacion.Model
     /// </summary>
     public class IncidenciasModelTests : IDisposable
     {
-        private readonly ServidorPrueba _servidor = new ServidorPrueba();
+        private readonly SesionPrueba _sesion = new SesionPrueba("rest/");
 
         private static readonly DateTime Dia = new DateTime(2024, 3, 1, 10, 0, 0);
 
@@ -34,22 +34,14 @@ namespace Tests.Aplicacion.Model
 
         public IncidenciasModelTests()
         {
-            // El REST cuelga de api/rest/, así que el OData hermano (../odata/) cae en api/odata/.
-            _servidor.Responder = p => p.Ruta == "rest/Login" ? (200, "{\"Error\":\"\",\"Token\":\"t\"}")
-                : p.Ruta == "odata/V_IncidenciasDescripciones" ? (200, Pagina(p))
-                : (200, "[]");
+            _sesion.Servidor.Responder = p => p.Ruta == "odata/V_IncidenciasDescripciones" ? (200, Pagina(p)) : (200, "[]");
             OAS.Usuari = new UsuariosDto { Id_usuario = "ana" };
-            OAS.Uow = new UnitOfWork();
-            OAS.Uow.Login(_servidor.UrlBase + "rest/", "ana", "secreto");
-            OAS.Uow.SetDatabase("E01");
         }
 
         public void Dispose()
         {
-            OAS.Uow.Dispose();
-            OAS.Uow = null;
+            _sesion.Dispose();
             OAS.Usuari = null;
-            _servidor.Dispose();
         }
 
         /// <summary>Contesta como el servidor: el cursor de fecha e Id, luego $skip y $top.</summary>
