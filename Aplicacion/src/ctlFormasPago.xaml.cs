@@ -323,6 +323,7 @@ namespace Aplicacion
                 if (OAS.Uow.Formas_de_pago.Exist(filtres))
                 {
                     _restColModel.GetEntity(filtres);
+                    RefrescaContextos();
                     ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.EDITANDO);
                 }
             }
