@@ -126,10 +126,10 @@ namespace Aplicacion
                     // per pallet; the counter itself is not written here, and the centre list is
                     // refreshed at the end to reread it.
                     int SSCC = (centro.gs1_contador + 1).ToInt();
-                    // Rounds to the nearest whole pallet, not up: 1000 units at 10 per box and 30
-                    // boxes per pallet gives 100 boxes and 3.33, so 3 pallets, and a partial
-                    // fourth pallet is not generated unless the user enters the count.
-                    decimal NUMERO_PALETS = Math.Round((Presenter.Op.Cantidad / unidades_caja) / cajas_palet, 0);
+                    // Rounds the boxes up to whole pallets: 1000 units at 10 per box and 30 boxes
+                    // per pallet gives 100 boxes and 3.33, so 4 pallets, the last with the 10
+                    // boxes left over.
+                    decimal NUMERO_PALETS = Math.Ceiling(Math.Round(Presenter.Op.Cantidad / unidades_caja, 0) / cajas_palet);
                     decimal NUMERO_BULTOS = Math.Round(Presenter.Op.Cantidad / unidades_caja, 0);
 
                     // The SSCC always totals 17 characters before its check digit: with an
