@@ -188,7 +188,7 @@ namespace Aplicacion
             colDatosModel.NewEntity();
             txtCodigo.IsEnabled = false;
             ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
-
+            grdCampos.DataContext = _DatoActivo;
         }
 
         private void BorrarDato()
