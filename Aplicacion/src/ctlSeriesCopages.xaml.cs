@@ -215,6 +215,7 @@ namespace Aplicacion
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
             ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.NULO);
+            grdCampos.DataContext = _DatoActivo;
         }
 
         /// <summary>
