@@ -53,7 +53,9 @@ namespace Aplicacion
                 Dir.Codigo = System.Guid.NewGuid();
             }
 
-            OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Personas_direcciones, new ObjGlobal(Dir));
+            var resultado = OAS.Servicio.ProxiUpdateObjetoGlobal(TipoObjeto.Personas_direcciones, new ObjGlobal(Dir));
+            est.Estado = resultado.Estado;
+            est.Tag = Dir;
 
             this.Close();
         }
