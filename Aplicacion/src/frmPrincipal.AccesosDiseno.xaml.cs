@@ -34,7 +34,7 @@ namespace Aplicacion
                 case "acceso_imprimir_etiq_art_estanteria": funcion = GlobalesClientes.OpcionAccesoDirectoEnum.Imprimir_etiquetas_art_estanteria; break;
                 case "acceso_generar_dav": funcion = GlobalesClientes.OpcionAccesoDirectoEnum.Generar_dav; break;
                 case "acceso_imprimir_documento_firmado": funcion = GlobalesClientes.OpcionAccesoDirectoEnum.Imprimir_documento_firmado; break;
-                case "acceso_act_masiva_repartos_contables": funcion = GlobalesClientes.OpcionAccesoDirectoEnum.Generar_copage_procesado_desde_cosecha; break;
+                case "acceso_act_masiva_repartos_contables": funcion = GlobalesClientes.OpcionAccesoDirectoEnum.ActualizacionMasivaRepartos; break;
                 case "acceso_generar_copage_procesado_desde_cosecha": funcion = GlobalesClientes.OpcionAccesoDirectoEnum.Generar_copage_procesado_desde_cosecha; break;
                 case "acceso_generar_oferta": funcion = GlobalesClientes.OpcionAccesoDirectoEnum.Generar_oferta; break;
                 case "acceso_generar_edi": funcion = GlobalesClientes.OpcionAccesoDirectoEnum.Generar_edi; break;

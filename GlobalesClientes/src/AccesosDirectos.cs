@@ -114,6 +114,7 @@ namespace GlobalesClientes
         EstadisticaCliente_ComparativaCampañas_ProductosLiq,
         VerCalidadLineas,
         AñadirConfiguracionMaquina,
+        ActualizacionMasivaRepartos,
     }
 
     /// <summary>

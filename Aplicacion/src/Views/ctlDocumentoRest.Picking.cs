@@ -194,7 +194,7 @@ namespace Aplicacion.Views
                     if (HayDocumento(elegido)) Views.Impresion.DocPrinter.ImprimirEtiquetasEstanteria(elegido.ComoSerieNumero(SerieTipoDocDelPerfil()));
                     return;
 
-                case OpcionAccesoDirectoEnum.Generar_copage_procesado_desde_cosecha:
+                case OpcionAccesoDirectoEnum.ActualizacionMasivaRepartos:
                     ActualizacionMasivaRepartos();
                     return;
 
