@@ -57,8 +57,8 @@ namespace Infragistics.Documents.RichText
 				if (layoutNodeBase2 != null)
 				{
 					layoutNodeBase2.OnAddedToTree(layoutNodeBase, current);
+					layoutNodeBase = layoutNodeBase2;
 				}
-				layoutNodeBase = layoutNodeBase2;
 				layoutNodeBase2 = current;
 				index++;
 			}
