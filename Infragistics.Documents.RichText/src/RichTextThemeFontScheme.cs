@@ -111,20 +111,19 @@ namespace Infragistics.Documents.RichText
                 protected override void Initialize(IMap<int, StoragePropsInfo.PropInfo> map)
                 {
                     base.Initialize(map);
-                    // The font sets are registered with CopyValue, so a copy of this scheme refers
-                    // to the same RichTextThemeFontSet instances as the source. They are
-                    // RichTextObjectBase objects that can be modified, so clone before editing one
-                    // that belongs to a document.
+                    // The font sets are registered with CopyClone, so a copy of this scheme gets its
+                    // own RichTextThemeFontSet instances, which can be modified, instead of sharing
+                    // them with the source. Name is a string and is copied by value.
                     StoragePropsInfo.FillMap(new StoragePropsInfo.PropInfo[]
 						{
 							CreateProp<RichTextThemeFontSet>(MajorFonts, "MajorFonts"
 							, (RichTextThemeFontScheme i) => i._majorFonts
 							, (RichTextThemeFontScheme i, RichTextThemeFontSet v) => { return i.SetField(ref i._majorFonts, v); }, 
-							StoragePropsInfo.CopyMethod.CopyValue),
+							StoragePropsInfo.CopyMethod.CopyClone),
 							CreateProp<RichTextThemeFontSet>(MinorFonts, "MinorFonts"
 							, (RichTextThemeFontScheme i) => i._minorFonts
 							, (RichTextThemeFontScheme i, RichTextThemeFontSet v) => { return i.SetField(ref i._minorFonts, v); }, 
-							StoragePropsInfo.CopyMethod.CopyValue),
+							StoragePropsInfo.CopyMethod.CopyClone),
 							CreateProp<string>(Name, "Name"
 							, (RichTextThemeFontScheme i) => i._name
 							, (RichTextThemeFontScheme i, string v) => { return i.SetField(ref i._name, v); }, 
