@@ -8,7 +8,7 @@ using System.Windows.Controls;
 namespace Infragistics.Controls.Navigation.Implementation
 {
     /// <summary>
-    /// A rectangle centred on its own origin, plus an open outline on the three sides picked by
+    /// A rectangle centred on its own origin, plus an open outline on the two sides picked by
     /// Orientation. It is placed only through TranslateX and TranslateY.
     /// </summary>
     internal class DefaultTrackShadeVisual : ITrackShadeVisual
@@ -76,8 +76,8 @@ namespace Infragistics.Controls.Navigation.Implementation
             fig.IsClosed = false;
             fig.IsFilled = false;
 
-            // Each case draws three sides and leaves out the side facing the selected range.
-            // HorizontalLower, for example, skips the left edge.
+            // Each case draws two sides: the top (horizontal) or left (vertical) edge and the end
+            // facing the selected range. HorizontalLower, for example, draws the top and right edges.
             switch (Orientation)
             {
                 case TrackShadeOrientation.HorizontalLower:
