@@ -1808,6 +1808,10 @@ namespace Aplicacion.Views.TPV
 
         private void ArticuloDescripcionOnArticuloChangued(object sender, EventArgs e)
         {
+            // The quantity, price and unit fields below all write through to the active line, so
+            // there is nothing to do until a line has been started.
+            if (viewModel?.LineaActiva == null) return;
+
             // Matches a number followed by an asterisk, such as "10*", "2.5*" or ".5*". The typed
             // text is then taken as a quantity rather than an article code.
             Regex regexArtCantidad = new Regex(@"\d+(\.\d*)?\*|\.\d+\*$");
