@@ -111,10 +111,9 @@ namespace Aplicacion.Views
             {
                 var webClient = new WebClient();
 
-                webClient.DownloadFile(@"http://ayuda.example/Ayuda/Agrocoop\" + NombreF4 + ".pdf", Path.GetTempPath() + NombreF4 + ".pdf");
-
                 try
                 {
+                    webClient.DownloadFile(@"http://ayuda.example/Ayuda/Agrocoop\" + NombreF4 + ".pdf", Path.GetTempPath() + NombreF4 + ".pdf");
                     UCPdfViewer ucpdfReader = new UCPdfViewer(Path.GetTempPath() + NombreF4 + ".pdf");
                     WindowsFormsHost1.Child = ucpdfReader;
                 }
