@@ -789,14 +789,14 @@ namespace Aplicacion.Views
             {
                 if (OAS.EsDataRecord(this.DataGridPrincipalLineas.ActiveRecord))
                 {
-                    V_LiquidacionesLineas registroform2_dg = this.DataGridPrincipalLineas.ActiveDataItem as V_LiquidacionesLineas;
+                    V_LiquidacionesTercerosLineas registroform2_dg = this.DataGridPrincipalLineas.ActiveDataItem as V_LiquidacionesTercerosLineas;
                     if (registroform2_dg.Serie != "" && registroform2_dg.Numero > 0)
                     {
                         return new SerieNumero()
                         {
                             Serie = registroform2_dg.Serie,
-                            Numero = registroform2_dg.Numero,
-                            SerieTipoDoc = registroform2_dg.Tipo_seccion
+                            Numero = registroform2_dg.Numero.Value,
+                            SerieTipoDoc = registroform2_dg.SerieTipoDoc
                         };
 
                     }
