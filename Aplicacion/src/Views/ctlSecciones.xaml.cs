@@ -246,6 +246,8 @@ namespace Aplicacion.Views
             _restColModel.NewEntity();
             txtCodigo.IsEnabled = false;
             ESTADO.CambiaAEstado(EnumFlagsEstadoMantenimiento.CONSULTA);
+            grdCampos.IsEnabled = false;
+            grdCampos.DataContext = _DatoActivo;
         }
 
         private void BorrarDato()
