@@ -475,9 +475,9 @@ namespace Aplicacion.Views
 
         private void btnInsertarDivisa_Click(object sender, RoutedEventArgs e)
         {
-            if (System.Windows.MessageBox.Show(string.Format("¿Seguro que quiere realizar el proceso? No tendrá vuelta atrás"), "Insertar divisa en documentos con divisa nula", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+            if (cboDivisa.SelectedItem is DivisasDto divisa && System.Windows.MessageBox.Show(string.Format("¿Seguro que quiere realizar el proceso? No tendrá vuelta atrás"), "Insertar divisa en documentos con divisa nula", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
-                Presenter.ProcesoAddMilliseconds();
+                Presenter.InsertaDivisaDocumentosDivisaNula(divisa.Codigo);
                 if (Presenter.ListErrores.Any())
                 {
                     MyAppCommands.ShowAllMessages(Presenter.ListErrores);
