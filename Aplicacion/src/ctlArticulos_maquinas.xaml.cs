@@ -204,6 +204,7 @@ namespace Aplicacion
 		{
             colDatosModel.NewEntity();
 			ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NULO);
+			grdCampos.DataContext = _DatoActivo;
 		}
 
 		/// <summary>
