@@ -220,6 +220,7 @@ namespace Aplicacion
 
                         // The fields are rebound because GetEntity replaced the model's entity.
                         grdCampos.DataContext = _DatoActivo;
+                        grdCampos.IsEnabled = true;
 
                         ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.EDITANDO);
                         BB.MostrarEstado("EDITANDO");
@@ -251,6 +252,7 @@ namespace Aplicacion
             _DatoActivo.Id = Guid.NewGuid();
 
             RefrescaContextos();
+            grdCampos.IsEnabled = true;
             ESTADO.CambiaAEstado(Globales.EnumFlagsEstadoMantenimiento.NUEVO);
 
             BB.MostrarEstado("NUEVO");
