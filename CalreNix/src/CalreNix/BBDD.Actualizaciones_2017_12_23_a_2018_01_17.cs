@@ -113,10 +113,11 @@ namespace CalreNix
             // second command has a key to reference.
             db.ExecuteStoreCommand(consul2);
             // Second half of the rebuild. It restores the foreign keys on the renamed table and
-            // the one from Alb_liq_lin into it. It must run after the first command, because a
-            // foreign key can only reference a table that already has a primary key on the
-            // referenced columns. If the copied data breaks any of these references, for example a
-            // Fk_variedad with no matching Articulos.Codigo, the ADD CONSTRAINT fails.
+            // the ones from Alb_liq_lin and Fincas_cultivos into it. It must run after the first
+            // command, because a foreign key can only reference a table that already has a
+            // primary key on the referenced columns. If the copied data breaks any of these
+            // references, for example a Fk_variedad with no matching Articulos.Codigo, the ADD
+            // CONSTRAINT fails.
             consul2 =
             @"ALTER TABLE dbo.Fincas_parcelas ADD CONSTRAINT
 	                            FK_Fincas_parcelas_Articulos FOREIGN KEY
@@ -199,11 +200,25 @@ namespace CalreNix
 	                             ON DELETE  NO ACTION 
 	
                             ;
+                            ALTER TABLE dbo.Fincas_cultivos ADD CONSTRAINT
+	                            FK_Cultivos_Fincas_parcelas FOREIGN KEY
+	                            (
+	                            Id_finca,
+	                            Id_parcela
+	                            ) REFERENCES dbo.Fincas_parcelas
+	                            (
+	                            Id_finca,
+	                            Id_parcela
+	                            ) ON UPDATE  NO ACTION 
+	                             ON DELETE  CASCADE 
+	
+                            ;
                             ";
 
-            // Only FK_Fincas_parcelas_Fincas cascades updates and deletes. Deleting or recoding a
-            // Fincas row carries its plots with it. Every other reference here blocks the change
-            // instead.
+            // Only FK_Fincas_parcelas_Fincas cascades updates and deletes, and only
+            // FK_Cultivos_Fincas_parcelas cascades deletes. Deleting or recoding a Fincas row
+            // carries its plots with it, and deleting a plot carries its crops. Every other
+            // reference here blocks the change instead.
             db.ExecuteStoreCommand(consul2);
 
         }
