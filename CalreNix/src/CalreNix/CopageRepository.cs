@@ -560,6 +560,14 @@ namespace CalreNix
                             // lot's notes.
                             lot.Observaciones = itemEntrada.Where(x => x.Observaciones.HasValue()).Select(x => x.Observaciones).Aggregate((x, y) => x + " " + y);
                         }
+                        // A lot that is still unsaved gets its identity here, before its
+                        // manipulations take its Id as their lot key. Fk_articulo and
+                        // Lote1 come from the group key, and Fecha_lote is set from
+                        // Fecha_alta_lote.
+                        if (lot.Id == Guid.Empty)
+                        {
+                            lot.Id = Guid.NewGuid(); lot.Fk_articulo = copPrimerLinea.Fk_articulo; lot.Lote1 = copPrimerLinea.Lote; lot.Fecha_lote = copPrimerLinea.Fecha_alta_lote;
+                        }
                         //Manipulaciones de lote
                         if (copPrimerLinea.ListManipulaciones.Any())
                         {
@@ -580,13 +588,6 @@ namespace CalreNix
                                 lotmanip.Numero = obj.Numero;
                                 lot.Lotes_manipulaciones.Add(lotmanip);
                             }
-                        }
-                        // A lot that is still unsaved gets its identity here. Fk_articulo and
-                        // Lote1 come from the group key, and Fecha_lote is set from
-                        // Fecha_alta_lote.
-                        if (lot.Id == Guid.Empty)
-                        {
-                            lot.Id = Guid.NewGuid(); lot.Fk_articulo = copPrimerLinea.Fk_articulo; lot.Lote1 = copPrimerLinea.Lote; lot.Fecha_lote = copPrimerLinea.Fecha_alta_lote;
                         }
                         LoteRepository lotrep = new LoteRepository(this.db, this.variablesConexion);
                         // Only when the calculation reports success are the old variety rows
