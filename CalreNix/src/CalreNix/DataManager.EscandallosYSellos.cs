@@ -273,11 +273,10 @@ namespace CalreNix
                                 oEC_generado.Fk_ficha_tecnica = codigoFichaGenerar;
                                 foreach (var linea in oEC.Escandallo_linea)
                                 {
-                                    // A line is skipped only when its article is in
-                                    // articulosNoMeter and its description contains an excluded
-                                    // word. palabrasExcluyentes is empty here, so the second test
-                                    // is always true and every line is copied.
-                                    bool noMeter=(!articulosNoMeter.Contains(linea.Fk_articulo_inferior) || !linea.Articulo.Descripcion.ContieneAlgunStringDeLaLista(palabrasExcluyentes));
+                                    // A line is skipped when its article is in
+                                    // articulosNoMeter (it belongs to another centre) or its
+                                    // description contains an excluded word.
+                                    bool noMeter=(!articulosNoMeter.Contains(linea.Fk_articulo_inferior) && !(linea.Articulo?.Descripcion).ContieneAlgunStringDeLaLista(palabrasExcluyentes));
                                     if (noMeter)
                                     {
                                         var linea_generada = linea.Adapt<Escandallo_linea>(Aplicacion.MapsterConfigClass.MC_Olds);
