@@ -123,7 +123,7 @@ namespace CalreNix
                     lineas = db.V_DocLinEstadosAlbVenta.Where(x =>
                         (string.IsNullOrEmpty(serie) || x.Serie == serie) &&
                         (numeros.Contains(x.Numero)) &&
-                        (articulo == null || x.Fk_articulo == articulo))
+                        (string.IsNullOrEmpty(articulo) || x.Fk_articulo == articulo))
                     .ToList();
 
                     
@@ -221,7 +221,7 @@ namespace CalreNix
                     lineas = db.V_DocLinEstadosPedVenta.Where(x =>
                         (string.IsNullOrEmpty(serie) || x.Serie == serie) &&
                         (numeros.Contains(x.Numero)) &&
-                        (articulo == null || x.Fk_articulo == articulo))
+                        (string.IsNullOrEmpty(articulo) || x.Fk_articulo == articulo))
                     .ToList();
 
                     
@@ -308,7 +308,7 @@ namespace CalreNix
                     lineas = db.V_DocLinEstadosPresVenta.Where(x =>
                     (string.IsNullOrEmpty(serie) || x.Serie == serie) &&
                     (numeros.Contains(x.Numero)) &&
-                    (articulo == null || x.Fk_articulo == articulo))
+                    (string.IsNullOrEmpty(articulo) || x.Fk_articulo == articulo))
                     .ToList();
 
                     
@@ -395,7 +395,7 @@ namespace CalreNix
                     lineasContratosV = db.V_DocLinEstadosContratosVenta.Where(x =>
                     (string.IsNullOrEmpty(serie) || x.Serie == serie) &&
                     (numerosContratosV.Contains(x.Numero)) &&
-                    (articulo == null || x.Fk_articulo == articulo))
+                    (string.IsNullOrEmpty(articulo) || x.Fk_articulo == articulo))
                     .ToList();
 
                     
@@ -488,7 +488,7 @@ namespace CalreNix
                     lineasAlbC = db.V_DocLinEstadosAlbCompra.Where(x =>
                     (string.IsNullOrEmpty(serie) || x.Serie == serie) &&
                     (numerosAlbC.Contains(x.Numero)) &&
-                    (articulo == null || x.Fk_articulo == articulo))
+                    (string.IsNullOrEmpty(articulo) || x.Fk_articulo == articulo))
                     .ToList();
 
                     
@@ -577,7 +577,7 @@ namespace CalreNix
                     lineasContratosC = db.V_DocLinEstadosContratosCompra.Where(x =>
                     (string.IsNullOrEmpty(serie) || x.Serie == serie) &&
                     (numerosContratosC.Contains(x.Numero)) &&
-                    (articulo == null || x.Fk_articulo == articulo))
+                    (string.IsNullOrEmpty(articulo) || x.Fk_articulo == articulo))
                     .ToList();
 
                     
@@ -664,7 +664,7 @@ namespace CalreNix
                     lineasPedC = db.V_DocLinEstadosPedCompra.Where(x =>
                     (string.IsNullOrEmpty(serie) || x.Serie == serie) &&
                     (numerosPedC.Contains(x.Numero)) &&
-                    (articulo == null || x.Fk_articulo == articulo))
+                    (string.IsNullOrEmpty(articulo) || x.Fk_articulo == articulo))
                     .ToList();
 
                     
@@ -752,7 +752,7 @@ namespace CalreNix
                 lineasAlbCosecha = db.V_AlbLiqLin.Where(x =>
                 (string.IsNullOrEmpty(serie) || x.Serie == serie) &&
                 (numerosAlbCosecha.Contains(x.Numero)) &&
-                (articulo == null || x.Articulo == articulo))
+                (string.IsNullOrEmpty(articulo) || x.Articulo == articulo))
                 .ToList();
 
 
@@ -839,7 +839,7 @@ namespace CalreNix
                 lineasHCarga = db.Hoja_carga_linea.Where(x =>
                 (string.IsNullOrEmpty(serie) || x.Serie == serie) &&
                 (numerosHCarga.Contains((long)x.Numero)) &&
-                (articulo == null || x.Fk_articulo == articulo))
+                (string.IsNullOrEmpty(articulo) || x.Fk_articulo == articulo))
                 .ToList();
 
 
