@@ -364,7 +364,7 @@ namespace CalreNix
                             {
                                 query += ", Observaciones";
                             }
-                            query += String.Format(") VALUES('{0}', @operario, {2}, @maquina, {4}, '{5}','{6}','{7}', @concepto, @operario, GETDATE()", Guid.NewGuid(), codigo_operario, (byte)Origen, maquina, metodo_fichaje, DiaHora, centro, DiaHora, concepto, codigo_operario);
+                            query += String.Format(") VALUES('{0}', @operario, {2}, @maquina, {4}, {5},'{6}',{7}, @concepto, @operario, GETDATE()", Guid.NewGuid(), codigo_operario, (byte)Origen, maquina, metodo_fichaje, Funciones.DTSqlServer(DiaHora), centro, Funciones.DTSqlServer(DiaHora), concepto, codigo_operario);
                             if (persona != null)
                             {
                                 query += ", @persona";
@@ -413,7 +413,7 @@ namespace CalreNix
                             {
                                 query += ", Observaciones";
                             }
-                            query += String.Format(") VALUES('{0}', @operario, {2}, @maquina, {4}, '{5}',{6},'{7}', 1, 1, {8}, @concepto, @operario, GETDATE()", Guid.NewGuid(),codigo_operario, (byte)Origen, maquina, metodo_fichaje, DiaHora, centro, DiaHora, (byte)Globales.IncidenciaFichajesEnum.SalidaSinEntrada, concepto, codigo_operario);
+                            query += String.Format(") VALUES('{0}', @operario, {2}, @maquina, {4}, {5},{6},{7}, 1, 1, {8}, @concepto, @operario, GETDATE()", Guid.NewGuid(),codigo_operario, (byte)Origen, maquina, metodo_fichaje, Funciones.DTSqlServer(DiaHora), centro, Funciones.DTSqlServer(DiaHora), (byte)Globales.IncidenciaFichajesEnum.SalidaSinEntrada, concepto, codigo_operario);
                             if (persona != null)
                             {
                                 query += ", @persona";
@@ -435,7 +435,7 @@ namespace CalreNix
                         }
                         else
                         {
-                            query = String.Format("UPDATE Fichajes SET Fecha_salida='{0}', Fecha_salida_ofi='{1}', Origen_s={2}, Maquina_s=@maquina, Metodo_fichaje_s={4}", DiaHora, DiaHora, (byte)Origen, maquina, metodo_fichaje);
+                            query = String.Format("UPDATE Fichajes SET Fecha_salida={0}, Fecha_salida_ofi={1}, Origen_s={2}, Maquina_s=@maquina, Metodo_fichaje_s={4}", Funciones.DTSqlServer(DiaHora), Funciones.DTSqlServer(DiaHora), (byte)Origen, maquina, metodo_fichaje);
                             if (persona != null)
                             {
                                 query += ", Fk_persona=@persona";
