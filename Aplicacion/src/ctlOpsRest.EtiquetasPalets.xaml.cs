@@ -129,8 +129,8 @@ namespace Aplicacion
                     // Rounds the boxes up to whole pallets: 1000 units at 10 per box and 30 boxes
                     // per pallet gives 100 boxes and 3.33, so 4 pallets, the last with the 10
                     // boxes left over.
-                    decimal NUMERO_PALETS = Math.Ceiling(Math.Round(Presenter.Op.Cantidad / unidades_caja, 0) / cajas_palet);
                     decimal NUMERO_BULTOS = Math.Round(Presenter.Op.Cantidad / unidades_caja, 0);
+                    decimal NUMERO_PALETS = Math.Ceiling(NUMERO_BULTOS / cajas_palet);
 
                     // The SSCC always totals 17 characters before its check digit: with an
                     // extension digit, a 3-digit prefix and a 5-digit company code (9 characters),
